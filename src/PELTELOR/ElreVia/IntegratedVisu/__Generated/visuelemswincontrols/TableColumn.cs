@@ -1,0 +1,777 @@
+using System;
+
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
+	/// <summary>
+	/// One column of a table element. It lays out, colours and paints one cell per visible row.
+	/// CellCount cells are used from Cells, and Cells and AnalyzeTextVars are indexed by the same
+	/// local row slot.
+	/// </summary>
+	public class TableColumn : VisuWinControl, PELTELOR.ElreVia.ConvertedIECCode.IGenericSetterProvider, PELTELOR.ElreVia.ConvertedIECCode.IGenericGetterProvider {
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct TitleTexts;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString DefaultText;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString BitmapText;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VectorTransform CellPosition;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString CellLabel;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString TextFormat;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString TextFormatAlt;
+		public StateBlock Title;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ColumnVariable;
+		public short Width;
+		public bool IsBitmapColumn;
+		public ElementState BitmapConfig;
+		public bool Editable;
+		public bool Selected;
+		public short TextAlignment;
+		public bool UseTemplate;
+		public bool UseTextAlignmentInTitle;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.VisualElement Template;
+		public short RowCount;
+		public short ColumnType;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.VisualElement[] Cells;
+		public short CellCount;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TimeValue[] AnalyzeTextVars;
+		public short ArrayIndex;
+	
+	/// <summary>
+	/// ResetState runs __init, so every field has its default before the instance is used.
+	/// </summary>
+	public TableColumn(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : base(GlobalContext) {
+		var _0_GlobalContext = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)GlobalContext;
+		ResetState(false, false, GlobalContext);
+	}
+	
+	public override void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		base.__init(GlobalContext);
+		var _0_GlobalContext = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)GlobalContext;
+		this.TitleTexts = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct(GlobalContext);
+		this.DefaultText = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(2, "");
+		this.BitmapText = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(2, "");
+		this.CellPosition = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VectorTransform(GlobalContext);
+		this.CellLabel = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(1, "");
+		this.TextFormat = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(2, "%s");
+		this.TextFormatAlt = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(2, "%s");
+		this.Title = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.StateBlock(GlobalContext);
+		this.ColumnVariable = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
+		this.Width = 20;
+		this.IsBitmapColumn = false;
+		this.BitmapConfig = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.ElementState(GlobalContext);
+		this.Editable = false;
+		this.Selected = false;
+		this.TextAlignment = 1;
+		this.UseTemplate = false;
+		this.UseTextAlignmentInTitle = false;
+		this.Template = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.VisualElement(GlobalContext);
+		this.RowCount = 0;
+		this.ColumnType = 0;
+		this.Cells = null;
+		this.CellCount = 0;
+		this.AnalyzeTextVars = null;
+		this.ArrayIndex = 0;
+	}
+	
+	/// <summary>
+	/// The copy is built through the constructor and then filled by __MOVE. It shares whatever
+	/// __MOVE shares by reference.
+	/// </summary>
+	public override object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext _0_GlobalContext = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)GlobalContext;
+		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.TableColumn _1_instance = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.TableColumn(GlobalContext);
+		_1_instance.__MOVE(this, GlobalContext);
+		return _1_instance;
+	}
+	
+	/// <summary>
+	/// Struct-like members are deep-copied, and strings are copied into this instance's own
+	/// buffers. Cells and AnalyzeTextVars are assigned by reference, so the copy and the original
+	/// work on the same cell arrays.
+	/// </summary>
+	public override void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.TableColumn _0_orig = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.TableColumn)obj;
+		this.gwv = _0_orig.gwv;
+		this.gww = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)_0_orig.gww.__getDeepCopy(GlobalContext);
+		this.gwx = _0_orig.gwx;
+		this.gwy = _0_orig.gwy;
+		this.fnh = _0_orig.fnh;
+		this.gfy = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)_0_orig.gfy.__getDeepCopy(GlobalContext);
+		this.gwz = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.VisuFbElemButton)_0_orig.gwz.__getDeepCopy(GlobalContext);
+		this.gxa = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VectorTransform)_0_orig.gxa.__getDeepCopy(GlobalContext);
+		this.gxb = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.LineGeometry)_0_orig.gxb.__getDeepCopy(GlobalContext);
+		this.amm = _0_orig.amm;
+		this.ami = _0_orig.ami;
+		this.amk = _0_orig.amk;
+		this.gxc = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct)_0_orig.gxc.__getDeepCopy(GlobalContext);
+		this.gxd = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties)_0_orig.gxd.__getDeepCopy(GlobalContext);
+		this.eub = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)_0_orig.eub.__getDeepCopy(GlobalContext);
+		this.ghx = _0_orig.ghx;
+		this.gkx = _0_orig.gkx;
+		this.gxe = _0_orig.gxe;
+		this.gxf = _0_orig.gxf;
+		this.gxg = _0_orig.gxg;
+		this.gxh = _0_orig.gxh;
+		this.gxi = _0_orig.gxi;
+		this.gxj = _0_orig.gxj;
+		this.gxk = _0_orig.gxk;
+		this.gxl = _0_orig.gxl;
+		this.gxm = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties)_0_orig.gxm.__getDeepCopy(GlobalContext);
+		this.gyl = _0_orig.gyl;
+		this.TitleTexts = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct)_0_orig.TitleTexts.__getDeepCopy(GlobalContext);
+		this.DefaultText.__MOVE(_0_orig.DefaultText);
+		this.BitmapText.__MOVE(_0_orig.BitmapText);
+		this.CellPosition = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VectorTransform)_0_orig.CellPosition.__getDeepCopy(GlobalContext);
+		this.CellLabel.__MOVE(_0_orig.CellLabel);
+		this.TextFormat.__MOVE(_0_orig.TextFormat);
+		this.TextFormatAlt.__MOVE(_0_orig.TextFormatAlt);
+		this.Title = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.StateBlock)_0_orig.Title.__getDeepCopy(GlobalContext);
+		this.ColumnVariable.__MOVE(_0_orig.ColumnVariable);
+		this.Width = _0_orig.Width;
+		this.IsBitmapColumn = _0_orig.IsBitmapColumn;
+		this.BitmapConfig = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.ElementState)_0_orig.BitmapConfig.__getDeepCopy(GlobalContext);
+		this.Editable = _0_orig.Editable;
+		this.Selected = _0_orig.Selected;
+		this.TextAlignment = _0_orig.TextAlignment;
+		this.UseTemplate = _0_orig.UseTemplate;
+		this.UseTextAlignmentInTitle = _0_orig.UseTextAlignmentInTitle;
+		this.Template = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.VisualElement)_0_orig.Template.__getDeepCopy(GlobalContext);
+		this.RowCount = _0_orig.RowCount;
+		this.ColumnType = _0_orig.ColumnType;
+		this.Cells = _0_orig.Cells;
+		this.CellCount = _0_orig.CellCount;
+		this.AnalyzeTextVars = _0_orig.AnalyzeTextVars;
+		this.ArrayIndex = _0_orig.ArrayIndex;
+	}
+	
+	/// <summary>
+	/// Keys are matched case-insensitively, and unknown keys are ignored. A value of the wrong
+	/// type, or one that Convert cannot fit into a short or long, is caught and printed. The field
+	/// then keeps its old value, and nothing is thrown to the caller.
+	/// </summary>
+	public void SetValueGeneric(string key, object value) {
+		try {
+		switch (key.ToLowerInvariant()) {
+		case "title.pstcolumntitle":
+			this.Title.Buffer = (char[])(object)value;
+			break;
+		case "title.stextid":
+			this.Title.Text = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)value);
+			break;
+		case "m_scolumnvariable":
+			this.ColumnVariable = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)value);
+			break;
+		case "width":
+			this.Width = System.Convert.ToInt16(value);
+			break;
+		case "m_bbitmapcolumn":
+			this.IsBitmapColumn = (bool)(object)value;
+			break;
+		case "bitmapconfiguration.drawmode":
+			this.BitmapConfig.Priority = System.Convert.ToInt16(value);
+			break;
+		case "bitmapconfiguration.m_btransparent":
+			this.BitmapConfig.IsCaptured = (bool)(object)value;
+			break;
+		case "bitmapconfiguration.m_dwtransparentcolor":
+			this.BitmapConfig.Tag = System.Convert.ToInt64(value);
+			break;
+		case "editable":
+			this.Editable = (bool)(object)value;
+			break;
+		case "selected":
+			this.Selected = (bool)(object)value;
+			break;
+		case "textalignment":
+			this.TextAlignment = System.Convert.ToInt16(value);
+			break;
+		case "usetemplate":
+			this.UseTemplate = (bool)(object)value;
+			break;
+		case "usetextalignmentintitle":
+			this.UseTextAlignmentInTitle = (bool)(object)value;
+			break;
+		case "template":
+			this.Template = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.VisualElement)(object)value;
+			break;
+		case "rowcount":
+			this.RowCount = System.Convert.ToInt16(value);
+			break;
+		case "columntype":
+			this.ColumnType = System.Convert.ToInt16(value);
+			break;
+		case "m_arrcells":
+			this.Cells = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.VisualElement[])(object)value;
+			break;
+		case "m_icountcells":
+			this.CellCount = System.Convert.ToInt16(value);
+			break;
+		case "m_arrvisufbanalyzetextvars":
+			this.AnalyzeTextVars = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TimeValue[])(object)value;
+			break;
+		case "m_iarrayindex":
+			this.ArrayIndex = System.Convert.ToInt16(value);
+			break;
+		case "m_ilineoffset":
+			this.gyl = System.Convert.ToInt64(value);
+			break;
+		}
+		} catch (Exception ex) { Console.WriteLine("Invalid assignment: key = " + key + ", value = " + value); Console.WriteLine(ex.StackTrace); }
+	}
+	
+	/// <summary>
+	/// Uses the same case-insensitive keys as SetValueGeneric. Returns null for an unknown key, so
+	/// a null result does not tell you whether the key existed.
+	/// </summary>
+	public object GetValueGeneric(string key) {
+		object result;
+		switch (key.ToLowerInvariant()) {
+		case "title.pstcolumntitle":
+			result = this.Title.Buffer;
+			break;
+		case "title.stextid":
+			result = this.Title.Text;
+			break;
+		case "m_scolumnvariable":
+			result = this.ColumnVariable;
+			break;
+		case "width":
+			result = this.Width;
+			break;
+		case "m_bbitmapcolumn":
+			result = this.IsBitmapColumn;
+			break;
+		case "bitmapconfiguration.drawmode":
+			result = this.BitmapConfig.Priority;
+			break;
+		case "bitmapconfiguration.m_btransparent":
+			result = this.BitmapConfig.IsCaptured;
+			break;
+		case "bitmapconfiguration.m_dwtransparentcolor":
+			result = this.BitmapConfig.Tag;
+			break;
+		case "editable":
+			result = this.Editable;
+			break;
+		case "selected":
+			result = this.Selected;
+			break;
+		case "textalignment":
+			result = this.TextAlignment;
+			break;
+		case "usetemplate":
+			result = this.UseTemplate;
+			break;
+		case "usetextalignmentintitle":
+			result = this.UseTextAlignmentInTitle;
+			break;
+		case "template":
+			result = this.Template;
+			break;
+		case "rowcount":
+			result = this.RowCount;
+			break;
+		case "columntype":
+			result = this.ColumnType;
+			break;
+		case "m_arrcells":
+			result = this.Cells;
+			break;
+		case "m_icountcells":
+			result = this.CellCount;
+			break;
+		case "m_arrvisufbanalyzetextvars":
+			result = this.AnalyzeTextVars;
+			break;
+		case "m_iarrayindex":
+			result = this.ArrayIndex;
+			break;
+		case "m_ilineoffset":
+			result = this.gyl;
+			break;
+		default: result = null; break;
+		}
+		return result;
+	}
+	
+	/// <summary>
+	/// Always reinitialises every field through __init and always returns false. The flags are not
+	/// looked at.
+	/// </summary>
+	public override bool ResetState(bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		this.__init(GlobalContext);
+		bool _result = false;
+		return _result;
+	}
+	
+	/// <summary>
+	/// Starts from the rectangle derived from gww. It is passed to Bu with the first cell's metrics
+	/// only when a cell exists. It is combined with the rectangle from rt only when rt reported
+	/// success. A deep copy is returned, so callers cannot change the working rectangle.
+	/// </summary>
+	public override PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle GetClipRegion(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		var _0_GlobalContext = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)GlobalContext;
+		PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle _result = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
+		PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle _2_rect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
+		PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle _3_rect2 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
+		bool _4_ret = false;
+		if (this.ami.GlobalData.ahg.rt(_3_rect2, GlobalContext)) {
+			_4_ret = true;
+		}
+		_2_rect = _0_GlobalContext.Visuelembase.Cg(this.ami.GlobalData.ahg.re(this.gww, GlobalContext), GlobalContext);
+		// Cells[0] is read only when CellCount is positive. An empty column never touches the
+		// array.
+		if ((this.Cells != _0_GlobalContext.Visuelembase.E.yd)  &&  (this.CellCount > 0)) {
+			_0_GlobalContext.Visuelembase.Bu(_2_rect, this.Cells[0].metrics.vi, GlobalContext);
+		}
+		if (_4_ret == false) {
+		} else {
+			_2_rect = _0_GlobalContext.Visuelembase.Cd(_2_rect, _3_rect2, GlobalContext);
+		}
+		_result = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)_2_rect.__getDeepCopy(GlobalContext);
+		return _result;
+	}
+	
+	/// <summary>
+	/// An index outside 0..CellCount-1 gives 0. Each added part is masked to 32 bits, so the result
+	/// always fits in an unsigned 32-bit range.
+	/// </summary>
+	public override long ComputeChecksum(short cellIndex, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		var _0_GlobalContext = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)GlobalContext;
+		long _result = 0L;
+		if ((((short)(0)) <= cellIndex)  &&  (cellIndex < this.CellCount)) {
+			// The text lookup part is added only when the cell has a lookup. The cell's own
+			// checksum is always added for an index in range.
+			if ((this.Cells != _0_GlobalContext.Visuelembase.E.yd)  &&  (this.Cells[cellIndex].textLookup != _0_GlobalContext.Visuelembase.E.yd)) {
+				_result = _0_GlobalContext.Visuelembase.VisuFctAddChecksum(_result, this.Cells[cellIndex].textLookup.GetChecksum(GlobalContext), GlobalContext) & 4294967295L;
+			}
+			_result = _0_GlobalContext.Visuelembase.VisuFctAddChecksum(_result, this.Cells[cellIndex].ComputeChecksum(GlobalContext), GlobalContext) & 4294967295L;
+		}
+		return _result;
+	}
+	
+	/// <summary>
+	/// An index outside 0..CellCount-1 returns a freshly constructed rectangle instead of throwing.
+	/// </summary>
+	public override PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle GetCellBounds(short cellIndex, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle _result = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
+		if ((((short)(0)) <= cellIndex)  &&  (cellIndex < this.CellCount)) {
+			_result = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)this.Cells[cellIndex].GetSurroundingRect(GlobalContext);
+		}
+		return _result;
+	}
+	
+	/// <summary>
+	/// Draws the bitmap overlay for one row on top of the cell's normal paint. It always returns
+	/// false.
+	/// </summary>
+	public override bool PaintCell(short valueIndex, short firstValueIndex, long paintContext, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		var _0_GlobalContext = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)GlobalContext;
+		bool _result = false;
+		short _1_iValueIdx = ((short)(0));
+		long _2_dwDrawFormat = _0_GlobalContext.Visuelembase.E.yb;
+		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.LookStruct _3_tDispFormat = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.LookStruct(GlobalContext);
+		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct _4_rect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
+		short _5_iCenter = ((short)(0));
+		short _6_iTmp = ((short)(0));
+		char[] _7_pszCellText = null;
+		long _8_dwTitleTextState = 0L;
+		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct _9_tTextInfo = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct(GlobalContext);
+		PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString _10_strFormat = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(2, "%s");
+		PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString _11_strFormatPlcAnalyze = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(2, "%s");
+		// valueIndex is an absolute row number, and firstValueIndex is the first row shown. Their
+		// difference is the local slot in Cells, so valueIndex must not be below firstValueIndex.
+		// Example: rows 12..30 shown, valueIndex 15 gives slot 3.
+		_1_iValueIdx = ((short)(valueIndex - firstValueIndex));
+		// For bitmap columns the draw format, colour and text state are prepared before the cell
+		// is painted. This lets the overlay below reuse them.
+		if (this.IsBitmapColumn) {
+			_7_pszCellText = _0_GlobalContext.Visuelembase.Ct.zt;
+			_8_dwTitleTextState = (long)((_0_GlobalContext.Visuelembase.E.ye & 4294967295L));
+			_3_tDispFormat.Color = 5L;
+			if (this.BitmapConfig.IsCaptured) {
+				_2_dwDrawFormat = (long)(((_2_dwDrawFormat | _0_GlobalContext.Visuelembase.E.yc) & 4294967295L));
+			}
+		}
+		// Only the upper bound is checked here. The slot also has to be non-negative and within
+		// the Cells array.
+		if ((_1_iValueIdx < this.CellCount)  &&  (this.Cells != _0_GlobalContext.Visuelembase.E.yd)) {
+			this.Cells[_1_iValueIdx].Paint(paintContext, GlobalContext);
+			if (this.IsBitmapColumn != false  &&  (this.Cells[_1_iValueIdx].textLookup != _0_GlobalContext.Visuelembase.E.yd)) {
+				_4_rect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)this.Cells[_1_iValueIdx].region.__getDeepCopy(GlobalContext);
+				// The cell's region is copied first, so shrinking it for the bitmap does not
+				// change the cell's stored region.
+				_0_GlobalContext.Visuelembase.Bi(_4_rect, ((short)(1)), ((short)(1)), ((short)(0)), ((short)(0)), GlobalContext);
+				// With Priority 1 the bitmap area is narrowed to a width of gwv, centred in the
+				// cell and never wider than the cell. Example: left 10, right 110, gwv 40 gives a
+				// centre of 60. The new left is max(60-20, 10) = 40 and the new right is
+				// min(60+20, 110) = 80.
+				if (this.BitmapConfig.Priority == 1) {
+					_6_iTmp = ((short)((_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apr)].vf + (_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.aps)].vf - _4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apr)].vf) / 2)));
+					// Both corners that share the left edge are moved together, so the rectangle
+					// stays rectangular.
+					_5_iCenter = ((System.Math.Max((short)(_6_iTmp - this.gwv / 2), (short)_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apr)].vf)));
+					_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apr)].vf = ((short)(_5_iCenter));
+					_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apu)].vf = ((short)(_5_iCenter));
+					_5_iCenter = ((System.Math.Min((short)(_6_iTmp + this.gwv / 2), (short)_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.aps)].vf)));
+					_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.aps)].vf = ((short)(_5_iCenter));
+					_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apt)].vf = ((short)(_5_iCenter));
+					_2_dwDrawFormat = (long)(((_2_dwDrawFormat | _0_GlobalContext.Visuelembase.E.xx) & 4294967295L));
+				}
+				else {
+					_2_dwDrawFormat = (long)(((_2_dwDrawFormat | _0_GlobalContext.Visuelembase.E.xy) & 4294967295L));
+				}
+				// The lookup's buffer, text and extra state are filled in, refreshed, and then
+				// read back. The bitmap name drawn below is the text the lookup resolved, not the
+				// one passed in.
+				_9_tTextInfo.Text = _11_strFormatPlcAnalyze.value;
+				this.Cells[_1_iValueIdx].textLookup.Buffer = _9_tTextInfo;
+				this.Cells[_1_iValueIdx].textLookup.Text = _7_pszCellText;
+				this.Cells[_1_iValueIdx].textLookup.Extra = _8_dwTitleTextState;
+				this.Cells[_1_iValueIdx].textLookup.Refresh(GlobalContext);
+				_7_pszCellText = this.Cells[_1_iValueIdx].textLookup.Text;
+				_8_dwTitleTextState = (long)(this.Cells[_1_iValueIdx].textLookup.Extra);
+				_9_tTextInfo = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct)this.Cells[_1_iValueIdx].textLookup.Buffer.__getDeepCopy(GlobalContext);
+				_7_pszCellText = this.Cells[_1_iValueIdx].textLookup.Text;
+				_8_dwTitleTextState = (long)(this.Cells[_1_iValueIdx].textLookup.Extra);
+				// The transparent colour stored in BitmapConfig.Tag goes to the draw call. The
+				// transparent flag was already folded into the draw format above.
+				this.ami.GlobalData.ahg.ry(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(this.amm.GetNamespace(GlobalContext)), new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(_9_tTextInfo.Text), _4_rect, _2_dwDrawFormat, _3_tDispFormat, 0L, this.BitmapConfig.Tag, true, this.ami, this.ami.cb, GlobalContext);
+			}
+		}
+		return _result;
+	}
+	
+	/// <summary>
+	/// Paints the background strips for all rows. When gxf is set, only the base paint runs. When
+	/// amk is not set, nothing is drawn.
+	/// </summary>
+	public override bool Paint(long paintContext, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		var _0_GlobalContext = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)GlobalContext;
+		bool _result = false;
+		short _1_i = ((short)(0));
+		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct _2_tBorderFormatToUse = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct(GlobalContext);
+		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct _3_tColorsToUse = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
+		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct _4_rect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
+		if (this.gxf == true) {
+			base.Paint(paintContext, GlobalContext);
+			return _result;
+		}
+		if (this.amk != true) {
+			return _result;
+		}
+		// Works on a copy of gww, so moving the row rectangle down never changes the stored
+		// bounds.
+		_4_rect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)this.gww.__getDeepCopy(GlobalContext);
+		// When gwx is set, the first row starts one row height (gwv) lower, leaving room for gwz,
+		// which is painted after the rows.
+		if (this.gwx == true) {
+			_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apr)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apr)].vg + this.gwv));
+			_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.aps)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.aps)].vg + this.gwv));
+		}
+		_1_i = ((short)(1));
+		// Counts rows from 1 to CellCount. Zero cells draw no rows.
+		while ((_1_i <= this.CellCount)) {
+			_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apu)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apr)].vg + this.gwv));
+			_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apt)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.aps)].vg + this.gwv));
+			
+			// A row that would reach past the bottom of gww is cut off at that bottom, so the last
+			// row can be shorter than gwv.
+			if (_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apu)].vg > this.gww.Entries[(_0_GlobalContext.Visuelembase.E.apu)].vg) {
+				_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apu)].vg = ((short)(this.gww.Entries[(_0_GlobalContext.Visuelembase.E.apu)].vg));
+				_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apt)].vg = ((short)(this.gww.Entries[(_0_GlobalContext.Visuelembase.E.apu)].vg));
+			}
+			// Alternating colours are used only when gxl is set. Otherwise the colours keep their
+			// default values.
+			if (this.gxl == true) {
+				// Here even row numbers use gxj and odd ones use gxi, with the count starting at
+				// 1. UpdateCell picks from the same two colours by valueIndex.
+				if ((_1_i % 2 == 0)) {
+					// All colours are masked to 32 bits before use.
+					_3_tColorsToUse.Background = (long)(((this.gxj & 4294967295L)));
+				}
+				else {
+					_3_tColorsToUse.Background = (long)(((this.gxi & 4294967295L)));
+				}
+				_3_tColorsToUse.Foreground = (long)(((this.gxk & 4294967295L)));
+			}
+			this.ami.GlobalData.ahg.qj(_4_rect, ((short)(0)), _2_tBorderFormatToUse, _3_tColorsToUse, true, this.ami, this.ami.cb, GlobalContext);
+			// Steps down one row height for the next iteration.
+			_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apr)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apr)].vg + this.gwv));
+			_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.aps)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.aps)].vg + this.gwv));
+			_1_i++;
+		}
+		if (this.gwx == true) {
+			this.gwz.Paint(paintContext, GlobalContext);
+		}
+		return _result;
+	}
+	
+	/// <summary>
+	/// Lays out and styles the cell for one row, then lets the cell update itself.
+	/// </summary>
+	public override bool UpdateCell(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct cellRect, short valueIndex, short firstValueIndex, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		var _0_GlobalContext = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)GlobalContext;
+		// The rectangle is deep-copied, so the caller's rectangle is never changed.
+		cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)cellRect.__getDeepCopy(GlobalContext);
+		bool _result = false;
+		short _1_iValueIdx = ((short)(0));
+		// Nothing happens when amk is not set or there are no cells.
+		if ((this.amk != true)  ||  (this.Cells == _0_GlobalContext.Visuelembase.E.yd)) {
+			return _result;
+		}
+		_1_iValueIdx = ((short)(valueIndex - firstValueIndex));
+		// The cell is sized from the rectangle's width and height at origin 0,0. Its placement
+		// comes only from the CellPosition transform, which is set to the rectangle's top-left
+		// corner.
+		this.Cells[_1_iValueIdx].position.vf = ((short)(0));
+		this.Cells[_1_iValueIdx].position.vg = ((short)(0));
+		this.Cells[_1_iValueIdx].position.uc = ((short)(cellRect.Entries[(_0_GlobalContext.Visuelembase.E.aps)].vf - cellRect.Entries[(_0_GlobalContext.Visuelembase.E.apr)].vf));
+		this.Cells[_1_iValueIdx].position.ud = ((short)(cellRect.Entries[(_0_GlobalContext.Visuelembase.E.apu)].vg - cellRect.Entries[(_0_GlobalContext.Visuelembase.E.apr)].vg));
+		// CellPosition is one shared transform for all cells. It is attached only for the Update
+		// call and detached afterwards, so a cell never keeps another row's offset.
+		this.Cells[_1_iValueIdx].primaryAnimation = this.CellPosition;
+		this.CellPosition.Transform.ahq.vf = ((short)(cellRect.Entries[(_0_GlobalContext.Visuelembase.E.apr)].vf));
+		this.CellPosition.Transform.ahq.vg = ((short)(cellRect.Entries[(_0_GlobalContext.Visuelembase.E.apr)].vg));
+		// With a template, the look, flags, bounds and text come from copies of the template. The
+		// highlight below can still override the background and the enabled state.
+		if (this.UseTemplate == true) {
+			this.Cells[_1_iValueIdx].drawMode = this.Template.drawMode;
+			this.Cells[_1_iValueIdx].elementValues = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStyle)this.Template.elementValues.__getDeepCopy(GlobalContext);
+			this.Cells[_1_iValueIdx].attributes = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementFlags2)this.Template.attributes.__getDeepCopy(GlobalContext);
+			this.Cells[_1_iValueIdx].isAlternate = this.Template.isAlternate;
+			this.Cells[_1_iValueIdx].currentBounds = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.DisplayAttributes)this.Template.currentBounds.__getDeepCopy(GlobalContext);
+			// Takes the absolute valueIndex, not the local slot, because highlighting is matched
+			// against absolute rows.
+			if (IsCellActive(valueIndex, GlobalContext) == true) {
+				this.Cells[_1_iValueIdx].elementValues.Color.Background = (long)(((this.gxg.gea & 4294967295L)));
+				if (this.gxg.gec == true) {
+					this.Cells[_1_iValueIdx].attributes.Enabled = _0_GlobalContext.Visuelemswincontrols.Ack.ghn;
+				}
+				else {
+					this.Cells[_1_iValueIdx].attributes.Enabled = this.Template.attributes.Enabled;
+				}
+			}
+			this.Cells[_1_iValueIdx].textSource = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TextBuffers)this.Template.textSource.__getDeepCopy(GlobalContext);
+			this.Cells[_1_iValueIdx].textStyle = this.Template.textStyle;
+		}
+		else {
+			// Without a template, the foreground uses the alternating-row colour when gxl is set
+			// and the default colour otherwise.
+			if (this.gxl == true) {
+				this.Cells[_1_iValueIdx].elementValues.Color.Foreground = (long)(((this.gxk & 4294967295L)));
+			}
+			else {
+				this.Cells[_1_iValueIdx].elementValues.Color.Foreground = (long)(((this.eub.Foreground & 4294967295L)));
+			}
+			// Starts as enabled. Only an active highlight with gec set can change this.
+			this.Cells[_1_iValueIdx].attributes.Enabled = ((short)(1));
+			if (IsCellActive(valueIndex, GlobalContext) == true) {
+				this.Cells[_1_iValueIdx].elementValues.Color.Background = (long)(((this.gxg.gea & 4294967295L)));
+				if (this.gxg.gec == true) {
+					this.Cells[_1_iValueIdx].attributes.Enabled = _0_GlobalContext.Visuelemswincontrols.Ack.ghn;
+				}
+			}
+			else {
+				if (this.gxl == true) {
+					// Even valueIndex uses gxi and odd uses gxj.
+					if (valueIndex % 2 == 0) {
+						this.Cells[_1_iValueIdx].elementValues.Color.Background = (long)(((this.gxi & 4294967295L)));
+					}
+					else {
+						this.Cells[_1_iValueIdx].elementValues.Color.Background = (long)(((this.gxj & 4294967295L)));
+					}
+				}
+				else {
+					this.Cells[_1_iValueIdx].elementValues.Color.Background = (long)(((this.eub.Background & 4294967295L)));
+				}
+			}
+			this.Cells[_1_iValueIdx].textStyle = this.gxd;
+			// Chooses between the two format strings using the Ct.zm flag.
+			if (_0_GlobalContext.Visuelembase.Ct.zm == true) {
+				this.Cells[_1_iValueIdx].textSource.Buffer = this.TextFormatAlt.value;
+			}
+			else {
+				this.Cells[_1_iValueIdx].textSource.Buffer = this.TextFormat.value;
+			}
+			this.Cells[_1_iValueIdx].primaryText = this.CellLabel.value;
+			// The alignment value is written into FontStyle.
+			this.Cells[_1_iValueIdx].textStyle.FontStyle = ((short)(this.TextAlignment));
+			// Each slot takes its text variable binding from AnalyzeTextVars at the same slot. The
+			// array must exist and cover every slot used.
+			this.Cells[_1_iValueIdx].textLookup = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TextVariableBinding)(object)this.AnalyzeTextVars[_1_iValueIdx];
+			// The visu type is derived from ColumnType and masked to 32 bits.
+			this.Cells[_1_iValueIdx].textLookup.TypeValue = (long)(((PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD(_0_GlobalContext.Visuelembase.Visu_FctGetVisuType(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_UINT(this.ColumnType), GlobalContext)) & 4294967295L)));
+			this.Cells[_1_iValueIdx].textLookup.Mode = ((short)(1));
+		}
+		// A bitmap column's text buffer is always BitmapText, replacing whatever template or
+		// format text was set above.
+		if (this.IsBitmapColumn) {
+			this.Cells[_1_iValueIdx].textSource.Buffer = this.BitmapText.value;
+		}
+		this.Cells[_1_iValueIdx].Update(GlobalContext);
+		this.Cells[_1_iValueIdx].primaryAnimation = null;
+		return _result;
+	}
+	
+	public override void UpdateState(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		return;
+	}
+	
+	/// <summary>
+	/// Reports the column width.
+	/// </summary>
+	public override short GetState(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		short _result = ((short)(0));
+		_result = this.Width;
+		return _result;
+	}
+	
+	/// <summary>
+	/// The base is initialised first, then cells 0..CellCount-1. CellCount must not exceed the
+	/// length of Cells.
+	/// </summary>
+	public override bool Initialize(PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC visualisation, long value1, long value2, long value3, long value4, bool flag, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		var _0_GlobalContext = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)GlobalContext;
+		bool _result = false;
+		short _1_i = ((short)(0));
+		base.Initialize(visualisation, value1, value2, value3, value4, flag, GlobalContext);
+		if (this.Cells != _0_GlobalContext.Visuelembase.E.yd) {
+			_1_i = ((short)(0));
+			while ((_1_i <= this.CellCount - 1)) {
+				this.Cells[_1_i].Initialize(visualisation, GlobalContext);
+				_1_i++;
+			}
+		}
+		return _result;
+	}
+	
+	/// <summary>
+	/// Returns the alignment to use for the title. The template's FontStyle is used only when both
+	/// UseTemplate and UseTextAlignmentInTitle are set, and it falls back to 1 when the template
+	/// has no text style.
+	/// </summary>
+	public override short GetTabIndex(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		var _0_GlobalContext = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)GlobalContext;
+		short _result = ((short)(0));
+		if ((this.UseTemplate == true)  &&  (this.UseTextAlignmentInTitle == true)) {
+			if (this.Template.textStyle == _0_GlobalContext.Visuelembase.E.yd) {
+				_result = ((short)(1));
+			}
+			else {
+				_result = this.Template.textStyle.FontStyle;
+			}
+		}
+		else {
+			_result = ((short)(this.TextAlignment));
+		}
+		return _result;
+	}
+	
+	/// <summary>
+	/// The highlight mode in gxg.geb decides when the cell counts as active. With 1, both row and
+	/// column must match. With 2, only the row must match. With 3, only the column must match. With
+	/// 4, either one is enough. Any other mode, or no gxg, gives false.
+	/// </summary>
+	public virtual bool IsCellActive(short valueIndex, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		var _0_GlobalContext = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)GlobalContext;
+		bool _result = false;
+		bool _1_ret = false;
+		bool _2_retRow = false;
+		bool _3_retCol = false;
+		if (this.gxg != _0_GlobalContext.Visuelembase.E.yd) {
+			_2_retRow = (valueIndex == this.gxg.ges(GlobalContext))  &&  this.gxg.geh(GlobalContext);
+			_3_retCol = (this.gxh == this.gxg.ger(GlobalContext))  &&  this.gxg.gej(GlobalContext);
+			if ((short)(this.gxg.geb) == 1) {
+				if ((bool)(!(bool)(_2_retRow))  ||  (bool)(!(bool)(_3_retCol))) {
+					_1_ret = false;
+				}
+				else {
+					_1_ret = true;
+				}
+			}
+			else if ((short)(this.gxg.geb) == 3) {
+				_1_ret = _3_retCol;
+			}
+			else if ((short)(this.gxg.geb) == 2) {
+				_1_ret = _2_retRow;
+			}
+			else if ((short)(this.gxg.geb) == 4) {
+				if (_2_retRow  ||  _3_retCol) {
+					_1_ret = true;
+				}
+				else {
+					_1_ret = false;
+				}
+			}
+			else {
+			}
+		}
+		_result = _1_ret;
+		return _result;
+	}
+	
+	/// <summary>
+	/// The base gets the client data first, then each of cells 0..CellCount-1.
+	/// </summary>
+	public override bool SetClientData(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		var _0_GlobalContext = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)GlobalContext;
+		bool _result = false;
+		short _1_i = ((short)(0));
+		base.SetClientData(clientData, GlobalContext);
+		if (this.Cells != _0_GlobalContext.Visuelembase.E.yd) {
+			_1_i = ((short)(0));
+			while ((_1_i <= this.CellCount - 1)) {
+				this.Cells[_1_i].SetClientData(clientData, GlobalContext);
+				_1_i++;
+			}
+		}
+		return _result;
+	}
+	
+	/// <summary>
+	/// Reports RowCount.
+	/// </summary>
+	public override short GetZOrder(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		short _result = ((short)(0));
+		_result = ((short)(this.RowCount));
+		return _result;
+	}
+	
+	/// <summary>
+	/// Does nothing and always returns false.
+	/// </summary>
+	public override bool ReleaseState(bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		bool _result = false;
+		return _result;
+	}
+	
+	/// <summary>
+	/// Returns the template's text style only under the same condition as GetTabIndex. In every
+	/// other case it returns null.
+	/// </summary>
+	public override PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties GetBounds(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		var _0_GlobalContext = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)GlobalContext;
+		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties _result = null;
+		if ((this.UseTemplate == true)  &&  (this.UseTextAlignmentInTitle == true)) {
+			_result = this.Template.textStyle;
+		}
+		else {
+			_result = null;
+		}
+		return _result;
+	}
+	
+	/// <summary>
+	/// The untranslated title buffer is copied into TitleTexts first, because the translator works
+	/// on TitleTexts in place. The text ID selects the translation. The returned array is whatever
+	/// the translator left in TitleTexts.
+	/// </summary>
+	public override char[] GetCaption(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		var _0_GlobalContext = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)GlobalContext;
+		char[] _result = null;
+		PELTELOR.ElreVia.VisuGenerated.IVisuTextTranslator _1_ivttTranslater = null;
+		_1_ivttTranslater = this.amm.GetTranslator(GlobalContext);
+		this.TitleTexts.Text = this.Title.Buffer;
+		_1_ivttTranslater.GetLanguageText(this.TitleTexts, null, this.amm.GetNamespace(GlobalContext), this.Title.Text.value, null, GlobalContext);
+		_result = this.TitleTexts.Text;
+		return _result;
+	}
+}
+}

@@ -1,0 +1,75 @@
+namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
+    using _3S.ElreVia.Core.Object;
+    using _3S.ElreVia.DeviceObject;
+    using _3S.ElreVia.LogicObject;
+    using _3S.ElreVia.ExpressionEngine;
+    using _3S.ElreVia.CmpDatEditorCore;
+    using _3S.ElreVia.ConvertedIECCode;
+    using _3S.ElreVia.LibHeaderLib;
+    using _3S.ElreVia.DiagHelper;
+    using _3S.ElreVia.Control;
+    using _3S.ElreVia.LogicObject.PersistentVariables;
+    using _3S.ElreVia.ArchiveContainer;
+    using _3S.ElreVia.CmpSetEditorCore;
+    using _3S.ElreVia.CmpLibMgr.Extensions;
+    using _3S.ElreVia.VisuApplication;
+    using _3S.ElreVia.VisuInterface;
+    using _3S.ElreVia.VisuInterfaceExtensions;
+using _3S.ElreVia.Utilities;
+/// <summary>
+/// Range, warning and alarm levels, foreground colour and current value of the meter.
+/// </summary>
+public class MeterStyle {
+    public float MinValue;
+    public float MaxValue;
+    public float WarningLevel;
+    public float AlarmLevel;
+    public long ForeColor;
+    public float Value;
+    public MeterStyle(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        __GlobalContext context = (__GlobalContext)GlobalContext;
+        Reset(false, false, GlobalContext);
+    }
+    /// <summary>
+    /// The empty constructor skips __init, so every float starts at 0 and MaxValue is 0, not 100,
+    /// until Reset or __MOVE runs.
+    /// </summary>
+    public MeterStyle() {
+    }
+    public virtual void __init(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        __GlobalContext context = (__GlobalContext)GlobalContext;
+        this.MinValue = 0f;
+        this.MaxValue = 100f;
+        // The warning default (20) sits above the alarm default (5) inside the 0 to 100 range;
+        // nothing here enforces any order between the levels.
+        this.WarningLevel = 20f;
+        this.AlarmLevel = 5f;
+        // The same 32-bit ARGB word (alpha 255, red, green and blue each 192) is packed into both
+        // the upper and lower halves of the 64-bit field.
+        this.ForeColor = ((((255u)<<24)|((192u)<<16)|((192u)<<8)|(192u))<<32) | ((((255u)<<24)|((192u)<<16)|((192u)<<8)|(192u))&0xffffffff);
+        this.Value = 0f;
+    }
+    public virtual object __getDeepCopy(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        __GlobalContext context = (__GlobalContext)GlobalContext;
+        MeterStyle copy = new MeterStyle();
+        copy.__MOVE((MeterStyle)this, GlobalContext);
+        return copy;
+    }
+    /// <summary>
+    /// Copies every field by value; the float casts change nothing because the source fields are
+    /// already float.
+    /// </summary>
+    public virtual void __MOVE(object obj, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        MeterStyle source = (MeterStyle)obj;
+        this.MinValue = (float)source.@MinValue;
+        this.MaxValue = (float)source.@MaxValue;
+        this.WarningLevel = (float)source.@WarningLevel;
+        this.AlarmLevel = (float)source.@AlarmLevel;
+        this.ForeColor = source.@ForeColor;
+        this.Value = (float)source.@Value;
+    }	public virtual bool Reset(bool initRetains, bool inCopyCode, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        this.__init(GlobalContext);
+        bool rv = false;		return rv;
+    }
+}
+}

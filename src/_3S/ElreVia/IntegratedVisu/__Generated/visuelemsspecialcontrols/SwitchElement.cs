@@ -1,0 +1,356 @@
+namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
+    using _3S.ElreVia.ConvertedIECCode;
+    using _3S.ElreVia.VisuGenerated;
+    using _3S.ElreVia.IntegratedVisu.__Generated.__Predefined;
+    using _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler;
+    using _3S.ElreVia.IntegratedVisu.__Generated.visuelembase;
+    using _3S.ElreVia.IntegratedVisu.__Generated.visuinputs;
+    
+    /// <summary>
+    /// This is the base switch element: it holds the input handler, tooltip, redraw checksum and
+    /// geometry logic that SwitchControl inherits.
+    /// </summary>
+    public class SwitchElement : StringDisplayElement, _3S.ElreVia.VisuGenerated.IVisualElementIEC {
+	public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct TooltipElement;
+	
+	public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct BoundsElementRef;
+	
+	public bool IsToggled;
+	
+	public bool IsFirstRun;
+	
+	public _3S.ElreVia.IntegratedVisu.__Generated.visuinputs.ToggleInputElement ToggleInputSource;
+	
+	public _3S.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput InputHandler;
+	
+	public char[] TooltipText;
+	
+	public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.TextBuffers LayoutSource;
+	
+	public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.SyncElement LinkedElement;
+	
+	public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct ElementState;
+	
+	public SwitchElement(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : 
+		base(GlobalContext) {
+	    __GlobalContext GC = ((__GlobalContext)(GlobalContext));
+	    this.arm(false, false, GlobalContext);
+	}
+	
+	/// <summary>
+	/// IsFirstRun starts true so that AttachVisualisation does its one-time setup exactly once.
+	/// </summary>
+	public override void __init(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	    base.__init(GlobalContext);
+	    __GlobalContext GC = ((__GlobalContext)(GlobalContext));
+	    this.TooltipElement = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct(GlobalContext);
+	    this.BoundsElementRef = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct(GlobalContext);
+	    this.IsToggled = false;
+	    this.IsFirstRun = true;
+	    this.ToggleInputSource = new _3S.ElreVia.IntegratedVisu.__Generated.visuinputs.ToggleInputElement(GlobalContext);
+	    // The default input handler is the element's own toggle input, so both fields refer to the
+	    // same object.
+	    this.InputHandler = this.ToggleInputSource;
+	    this.LayoutSource = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.TextBuffers(GlobalContext);
+	    this.LinkedElement = null;
+	    this.ElementState = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct(GlobalContext);
+	}
+	
+	public override object __getDeepCopy(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	    __GlobalContext GC = ((__GlobalContext)(GlobalContext));
+	    SwitchElement __CreatedObject = new SwitchElement(GlobalContext);
+	    __CreatedObject.__MOVE(this, GlobalContext);
+	    return __CreatedObject;
+	}
+	
+	public override void __MOVE(object obj, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	    SwitchElement coll = ((SwitchElement)(obj));
+	    this.ClientData = coll.ClientData;
+	    this.IsStatic = coll.IsStatic;
+	    this.IsVisible = coll.IsVisible;
+	    this.LineWidth = coll.LineWidth;
+	    this.Visualisation = coll.Visualisation;
+	    this.ElementInfoValue = coll.ElementInfoValue;
+	    this.Target = coll.Target;
+	    this.Bounds = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)(coll.Bounds.__getDeepCopy(GlobalContext)));
+	    this.Region = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(coll.Region.__getDeepCopy(GlobalContext)));
+	    this.CurrentText.__MOVE(coll.CurrentText);
+	    this.TextWhenTrue.__MOVE(coll.TextWhenTrue);
+	    this.TextWhenFalse.__MOVE(coll.TextWhenFalse);
+	    this.FallbackText.__MOVE(coll.FallbackText);
+	    this.TooltipElement = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct)(coll.TooltipElement.__getDeepCopy(GlobalContext)));
+	    this.BoundsElementRef = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct)(coll.BoundsElementRef.__getDeepCopy(GlobalContext)));
+	    this.IsToggled = coll.IsToggled;
+	    this.IsFirstRun = coll.IsFirstRun;
+	    this.ToggleInputSource = ((_3S.ElreVia.IntegratedVisu.__Generated.visuinputs.ToggleInputElement)(coll.ToggleInputSource.__getDeepCopy(GlobalContext)));
+	    this.InputHandler = coll.InputHandler;
+	    this.TooltipText = coll.TooltipText;
+	    this.LayoutSource = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.TextBuffers)(coll.LayoutSource.__getDeepCopy(GlobalContext)));
+	    // LinkedElement is shared with the source, not copied.
+	    this.LinkedElement = coll.LinkedElement;
+	    this.ElementState = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)(coll.ElementState.__getDeepCopy(GlobalContext)));
+	}
+	
+	public override bool arm(bool retain, bool inCopyCode, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	    this.__init(GlobalContext);
+	    bool result = false;
+	    return result;
+	}
+	
+	/// <summary>
+	/// The checksum combines only the linked element and the condition. Any change in either
+	/// produces a new value, which GetUpdateRects compares with the stored one per client; when
+	/// both are absent the result is 0.
+	/// </summary>
+	public override long ComputeChecksum(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	    __GlobalContext GC = ((__GlobalContext)(GlobalContext));
+	    long checksum = 0L;
+	    long tempValue = 0L;
+	    int counter = 0;
+	    if ((this.LinkedElement 
+			!= GC.Visuelembase.E.yd)) {
+	        checksum = (GC.Visuelembase.VisuFctAddChecksum(checksum, this.LinkedElement.GetChecksum(GlobalContext), GlobalContext) & 4294967295);
+	    }
+	
+	    if ((this.GetCondition(GlobalContext) 
+			!= GC.Visuelembase.E.yd)) {
+	        // GetCondition is called twice, once for the test and once for the value, so it must
+	        // return the same object both times.
+	        checksum = (GC.Visuelembase.VisuFctAddChecksum(checksum, this.GetCondition(GlobalContext).Checksum(GlobalContext), GlobalContext) & 
+	                4294967295);
+	    }
+	
+	    return checksum;
+	}
+	
+	public virtual bool Validate(bool inCopyCode, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	    bool result = false;
+	    return result;
+	}
+	
+	public virtual bool BuildOnOffTexts(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	    bool result = false;
+	    // With an empty base string the texts become exactly "-On" and "-Off".
+	    this.TextWhenTrue.__MOVE(_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__CONCAT(this.CreateEmptyString(GlobalContext), "-On"));
+	    this.TextWhenFalse.__MOVE(_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__CONCAT(this.CreateEmptyString(GlobalContext), "-Off"));
+	    return result;
+	}
+	
+	public override bool OnUpdateNeeded(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	    __GlobalContext GC = ((__GlobalContext)(GlobalContext));
+	    bool result = false;
+	    _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint bottomRight = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
+	    _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint topLeft = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
+	    topLeft.X = this.Bounds.Left;
+	    topLeft.Y = this.Bounds.Top;
+	    // Depending on this client comparison, the bottom-right corner is either inclusive or
+	    // exclusive. For Left=10 and Width=20 that gives x=29 in the first case and x=30 in the
+	    // second.
+	    if ((this.ClientData.agg.aho 
+			< GC.Cmpvisuhandler.Fd.ala)) {
+	        // The sum is cast to short, so a very large Left+Width wraps around instead of
+	        // failing.
+	        bottomRight.X = ((short)((this.Bounds.Left + (this.Bounds.Width - 1))));
+	        bottomRight.Y = ((short)((this.Bounds.Top + (this.Bounds.Height - 1))));
+	    }
+	    else {
+	        bottomRight.X = ((short)((this.Bounds.Left + this.Bounds.Width)));
+	        bottomRight.Y = ((short)((this.Bounds.Top + this.Bounds.Height)));
+	    }
+	
+	    GC.Visuelembase.Cq(topLeft, bottomRight, this.Region, GlobalContext);
+	    this.TooltipElement.AltText = this.LayoutSource.ScratchBuffer;
+	    if ((this.IsStatic == false)) {
+	        if ((this.LinkedElement 
+				!= GC.Visuelembase.E.yd)) {
+	            this.LinkedElement.Target = this.ElementState;
+	            this.LinkedElement.Refresh(GlobalContext);
+	            // The refreshed flags are copied back, so ElementState does not share an object
+	            // with the linked element's target.
+	            this.ElementState = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)(this.LinkedElement.Target.__getDeepCopy(GlobalContext)));
+	        }
+	
+	        // Visibility is the inverse of ElementState.IsVisible, and HandleInput applies the
+	        // same inverted meaning.
+	        this.IsVisible = (this.ElementState.IsVisible == false);
+	    }
+	
+	    return result;
+	}
+	
+	/// <summary>
+	/// Setup only happens on the first call where the element has a non-zero size. A zero-sized
+	/// element is retried on every later call until it has a size.
+	/// </summary>
+	public override bool AttachVisualisation(_3S.ElreVia.VisuGenerated.IVisualisationIEC visualisation, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	    bool result = false;
+	    if (((this.IsFirstRun 
+				&& (this.Bounds.Height != 0)) 
+				&& (this.Bounds.Width != 0))) {
+	        this.Visualisation = visualisation;
+	        this.BuildOnOffTexts(GlobalContext);
+	        // The element starts by showing its off text.
+	        this.CurrentText.__MOVE(this.TextWhenFalse);
+	        this.TooltipElement.AltText = this.LayoutSource.ScratchBuffer;
+	        this.IsStatic = false;
+	        this.IsFirstRun = false;
+	    }
+	
+	    return result;
+	}
+	
+	public override _3S.ElreVia.VisuGenerated.IVisuStructSimpleRectangle GetSurroundingRect(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	    __GlobalContext GC = ((__GlobalContext)(GlobalContext));
+	    _3S.ElreVia.VisuGenerated.IVisuStructSimpleRectangle rect = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
+	    _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct region = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
+	    this.UpdateBounds(this.Bounds, region, GlobalContext);
+	    rect = GC.Visuelembase.Cg(region, GlobalContext);
+	    return rect;
+	}
+	
+	/// <summary>
+	/// This returns early for clients that the check rejects. A region is only invalidated when the
+	/// checksum stored in this client's slot differs from the new one.
+	/// </summary>
+	public override bool GetUpdateRects(short clientId, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	    __GlobalContext GC = ((__GlobalContext)(GlobalContext));
+	    bool result = false;
+	    _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.BindingSlot slot = null;
+	    _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct region = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
+	    _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle updateRect = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
+	    _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle clipRect = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
+	    bool hasClip = false;
+	    long checksum = 0L;
+	    if ((GC.Visuelembase.ald(clientId, GC.Visuelembase.Ct.bw, GlobalContext) == false)) {
+	        return result;
+	    }
+	
+	    checksum = (this.ComputeChecksum(GlobalContext) & 4294967295);
+	    // clientId indexes the per-client slots directly, so it must be within the range of that
+	    // array.
+	    slot = this.ClientData.ca.cc[clientId];
+	    if ((checksum 
+				!= slot.Index)) {
+	        if ((this.ClientData.agg.ahg.rt(clipRect, GlobalContext) == true)) {
+	            hasClip = true;
+	        }
+	
+	        this.UpdateBounds(this.Bounds, region, GlobalContext);
+	        updateRect = GC.Visuelembase.Cg(this.ClientData.agg.ahg.re(region, GlobalContext), GlobalContext);
+	        // The rectangle is adjusted for the element's style before it is clipped and
+	        // invalidated.
+	        GC.Visuelembase.Bu(updateRect, this.BoundsElementRef.Style, GlobalContext);
+	        if ((hasClip == true)) {
+	            updateRect = GC.Visuelembase.Cd(updateRect, clipRect, GlobalContext);
+	        }
+	
+	        this.ClientData.agg.bx.tf(updateRect, GlobalContext);
+	        // The new checksum is stored only after the invalidation, so an unchanged checksum on
+	        // a later call skips the redraw.
+	        slot.Index = (checksum & 4294967295);
+	        if ((slot.Handler 
+				!= GC.Visuelembase.E.yd)) {
+	            _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle previousRect = slot.Handler;
+	            _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle currentRect = updateRect;
+	            // If the rectangle has moved, the old area is invalidated too, so that nothing
+	            // stale is left behind.
+	            bool isEqual = GC.Visuelembase.Ca(previousRect, currentRect, GlobalContext);
+	            if ((isEqual == false)) {
+	                this.ClientData.agg.bx.tf(slot.Handler, GlobalContext);
+	            }
+	
+	            // A copy is stored so that later changes to updateRect do not alter the remembered
+	            // rectangle.
+	            slot.Handler = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(updateRect.__getDeepCopy(GlobalContext)));
+	        }
+	
+	    }
+	
+	    return result;
+	}
+	
+	/// <summary>
+	/// Input is ignored when the inverted visibility flag is set. The handler only runs for a
+	/// non-negative ElementInfoValue, and the default handling runs when there is no handler or the
+	/// handler asks for the event to be passed on.
+	/// </summary>
+	public override bool HandleInput(_3S.ElreVia.VisuGenerated.IVisuStructEvent visuEvent, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	    __GlobalContext GC = ((__GlobalContext)(GlobalContext));
+	    bool result = false;
+	    _3S.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = this.InputHandler;
+	    bool passOn = false;
+	    if ((this.ElementState.IsVisible == false)) {
+	        if ((this.InputHandler 
+				!= GC.Visuelembase.E.yd)) {
+	            if ((this.ElementInfoValue >= 0)) {
+	                passOn = (input.GetElementInfo(this.ClientData, this, this.ElementInfoValue, GlobalContext) == GC.Visuinputs.Fg.ali);
+	                result = input.HandleMouseEvent(((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(visuEvent)), this.ClientData, this, this.ElementInfoValue, GlobalContext);
+	            }
+	
+	        }
+	
+	        if (((this.InputHandler 
+					== GC.Visuelembase.E.yd) 
+					|| passOn)) {
+	            result = GC.Visuelembase.Gv(((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(visuEvent)), this.ClientData, this.Target, GlobalContext);
+	        }
+	
+	    }
+	
+	    return result;
+	}
+	
+	/// <summary>
+	/// Initialize sets the visualisation even when AttachVisualisation skips its setup because the
+	/// element has no size yet.
+	/// </summary>
+	public override bool Initialize(_3S.ElreVia.VisuGenerated.IVisualisationIEC visualisation, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	    bool result = false;
+	    this.Visualisation = visualisation;
+	    this.AttachVisualisation(visualisation, GlobalContext);
+	    return result;
+	}
+	
+	public override short GetIndex(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	    short result = 0;
+	    short value = 0;
+	    result = value;
+	    return result;
+	}
+	
+	public override _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString CreateEmptyString(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	    _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString result = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
+	    _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString empty = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
+	    result.__MOVE(empty);
+	    return result;
+	}
+	
+	public override bool SetStaticState(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	    bool result = false;
+	    this.IsStatic = false;
+	    return result;
+	}
+	
+	public override void ReleaseResources(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	}
+	
+	public override char[] GetTooltip(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	    char[] tooltip = null;
+	    tooltip = this.TooltipElement.AltText;
+	    return tooltip;
+	}
+	
+	public override bool ContainsPoint(_3S.ElreVia.VisuGenerated.IVisuStructPoint point, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	    __GlobalContext GC = ((__GlobalContext)(GlobalContext));
+	    // The point is copied so the caller's instance is never changed.
+	    point = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(point)).__getDeepCopy(GlobalContext)));
+	    bool result = false;
+	    _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct transformed = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
+	    _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct region = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
+	    this.UpdateBounds(this.Bounds, region, GlobalContext);
+	    transformed = this.ClientData.agg.ahg.re(region, GlobalContext);
+	    result = GC.Visuelembase.Cl(((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(point)), transformed, GlobalContext);
+	    return result;
+	}
+    }
+}
