@@ -7,7 +7,6 @@ using PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler;
 using PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils;
 using PELTELOR.ElreVia.IntegratedVisu.__Generated.standard;
 using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
-using PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpdynamictext;
 using PELTELOR.ElreVia.VisuInterfaceExtensions.Trace;
 using PELTELOR.ElreVia.VisuInterfaceExtensions.AlarmTable;
 namespace PELTELOR.ElreVia.IntegratedVisu.__Generated

@@ -1,5 +1,4 @@
 using __ns_Predefined = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
-using __ns_Globalsadd = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Globalsadd;
 using PELTELOR.ElreVia.VisuGenerated;
 using PELTELOR.ElreVia.ConvertedIECCode;
 using System;

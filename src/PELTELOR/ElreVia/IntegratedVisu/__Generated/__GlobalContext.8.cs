@@ -4,15 +4,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 	using PELTELOR.ElreVia.ConvertedIECCode;
 	using PELTELOR.ElreVia.VisuGenerated;
 	using PELTELOR.ElreVia;
-	using PELTELOR.ElreVia.AdrHelpers;
-	using PELTELOR.ElreVia.VisuInterfaceExtensions.ExportImportProject;
-	using PELTELOR.ElreVia.VisuInterfaceExtensions.Resource;
-	using PELTELOR.ElreVia.VisuInterfaceExtensions.ConnectionManagement;
 	using PELTELOR.ElreVia.VisuInterfaceExtensions.AlarmTable;
 	using PELTELOR.ElreVia.VisuInterfaceExtensions.Trace;
-	using PELTELOR.ElreVia.SysTypes2Interfaces;
 	using PELTELOR.ElreVia.VisuInterfaceExtensions;
-	using PELTELOR.ElreVia.ComponentModel;
 	using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
 
 	public partial class __GlobalContext : IGlobalContext3, IGlobalContext2, IVisuGlobalContextAccess3, IVisuGlobalContextAccess2, IVisuGlobalContextAccess, IVisuGlobalContextProxy6, IVisuGlobalContextProxy5, IVisuGlobalContextProxy4, IVisuGlobalContextProxy3, IVisuGlobalContextProxy2, IVisuGlobalContextProxy, IGlobalContext, IVisuGlobalContextTraceAccess, IVisuGlobalContextAlarmTableAccess2
@@ -400,6 +394,32 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				return ((__GlobalContext) GlobalContext).__theglobalvisualizationinstance__.LogMessage(classId,errorId,infoId,(info).GetString());
 
 			}
+
+		}
+		#endregion
+
+		#region VisuInterfaces 
+		public class __Visuinterfaces
+		{
+			public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinterfaces.ReferenceSet PcAccess;
+			public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinterfaces.DefaultIndexHolder RuntimeAccess;
+
+		}
+		#endregion
+
+		#region CmpErrors2Interfaces 
+		public class __Cmperrors2interfaces
+		{
+			public PELTELOR.ElreVia.IntegratedVisu.__Generated.cmperrors2interfaces.CompileErrorCodes ReportHandle;
+
+		}
+		#endregion
+
+		#region VisuInputs 
+		public class __Visuinputs
+		{
+			public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.IndexRange FieldGroupAccess;
+			public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.ToggleInputTemplate TriggerAccess;
 
 		}
 		#endregion

@@ -1,10 +1,10 @@
-namespace _3S.ElreVia.IntegratedVisu.__Generated {
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 using System;
-using _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler;
-using _3S.ElreVia.IntegratedVisu.__Generated.__Predefined;
-using _3S.ElreVia;
-using _3S.ElreVia.ConvertedIECCode;
-using _3S.ElreVia.VisuGenerated;
+using PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler;
+using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
+using PELTELOR.ElreVia;
+using PELTELOR.ElreVia.ConvertedIECCode;
+using PELTELOR.ElreVia.VisuGenerated;
 namespace visuelembase {
 /// <summary>
 /// Holds the per-element state groups. Each part is rebuilt fresh in __init, and __MOVE deep-copies

@@ -1,7 +1,7 @@
-namespace _3S.ElreVia.IntegratedVisu.__Generated {
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
     using __Predefined;
     
-    public partial class __GlobalContext : _3S.ElreVia.ConvertedIECCode.IGlobalContext3, _3S.ElreVia.ConvertedIECCode.IGlobalContext2, _3S.ElreVia.VisuGenerated.IVisuGlobalContextAccess3, _3S.ElreVia.VisuGenerated.IVisuGlobalContextAccess2, _3S.ElreVia.VisuGenerated.IVisuGlobalContextAccess, _3S.ElreVia.VisuGenerated.IVisuGlobalContextProxy6, _3S.ElreVia.VisuGenerated.IVisuGlobalContextProxy5, _3S.ElreVia.VisuGenerated.IVisuGlobalContextProxy4, _3S.ElreVia.VisuGenerated.IVisuGlobalContextProxy3, _3S.ElreVia.VisuGenerated.IVisuGlobalContextProxy2, _3S.ElreVia.VisuGenerated.IVisuGlobalContextProxy, _3S.ElreVia.ConvertedIECCode.IGlobalContext, _3S.ElreVia.VisuInterfaceExtensions.Trace.IVisuGlobalContextTraceAccess, _3S.ElreVia.VisuInterfaceExtensions.AlarmTable.IVisuGlobalContextAlarmTableAccess2 {
+    public partial class __GlobalContext : PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext3, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext2, PELTELOR.ElreVia.VisuGenerated.IVisuGlobalContextAccess3, PELTELOR.ElreVia.VisuGenerated.IVisuGlobalContextAccess2, PELTELOR.ElreVia.VisuGenerated.IVisuGlobalContextAccess, PELTELOR.ElreVia.VisuGenerated.IVisuGlobalContextProxy6, PELTELOR.ElreVia.VisuGenerated.IVisuGlobalContextProxy5, PELTELOR.ElreVia.VisuGenerated.IVisuGlobalContextProxy4, PELTELOR.ElreVia.VisuGenerated.IVisuGlobalContextProxy3, PELTELOR.ElreVia.VisuGenerated.IVisuGlobalContextProxy2, PELTELOR.ElreVia.VisuGenerated.IVisuGlobalContextProxy, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext, PELTELOR.ElreVia.VisuInterfaceExtensions.Trace.IVisuGlobalContextTraceAccess, PELTELOR.ElreVia.VisuInterfaceExtensions.AlarmTable.IVisuGlobalContextAlarmTableAccess2 {
         
         public partial class __Visuelembase {
             
@@ -9,12 +9,12 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated {
             /// For akt events, flag 2 is set in Flags, then czo and ru run and handled is set.
             /// Every other kind goes to czs with handled left as it was. It always returns false.
             /// </summary>
-            public bool HandleFlagEvent(cmpvisuhandler.VisuEvent visuEvent, _3S.ElreVia.ConvertedIECCode.BoolWrapper handled, visuelembase.ClientData2 clientData, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+            public bool HandleFlagEvent(cmpvisuhandler.VisuEvent visuEvent, PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper handled, visuelembase.ClientData2 clientData, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
                 __GlobalContext __globctx = ((__GlobalContext)(GlobalContext));
                 bool result;
                 result = false;
                 if ((visuEvent.Kind == __globctx.Cmpvisuhandler.HandlerConstants.akt)) {
-                    _3S.ElreVia.ConvertedIECCode.ShortWrapper __objwr_flags_0 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+                    PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper __objwr_flags_0 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
                     // Flags is passed by reference through a wrapper and must be written back
                     // afterwards.
                     __objwr_flags_0.value = clientData.Flags;
@@ -35,7 +35,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated {
             /// Reads the event data as an ANSI string, with format flag 1 for Initialize. Returns
             /// an empty string of capacity 255 when Data equals yd.
             /// </summary>
-            public __Predefined.__IecString GetEditboxText(cmpvisuhandler.VisuEvent visuEvent, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+            public __Predefined.__IecString GetEditboxText(cmpvisuhandler.VisuEvent visuEvent, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
                 __GlobalContext __globctx = ((__GlobalContext)(GlobalContext));
                __Predefined.__IecString text;
                 text = new __Predefined.__IecString(255);
@@ -47,7 +47,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated {
                     cmpvisuhandler.VisuEvent __objwrp_event_1 = visuEvent;
                     long length = __globctx.Visuelembase.chi(__objwrp_event_1, GlobalContext);
                     reader.Initialize(visuEvent.Data, length, 1, GlobalContext);
-                    _3S.ElreVia.ConvertedIECCode.BoolWrapper __objwr_reader_0 = new _3S.ElreVia.ConvertedIECCode.BoolWrapper(false);
+                    PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper __objwr_reader_0 = new PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper(false);
                     // The read is limited to 256, while the string is created with capacity 255.
                     reader.ReadAnsiString(((__Predefined.__IecString)(text)).value, 256, __objwr_reader_0, GlobalContext);
                     return text;
@@ -57,7 +57,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated {
             /// <summary>
             /// Same as GetEditboxText, but with format flag 0 and a Unicode read.
             /// </summary>
-            public __Predefined.__IecString GetEditboxWideText(cmpvisuhandler.VisuEvent visuEvent, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+            public __Predefined.__IecString GetEditboxWideText(cmpvisuhandler.VisuEvent visuEvent, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
                 __GlobalContext __globctx = ((__GlobalContext)(GlobalContext));
                __Predefined.__IecString text;
                 text = new __Predefined.__IecString(255);
@@ -69,7 +69,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated {
                     cmpvisuhandler.VisuEvent __objwrp_event_2 = visuEvent;
                     long length = __globctx.Visuelembase.chi(__objwrp_event_2, GlobalContext);
                     reader.Initialize(visuEvent.Data, length, 0, GlobalContext);
-                    _3S.ElreVia.ConvertedIECCode.BoolWrapper __objwr_reader_1 = new _3S.ElreVia.ConvertedIECCode.BoolWrapper(false);
+                    PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper __objwr_reader_1 = new PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper(false);
                     reader.ReadUnicodeString(((__Predefined.__IecString)(text)).value, 256, __objwr_reader_1, GlobalContext);
                     return text;
                 }
@@ -79,7 +79,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated {
             /// Applies the text of a closed edit box. Per the log text, Time 1 commits an ANSI
             /// string, 2 escapes and 3 commits a WSTRING. The method always returns false.
             /// </summary>
-            public bool HandleEditboxResult(visuelembase.ClientData2 clientData, cmpvisuhandler.VisuEvent visuEvent, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+            public bool HandleEditboxResult(visuelembase.ClientData2 clientData, cmpvisuhandler.VisuEvent visuEvent, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
                 __GlobalContext __globctx = ((__GlobalContext)(GlobalContext));
                 bool result;
                 result = false;
@@ -135,7 +135,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated {
             /// Passes a file dialog result to afd only when cuf reports an open dialog. Otherwise
             /// it only logs. It always returns false.
             /// </summary>
-            public bool HandleFileDialogResult(visuelembase.ClientData2 clientData, cmpvisuhandler.VisuEvent visuEvent, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+            public bool HandleFileDialogResult(visuelembase.ClientData2 clientData, cmpvisuhandler.VisuEvent visuEvent, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
                 __GlobalContext __globctx = ((__GlobalContext)(GlobalContext));
                 bool result;
                 result = false;
@@ -153,7 +153,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated {
                 }
             }
             
-            public bool HandleInputValueEvent(visuelembase.ClientData2 clientData, cmpvisuhandler.VisuEvent visuEvent, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+            public bool HandleInputValueEvent(visuelembase.ClientData2 clientData, cmpvisuhandler.VisuEvent visuEvent, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
                 __GlobalContext __globctx = ((__GlobalContext)(GlobalContext));
                 bool result;
                 result = false;
@@ -217,7 +217,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated {
                         }
                         // Flags goes through a wrapper because Visu_FctSetByteFlag changes it by
                         // reference. The result must be copied back, or the change is lost.
-                        _3S.ElreVia.ConvertedIECCode.ShortWrapper __objwr_flags_2 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+                        PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper __objwr_flags_2 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
                         __objwr_flags_2.value = clientData.Flags;
                         __globctx.Visuelembase.Visu_FctSetByteFlag(__objwr_flags_2, 2, GlobalContext);
                         clientData.Flags = __objwr_flags_2.value;
@@ -232,7 +232,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated {
             /// accepts the event and an element was found. handled carries the element's own
             /// verdict.
             /// </summary>
-            public bool HandleVisualInput(visuelembase.ClientData2 clientData, cmpvisuhandler.VisuEvent visuEvent, _3S.ElreVia.ConvertedIECCode.BoolWrapper handled, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+            public bool HandleVisualInput(visuelembase.ClientData2 clientData, cmpvisuhandler.VisuEvent visuEvent, PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper handled, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
                 __GlobalContext __globctx = ((__GlobalContext)(GlobalContext));
                bool result;
                 result = false;
@@ -276,7 +276,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated {
             /// Writes the open edit box to the proxy. Bit 1 of the input flags selects the flagged
             /// variants, and value type 31 uses csh in place of crz.
             /// </summary>
-            public bool PublishEditboxState(visuelembase.ClientData2 clientData, cmpvisuhandler.VisuEvent visuEvent, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+            public bool PublishEditboxState(visuelembase.ClientData2 clientData, cmpvisuhandler.VisuEvent visuEvent, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
                 __GlobalContext __globctx = ((__GlobalContext)(GlobalContext));
                 bool result;
                 result = false;
@@ -292,7 +292,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated {
                 else {
                     clientData.InputData.afc.csf(GlobalContext);
                     bounds = clientData.InputData.afc.boz(GlobalContext);
-                    _3S.ElreVia.ConvertedIECCode.IntWrapper __objwr_textFlags_4 = new _3S.ElreVia.ConvertedIECCode.IntWrapper();
+                    PELTELOR.ElreVia.ConvertedIECCode.IntWrapper __objwr_textFlags_4 = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper();
                     __objwr_textFlags_4.value = textFlags;
                     clientData.InputData.afc.GetTextProperties(font, __objwr_textFlags_4, GlobalContext);
                     textFlags = __objwr_textFlags_4.value;
@@ -328,7 +328,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated {
             /// client. qp holds clientData.cb while the event is processed and is set back to null
             /// on the non-aof path.
             /// </summary>
-            public bool DispatchVisualEvent(VisuGenerated.IVisualElementIEC element, visuelembase.ClientData2 clientData, cmpvisuhandler.VisuEvent visuEvent, long options, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+            public bool DispatchVisualEvent(VisuGenerated.IVisualElementIEC element, visuelembase.ClientData2 clientData, cmpvisuhandler.VisuEvent visuEvent, long options, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
                 __GlobalContext __globctx = ((__GlobalContext)(GlobalContext));
                 bool result;
                 result = false;
@@ -364,7 +364,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated {
                         }
                         visuelembase.ClientData2 __objwrp_clientData_7 = clientData;
                         cmpvisuhandler.VisuEvent __objwrp_event_8 = visuEvent;
-                        _3S.ElreVia.ConvertedIECCode.BoolWrapper __objwr_handled_0 = new _3S.ElreVia.ConvertedIECCode.BoolWrapper(handled);
+                        PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper __objwr_handled_0 = new PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper(handled);
                         bool __funcarg_found = false;
                         __funcarg_found = __globctx.Visuelembase.HandleVisualInput(__objwrp_clientData_7, __objwrp_event_8, __objwr_handled_0, GlobalContext);
                         handled = __objwr_handled_0.value;
@@ -412,7 +412,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated {
             /// Only aof events are forwarded. They go to DispatchVisualEvent with options 0, so the
             /// SlotG deferral never applies here.
             /// </summary>
-            public bool DispatchVisualisationEvent(VisuGenerated.IVisualisationIEC visualisation, visuelembase.ClientData2 clientData, cmpvisuhandler.VisuEvent visuEvent, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+            public bool DispatchVisualisationEvent(VisuGenerated.IVisualisationIEC visualisation, visuelembase.ClientData2 clientData, cmpvisuhandler.VisuEvent visuEvent, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
                 __GlobalContext __globctx = ((__GlobalContext)(GlobalContext));
                bool result;
                 result = false;
@@ -426,7 +426,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated {
             /// <summary>
             /// True only if every bit of flag is set in value. A flag of 0 is always true.
             /// </summary>
-            public bool IsFlagSet(short value, short flag, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+            public bool IsFlagSet(short value, short flag, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
                 bool result;
                 result = false;
                 result = (value & flag) == flag;
@@ -438,7 +438,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated {
             /// there. rectangle is overwritten with the result. The method always returns false, so
             /// the outputs are rectangle and fittedToHeight.
             /// </summary>
-            public bool FitSizeToAspect(visuelembase.ClientData2 clientData, cmpvisuhandler.VisuPoint size, cmpvisuhandler.VisuRectangle rectangle, _3S.ElreVia.ConvertedIECCode.BoolWrapper fittedToHeight, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+            public bool FitSizeToAspect(visuelembase.ClientData2 clientData, cmpvisuhandler.VisuPoint size, cmpvisuhandler.VisuRectangle rectangle, PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper fittedToHeight, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
                 // size is deep-copied, so the caller's point stays unchanged while it is rescaled
                 // below.
                 size = ((cmpvisuhandler.VisuPoint)(size.__getDeepCopy(GlobalContext)));
@@ -492,7 +492,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated {
             /// exactly equal to 1.0, so any other scale, even a tiny float drift, counts as a
             /// change.
             /// </summary>
-            public bool HasSizeChange(visuelembase.ViewTransform viewTransform, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+            public bool HasSizeChange(visuelembase.ViewTransform viewTransform, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
                 viewTransform = ((visuelembase.ViewTransform)(viewTransform.__getDeepCopy(GlobalContext)));
                bool result;
                 result = false;
@@ -509,7 +509,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated {
             /// rectangle is deep-copied, so FitSizeToAspect and the layout update never change the
             /// caller's rectangle, such as ago.
             /// </summary>
-            public bool ApplyVisualisationSize(VisuGenerated.IVisualisationIEC visualisation, visuelembase.ClientData2 clientData, bool apply, cmpvisuhandler.VisuRectangle rectangle, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+            public bool ApplyVisualisationSize(VisuGenerated.IVisualisationIEC visualisation, visuelembase.ClientData2 clientData, bool apply, cmpvisuhandler.VisuRectangle rectangle, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
                 __GlobalContext __globctx = ((__GlobalContext)(GlobalContext));
                 rectangle = ((cmpvisuhandler.VisuRectangle)(rectangle.__getDeepCopy(GlobalContext)));
                 bool result;
@@ -520,7 +520,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated {
                 // The aspect fit runs only when boy is also set.
                 if ((clientData.agn && apply)) {
                     if (clientData.boy) {
-                        _3S.ElreVia.ConvertedIECCode.BoolWrapper __objwr_fittedToHeight_11 = new _3S.ElreVia.ConvertedIECCode.BoolWrapper(false);
+                        PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper __objwr_fittedToHeight_11 = new PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper(false);
                         __globctx.Visuelembase.FitSizeToAspect(clientData, ((cmpvisuhandler.VisuPoint)(visualisation.GetSize(GlobalContext))), rectangle, __objwr_fittedToHeight_11, GlobalContext);
                     }
                     clientData.GlobalData.ahg.rk(((cmpvisuhandler.VisuPoint)(visualisation.GetSize(GlobalContext))), rectangle, clientData.boy, false, false, 0, null, GlobalContext);
@@ -543,7 +543,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated {
                 }
             }
             
-            public bool ApplyVisualisationSizeFromElement(VisuGenerated.IVisualisationIEC visualisation, visuelembase.ClientData2 clientData, bool apply, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+            public bool ApplyVisualisationSizeFromElement(VisuGenerated.IVisualisationIEC visualisation, visuelembase.ClientData2 clientData, bool apply, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
                 __GlobalContext __globctx = ((__GlobalContext)(GlobalContext));
                bool result;
                 result = false;
@@ -553,7 +553,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated {
                 return result;
             }
             
-            public bool ApplyDefaultVisualisationSize(VisuGenerated.IVisualisationIEC visualisation, visuelembase.ClientData2 clientData, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+            public bool ApplyDefaultVisualisationSize(VisuGenerated.IVisualisationIEC visualisation, visuelembase.ClientData2 clientData, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
                 __GlobalContext __globctx = ((__GlobalContext)(GlobalContext));
                bool result;
                 result = false;
@@ -561,7 +561,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated {
                 return result;
             }
             
-            public bool CreateEventResult(cmpvisuhandler.VisuEvent visuEvent, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+            public bool CreateEventResult(cmpvisuhandler.VisuEvent visuEvent, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
                bool result;
                 result = false;
                 return result;
@@ -572,7 +572,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated {
             /// outside 112 to 141 inclusive; for example, 111 and 142 pass, while 112 and 141 do
             /// not.
             /// </summary>
-            public bool IsInputEvent(cmpvisuhandler.VisuEvent visuEvent, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+            public bool IsInputEvent(cmpvisuhandler.VisuEvent visuEvent, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
                 __GlobalContext __globctx = ((__GlobalContext)(GlobalContext));
                bool result;
                 result = false;
@@ -590,7 +590,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated {
             /// <summary>
             /// True only if every bit of bkr is present in Kind.
             /// </summary>
-            public bool HasAllFlags(cmpvisuhandler.VisuEvent visuEvent, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+            public bool HasAllFlags(cmpvisuhandler.VisuEvent visuEvent, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
                 __GlobalContext __globctx = ((__GlobalContext)(GlobalContext));
                 bool result;
                 result = false;
@@ -602,7 +602,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated {
             /// True only when all bkr bits are set and Time, read as DINT, equals expected.
             /// Otherwise it is false.
             /// </summary>
-            public bool MatchesInputFlags(int expected, cmpvisuhandler.VisuEvent visuEvent, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+            public bool MatchesInputFlags(int expected, cmpvisuhandler.VisuEvent visuEvent, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
                 __GlobalContext __globctx = ((__GlobalContext)(GlobalContext));
                bool result;
                 result = false;

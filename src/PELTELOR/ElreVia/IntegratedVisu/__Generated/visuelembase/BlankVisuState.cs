@@ -1,6 +1,5 @@
 using System;
 using PELTELOR.ElreVia.ConvertedIECCode;
-using PELTELOR.ElreVia.IntegratedVisu.__Generated.UtilityComponentLibrary;
 using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
 using PELTELOR.ElreVia.VisuGenerated;
 using PELTELOR.ElreVia.VisuInterfaceExtensions;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using PELTELOR.ElreVia.ConvertedIECCode;
 using PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler;
-using PELTELOR.ElreVia.IntegratedVisu.__Generated.UtilityComponentLibrary;
 using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
 using PELTELOR.ElreVia.VisuGenerated;
  

@@ -7,8 +7,6 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 	using PELTELOR.ElreVia.IntegratedVisu.__Generated;
 	using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
 	using PELTELOR.ElreVia.ConvertedIECCode;
-	using PELTELOR.ElreVia.ConvertedIECCode.ExecutionProperty;
-	using PELTELOR.ElreVia.ConvertedIECCode.ExecutionProperty.EncapsulatedInternalFB;
 	
 	/// <summary>
 	/// Table state that the panel reaches by variable name through IVariableOwner. Only the first

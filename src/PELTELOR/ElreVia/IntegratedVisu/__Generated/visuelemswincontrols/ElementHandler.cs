@@ -1,7 +1,6 @@
 using System;
 using PELTELOR.ElreVia.ConvertedIECCode;
 using PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler;
-using PELTELOR.ElreVia.VisuInterfaceExtensions.ComboBoxArray;
 using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase;
 using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
 

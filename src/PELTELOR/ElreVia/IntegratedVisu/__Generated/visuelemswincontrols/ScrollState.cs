@@ -2,7 +2,6 @@ using System;
 using PELTELOR.ElreVia.ConvertedIECCode;
 using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase;
 using PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler;
-using PELTELOR.ElreVia.VisuInterfaceExtensions.ComboBoxArray;
 
 namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 {

@@ -4,7 +4,6 @@ using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
 using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase;
 using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems;
 using PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler;
-using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelements;
 using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols;
 
 namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols

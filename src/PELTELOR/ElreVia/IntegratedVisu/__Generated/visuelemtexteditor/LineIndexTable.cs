@@ -2,7 +2,6 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
 {
   #region global usings
 
-  using PELTELOR.ElreVia.IntegratedVisu.__Generated.AttributeRuntime;
   using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
   using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase;
 

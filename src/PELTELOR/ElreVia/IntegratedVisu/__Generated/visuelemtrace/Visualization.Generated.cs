@@ -4,7 +4,6 @@ using PELTELOR.ElreVia.IntegratedVisu.__Generated;
 using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
 using PELTELOR.ElreVia.VisuGenerated;
 using PELTELOR.ElreVia.VisuInterfaceExtensions.Trace;
-using PELTELOR.ElreVia.VisuInterfaceExtensions.StringMeasurer;
 
 namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 {

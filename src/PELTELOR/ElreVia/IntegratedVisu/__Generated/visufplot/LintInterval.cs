@@ -1,11 +1,7 @@
 using System;
 using PELTELOR.ElreVia.ConvertedIECCode;
 using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
-using PELTELOR.ElreVia.IntegratedVisu.__Generated.visu;
 using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase;
-using PELTELOR.ElreVia.IntegratedVisu.__Generated.visufact;
-using PELTELOR.ElreVia.IntegratedVisu.__Generated.visutooltypes;
-using PELTELOR.ElreVia.IntegratedVisu.__Generated.visutrend;
 using PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot;
 namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
   /// <summary>

@@ -4,8 +4,6 @@ using global::System.Collections;
 using global::System.Collections.Generic;
 using PELTELOR.ElreVia;
 using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
-using PELTELOR.ElreVia.Util;
-using PELTELOR.ElreVia.Visualization;
 
 namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 {

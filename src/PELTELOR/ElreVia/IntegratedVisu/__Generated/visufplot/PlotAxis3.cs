@@ -4,10 +4,6 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
     using System.Runtime.Serialization;
     using PELTELOR.ElreVia.ConvertedIECCode;
     using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
-    using PELTELOR.ElreVia.IntegratedVisu.__Generated.CmpLog;
-    using PELTELOR.ElreVia.IntegratedVisu.__Generated.Cmpvar;
-    using PELTELOR.ElreVia.IntegratedVisu.__Generated.VisuElemBase;
-    using PELTELOR.ElreVia.IntegratedVisu.__Generated.VisuFPlot;
     using PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot;
 
     public class PlotAxis3 : PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPlotAxis2, PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPlotAxis

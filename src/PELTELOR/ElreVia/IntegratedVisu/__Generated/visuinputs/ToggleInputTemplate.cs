@@ -1,5 +1,3 @@
-using PELTELOR.ElreVia.CmpLibBasics;
-using PELTELOR.ElreVia.Core.Library;
 using PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot;
 using PELTELOR.ElreVia.VisuGenerated;
 using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;

@@ -1,8 +1,6 @@
 using System;
 using System.Text;
 using System.Collections;
-using PELTELOR.ElreVia.CmpLibBasics;
-using PELTELOR.ElreVia.Core.Library;
 using PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot;
 using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs;
 using PELTELOR.ElreVia.VisuGenerated;

@@ -1,21 +1,21 @@
-namespace _3S.ElreVia.IntegratedVisu.__Generated.__PublicAccess {
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.__PublicAccess {
     
 
     /// <summary>
     /// Connects generated screen logic to the host. Required host methods are forwarded directly,
     /// while optional ones are probed by interface and fall back to a neutral result when missing.
     /// </summary>
-    public class __VisualizationInstanceClass : _3S.ElreVia.VisuGenerated.IGeneratedVisualizationInstance2 {
+    public class __VisualizationInstanceClass : PELTELOR.ElreVia.VisuGenerated.IGeneratedVisualizationInstance2 {
         public  __GlobalContext _globalContext;
         public __PaintResultClass _paintResult;
         /// <summary>
         /// Assigned from outside; every forwarding method below dereferences it, so it must be set
         /// before screen logic calls into text, format or dialog services.
         /// </summary>
-        public _3S.ElreVia.VisuGenerated.IRequiredExternalMethods _externalMethods;
-        public _3S.ElreVia.VisuGenerated.IVisualizationData _visualizationData;
+        public PELTELOR.ElreVia.VisuGenerated.IRequiredExternalMethods _externalMethods;
+        public PELTELOR.ElreVia.VisuGenerated.IVisualizationData _visualizationData;
         
-                public event _3S.ElreVia.VisuGenerated.LogMessageEventHandler LoggedMessage;
+                public event PELTELOR.ElreVia.VisuGenerated.LogMessageEventHandler LoggedMessage;
         
                 /// <summary>
                 /// The context keeps a back-reference to this instance, so screen logic reaches
@@ -26,37 +26,37 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.__PublicAccess {
             _globalContext.__theglobalvisualizationinstance__ = this;
         }
         
-                public _3S.ElreVia.VisuGenerated.IEventQueue EventQueue {
+                public PELTELOR.ElreVia.VisuGenerated.IEventQueue EventQueue {
             get {
                 return _globalContext.Visuelembase.Kn.bvf;
             }
         }
         
-                public _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext {
+                public PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext {
             get {
                 return _globalContext ;
             }
         }
         
-                public _3S.ElreVia.VisuGenerated.IRequiredExternalMethods ExternalMethods {
+                public PELTELOR.ElreVia.VisuGenerated.IRequiredExternalMethods ExternalMethods {
             get {
                 return _externalMethods;
             }
         }
         
-                public _3S.ElreVia.VisuGenerated.IVisuManagerBase VisuManager {
+                public PELTELOR.ElreVia.VisuGenerated.IVisuManagerBase VisuManager {
             get {
                 return _globalContext.Visuelembase.Ct.aab;
             }
         }
         
-                public _3S.ElreVia.VisuGenerated.IGeneratedPaintResult PaintResult {
+                public PELTELOR.ElreVia.VisuGenerated.IGeneratedPaintResult PaintResult {
             get {
                 return _paintResult;
             }
         }
         
-                public _3S.ElreVia.VisuGenerated.IVisualizationData VisualizationData {
+                public PELTELOR.ElreVia.VisuGenerated.IVisualizationData VisualizationData {
             get {
                 return _visualizationData;
             }
@@ -89,7 +89,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.__PublicAccess {
                 /// </summary>
                 public int LogMessage(int iClassId, int iErrorId, int iInfoId, string message) {
             if (null != LoggedMessage)
-                LoggedMessage(this, new _3S.ElreVia.VisuGenerated.LogMessageEventArgs(iClassId, iErrorId, iInfoId, message));
+                LoggedMessage(this, new PELTELOR.ElreVia.VisuGenerated.LogMessageEventArgs(iClassId, iErrorId, iInfoId, message));
             return 0;
         }
         
@@ -99,9 +99,9 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.__PublicAccess {
                 /// The double cast goes through object, so a client of another type fails at
                 /// runtime with InvalidCastException rather than at compile time.
                 /// </summary>
-                public _3S.ElreVia.VisuGenerated.IVisuStructClientData CreateOrGetClient() {
+                public PELTELOR.ElreVia.VisuGenerated.IVisuStructClientData CreateOrGetClient() {
             _globalContext.Visuelembase.Ct.aae.BeginIteration(_globalContext);
-            return (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2)(object)_globalContext.Visuelembase.Ct.aae.GetNextClient(_globalContext);
+            return (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2)(object)_globalContext.Visuelembase.Ct.aae.GetNextClient(_globalContext);
         }
         
                 public string DynamicTextGetTextW(char[] textList, char[] textId) {
@@ -115,29 +115,29 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.__PublicAccess {
                 /// <summary>
                 /// The IEC string is converted to a .NET string before it crosses to the host.
                 /// </summary>
-                public bool DynamicTextChangeLanguage(_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString language) {
+                public bool DynamicTextChangeLanguage(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString language) {
             return _externalMethods.DynamicTextChangeLanguage(language.GetString());
         }
         
                 public string DynamicTextGetCurrentLanguage() {
             // Only newer hosts can report the active language. Otherwise the empty string is
             // returned, so callers cannot distinguish "unknown" from a real language name.
-            _3S.ElreVia.VisuGenerated.IRequiredExternalMethods2 h = _externalMethods as _3S.ElreVia.VisuGenerated.IRequiredExternalMethods2;
+            PELTELOR.ElreVia.VisuGenerated.IRequiredExternalMethods2 h = _externalMethods as PELTELOR.ElreVia.VisuGenerated.IRequiredExternalMethods2;
             if (null != h)
                 return h.DynamicTextGetCurrentLanguage();
             else
                 return string.Empty;
         }
         
-                public char[] Visu_FctPrintfForVisuStringConverted(char[] format, _3S.ElreVia.VisuGenerated.IVisuOnlineVariable variable) {
+                public char[] Visu_FctPrintfForVisuStringConverted(char[] format, PELTELOR.ElreVia.VisuGenerated.IVisuOnlineVariable variable) {
             return _externalMethods.Visu_FctPrintfForVisuStringConverted(format, variable, _globalContext);
         }
         
-                public short Visu_FctWriteValueIfValidConverted(string value, _3S.ElreVia.VisuGenerated.IVisuOnlineVariable variable, _3S.ElreVia.VisuGenerated.IVisu_InputChecks inputChecks) {
+                public short Visu_FctWriteValueIfValidConverted(string value, PELTELOR.ElreVia.VisuGenerated.IVisuOnlineVariable variable, PELTELOR.ElreVia.VisuGenerated.IVisu_InputChecks inputChecks) {
             return _externalMethods.Visu_FctWriteValueIfValidConverted(value, variable, inputChecks, _globalContext);
         }
         
-                public string Visu_FctAnyToStringConverted(_3S.ElreVia.VisuGenerated.IVisuOnlineVariable variable) {
+                public string Visu_FctAnyToStringConverted(PELTELOR.ElreVia.VisuGenerated.IVisuOnlineVariable variable) {
             return _externalMethods.Visu_FctAnyToStringConverted(variable, _globalContext);
         }
         
@@ -148,7 +148,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.__PublicAccess {
                 public char[] Visu_FctBufferPrintf_LRealConverted(char[] format, double value) {
             // Optional host capability. Hosts lacking the LREAL formatter get the format buffer
             // back unformatted instead of an error, so the screen shows the raw format text.
-            _3S.ElreVia.VisuGenerated.IRequiredExternalMethods7 h = _externalMethods as _3S.ElreVia.VisuGenerated.IRequiredExternalMethods7;
+            PELTELOR.ElreVia.VisuGenerated.IRequiredExternalMethods7 h = _externalMethods as PELTELOR.ElreVia.VisuGenerated.IRequiredExternalMethods7;
             if (null == h) {
                 return format;
             }
@@ -159,7 +159,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.__PublicAccess {
             return _externalMethods.Visu_FctGetErrorTextConverted(errorCode);
         }
         
-                public _3S.ElreVia.VisuGenerated.IDialogInterface Visu_FctGetDialogInterfaceConverted(_3S.ElreVia.VisuGenerated.IVisualisationDialogIEC dialog) {
+                public PELTELOR.ElreVia.VisuGenerated.IDialogInterface Visu_FctGetDialogInterfaceConverted(PELTELOR.ElreVia.VisuGenerated.IVisualisationDialogIEC dialog) {
             return _externalMethods.Visu_FctGetDialogInterfaceConverted(dialog);
         }
         
@@ -167,23 +167,23 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.__PublicAccess {
             // Without the newer host interface, formatting reports failure with false and leaves
             // the destination untouched. destinationSize and sizeLimit are not passed on to the
             // host, so the host's Printf alone decides how much of the destination is written.
-            _3S.ElreVia.VisuGenerated.IRequiredExternalMethods3 h = _externalMethods as _3S.ElreVia.VisuGenerated.IRequiredExternalMethods3;
+            PELTELOR.ElreVia.VisuGenerated.IRequiredExternalMethods3 h = _externalMethods as PELTELOR.ElreVia.VisuGenerated.IRequiredExternalMethods3;
             if (null == h) {
                 return false;
             }
             return h.Printf(destination, format, argument, argumentCount);
         }
         
-                public long SysTimeRtcConvertHighResToDate(_3S.ElreVia.ConvertedIECCode.LongWrapper highResTime, _3S.ElreVia.VisuGenerated.ISysTimeDate date) {
+                public long SysTimeRtcConvertHighResToDate(PELTELOR.ElreVia.ConvertedIECCode.LongWrapper highResTime, PELTELOR.ElreVia.VisuGenerated.ISysTimeDate date) {
             // Prefers the older interface and falls back to the newer one that also declares this
             // conversion. If neither is implemented, 0 is returned and the date is left as the
             // caller passed it.
-            _3S.ElreVia.VisuGenerated.IRequiredExternalMethods4 h = _externalMethods as _3S.ElreVia.VisuGenerated.IRequiredExternalMethods4;
+            PELTELOR.ElreVia.VisuGenerated.IRequiredExternalMethods4 h = _externalMethods as PELTELOR.ElreVia.VisuGenerated.IRequiredExternalMethods4;
             if (null != h) {
                 return h.SysTimeRtcConvertHighResToDate(highResTime, date);
             }
             else {
-                _3S.ElreVia.VisuGenerated.IRequiredExternalMethods5 i = _externalMethods as _3S.ElreVia.VisuGenerated.IRequiredExternalMethods5;
+                PELTELOR.ElreVia.VisuGenerated.IRequiredExternalMethods5 i = _externalMethods as PELTELOR.ElreVia.VisuGenerated.IRequiredExternalMethods5;
                 if (null != i) {
                     return i.SysTimeRtcConvertHighResToDate(highResTime, date);
                 }
@@ -195,16 +195,16 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.__PublicAccess {
                 /// 0 is returned both when the host lacks this capability and whenever the host
                 /// itself returns 0, so the caller cannot tell the two cases apart.
                 /// </summary>
-                public long VisuFctConvertHighResToDate(long highResTime, _3S.ElreVia.VisuGenerated.ISysTimeDate date) {
-            _3S.ElreVia.VisuGenerated.IRequiredExternalMethods5 h = _externalMethods as _3S.ElreVia.VisuGenerated.IRequiredExternalMethods5;
+                public long VisuFctConvertHighResToDate(long highResTime, PELTELOR.ElreVia.VisuGenerated.ISysTimeDate date) {
+            PELTELOR.ElreVia.VisuGenerated.IRequiredExternalMethods5 h = _externalMethods as PELTELOR.ElreVia.VisuGenerated.IRequiredExternalMethods5;
             if (null != h) {
                 return h.VisuFctConvertHighResToDate(highResTime, date);
             }
             return 0;
         }
         
-                public long VisuFctConvertDateToHighRes(_3S.ElreVia.VisuGenerated.ISysTimeDate3 date) {
-            _3S.ElreVia.VisuGenerated.IRequiredExternalMethods5 h = _externalMethods as _3S.ElreVia.VisuGenerated.IRequiredExternalMethods5;
+                public long VisuFctConvertDateToHighRes(PELTELOR.ElreVia.VisuGenerated.ISysTimeDate3 date) {
+            PELTELOR.ElreVia.VisuGenerated.IRequiredExternalMethods5 h = _externalMethods as PELTELOR.ElreVia.VisuGenerated.IRequiredExternalMethods5;
             if (null != h) {
                 return h.VisuFctConvertDateToHighRes(date);
             }
@@ -216,7 +216,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.__PublicAccess {
                 /// as an empty list.
                 /// </summary>
                 public short GetNumberOfEntriesOfTextlist(string textList) {
-            _3S.ElreVia.VisuGenerated.IRequiredExternalMethods6 h = _externalMethods as _3S.ElreVia.VisuGenerated.IRequiredExternalMethods6;
+            PELTELOR.ElreVia.VisuGenerated.IRequiredExternalMethods6 h = _externalMethods as PELTELOR.ElreVia.VisuGenerated.IRequiredExternalMethods6;
             if (null != h) {
                 return h.GetNumberOfEntriesOfTextlist(textList);
             }
@@ -224,7 +224,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.__PublicAccess {
         }
         
                 public int[] GetUsedTextids(string textList) {
-            _3S.ElreVia.VisuGenerated.IRequiredExternalMethods6 h = _externalMethods as _3S.ElreVia.VisuGenerated.IRequiredExternalMethods6;
+            PELTELOR.ElreVia.VisuGenerated.IRequiredExternalMethods6 h = _externalMethods as PELTELOR.ElreVia.VisuGenerated.IRequiredExternalMethods6;
             if (null != h) {
                 return h.GetUsedTextids(textList);
             }
@@ -233,9 +233,9 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.__PublicAccess {
             return new int[0];
         }
         
-                public long VisuFctSysTimeRtcConvertUtcToDate(long utcTime, _3S.ElreVia.VisuGenerated.ISysTimeDate date) {
+                public long VisuFctSysTimeRtcConvertUtcToDate(long utcTime, PELTELOR.ElreVia.VisuGenerated.ISysTimeDate date) {
             // 0 when unsupported, and the date is not written.
-            _3S.ElreVia.VisuGenerated.IRequiredExternalMethods7 h = _externalMethods as _3S.ElreVia.VisuGenerated.IRequiredExternalMethods7;
+            PELTELOR.ElreVia.VisuGenerated.IRequiredExternalMethods7 h = _externalMethods as PELTELOR.ElreVia.VisuGenerated.IRequiredExternalMethods7;
             if (null != h) {
                 return h.VisuFctSysTimeRtcConvertUtcToDate(utcTime, date);
             }
@@ -248,14 +248,14 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.__PublicAccess {
     /// Builds screen elements from their type name. Known types are created directly, and anything
     /// else is offered to the extension factories in turn.
     /// </summary>
-    public class __VisuElementFactory : _3S.ElreVia.VisuGenerated.IGeneratedElementObjectFactory2 {
+    public class __VisuElementFactory : PELTELOR.ElreVia.VisuGenerated.IGeneratedElementObjectFactory2 {
         /// <summary>
         /// Holds extension factories keyed by extension name. It stays null until the first one is
         /// added.
         /// </summary>
         private System.Collections.Hashtable _extensionInstances=null;
         
-                public void AddExtensionInstance(string stExtension, _3S.ElreVia.VisuGenerated.IGeneratedElementObjectFactory generatedElementObjectFactory) {
+                public void AddExtensionInstance(string stExtension, PELTELOR.ElreVia.VisuGenerated.IGeneratedElementObjectFactory generatedElementObjectFactory) {
             // The table is created lazily, so CreateElement must treat a null table as "no
             // extensions".
             if (_extensionInstances == null)
@@ -267,7 +267,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.__PublicAccess {
                 _extensionInstances.Add(stExtension, generatedElementObjectFactory);
         }
         
-                public _3S.ElreVia.VisuGenerated.IVisualElementIEC CreateElement(string stTypeName, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+                public PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC CreateElement(string stTypeName, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             // Every comparison lowercases the incoming name with the invariant culture, so
             // matching ignores case and does not depend on the host's culture. The chain is tested
             // top to bottom and the first match wins. "visufbgroup" appears twice; the second test
@@ -275,7 +275,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.__PublicAccess {
             // not by prefix, so "visufbelemmeter" does not catch "visufbelemmeter90", and
             // "visufbelempushswitch" does not catch "visufbelempushswitchled". A null type name
             // throws before any factory is asked.
-            if (stTypeName.ToLowerInvariant().Equals("visufbelemsimple")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelems.VisualElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbframe")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelems.VisualElement2(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelempolygon")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelems.VisualElement3(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbgroup")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelems.VisualElement4(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemline")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelems.VisualElement5(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelembutton")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelems.VisuFbElemButton(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemimage")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelems.VisualElement6(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbtabcontrol")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelems.VisuFbTabControl(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelempie")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelems.VisualElement7(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbgroup")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelems.VisualElement4(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbgroupbox")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelems.GroupBoxElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelembardisplay")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterElement2(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelembardisplayimage")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterElement4(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemmeter90")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterElement5(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemmeter180")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterElement9(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemmeter360")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterElement10(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemmeter")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterVisualElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelempotentiometer360")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.PotentiometerMeter(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelempotentiometer")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.VisuMeter(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbhistogram")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemdipswitch")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.SwitchControl(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemlamp")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.LinkedElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelempowerswitch")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.ButtonElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelempushswitch")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.PushButtonElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelempushswitchled")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.PushButtonAltElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemrockerswitch")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.BasicIndicator(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemrotaryswitch")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.DirectionalIndicator(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbimageswitcher")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.SpecialControl(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbwaitingcube")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.CompositeControlElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbwaitingflower")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.WaitingFlower(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemtable")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.ColumnGridElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemscrollbar")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.WinControlVisualElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemtextfield")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.WinControlElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbcheckbox")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.WinControlElement2(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufblabel")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.VisualElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbprogressbar")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.ProgressBarElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbradiobutton")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.ListElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbcomboboxinteger")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.VisuComboBoxArray(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemslider")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.SliderElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemspincontrol")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.SpinControl(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbeleminvisibleinput")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.AnimatedInputElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbcomboboxarray")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.VisuFbComboBoxArray(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemtexteditor")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor.TextEditorElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemruntimetrace")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemtrace.TraceElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemtrend")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemtrace.VisuTrendElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemlegenddisplayer")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemtrace.TraceVisualElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbnativeelement")) return new _3S.ElreVia.IntegratedVisu.__Generated.visunativecontrol.NativeControl(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbwebbrowser")) return new _3S.ElreVia.IntegratedVisu.__Generated.visunativecontrol.WebBrowserControl(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemalarmtable")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmVisualElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemalarmbanner")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmVisualElement3(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbcamdisplayer")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer.CamDisplayElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufb3dpathviewelement")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelem3dpath.PathElement3D(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemdaterangeselector")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime.DateRangeSelector(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemtimeselector")) return new _3S.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime.TimeSelector(GlobalContext);        else {
+            if (stTypeName.ToLowerInvariant().Equals("visufbelemsimple")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.VisualElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbframe")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.VisualElement2(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelempolygon")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.VisualElement3(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbgroup")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.VisualElement4(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemline")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.VisualElement5(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelembutton")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.VisuFbElemButton(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemimage")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.VisualElement6(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbtabcontrol")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.VisuFbTabControl(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelempie")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.VisualElement7(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbgroup")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.VisualElement4(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbgroupbox")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.GroupBoxElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelembardisplay")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterElement2(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelembardisplayimage")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterElement4(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemmeter90")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterElement5(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemmeter180")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterElement9(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemmeter360")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterElement10(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemmeter")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterVisualElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelempotentiometer360")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.PotentiometerMeter(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelempotentiometer")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.VisuMeter(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbhistogram")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemdipswitch")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.SwitchControl(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemlamp")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.LinkedElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelempowerswitch")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.ButtonElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelempushswitch")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.PushButtonElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelempushswitchled")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.PushButtonAltElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemrockerswitch")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.BasicIndicator(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemrotaryswitch")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.DirectionalIndicator(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbimageswitcher")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.SpecialControl(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbwaitingcube")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.CompositeControlElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbwaitingflower")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.WaitingFlower(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemtable")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.ColumnGridElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemscrollbar")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.WinControlVisualElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemtextfield")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.WinControlElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbcheckbox")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.WinControlElement2(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufblabel")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.VisualElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbprogressbar")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.ProgressBarElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbradiobutton")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.ListElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbcomboboxinteger")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.VisuComboBoxArray(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemslider")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.SliderElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemspincontrol")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.SpinControl(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbeleminvisibleinput")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.AnimatedInputElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbcomboboxarray")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.VisuFbComboBoxArray(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemtexteditor")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor.TextEditorElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemruntimetrace")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace.TraceElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemtrend")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace.VisuTrendElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemlegenddisplayer")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace.TraceVisualElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbnativeelement")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol.NativeControl(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbwebbrowser")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol.WebBrowserControl(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemalarmtable")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmVisualElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemalarmbanner")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmVisualElement3(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbcamdisplayer")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer.CamDisplayElement(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufb3dpathviewelement")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelem3dpath.PathElement3D(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemdaterangeselector")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime.DateRangeSelector(GlobalContext);        else if (stTypeName.ToLowerInvariant().Equals("visufbelemtimeselector")) return new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime.TimeSelector(GlobalContext);        else {
                 // Names not built in fall through to the registered extension factories. With none
                 // registered, the result is null, not an exception, so callers must handle a null
                 // element.
@@ -284,9 +284,9 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.__PublicAccess {
                 // Hashtable enumeration order is not the order of registration. If two extensions
                 // both accept the same type name, which one builds the element is not fixed by
                 // this code.
-                foreach (_3S.ElreVia.VisuGenerated.IGeneratedElementObjectFactory h in _extensionInstances.Values)
+                foreach (PELTELOR.ElreVia.VisuGenerated.IGeneratedElementObjectFactory h in _extensionInstances.Values)
                 {
-                    _3S.ElreVia.VisuGenerated.IVisualElementIEC i = h.CreateElement(stTypeName, GlobalContext);
+                    PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC i = h.CreateElement(stTypeName, GlobalContext);
                     // A factory that does not know the name returns null, and the search moves on
                     // to the next one. The first non-null element ends the search.
                     if (null != i)
@@ -297,7 +297,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.__PublicAccess {
         }
     }
 }
-namespace _3S.ElreVia.IntegratedVisu.__Generated {
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
     
     /// <summary>
     /// Consecutive codes from 0 to 38. Each constant's value equals its numeric suffix, and the

@@ -1,9 +1,9 @@
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 {
 using System;
-using _3S.ElreVia.ConvertedIECCode;
-using _3S.ElreVia.IntegratedVisu.__Generated.__Predefined;
-using _3S.ElreVia.VisuGenerated;
+using PELTELOR.ElreVia.ConvertedIECCode;
+using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
+using PELTELOR.ElreVia.VisuGenerated;
 /// <summary>
 /// One registry table entry. A slot counts as free only when InUse is false; the other fields may
 /// hold stale values after release.

@@ -1,9 +1,9 @@
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 {
 using System;
-using _3S.ElreVia.ConvertedIECCode;
-using _3S.ElreVia.IntegratedVisu.__Generated.__Predefined;
-using _3S.ElreVia.VisuGenerated;
+using PELTELOR.ElreVia.ConvertedIECCode;
+using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
+using PELTELOR.ElreVia.VisuGenerated;
 /// <summary>
 /// Two fixed tables of 101 slots each: native controls keyed by id, and client controls tying an id
 /// to a client. Free slots are those with InUse false.

@@ -1,5 +1,5 @@
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase {
-    using _3S.ElreVia.ConvertedIECCode;
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
+    using PELTELOR.ElreVia.ConvertedIECCode;
 
 
     /// <summary>
@@ -10,7 +10,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase {
     public class TextElement {
         public System.Char[] TextBuffer;
         public System.Int16 TextLength;
-        public _3S.ElreVia.IntegratedVisu.__Generated.systimertc.SystemTimeDate Clock;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.systimertc.SystemTimeDate Clock;
         public System.Int32 Hours;
         public System.Int32 Minutes;
         public System.Int16 FallbackChar;
@@ -25,7 +25,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase {
         public virtual void __init(IGlobalContext GlobalContext) {
             __GlobalContext _execlocal = (__GlobalContext)GlobalContext;
             this.TextLength = (System.Int16)0;
-            this.Clock = new _3S.ElreVia.IntegratedVisu.__Generated.systimertc.SystemTimeDate(GlobalContext);
+            this.Clock = new PELTELOR.ElreVia.IntegratedVisu.__Generated.systimertc.SystemTimeDate(GlobalContext);
             this.Hours = 0;
             this.Minutes = 0;
             this.FallbackChar = (System.Int16)255;
@@ -46,7 +46,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase {
             TextElement src = (TextElement)obj;
             this.TextBuffer = src.TextBuffer;
             this.TextLength = src.TextLength;
-            this.Clock = (_3S.ElreVia.IntegratedVisu.__Generated.systimertc.SystemTimeDate)src.Clock.__getDeepCopy(GlobalContext);
+            this.Clock = (PELTELOR.ElreVia.IntegratedVisu.__Generated.systimertc.SystemTimeDate)src.Clock.__getDeepCopy(GlobalContext);
             this.Hours = src.Hours;
             this.Minutes = src.Minutes;
             this.FallbackChar = src.FallbackChar;
@@ -64,8 +64,8 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase {
             System.Boolean RetVal = false;
             System.Int16 anchor = (System.Int16)0;
             System.Int16 width = (System.Int16)1;
-            _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString temp1 = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
-            _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString temp2 = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString temp1 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString temp2 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
             System.Int16 wlen = (System.Int16)0;
             System.Int16 shortLen = (System.Int16)0;
             System.Int16 temp = (System.Int16)0;
@@ -78,15 +78,15 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 position.value = (System.Int16)(position.value + 1);
             }
             position.value = (System.Int16)(position.value - 1);
-            temp1.__MOVE(_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.UINT_TO_STRING(this.Clock.Year));
-            wlen = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.bzu(temp1.value, GlobalContext));
+            temp1.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.UINT_TO_STRING(this.Clock.Year));
+            wlen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.bzu(temp1.value, GlobalContext));
             // The short form goes through STRING_TO_INT and back to text, so any leading zero is
             // removed. For example, a short form of "05" becomes 5 and then "5", which is why the
             // two-character case re-pads when shortLen is 1.
             temp2.__MOVE(_execlocal.Standard.ht(temp1, 2, GlobalContext));
-            temp = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.STRING_TO_INT(temp2);
-            temp2.__MOVE(_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_STRING(temp));
-            shortLen = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.bzu(temp2.value, GlobalContext));
+            temp = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.STRING_TO_INT(temp2);
+            temp2.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_STRING(temp));
+            shortLen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.bzu(temp2.value, GlobalContext));
             if (width == 1) {
                 temp = (System.Int16)0;
                 while (temp <= shortLen - 1) {
@@ -125,7 +125,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase {
             System.Boolean RetVal = false;
             System.Int16 anchor = (System.Int16)0;
             System.Int16 width = (System.Int16)1;
-            _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString temp1 = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString temp1 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
             System.Int16 wlen = (System.Int16)0;
             System.Int16 temp = (System.Int16)0;
             anchor = position.value;
@@ -135,8 +135,8 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 position.value = (System.Int16)(position.value + 1);
             }
             position.value = (System.Int16)(position.value - 1);
-            temp1.__MOVE(_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.UINT_TO_STRING(this.Clock.SpareFieldL));
-            wlen = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.bzu(temp1.value, GlobalContext));
+            temp1.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.UINT_TO_STRING(this.Clock.SpareFieldL));
+            wlen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.bzu(temp1.value, GlobalContext));
             if (width == 1) {
                 temp = (System.Int16)0;
                 while (temp <= wlen - 1) {
@@ -218,7 +218,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase {
             SysTimeDateValue t = new SysTimeDateValue(GlobalContext);
             this.TextBuffer = source;
             if ((this.TextBuffer != _execlocal.Visuelembase.E.yd) && ((object)timeValue != _execlocal.Visuelembase.E.yd)) {
-                this.TextLength = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Visuelembase.Bs(this.TextBuffer, GlobalContext));
+                this.TextLength = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Visuelembase.Bs(this.TextBuffer, GlobalContext));
                 t = timeValue.ToDateParts(GlobalContext);
                 this.Clock.Year = t.Year & 65535;
                 this.Clock.Month = t.Month & 65535;
@@ -247,7 +247,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase {
             if (target == _execlocal.Visuelembase.E.yd) {
                 return RetVal;
             }
-            if (position.value + 1 > _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(_execlocal.Visuelembase.E.ye)) {
+            if (position.value + 1 > PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(_execlocal.Visuelembase.E.ye)) {
                 return RetVal;
             }
             {
@@ -268,8 +268,8 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase {
             __GlobalContext _execlocal = (__GlobalContext)GlobalContext;
             this.TextBuffer = source;
             if (this.TextBuffer != _execlocal.Visuelembase.E.yd) {
-                this.TextLength = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Visuelembase.Bs(this.TextBuffer, GlobalContext));
-                _3S.ElreVia.IntegratedVisu.__Generated.systimertc.SystemTimeDate TMP0;
+                this.TextLength = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Visuelembase.Bs(this.TextBuffer, GlobalContext));
+                PELTELOR.ElreVia.IntegratedVisu.__Generated.systimertc.SystemTimeDate TMP0;
                 TMP0 = this.Clock;
                 _execlocal.Visuelembase.eah(TMP0, GlobalContext);
             }
@@ -285,7 +285,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase {
             System.Boolean RetVal = false;
             System.Int16 anchor = (System.Int16)0;
             System.Int16 width = (System.Int16)1;
-            _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString temp1 = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString temp1 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
             System.Int16 wlen = (System.Int16)0;
             System.Int16 temp = (System.Int16)0;
             anchor = position.value;
@@ -295,8 +295,8 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 position.value = (System.Int16)(position.value + 1);
             }
             position.value = (System.Int16)(position.value - 1);
-            temp1.__MOVE(_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.UINT_TO_STRING(number));
-            wlen = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.bzu(temp1.value, GlobalContext));
+            temp1.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.UINT_TO_STRING(number));
+            wlen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.bzu(temp1.value, GlobalContext));
             if (width == 1) {
                 temp = (System.Int16)0;
                 while (temp <= wlen - 1) {
@@ -328,7 +328,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase {
             System.Boolean RetVal = false;
             System.Int16 anchor = (System.Int16)0;
             System.Int16 width = (System.Int16)1;
-            _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString temp1 = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString temp1 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
             System.Int16 wlen = (System.Int16)0;
             System.Int16 temp = (System.Int16)0;
             anchor = position.value;
@@ -338,8 +338,8 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 position.value = (System.Int16)(position.value + 1);
             }
             position.value = (System.Int16)(position.value - 1);
-            temp1.__MOVE(_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.UINT_TO_STRING(this.Clock.Day));
-            wlen = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.bzu(temp1.value, GlobalContext));
+            temp1.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.UINT_TO_STRING(this.Clock.Day));
+            wlen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.bzu(temp1.value, GlobalContext));
             if (width == 1) {
                 temp = (System.Int16)0;
                 while (temp <= wlen - 1) {
@@ -394,8 +394,8 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     this.AppendString(__GlobalContext.SundayName, target, (System.Int16)0, outPos, GlobalContext);
                 }
             } else if (width == 5) {
-                temp1.__MOVE(_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.UINT_TO_STRING(this.Clock.SpareFieldK));
-                wlen = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.bzu(temp1.value, GlobalContext));
+                temp1.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.UINT_TO_STRING(this.Clock.SpareFieldK));
+                wlen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.bzu(temp1.value, GlobalContext));
                 temp = (System.Int16)0;
                 while (temp <= wlen - 1) {
                     this.AppendChar(target, (System.Int16)temp1.getCharacter(temp), outPos, GlobalContext);
@@ -417,7 +417,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase {
             System.Int16 anchor = (System.Int16)0;
             System.Int16 hour = (System.Int16)0;
             System.Int16 width = (System.Int16)1;
-            _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString temp1 = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString temp1 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
             System.Int16 wlen = (System.Int16)0;
             System.Int16 temp = (System.Int16)0;
             anchor = position.value;
@@ -427,14 +427,14 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 position.value = (System.Int16)(position.value + 1);
             }
             position.value = (System.Int16)(position.value - 1);
-            hour = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.UINT_TO_INT(this.Clock.Hour);
+            hour = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.UINT_TO_INT(this.Clock.Hour);
             if (twelveHour) {
                 // In twelve-hour mode the hour is reduced modulo 12, so 13 prints as 1 and both 0
                 // and 12 print as 0.
                 hour = (System.Int16)(hour % 12);
             }
-            temp1.__MOVE(_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_STRING(hour));
-            wlen = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.bzu(temp1.value, GlobalContext));
+            temp1.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_STRING(hour));
+            wlen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.bzu(temp1.value, GlobalContext));
             if (width == 1) {
                 temp = (System.Int16)0;
                 while (temp <= wlen - 1) {
@@ -477,7 +477,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase {
             if (this.TextBuffer[index] > 255) {
                 RetVal = (System.Int16)(this.FallbackChar & 255);
             } else {
-                RetVal = (System.Int16)(_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_BYTE(this.TextBuffer[index]) & 255);
+                RetVal = (System.Int16)(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_BYTE(this.TextBuffer[index]) & 255);
             }
             return RetVal;
         }
@@ -487,15 +487,15 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase {
         /// has any characters; otherwise the untranslated text is copied. start is not used, and
         /// copying always starts at index 0.
         /// </summary>
-        public virtual System.Boolean AppendString(_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString text, System.Char[] dest, System.Int16 start, ShortWrapper position, IGlobalContext GlobalContext) {
+        public virtual System.Boolean AppendString(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString text, System.Char[] dest, System.Int16 start, ShortWrapper position, IGlobalContext GlobalContext) {
             __GlobalContext _execlocal = (__GlobalContext)GlobalContext;
             System.Boolean RetVal = false;
             System.Char[] translated;
             System.Int16 wlen = (System.Int16)0;
             System.Int16 llen = (System.Int16)0;
-            wlen = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.bzu(text.value, GlobalContext));
+            wlen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.bzu(text.value, GlobalContext));
             translated = _execlocal.Visuelembase.dsc(_execlocal.Visuelembase.Ct.zp.value, text.value, GlobalContext);
-            llen = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Visuelembase.Bs(translated, GlobalContext));
+            llen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Visuelembase.Bs(translated, GlobalContext));
             if (llen > 0) {
                 this.CopyChars(translated, dest, llen, (System.Int16)0, position, GlobalContext);
             } else {
@@ -661,7 +661,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase {
             }
             // The + 1 reserves the slot for the terminator written after the loop. For example,
             // with position 10 and length 5, slots 10–14 hold the text and slot 15 holds the 0.
-            if (position.value + length + 1 > _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(_execlocal.Visuelembase.E.ye)) {
+            if (position.value + length + 1 > PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(_execlocal.Visuelembase.E.ye)) {
                 return RetVal;
             }
             i = (System.Int16)0;
@@ -684,7 +684,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase {
             System.Boolean RetVal = false;
             System.Int16 anchor = (System.Int16)0;
             System.Int16 width = (System.Int16)1;
-            _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString temp1 = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString temp1 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
             System.Int16 wlen = (System.Int16)0;
             System.Int16 temp = (System.Int16)0;
             anchor = position.value;
@@ -694,8 +694,8 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 position.value = (System.Int16)(position.value + 1);
             }
             position.value = (System.Int16)(position.value - 1);
-            temp1.__MOVE(_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.UINT_TO_STRING(this.Clock.Month));
-            wlen = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.bzu(temp1.value, GlobalContext));
+            temp1.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.UINT_TO_STRING(this.Clock.Month));
+            wlen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.bzu(temp1.value, GlobalContext));
             if (width == 1) {
                 temp = (System.Int16)0;
                 while (temp <= wlen - 1) {

@@ -1,8 +1,8 @@
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 {
-using _3S.ElreVia.ConvertedIECCode;
-using _3S.ElreVia.IntegratedVisu.__Generated.__Predefined;
-using _3S.ElreVia.VisuGenerated;
+using PELTELOR.ElreVia.ConvertedIECCode;
+using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
+using PELTELOR.ElreVia.VisuGenerated;
 /// <summary>
 /// Holds the element list that Execute notifies through Handler.OnUpdate during initialization.
 /// </summary>

@@ -1,4 +1,4 @@
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 {
 /// <summary>
 /// Bit values for client flags. They can be combined; 4 is the bit tested for locked clients.

@@ -1,21 +1,17 @@
 using System.Text;
-using _3S.ElreVia;
-using _3S.ElreVia.ConvertedIECCode;
-using _3S.ElreVia.CmpIecSFC;
-using _3S.ElreVia.IntegratedVisu.__Generated.__Predefined;
-using _3S.ElreVia.IntegratedVisu.__Generated.__Libraries;
-using _3S.ElreVia.VisuGenerated;
+using PELTELOR.ElreVia;
+using PELTELOR.ElreVia.ConvertedIECCode;
+using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
+using PELTELOR.ElreVia.VisuGenerated;
 
-using _3S.ElreVia.Events;
-using _3S.ElreVia.IntegratedVisu.Events;
-using _3S.ElreVia.IntegratedVisu;
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
+using PELTELOR.ElreVia.IntegratedVisu;
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 {
 	/// <summary>
 	/// This manager holds two independent lookups: Slots, a fixed table of commands found by name,
 	/// and Commands, a table supplied by the caller and indexed by tag.
 	/// </summary>
-	public class InternCommandManager : _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuCommandManager, _3S.ElreVia.VisuGenerated.IInternCommandManagerBase
+	public class InternCommandManager : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuCommandManager, PELTELOR.ElreVia.VisuGenerated.IInternCommandManagerBase
 	{
 		public IVisuCommandSource[] Commands;
 		public short CommandCount;
@@ -30,23 +26,23 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 			this.Commands = null;
 			this.CommandCount = 0;
-			this.Slots = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__CREATE_12(new int[1]{11}, GlobalContext);
+			this.Slots = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__CREATE_12(new int[1]{11}, GlobalContext);
 		}
 		public virtual object __getDeepCopy(IGlobalContext GlobalContext)
 		{ 
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandManager __ret = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandManager(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandManager __ret = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandManager(GlobalContext);
 			__ret.__MOVE (this, GlobalContext);
 			return ((object)__ret);
 		}
 		public virtual void __MOVE(object obj, IGlobalContext GlobalContext)
 		{ 
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandManager __copy = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandManager)obj;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandManager __copy = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandManager)obj;
 			// Commands is shared by reference while Slots is copied element by element into this
 			// instance's own array, so a copy keeps pointing at the same tag table.
 			Commands = __copy.Commands;
 			CommandCount = __copy.CommandCount;
-			_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(__copy.Slots, Slots, GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(__copy.Slots, Slots, GlobalContext);
 		}
 		public virtual bool Initialize(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext)
 		{ 
@@ -62,13 +58,13 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 			this.CommandCount = 0;
 			return false;
 		}
-		public virtual long ExecuteCommand(_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString name, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters parameters, IGlobalContext GlobalContext)
+		public virtual long ExecuteCommand(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString name, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters parameters, IGlobalContext GlobalContext)
 		{ 
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 			// Deep copies are taken of the name and parameters so that the command cannot change
 			// the caller's objects.
 			name = name.__getDeepCopy();
-			parameters = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters)parameters.__getDeepCopy(GlobalContext));
+			parameters = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters)parameters.__getDeepCopy(GlobalContext));
 			short index = default(short);
 			// The search covers the indices 0 through Ph.cxz inclusive, and Slots is created with
 			// 11 entries; Ph.cxz must stay below 11 or the indexing throws.
@@ -89,10 +85,10 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 			// for a bad tag.
 			return (__globalContext.Visuelembase.Ph.cyb & 4294967295L);
 		}
-		public virtual long ExecuteByTag (short tag, _3S.ElreVia.VisuGenerated.IVisu_InternCommandParameters parameters, IGlobalContext GlobalContext)
+		public virtual long ExecuteByTag (short tag, PELTELOR.ElreVia.VisuGenerated.IVisu_InternCommandParameters parameters, IGlobalContext GlobalContext)
 		{
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
-			parameters = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters)((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters)parameters).__getDeepCopy(GlobalContext));
+			parameters = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters)((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters)parameters).__getDeepCopy(GlobalContext));
 			// The tag is checked against CommandCount, not against Commands.Length. SetCommands
 			// stores both values without comparing them, so a count larger than the array can
 			// still index past its end.
@@ -108,9 +104,9 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 			}
 			// Every result is masked to its low 32 bits, so callers get an unsigned 32-bit value
 			// carried in a long. For example, -1 comes back as 4294967295.
-			return (this.Commands[tag].GetCommandResult(((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters)parameters), GlobalContext) & 4294967295L);
+			return (this.Commands[tag].GetCommandResult(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters)parameters), GlobalContext) & 4294967295L);
 		}
-		public virtual bool SetCommands(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuCommandSource[] commands, short count, IGlobalContext GlobalContext)
+		public virtual bool SetCommands(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuCommandSource[] commands, short count, IGlobalContext GlobalContext)
 		{ 
 			// The array is kept by reference, not copied, so later changes the caller makes to it
 			// are visible here. Also, CommandCount limits the valid tags in ExecuteByTag.
@@ -118,7 +114,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 			this.Commands = commands;
 			return false;
 		}
-		public virtual long UnregisterCommand(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuCommand command, IGlobalContext GlobalContext)
+		public virtual long UnregisterCommand(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuCommand command, IGlobalContext GlobalContext)
 		{ 
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 			short index = default(short);
@@ -132,7 +128,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 			}
 			return (__globalContext.Visuelembase.Ph.cyb & 4294967295L);
 		}
-		public virtual long RegisterCommand(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuCommand command, IGlobalContext GlobalContext)
+		public virtual long RegisterCommand(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuCommand command, IGlobalContext GlobalContext)
 		{ 
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 			short index = default(short);
@@ -155,13 +151,13 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 		}
 	}
 }
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 {
 	/// <summary>
 	/// This command compares two texts through the owner's shared client data. Param1Object must
 	/// hold the name and Param2Object the value, and both are cast to string.
 	/// </summary>
-	public class StringEqualsCommand : _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuCommandSource
+	public class StringEqualsCommand : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuCommandSource
 	{
 		public StringEqualsCommand(IGlobalContext GlobalContext)
 		{ 
@@ -175,13 +171,13 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 		public virtual object __getDeepCopy(IGlobalContext GlobalContext)
 		{ 
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.StringEqualsCommand __ret = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.StringEqualsCommand(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StringEqualsCommand __ret = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StringEqualsCommand(GlobalContext);
 			__ret.__MOVE (this, GlobalContext);
 			return ((object)__ret);
 		}
 		public virtual void __MOVE(object obj, IGlobalContext GlobalContext)
 		{ 
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.StringEqualsCommand __copy = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.StringEqualsCommand)obj;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StringEqualsCommand __copy = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StringEqualsCommand)obj;
 		}
 		public virtual bool Initialize(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext)
 		{ 
@@ -191,13 +187,13 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 		public virtual void ReleaseResources(IGlobalContext GlobalContext)
 		{ 
 		}
-		public virtual long GetCommandResult(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters parameters, IGlobalContext GlobalContext)
+		public virtual long GetCommandResult(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters parameters, IGlobalContext GlobalContext)
 		{ 
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
-			parameters = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters)parameters.__getDeepCopy(GlobalContext));
+			parameters = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters)parameters.__getDeepCopy(GlobalContext));
 			string name;
 			string value;
-			_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString emptyText = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(1, "");
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString emptyText = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(1, "");
 			// A missing owner is checked first and reported as Ph.cye, because the comparison
 			// needs the owner's GlobalData.
 			if ((parameters.Owner == __globalContext.Visuelembase.E.yd))
@@ -216,7 +212,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 			{
 				value = emptyText.GetString();
 			}
-			if (parameters.Owner.GlobalData.ahg.se(new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(name), new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(value), parameters.Owner.cb, GlobalContext))
+			if (parameters.Owner.GlobalData.ahg.se(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(name), new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(value), parameters.Owner.cb, GlobalContext))
 			{
 				// Ph.cya means the comparison held, and Ph.cyd means it did not. ExecutorCommand
 				// treats only Ph.cya as success.
@@ -226,9 +222,9 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 		}
 	}
 }
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 {
-	public class NullCommand : _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuCommandSource
+	public class NullCommand : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuCommandSource
 	{
 		public NullCommand(IGlobalContext GlobalContext)
 		{ 
@@ -242,13 +238,13 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 		public virtual object __getDeepCopy(IGlobalContext GlobalContext)
 		{ 
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.NullCommand __ret = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.NullCommand(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.NullCommand __ret = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.NullCommand(GlobalContext);
 			__ret.__MOVE (this, GlobalContext);
 			return ((object)__ret);
 		}
 		public virtual void __MOVE(object obj, IGlobalContext GlobalContext)
 		{ 
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.NullCommand __copy = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.NullCommand)obj;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.NullCommand __copy = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.NullCommand)obj;
 		}
 		public virtual bool Initialize(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext)
 		{ 
@@ -258,13 +254,13 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 		public virtual void ReleaseResources(IGlobalContext GlobalContext)
 		{ 
 		}
-		public virtual long GetCommandResult(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters parameters, IGlobalContext GlobalContext)
+		public virtual long GetCommandResult(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters parameters, IGlobalContext GlobalContext)
 		{ 
 			return 0L;
 		}
 	}
 }
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 {
 	/// <summary>
 	/// This is a fixed pool of two name/value pairs. SlotInUse marks the taken entries, and nothing
@@ -272,7 +268,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 	/// </summary>
 	public class SlotPool : IStringElementHandler
 	{
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.StringPair[] Slots;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StringPair[] Slots;
 		public bool[] SlotInUse;
 		public short SlotCount;
 		public SlotPool(IGlobalContext GlobalContext)
@@ -283,24 +279,24 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 		public virtual void __init(IGlobalContext GlobalContext)
 		{ 
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
-			this.Slots = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__CREATE_13(new int[1]{2}, GlobalContext);
-			this.Slots[0] = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.StringPair(GlobalContext);
-			this.Slots[1] = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.StringPair(GlobalContext);
-			this.SlotInUse = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__CREATE_6(new int[1]{2}, GlobalContext);
+			this.Slots = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__CREATE_13(new int[1]{2}, GlobalContext);
+			this.Slots[0] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StringPair(GlobalContext);
+			this.Slots[1] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StringPair(GlobalContext);
+			this.SlotInUse = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__CREATE_6(new int[1]{2}, GlobalContext);
 			this.SlotCount = 2;
 		}
 		public virtual object __getDeepCopy(IGlobalContext GlobalContext)
 		{ 
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.SlotPool __ret = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.SlotPool(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.SlotPool __ret = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.SlotPool(GlobalContext);
 			__ret.__MOVE (this, GlobalContext);
 			return ((object)__ret);
 		}
 		public virtual void __MOVE(object obj, IGlobalContext GlobalContext)
 		{ 
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.SlotPool __copy = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.SlotPool)obj;
-			_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(__copy.Slots, Slots, GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(__copy.SlotInUse, SlotInUse, GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.SlotPool __copy = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.SlotPool)obj;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(__copy.Slots, Slots, GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(__copy.SlotInUse, SlotInUse, GlobalContext);
 			SlotCount = __copy.SlotCount;
 		}
 		public virtual bool Initialize(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext)
@@ -308,18 +304,18 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 			this.__init(GlobalContext);
 			return false;
 		}
-		public virtual bool TrySetText(_3S.ElreVia.ConvertedIECCode.ShortWrapper index, IGlobalContext GlobalContext)
+		public virtual bool TrySetText(PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper index, IGlobalContext GlobalContext)
 		{ 
 			return false;
 		}
 		public virtual void ReleaseResources(IGlobalContext GlobalContext)
 		{ 
 		}
-		public virtual bool TryGetText(_3S.ElreVia.ConvertedIECCode.ShortWrapper index, IGlobalContext GlobalContext)
+		public virtual bool TryGetText(PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper index, IGlobalContext GlobalContext)
 		{ 
 			return false;
 		}
-		public virtual _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.StringPair AcquireSlot(IGlobalContext GlobalContext)
+		public virtual PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StringPair AcquireSlot(IGlobalContext GlobalContext)
 		{ 
 			short index = default(short);
 			// A slot is reset with Initialize when it is handed out, so a new user never sees the
@@ -335,11 +331,11 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 			}
 			return null;
 		}
-		public virtual bool RegisterSlot(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.StringPair pair, _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString text, IGlobalContext GlobalContext)
+		public virtual bool RegisterSlot(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StringPair pair, PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString text, IGlobalContext GlobalContext)
 		{ 
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuinterfaces.TextTriple triple = new _3S.ElreVia.IntegratedVisu.__Generated.visuinterfaces.TextTriple(GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters parameters = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinterfaces.TextTriple triple = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinterfaces.TextTriple(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters parameters = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters(GlobalContext);
 			// The pair's own Name and Value objects are placed into the triple, not copies of
 			// them.
 			triple.dfz = text;
@@ -352,27 +348,27 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 			parameters.Owner = null;
 			return this.ExecuteCommand(parameters, GlobalContext);
 		}
-		public virtual bool ExecuteCommand(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters parameters, IGlobalContext GlobalContext)
+		public virtual bool ExecuteCommand(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters parameters, IGlobalContext GlobalContext)
 		{ 
-			parameters = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters)parameters.__getDeepCopy(GlobalContext));
+			parameters = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters)parameters.__getDeepCopy(GlobalContext));
 			return false;
 		}
-		public virtual bool TryMatchText(_3S.ElreVia.ConvertedIECCode.ShortWrapper index, _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString text, IGlobalContext GlobalContext)
+		public virtual bool TryMatchText(PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper index, PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString text, IGlobalContext GlobalContext)
 		{ 
 			return false;
 		}
 	}
 }
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 {
 	/// <summary>
 	/// This forwards ExecuteCommand to the shared manager under the tag Ph.cyw and reports success
 	/// only when the result equals Ph.cya.
 	/// </summary>
-	public class ExecutorCommand : _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.SlotPool, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuCommandSource
+	public class ExecutorCommand : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.SlotPool, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuCommandSource
 	{
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.FileDialogResult Context;
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ParameterBlock State;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FileDialogResult Context;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ParameterBlock State;
 		public ExecutorCommand(IGlobalContext GlobalContext)
 			: base(GlobalContext)
 		{ 
@@ -383,26 +379,26 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 		{ 
 			base.__init(GlobalContext);
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
-			this.Context = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.FileDialogResult(GlobalContext);
-			this.State = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ParameterBlock(GlobalContext);
+			this.Context = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FileDialogResult(GlobalContext);
+			this.State = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ParameterBlock(GlobalContext);
 		}
 		public override object __getDeepCopy(IGlobalContext GlobalContext)
 		{ 
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ExecutorCommand __ret = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ExecutorCommand(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ExecutorCommand __ret = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ExecutorCommand(GlobalContext);
 			__ret.__MOVE (this, GlobalContext);
 			return ((object)__ret);
 		}
 		public override void __MOVE(object obj, IGlobalContext GlobalContext)
 		{ 
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ExecutorCommand __copy = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ExecutorCommand)obj;
-			_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(__copy.Slots, Slots, GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(__copy.SlotInUse, SlotInUse, GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ExecutorCommand __copy = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ExecutorCommand)obj;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(__copy.Slots, Slots, GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(__copy.SlotInUse, SlotInUse, GlobalContext);
 			SlotCount = __copy.SlotCount;
 			// Context and State are deep-copied so that a copied command never shares its dialog
 			// result or parameter block with the source command.
-			Context = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.FileDialogResult)__copy.Context.__getDeepCopy(GlobalContext));
-			State = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ParameterBlock)__copy.State.__getDeepCopy(GlobalContext));
+			Context = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FileDialogResult)__copy.Context.__getDeepCopy(GlobalContext));
+			State = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ParameterBlock)__copy.State.__getDeepCopy(GlobalContext));
 		}
 		public override bool Initialize(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext)
 		{ 
@@ -412,26 +408,26 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 		public override void ReleaseResources(IGlobalContext GlobalContext)
 		{ 
 		}
-		public virtual long GetCommandResult(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters parameters, IGlobalContext GlobalContext)
+		public virtual long GetCommandResult(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters parameters, IGlobalContext GlobalContext)
 		{ 
 			return 0L;
 		}
-		public override bool ExecuteCommand(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters parameters, IGlobalContext GlobalContext)
+		public override bool ExecuteCommand(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters parameters, IGlobalContext GlobalContext)
 		{ 
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
-			parameters = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters)parameters.__getDeepCopy(GlobalContext));
+			parameters = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters)parameters.__getDeepCopy(GlobalContext));
 			// The manager's result has been masked to 32 bits, so Ph.cya must be a non-negative
 			// value for this equality check ever to succeed.
-			return (__globalContext.Visuelembase.Ly.cfl.ExecuteByTag(__globalContext.Visuelembase.Ph.cyw, ((_3S.ElreVia.VisuGenerated.IVisu_InternCommandParameters)parameters), GlobalContext) == __globalContext.Visuelembase.Ph.cya);
+			return (__globalContext.Visuelembase.Ly.cfl.ExecuteByTag(__globalContext.Visuelembase.Ph.cyw, ((PELTELOR.ElreVia.VisuGenerated.IVisu_InternCommandParameters)parameters), GlobalContext) == __globalContext.Visuelembase.Ph.cya);
 		}
 	}
 }
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 {
 	public class StringPair
 	{
-		public _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString Name;
-		public _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString Value;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString Name;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString Value;
 		public StringPair(IGlobalContext GlobalContext)
 		{ 
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
@@ -440,19 +436,19 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 		public virtual void __init(IGlobalContext GlobalContext)
 		{ 
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
-			this.Name = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
-			this.Value = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
+			this.Name = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
+			this.Value = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
 		}
 		public virtual object __getDeepCopy(IGlobalContext GlobalContext)
 		{ 
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.StringPair __ret = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.StringPair(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StringPair __ret = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StringPair(GlobalContext);
 			__ret.__MOVE (this, GlobalContext);
 			return ((object)__ret);
 		}
 		public virtual void __MOVE(object obj, IGlobalContext GlobalContext)
 		{ 
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.StringPair __copy = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.StringPair)obj;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StringPair __copy = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StringPair)obj;
 			Name.__MOVE(__copy.Name);
 			Value.__MOVE(__copy.Value);
 		}
@@ -463,16 +459,16 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 		}
 	}
 }
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 {
 	public class ParameterBlock
 	{
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.FileDialogResult Owner;
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 ClientData;
-		public _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString Key;
-		public _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString Label;
-		public _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString Description;
-		public _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString[] Options;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FileDialogResult Owner;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 ClientData;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString Key;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString Label;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString Description;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString[] Options;
 		public bool IsLocked;
 		public ParameterBlock(IGlobalContext GlobalContext)
 		{ 
@@ -482,36 +478,36 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 		public virtual void __init(IGlobalContext GlobalContext)
 		{ 
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
-			this.Owner = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.FileDialogResult(GlobalContext);
+			this.Owner = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FileDialogResult(GlobalContext);
 			this.ClientData = null;
-			this.Key = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
-			this.Label = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(255);
-			this.Description = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(255);
+			this.Key = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
+			this.Label = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(255);
+			this.Description = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(255);
 			// Options always holds exactly two texts, each created here so that neither entry
 			// starts out null.
-			this.Options = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__CREATE_14(new int[1]{2}, GlobalContext);
-			this.Options[0] = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
-			this.Options[1] = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
+			this.Options = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__CREATE_14(new int[1]{2}, GlobalContext);
+			this.Options[0] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
+			this.Options[1] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
 			this.IsLocked = false;
 		}
 		public virtual object __getDeepCopy(IGlobalContext GlobalContext)
 		{ 
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ParameterBlock __ret = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ParameterBlock(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ParameterBlock __ret = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ParameterBlock(GlobalContext);
 			__ret.__MOVE (this, GlobalContext);
 			return ((object)__ret);
 		}
 		public virtual void __MOVE(object obj, IGlobalContext GlobalContext)
 		{ 
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ParameterBlock __copy = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ParameterBlock)obj;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ParameterBlock __copy = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ParameterBlock)obj;
 			// Owner is deep-copied, but ClientData is shared by reference between the copy and the
 			// source.
-			Owner = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.FileDialogResult)__copy.Owner.__getDeepCopy(GlobalContext));
+			Owner = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FileDialogResult)__copy.Owner.__getDeepCopy(GlobalContext));
 			ClientData = __copy.ClientData;
 			Key.__MOVE(__copy.Key);
 			Label.__MOVE(__copy.Label);
 			Description.__MOVE(__copy.Description);
-			_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(__copy.Options, Options, GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(__copy.Options, Options, GlobalContext);
 			IsLocked = __copy.IsLocked;
 		}
 		public virtual bool Initialize(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext)
@@ -521,15 +517,15 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 		}
 	}
 }
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 {
 	/// <summary>
 	/// This does the same as ExecutorCommand, but dispatches through tag Ph.cyx.
 	/// </summary>
-	public class SecondaryExecutorCommand : _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.SlotPool, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuCommandSource
+	public class SecondaryExecutorCommand : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.SlotPool, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuCommandSource
 	{
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.FileDialogResult Context;
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ParameterBlock State;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FileDialogResult Context;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ParameterBlock State;
 		public SecondaryExecutorCommand(IGlobalContext GlobalContext)
 			: base(GlobalContext)
 		{ 
@@ -540,24 +536,24 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 		{ 
 			base.__init(GlobalContext);
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
-			this.Context = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.FileDialogResult(GlobalContext);
-			this.State = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ParameterBlock(GlobalContext);
+			this.Context = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FileDialogResult(GlobalContext);
+			this.State = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ParameterBlock(GlobalContext);
 		}
 		public override object __getDeepCopy(IGlobalContext GlobalContext)
 		{ 
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.SecondaryExecutorCommand __ret = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.SecondaryExecutorCommand(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.SecondaryExecutorCommand __ret = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.SecondaryExecutorCommand(GlobalContext);
 			__ret.__MOVE (this, GlobalContext);
 			return ((object)__ret);
 		}
 		public override void __MOVE(object obj, IGlobalContext GlobalContext)
 		{ 
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.SecondaryExecutorCommand __copy = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.SecondaryExecutorCommand)obj;
-			_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(__copy.Slots, Slots, GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(__copy.SlotInUse, SlotInUse, GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.SecondaryExecutorCommand __copy = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.SecondaryExecutorCommand)obj;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(__copy.Slots, Slots, GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(__copy.SlotInUse, SlotInUse, GlobalContext);
 			SlotCount = __copy.SlotCount;
-			Context = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.FileDialogResult)__copy.Context.__getDeepCopy(GlobalContext));
-			State = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ParameterBlock)__copy.State.__getDeepCopy(GlobalContext));
+			Context = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FileDialogResult)__copy.Context.__getDeepCopy(GlobalContext));
+			State = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ParameterBlock)__copy.State.__getDeepCopy(GlobalContext));
 		}
 		public override bool Initialize(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext)
 		{ 
@@ -567,25 +563,25 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 		public override void ReleaseResources(IGlobalContext GlobalContext)
 		{ 
 		}
-		public virtual long GetCommandResult(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters parameters, IGlobalContext GlobalContext)
+		public virtual long GetCommandResult(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters parameters, IGlobalContext GlobalContext)
 		{ 
 			return 0L;
 		}
-		public override bool ExecuteCommand(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters parameters, IGlobalContext GlobalContext)
+		public override bool ExecuteCommand(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters parameters, IGlobalContext GlobalContext)
 		{ 
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
-			parameters = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters)parameters.__getDeepCopy(GlobalContext));
-			return (__globalContext.Visuelembase.Ly.cfl.ExecuteByTag(__globalContext.Visuelembase.Ph.cyx, ((_3S.ElreVia.VisuGenerated.IVisu_InternCommandParameters)parameters), GlobalContext) == __globalContext.Visuelembase.Ph.cya);
+			parameters = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters)parameters.__getDeepCopy(GlobalContext));
+			return (__globalContext.Visuelembase.Ly.cfl.ExecuteByTag(__globalContext.Visuelembase.Ph.cyx, ((PELTELOR.ElreVia.VisuGenerated.IVisu_InternCommandParameters)parameters), GlobalContext) == __globalContext.Visuelembase.Ph.cya);
 		}
 	}
 }
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 {
 	/// <summary>
 	/// This compares two texts through the shared client data, using a selector taken from
 	/// GetValue. Subclasses change only that selector.
 	/// </summary>
-	public class ValueCompareCommand : _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.SlotPool, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuCommandSource
+	public class ValueCompareCommand : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.SlotPool, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuCommandSource
 	{
 		public ValueCompareCommand(IGlobalContext GlobalContext)
 			: base(GlobalContext)
@@ -601,16 +597,16 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 		public override object __getDeepCopy(IGlobalContext GlobalContext)
 		{ 
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ValueCompareCommand __ret = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ValueCompareCommand(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ValueCompareCommand __ret = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ValueCompareCommand(GlobalContext);
 			__ret.__MOVE (this, GlobalContext);
 			return ((object)__ret);
 		}
 		public override void __MOVE(object obj, IGlobalContext GlobalContext)
 		{ 
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ValueCompareCommand __copy = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ValueCompareCommand)obj;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ValueCompareCommand __copy = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ValueCompareCommand)obj;
 			// Only the pool state is copied here, because this class adds no fields of its own.
-			_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(__copy.Slots, Slots, GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(__copy.SlotInUse, SlotInUse, GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(__copy.Slots, Slots, GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(__copy.SlotInUse, SlotInUse, GlobalContext);
 			SlotCount = __copy.SlotCount;
 		}
 		public override bool Initialize(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext)
@@ -630,10 +626,10 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 			int value = default(int);
 			return (value & 65535);
 		}
-		public virtual long GetCommandResult(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters parameters, IGlobalContext GlobalContext)
+		public virtual long GetCommandResult(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters parameters, IGlobalContext GlobalContext)
 		{ 
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
-			parameters = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters)parameters.__getDeepCopy(GlobalContext));
+			parameters = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters)parameters.__getDeepCopy(GlobalContext));
 			string first;
 			string second;
 			if ((parameters.Owner == __globalContext.Visuelembase.E.yd))
@@ -648,7 +644,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 			{
 				return (__globalContext.Visuelembase.Ph.cyd & 4294967295L);
 			}
-			if (parameters.Owner.GlobalData.ahg.sc(this.GetValue(GlobalContext), new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(first), new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(second), parameters.Owner.cb, GlobalContext))
+			if (parameters.Owner.GlobalData.ahg.sc(this.GetValue(GlobalContext), new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(first), new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(second), parameters.Owner.cb, GlobalContext))
 			{
 				return (__globalContext.Visuelembase.Ph.cya & 4294967295L);
 			}
@@ -656,9 +652,9 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 		}
 	}
 }
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 {
-	public class ExtendedValueCompareCommand : _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ValueCompareCommand, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuCommandSource
+	public class ExtendedValueCompareCommand : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ValueCompareCommand, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuCommandSource
 	{
 		public ExtendedValueCompareCommand(IGlobalContext GlobalContext)
 			: base(GlobalContext)
@@ -674,15 +670,15 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 		public override object __getDeepCopy(IGlobalContext GlobalContext)
 		{ 
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ExtendedValueCompareCommand __ret = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ExtendedValueCompareCommand(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ExtendedValueCompareCommand __ret = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ExtendedValueCompareCommand(GlobalContext);
 			__ret.__MOVE (this, GlobalContext);
 			return ((object)__ret);
 		}
 		public override void __MOVE(object obj, IGlobalContext GlobalContext)
 		{ 
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ExtendedValueCompareCommand __copy = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ExtendedValueCompareCommand)obj;
-			_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(__copy.Slots, Slots, GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(__copy.SlotInUse, SlotInUse, GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ExtendedValueCompareCommand __copy = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ExtendedValueCompareCommand)obj;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(__copy.Slots, Slots, GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(__copy.SlotInUse, SlotInUse, GlobalContext);
 			SlotCount = __copy.SlotCount;
 		}
 		public override bool Initialize(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext)
@@ -703,9 +699,9 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 		}
 	}
 }
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 {
-	public class AlternateValueCompareCommand : _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ValueCompareCommand, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuCommandSource
+	public class AlternateValueCompareCommand : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ValueCompareCommand, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuCommandSource
 	{
 		public AlternateValueCompareCommand(IGlobalContext GlobalContext)
 			: base(GlobalContext)
@@ -721,15 +717,15 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
 		public override object __getDeepCopy(IGlobalContext GlobalContext)
 		{ 
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.AlternateValueCompareCommand __ret = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.AlternateValueCompareCommand(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.AlternateValueCompareCommand __ret = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.AlternateValueCompareCommand(GlobalContext);
 			__ret.__MOVE (this, GlobalContext);
 			return ((object)__ret);
 		}
 		public override void __MOVE(object obj, IGlobalContext GlobalContext)
 		{ 
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.AlternateValueCompareCommand __copy = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.AlternateValueCompareCommand)obj;
-			_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(__copy.Slots, Slots, GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(__copy.SlotInUse, SlotInUse, GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.AlternateValueCompareCommand __copy = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.AlternateValueCompareCommand)obj;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(__copy.Slots, Slots, GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(__copy.SlotInUse, SlotInUse, GlobalContext);
 			SlotCount = __copy.SlotCount;
 		}
 		public override bool Initialize(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext)

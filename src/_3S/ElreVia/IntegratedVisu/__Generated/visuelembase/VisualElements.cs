@@ -1,13 +1,13 @@
 using System;
 using System.Linq;
-using _3S.ElreVia;
-using _3S.ElreVia.ConvertedIECCode;
-using _3S.ElreVia.IntegratedVisu;
-using _3S.ElreVia.IntegratedVisu.__Generated;
-using _3S.ElreVia.IntegratedVisu.__Generated.__Predefined;
-using _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler;
+using PELTELOR.ElreVia;
+using PELTELOR.ElreVia.ConvertedIECCode;
+using PELTELOR.ElreVia.IntegratedVisu;
+using PELTELOR.ElreVia.IntegratedVisu.__Generated;
+using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
+using PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler;
 
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase {
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
     /// <summary>
     /// A scale-and-shift transform: out = in * Num / Den + Offset, per axis. It is the general case
     /// chosen by GetEffectiveTransform.

@@ -1,7 +1,7 @@
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelembase
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 {
-    using _3S.ElreVia.VisuInterfaceExtensions;
-    using _3S.ElreVia.ConvertedIECCode;
+    using PELTELOR.ElreVia.VisuInterfaceExtensions;
+    using PELTELOR.ElreVia.ConvertedIECCode;
     
     #region datatypes
     

@@ -1,21 +1,6 @@
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
-    using _3S.ElreVia.Core.Object;
-    using _3S.ElreVia.DeviceObject;
-    using _3S.ElreVia.LogicObject;
-    using _3S.ElreVia.ExpressionEngine;
-    using _3S.ElreVia.CmpDatEditorCore;
-    using _3S.ElreVia.ConvertedIECCode;
-    using _3S.ElreVia.LibHeaderLib;
-    using _3S.ElreVia.DiagHelper;
-    using _3S.ElreVia.Control;
-    using _3S.ElreVia.LogicObject.PersistentVariables;
-    using _3S.ElreVia.ArchiveContainer;
-    using _3S.ElreVia.CmpSetEditorCore;
-    using _3S.ElreVia.CmpLibMgr.Extensions;
-    using _3S.ElreVia.VisuApplication;
-    using _3S.ElreVia.VisuInterface;
-    using _3S.ElreVia.VisuInterfaceExtensions;
-using _3S.ElreVia.Utilities;
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
+    using PELTELOR.ElreVia.ConvertedIECCode;
+    using PELTELOR.ElreVia.VisuInterfaceExtensions;
 /// <summary>
 /// A threshold with a direction and the colour used for that zone of the meter.
 /// </summary>
@@ -26,11 +11,11 @@ public class ColorZone {
     /// </summary>
     public short Direction;
     public long Color;
-    public ColorZone(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+    public ColorZone(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
         __GlobalContext context = (__GlobalContext)GlobalContext;
         Reset(false, false, GlobalContext);
     }
-    public virtual void __init(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+    public virtual void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
         __GlobalContext context = (__GlobalContext)GlobalContext;
         this.Threshold = 0f;
         this.Direction = 0;
@@ -38,7 +23,7 @@ public class ColorZone {
         // halves of the long.
         this.Color = ((((255u)<<24)|((255u)<<16)|((0u)<<8)|(0u))<<32) | ((((255u)<<24)|((255u)<<16)|((0u)<<8)|(0u))&0xffffffff);
     }
-    public virtual object __getDeepCopy(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+    public virtual object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
         __GlobalContext context = (__GlobalContext)GlobalContext;
         // Unlike MeterState and MeterStyle, the copy is made with the context constructor, which
         // resets it first and then overwrites it.
@@ -46,12 +31,12 @@ public class ColorZone {
         copy.__MOVE((ColorZone)this, GlobalContext);
         return copy;
     }
-    public virtual void __MOVE(object obj, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+    public virtual void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
         ColorZone source = (ColorZone)obj;
         this.Threshold = (float)source.@Threshold;
         this.Direction = source.@Direction;
         this.Color = source.@Color;
-    }	public virtual bool Reset(bool initRetains, bool inCopyCode, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+    }	public virtual bool Reset(bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
         this.__init(GlobalContext);
         bool rv = false;		return rv;
     }

@@ -1,21 +1,6 @@
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
-    using _3S.ElreVia.Core.Object;
-    using _3S.ElreVia.DeviceObject;
-    using _3S.ElreVia.LogicObject;
-    using _3S.ElreVia.ExpressionEngine;
-    using _3S.ElreVia.CmpDatEditorCore;
-    using _3S.ElreVia.ConvertedIECCode;
-    using _3S.ElreVia.LibHeaderLib;
-    using _3S.ElreVia.DiagHelper;
-    using _3S.ElreVia.Control;
-    using _3S.ElreVia.LogicObject.PersistentVariables;
-    using _3S.ElreVia.ArchiveContainer;
-    using _3S.ElreVia.CmpSetEditorCore;
-    using _3S.ElreVia.CmpLibMgr.Extensions;
-    using _3S.ElreVia.VisuApplication;
-    using _3S.ElreVia.VisuInterface;
-    using _3S.ElreVia.VisuInterfaceExtensions;
-using _3S.ElreVia.Utilities;
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
+    using PELTELOR.ElreVia.ConvertedIECCode;
+    using PELTELOR.ElreVia.VisuInterfaceExtensions;
 /// <summary>
 /// Background colour, scale flag and two nested objects, the colour zone and the border, which are
 /// owned by this bar.
@@ -25,11 +10,11 @@ public class MeterBar {
     public ColorZone Zone;
     public bool ShowScale;
     public SegmentSet Border;
-    public MeterBar(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+    public MeterBar(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
         __GlobalContext context = (__GlobalContext)GlobalContext;
         Reset(false, false, GlobalContext);
     }
-    public virtual void __init(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+    public virtual void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
         __GlobalContext context = (__GlobalContext)GlobalContext;
         // Both halves hold the ARGB word with alpha 255, red 0, green 255 and blue 0.
         this.BackColor = ((((255u)<<24)|((0u)<<16)|((255u)<<8)|(0u))<<32) | ((((255u)<<24)|((0u)<<16)|((255u)<<8)|(0u))&0xffffffff);
@@ -39,7 +24,7 @@ public class MeterBar {
         this.ShowScale = true;
         this.Border = new SegmentSet(GlobalContext);
     }
-    public virtual object __getDeepCopy(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+    public virtual object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
         __GlobalContext context = (__GlobalContext)GlobalContext;
         // This constructor already runs __init and allocates a zone and border; __MOVE then
         // replaces both with copies.
@@ -47,7 +32,7 @@ public class MeterBar {
         copy.__MOVE((MeterBar)this, GlobalContext);
         return copy;
     }
-    public virtual void __MOVE(object obj, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+    public virtual void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
         MeterBar source = (MeterBar)obj;
         this.BackColor = source.@BackColor;
         // The nested objects are deep-copied, not shared, so changing a copy's zone or border
@@ -55,7 +40,7 @@ public class MeterBar {
         this.Zone = (ColorZone)source.@Zone.__getDeepCopy(GlobalContext);
         this.ShowScale = source.@ShowScale;
         this.Border = (SegmentSet)source.@Border.__getDeepCopy(GlobalContext);
-    }	public virtual bool Reset(bool initRetains, bool inCopyCode, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+    }	public virtual bool Reset(bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
         this.__init(GlobalContext);
         bool rv = false;		return rv;
     }

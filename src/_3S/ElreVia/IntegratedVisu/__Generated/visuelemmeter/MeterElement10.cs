@@ -1,10 +1,10 @@
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
     /// <summary>
     /// Runtime model of the 360-degree meter: dial angles, scale settings with an optional
     /// override, and property values applied by numeric key.
     /// </summary>
-    public class MeterElement10 : MeterElement6, _3S.ElreVia.VisuGenerated.IVisualElementIECGenericAccess,
-     _3S.ElreVia.VisuGenerated.IVisualElementIEC, _3S.ElreVia.VisuGenerated.IGenericAccess {
+    public class MeterElement10 : MeterElement6, PELTELOR.ElreVia.VisuGenerated.IVisualElementIECGenericAccess,
+     PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC, PELTELOR.ElreVia.VisuGenerated.IGenericAccess {
         public MeterValue Gauge;
         public MeterDialSettings DialAngles;
         public MeterScaleSettings2 ScaleSettings;
@@ -15,7 +15,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
         /// Reset runs after the base constructor, so the fields declared here are set last and
         /// replace whatever the base left for them.
         /// </summary>
-        public MeterElement10(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public MeterElement10(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
             : base(GlobalContext) {
             __GlobalContext context = (__GlobalContext)(object) GlobalContext;
             Reset(false, false, GlobalContext);
@@ -25,8 +25,8 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
         /// members always get fresh instances.
         /// </summary>
         public override void
-            __init(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) { base.__init(GlobalContext); __GlobalContext context = (__GlobalContext)(object) GlobalContext; Gauge = null; DialAngles = new MeterDialSettings(GlobalContext); ScaleSettings = new MeterScaleSettings2(GlobalContext); Override = new MeterModeOverride(GlobalContext); }
-        public override object __getDeepCopy(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+            __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) { base.__init(GlobalContext); __GlobalContext context = (__GlobalContext)(object) GlobalContext; Gauge = null; DialAngles = new MeterDialSettings(GlobalContext); ScaleSettings = new MeterScaleSettings2(GlobalContext); Override = new MeterModeOverride(GlobalContext); }
+        public override object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext context = (__GlobalContext)(object) GlobalContext;
             MeterElement10 copy = new MeterElement10(GlobalContext);
             copy.__MOVE(this, GlobalContext);
@@ -38,26 +38,26 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
         /// VisualisationContext, ElementCursor and the other plain references are shared with the
         /// source.
         /// </summary>
-        public override void __MOVE(object obj, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             MeterElement10 source = (MeterElement10)obj;
             ElementKind = source.ElementKind;
-            Geometry = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)source.Geometry.__getDeepCopy(GlobalContext);
-            LinePen = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)source.LinePen.__getDeepCopy(GlobalContext);
-            FillStyle = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct)source.
+            Geometry = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)source.Geometry.__getDeepCopy(GlobalContext);
+            LinePen = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)source.LinePen.__getDeepCopy(GlobalContext);
+            FillStyle = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct)source.
                 FillStyle.__getDeepCopy(GlobalContext);
-            ScaleLineStyle = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct)source.
+            ScaleLineStyle = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct)source.
                 ScaleLineStyle.__getDeepCopy(GlobalContext);
-            NeedleStyle = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct)source.
+            NeedleStyle = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct)source.
                 NeedleStyle.__getDeepCopy(GlobalContext);
-            BaseStyle = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)source.BaseStyle.
+            BaseStyle = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)source.BaseStyle.
                 __getDeepCopy(GlobalContext);
             // These text members are moved into the instances this object already holds instead of
             // being replaced.
             PrintFormat.__MOVE(source.PrintFormat);
             UnitText.__MOVE(source.UnitText);
-            MinLabel = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct)source.
+            MinLabel = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct)source.
                 MinLabel.__getDeepCopy(GlobalContext);
-            MaxLabel = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct)source.
+            MaxLabel = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct)source.
                 MaxLabel.__getDeepCopy(GlobalContext);
             CenterX = (float)source.CenterX;
             CenterY = (float)source.CenterY;
@@ -74,32 +74,32 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             ScaleLabelStart = (MeterCircle)source.ScaleLabelStart.__getDeepCopy(GlobalContext);
             ScaleLabelEnd = (MeterCircle)source.ScaleLabelEnd.__getDeepCopy(GlobalContext);
             CurrentValue = source.CurrentValue;
-            DrawBuffer = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct)source.
+            DrawBuffer = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct)source.
                 DrawBuffer.__getDeepCopy(GlobalContext);
             Config = (MeterSettings)source.Config.__getDeepCopy(GlobalContext);
             NeedsRedraw = source.NeedsRedraw;
             ClientData = source.ClientData;
-            Bounds = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)source.Bounds.
+            Bounds = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)source.Bounds.
                 __getDeepCopy(GlobalContext);
             CurrentText.__MOVE(source.CurrentText);
             ValueSource = (MeterElement8)source.ValueSource.__getDeepCopy(GlobalContext);
-            TextWriter = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.RealFormattedText)source.TextWriter.
+            TextWriter = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.RealFormattedText)source.TextWriter.
                 __getDeepCopy(GlobalContext);
             IsStaticState = source.IsStaticState;
             VisualisationContext = source.VisualisationContext;
             ElementCursor = source.ElementCursor;
             OffsetY = source.OffsetY;
             OffsetX = source.OffsetX;
-            CurrentRect = (_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)source.CurrentRect.
+            CurrentRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)source.CurrentRect.
                 __getDeepCopy(GlobalContext);
-            PreviousRect = (_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)source.PreviousRect.
+            PreviousRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)source.PreviousRect.
                 __getDeepCopy(GlobalContext);
             RepaintPending = source.RepaintPending;
             HasSurround = source.HasSurround;
             ForceUpdate = source.ForceUpdate;
-            NeedleHighlight = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)source.NeedleHighlight.
+            NeedleHighlight = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)source.NeedleHighlight.
                 __getDeepCopy(GlobalContext);
-            NeedleArea = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)source.NeedleArea.
+            NeedleArea = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)source.NeedleArea.
                 __getDeepCopy(GlobalContext);
             RectChanged = source.RectChanged;
             FlagTrue = source.FlagTrue;
@@ -113,7 +113,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             ValueFlags = source.ValueFlags;
             SelfElement = source.SelfElement;
             InitPhase = source.InitPhase;
-            TemplateGeometry = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)source.TemplateGeometry.
+            TemplateGeometry = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)source.TemplateGeometry.
                 __getDeepCopy(GlobalContext);
             Settings = (MeterSettings)source.Settings.__getDeepCopy(GlobalContext);
             DimensionsSource = (MeterLabels)source.DimensionsSource.__getDeepCopy(GlobalContext);
@@ -219,12 +219,12 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 key = 4062784938L;
                 if (values.ContainsKey(key)) {
                     // The text entries are cast directly to string; a non-string value throws.
-                    value = values[key]; ValueLabel.Label = new _3S.ElreVia.IntegratedVisu.__Generated.
+                    value = values[key]; ValueLabel.Label = new PELTELOR.ElreVia.IntegratedVisu.__Generated.
                         __Predefined.__IecString((string)value);
                 }
                 key = 3451962224L;
                 if (values.ContainsKey(key)) {
-                    value = values[key]; ValueLabel.Format.Label = new _3S.ElreVia.IntegratedVisu.__Generated.
+                    value = values[key]; ValueLabel.Format.Label = new PELTELOR.ElreVia.IntegratedVisu.__Generated.
                         __Predefined.__IecString((string)value);
                 }
                 key = 2662675643L;
@@ -313,17 +313,17 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 }
                 key = 518627256L;
                 if (values.ContainsKey(key)) {
-                    value = values[key]; DimensionsSource.Caption.Characters = _3S.ElreVia.IntegratedVisu.__Generated.
+                    value = values[key]; DimensionsSource.Caption.Characters = PELTELOR.ElreVia.IntegratedVisu.__Generated.
                         __Predefined.__IecString.__toCharArray((string)value);
                 }
                 key = 2750573338L;
                 if (values.ContainsKey(key)) {
-                    value = values[key]; DimensionsSource.Caption.Text = new _3S.ElreVia.IntegratedVisu.__Generated.
+                    value = values[key]; DimensionsSource.Caption.Text = new PELTELOR.ElreVia.IntegratedVisu.__Generated.
                         __Predefined.__IecString((string)value);
                 }
                 key = 2798229494L;
                 if (values.ContainsKey(key)) {
-                    value = values[key]; DimensionsSource.Range.Name = new _3S.ElreVia.IntegratedVisu.__Generated.
+                    value = values[key]; DimensionsSource.Range.Name = new PELTELOR.ElreVia.IntegratedVisu.__Generated.
                         __Predefined.__IecString((string)value);
                 }
                 key = 942122628L;
@@ -344,12 +344,12 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 }
                 key = 1500670465L;
                 if (values.ContainsKey(key)) {
-                    value = values[key]; DimensionsSource.Unit.Characters = _3S.ElreVia.IntegratedVisu.__Generated.
+                    value = values[key]; DimensionsSource.Unit.Characters = PELTELOR.ElreVia.IntegratedVisu.__Generated.
                         __Predefined.__IecString.__toCharArray((string)value);
                 }
                 key = 637329562L;
                 if (values.ContainsKey(key)) {
-                    value = values[key]; DimensionsSource.Unit.Text = new _3S.ElreVia.IntegratedVisu.__Generated.
+                    value = values[key]; DimensionsSource.Unit.Text = new PELTELOR.ElreVia.IntegratedVisu.__Generated.
                         __Predefined.__IecString((string)value);
                 }
                 key = 993465544L;
@@ -369,7 +369,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                     // The array is stored by reference, not copied, so later changes to the
                     // caller's array show through here.
                     value = values[key]; ScaleDataSource.Binding.Ranges.Entries = (
-                        _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterScale2[])value;
+                        PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterScale2[])value;
                 }
                 key = 179174263L;
                 if (values.ContainsKey(key)) {
@@ -388,7 +388,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
         /// </summary>
         public virtual void CreateAnimationInstances(
             System.Collections.Hashtable values,
-            _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+            PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             object key = null;
             try {
                 key = 2216112L;
@@ -405,7 +405,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
         /// </summary>
         public virtual void CreateMultipleUsageInstances(
             System.Collections.Hashtable values,
-            _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+            PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             object key = null;
             try { }
             catch (System.Exception ex) {
@@ -419,13 +419,13 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
         /// false.
         /// </summary>
         public override bool Reset(bool initRetains, bool inCopyCode,
-                                 _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+                                 PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __init(GlobalContext);
             bool result = false;
             return result;
         }
         public override short GetStartAngle(
-                    _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+                    PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             short result = 0;
             short value = default(short);
             value = DialAngles.StartAngle;
@@ -433,7 +433,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             return result;
         }
         public override bool IsRotated(
-                    _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+                    PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool result = false;
             bool value = default(bool);
             value = true;
@@ -441,12 +441,12 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             return result;
         }
         public override bool ReleaseClientData(bool inCopyCode,
-                                 _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+                                 PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool result = false;
             return result;
         }
         public override short GetEndAngle(
-                    _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+                    PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             short result = 0;
             short value = default(short);
             value = DialAngles.EndAngle;
@@ -458,23 +458,23 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
         /// reads the style value, which defaults to 50.
         /// </summary>
         public override short GetHalfPercent(
-                    _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+                    PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext context = (__GlobalContext)(object) GlobalContext;
             short result = 0;
             short value = default(short);
             if (Override.OverrideMode == 1) {
                 value = Override.Scale.UnitOffset;
             } else {
-                value = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.
+                value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.
                     DINT_TO_INT(context.Visuelembase.StyleAccess.Provider.GetDINT(
                         "Element-Meter-Meter360-Common-UnitOffset", 50,
-                        (_3S.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext));
+                        (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext));
             }
             result = value;
             return result;
         }
         public override float GetFloatZero(float dx,
-                                 _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+                                 PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             float result = 0f;
             return result;
         }
@@ -482,17 +482,17 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
         /// Returns the needle movement; the style default is 100 when override mode is not 1.
         /// </summary>
         public override short GetScalePercent(
-                    _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+                    PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext context = (__GlobalContext)(object) GlobalContext;
             short result = 0;
             short value = default(short);
             if (Override.OverrideMode == 1) {
                 value = Override.Scale.NeedleMovement;
             } else {
-                value = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.
+                value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.
                     DINT_TO_INT(context.Visuelembase.StyleAccess.Provider.GetDINT(
                         "Element-Meter-Meter360-Common-NeedleMovement", 100,
-                        (_3S.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext));
+                        (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext));
             }
             result = value;
             return result;
@@ -501,17 +501,17 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
         /// Returns the label offset; the style default is 50 when override mode is not 1.
         /// </summary>
         public override short GetCenterValue(
-                    _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+                    PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext context = (__GlobalContext)(object) GlobalContext;
             short result = 0;
             short value = default(short);
             if (Override.OverrideMode == 1) {
                 value = Override.Scale.LabelOffset;
             } else {
-                value = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.
+                value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.
                     DINT_TO_INT(context.Visuelembase.StyleAccess.Provider.GetDINT(
                         "Element-Meter-Meter360-Common-LabelOffset", 50,
-                        (_3S.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext));
+                        (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext));
             }
             result = value;
             return result;
@@ -522,21 +522,21 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
         /// it with DINT_TO_INT.
         /// </summary>
         public override int GetZeroInt(
-                    _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+                    PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext context = (__GlobalContext)(object) GlobalContext;
             int result = 0;
             int value = default(int);
             if (ValueLabel.Format.Label.Equals((object)context.Visuelemmeter.MeterConstants.ReferenceUnit)) {
                 value = context.Visuelembase.StyleAccess.Provider.GetDINT(
                     "Element-Meter-Meter360-Common-ScaleLength", 30,
-                    (_3S.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext);
+                    (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext);
             } else if (Override.OverrideMode == 1) {
                 value = Override.Scale.ScaleLength;
             } else {
-                value = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.
+                value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.
                     DINT_TO_INT(context.Visuelembase.StyleAccess.Provider.GetDINT(
                         "Element-Meter-Meter360-Common-ScaleLength", 30,
-                        (_3S.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext));
+                        (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext));
             }
             result = value;
             return result;
@@ -546,22 +546,22 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
         /// override mode is 1. The style default 49 differs from the 51 set in MeterScaleSettings2.
         /// </summary>
         public override short GetScaleAngle(
-                    _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+                    PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext context = (__GlobalContext)(object) GlobalContext;
             short result = 0;
             short value = default(short);
             if (ValueLabel.Format.Label.Equals((object)context.Visuelemmeter.MeterConstants.ReferenceUnit)) {
-                value = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.
+                value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.
                     DINT_TO_INT(context.Visuelembase.StyleAccess.Provider.GetDINT(
                         "Element-Meter-Meter360-Common-ScaleMovement", 49,
-                        (_3S.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext));
+                        (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext));
             } else if (Override.OverrideMode == 1) {
                 value = Override.Scale.ScaleMovement;
             } else {
-                value = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.
+                value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.
                     DINT_TO_INT(context.Visuelembase.StyleAccess.Provider.GetDINT(
                         "Element-Meter-Meter360-Common-ScaleMovement", 49,
-                        (_3S.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext));
+                        (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext));
             }
             result = value;
             return result;
@@ -571,13 +571,13 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
         /// otherwise this throws.
         /// </summary>
         public override float GetNormalizedValue(
-                    _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+                    PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             float result = 0.0f;
             result = (float)Gauge.Value;
             return result;
         }
         public virtual bool HasOverride(
-                    _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+                    PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool result = false;
             return result;
         }
@@ -585,20 +585,20 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
         /// Returns true when Gauge is anything other than the base NullValue constant.
         /// </summary>
         public override bool IsDynamicRange(
-                    _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+                    PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext context = (__GlobalContext)(object) GlobalContext;
             bool result = false;
             result = !((object)Gauge == context.Visuelembase.BaseConstants.NullValue);
             return result;
         }
         public override void OnDetach(
-                    _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {}
+                    PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {}
         /// <summary>
         /// Masks the raw value to its low 32 bits. The default 0xFFFFFFFF comes back as 4294967295,
         /// and a value of -1 would also give 4294967295.
         /// </summary>
         public override long GetZeroLong(
-                    _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+                    PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             long result = 0;
             long value = default(long);
             value = DialAngles.RawValue & 0xFFFFFFFF;
@@ -606,7 +606,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             return result;
         }
         public override short GetDialStyle(
-                    _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+                    PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             short result = 0;
             short value = default(short);
             value = DialAngles.CurrentValue;
@@ -614,7 +614,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             return result;
         }
         public override long GetFlagsValue(
-                    _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+                    PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext context = (__GlobalContext)(object) GlobalContext;
             long result = 0;
             long value = default(long);
@@ -625,7 +625,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             return result;
         }
         public override bool IsAnimated(
-                    _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+                    PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool result = false;
             bool value = default(bool);
             value = DialAngles.Enabled;
@@ -636,17 +636,17 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
         /// Returns the original offset; the style default is 0 when override mode is not 1.
         /// </summary>
         public override short GetOffsetStep(
-                    _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+                    PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext context = (__GlobalContext)(object) GlobalContext;
             short result = 0;
             short value = default(short);
             if (Override.OverrideMode == 1) {
                 value = Override.Scale.OriginalOffset;
             } else {
-                value = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.
+                value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.
                     DINT_TO_INT(context.Visuelembase.StyleAccess.Provider.GetDINT(
                         "Element-Meter-Meter360-Common-OriginalOffset", 0,
-                        (_3S.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext));
+                        (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext));
             }
             result = value;
             return result;

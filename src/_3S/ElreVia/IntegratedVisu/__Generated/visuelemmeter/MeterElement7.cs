@@ -1,6 +1,6 @@
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
-	using _3S.ElreVia.ConvertedIECCode;
-	using _3S.ElreVia.IntegratedVisu.__Generated.__Predefined;
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
+	using PELTELOR.ElreVia.ConvertedIECCode;
+	using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
 	
 	/// <summary>
 	/// Gauge element that derives dial geometry (pivot, arc radii, tick steps) from Settings and
@@ -8,29 +8,29 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 	/// point array (h.Visuelemmeter.Yd.fif) and use DrawBuffer.Flags as its fill count, so they
 	/// must run one after another and never nest.
 	/// </summary>
-	public class MeterElement7 : _3S.ElreVia.VisuGenerated.IVisualElementIEC {
+	public class MeterElement7 : PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC {
 		
 		public short ElementKind;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry Geometry;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry Geometry;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct LinePen;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct LinePen;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct FillStyle;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct FillStyle;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct ScaleLineStyle;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct ScaleLineStyle;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct NeedleStyle;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct NeedleStyle;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct BaseStyle;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct BaseStyle;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString PrintFormat;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString PrintFormat;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString UnitText;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString UnitText;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct MinLabel;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct MinLabel;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct MaxLabel;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct MaxLabel;
 		
 		public float CenterX;
 		
@@ -48,39 +48,39 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 		
 		public float ValueStep;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPoint Pivot;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPoint Pivot;
 		
 		public short ArcInnerRadius;
 		
 		public short ArcOuterRadius;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar NeedlePosition;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar NeedlePosition;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle ScaleLabelStart;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle ScaleLabelStart;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle ScaleLabelEnd;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle ScaleLabelEnd;
 		
 		public short CurrentValue;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct DrawBuffer;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct DrawBuffer;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterSettings Config;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterSettings Config;
 		
 		public bool NeedsRedraw;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 ClientData;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 ClientData;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct Bounds;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct Bounds;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString CurrentText;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString CurrentText;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterElement8 ValueSource;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterElement8 ValueSource;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.RealFormattedText TextWriter;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.RealFormattedText TextWriter;
 		
 		public bool IsStaticState;
 		
-		public _3S.ElreVia.VisuGenerated.IVisualisationIEC VisualisationContext;
+		public PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC VisualisationContext;
 		
 		public int ElementCursor;
 		
@@ -88,9 +88,9 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 		
 		public short OffsetX;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle CurrentRect;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle CurrentRect;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle PreviousRect;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle PreviousRect;
 		
 		public bool RepaintPending;
 
@@ -98,19 +98,19 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 		
 		public bool ForceUpdate;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct NeedleHighlight;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct NeedleHighlight;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct NeedleArea;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct NeedleArea;
 		
 		public bool RectChanged;
 		
 		public bool FlagTrue;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString LastText;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString LastText;
 		
 		public long ReservedLong;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterOffset CursorStateRef;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterOffset CursorStateRef;
 		
 		public int ClientRegistration;
 		
@@ -122,17 +122,17 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 		
 		public int ValueFlags;
 		
-		public _3S.ElreVia.VisuGenerated.IVisualElementIEC SelfElement;
+		public PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC SelfElement;
 		
 		public short InitPhase;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry TemplateGeometry;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry TemplateGeometry;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterSettings Settings;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterSettings Settings;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterLabels DimensionsSource;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterLabels DimensionsSource;
 		
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterContainer ScaleDataSource;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterContainer ScaleDataSource;
 		
 		public MeterElement7(IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
@@ -142,16 +142,16 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 		public virtual void __init(IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			this.ElementKind = ((short)(0));
-			this.Geometry = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry(GlobalContext);
-			this.LinePen = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
-			this.FillStyle = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct(GlobalContext);
-			this.ScaleLineStyle = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct(GlobalContext);
-			this.NeedleStyle = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct(GlobalContext);
-			this.BaseStyle = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
-			this.PrintFormat = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(h.Visuelemmeter.Ya.fec);
-			this.UnitText = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(h.Visuelemmeter.Ya.fec);
-			this.MinLabel = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct(GlobalContext);
-			this.MaxLabel = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct(GlobalContext);
+			this.Geometry = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry(GlobalContext);
+			this.LinePen = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
+			this.FillStyle = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct(GlobalContext);
+			this.ScaleLineStyle = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct(GlobalContext);
+			this.NeedleStyle = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct(GlobalContext);
+			this.BaseStyle = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
+			this.PrintFormat = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(h.Visuelemmeter.Ya.fec);
+			this.UnitText = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(h.Visuelemmeter.Ya.fec);
+			this.MinLabel = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct(GlobalContext);
+			this.MaxLabel = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct(GlobalContext);
 			this.CenterX = ((float)(0));
 			this.CenterY = ((float)(0));
 			this.ScaleFactor = ((float)(0));
@@ -160,38 +160,38 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			this.TickStep = ((float)(0));
 			this.MinorTickStep = ((float)(0));
 			this.ValueStep = ((float)(0));
-			this.Pivot = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPoint(GlobalContext);
+			this.Pivot = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPoint(GlobalContext);
 			this.ArcInnerRadius = ((short)(0));
 			this.ArcOuterRadius = ((short)(0));
-			this.NeedlePosition = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar(GlobalContext);
-			this.ScaleLabelStart = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle(GlobalContext);
-			this.ScaleLabelEnd = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle(GlobalContext);
+			this.NeedlePosition = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar(GlobalContext);
+			this.ScaleLabelStart = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle(GlobalContext);
+			this.ScaleLabelEnd = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle(GlobalContext);
 			this.CurrentValue = ((short)(0));
-			this.DrawBuffer = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct(GlobalContext);
-			this.Config = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterSettings(GlobalContext);
+			this.DrawBuffer = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct(GlobalContext);
+			this.Config = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterSettings(GlobalContext);
 			this.NeedsRedraw = false;
 			this.ClientData = null;
-			this.Bounds = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
-			this.CurrentText = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
-			this.ValueSource = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterElement8(GlobalContext);
-			this.TextWriter = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.RealFormattedText(GlobalContext);
+			this.Bounds = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
+			this.CurrentText = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
+			this.ValueSource = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterElement8(GlobalContext);
+			this.TextWriter = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.RealFormattedText(GlobalContext);
 			this.IsStaticState = false;
 			this.VisualisationContext = null;
 			this.ElementCursor = (-1);
 			this.OffsetY = ((short)(0));
 			this.OffsetX = ((short)(0));
-			this.CurrentRect = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
-			this.PreviousRect = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
+			this.CurrentRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
+			this.PreviousRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 			this.RepaintPending = false;
 			this.HasSurround = false;
 			this.ForceUpdate = false;
-			this.NeedleHighlight = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
-			this.NeedleArea = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
+			this.NeedleHighlight = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
+			this.NeedleArea = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 			this.RectChanged = false;
 			this.FlagTrue = false;
-			this.LastText = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
+			this.LastText = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
 			this.ReservedLong = ((long)(0));
-			this.CursorStateRef = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterOffset(GlobalContext);
+			this.CursorStateRef = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterOffset(GlobalContext);
 			this.ClientRegistration = (-1);
 			this.PreviousValue = ((float)(0));
 			this.CurrentValueFloat = ((float)(0));
@@ -199,32 +199,32 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			this.ValueFlags = ((int)(0));
 			this.SelfElement = this;
 			this.InitPhase = ((short)(0));
-			this.TemplateGeometry = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry(GlobalContext);
-			this.Settings = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterSettings(GlobalContext);
-			this.DimensionsSource = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterLabels(GlobalContext);
-			this.ScaleDataSource = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterContainer(GlobalContext);
+			this.TemplateGeometry = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry(GlobalContext);
+			this.Settings = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterSettings(GlobalContext);
+			this.DimensionsSource = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterLabels(GlobalContext);
+			this.ScaleDataSource = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterContainer(GlobalContext);
 		}
 		
 		public virtual object __getDeepCopy(IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterElement7 dst = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterElement7(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterElement7 dst = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterElement7(GlobalContext);
 			dst.__MOVE(this, GlobalContext);
 			return dst;
 		}
 		
 		public virtual void __MOVE(object obj, IGlobalContext GlobalContext) {
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterElement7 src = (_3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterElement7) obj;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterElement7 src = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterElement7) obj;
 			this.ElementKind = src.ElementKind;
-			this.Geometry = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry) (src.Geometry.__getDeepCopy(GlobalContext)));
-			this.LinePen = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct) (src.LinePen.__getDeepCopy(GlobalContext)));
-			this.FillStyle = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct) (src.FillStyle.__getDeepCopy(GlobalContext)));
-			this.ScaleLineStyle = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct) (src.ScaleLineStyle.__getDeepCopy(GlobalContext)));
-			this.NeedleStyle = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct) (src.NeedleStyle.__getDeepCopy(GlobalContext)));
-			this.BaseStyle = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct) (src.BaseStyle.__getDeepCopy(GlobalContext)));
+			this.Geometry = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry) (src.Geometry.__getDeepCopy(GlobalContext)));
+			this.LinePen = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct) (src.LinePen.__getDeepCopy(GlobalContext)));
+			this.FillStyle = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct) (src.FillStyle.__getDeepCopy(GlobalContext)));
+			this.ScaleLineStyle = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct) (src.ScaleLineStyle.__getDeepCopy(GlobalContext)));
+			this.NeedleStyle = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct) (src.NeedleStyle.__getDeepCopy(GlobalContext)));
+			this.BaseStyle = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct) (src.BaseStyle.__getDeepCopy(GlobalContext)));
 			this.PrintFormat.__MOVE(src.PrintFormat);
 			this.UnitText.__MOVE(src.UnitText);
-			this.MinLabel = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct) (src.MinLabel.__getDeepCopy(GlobalContext)));
-			this.MaxLabel = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct) (src.MaxLabel.__getDeepCopy(GlobalContext)));
+			this.MinLabel = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct) (src.MinLabel.__getDeepCopy(GlobalContext)));
+			this.MaxLabel = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct) (src.MaxLabel.__getDeepCopy(GlobalContext)));
 			this.CenterX = ((float) (src.CenterX));
 			this.CenterY = ((float) (src.CenterY));
 			this.ScaleFactor = ((float) (src.ScaleFactor));
@@ -233,33 +233,33 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			this.TickStep = ((float) (src.TickStep));
 			this.MinorTickStep = ((float) (src.MinorTickStep));
 			this.ValueStep = ((float) (src.ValueStep));
-			this.Pivot = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPoint) (src.Pivot.__getDeepCopy(GlobalContext)));
+			this.Pivot = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPoint) (src.Pivot.__getDeepCopy(GlobalContext)));
 			this.ArcInnerRadius = src.ArcInnerRadius;
 			this.ArcOuterRadius = src.ArcOuterRadius;
-			this.NeedlePosition = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar) (src.NeedlePosition.__getDeepCopy(GlobalContext)));
-			this.ScaleLabelStart = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle) (src.ScaleLabelStart.__getDeepCopy(GlobalContext)));
-			this.ScaleLabelEnd = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle) (src.ScaleLabelEnd.__getDeepCopy(GlobalContext)));
+			this.NeedlePosition = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar) (src.NeedlePosition.__getDeepCopy(GlobalContext)));
+			this.ScaleLabelStart = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle) (src.ScaleLabelStart.__getDeepCopy(GlobalContext)));
+			this.ScaleLabelEnd = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle) (src.ScaleLabelEnd.__getDeepCopy(GlobalContext)));
 			this.CurrentValue = src.CurrentValue;
-			this.DrawBuffer = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct) (src.DrawBuffer.__getDeepCopy(GlobalContext)));
-			this.Config = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterSettings) (src.Config.__getDeepCopy(GlobalContext)));
+			this.DrawBuffer = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct) (src.DrawBuffer.__getDeepCopy(GlobalContext)));
+			this.Config = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterSettings) (src.Config.__getDeepCopy(GlobalContext)));
 			this.NeedsRedraw = src.NeedsRedraw;
 			this.ClientData = src.ClientData;
-			this.Bounds = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) (src.Bounds.__getDeepCopy(GlobalContext)));
+			this.Bounds = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) (src.Bounds.__getDeepCopy(GlobalContext)));
 			this.CurrentText.__MOVE(src.CurrentText);
-			this.ValueSource = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterElement8) (src.ValueSource.__getDeepCopy(GlobalContext)));
-			this.TextWriter = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.RealFormattedText) (src.TextWriter.__getDeepCopy(GlobalContext)));
+			this.ValueSource = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterElement8) (src.ValueSource.__getDeepCopy(GlobalContext)));
+			this.TextWriter = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.RealFormattedText) (src.TextWriter.__getDeepCopy(GlobalContext)));
 			this.IsStaticState = src.IsStaticState;
 			this.VisualisationContext = src.VisualisationContext;
 			this.ElementCursor = src.ElementCursor;
 			this.OffsetY = src.OffsetY;
 			this.OffsetX = src.OffsetX;
-			this.CurrentRect = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (src.CurrentRect.__getDeepCopy(GlobalContext)));
-			this.PreviousRect = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (src.PreviousRect.__getDeepCopy(GlobalContext)));
+			this.CurrentRect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (src.CurrentRect.__getDeepCopy(GlobalContext)));
+			this.PreviousRect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (src.PreviousRect.__getDeepCopy(GlobalContext)));
 			this.RepaintPending = src.RepaintPending;
 			this.HasSurround = src.HasSurround;
 			this.ForceUpdate = src.ForceUpdate;
-			this.NeedleHighlight = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) (src.NeedleHighlight.__getDeepCopy(GlobalContext)));
-			this.NeedleArea = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) (src.NeedleArea.__getDeepCopy(GlobalContext)));
+			this.NeedleHighlight = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) (src.NeedleHighlight.__getDeepCopy(GlobalContext)));
+			this.NeedleArea = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) (src.NeedleArea.__getDeepCopy(GlobalContext)));
 			this.RectChanged = src.RectChanged;
 			this.FlagTrue = src.FlagTrue;
 			this.LastText.__MOVE(src.LastText);
@@ -272,10 +272,10 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			this.ValueFlags = src.ValueFlags;
 			this.SelfElement = src.SelfElement;
 			this.InitPhase = src.InitPhase;
-			this.TemplateGeometry = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry) (src.TemplateGeometry.__getDeepCopy(GlobalContext)));
-			this.Settings = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterSettings) (src.Settings.__getDeepCopy(GlobalContext)));
-			this.DimensionsSource = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterLabels) (src.DimensionsSource.__getDeepCopy(GlobalContext)));
-			this.ScaleDataSource = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterContainer) (src.ScaleDataSource.__getDeepCopy(GlobalContext)));
+			this.TemplateGeometry = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry) (src.TemplateGeometry.__getDeepCopy(GlobalContext)));
+			this.Settings = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterSettings) (src.Settings.__getDeepCopy(GlobalContext)));
+			this.DimensionsSource = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterLabels) (src.DimensionsSource.__getDeepCopy(GlobalContext)));
+			this.ScaleDataSource = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterContainer) (src.ScaleDataSource.__getDeepCopy(GlobalContext)));
 		}
 		
 		public virtual bool Reset(bool isRetain, bool keepData, IGlobalContext GlobalContext) {
@@ -330,14 +330,14 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			return __ret;
 		}
 		
-		public virtual _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString GetCurrentText(IGlobalContext GlobalContext) {
-			_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString __ret = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
-			_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString txt = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
+		public virtual PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString GetCurrentText(IGlobalContext GlobalContext) {
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString __ret = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString txt = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
 			__ret.__MOVE(txt);
 			return __ret;
 		}
 		
-		public virtual void ApplyTickOffset(_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint point, IGlobalContext GlobalContext) {
+		public virtual void ApplyTickOffset(PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint point, IGlobalContext GlobalContext) {
 			point.X = ((short)((point.X + __ConversionFunctions.REAL_TO_INT((float)(this.Pivot.GetX(GlobalContext))))));
 			point.Y = ((short)((__ConversionFunctions.REAL_TO_INT((float)(this.Pivot.GetY(GlobalContext))) - point.Y)));
 		}
@@ -349,9 +349,9 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			return __ret;
 		}
 		
-		public virtual bool SetClientData(_3S.ElreVia.VisuGenerated.IVisuStructClientData qo, IGlobalContext GlobalContext) {
+		public virtual bool SetClientData(PELTELOR.ElreVia.VisuGenerated.IVisuStructClientData qo, IGlobalContext GlobalContext) {
 			bool __ret = false;
-			this.ClientData = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) ((object)(qo)));
+			this.ClientData = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) ((object)(qo)));
 			return __ret;
 		}
 		
@@ -359,15 +359,15 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 		/// Draws the hub. Styles 4 and 5 use two shaded ellipses, other styles a single ellipse.
 		/// GetDialStyle always returns 0 here, so only the first branch for each kind is reached.
 		/// </summary>
-		public virtual bool DrawBase(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElement painter, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy, IGlobalContext GlobalContext) {
+		public virtual bool DrawBase(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElement painter, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy, IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			bool __ret = false;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct colors = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct look = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct colors = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct look = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct(GlobalContext);
 			this.FillStyle.BorderColor = 0;
 			if ((this.ElementKind != 8)) {
 				if (((this.GetDialStyle(GlobalContext) == 4) || (this.GetDialStyle(GlobalContext) == 5))) {
-					colors = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct) (this.BaseStyle.__getDeepCopy(GlobalContext)));
+					colors = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct) (this.BaseStyle.__getDeepCopy(GlobalContext)));
 					colors.Foreground = h.Visuelembase.Fq(this.BaseStyle.Background, 32, GlobalContext) & 4294967295L;
 					colors.Background = h.Visuelembase.Fq(this.BaseStyle.Background, 64, GlobalContext) & 4294967295L;
 					painter.DrawEllipse(this.NeedleArea, ((short) (2)), this.FillStyle, colors, true, this.ClientData, proxy, GlobalContext);
@@ -382,7 +382,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				}
 			}
 			else {
-				colors = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct) (this.BaseStyle.__getDeepCopy(GlobalContext)));
+				colors = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct) (this.BaseStyle.__getDeepCopy(GlobalContext)));
 				if (((this.GetDialStyle(GlobalContext) == 0) || (this.GetDialStyle(GlobalContext) == 2))) {
 					painter.DrawEllipse(this.NeedleArea, ((short) (2)), this.FillStyle, colors, true, this.ClientData, proxy, GlobalContext);
 				}
@@ -402,22 +402,22 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			return __ret;
 		}
 		
-		public virtual short ElementInfo(_3S.ElreVia.VisuGenerated.IVisu_StructElementInfo nd, IGlobalContext GlobalContext) {
+		public virtual short ElementInfo(PELTELOR.ElreVia.VisuGenerated.IVisu_StructElementInfo nd, IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			short __ret = ((short)(0));
-			if ((h.Visuelembase.Cs.zd == ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) ((object)(nd))).RequestedInfo)) {
+			if ((h.Visuelembase.Cs.zd == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) ((object)(nd))).RequestedInfo)) {
 				__ret = h.Visuelembase.Cs.zf;
 				return __ret;
 			}
 			else {
-				if ((h.Visuelembase.Cs.yy == ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) ((object)(nd))).RequestedInfo)) {
+				if ((h.Visuelembase.Cs.yy == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) ((object)(nd))).RequestedInfo)) {
 					if ((this.ClientRegistration != (-1))) {
 						this.CursorStateRef.IsEnabled = true;
 					}
 				}
-				_3S.ElreVia.ConvertedIECCode.IntWrapper tempWrap1 = new _3S.ElreVia.ConvertedIECCode.IntWrapper(this.ElementCursor);
-				_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry tempArg1 = this.Geometry;
-				short tempReturn1 = h.Visuelembase.Bl(((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) ((object)(nd))), false, false, false, tempWrap1, tempArg1, GlobalContext);
+				PELTELOR.ElreVia.ConvertedIECCode.IntWrapper tempWrap1 = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper(this.ElementCursor);
+				PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry tempArg1 = this.Geometry;
+				short tempReturn1 = h.Visuelembase.Bl(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) ((object)(nd))), false, false, false, tempWrap1, tempArg1, GlobalContext);
 				this.ElementCursor = tempWrap1.value;
 				__ret = tempReturn1;
 				return __ret;
@@ -429,12 +429,12 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 		/// that returns to its start plus the pivot. The tips at outerSize/cos(0.12) keep the arrow
 		/// sides on the tail radius.
 		/// </summary>
-		public virtual bool DrawDialTicks(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElement painter, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy, short hubSize, short outerSize, short length, float angle, float radius1, float radius2, bool boundsOnly, IGlobalContext GlobalContext) {
+		public virtual bool DrawDialTicks(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElement painter, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy, short hubSize, short outerSize, short length, float angle, float radius1, float radius2, bool boundsOnly, IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			bool __ret = false;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar polar = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar(GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint center = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.Yd.fif;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar polar = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint center = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.Yd.fif;
 			float n2 = ((float)(0.5F));
 			float arctan = ((float)(0.12F));
 			if (this.IsAnimated(GlobalContext)) {
@@ -442,25 +442,25 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 					this.DrawBuffer.Flags = ((short)(0));
 					polar.SetAngle(((float)(angle)), GlobalContext);
 					polar.SetRadius(((float)(radius1)), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap2 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap2 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap2.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap2, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap2.value;
 					polar.SetAngle(((float)((angle + 0.07F))), GlobalContext);
 					polar.SetRadius(((float)(radius2)), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap3 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap3 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap3.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap3, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap3.value;
 					polar.SetAngle(((float)((angle - 0.07F))), GlobalContext);
 					polar.SetRadius(((float)(radius2)), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap4 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap4 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap4.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap4, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap4.value;
 					polar.SetAngle(((float)(angle)), GlobalContext);
 					polar.SetRadius(((float)(radius1)), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap5 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap5 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap5.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap5, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap5.value;
@@ -478,55 +478,55 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			this.DrawBuffer.Flags = ((short)(0));
 			if ((this.ElementKind != 8)) {
 				polar.SetPolar(((float)(outerSize)), ((float)(angle)), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap6 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap6 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap6.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap6, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap6.value;
 				// Dividing by cos gives these corners the same projection onto the needle axis as
 				// the outerSize point.
 				polar.SetPolar(((float)((outerSize / ((float)(System.Math.Cos(((double)(arctan)))))))), ((float)((angle + arctan))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap7 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap7 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap7.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap7, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap7.value;
 				polar.SetPolar(((float)(length)), ((float)(angle)), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap8 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap8 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap8.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap8, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap8.value;
 				polar.SetPolar(((float)((outerSize / ((float)(System.Math.Cos(((double)(arctan)))))))), ((float)((angle - arctan))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap9 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap9 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap9.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap9, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap9.value;
 				polar.SetPolar(((float)(outerSize)), ((float)(angle)), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap10 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap10 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap10.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap10, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap10.value;
 				center.X = __ConversionFunctions.REAL_TO_INT((float)(this.Pivot.GetX(GlobalContext)));
 				center.Y = __ConversionFunctions.REAL_TO_INT((float)(this.Pivot.GetY(GlobalContext)));
-				h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (center.__getDeepCopy(GlobalContext)));
+				h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (center.__getDeepCopy(GlobalContext)));
 				this.DrawBuffer.Flags = ((short) ((this.DrawBuffer.Flags + 1)));
 			}
 			else {
 				polar.SetPolar(((float)((hubSize + 6))), ((float)((angle - n2))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap11 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap11 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap11.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap11, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap11.value;
 				polar.SetPolar(((float)(length)), ((float)(angle)), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap12 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap12 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap12.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap12, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap12.value;
 				polar.SetPolar(((float)((hubSize + 6))), ((float)((angle + n2))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap13 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap13 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap13.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap13, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap13.value;
 				polar.SetPolar(((float)(hubSize)), ((float)(angle)), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap14 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap14 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap14.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap14, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap14.value;
@@ -537,15 +537,15 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			return __ret;
 		}
 		
-		public virtual bool DrawDialArc(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElement painter, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy, short length, float angle, float radius1, float radius2, bool boundsOnly, IGlobalContext GlobalContext) {
+		public virtual bool DrawDialArc(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElement painter, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy, short length, float angle, float radius1, float radius2, bool boundsOnly, IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			bool __ret = false;
 			float arctan = ((float)(0));
 			float beta = ((float)(0));
 			float y = ((float)(0));
 			float bw = ((float)(0.012F));
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar polar = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar(GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.Yd.fif;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar polar = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.Yd.fif;
 			// The arc half-width y is sin(0.012)*length, and asin(y/r) gives the angle that keeps
 			// that width at each radius. radius1 and radius2 must both exceed y, or asin returns
 			// NaN.
@@ -554,22 +554,22 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			arctan = ((float)(System.Math.Asin(((double)((y / radius1))))));
 			beta = ((float)(System.Math.Asin(((double)((y / radius2))))));
 			polar.SetPolar(((float)(radius1)), ((float)((angle + arctan))), GlobalContext);
-			_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap15 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+			PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap15 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 			tempWrap15.value = this.DrawBuffer.Flags;
 			polar.AddPoint(points, this.Pivot, tempWrap15, GlobalContext);
 			this.DrawBuffer.Flags = tempWrap15.value;
 			polar.SetPolar(((float)(radius2)), ((float)((angle + beta))), GlobalContext);
-			_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap16 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+			PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap16 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 			tempWrap16.value = this.DrawBuffer.Flags;
 			polar.AddPoint(points, this.Pivot, tempWrap16, GlobalContext);
 			this.DrawBuffer.Flags = tempWrap16.value;
 			polar.SetPolar(((float)(radius2)), ((float)((angle - beta))), GlobalContext);
-			_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap17 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+			PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap17 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 			tempWrap17.value = this.DrawBuffer.Flags;
 			polar.AddPoint(points, this.Pivot, tempWrap17, GlobalContext);
 			this.DrawBuffer.Flags = tempWrap17.value;
 			polar.SetPolar(((float)(radius1)), ((float)((angle - arctan))), GlobalContext);
-			_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap18 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+			PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap18 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 			tempWrap18.value = this.DrawBuffer.Flags;
 			polar.AddPoint(points, this.Pivot, tempWrap18, GlobalContext);
 			this.DrawBuffer.Flags = tempWrap18.value;
@@ -582,36 +582,36 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			return __ret;
 		}
 		
-		public virtual bool DrawFrame(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElement painter, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy, short hubSize, short length, float angle, float radius1, float radius2, bool boundsOnly, IGlobalContext GlobalContext) {
+		public virtual bool DrawFrame(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElement painter, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy, short hubSize, short length, float angle, float radius1, float radius2, bool boundsOnly, IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			bool __ret = false;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar polar = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar(GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.Yd.fif;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar polar = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.Yd.fif;
 			float arcalpha = ((float)(0.012F));
 			if (this.IsAnimated(GlobalContext)) {
 				if ((this.ElementKind != 8)) {
 					this.DrawBuffer.Flags = ((short)(0));
 					polar.SetAngle(((float)(angle)), GlobalContext);
 					polar.SetRadius(((float)(radius1)), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap19 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap19 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap19.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap19, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap19.value;
 					polar.SetAngle(((float)((angle + 0.03F))), GlobalContext);
 					polar.SetRadius(((float)((radius2 * 0.97F))), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap20 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap20 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap20.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap20, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap20.value;
 					polar.SetAngle(((float)((angle - 0.03F))), GlobalContext);
 					polar.SetRadius(((float)((radius2 * 0.97F))), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap21 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap21 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap21.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap21, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap21.value;
 					polar.SetAngle(((float)(angle)), GlobalContext);
 					polar.SetRadius(((float)(radius1)), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap22 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap22 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap22.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap22, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap22.value;
@@ -629,40 +629,40 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			this.DrawBuffer.Flags = ((short)(0));
 			if ((this.ElementKind != 8)) {
 				polar.SetPolar(((float)((hubSize - 1))), ((float)((angle - h.Visuelemmeter.Yk.dwy / 2d))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap23 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap23 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap23.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap23, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap23.value;
 				polar.SetPolar(((float)((hubSize - 1))), ((float)((angle + h.Visuelemmeter.Yk.dwy / 2d))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap24 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap24 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap24.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap24, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap24.value;
 				polar.SetPolar(((float)(length)), ((float)(angle)), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap25 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap25 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap25.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap25, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap25.value;
 			}
 			else {
 				polar.SetPolar(length, ((float)((angle + arcalpha))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap26 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap26 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap26.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap26, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap26.value;
 				polar.SetPolar(length, ((float)((angle - arcalpha))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap27 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap27 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap27.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap27, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap27.value;
 				arcalpha = ((float)(0.15F));
 				polar.SetPolar(hubSize, ((float)((angle - arcalpha))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap28 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap28 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap28.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap28, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap28.value;
 				polar.SetPolar(hubSize, ((float)((angle + arcalpha))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap29 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap29 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap29.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap29, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap29.value;
@@ -758,12 +758,12 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			return __ret;
 		}
 		
-		public virtual bool DrawBezelRing(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElement painter, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy, short hubSize, short outerSize, short length, float angle, float radius1, float radius2, bool boundsOnly, IGlobalContext GlobalContext) {
+		public virtual bool DrawBezelRing(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElement painter, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy, short hubSize, short outerSize, short length, float angle, float radius1, float radius2, bool boundsOnly, IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			bool __ret = false;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar polar = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar(GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.Yd.fif;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct colors = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar polar = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.Yd.fif;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct colors = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
 			colors.Foreground = h.Visuelembase.Fq(this.BaseStyle.Background, 40, GlobalContext) & 4294967295L;
 			colors.Background = h.Visuelembase.Fq(this.BaseStyle.Background, 80, GlobalContext) & 4294967295L;
 			if (this.IsAnimated(GlobalContext)) {
@@ -771,25 +771,25 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 					this.DrawBuffer.Flags = ((short)(0));
 					polar.SetAngle(((float)(angle)), GlobalContext);
 					polar.SetRadius(((float)(radius1)), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap30 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap30 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap30.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap30, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap30.value;
 					polar.SetAngle(((float)((angle + 0.03F))), GlobalContext);
 					polar.SetRadius(((float)((radius2 * 0.97F))), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap31 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap31 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap31.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap31, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap31.value;
 					polar.SetAngle(((float)((angle - 0.03F))), GlobalContext);
 					polar.SetRadius(((float)((radius2 * 0.97F))), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap32 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap32 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap32.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap32, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap32.value;
 					polar.SetAngle(((float)(angle)), GlobalContext);
 					polar.SetRadius(((float)(radius1)), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap33 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap33 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap33.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap33, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap33.value;
@@ -803,25 +803,25 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 						colors.Background = this.BaseStyle.Background & 4294967295L;
 						polar.SetAngle(((float)(angle)), GlobalContext);
 						polar.SetRadius(((float)((radius1 + 2d))), GlobalContext);
-						_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap34 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+						PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap34 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 						tempWrap34.value = this.DrawBuffer.Flags;
 						polar.AddPoint(points, this.Pivot, tempWrap34, GlobalContext);
 						this.DrawBuffer.Flags = tempWrap34.value;
 						polar.SetAngle(((float)((angle + 0.02F))), GlobalContext);
 						polar.SetRadius(((float)((radius2 * 0.97F))), GlobalContext);
-						_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap35 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+						PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap35 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 						tempWrap35.value = this.DrawBuffer.Flags;
 						polar.AddPoint(points, this.Pivot, tempWrap35, GlobalContext);
 						this.DrawBuffer.Flags = tempWrap35.value;
 						polar.SetAngle(((float)((angle - 0.02F))), GlobalContext);
 						polar.SetRadius(((float)((radius2 * 0.97F))), GlobalContext);
-						_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap36 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+						PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap36 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 						tempWrap36.value = this.DrawBuffer.Flags;
 						polar.AddPoint(points, this.Pivot, tempWrap36, GlobalContext);
 						this.DrawBuffer.Flags = tempWrap36.value;
 						polar.SetAngle(((float)(angle)), GlobalContext);
 						polar.SetRadius(((float)((radius1 + 2d))), GlobalContext);
-						_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap37 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+						PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap37 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 						tempWrap37.value = this.DrawBuffer.Flags;
 						polar.AddPoint(points, this.Pivot, tempWrap37, GlobalContext);
 						this.DrawBuffer.Flags = tempWrap37.value;
@@ -837,17 +837,17 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				colors.Foreground = h.Visuelembase.Fq(this.BaseStyle.Background, 40, GlobalContext) & 4294967295L;
 				colors.Background = h.Visuelembase.Fq(this.BaseStyle.Background, 80, GlobalContext) & 4294967295L;
 				polar.SetPolar(((float)((hubSize - 1))), ((float)((angle - h.Visuelemmeter.Yk.dwy / 5d))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap38 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap38 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap38.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap38, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap38.value;
 				polar.SetPolar(((float)((hubSize - 1))), ((float)((angle + h.Visuelemmeter.Yk.dwy / 5d))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap39 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap39 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap39.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap39, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap39.value;
 				polar.SetPolar(((float)(length)), ((float)(angle)), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap40 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap40 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap40.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap40, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap40.value;
@@ -860,17 +860,17 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 					colors.Foreground = h.Visuelembase.Fq(this.BaseStyle.Background, 80, GlobalContext) & 4294967295L;
 					colors.Background = this.BaseStyle.Background & 4294967295L;
 					polar.SetPolar(((float)((hubSize - 3))), ((float)((angle - h.Visuelemmeter.Yk.dwy / 5d))), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap41 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap41 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap41.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap41, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap41.value;
 					polar.SetPolar(((float)((hubSize - 3))), ((float)((angle + h.Visuelemmeter.Yk.dwy / 5d))), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap42 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap42 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap42.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap42, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap42.value;
 					polar.SetPolar(((float)((length - 2))), ((float)(angle)), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap43 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap43 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap43.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap43, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap43.value;
@@ -880,17 +880,17 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			}
 			else {
 				polar.SetPolar(((float)((hubSize - 3))), ((float)((angle - h.Visuelemmeter.Yk.dwy / 5d))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap44 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap44 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap44.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap44, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap44.value;
 				polar.SetPolar(((float)((hubSize - 3))), ((float)((angle + h.Visuelemmeter.Yk.dwy / 5d))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap45 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap45 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap45.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap45, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap45.value;
 				polar.SetPolar(((float)((length - 2))), ((float)(angle)), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap46 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap46 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap46.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap46, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap46.value;
@@ -909,19 +909,19 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 		public virtual bool Repaint(long nb, bool measureOnly, IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			bool __ret = false;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuPainterExtended pj = null;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuPainterExtended painter = null;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElement element = null;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct region = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct look = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct(GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy = null;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuPainterExtended pj = null;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuPainterExtended painter = null;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElement element = null;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct region = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct look = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy = null;
 			long tempret = ((long)(0));
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.LookStruct textLook = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.LookStruct(GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry geometry = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.LookStruct textLook = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.LookStruct(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry geometry = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry(GlobalContext);
 			bool fullNeedle = false;
 			bool changed = false;
 			bool cliprect = false;
-			_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString proptext = null;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString proptext = null;
 			bool paintText = true;
 			bool paintScale = true;
 			bool painted = false;
@@ -943,7 +943,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				// IsRotated is always false, so the clipping region always comes from the full
 				// geometry.
 				if (this.IsRotated(GlobalContext)) {
-					geometry = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry) (this.Geometry.__getDeepCopy(GlobalContext)));
+					geometry = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry) (this.Geometry.__getDeepCopy(GlobalContext)));
 					geometry.Left = ((short) ((geometry.Left - this.OffsetX)));
 					geometry.Top = ((short) ((geometry.Top - this.OffsetY)));
 					if (((this.GetStartAngle(GlobalContext) == 90) && (this.GetEndAngle(GlobalContext) == 0))) {
@@ -1002,7 +1002,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 							tempret = (tempret | h.Visuelembase.E.yc) & 4294967295L;
 							proptext = h.Visuelemmeter.Yd.fih;
 							if (!this.IsTextOverride(GlobalContext)) {
-								proptext = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(this.VisualisationContext.GetNamespace(GlobalContext));
+								proptext = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(this.VisualisationContext.GetNamespace(GlobalContext));
 							}
 							this.ClientData.GlobalData.ahg.DrawStringInternal(proptext, this.CurrentText, region, tempret, textLook, 0L, this.GetFlagBits(GlobalContext), true, this.ClientData, proxy, GlobalContext);
 						}
@@ -1075,10 +1075,10 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 		public virtual bool GetUpdateRects(short acb, IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			bool __ret = false;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.BindingSlot rb = null;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.BindingSlot rb = null;
 			long curvals = ((long)(0));
-			_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle surroundrect = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle tmpscaleff = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle surroundrect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle tmpscaleff = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 			if (!h.Visuelembase.ald(acb, h.Visuelembase.Ct.bw, GlobalContext)) {
 				return __ret;
 			}
@@ -1089,24 +1089,24 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			this.ZoomChanged = this.HasValueChanged(GlobalContext);
 			if (((curvals != rb.Index) || this.ZoomChanged)) {
 				if (this.ZoomChanged) {
-					surroundrect = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) ((object)(this.GetSurroundingRect(GlobalContext))));
+					surroundrect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) ((object)(this.GetSurroundingRect(GlobalContext))));
 					surroundrect = this.ClientData.GlobalData.ahg.CloneRegion(surroundrect, GlobalContext);
 					this.ClientData.GlobalData.bx.tf(surroundrect, GlobalContext);
 				}
 				surroundrect = this.ClientData.GlobalData.ahg.CloneRegion(this.CurrentRect, GlobalContext);
-				_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle t1 = surroundrect;
-				_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle t2 = this.CurrentRect;
+				PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle t1 = surroundrect;
+				PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle t2 = this.CurrentRect;
 				if ((!h.Visuelembase.Ca(t1, t2, GlobalContext) && this.RepaintPending)) {
 					this.RectChanged = true;
 				}
 				if ((this.ValueFlags > 0)) {
-					surroundrect = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (this.CurrentRect.__getDeepCopy(GlobalContext)));
+					surroundrect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (this.CurrentRect.__getDeepCopy(GlobalContext)));
 					h.Visuelembase.deo(surroundrect, -1, -1, -1, -1, GlobalContext);
-					tmpscaleff = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (surroundrect.__getDeepCopy(GlobalContext)));
+					tmpscaleff = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (surroundrect.__getDeepCopy(GlobalContext)));
 					surroundrect = this.ClientData.GlobalData.ahg.CloneRegion(surroundrect, GlobalContext);
 				}
 				else {
-					tmpscaleff = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (this.CurrentRect.__getDeepCopy(GlobalContext)));
+					tmpscaleff = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (this.CurrentRect.__getDeepCopy(GlobalContext)));
 					surroundrect = this.ClientData.GlobalData.ahg.CloneRegion(this.CurrentRect, GlobalContext);
 				}
 				this.ClientData.GlobalData.bx.tf(surroundrect, GlobalContext);
@@ -1114,23 +1114,23 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				// the next call.
 				rb.Index = curvals & 4294967295L;
 				if ((!object.ReferenceEquals(rb.Handler, h.Visuelembase.E.yd))) {
-					_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle t3 = rb.Handler;
-					_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle t4 = tmpscaleff;
+					PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle t3 = rb.Handler;
+					PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle t4 = tmpscaleff;
 					bool tb1 = h.Visuelembase.Ca(t3, t4, GlobalContext);
 					if ((!tb1)) {
 						surroundrect = this.ClientData.GlobalData.ahg.CloneRegion(rb.Handler, GlobalContext);
 						this.ClientData.GlobalData.bx.tf(surroundrect, GlobalContext);
-						rb.Handler = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (tmpscaleff.__getDeepCopy(GlobalContext)));
+						rb.Handler = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (tmpscaleff.__getDeepCopy(GlobalContext)));
 					}
 				}
 			}
 			return __ret;
 		}
 		
-		public virtual _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString GetHintText(IGlobalContext GlobalContext) {
+		public virtual PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString GetHintText(IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
-			_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString __ret = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
-			_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString tmp1 = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString __ret = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString tmp1 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
 			tmp1.__MOVE(h.Visuelemmeter.Yc.fhu);
 			__ret.__MOVE(tmp1);
 			return __ret;
@@ -1140,7 +1140,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 		/// Draws minor ticks, skipping any that fall within 0.5 degrees of a major tick, so major
 		/// and minor marks never overdraw each other.
 		/// </summary>
-		public virtual bool DrawScaleTicks(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuPainterExtended painter, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy, IGlobalContext GlobalContext) {
+		public virtual bool DrawScaleTicks(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuPainterExtended painter, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy, IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			bool __ret = false;
 			short cyclegrad = ((short)(0));
@@ -1148,13 +1148,13 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			float actangle = ((float)(0));
 			short index = ((short)(0));
 			short cyclecnt = ((short)(0));
-			_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint point1 = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint point2 = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint point1 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint point2 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			float actdegrees = ((float)(0));
 			bool found = false;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle outerCircle = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle(GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle innerCircle = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle(GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct marker = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle outerCircle = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle innerCircle = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct marker = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 			short sizelines = ((short)(0));
 			short fillMode = ((short)(0));
 			bool thick = false;
@@ -1202,11 +1202,11 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 						}
 					}
 					if (!found) {
-						_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint point1_1 = point1;
+						PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint point1_1 = point1;
 						innerCircle.SetCirclePoint(((float)(actdegrees)), point1_1, GlobalContext);
 						point1.X = ((short) ((point1.X + __ConversionFunctions.REAL_TO_INT((float)(this.Pivot.GetX(GlobalContext))))));
 						point1.Y = ((short) ((__ConversionFunctions.REAL_TO_INT((float)(this.Pivot.GetY(GlobalContext))) - point1.Y)));
-						_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint point2_1 = point2;
+						PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint point2_1 = point2;
 						outerCircle.SetCirclePoint(((float)(actdegrees)), point2_1, GlobalContext);
 						point2.X = ((short) ((point2.X + __ConversionFunctions.REAL_TO_INT((float)(this.Pivot.GetX(GlobalContext))))));
 						point2.Y = ((short) ((__ConversionFunctions.REAL_TO_INT((float)(this.Pivot.GetY(GlobalContext))) - point2.Y)));
@@ -1224,18 +1224,18 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 								sizelines = ((short) (1));
 							}
 							if ((this.Settings.Factor == 1)) {
-								marker.Entries[0] = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (point1.__getDeepCopy(GlobalContext)));
+								marker.Entries[0] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (point1.__getDeepCopy(GlobalContext)));
 							}
 							else {
-								marker.Entries[0] = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (point2.__getDeepCopy(GlobalContext)));
+								marker.Entries[0] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (point2.__getDeepCopy(GlobalContext)));
 							}
 							marker.Entries[0].X = ((short) ((marker.Entries[0].X - sizelines / 2)));
 							marker.Entries[0].Y = ((short) ((marker.Entries[0].Y - sizelines / 2)));
-							marker.Entries[1] = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (marker.Entries[0].__getDeepCopy(GlobalContext)));
+							marker.Entries[1] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (marker.Entries[0].__getDeepCopy(GlobalContext)));
 							marker.Entries[1].X = ((short) ((marker.Entries[1].X + sizelines)));
-							marker.Entries[2] = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (marker.Entries[1].__getDeepCopy(GlobalContext)));
+							marker.Entries[2] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (marker.Entries[1].__getDeepCopy(GlobalContext)));
 							marker.Entries[2].Y = ((short) ((marker.Entries[1].Y + sizelines)));
-							marker.Entries[3] = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (marker.Entries[0].__getDeepCopy(GlobalContext)));
+							marker.Entries[3] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (marker.Entries[0].__getDeepCopy(GlobalContext)));
 							marker.Entries[3].Y = ((short) ((marker.Entries[3].Y + sizelines)));
 							if (thick) {
 								this.NeedleStyle.Style = ((short) ((this.NeedleStyle.Style - sizelines)));
@@ -1274,16 +1274,16 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 							}
 						}
 						else {
-							h.Visuelemmeter.Yd.fif[0] = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (point1.__getDeepCopy(GlobalContext)));
-							h.Visuelemmeter.Yd.fif[1] = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (point2.__getDeepCopy(GlobalContext)));
+							h.Visuelemmeter.Yd.fif[0] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (point1.__getDeepCopy(GlobalContext)));
+							h.Visuelemmeter.Yd.fif[1] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (point2.__getDeepCopy(GlobalContext)));
 							this.DrawBuffer.Flags = ((short) (2));
 							this.DrawBuffer.Items = h.Visuelemmeter.Yd.fif;
 							painter.DrawCurve(this.DrawBuffer, ((short) (1)), this.NeedleStyle, this.LinePen, true, false, this.ClientData, proxy, GlobalContext);
 							if (this.FlagTrue) {
 								this.NeedleStyle.Style = ((short) ((this.NeedleStyle.Style - 2)));
 								this.LinePen.Foreground = this.Settings.Color & 4294967295L;
-								h.Visuelemmeter.Yd.fif[0] = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (point1.__getDeepCopy(GlobalContext)));
-								h.Visuelemmeter.Yd.fif[1] = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (point2.__getDeepCopy(GlobalContext)));
+								h.Visuelemmeter.Yd.fif[0] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (point1.__getDeepCopy(GlobalContext)));
+								h.Visuelemmeter.Yd.fif[1] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (point2.__getDeepCopy(GlobalContext)));
 								painter.DrawCurve(this.DrawBuffer, ((short) (1)), this.NeedleStyle, this.LinePen, true, false, this.ClientData, proxy, GlobalContext);
 								this.NeedleStyle.Style = ((short) ((this.NeedleStyle.Style + 2)));
 								this.LinePen.Foreground = h.Visuelembase.Fq(this.Settings.Color, 80, GlobalContext) & 4294967295L;
@@ -1303,7 +1303,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			return __ret;
 		}
 		
-		public virtual bool LoadConfiguration(_3S.ElreVia.VisuGenerated.IVisualisationIEC adv, IGlobalContext GlobalContext) {
+		public virtual bool LoadConfiguration(PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC adv, IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			bool __ret = false;
 			short lineWidth = ((short)(0));
@@ -1318,18 +1318,18 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			float ratio = ((float)(0));
 			int count = 0;
 			long varType = ((long)(0));
-			_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString errorString = null;
-			_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString idleTemps = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString errorString = null;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString idleTemps = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
 			this.VisualisationContext = adv;
 			// FlagTrue starts from Settings.IsVisible and can be overridden when the hint-text
 			// lookup returns "TRUE" or "FALSE" with the matching type code.
 			this.FlagTrue = this.Settings.IsVisible;
 			idleTemps.__MOVE(__GlobalContext.FalseText);
-			_3S.ElreVia.ConvertedIECCode.LongWrapper tempWrap47 = new _3S.ElreVia.ConvertedIECCode.LongWrapper();
+			PELTELOR.ElreVia.ConvertedIECCode.LongWrapper tempWrap47 = new PELTELOR.ElreVia.ConvertedIECCode.LongWrapper();
 			tempWrap47.value = varType;
 			string tempReturn2 = h.Visuelembase.Ct.aqf.GetString(GetHintText(GlobalContext).GetString(), idleTemps.GetString(), tempWrap47, GlobalContext);
 			varType = tempWrap47.value;
-			errorString = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(tempReturn2);
+			errorString = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(tempReturn2);
 			if ((varType == h.Cmperrors2interfaces.Rh.dow)) {
 				if (errorString.Equals((object)"TRUE")) {
 					this.FlagTrue = true;
@@ -1526,22 +1526,22 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 		/// from the low angle to the high angle, then the outer circle back, and is drawn in the
 		/// range's colour.
 		/// </summary>
-		public virtual bool DrawSegments(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuPainterExtended painter, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy, IGlobalContext GlobalContext) {
+		public virtual bool DrawSegments(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuPainterExtended painter, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy, IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			bool __ret = false;
 			short index = ((short)(0));
 			float alpha = ((float)(0));
 			float alpha2 = ((float)(0));
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle inner = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle(GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle outer = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle(GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint startPoint = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint endPoint = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle inner = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle outer = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint startPoint = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint endPoint = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			short startX = ((short)(0));
 			short pos = ((short)(0));
 			short direction = ((short)(0));
-			_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint current = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint current = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			bool mirrored = false;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct lineparams = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct lineparams = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
 			float low = ((float)(0));
 			float high = ((float)(0));
 			float z_2 = ((float)(0));
@@ -1600,13 +1600,13 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 						searchEnd = true;
 						this.DrawBuffer.Flags = ((short)(0));
 						rad = ((float)(this.ScaleToPixels(((float)(alpha)), GlobalContext)));
-						_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target1 = current;
+						PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target1 = current;
 						inner.SetPointAtAngle(((float)(rad)), searchStart, target1, GlobalContext);
 						this.ApplyTickOffset(current, GlobalContext);
-						h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
+						h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
 						this.DrawBuffer.Flags = ((short) ((this.DrawBuffer.Flags + 1)));
 						rad = ((float)(this.ScaleToPixels(((float)(alpha)), GlobalContext)));
-						_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target2 = startPoint;
+						PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target2 = startPoint;
 						inner.SetPointAtAngle(((float)(rad)), searchStart, target2, GlobalContext);
 						if ((((float)(System.Math.Sin(((double)(rad))))) > ((float)(-0.0000001F)))) {
 							direction = ((short)(1));
@@ -1618,7 +1618,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 							direction *= -1;
 						}
 						rad = ((float)(this.ScaleToPixels(((float)(alpha2)), GlobalContext)));
-						_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target3 = endPoint;
+						PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target3 = endPoint;
 						inner.SetPointAtAngle(((float)(rad)), searchEnd, target3, GlobalContext);
 						clockwise = ((float)(System.Math.Sin(((double)(rad))))) <= ((float)(-0.0000001F));
 						endQuadrant = this.GetQuadrant(((float)(rad)), true, GlobalContext);
@@ -1629,7 +1629,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 						if (swapped) {
 							mirrored = direction == 1;
 						}
-						_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target4 = current;
+						PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target4 = current;
 						inner.SetTablePoint(pos, mirrored, target4, GlobalContext);
 						done = false;
 						passed = false;
@@ -1640,7 +1640,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 						// x of the end point.
 						while ((!done)) {
 							this.ApplyTickOffset(current, GlobalContext);
-							h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
+							h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
 							this.DrawBuffer.Flags = ((short) ((this.DrawBuffer.Flags + 1)));
 							if (swapped) {
 								if ((((short)(System.Math.Abs(pos + direction))) > inner.GetRange(GlobalContext))) {
@@ -1697,7 +1697,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 							if (swapped) {
 								mirrored = direction == 1;
 							}
-							_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target5 = current;
+							PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target5 = current;
 							inner.SetTablePoint(pos, mirrored, target5, GlobalContext);
 							if (((endQuadrant == startQuadrant) && !swapped)) {
 								if (clockwise) {
@@ -1723,18 +1723,18 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 						// the band closes precisely on the end angle.
 						this.DrawBuffer.Flags = ((short) ((this.DrawBuffer.Flags - 1)));
 						rad = ((float)(this.ScaleToPixels(((float)(alpha2)), GlobalContext)));
-						_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target6 = current;
+						PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target6 = current;
 						inner.SetPointAtAngle(((float)(rad)), searchEnd, target6, GlobalContext);
 						this.ApplyTickOffset(current, GlobalContext);
-						h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
+						h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
 						this.DrawBuffer.Flags = ((short) ((this.DrawBuffer.Flags + 1)));
-						_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target7 = current;
+						PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target7 = current;
 						outer.SetPointAtAngle(((float)(rad)), searchEnd, target7, GlobalContext);
 						this.ApplyTickOffset(current, GlobalContext);
-						h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
+						h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
 						this.DrawBuffer.Flags = ((short) ((this.DrawBuffer.Flags + 1)));
 						rad = ((float)(this.ScaleToPixels(((float)(alpha2)), GlobalContext)));
-						_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target8 = startPoint;
+						PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target8 = startPoint;
 						outer.SetPointAtAngle(((float)(rad)), searchEnd, target8, GlobalContext);
 						if ((((float)(System.Math.Sin(((double)(rad))))) > ((float)(-0.0000001F)))) {
 							direction = ((short)(-1));
@@ -1746,7 +1746,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 							direction *= -1;
 						}
 						rad = ((float)(this.ScaleToPixels(((float)(alpha)), GlobalContext)));
-						_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target9 = endPoint;
+						PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target9 = endPoint;
 						outer.SetPointAtAngle(((float)(rad)), searchStart, target9, GlobalContext);
 						clockwise = ((float)(System.Math.Sin(((double)(rad))))) <= ((float)(-0.0000001F));
 						if (swapped) {
@@ -1761,14 +1761,14 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 						if (swapped) {
 							mirrored = direction == -1;
 						}
-						_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target10 = current;
+						PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target10 = current;
 						outer.SetTablePoint(pos, mirrored, target10, GlobalContext);
 						done = false;
 						passed = false;
 						left = false;
 						while ((!done)) {
 							this.ApplyTickOffset(current, GlobalContext);
-							h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
+							h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
 							this.DrawBuffer.Flags = ((short) ((this.DrawBuffer.Flags + 1)));
 							if (swapped) {
 								if ((((short)(System.Math.Abs(pos + direction))) > outer.GetRange(GlobalContext))) {
@@ -1825,7 +1825,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 							if (swapped) {
 								mirrored = direction == -1;
 							}
-							_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target11 = current;
+							PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target11 = current;
 							outer.SetTablePoint(pos, mirrored, target11, GlobalContext);
 							if (((endQuadrant == startQuadrant) && !swapped)) {
 								if (clockwise) {
@@ -1849,10 +1849,10 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 						}
 						this.DrawBuffer.Flags = ((short) ((this.DrawBuffer.Flags - 1)));
 						rad = ((float)(this.ScaleToPixels(((float)(alpha)), GlobalContext)));
-						_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target12 = current;
+						PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target12 = current;
 						outer.SetPointAtAngle(((float)(rad)), searchStart, target12, GlobalContext);
 						this.ApplyTickOffset(current, GlobalContext);
-						h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
+						h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
 						this.DrawBuffer.Flags = ((short) ((this.DrawBuffer.Flags + 1)));
 						lineparams.Background = this.ScaleDataSource.Binding.fdx.fdy[((int)(index))].ane & 4294967295L;
 						lineparams.Foreground = this.ScaleDataSource.Binding.fdx.fdy[((int)(index))].ane & 4294967295L;
@@ -1865,17 +1865,17 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			return __ret;
 		}
 		
-		public virtual bool Initialize(_3S.ElreVia.VisuGenerated.IVisualisationIEC adv, IGlobalContext GlobalContext) {
+		public virtual bool Initialize(PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC adv, IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			bool __ret = false;
 			bool kio = false;
-			_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint bottomRight = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint topLeft = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint bottomRight = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint topLeft = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			short brigSize = ((short)(0));
 			float swap = ((float)(0));
 			short i = ((short)(0));
 			this.ElementKind = h.Visuelembase.Gi(GlobalContext);
-			this.Geometry = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry) (this.TemplateGeometry.__getDeepCopy(GlobalContext)));
+			this.Geometry = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry) (this.TemplateGeometry.__getDeepCopy(GlobalContext)));
 			if (this.IsRotated(GlobalContext)) {
 				// Except for half-circle spans of 180 degrees, a rotated dial is forced square by
 				// shrinking the longer side.
@@ -2011,40 +2011,40 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			this.ValueFlags = __ConversionFunctions.DINT_TO_UINT(h.Visuelembase.Ct.bz.GetDintValue(h.Visuelembase.Kd.btu.GetString(), ((int)(0)), GlobalContext)) & 65535;
 			// Config keeps a snapshot of Settings taken at initialisation. Later changes to
 			// Settings do not reach it.
-			this.Config = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterSettings) (this.Settings.__getDeepCopy(GlobalContext)));
+			this.Config = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterSettings) (this.Settings.__getDeepCopy(GlobalContext)));
 			return __ret;
 		}
 		
-		public virtual bool DrawLine(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElement painter, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy, short hubSize, short outerSize, short length, float angle, float radius1, float radius2, bool boundsOnly, IGlobalContext GlobalContext) {
+		public virtual bool DrawLine(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElement painter, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy, short hubSize, short outerSize, short length, float angle, float radius1, float radius2, bool boundsOnly, IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			bool __ret = false;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar polar = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar polar = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar(GlobalContext);
 			float arctan = ((float)(0));
-			_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.Yd.fif;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.Yd.fif;
 			if (this.IsAnimated(GlobalContext)) {
 				if ((this.ElementKind != 8)) {
 					this.DrawBuffer.Flags = ((short)(0));
 					polar.SetAngle(((float)(angle)), GlobalContext);
 					polar.SetRadius(((float)(radius1)), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap48 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap48 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap48.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap48, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap48.value;
 					polar.SetAngle(((float)((angle + 0.07F))), GlobalContext);
 					polar.SetRadius(((float)(radius2)), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap49 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap49 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap49.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap49, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap49.value;
 					polar.SetAngle(((float)((angle - 0.07F))), GlobalContext);
 					polar.SetRadius(((float)(radius2)), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap50 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap50 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap50.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap50, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap50.value;
 					polar.SetAngle(((float)(angle)), GlobalContext);
 					polar.SetRadius(((float)(radius1)), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap51 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap51 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap51.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap51, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap51.value;
@@ -2065,27 +2065,27 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				// the hub tangentially.
 				arctan = ((float)(System.Math.Atan(((double)(((float)((hubSize - 1))) / ((float)(outerSize)))))));
 				polar.SetPolar(hubSize - 1, ((float)((angle + h.Visuelemmeter.Yk.dwy / 2d))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap52 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap52 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap52.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap52, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap52.value;
 				polar.SetPolar(((float)((outerSize / ((float)(System.Math.Cos(((double)(arctan)))))))), ((float)((angle + arctan))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap53 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap53 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap53.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap53, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap53.value;
 				polar.SetPolar(((float)(length)), ((float)(angle)), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap54 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap54 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap54.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap54, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap54.value;
 				polar.SetPolar(((float)((outerSize / ((float)(System.Math.Cos(((double)(arctan)))))))), ((float)((angle - arctan))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap55 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap55 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap55.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap55, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap55.value;
 				polar.SetPolar(((float)((hubSize - 1))), ((float)((angle - h.Visuelemmeter.Yk.dwy / 2d))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap56 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap56 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap56.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap56, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap56.value;
@@ -2093,17 +2093,17 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			else {
 				arctan = 1.8F;
 				polar.SetPolar(((float)(hubSize)), ((float)((angle - arctan))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap57 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap57 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap57.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap57, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap57.value;
 				polar.SetPolar(((float)(hubSize)), ((float)((angle + arctan))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap58 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap58 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap58.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap58, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap58.value;
 				polar.SetPolar(((float)(length)), ((float)(angle)), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap59 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap59 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap59.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap59, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap59.value;
@@ -2133,7 +2133,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			return __ret;
 		}
 		
-		public virtual bool GetTextProperties(_3S.ElreVia.VisuGenerated.IVisuStructFont rg, _3S.ElreVia.ConvertedIECCode.LongWrapper adw, _3S.ElreVia.ConvertedIECCode.LongWrapper nb, IGlobalContext GlobalContext) {
+		public virtual bool GetTextProperties(PELTELOR.ElreVia.VisuGenerated.IVisuStructFont rg, PELTELOR.ElreVia.ConvertedIECCode.LongWrapper adw, PELTELOR.ElreVia.ConvertedIECCode.LongWrapper nb, IGlobalContext GlobalContext) {
 			bool __ret = false;
 			return __ret;
 		}
@@ -2143,20 +2143,20 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 		/// circle table the same way DrawSegments does. For this one stroke FillStyle.BorderColor
 		/// is briefly set to 1.
 		/// </summary>
-		public virtual bool DrawPointer(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuPainterExtended painter, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy, short radius, bool visible, IGlobalContext GlobalContext) {
+		public virtual bool DrawPointer(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuPainterExtended painter, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy, short radius, bool visible, IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			bool __ret = false;
 			float alpha = ((float)(0));
 			float alpha2 = ((float)(0));
-			_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint startPoint = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint endPoint = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle circle = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint startPoint = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint endPoint = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle circle = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterCircle(GlobalContext);
 			short startX = ((short)(0));
 			short pos = ((short)(0));
 			short direction = ((short)(0));
-			_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint current = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint current = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			bool mirrored = false;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct lineparams = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct lineparams = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
 			bool swapped = false;
 			bool passed = false;
 			bool left = false;
@@ -2184,14 +2184,14 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 						endQuadrant = this.GetQuadrant(((float)(alpha2)), false, GlobalContext);
 					}
 				}
-				_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target1 = current;
+				PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target1 = current;
 				circle.SetPointAtAngle(((float)(alpha)), true, target1, GlobalContext);
 				this.ApplyTickOffset(current, GlobalContext);
 				if (swapped) {
-					h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
+					h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
 					this.DrawBuffer.Flags = ((short) ((this.DrawBuffer.Flags + 1)));
 				}
-				_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target2 = startPoint;
+				PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target2 = startPoint;
 				circle.SetPointAtAngle(((float)(alpha)), true, target2, GlobalContext);
 				if ((((float)(System.Math.Sin(((double)(alpha))))) > ((float)(-0.0000001F)))) {
 					direction = ((short)(1));
@@ -2202,7 +2202,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				if (swapped) {
 					direction *= -1;
 				}
-				_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target3 = endPoint;
+				PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target3 = endPoint;
 				circle.SetPointAtAngle(((float)(alpha2)), true, target3, GlobalContext);
 				clockwise = ((float)(System.Math.Sin(((double)(alpha2))))) <= ((float)(-0.0000001F));
 				onAxis = ((float)(System.Math.Abs(((float)(System.Math.Sin(((double)(alpha2)))))))) < ((float)(0.0000001F));
@@ -2212,7 +2212,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				if (swapped) {
 					mirrored = direction == 1;
 				}
-				_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target4 = current;
+				PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target4 = current;
 				circle.SetTablePoint(pos, mirrored, target4, GlobalContext);
 				done = false;
 				if (swapped) {
@@ -2220,7 +2220,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 					left = false;
 					while ((!done)) {
 						this.ApplyTickOffset(current, GlobalContext);
-						h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
+						h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
 						this.DrawBuffer.Flags = ((short) ((this.DrawBuffer.Flags + 1)));
 						if ((((short)(System.Math.Abs(pos + direction))) > circle.GetRange(GlobalContext))) {
 							direction *= -1;
@@ -2251,7 +2251,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 							}
 						}
 						mirrored = direction == 1;
-						_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target5 = current;
+						PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target5 = current;
 						circle.SetTablePoint(pos, mirrored, target5, GlobalContext);
 						if (((endQuadrant == startQuadrant) && passed)) {
 							if (clockwise) {
@@ -2269,7 +2269,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				else {
 					while ((!done)) {
 						this.ApplyTickOffset(current, GlobalContext);
-						h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
+						h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
 						this.DrawBuffer.Flags = ((short) ((this.DrawBuffer.Flags + 1)));
 						if ((((short)(System.Math.Abs(pos + direction))) > circle.GetRange(GlobalContext))) {
 							direction *= -1;
@@ -2290,7 +2290,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 						}
 						pos += direction;
 						mirrored = direction == -1;
-						_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target6 = current;
+						PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target6 = current;
 						circle.SetTablePoint(pos, mirrored, target6, GlobalContext);
 						if ((endQuadrant == startQuadrant)) {
 							if (clockwise) {
@@ -2307,10 +2307,10 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				}
 				// The final walked point is replaced by the exact end-angle point.
 				this.DrawBuffer.Flags = ((short) ((this.DrawBuffer.Flags - 1)));
-				_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target7 = current;
+				PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target7 = current;
 				circle.SetPointAtAngle(((float)(alpha2)), true, target7, GlobalContext);
 				this.ApplyTickOffset(current, GlobalContext);
-				h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
+				h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
 				this.DrawBuffer.Flags = ((short) ((this.DrawBuffer.Flags + 1)));
 				lineparams.Foreground = this.Settings.Color & 4294967295L;
 				this.FillStyle.BorderColor = 1L;
@@ -2339,7 +2339,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 		/// <summary>
 		/// Draws the caption below the hub, centred on the pivot, in a box four label-widths wide.
 		/// </summary>
-		public virtual bool DrawFrameBox(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuPainterExtended painter, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy, IGlobalContext GlobalContext) {
+		public virtual bool DrawFrameBox(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuPainterExtended painter, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy, IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			bool __ret = false;
 			short brigSize = ((short)(0));
@@ -2348,7 +2348,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			short maxinc = ((short)(0));
 			short incpix1 = ((short)((this.DimensionsSource.Width * 2)));
 			short incpix2 = ((short)((this.DimensionsSource.Height / 2)));
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct rectangle = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct rectangle = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 			if ((!(h.Visuelembase.E.yd == this.MinLabel.Text))) {
 				brigSize = this.ComputeScaleRadius(GlobalContext);
 				maxinc = ((short) (((this.GetHalfPercent(GlobalContext) - 50) * brigSize / 100)));
@@ -2378,12 +2378,12 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 		/// Converts left/top/width/height into inclusive corners, so the bottom-right is one less
 		/// than left+width.
 		/// </summary>
-		public virtual bool GetRectangle(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry geometry, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct target, IGlobalContext GlobalContext) {
+		public virtual bool GetRectangle(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry geometry, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct target, IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry dummy = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry) (geometry.__getDeepCopy(GlobalContext)));
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry dummy = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry) (geometry.__getDeepCopy(GlobalContext)));
 			bool __ret = false;
-			_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint p1 = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint p2 = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint p1 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint p2 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			p2.X = dummy.Left;
 			p2.Y = dummy.Top;
 			p1.X = ((short) ((dummy.Left + dummy.Width - 1)));
@@ -2399,8 +2399,8 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			return __ret;
 		}
 		
-		public virtual _3S.ElreVia.VisuGenerated.IVisuStructClientData GetClientData(IGlobalContext GlobalContext) {
-			_3S.ElreVia.VisuGenerated.IVisuStructClientData __ret = ((_3S.ElreVia.VisuGenerated.IVisuStructClientData)(null));
+		public virtual PELTELOR.ElreVia.VisuGenerated.IVisuStructClientData GetClientData(IGlobalContext GlobalContext) {
+			PELTELOR.ElreVia.VisuGenerated.IVisuStructClientData __ret = ((PELTELOR.ElreVia.VisuGenerated.IVisuStructClientData)(null));
 			__ret = this.ClientData;
 			return __ret;
 		}
@@ -2408,16 +2408,16 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 		public virtual bool HasChangedRect(IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			bool __ret = false;
-			_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle rect1 = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle rect2 = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
-			rect1 = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) ((object)(this.GetSurroundingRect(GlobalContext))));
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle rect1 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle rect2 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
+			rect1 = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) ((object)(this.GetSurroundingRect(GlobalContext))));
 			rect1 = this.ClientData.GlobalData.ahg.CloneRegion(rect1, GlobalContext);
 			if ((this.ValueFlags > 0)) {
-				rect2 = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (this.CurrentRect.__getDeepCopy(GlobalContext)));
+				rect2 = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (this.CurrentRect.__getDeepCopy(GlobalContext)));
 				h.Visuelembase.deo(rect2, -1, -1, -1, -1, GlobalContext);
 			}
 			else {
-				rect2 = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (this.CurrentRect.__getDeepCopy(GlobalContext)));
+				rect2 = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (this.CurrentRect.__getDeepCopy(GlobalContext)));
 			}
 			__ret = this.ClientData.GlobalData.bx.ant(rect1, rect2, this.PreviousRect, GlobalContext);
 			return __ret;
@@ -2431,15 +2431,15 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			return __ret;
 		}
 		
-		public virtual bool DrawMarkerLine(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElement painter, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy, short hubSize, short length, float angle, float radius1, float radius2, bool boundsOnly, IGlobalContext GlobalContext) {
+		public virtual bool DrawMarkerLine(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElement painter, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy, short hubSize, short length, float angle, float radius1, float radius2, bool boundsOnly, IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			bool __ret = false;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar polar = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar polar = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar(GlobalContext);
 			float tanx = ((float)(0.012F));
 			float y = ((float)(0));
 			float arctan = ((float)(0));
 			float beta = ((float)(0));
-			_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.Yd.fif;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.Yd.fif;
 			y = ((float)((((float)(System.Math.Sin(((double)(tanx))))) * length)));
 			if (this.IsAnimated(GlobalContext)) {
 				if ((this.ElementKind != 8)) {
@@ -2447,22 +2447,22 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 					arctan = ((float)(System.Math.Asin(((double)((y / radius1))))));
 					beta = ((float)(System.Math.Asin(((double)((y / radius2))))));
 					polar.SetPolar(((float)(radius1)), ((float)((angle + arctan))), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap60 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap60 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap60.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap60, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap60.value;
 					polar.SetPolar(((float)(radius2)), ((float)((angle + beta))), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap61 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap61 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap61.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap61, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap61.value;
 					polar.SetPolar(((float)(radius2)), ((float)((angle - beta))), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap62 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap62 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap62.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap62, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap62.value;
 					polar.SetPolar(((float)(radius1)), ((float)((angle - arctan))), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap63 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap63 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap63.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap63, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap63.value;
@@ -2480,44 +2480,44 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			this.DrawBuffer.Flags = ((short)(0));
 			if ((this.ElementKind != 8)) {
 				polar.SetPolar(length, ((float)((angle + tanx))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap64 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap64 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap64.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap64, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap64.value;
 				polar.SetPolar(length, ((float)((angle - tanx))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap65 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap65 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap65.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap65, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap65.value;
 				polar.SetPolar(((float)(y)), ((float)((angle - h.Visuelemmeter.Yk.dwy / 2d))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap66 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap66 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap66.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap66, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap66.value;
 				polar.SetPolar(((float)(y)), ((float)((angle + h.Visuelemmeter.Yk.dwy / 2d))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap67 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap67 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap67.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap67, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap67.value;
 			}
 			else {
 				polar.SetPolar(length, ((float)((angle + tanx))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap68 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap68 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap68.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap68, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap68.value;
 				polar.SetPolar(length, ((float)((angle - tanx))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap69 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap69 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap69.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap69, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap69.value;
 				polar.SetPolar(((float)(y)), ((float)((angle - h.Visuelemmeter.Yk.dwy / 2d))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap70 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap70 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap70.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap70, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap70.value;
 				polar.SetPolar(((float)(y)), ((float)((angle + h.Visuelemmeter.Yk.dwy / 2d))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap71 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap71 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap71.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap71, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap71.value;
@@ -2546,16 +2546,16 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			return __ret;
 		}
 		
-		public virtual bool DrawPointerCap(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElement painter, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy, short hubSize, short length, float angle, float radius1, float radius2, bool boundsOnly, IGlobalContext GlobalContext) {
+		public virtual bool DrawPointerCap(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElement painter, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy, short hubSize, short length, float angle, float radius1, float radius2, bool boundsOnly, IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			bool __ret = false;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar polar = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar polar = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar(GlobalContext);
 			float arcalpha = ((float)(0.024F));
 			float y = ((float)(0));
 			float arctan = ((float)(0));
 			float beta = ((float)(0));
-			_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.Yd.fif;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct lineparams = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.Yd.fif;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct lineparams = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
 			y = ((float)((((float)(System.Math.Sin(((double)(arcalpha))))) * length)));
 			lineparams.Foreground = h.Visuelembase.Fq(this.BaseStyle.Background, 40, GlobalContext) & 4294967295L;
 			lineparams.Background = h.Visuelembase.Fq(this.BaseStyle.Background, 80, GlobalContext) & 4294967295L;
@@ -2565,22 +2565,22 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 					arctan = ((float)(System.Math.Asin(((double)((y / radius1))))));
 					beta = ((float)(System.Math.Asin(((double)((y / radius2))))));
 					polar.SetPolar(((float)(radius1)), ((float)((angle + arctan))), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap72 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap72 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap72.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap72, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap72.value;
 					polar.SetPolar(((float)(radius2)), ((float)((angle + beta))), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap73 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap73 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap73.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap73, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap73.value;
 					polar.SetPolar(((float)(radius2)), ((float)((angle - beta))), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap74 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap74 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap74.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap74, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap74.value;
 					polar.SetPolar(((float)(radius1)), ((float)((angle - arctan))), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap75 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap75 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap75.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap75, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap75.value;
@@ -2596,22 +2596,22 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 						arctan = ((float)(System.Math.Asin(((double)((y / radius1))))));
 						beta = ((float)(System.Math.Asin(((double)((y / radius2))))));
 						polar.SetPolar(((float)(radius1)), ((float)((angle + arctan))), GlobalContext);
-						_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap76 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+						PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap76 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 						tempWrap76.value = this.DrawBuffer.Flags;
 						polar.AddPoint(points, this.Pivot, tempWrap76, GlobalContext);
 						this.DrawBuffer.Flags = tempWrap76.value;
 						polar.SetPolar(((float)(radius2)), ((float)((angle + beta))), GlobalContext);
-						_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap77 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+						PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap77 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 						tempWrap77.value = this.DrawBuffer.Flags;
 						polar.AddPoint(points, this.Pivot, tempWrap77, GlobalContext);
 						this.DrawBuffer.Flags = tempWrap77.value;
 						polar.SetPolar(((float)(radius2)), ((float)((angle - beta))), GlobalContext);
-						_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap78 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+						PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap78 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 						tempWrap78.value = this.DrawBuffer.Flags;
 						polar.AddPoint(points, this.Pivot, tempWrap78, GlobalContext);
 						this.DrawBuffer.Flags = tempWrap78.value;
 						polar.SetPolar(((float)(radius1)), ((float)((angle - arctan))), GlobalContext);
-						_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap79 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+						PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap79 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 						tempWrap79.value = this.DrawBuffer.Flags;
 						polar.AddPoint(points, this.Pivot, tempWrap79, GlobalContext);
 						this.DrawBuffer.Flags = tempWrap79.value;
@@ -2628,22 +2628,22 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				lineparams.Foreground = h.Visuelembase.Fq(this.BaseStyle.Background, 40, GlobalContext) & 4294967295L;
 				lineparams.Background = h.Visuelembase.Fq(this.BaseStyle.Background, 80, GlobalContext) & 4294967295L;
 				polar.SetPolar(length, ((float)((angle + arcalpha))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap80 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap80 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap80.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap80, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap80.value;
 				polar.SetPolar(length, ((float)((angle - arcalpha))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap81 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap81 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap81.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap81, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap81.value;
 				polar.SetPolar(((float)(y)), ((float)((angle - h.Visuelemmeter.Yk.dwy / 2d))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap82 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap82 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap82.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap82, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap82.value;
 				polar.SetPolar(((float)(y)), ((float)((angle + h.Visuelemmeter.Yk.dwy / 2d))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap83 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap83 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap83.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap83, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap83.value;
@@ -2662,22 +2662,22 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 					lineparams.Foreground = h.Visuelembase.Fq(this.BaseStyle.Background, 80, GlobalContext) & 4294967295L;
 					lineparams.Background = this.BaseStyle.Background & 4294967295L;
 					polar.SetPolar(length, ((float)((angle + arcalpha))), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap84 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap84 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap84.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap84, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap84.value;
 					polar.SetPolar(length, ((float)((angle - arcalpha))), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap85 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap85 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap85.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap85, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap85.value;
 					polar.SetPolar(((float)(y)), ((float)((angle - h.Visuelemmeter.Yk.dwy / 2d))), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap86 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap86 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap86.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap86, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap86.value;
 					polar.SetPolar(((float)(y)), ((float)((angle + h.Visuelemmeter.Yk.dwy / 2d))), GlobalContext);
-					_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap87 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap87 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap87.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap87, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap87.value;
@@ -2688,23 +2688,23 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			else {
 				arcalpha = 0.012F;
 				polar.SetPolar(length, ((float)((angle + arcalpha))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap88 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap88 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap88.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap88, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap88.value;
 				polar.SetPolar(length, ((float)((angle - arcalpha))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap89 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap89 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap89.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap89, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap89.value;
 				arcalpha = ((float)(0.1F));
 				polar.SetPolar(hubSize + 6, ((float)((angle - h.Visuelemmeter.Yk.dwy + arcalpha))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap90 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap90 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap90.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap90, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap90.value;
 				polar.SetPolar(hubSize + 6, ((float)((angle + h.Visuelemmeter.Yk.dwy - arcalpha))), GlobalContext);
-				_3S.ElreVia.ConvertedIECCode.ShortWrapper tempWrap91 = new _3S.ElreVia.ConvertedIECCode.ShortWrapper();
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap91 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap91.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap91, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap91.value;
@@ -2721,15 +2721,15 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			return __ret;
 		}
 		
-		public virtual bool ContainsPoint(_3S.ElreVia.VisuGenerated.IVisuStructPoint sz, IGlobalContext GlobalContext) {
+		public virtual bool ContainsPoint(PELTELOR.ElreVia.VisuGenerated.IVisuStructPoint sz, IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
-			sz = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) ((object)(sz))).__getDeepCopy(GlobalContext)));
+			sz = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) ((object)(sz))).__getDeepCopy(GlobalContext)));
 			bool __ret = false;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct rm = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct dummy = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct rm = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct dummy = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 			this.GetRectangle(this.Geometry, dummy, GlobalContext);
 			rm = this.ClientData.GlobalData.ahg.CloneShape(dummy, GlobalContext);
-			__ret = h.Visuelembase.Cl(((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) ((object)(sz))), rm, GlobalContext);
+			__ret = h.Visuelembase.Cl(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) ((object)(sz))), rm, GlobalContext);
 			return __ret;
 		}
 		
@@ -2757,18 +2757,18 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 		/// <summary>
 		/// Reports whether a label box overlaps the old or the new needle rectangle.
 		/// </summary>
-		public virtual bool IsRegionDirty(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct region, IGlobalContext GlobalContext) {
+		public virtual bool IsRegionDirty(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct region, IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
-			region = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) (region.__getDeepCopy(GlobalContext)));
+			region = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) (region.__getDeepCopy(GlobalContext)));
 			bool __ret = false;
-			_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle rect1 = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle rect1 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 			__ret = false;
 			if ((this.ValueFlags > 0)) {
-				rect1 = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (this.CurrentRect.__getDeepCopy(GlobalContext)));
+				rect1 = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (this.CurrentRect.__getDeepCopy(GlobalContext)));
 				h.Visuelembase.deo(rect1, -1, -1, -1, -1, GlobalContext);
 			}
 			else {
-				rect1 = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (this.CurrentRect.__getDeepCopy(GlobalContext)));
+				rect1 = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (this.CurrentRect.__getDeepCopy(GlobalContext)));
 			}
 			if ((h.Visuelembase.Ch(region, this.PreviousRect, GlobalContext) || h.Visuelembase.Ch(region, rect1, GlobalContext))) {
 				__ret = true;
@@ -2801,23 +2801,23 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 		public virtual bool Update(IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			bool __ret = false;
-			_3S.ElreVia.VisuGenerated.IVisuTextTranslator translator = null;
+			PELTELOR.ElreVia.VisuGenerated.IVisuTextTranslator translator = null;
 			char[] buffer = ((char[])(null));
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy = null;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElement painter = null;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPoint labelPoint = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPoint(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy = null;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElement painter = null;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPoint labelPoint = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPoint(GlobalContext);
 			short index = ((short)(0));
 			short labelX = ((short)(0));
 			short labelY = ((short)(0));
 			short halfWidth = ((short)((this.DimensionsSource.Width / 2)));
 			short halfHeight = ((short)((this.DimensionsSource.Height / 2)));
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct rect = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct rect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 			float angle = ((float)(0));
 			translator = this.VisualisationContext.GetTranslator(GlobalContext);
 			this.MinLabel.Text = this.DimensionsSource.Caption.fdk;
-			translator.GetLanguageText(((_3S.ElreVia.VisuGenerated.IVisuStructElementTexts) (this.MinLabel)), ((_3S.ElreVia.VisuGenerated.IVisuStructDynamicTexts) (null)), this.VisualisationContext.GetNamespace(GlobalContext), this.DimensionsSource.Caption.ewu.value, buffer, GlobalContext);
+			translator.GetLanguageText(((PELTELOR.ElreVia.VisuGenerated.IVisuStructElementTexts) (this.MinLabel)), ((PELTELOR.ElreVia.VisuGenerated.IVisuStructDynamicTexts) (null)), this.VisualisationContext.GetNamespace(GlobalContext), this.DimensionsSource.Caption.ewu.value, buffer, GlobalContext);
 			this.MaxLabel.Text = this.DimensionsSource.Unit.fdm;
-			translator.GetLanguageText(((_3S.ElreVia.VisuGenerated.IVisuStructElementTexts) (this.MaxLabel)), ((_3S.ElreVia.VisuGenerated.IVisuStructDynamicTexts) (null)), this.VisualisationContext.GetNamespace(GlobalContext), this.DimensionsSource.Unit.ewu.value, buffer, GlobalContext);
+			translator.GetLanguageText(((PELTELOR.ElreVia.VisuGenerated.IVisuStructElementTexts) (this.MaxLabel)), ((PELTELOR.ElreVia.VisuGenerated.IVisuStructDynamicTexts) (null)), this.VisualisationContext.GetNamespace(GlobalContext), this.DimensionsSource.Unit.ewu.value, buffer, GlobalContext);
 			if ((!this.IsDynamicRange(GlobalContext))) {
 				this.CurrentValue = ((short) (((this.GetStartAngle(GlobalContext) + this.GetEndAngle(GlobalContext)) / 2)));
 			}
@@ -2914,7 +2914,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 		/// only the polygon and rectangles are updated; otherwise the needle and its hub are
 		/// painted.
 		/// </summary>
-		public virtual bool DrawDialByStyle(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElement painter, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy, bool boundsOnly, IGlobalContext GlobalContext) {
+		public virtual bool DrawDialByStyle(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElement painter, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy, bool boundsOnly, IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			bool __ret = false;
 			short brigSize = ((short)(0));
@@ -2966,10 +2966,10 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			return __ret;
 		}
 		
-		public virtual _3S.ElreVia.VisuGenerated.IVisuStructSimpleRectangle GetSurroundingRect(IGlobalContext GlobalContext) {
+		public virtual PELTELOR.ElreVia.VisuGenerated.IVisuStructSimpleRectangle GetSurroundingRect(IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
-			_3S.ElreVia.VisuGenerated.IVisuStructSimpleRectangle __ret = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct rect1 = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
+			PELTELOR.ElreVia.VisuGenerated.IVisuStructSimpleRectangle __ret = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct rect1 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 			this.GetRectangle(this.Geometry, rect1, GlobalContext);
 			__ret = h.Visuelembase.Cg(rect1, GlobalContext);
 			return __ret;
@@ -2990,23 +2990,23 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			return __ret;
 		}
 		
-		public virtual bool DrawNeedle(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuPainterExtended painter, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy, bool drawTicks, IGlobalContext GlobalContext) {
+		public virtual bool DrawNeedle(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuPainterExtended painter, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy, bool drawTicks, IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			bool __ret = false;
 			float dx = ((float)(0));
 			short index = 0;
-			_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint pn = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint pn2 = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPoint rp = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPoint(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint pn = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint pn2 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPoint rp = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPoint(GlobalContext);
 			short curpos = ((short)(0));
 			short y = ((short)(0));
 			short incpix1 = ((short)((this.DimensionsSource.Width / 2)));
 			short incpix2 = ((short)((this.DimensionsSource.Height / 2)));
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct rect1 = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct rect1 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 			float alpha = ((float)(0));
 			char[] string1;
 			bool lastone = false;
-			_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct marker = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct marker = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 			short sizelines = 0;
 			short fillMode = 0;
 			if ((this.TickCount > ((short)(0)))) {
@@ -3019,16 +3019,16 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 						else {
 							lastone = false;
 						}
-						_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target1 = pn;
+						PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target1 = pn;
 						this.ScaleLabelStart.SetPointAtAngle(((float)(dx)), lastone, target1, GlobalContext);
 						pn.X = ((short) ((pn.X + __ConversionFunctions.REAL_TO_INT((float)(this.Pivot.GetX(GlobalContext))))));
 						pn.Y = ((short) ((__ConversionFunctions.REAL_TO_INT((float)(this.Pivot.GetY(GlobalContext))) - pn.Y)));
-						h.Visuelemmeter.Yd.fif[0] = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (pn.__getDeepCopy(GlobalContext)));
-						_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target2 = pn2;
+						h.Visuelemmeter.Yd.fif[0] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (pn.__getDeepCopy(GlobalContext)));
+						PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target2 = pn2;
 						this.ScaleLabelEnd.SetPointAtAngle(((float)(dx)), lastone, target2, GlobalContext);
 						pn2.X = ((short) ((pn2.X + __ConversionFunctions.REAL_TO_INT((float)(this.Pivot.GetX(GlobalContext))))));
 						pn2.Y = ((short) ((__ConversionFunctions.REAL_TO_INT((float)(this.Pivot.GetY(GlobalContext))) - pn2.Y)));
-						h.Visuelemmeter.Yd.fif[1] = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (pn2.__getDeepCopy(GlobalContext)));
+						h.Visuelemmeter.Yd.fif[1] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (pn2.__getDeepCopy(GlobalContext)));
 						this.DrawBuffer.Flags = ((short)(2));
 						this.DrawBuffer.Items = h.Visuelemmeter.Yd.fif;
 						if (this.Settings.IsEnabled) {
@@ -3040,18 +3040,18 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 									sizelines = 1;
 								}
 								if ((this.Settings.Factor == 1)) {
-									marker.Entries[0] = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (pn.__getDeepCopy(GlobalContext)));
+									marker.Entries[0] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (pn.__getDeepCopy(GlobalContext)));
 								}
 								else {
-									marker.Entries[0] = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (pn2.__getDeepCopy(GlobalContext)));
+									marker.Entries[0] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (pn2.__getDeepCopy(GlobalContext)));
 								}
 								marker.Entries[0].X = ((short) ((marker.Entries[0].X - sizelines / 2)));
 								marker.Entries[0].Y = ((short) ((marker.Entries[0].Y - sizelines / 2)));
-								marker.Entries[1] = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (marker.Entries[0].__getDeepCopy(GlobalContext)));
+								marker.Entries[1] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (marker.Entries[0].__getDeepCopy(GlobalContext)));
 								marker.Entries[1].X = ((short) ((marker.Entries[1].X + sizelines)));
-								marker.Entries[2] = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (marker.Entries[1].__getDeepCopy(GlobalContext)));
+								marker.Entries[2] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (marker.Entries[1].__getDeepCopy(GlobalContext)));
 								marker.Entries[2].Y = ((short) ((marker.Entries[1].Y + sizelines)));
-								marker.Entries[3] = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (marker.Entries[0].__getDeepCopy(GlobalContext)));
+								marker.Entries[3] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (marker.Entries[0].__getDeepCopy(GlobalContext)));
 								marker.Entries[3].Y = ((short) ((marker.Entries[3].Y + sizelines)));
 								if ((this.Settings.Offset == 1)) {
 									fillMode = 2;
@@ -3073,8 +3073,8 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 								if (this.FlagTrue) {
 									this.ScaleLineStyle.Style = ((short) ((this.ScaleLineStyle.Style - 2)));
 									this.LinePen.Foreground = this.Settings.Color & 4294967295L;
-									h.Visuelemmeter.Yd.fif[0] = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (pn.__getDeepCopy(GlobalContext)));
-									h.Visuelemmeter.Yd.fif[1] = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (pn2.__getDeepCopy(GlobalContext)));
+									h.Visuelemmeter.Yd.fif[0] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (pn.__getDeepCopy(GlobalContext)));
+									h.Visuelemmeter.Yd.fif[1] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (pn2.__getDeepCopy(GlobalContext)));
 									painter.DrawCurve(this.DrawBuffer, ((short)(1)), this.ScaleLineStyle, this.LinePen, true, false, this.ClientData, proxy, GlobalContext);
 									this.ScaleLineStyle.Style = ((short) ((this.ScaleLineStyle.Style + 2)));
 									this.LinePen.Foreground = h.Visuelembase.Fq(this.Settings.Color, 80, GlobalContext) & 4294967295L;
@@ -3084,7 +3084,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 					}
 					if ((this.RepaintPending || this.RectChanged)) {
 						alpha = ((float)((this.Settings.Value + index * this.ValueStep)));
-						_3S.ElreVia.ConvertedIECCode.FloatWrapper tempWrap92 = new _3S.ElreVia.ConvertedIECCode.FloatWrapper();
+						PELTELOR.ElreVia.ConvertedIECCode.FloatWrapper tempWrap92 = new PELTELOR.ElreVia.ConvertedIECCode.FloatWrapper();
 						tempWrap92.value = alpha;
 						this.TextWriter.SetVariable(tempWrap92, GlobalContext);
 						alpha = ((float)(tempWrap92.value));
@@ -3118,10 +3118,10 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			return __ret;
 		}
 		
-		public virtual bool HandleInput(_3S.ElreVia.VisuGenerated.IVisuStructEvent vk, IGlobalContext GlobalContext) {
+		public virtual bool HandleInput(PELTELOR.ElreVia.VisuGenerated.IVisuStructEvent vk, IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			bool __ret = false;
-			__ret = h.Visuelembase.Gv(((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) ((object)(vk))), this.ClientData, this.SelfElement, GlobalContext);
+			__ret = h.Visuelembase.Gv(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) ((object)(vk))), this.ClientData, this.SelfElement, GlobalContext);
 			return __ret;
 		}
 		
@@ -3139,13 +3139,13 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 		/// </summary>
 		public virtual void FlushRedraw(IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
-			_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle tempRect = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle tempRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 			short varX1 = ((short)(0));
 			short varY1 = ((short)(0));
 			short varX2 = ((short)(0));
 			short varY2 = ((short)(0));
 			short i = ((short)(0));
-			tempRect = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (this.CurrentRect.__getDeepCopy(GlobalContext)));
+			tempRect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (this.CurrentRect.__getDeepCopy(GlobalContext)));
 			varX1 = this.NeedleArea.Entries[0].X;
 			varY1 = this.NeedleArea.Entries[0].Y;
 			varX2 = this.NeedleArea.Entries[0].X;
@@ -3171,7 +3171,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			this.CurrentRect.BottomRight.X = ((short) ((this.CurrentRect.BottomRight.X + 1)));
 			this.CurrentRect.BottomRight.Y = ((short) ((this.CurrentRect.BottomRight.Y + 1)));
 			if ((!h.Visuelembase.Fr(this.CurrentRect, tempRect, GlobalContext))) {
-				this.PreviousRect = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (tempRect.__getDeepCopy(GlobalContext)));
+				this.PreviousRect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (tempRect.__getDeepCopy(GlobalContext)));
 			}
 		}
 		

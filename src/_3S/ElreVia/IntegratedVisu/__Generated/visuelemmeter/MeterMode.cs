@@ -1,21 +1,6 @@
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
-    using _3S.ElreVia.Core.Object;
-    using _3S.ElreVia.DeviceObject;
-    using _3S.ElreVia.LogicObject;
-    using _3S.ElreVia.ExpressionEngine;
-    using _3S.ElreVia.CmpDatEditorCore;
-    using _3S.ElreVia.ConvertedIECCode;
-    using _3S.ElreVia.LibHeaderLib;
-    using _3S.ElreVia.DiagHelper;
-    using _3S.ElreVia.Control;
-    using _3S.ElreVia.LogicObject.PersistentVariables;
-    using _3S.ElreVia.ArchiveContainer;
-    using _3S.ElreVia.CmpSetEditorCore;
-    using _3S.ElreVia.CmpLibMgr.Extensions;
-    using _3S.ElreVia.VisuApplication;
-    using _3S.ElreVia.VisuInterface;
-    using _3S.ElreVia.VisuInterfaceExtensions;
-using _3S.ElreVia.Utilities;
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
+    using PELTELOR.ElreVia.ConvertedIECCode;
+    using PELTELOR.ElreVia.VisuInterfaceExtensions;
 /// <summary>
 /// Mode values are plain short constants, so any other short fits the same field and nothing here
 /// rejects it.

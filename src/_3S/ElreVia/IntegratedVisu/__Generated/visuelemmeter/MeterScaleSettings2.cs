@@ -1,4 +1,4 @@
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
     /// <summary>
     /// Per-element scale geometry that an override can use in place of the style values.
     /// </summary>
@@ -9,7 +9,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
         public short LabelOffset;
         public short UnitOffset;
         public short OriginalOffset;
-        public MeterScaleSettings2(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public MeterScaleSettings2(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext context = (__GlobalContext)(object) GlobalContext;
             Activate(false, false, GlobalContext);
         }
@@ -17,7 +17,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
         /// Used by __getDeepCopy; it skips __init, so every field stays 0 until __MOVE fills it.
         /// </summary>
         public MeterScaleSettings2() {}
-        public virtual void __init(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext context = (__GlobalContext)(object) GlobalContext;
             NeedleMovement = 100;
             ScaleMovement = 51;
@@ -26,7 +26,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             UnitOffset = 50;
             OriginalOffset = 0;
         }
-        public virtual object __getDeepCopy(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext context = (__GlobalContext)(object) GlobalContext;
             // The parameterless constructor avoids running __init, since __MOVE overwrites all six
             // fields anyway.
@@ -34,7 +34,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             copy.__MOVE(this, GlobalContext);
             return copy;
         }
-        public virtual void __MOVE(object obj, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             MeterScaleSettings2 source = (MeterScaleSettings2)obj;
             NeedleMovement = source.NeedleMovement;
             ScaleMovement = source.ScaleMovement;
@@ -43,7 +43,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             UnitOffset = source.UnitOffset;
             OriginalOffset = source.OriginalOffset;
         }
-        public virtual bool Activate(bool initRetains, bool inCopyCode, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual bool Activate(bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __init(GlobalContext);
             bool result = false;
             return result;

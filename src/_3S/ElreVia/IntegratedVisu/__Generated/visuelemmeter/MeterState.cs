@@ -1,21 +1,6 @@
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
-    using _3S.ElreVia.Core.Object;
-    using _3S.ElreVia.DeviceObject;
-    using _3S.ElreVia.LogicObject;
-    using _3S.ElreVia.ExpressionEngine;
-    using _3S.ElreVia.CmpDatEditorCore;
-    using _3S.ElreVia.ConvertedIECCode;
-    using _3S.ElreVia.LibHeaderLib;
-    using _3S.ElreVia.DiagHelper;
-    using _3S.ElreVia.Control;
-    using _3S.ElreVia.LogicObject.PersistentVariables;
-    using _3S.ElreVia.ArchiveContainer;
-    using _3S.ElreVia.CmpSetEditorCore;
-    using _3S.ElreVia.CmpLibMgr.Extensions;
-    using _3S.ElreVia.VisuApplication;
-    using _3S.ElreVia.VisuInterface;
-    using _3S.ElreVia.VisuInterfaceExtensions;
-using _3S.ElreVia.Utilities;
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
+    using PELTELOR.ElreVia.ConvertedIECCode;
+    using PELTELOR.ElreVia.VisuInterfaceExtensions;
 /// <summary>
 /// Holds the meter's runtime state as three plain value fields; a reset sets all of them to false
 /// or zero.
@@ -27,7 +12,7 @@ public class MeterState {
     /// <summary>
     /// Builds a fully reset instance by routing through Reset, so defaults live only in __init.
     /// </summary>
-    public MeterState(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+    public MeterState(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
         __GlobalContext context = (__GlobalContext)GlobalContext;
         Reset(false, false, GlobalContext);
     }
@@ -37,7 +22,7 @@ public class MeterState {
     /// </summary>
     public MeterState() {
     }
-    public virtual void __init(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+    public virtual void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
         __GlobalContext context = (__GlobalContext)GlobalContext;
         this.IsArmed = false;
         this.Phase = 0;
@@ -46,18 +31,18 @@ public class MeterState {
     /// <summary>
     /// A shallow field copy is a full deep copy here because every field is a value type.
     /// </summary>
-    public virtual object __getDeepCopy(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+    public virtual object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
         __GlobalContext context = (__GlobalContext)GlobalContext;
         MeterState copy = new MeterState();
         copy.__MOVE((MeterState)this, GlobalContext);
         return copy;
     }
-    public virtual void __MOVE(object obj, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+    public virtual void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
         MeterState source = (MeterState)obj;
         this.IsArmed = source.@IsArmed;
         this.Phase = source.@Phase;
         this.Step = source.@Step;
-    }	public virtual bool Reset(bool initRetains, bool inCopyCode, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+    }	public virtual bool Reset(bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
         this.__init(GlobalContext);
         bool rv = false;		return rv;
     }

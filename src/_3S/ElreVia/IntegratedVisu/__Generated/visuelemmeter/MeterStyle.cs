@@ -1,21 +1,6 @@
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
-    using _3S.ElreVia.Core.Object;
-    using _3S.ElreVia.DeviceObject;
-    using _3S.ElreVia.LogicObject;
-    using _3S.ElreVia.ExpressionEngine;
-    using _3S.ElreVia.CmpDatEditorCore;
-    using _3S.ElreVia.ConvertedIECCode;
-    using _3S.ElreVia.LibHeaderLib;
-    using _3S.ElreVia.DiagHelper;
-    using _3S.ElreVia.Control;
-    using _3S.ElreVia.LogicObject.PersistentVariables;
-    using _3S.ElreVia.ArchiveContainer;
-    using _3S.ElreVia.CmpSetEditorCore;
-    using _3S.ElreVia.CmpLibMgr.Extensions;
-    using _3S.ElreVia.VisuApplication;
-    using _3S.ElreVia.VisuInterface;
-    using _3S.ElreVia.VisuInterfaceExtensions;
-using _3S.ElreVia.Utilities;
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
+    using PELTELOR.ElreVia.ConvertedIECCode;
+    using PELTELOR.ElreVia.VisuInterfaceExtensions;
 /// <summary>
 /// Range, warning and alarm levels, foreground colour and current value of the meter.
 /// </summary>
@@ -26,7 +11,7 @@ public class MeterStyle {
     public float AlarmLevel;
     public long ForeColor;
     public float Value;
-    public MeterStyle(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+    public MeterStyle(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
         __GlobalContext context = (__GlobalContext)GlobalContext;
         Reset(false, false, GlobalContext);
     }
@@ -36,7 +21,7 @@ public class MeterStyle {
     /// </summary>
     public MeterStyle() {
     }
-    public virtual void __init(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+    public virtual void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
         __GlobalContext context = (__GlobalContext)GlobalContext;
         this.MinValue = 0f;
         this.MaxValue = 100f;
@@ -49,7 +34,7 @@ public class MeterStyle {
         this.ForeColor = ((((255u)<<24)|((192u)<<16)|((192u)<<8)|(192u))<<32) | ((((255u)<<24)|((192u)<<16)|((192u)<<8)|(192u))&0xffffffff);
         this.Value = 0f;
     }
-    public virtual object __getDeepCopy(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+    public virtual object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
         __GlobalContext context = (__GlobalContext)GlobalContext;
         MeterStyle copy = new MeterStyle();
         copy.__MOVE((MeterStyle)this, GlobalContext);
@@ -59,7 +44,7 @@ public class MeterStyle {
     /// Copies every field by value; the float casts change nothing because the source fields are
     /// already float.
     /// </summary>
-    public virtual void __MOVE(object obj, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+    public virtual void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
         MeterStyle source = (MeterStyle)obj;
         this.MinValue = (float)source.@MinValue;
         this.MaxValue = (float)source.@MaxValue;
@@ -67,7 +52,7 @@ public class MeterStyle {
         this.AlarmLevel = (float)source.@AlarmLevel;
         this.ForeColor = source.@ForeColor;
         this.Value = (float)source.@Value;
-    }	public virtual bool Reset(bool initRetains, bool inCopyCode, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+    }	public virtual bool Reset(bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
         this.__init(GlobalContext);
         bool rv = false;		return rv;
     }

@@ -1,47 +1,47 @@
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
-    public class VisualElement3 : _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuObjectBuilder, _3S.ElreVia.VisuGenerated.IVisualElementStaticIEC, _3S.ElreVia.VisuGenerated.IVisualElementIECGenericAccess, _3S.ElreVia.VisuGenerated.IVisualElementIEC, _3S.ElreVia.VisuGenerated.IGenericAccess {
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct ElementTexts;
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
+    public class VisualElement3 : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuObjectBuilder, PELTELOR.ElreVia.VisuGenerated.IVisualElementStaticIEC, PELTELOR.ElreVia.VisuGenerated.IVisualElementIECGenericAccess, PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC, PELTELOR.ElreVia.VisuGenerated.IGenericAccess {
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct ElementTexts;
         public bool IsAnimated;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.DisplayAttributes RuntimeState;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.DisplayAttributes RuntimeState;
         public bool ValueRequiresUpdate;
         public bool ValueChanged;
-        public _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint ReferencePoint;
-        public _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint ValuePoint;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint ReferencePoint;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint ValuePoint;
         public short RotationAngle;
         public bool NeedsPointRecalc;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct SourceState;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 ClientData;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct SourceState;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 ClientData;
         public bool NeedsRedraw;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct ElementPoints;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct ScratchRect;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct ElementPoints;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct ScratchRect;
         public bool IsStatic;
-        public _3S.ElreVia.VisuGenerated.IVisualisationIEC Visualisation;
+        public PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC Visualisation;
         public int ElementIndex;
         public short DrawMode;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct BaseRect;
-        public _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint AnimationPoint;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStyle ValueSource;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct BaseRect;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint AnimationPoint;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStyle ValueSource;
         public bool AnimationEnabled;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.DisplayAttributes AnimationSettings;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementFlags2 RangeConfig;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.DisplayAttributes AnimationSettings;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementFlags2 RangeConfig;
         public char[] PrimaryText;
         public char[] SecondaryText;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.TextBuffers TextConfig;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties ElementDataTemplate;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VectorTransform ChildAnimationElement;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.PointArrayElement TransitionTarget;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.TextVariableBinding TooltipTarget;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.DynamicTextsStruct DynamicTexts;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ExtendedSync ActionTarget;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.StyleBinding TimeTarget;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateD ValueTarget;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.SyncElement InputTarget;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput InputHandlerRef;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct CurrentRect;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties RuntimeData;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct TimeValueState;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct StateValueState;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct ComputedState;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TextBuffers TextConfig;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties ElementDataTemplate;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VectorTransform ChildAnimationElement;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.PointArrayElement TransitionTarget;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TextVariableBinding TooltipTarget;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.DynamicTextsStruct DynamicTexts;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ExtendedSync ActionTarget;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StyleBinding TimeTarget;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateD ValueTarget;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.SyncElement InputTarget;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput InputHandlerRef;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct CurrentRect;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties RuntimeData;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct TimeValueState;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct StateValueState;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct ComputedState;
         protected long ErrorCode = 0L;
 
         protected string ErrorText = "???";
@@ -50,7 +50,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
         /// The constructor calls the virtual PrepareState, which runs __init. A subclass override
         /// of either runs before the subclass's own constructor body.
         /// </summary>
-        public VisualElement3(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public VisualElement3(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             PrepareState(false, false, GlobalContext);
         }
 
@@ -60,33 +60,33 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
         /// NeedsPointRecalc start as true so the first Update computes geometry. ElementIndex is
         /// -1, which the input paths treat as having no input index.
         /// </summary>
-        public virtual void __init(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
-            ElementTexts = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct(GlobalContext);
+            ElementTexts = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct(GlobalContext);
             IsAnimated = false;
-            RuntimeState = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.DisplayAttributes(GlobalContext);
+            RuntimeState = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.DisplayAttributes(GlobalContext);
             ValueRequiresUpdate = false;
             ValueChanged = false;
-            ReferencePoint = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-            ValuePoint = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
+            ReferencePoint = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
+            ValuePoint = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
             RotationAngle = 0;
             NeedsPointRecalc = true;
-            SourceState = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct(GlobalContext);
+            SourceState = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct(GlobalContext);
             ClientData = null;
             NeedsRedraw = true;
-            ElementPoints = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
-            ScratchRect = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct(GlobalContext);
+            ElementPoints = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
+            ScratchRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct(GlobalContext);
             IsStatic = false;
             Visualisation = null;
             ElementIndex = -1;
             DrawMode = 0;
-            BaseRect = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct(GlobalContext);
-            AnimationPoint = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-            ValueSource = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStyle(GlobalContext);
+            BaseRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct(GlobalContext);
+            AnimationPoint = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
+            ValueSource = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStyle(GlobalContext);
             AnimationEnabled = false;
-            AnimationSettings = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.DisplayAttributes(GlobalContext);
-            RangeConfig = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementFlags2(GlobalContext);
-            TextConfig = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.TextBuffers(GlobalContext);
+            AnimationSettings = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.DisplayAttributes(GlobalContext);
+            RangeConfig = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementFlags2(GlobalContext);
+            TextConfig = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TextBuffers(GlobalContext);
             // This is a shared object, not a copy. See CreateMultipleUsageInstances before writing
             // to it.
             ElementDataTemplate = ctx.Visuelembase.Ct.zj;
@@ -99,18 +99,18 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
             ValueTarget = null;
             InputTarget = null;
             InputHandlerRef = null;
-            CurrentRect = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct(GlobalContext);
-            RuntimeData = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
-            TimeValueState = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
-            StateValueState = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct(GlobalContext);
-            ComputedState = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct(GlobalContext);
+            CurrentRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct(GlobalContext);
+            RuntimeData = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
+            TimeValueState = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
+            StateValueState = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct(GlobalContext);
+            ComputedState = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct(GlobalContext);
         }
 
         /// <summary>
         /// Builds a new element and fills it via __MOVE. The new element's constructor runs __init
         /// first, and __MOVE then overwrites every field.
         /// </summary>
-        public virtual object __getDeepCopy(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             VisualElement3 copy = new VisualElement3(GlobalContext);
             copy.__MOVE(this, GlobalContext);
             return copy;
@@ -122,36 +122,36 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
         /// all optional animation and input targets are copied by reference, so both elements share
         /// them and a change through one is seen by the other.
         /// </summary>
-        public virtual void __MOVE(object obj, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             VisualElement3 source = (VisualElement3)obj;
-            ElementTexts = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct)source.ElementTexts.__getDeepCopy(GlobalContext);
+            ElementTexts = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct)source.ElementTexts.__getDeepCopy(GlobalContext);
             IsAnimated = source.IsAnimated;
-            RuntimeState = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.DisplayAttributes)source.RuntimeState.__getDeepCopy(GlobalContext);
+            RuntimeState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.DisplayAttributes)source.RuntimeState.__getDeepCopy(GlobalContext);
             ValueRequiresUpdate = source.ValueRequiresUpdate;
             ValueChanged = source.ValueChanged;
-            ReferencePoint = (_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)source.ReferencePoint.__getDeepCopy(GlobalContext);
-            ValuePoint = (_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)source.ValuePoint.__getDeepCopy(GlobalContext);
+            ReferencePoint = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)source.ReferencePoint.__getDeepCopy(GlobalContext);
+            ValuePoint = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)source.ValuePoint.__getDeepCopy(GlobalContext);
             RotationAngle = source.RotationAngle;
             NeedsPointRecalc = source.NeedsPointRecalc;
-            SourceState = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)source.SourceState.__getDeepCopy(GlobalContext);
+            SourceState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)source.SourceState.__getDeepCopy(GlobalContext);
             ClientData = source.ClientData;
             NeedsRedraw = source.NeedsRedraw;
-            ElementPoints = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)source.ElementPoints.__getDeepCopy(GlobalContext);
-            ScratchRect = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct)source.ScratchRect.__getDeepCopy(GlobalContext);
+            ElementPoints = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)source.ElementPoints.__getDeepCopy(GlobalContext);
+            ScratchRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct)source.ScratchRect.__getDeepCopy(GlobalContext);
             IsStatic = source.IsStatic;
             Visualisation = source.Visualisation;
             ElementIndex = source.ElementIndex;
             DrawMode = source.DrawMode;
-            BaseRect = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct)source.BaseRect.__getDeepCopy(GlobalContext);
-            AnimationPoint = (_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)source.AnimationPoint.__getDeepCopy(GlobalContext);
-            ValueSource = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStyle)source.ValueSource.__getDeepCopy(GlobalContext);
+            BaseRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct)source.BaseRect.__getDeepCopy(GlobalContext);
+            AnimationPoint = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)source.AnimationPoint.__getDeepCopy(GlobalContext);
+            ValueSource = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStyle)source.ValueSource.__getDeepCopy(GlobalContext);
             AnimationEnabled = source.AnimationEnabled;
-            AnimationSettings = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.DisplayAttributes)source.AnimationSettings.__getDeepCopy(GlobalContext);
-            RangeConfig = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementFlags2)source.RangeConfig.__getDeepCopy(GlobalContext);
+            AnimationSettings = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.DisplayAttributes)source.AnimationSettings.__getDeepCopy(GlobalContext);
+            RangeConfig = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementFlags2)source.RangeConfig.__getDeepCopy(GlobalContext);
             // The char arrays are shared, not cloned.
             PrimaryText = source.PrimaryText;
             SecondaryText = source.SecondaryText;
-            TextConfig = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.TextBuffers)source.TextConfig.__getDeepCopy(GlobalContext);
+            TextConfig = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TextBuffers)source.TextConfig.__getDeepCopy(GlobalContext);
             ElementDataTemplate = source.ElementDataTemplate;
             ChildAnimationElement = source.ChildAnimationElement;
             TransitionTarget = source.TransitionTarget;
@@ -162,11 +162,11 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
             ValueTarget = source.ValueTarget;
             InputTarget = source.InputTarget;
             InputHandlerRef = source.InputHandlerRef;
-            CurrentRect = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct)source.CurrentRect.__getDeepCopy(GlobalContext);
-            RuntimeData = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties)source.RuntimeData.__getDeepCopy(GlobalContext);
-            TimeValueState = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)source.TimeValueState.__getDeepCopy(GlobalContext);
-            StateValueState = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct)source.StateValueState.__getDeepCopy(GlobalContext);
-            ComputedState = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)source.ComputedState.__getDeepCopy(GlobalContext);
+            CurrentRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct)source.CurrentRect.__getDeepCopy(GlobalContext);
+            RuntimeData = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties)source.RuntimeData.__getDeepCopy(GlobalContext);
+            TimeValueState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)source.TimeValueState.__getDeepCopy(GlobalContext);
+            StateValueState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct)source.StateValueState.__getDeepCopy(GlobalContext);
+            ComputedState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)source.ComputedState.__getDeepCopy(GlobalContext);
         }
 
         /// <summary>
@@ -195,7 +195,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
                     // A direct cast: the value must already be a VisuPoint array. The array is
                     // stored by reference, not copied, so later changes by the supplier show up
                     // here.
-                    BaseRect.Items = (_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[])value;
+                    BaseRect.Items = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[])value;
                 }
 
                 key = 2567711679L;
@@ -325,25 +325,25 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
                     value = values[key];
                     // The string is converted once at assignment. A null value goes to
                     // __toCharArray unchanged.
-                    PrimaryText = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray((string)value);
+                    PrimaryText = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray((string)value);
                 }
 
                 key = 3438453433L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    SecondaryText = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray((string)value);
+                    SecondaryText = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray((string)value);
                 }
 
                 key = 390574330L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    TextConfig.Buffer = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray((string)value);
+                    TextConfig.Buffer = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray((string)value);
                 }
 
                 key = 571893170L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    TextConfig.ScratchBuffer = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray((string)value);
+                    TextConfig.ScratchBuffer = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray((string)value);
                 }
 
                 key = 2340015797L;
@@ -365,7 +365,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
                     // ctx.Visuelembase.Ct.zj. CreateMultipleUsageInstances must give this element
                     // its own instance first for the same keys; otherwise this write changes the
                     // shared template.
-                    ElementDataTemplate.Format.FontName = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)value);
+                    ElementDataTemplate.Format.FontName = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)value);
                 }
 
                 key = 4253639993L;
@@ -430,7 +430,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
                 key = 1285906596L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    TransitionTarget.Points = (_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[])value;
+                    TransitionTarget.Points = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[])value;
                 }
 
                 key = 3184209983L;
@@ -485,19 +485,19 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
                     value = values[key];
                     // DynamicTexts may be a fresh instance made by CreateMultipleUsageInstances,
                     // which replaces it whenever any of these four keys is present.
-                    DynamicTexts.FirstText = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)value);
+                    DynamicTexts.FirstText = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)value);
                 }
 
                 key = 3774423699L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    DynamicTexts.SecondText = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)value);
+                    DynamicTexts.SecondText = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)value);
                 }
 
                 key = 1759708742L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    DynamicTexts.ThirdText = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)value);
+                    DynamicTexts.ThirdText = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)value);
                 }
 
                 key = 1965383614L;
@@ -509,7 +509,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
                 key = 3913753950L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    ActionTarget.Source.FontName = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)value);
+                    ActionTarget.Source.FontName = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)value);
                 }
 
                 key = 2073431371L;
@@ -648,7 +648,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
                     // Both this key and the next one write InputHandlerRef. When both are present,
                     // the later one wins because it is applied last. The value must already be a
                     // VisuFbInput, or the cast throws.
-                    InputHandlerRef = (_3S.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput)value;
+                    InputHandlerRef = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput)value;
                 }
 
                 // This key lies outside the 32-bit range that the other keys use. It is still a
@@ -656,7 +656,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
                 key = 9223372036854775793L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    InputHandlerRef = (_3S.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput)value;
+                    InputHandlerRef = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput)value;
                 }
             }
             catch (System.Exception ex) {
@@ -680,293 +680,293 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
         /// state. Some keys here, such as 3079812980, have no matching assignment in
         /// SetValuesGeneric; they only cause the object to exist.
         /// </summary>
-        public virtual void CreateAnimationInstances(System.Collections.Hashtable values, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual void CreateAnimationInstances(System.Collections.Hashtable values, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             object key = null;
             try {
                 key = 3560616238L;
                 if (values.ContainsKey(key)) {
                     if (null == ChildAnimationElement) {
-                        ChildAnimationElement = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VectorTransform(GlobalContext);
+                        ChildAnimationElement = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VectorTransform(GlobalContext);
                     }
                 }
 
                 key = 2738717112L;
                 if (values.ContainsKey(key)) {
                     if (null == ChildAnimationElement) {
-                        ChildAnimationElement = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VectorTransform(GlobalContext);
+                        ChildAnimationElement = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VectorTransform(GlobalContext);
                     }
                 }
 
                 key = 2277200375L;
                 if (values.ContainsKey(key)) {
                     if (null == ChildAnimationElement) {
-                        ChildAnimationElement = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VectorTransform(GlobalContext);
+                        ChildAnimationElement = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VectorTransform(GlobalContext);
                     }
                 }
 
                 key = 1097714728L;
                 if (values.ContainsKey(key)) {
                     if (null == ChildAnimationElement) {
-                        ChildAnimationElement = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VectorTransform(GlobalContext);
+                        ChildAnimationElement = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VectorTransform(GlobalContext);
                     }
                 }
 
                 key = 2858320360L;
                 if (values.ContainsKey(key)) {
                     if (null == ChildAnimationElement) {
-                        ChildAnimationElement = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VectorTransform(GlobalContext);
+                        ChildAnimationElement = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VectorTransform(GlobalContext);
                     }
                 }
 
                 key = 1285906596L;
                 if (values.ContainsKey(key)) {
                     if (null == TransitionTarget) {
-                        TransitionTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.PointArrayElement(GlobalContext);
+                        TransitionTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.PointArrayElement(GlobalContext);
                     }
                 }
 
                 key = 3184209983L;
                 if (values.ContainsKey(key)) {
                     if (null == TransitionTarget) {
-                        TransitionTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.PointArrayElement(GlobalContext);
+                        TransitionTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.PointArrayElement(GlobalContext);
                     }
                 }
 
                 key = 2477733581L;
                 if (values.ContainsKey(key)) {
                     if (null == TooltipTarget) {
-                        TooltipTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.TextVariableBinding(GlobalContext);
+                        TooltipTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TextVariableBinding(GlobalContext);
                     }
                 }
 
                 key = 3079812980L;
                 if (values.ContainsKey(key)) {
                     if (null == TooltipTarget) {
-                        TooltipTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.TextVariableBinding(GlobalContext);
+                        TooltipTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TextVariableBinding(GlobalContext);
                     }
                 }
 
                 key = 4168582468L;
                 if (values.ContainsKey(key)) {
                     if (null == TooltipTarget) {
-                        TooltipTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.TextVariableBinding(GlobalContext);
+                        TooltipTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TextVariableBinding(GlobalContext);
                     }
                 }
 
                 key = 356777407L;
                 if (values.ContainsKey(key)) {
                     if (null == TooltipTarget) {
-                        TooltipTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.TextVariableBinding(GlobalContext);
+                        TooltipTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TextVariableBinding(GlobalContext);
                     }
                 }
 
                 key = 2029024410L;
                 if (values.ContainsKey(key)) {
                     if (null == TooltipTarget) {
-                        TooltipTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.TextVariableBinding(GlobalContext);
+                        TooltipTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TextVariableBinding(GlobalContext);
                     }
                 }
 
                 key = 1154294896L;
                 if (values.ContainsKey(key)) {
                     if (null == TooltipTarget) {
-                        TooltipTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.TextVariableBinding(GlobalContext);
+                        TooltipTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TextVariableBinding(GlobalContext);
                     }
                 }
 
                 key = 2589246937L;
                 if (values.ContainsKey(key)) {
                     if (null == TooltipTarget) {
-                        TooltipTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.TextVariableBinding(GlobalContext);
+                        TooltipTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TextVariableBinding(GlobalContext);
                     }
                 }
 
                 key = 2114174855L;
                 if (values.ContainsKey(key)) {
                     if (null == DynamicTexts) {
-                        DynamicTexts = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.DynamicTextsStruct(GlobalContext);
+                        DynamicTexts = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.DynamicTextsStruct(GlobalContext);
                     }
                 }
 
                 key = 3774423699L;
                 if (values.ContainsKey(key)) {
                     if (null == DynamicTexts) {
-                        DynamicTexts = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.DynamicTextsStruct(GlobalContext);
+                        DynamicTexts = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.DynamicTextsStruct(GlobalContext);
                     }
                 }
 
                 key = 1759708742L;
                 if (values.ContainsKey(key)) {
                     if (null == DynamicTexts) {
-                        DynamicTexts = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.DynamicTextsStruct(GlobalContext);
+                        DynamicTexts = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.DynamicTextsStruct(GlobalContext);
                     }
                 }
 
                 key = 1965383614L;
                 if (values.ContainsKey(key)) {
                     if (null == DynamicTexts) {
-                        DynamicTexts = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.DynamicTextsStruct(GlobalContext);
+                        DynamicTexts = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.DynamicTextsStruct(GlobalContext);
                     }
                 }
 
                 key = 3913753950L;
                 if (values.ContainsKey(key)) {
                     if (null == ActionTarget) {
-                        ActionTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ExtendedSync(GlobalContext);
+                        ActionTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ExtendedSync(GlobalContext);
                     }
                 }
 
                 key = 2073431371L;
                 if (values.ContainsKey(key)) {
                     if (null == ActionTarget) {
-                        ActionTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ExtendedSync(GlobalContext);
+                        ActionTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ExtendedSync(GlobalContext);
                     }
                 }
 
                 key = 1845689383L;
                 if (values.ContainsKey(key)) {
                     if (null == ActionTarget) {
-                        ActionTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ExtendedSync(GlobalContext);
+                        ActionTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ExtendedSync(GlobalContext);
                     }
                 }
 
                 key = 4141274772L;
                 if (values.ContainsKey(key)) {
                     if (null == ActionTarget) {
-                        ActionTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ExtendedSync(GlobalContext);
+                        ActionTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ExtendedSync(GlobalContext);
                     }
                 }
 
                 key = 55702900L;
                 if (values.ContainsKey(key)) {
                     if (null == ActionTarget) {
-                        ActionTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ExtendedSync(GlobalContext);
+                        ActionTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ExtendedSync(GlobalContext);
                     }
                 }
 
                 key = 3718999670L;
                 if (values.ContainsKey(key)) {
                     if (null == ActionTarget) {
-                        ActionTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ExtendedSync(GlobalContext);
+                        ActionTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ExtendedSync(GlobalContext);
                     }
                 }
 
                 key = 518523764L;
                 if (values.ContainsKey(key)) {
                     if (null == ActionTarget) {
-                        ActionTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ExtendedSync(GlobalContext);
+                        ActionTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ExtendedSync(GlobalContext);
                     }
                 }
 
                 key = 1999528970L;
                 if (values.ContainsKey(key)) {
                     if (null == TimeTarget) {
-                        TimeTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.StyleBinding(GlobalContext);
+                        TimeTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StyleBinding(GlobalContext);
                     }
                 }
 
                 key = 3450524324L;
                 if (values.ContainsKey(key)) {
                     if (null == TimeTarget) {
-                        TimeTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.StyleBinding(GlobalContext);
+                        TimeTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StyleBinding(GlobalContext);
                     }
                 }
 
                 key = 401380312L;
                 if (values.ContainsKey(key)) {
                     if (null == TimeTarget) {
-                        TimeTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.StyleBinding(GlobalContext);
+                        TimeTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StyleBinding(GlobalContext);
                     }
                 }
 
                 key = 3092690914L;
                 if (values.ContainsKey(key)) {
                     if (null == TimeTarget) {
-                        TimeTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.StyleBinding(GlobalContext);
+                        TimeTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StyleBinding(GlobalContext);
                     }
                 }
 
                 key = 2167032090L;
                 if (values.ContainsKey(key)) {
                     if (null == TimeTarget) {
-                        TimeTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.StyleBinding(GlobalContext);
+                        TimeTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StyleBinding(GlobalContext);
                     }
                 }
 
                 key = 2801311658L;
                 if (values.ContainsKey(key)) {
                     if (null == TimeTarget) {
-                        TimeTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.StyleBinding(GlobalContext);
+                        TimeTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StyleBinding(GlobalContext);
                     }
                 }
 
                 key = 1271844420L;
                 if (values.ContainsKey(key)) {
                     if (null == ValueTarget) {
-                        ValueTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateD(GlobalContext);
+                        ValueTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateD(GlobalContext);
                     }
                 }
 
                 key = 2257300284L;
                 if (values.ContainsKey(key)) {
                     if (null == ValueTarget) {
-                        ValueTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateD(GlobalContext);
+                        ValueTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateD(GlobalContext);
                     }
                 }
 
                 key = 4110469609L;
                 if (values.ContainsKey(key)) {
                     if (null == ValueTarget) {
-                        ValueTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateD(GlobalContext);
+                        ValueTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateD(GlobalContext);
                     }
                 }
 
                 key = 1417691004L;
                 if (values.ContainsKey(key)) {
                     if (null == ValueTarget) {
-                        ValueTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateD(GlobalContext);
+                        ValueTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateD(GlobalContext);
                     }
                 }
 
                 key = 1395034673L;
                 if (values.ContainsKey(key)) {
                     if (null == ValueTarget) {
-                        ValueTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateD(GlobalContext);
+                        ValueTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateD(GlobalContext);
                     }
                 }
 
                 key = 1357845152L;
                 if (values.ContainsKey(key)) {
                     if (null == ValueTarget) {
-                        ValueTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateD(GlobalContext);
+                        ValueTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateD(GlobalContext);
                     }
                 }
 
                 key = 3812933378L;
                 if (values.ContainsKey(key)) {
                     if (null == ValueTarget) {
-                        ValueTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateD(GlobalContext);
+                        ValueTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateD(GlobalContext);
                     }
                 }
 
                 key = 2880254039L;
                 if (values.ContainsKey(key)) {
                     if (null == InputTarget) {
-                        InputTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.SyncElement(GlobalContext);
+                        InputTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.SyncElement(GlobalContext);
                     }
                 }
 
                 key = 2496894244L;
                 if (values.ContainsKey(key)) {
                     if (null == InputTarget) {
-                        InputTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.SyncElement(GlobalContext);
+                        InputTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.SyncElement(GlobalContext);
                     }
                 }
 
                 key = 1992176533L;
                 if (values.ContainsKey(key)) {
                     if (null == InputTarget) {
-                        InputTarget = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.SyncElement(GlobalContext);
+                        InputTarget = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.SyncElement(GlobalContext);
                     }
                 }
             }
@@ -983,7 +983,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
         /// already exists, so any values set earlier are lost. Run it first, before
         /// CreateAnimationInstances and SetValuesGeneric.
         /// </summary>
-        public virtual void CreateMultipleUsageInstances(System.Collections.Hashtable values, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual void CreateMultipleUsageInstances(System.Collections.Hashtable values, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             object key = null;
             try {
                 key = 2340015797L;
@@ -992,59 +992,59 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
                     // ElementDataTemplate in SetValuesGeneric stay local to this element. The new
                     // instance starts from its own constructor defaults, not from a copy of the
                     // shared values.
-                    ElementDataTemplate = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
+                    ElementDataTemplate = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
                 }
 
                 key = 2565699834L;
                 if (values.ContainsKey(key)) {
-                    ElementDataTemplate = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
+                    ElementDataTemplate = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
                 }
 
                 key = 1603690730L;
                 if (values.ContainsKey(key)) {
-                    ElementDataTemplate = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
+                    ElementDataTemplate = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
                 }
 
                 key = 4253639993L;
                 if (values.ContainsKey(key)) {
-                    ElementDataTemplate = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
+                    ElementDataTemplate = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
                 }
 
                 key = 2729990903L;
                 if (values.ContainsKey(key)) {
-                    ElementDataTemplate = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
+                    ElementDataTemplate = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
                 }
 
                 key = 1213979116L;
                 if (values.ContainsKey(key)) {
-                    ElementDataTemplate = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
+                    ElementDataTemplate = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
                 }
 
                 key = 3488306084L;
                 if (values.ContainsKey(key)) {
-                    ElementDataTemplate = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
+                    ElementDataTemplate = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
                 }
 
                 key = 2114174855L;
                 if (values.ContainsKey(key)) {
                     // Each matching key creates a fresh instance again. The result is the same
                     // object type whichever of the four keys is present.
-                    DynamicTexts = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.DynamicTextsStruct(GlobalContext);
+                    DynamicTexts = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.DynamicTextsStruct(GlobalContext);
                 }
 
                 key = 3774423699L;
                 if (values.ContainsKey(key)) {
-                    DynamicTexts = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.DynamicTextsStruct(GlobalContext);
+                    DynamicTexts = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.DynamicTextsStruct(GlobalContext);
                 }
 
                 key = 1759708742L;
                 if (values.ContainsKey(key)) {
-                    DynamicTexts = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.DynamicTextsStruct(GlobalContext);
+                    DynamicTexts = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.DynamicTextsStruct(GlobalContext);
                 }
 
                 key = 1965383614L;
                 if (values.ContainsKey(key)) {
-                    DynamicTexts = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.DynamicTextsStruct(GlobalContext);
+                    DynamicTexts = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.DynamicTextsStruct(GlobalContext);
                 }
             }
             catch (System.Exception ex) {
@@ -1063,7 +1063,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
         /// <summary>
         /// Always returns false. The two flags are not used.
         /// </summary>
-        public virtual bool PrepareState(bool initRetains, bool inCopyCode, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual bool PrepareState(bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __init(GlobalContext);
             bool result = false;
             return result;
@@ -1076,13 +1076,13 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
         /// if it differs, are invalidated, so the area the element has left is repainted too. The
         /// method always returns false.
         /// </summary>
-        public virtual bool GetUpdateRects(short clientIndex, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual bool GetUpdateRects(short clientIndex, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
             bool result = false;
-            _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.BindingSlot slot = null;
-            _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle rect = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.BindingSlot slot = null;
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle rect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
             bool hasClip = false;
-            _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle clipRect = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle clipRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
             long checksum = 0L;
             if (!IsStatic) {
                 // Leaves without touching the slot when this client does not apply. The stored
@@ -1134,8 +1134,8 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
                             rect = ctx.Visuelembase.Cd(rect, clipRect, GlobalContext);
                         }
 
-                        _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle previous = slot.Handler;
-                        _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle current = rect;
+                        PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle previous = slot.Handler;
+                        PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle current = rect;
                         bool unchanged = ctx.Visuelembase.Ca(previous, current, GlobalContext);
                         if (!unchanged) {
                             ClientData.GlobalData.bx.tf(slot.Handler, GlobalContext);
@@ -1143,7 +1143,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
 
                         // A copy is stored, so later changes to rect do not alter the remembered
                         // rectangle.
-                        slot.Handler = (_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)rect.__getDeepCopy(GlobalContext);
+                        slot.Handler = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)rect.__getDeepCopy(GlobalContext);
                     }
                 }
             }
@@ -1157,7 +1157,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
         /// width throws DivideByZeroException. Integer division truncates toward zero, so a result
         /// such as -0.5 becomes 0 before the clamp.
         /// </summary>
-        public virtual short GetHorizontalPercent(short x, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual short GetHorizontalPercent(short x, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
             short result = 0, width = 0, offset = 0, percent = 0;
             ElementPoints = ctx.Visuelembase.Bx(CurrentRect, GlobalContext);
@@ -1184,14 +1184,14 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
         /// copied so the caller's object is never changed. An element with no geometry (Items equal
         /// to E.yd) never matches.
         /// </summary>
-        public virtual bool ContainsPoint(_3S.ElreVia.VisuGenerated.IVisuStructPoint point, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual bool ContainsPoint(PELTELOR.ElreVia.VisuGenerated.IVisuStructPoint point, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
-            point = (_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)point).__getDeepCopy(GlobalContext);
+            point = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)point).__getDeepCopy(GlobalContext);
             bool result = false;
             if (!(CurrentRect.Items == ctx.Visuelembase.E.yd)) {
                 ctx.Visuelembase.Cb(CurrentRect, ScratchRect, GlobalContext);
                 ClientData.GlobalData.ahg.su(ScratchRect, GlobalContext);
-                result = ctx.Visuelembase.Cm((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)point, ScratchRect, GlobalContext);
+                result = ctx.Visuelembase.Cm((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)point, ScratchRect, GlobalContext);
             }
 
             return result;
@@ -1202,7 +1202,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
         /// Hk reports nothing for the text buffer. Static elements skip the per-cycle animation in
         /// Update and the checksum repaint in GetUpdateRects.
         /// </summary>
-        public virtual bool SetStaticState(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual bool SetStaticState(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
             bool result = false;
             if ((object)ChildAnimationElement != ctx.Visuelembase.E.yd || (object)TimeTarget != ctx.Visuelembase.E.yd || (object)ValueTarget != ctx.Visuelembase.E.yd || (object)TransitionTarget != ctx.Visuelembase.E.yd || (object)InputTarget != ctx.Visuelembase.E.yd || (object)TooltipTarget != ctx.Visuelembase.E.yd || (object)ActionTarget != ctx.Visuelembase.E.yd || (object)DynamicTexts != ctx.Visuelembase.E.yd) {
@@ -1226,19 +1226,19 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
         /// cleared only when there is no transition. After that, the bound variables are applied.
         /// Visualisation must already be set through Initialize, or the translator call throws.
         /// </summary>
-        public virtual bool Update(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual bool Update(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
             bool result = false;
-            _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct sourceRect = null;
-            _3S.ElreVia.VisuGenerated.IVisuTextTranslator translator = null;
-            _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint combined = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct sourceRect = null;
+            PELTELOR.ElreVia.VisuGenerated.IVisuTextTranslator translator = null;
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint combined = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
             // Starts from a copy of the configured flags each cycle, so the input target's changes
             // never build up in SourceState.
-            ComputedState = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)SourceState.__getDeepCopy(GlobalContext);
+            ComputedState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)SourceState.__getDeepCopy(GlobalContext);
             ElementTexts.Text = TextConfig.Buffer;
             ElementTexts.AltText = TextConfig.ScratchBuffer;
             if (NeedsRedraw) {
-                RuntimeData = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties)ElementDataTemplate.__getDeepCopy(GlobalContext);
+                RuntimeData = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties)ElementDataTemplate.__getDeepCopy(GlobalContext);
                 StateValueState.Style = RangeConfig.Enabled;
                 // RangeConfig values are short. Masking keeps the low 32 bits, so a negative value
                 // such as -1 becomes 0xFFFFFFFF.
@@ -1246,7 +1246,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
                 StateValueState.FillColor = RangeConfig.Priority & 4294967295L;
                 TimeValueState.Background = ValueSource.Color.Background & 4294967295L;
                 TimeValueState.Foreground = ValueSource.Color.Foreground & 4294967295L;
-                RuntimeState = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.DisplayAttributes)AnimationSettings.__getDeepCopy(GlobalContext);
+                RuntimeState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.DisplayAttributes)AnimationSettings.__getDeepCopy(GlobalContext);
                 IsAnimated = AnimationEnabled;
                 // Rotation and reference point start from the configured line fields each redraw.
                 // The rotation branch below then adds the animated angle on top.
@@ -1256,7 +1256,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
                 if (!((object)TransitionTarget == ctx.Visuelembase.E.yd)) {
                     TransitionTarget.Data = CurrentRect;
                     TransitionTarget.Sync(GlobalContext);
-                    CurrentRect = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct)TransitionTarget.Data.__getDeepCopy(GlobalContext);
+                    CurrentRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct)TransitionTarget.Data.__getDeepCopy(GlobalContext);
                     sourceRect = CurrentRect;
                 }
                 else {
@@ -1278,12 +1278,12 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
             }
 
             translator = Visualisation.GetTranslator(GlobalContext);
-            translator.GetLanguageText((_3S.ElreVia.VisuGenerated.IVisuStructElementTexts)ElementTexts, (_3S.ElreVia.VisuGenerated.IVisuStructDynamicTexts)DynamicTexts, Visualisation.GetNamespace(GlobalContext), PrimaryText, SecondaryText, GlobalContext);
+            translator.GetLanguageText((PELTELOR.ElreVia.VisuGenerated.IVisuStructElementTexts)ElementTexts, (PELTELOR.ElreVia.VisuGenerated.IVisuStructDynamicTexts)DynamicTexts, Visualisation.GetNamespace(GlobalContext), PrimaryText, SecondaryText, GlobalContext);
             if (!IsStatic) {
                 if (!((object)InputTarget == ctx.Visuelembase.E.yd)) {
                     InputTarget.Target = ComputedState;
                     InputTarget.Refresh(GlobalContext);
-                    ComputedState = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)InputTarget.Target.__getDeepCopy(GlobalContext);
+                    ComputedState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)InputTarget.Target.__getDeepCopy(GlobalContext);
                 }
 
                 // Bound animations run only while ComputedState.IsVisible is false, and only when
@@ -1292,22 +1292,22 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
                     if (!((object)ActionTarget == ctx.Visuelembase.E.yd)) {
                         ActionTarget.Target = RuntimeData;
                         ActionTarget.Refresh(GlobalContext);
-                        RuntimeData = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties)ActionTarget.Target.__getDeepCopy(GlobalContext);
+                        RuntimeData = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties)ActionTarget.Target.__getDeepCopy(GlobalContext);
                         NeedsRedraw = true;
                     }
 
                     if (!((object)ValueTarget == ctx.Visuelembase.E.yd)) {
                         ValueTarget.Snapshot = StateValueState;
                         ValueTarget.Commit(GlobalContext);
-                        StateValueState = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct)ValueTarget.Snapshot.__getDeepCopy(GlobalContext);
+                        StateValueState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct)ValueTarget.Snapshot.__getDeepCopy(GlobalContext);
                         NeedsRedraw = true;
                     }
 
                     if (!((object)TimeTarget == ctx.Visuelembase.E.yd)) {
-                        TimeTarget.cv = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)ValueSource.Border.__getDeepCopy(GlobalContext);
+                        TimeTarget.cv = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)ValueSource.Border.__getDeepCopy(GlobalContext);
                         TimeTarget.cx = TimeValueState;
                         TimeTarget.alb(GlobalContext);
-                        TimeValueState = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)TimeTarget.cx.__getDeepCopy(GlobalContext);
+                        TimeValueState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)TimeTarget.cx.__getDeepCopy(GlobalContext);
                         if (TimeTarget.ct) {
                             ValueRequiresUpdate = true;
                         }
@@ -1364,7 +1364,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
         /// An error message replaces the tooltip whenever ErrorCode is non-zero. The tooltip is
         /// still computed first.
         /// </summary>
-        public virtual char[] GetTooltip(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual char[] GetTooltip(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
             char[] result = null;
             result = ctx.Visuelembase.Bm(TooltipTarget, ElementTexts.AltText, GlobalContext);
@@ -1375,7 +1375,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
             return result;
         }
 
-        public virtual bool Destruct(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual bool Destruct(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool result = false;
             return result;
         }
@@ -1384,10 +1384,10 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
         /// colors and look are copied so the caller's objects are never changed. Text is drawn only
         /// when look.BorderColor is not 1 and the text is non-empty. Always returns false.
         /// </summary>
-        public virtual bool BuildVisuObject(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementState state, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct colors, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct look, short offsetX, short offsetY, long options, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual bool BuildVisuObject(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementState state, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct colors, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct look, short offsetX, short offsetY, long options, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
-            colors = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)colors.__getDeepCopy(GlobalContext);
-            look = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct)look.__getDeepCopy(GlobalContext);
+            colors = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)colors.__getDeepCopy(GlobalContext);
+            look = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct)look.__getDeepCopy(GlobalContext);
             bool result = false;
             char[] text;
             long textFlags = 0L;
@@ -1395,7 +1395,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
                 ctx.Visuelembase.Cb(CurrentRect, ScratchRect, GlobalContext);
                 if (ClientData.GlobalData.ahg.sh(ScratchRect, ClientData, look.Style, GlobalContext)) {
                     ClientData.GlobalData.ahg.qx(ScratchRect, DrawMode, look, colors, true, true, ClientData, ClientData.cb, GlobalContext);
-                    if (!(look.BorderColor == _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_DWORD(1))) {
+                    if (!(look.BorderColor == PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_DWORD(1))) {
                         if (ctx.Visuelembase.Bs(ElementTexts.Text, GlobalContext) > 0) {
                             if (!((object)TooltipTarget == ctx.Visuelembase.E.yd)) {
                                 text = ctx.Visuelembase.Ct.zt;
@@ -1406,7 +1406,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
                                 TooltipTarget.Refresh(GlobalContext);
                                 // The tooltip target may rewrite the text buffer, so the element
                                 // takes a copy of what it returns.
-                                ElementTexts = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct)TooltipTarget.Buffer.__getDeepCopy(GlobalContext);
+                                ElementTexts = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct)TooltipTarget.Buffer.__getDeepCopy(GlobalContext);
                             }
 
                             ClientData.GlobalData.ahg.rz(ctx.Visuelembase.Bx(CurrentRect, GlobalContext), RuntimeData.Format, ElementTexts.Text, ctx.Visuelembase.Ct.zm, RuntimeData.FontStyle | RuntimeData.FontSize, true, ClientData, ClientData.cb, GlobalContext);
@@ -1418,13 +1418,13 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
             return result;
         }
 
-        public virtual bool SetClientData(_3S.ElreVia.VisuGenerated.IVisuStructClientData clientData, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual bool SetClientData(PELTELOR.ElreVia.VisuGenerated.IVisuStructClientData clientData, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool result = false;
-            ClientData = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2)clientData;
+            ClientData = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2)clientData;
             return result;
         }
 
-        public virtual long MeasureVisuObject(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementState state, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementState lastState, long measureFlags, long extraFlags, short[] indices, _3S.ElreVia.VisuGenerated.IVisualElementIEC parentElement, short width, short height, short depth, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual long MeasureVisuObject(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementState state, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementState lastState, long measureFlags, long extraFlags, short[] indices, PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC parentElement, short width, short height, short depth, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
             long result = 0L;
             // Delegates to ctx.Visuelems.ean. extraFlags is not passed on. The result is masked to
@@ -1437,7 +1437,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
         /// Maps the LineStyle percentage onto the element's width. Example: left edge 100, width
         /// 200, LineStyle 25 gives 100 + 200 * 25 / 100 = 150.
         /// </summary>
-        public virtual short GetHorizontalValue(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual short GetHorizontalValue(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
             short result = 0, width = 0, offset = 0;
             ElementPoints = ctx.Visuelembase.Bx(CurrentRect, GlobalContext);
@@ -1447,8 +1447,8 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
             return result;
         }
 
-        public virtual _3S.ElreVia.VisuGenerated.IVisuStructClientData GetClientData(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
-            _3S.ElreVia.VisuGenerated.IVisuStructClientData result = null;
+        public virtual PELTELOR.ElreVia.VisuGenerated.IVisuStructClientData GetClientData(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+            PELTELOR.ElreVia.VisuGenerated.IVisuStructClientData result = null;
             result = ClientData;
             return result;
         }
@@ -1458,12 +1458,12 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
         /// element draws with a rotation and a reference point; otherwise it draws the plain shape.
         /// The error overlay runs even if nothing else was drawn.
         /// </summary>
-        public virtual bool Paint(long paintFlags, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual bool Paint(long paintFlags, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
             bool result = false;
             char[] text;
-            _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy = null;
-            _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct colors = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy = null;
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct colors = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
             long frameColor = 0L, fillMask = 0L;
             if (!(CurrentRect.Items == ctx.Visuelembase.E.yd)) {
                 ElementPoints = ctx.Visuelembase.Bx(CurrentRect, GlobalContext);
@@ -1480,7 +1480,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
                                 // derived from the animated background through Fq with 220.
                                 // Otherwise they use the configured masks.
                                 if (ValueRequiresUpdate || ValueChanged) {
-                                    colors = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)TimeValueState.__getDeepCopy(GlobalContext);
+                                    colors = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)TimeValueState.__getDeepCopy(GlobalContext);
                                     frameColor = ctx.Visuelembase.Fq(colors.Background, 220, GlobalContext) & 4294967295L;
                                     fillMask = frameColor & 4294967295L;
                                 }
@@ -1496,10 +1496,10 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
 
                             if (ctx.Visuelembase.Bs(ElementTexts.Text, GlobalContext) > 0) {
                                 if (ctx.Visuelembase.Ct.bbh) {
-                                    ClientData.GlobalData.ahg.bcm(ElementPoints, RuntimeData.Format, new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(Visualisation.GetNamespace(GlobalContext)), PrimaryText, ElementTexts.Text, ctx.Visuelembase.Ct.zm, RuntimeData.FontStyle | RuntimeData.FontSize, ClientData, proxy, GlobalContext);
+                                    ClientData.GlobalData.ahg.bcm(ElementPoints, RuntimeData.Format, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(Visualisation.GetNamespace(GlobalContext)), PrimaryText, ElementTexts.Text, ctx.Visuelembase.Ct.zm, RuntimeData.FontStyle | RuntimeData.FontSize, ClientData, proxy, GlobalContext);
                                 }
                                 else {
-                                    _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct texts = ElementTexts;
+                                    PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct texts = ElementTexts;
                                     char[] converted = ctx.Visuelembase.Bo(TooltipTarget, texts, GlobalContext);
                                     text = converted;
                                     // Text position follows the animated rectangle. With an active
@@ -1522,14 +1522,14 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
             return result;
         }
 
-        public virtual _3S.ElreVia.VisuGenerated.IVisuStructSimpleRectangle GetSurroundingRect(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual PELTELOR.ElreVia.VisuGenerated.IVisuStructSimpleRectangle GetSurroundingRect(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
-            _3S.ElreVia.VisuGenerated.IVisuStructSimpleRectangle result = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
+            PELTELOR.ElreVia.VisuGenerated.IVisuStructSimpleRectangle result = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
             result = ctx.Visuelembase.By(CurrentRect, GlobalContext);
             return result;
         }
 
-        public virtual char[] GetText(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual char[] GetText(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             char[] result = null;
             result = ElementTexts.Text;
             return result;
@@ -1539,20 +1539,20 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
         /// Copies the runtime font into the caller's font object, which must be a FontStruct. The
         /// flags parameter is left unchanged.
         /// </summary>
-        public virtual bool GetTextProperties(_3S.ElreVia.VisuGenerated.IVisuStructFont font, _3S.ElreVia.ConvertedIECCode.LongWrapper textFlags, _3S.ElreVia.ConvertedIECCode.LongWrapper flags, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual bool GetTextProperties(PELTELOR.ElreVia.VisuGenerated.IVisuStructFont font, PELTELOR.ElreVia.ConvertedIECCode.LongWrapper textFlags, PELTELOR.ElreVia.ConvertedIECCode.LongWrapper flags, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool result = false;
-            ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.FontStruct)font).__MOVE(RuntimeData.Format, GlobalContext);
+            ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FontStruct)font).__MOVE(RuntimeData.Format, GlobalContext);
             textFlags.value = (RuntimeData.FontStyle | RuntimeData.FontSize) & 4294967295L;
             return result;
         }
 
-        public virtual bool Initialize(_3S.ElreVia.VisuGenerated.IVisualisationIEC visualisation, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual bool Initialize(PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC visualisation, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool result = false;
             Visualisation = visualisation;
             return result;
         }
 
-        public virtual bool IsStaticElement(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual bool IsStaticElement(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool result = false;
             result = IsStatic;
             return result;
@@ -1563,9 +1563,9 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
         /// rotating, it transforms the base geometry with mode 4; otherwise it copies the cached
         /// ElementPoints.
         /// </summary>
-        public virtual _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct GetAnimatedRect(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct GetAnimatedRect(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
-            _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct rect = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct rect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
             if (!((object)ChildAnimationElement == ctx.Visuelembase.E.yd)) {
                 if (ChildAnimationElement.Transform.aht != 0) {
                     rect = ctx.Visuelembase.Bx(BaseRect, GlobalContext);
@@ -1574,7 +1574,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
                 }
             }
 
-            rect = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)ElementPoints.__getDeepCopy(GlobalContext);
+            rect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)ElementPoints.__getDeepCopy(GlobalContext);
             return rect;
         }
 
@@ -1582,7 +1582,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
         /// Vertical counterpart of GetHorizontalPercent. It uses point 3 minus point 0 as the
         /// height, clamps to 0..100, and throws on a zero height.
         /// </summary>
-        public virtual short GetVerticalPercent(short y, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual short GetVerticalPercent(short y, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
             short result = 0, height = 0, offset = 0, percent = 0;
             ElementPoints = ctx.Visuelembase.Bx(CurrentRect, GlobalContext);
@@ -1607,10 +1607,10 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
         /// input handler exists. With a valid ElementIndex, the handler must also report something
         /// other than Fg.ali.
         /// </summary>
-        public virtual bool IsBuildReady(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual bool IsBuildReady(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
             bool result = false;
-            _3S.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = InputHandlerRef;
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = InputHandlerRef;
             if (!ComputedState.IsVisible && !ComputedState.IsEnabled && (object)InputHandlerRef != ctx.Visuelembase.E.yd) {
                 if ((object)input != ctx.Visuelembase.E.yd && ElementIndex >= 0) {
                     result = !(input.GetElementInfo(ClientData, this, ElementIndex, GlobalContext) == ctx.Visuinputs.Fg.ali);
@@ -1626,7 +1626,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
         /// <summary>
         /// Example: top 50, height 80, LineWeight 50 gives 50 + 40 = 90.
         /// </summary>
-        public virtual short GetVerticalValue(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual short GetVerticalValue(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
             short result = 0, height = 0, offset = 0;
             ElementPoints = ctx.Visuelembase.Bx(CurrentRect, GlobalContext);
@@ -1636,7 +1636,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
             return result;
         }
 
-        public virtual void Recalculate(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual void Recalculate(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
         }
 
         /// <summary>
@@ -1644,10 +1644,10 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
         /// Fg.ali, the default handler Gv runs instead, but only for DrawMode 0 with a zero
         /// BorderColor.
         /// </summary>
-        public virtual bool HandleInput(_3S.ElreVia.VisuGenerated.IVisuStructEvent visuEvent, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual bool HandleInput(PELTELOR.ElreVia.VisuGenerated.IVisuStructEvent visuEvent, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
             bool result = false;
-            _3S.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = InputHandlerRef;
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = InputHandlerRef;
             bool inputInactive = false;
             if (!ComputedState.IsVisible) {
                 if (!((object)InputHandlerRef == ctx.Visuelembase.E.yd)) {
@@ -1655,13 +1655,13 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
                         // Measured before HandleMouseEvent, so the fallback decision uses the
                         // state from before the event.
                         inputInactive = input.GetElementInfo(ClientData, this, ElementIndex, GlobalContext) == ctx.Visuinputs.Fg.ali;
-                        result = input.HandleMouseEvent((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent, ClientData, this, ElementIndex, GlobalContext);
+                        result = input.HandleMouseEvent((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent, ClientData, this, ElementIndex, GlobalContext);
                     }
                 }
 
                 if ((object)InputHandlerRef == ctx.Visuelembase.E.yd || inputInactive) {
-                    if (DrawMode == 0 && StateValueState.BorderColor == _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD(0)) {
-                        result = ctx.Visuelembase.Gv((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent, ClientData, this, GlobalContext);
+                    if (DrawMode == 0 && StateValueState.BorderColor == PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD(0)) {
+                        result = ctx.Visuelembase.Gv((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent, ClientData, this, GlobalContext);
                     }
                 }
             }
@@ -1669,27 +1669,27 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
             return result;
         }
 
-        public virtual short ElementInfo(_3S.ElreVia.VisuGenerated.IVisu_StructElementInfo info, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual short ElementInfo(PELTELOR.ElreVia.VisuGenerated.IVisu_StructElementInfo info, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
             short result = 0;
-            _3S.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = InputHandlerRef;
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = InputHandlerRef;
             bool inputInactive = false;
-            _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry geometry = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry(GlobalContext);
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry geometry = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry(GlobalContext);
             if ((object)input != ctx.Visuelembase.E.yd && ElementIndex >= 0) {
                 inputInactive = input.GetElementInfo(ClientData, this, ElementIndex, GlobalContext) == ctx.Visuinputs.Fg.ali;
             }
 
             // The enabled-state query is answered directly. Any other query goes to Bl, which may
             // change ElementIndex.
-            if (ctx.Visuelembase.Cs.bjf == ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).RequestedInfo) {
-                ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).aff = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD(ComputedState.IsEnabled) & 4294967295L;
+            if (ctx.Visuelembase.Cs.bjf == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).RequestedInfo) {
+                ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).aff = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD(ComputedState.IsEnabled) & 4294967295L;
                 result = ctx.Visuelembase.Cs.zf;
                 return result;
             }
             else {
-                _3S.ElreVia.ConvertedIECCode.IntWrapper index = new _3S.ElreVia.ConvertedIECCode.IntWrapper(ElementIndex);
-                _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry geometryRef = geometry;
-                short infoResult = ctx.Visuelembase.Bl((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info, ComputedState.IsVisible, ComputedState.IsEnabled, (object)InputHandlerRef != ctx.Visuelembase.E.yd && !inputInactive, index, geometryRef, GlobalContext);
+                PELTELOR.ElreVia.ConvertedIECCode.IntWrapper index = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper(ElementIndex);
+                PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry geometryRef = geometry;
+                short infoResult = ctx.Visuelembase.Bl((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info, ComputedState.IsVisible, ComputedState.IsEnabled, (object)InputHandlerRef != ctx.Visuelembase.E.yd && !inputInactive, index, geometryRef, GlobalContext);
                 // Bl may assign or change the index through the wrapper, so it is written back.
                 ElementIndex = index.value;
                 result = infoResult;
@@ -1702,7 +1702,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems {
         /// change in any of them triggers a repaint in GetUpdateRects. The final step is not
         /// masked, but the caller masks it to 32 bits.
         /// </summary>
-        public virtual long ComputeChecksum(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual long ComputeChecksum(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
             long checksum = 0L, textChecksum = 0L;
             if (!((object)ChildAnimationElement == ctx.Visuelembase.E.yd)) {

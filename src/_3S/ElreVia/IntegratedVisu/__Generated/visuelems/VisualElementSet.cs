@@ -1,7 +1,7 @@
-using _3SConverted = _3S.ElreVia.ConvertedIECCode;
-using _3SVisuGenerated = _3S.ElreVia.VisuGenerated;
+using _3SConverted = PELTELOR.ElreVia.ConvertedIECCode;
+using _3SVisuGenerated = PELTELOR.ElreVia.VisuGenerated;
 
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelems
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 {
     public class VisualElementSet
     {

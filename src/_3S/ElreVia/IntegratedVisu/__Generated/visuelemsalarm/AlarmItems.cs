@@ -1,11 +1,11 @@
 using System;
 using System.Collections;
-using _3S.ElreVia.ConvertedIECCode;
-using _3S.ElreVia.IntegratedVisu.__Generated.__Predefined;
-using _3S.ElreVia.IntegratedVisu.__Generated.visuelembase;
+using PELTELOR.ElreVia.ConvertedIECCode;
+using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
+using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase;
 
 
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 {
   public class AlarmVariableBinding : IdleAlarmHandler
   {
@@ -13,7 +13,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
     /// Links the element to one controller variable by name: it registers the variable on first
     /// use, reads it as the acknowledge flag and writes 0 to clear it.
     /// </summary>
-    public _3S.ElreVia.VisuGenerated.IVisuOnlineVariable OnlineVariable; public _3S.ElreVia.VisuGenerated.IVisualElementIEC VisualElement; public bool IsBound; public bool IsResolved; public string VariableName; public AlarmVariableBinding(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : base(GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext; Prepare(false, false, GlobalContext);} public override void __init(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){base.__init(GlobalContext);
+    public PELTELOR.ElreVia.VisuGenerated.IVisuOnlineVariable OnlineVariable; public PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC VisualElement; public bool IsBound; public bool IsResolved; public string VariableName; public AlarmVariableBinding(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : base(GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext; Prepare(false, false, GlobalContext);} public override void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){base.__init(GlobalContext);
       __GlobalContext globalContext = (__GlobalContext)GlobalContext;
       OnlineVariable = null;
       VisualElement = null;
@@ -27,12 +27,12 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
     /// The copy shares OnlineVariable and VisualElement with the source, and it also keeps the
     /// IsResolved flag, so a resolved copy will not register its variable again.
     /// </summary>
-    public override object __getDeepCopy(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext;
-      _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmVariableBinding copy = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmVariableBinding(GlobalContext);
+    public override object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext;
+      PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmVariableBinding copy = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmVariableBinding(GlobalContext);
       copy.__MOVE(this, GlobalContext);
       return copy;}
 
-    public override void __MOVE(object obj, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){_3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmVariableBinding source = (_3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmVariableBinding)obj;
+    public override void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmVariableBinding source = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmVariableBinding)obj;
       OnlineVariable = source.OnlineVariable;
       VisualElement = source.VisualElement;
       IsBound = source.IsBound;
@@ -40,14 +40,14 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
       VariableName = source.VariableName;
 }
 
-    public override bool Prepare(bool retain, bool initial, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override bool Prepare(bool retain, bool initial, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       __init(GlobalContext);
       bool result = false;
       
       return result;
 }
 
-    public virtual void ResolveVariable(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext;
+    public virtual void ResolveVariable(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext;
       // Resolution happens only once: after the first call IsResolved stays true, so a name set
       // later is never registered unless __init resets the flags first.
       if ((!(IsResolved)))
@@ -67,7 +67,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
       }
 }
 
-    public override bool HasPendingChanges(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override bool HasPendingChanges(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       bool result = false;
       double value;
       value = 0.0;
@@ -79,14 +79,14 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         value = OnlineVariable.GetValueAsDouble(GlobalContext);
         // The controller value comes through as a double and is then turned into a bool, so any
         // non-zero value means an acknowledge is pending.
-        result = (_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.LREAL_TO_BOOL(value));
+        result = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.LREAL_TO_BOOL(value));
         return result;
       }
 
       return result;
 }
 
-    public override void Flush(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override void Flush(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       ResolveVariable(GlobalContext);
       if ((IsBound) && (OnlineVariable.IsGood(GlobalContext)))
       {
@@ -95,29 +95,29 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         OnlineVariable.WriteValueAsDouble(0.0, GlobalContext);
       }
 }
-    public override void Shutdown(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override void Shutdown(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
     }
   }
   /// <summary>
   /// An alarm table element whose per-column queries are passed on to ItemList.Items; the column
   /// index is never range-checked, so a bad index throws from the array access.
   /// </summary>
-  public class AlarmVisualElement3 : AlarmTableElement, _3S.ElreVia.VisuGenerated.IVisualElementIECGenericAccess, _3S.ElreVia.VisuGenerated.IVisualElementIEC, _3S.ElreVia.VisuGenerated.IGenericAccess
+  public class AlarmVisualElement3 : AlarmTableElement, PELTELOR.ElreVia.VisuGenerated.IVisualElementIECGenericAccess, PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC, PELTELOR.ElreVia.VisuGenerated.IGenericAccess
   {
     /// <summary>
     /// The constructor calls arm, and arm calls __init, which builds new ConfigBlock, ItemList and
     /// VariableBinding objects.
     /// </summary>
-    public _3S.ElreVia.VisuGenerated.IComplexElementCall ComplexCall; public _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmConfig ConfigBlock; public _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmItemList ItemList; public _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmVariableBinding VariableBinding; protected long ErrorCode = 0; protected string ErrorText = "???"; public AlarmVisualElement3(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : base(GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext; arm(false, false, GlobalContext);} public override void __init(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){base.__init(GlobalContext);
+    public PELTELOR.ElreVia.VisuGenerated.IComplexElementCall ComplexCall; public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmConfig ConfigBlock; public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmItemList ItemList; public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmVariableBinding VariableBinding; protected long ErrorCode = 0; protected string ErrorText = "???"; public AlarmVisualElement3(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : base(GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext; arm(false, false, GlobalContext);} public override void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){base.__init(GlobalContext);
       __GlobalContext globalContext = (__GlobalContext)GlobalContext;
       ComplexCall = null;
-      ConfigBlock = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmConfig(GlobalContext);
-      ItemList = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmItemList(GlobalContext);
-      VariableBinding = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmVariableBinding(GlobalContext);
+      ConfigBlock = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmConfig(GlobalContext);
+      ItemList = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmItemList(GlobalContext);
+      VariableBinding = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmVariableBinding(GlobalContext);
     }
 
-    public override object __getDeepCopy(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext;
-      _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmVisualElement3 copy = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmVisualElement3(GlobalContext);
+    public override object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext;
+      PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmVisualElement3 copy = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmVisualElement3(GlobalContext);
       copy.__MOVE(this, GlobalContext);
       return copy;}
 
@@ -125,7 +125,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
     /// Every base field is copied before the element's own fields, and composite members get deep
     /// copies, so later edits to the copy do not touch the source.
     /// </summary>
-    public override void __MOVE(object obj, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){_3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmVisualElement3 source = (_3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmVisualElement3)obj;
+    public override void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmVisualElement3 source = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmVisualElement3)obj;
       base.ClientData = source.ClientData;
       base.IsStatic = source.IsStatic;
       base.IsVisible = source.IsVisible;
@@ -170,9 +170,9 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
       // ComplexCall is shared by reference, while the configuration, item list and binding are
       // deep copied.
       ComplexCall = source.ComplexCall;
-      ConfigBlock = (_3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmConfig)(source.ConfigBlock.__getDeepCopy(GlobalContext));
-      ItemList = (_3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmItemList)(source.ItemList.__getDeepCopy(GlobalContext));
-      VariableBinding = (_3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmVariableBinding)(source.VariableBinding.__getDeepCopy(GlobalContext));
+      ConfigBlock = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmConfig)(source.ConfigBlock.__getDeepCopy(GlobalContext));
+      ItemList = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmItemList)(source.ItemList.__getDeepCopy(GlobalContext));
+      VariableBinding = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmVariableBinding)(source.VariableBinding.__getDeepCopy(GlobalContext));
 }
 
 
@@ -190,7 +190,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         if (values.ContainsKey(key))
           {
             value = values[key];
-            ComplexCall = (_3S.ElreVia.VisuGenerated.IComplexElementCall) value;
+            ComplexCall = (PELTELOR.ElreVia.VisuGenerated.IComplexElementCall) value;
           }
         key = 3664729065L;
         if (values.ContainsKey(key))
@@ -202,7 +202,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         if (values.ContainsKey(key))
           {
             value = values[key];
-            ItemList.Items = (_3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmColumn[]) value;
+            ItemList.Items = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmColumn[]) value;
           }
         key = 1217457711L;
         if (values.ContainsKey(key))
@@ -338,7 +338,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         System.Console.WriteLine(localException.StackTrace);
       }
     }
-    public virtual void CreateAnimationInstances (System.Collections.Hashtable values, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+    public virtual void CreateAnimationInstances (System.Collections.Hashtable values, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
       object key = null;
       try {
         
@@ -350,43 +350,43 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
     /// Each text-style key present creates a new VisuTextProperties, so if several keys are
     /// present, only the last instance created is kept.
     /// </summary>
-    public virtual void CreateMultipleUsageInstances (System.Collections.Hashtable values, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+    public virtual void CreateMultipleUsageInstances (System.Collections.Hashtable values, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
       object key = null;
       try {
         key = 2340015797L;
         if (values.ContainsKey(key)) 
           {
-            TextStyleInfo = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
+            TextStyleInfo = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
           }
         key = 2565699834L;
         if (values.ContainsKey(key)) 
           {
-            TextStyleInfo = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
+            TextStyleInfo = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
           }
         key = 1603690730L;
         if (values.ContainsKey(key)) 
           {
-            TextStyleInfo = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
+            TextStyleInfo = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
           }
         key = 4253639993L;
         if (values.ContainsKey(key)) 
           {
-            TextStyleInfo = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
+            TextStyleInfo = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
           }
         key = 2729990903L;
         if (values.ContainsKey(key)) 
           {
-            TextStyleInfo = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
+            TextStyleInfo = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
           }
         key = 1213979116L;
         if (values.ContainsKey(key)) 
           {
-            TextStyleInfo = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
+            TextStyleInfo = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
           }
         key = 3488306084L;
         if (values.ContainsKey(key)) 
           {
-            TextStyleInfo = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
+            TextStyleInfo = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties(GlobalContext);
           }
       } catch (System.Exception localException) {
         System.Console.WriteLine(localException.StackTrace);
@@ -398,60 +398,60 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
     public void SetErrorText (string stError) { 
       ErrorText = stError;
     }
-    public override bool arm(bool retain, bool initial, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override bool arm(bool retain, bool initial, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       __init(GlobalContext);
       bool result = false;
       
       return result;
 }
 
-    public override bool IsAlarmActive(short row, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override bool IsAlarmActive(short row, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       bool result = false;
       
       return result;
 }
 
-    public override bool IsHighlighted(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override bool IsHighlighted(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       bool result;
       bool value;
       value = false;
       result = (value);
       return result;}
 
-    public override void NotifyClient(short column, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override void NotifyClient(short column, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       ItemList.Items[column].SetClientData(clientData, GlobalContext);
 }
 
-    public override bool IsInputBlocked(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override bool IsInputBlocked(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       bool result;
       bool value;
       value = false;
       result = (value);
       return result;}
 
-    public override _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct GetRowGeometry(short row, short column, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
-      _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct result = null;
+    public override PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct GetRowGeometry(short row, short column, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+      PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct result = null;
       // The row geometry uses GetAlarmGroup, which is a height computed from the Region, together
       // with the row spans held by ClientData3.
       result = ItemList.Items[column].GetRowForIndex(row, GetAlarmGroup(GlobalContext), false, ClientData3.RowSpans, ClientData3.CountRowSpans, GlobalContext);
       return result;
 }
 
-    public override void ResetRow(short column, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override void ResetRow(short column, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       ItemList.Items[column].Initialize(GlobalContext);
 }
 
-    public override char[] GetRowText(short column, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext;
+    public override char[] GetRowText(short column, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext;
       char[] result = null;
       result = null;
       return result;
 }
 
-    public override void AssignText(_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString text, int size, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override void AssignText(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString text, int size, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       text = text.__getDeepCopy();
 }
 
-    public override bool IsAlarmLatched(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext;
+    public override bool IsAlarmLatched(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext;
       bool result;
       bool value;
       // The latched state is the inverse of one shared global flag and is the same for every
@@ -465,7 +465,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
     /// The value returned is the index of the selected column from configuration, not an alarm
     /// status read from the controller.
     /// </summary>
-    public override short GetAlarmStatus(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override short GetAlarmStatus(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       short result;
       short value;
       value = ItemList.SelectedIndex;
@@ -473,31 +473,31 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
       return result;
 }
 
-    public override void OnBeforeLayout(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override void OnBeforeLayout(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       // The acknowledge flag is cleared before every layout, so HasAcknowledgeableAlarm can only
       // see a value the controller set after the last layout.
       VariableBinding.Flush(GlobalContext);
 }
 
-    public override _3S.ElreVia.VisuGenerated.IComplexElementCall GetElementCall(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
-      _3S.ElreVia.VisuGenerated.IComplexElementCall result = null;
-      _3S.ElreVia.VisuGenerated.IComplexElementCall value = null;
+    public override PELTELOR.ElreVia.VisuGenerated.IComplexElementCall GetElementCall(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+      PELTELOR.ElreVia.VisuGenerated.IComplexElementCall result = null;
+      PELTELOR.ElreVia.VisuGenerated.IComplexElementCall value = null;
       value = ComplexCall;
       result = (value);
       return result;}
 
-    public override void OnAfterLayout(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override void OnAfterLayout(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
 }
 
-    public override bool IsPointInRow(short column, short x, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override bool IsPointInRow(short column, short x, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       bool result;
       
       result = ItemList.Items[column].IsRowInWindow(x, GlobalContext);
       return result;
 }
 
-    public override void OnUpdateComplete(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext;
-      _3S.ElreVia.VisuInterfaceExtensions.AlarmTable.IAlarmMetaObjectStub3 stub = null;
+    public override void OnUpdateComplete(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext;
+      PELTELOR.ElreVia.VisuInterfaceExtensions.AlarmTable.IAlarmMetaObjectStub3 stub = null;
       int id = 0;
       __IecString group = new __IecString();
       // Nothing is remembered unless a data block is attached, reports alarms and has at least one
@@ -510,7 +510,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
           {
             // Row 0, column 0 is read as the first alarm, and the cast assumes the stub returned
             // there implements IAlarmMetaObjectStub3.
-            stub = (_3S.ElreVia.VisuInterfaceExtensions.AlarmTable.IAlarmMetaObjectStub3)(ClientData3.AlarmDataBlock.GetAlarmMetaObjectStub((short)(0), (short)(0), GlobalContext));
+            stub = (PELTELOR.ElreVia.VisuInterfaceExtensions.AlarmTable.IAlarmMetaObjectStub3)(ClientData3.AlarmDataBlock.GetAlarmMetaObjectStub((short)(0), (short)(0), GlobalContext));
             // The mask keeps the cast to int from carrying anything above 16 bits, and the store
             // below masks again, so the stored value always stays between 0 and 65535.
             id = (int)((stub.GetID(GlobalContext)) & (65535));
@@ -529,19 +529,19 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 
 }
 
-    public override bool IsRowSelectable(short column, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override bool IsRowSelectable(short column, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       bool result;
       
       result = ItemList.Items[column].HasActiveWindow(GlobalContext);
       return result;
 }
 
-    public override _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct CreateRowGeometry(short column, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
-      _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct result = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
-      result = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(ItemList.Items[column].CreateRowCopy(GlobalContext).__getDeepCopy(GlobalContext));
+    public override PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct CreateRowGeometry(short column, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+      PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct result = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
+      result = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(ItemList.Items[column].CreateRowCopy(GlobalContext).__getDeepCopy(GlobalContext));
       return result;}
 
-    public override bool SetVisibility(bool visible, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override bool SetVisibility(bool visible, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       bool result = false;
       
       return result;
@@ -550,7 +550,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
     /// <summary>
     /// The value returned is the column's selection flag.
     /// </summary>
-    public override bool IsRowWrapped(short column, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override bool IsRowWrapped(short column, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       bool result;
       
       result = ItemList.Items[column].IsSelected;
@@ -560,42 +560,42 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
     /// <summary>
     /// The value returned is the width of the column.
     /// </summary>
-    public override short GetAlarmSeverity(short column, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override short GetAlarmSeverity(short column, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       short result;
       
       result = ItemList.Items[column].Width;
       return result;
 }
 
-    public override bool IsLastRowSelected(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override bool IsLastRowSelected(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       bool result;
       bool value;
       value = false;
       result = (value);
       return result;}
 
-    public override short GetTextAlignment(short column, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override short GetTextAlignment(short column, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       short result;
       
       result = ItemList.Items[column].TextAlignment;
       return result;
 }
 
-    public override bool ApplyRowState(short column, bool state, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override bool ApplyRowState(short column, bool state, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       bool result = false;
       
       ItemList.Items[column].ReleaseClientData(state, GlobalContext);
       return result;
 }
 
-    public override bool HasAlarmAck(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override bool HasAlarmAck(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       bool result;
       bool value;
       value = false;
       result = (value);
       return result;}
 
-    public override short GetAlarmGroup(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext;
+    public override short GetAlarmGroup(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext;
       short result;
       short value;
       // The value is the difference between the Top coordinates of two Region entries that the
@@ -605,63 +605,63 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
       result = (value);
       return result;}
 
-    public override short GetAlarmPriority(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override short GetAlarmPriority(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       short result;
       short value;
       value = 0;
       result = (value);
       return result;}
 
-    public override bool SetRowSelected(short column, bool selected, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override bool SetRowSelected(short column, bool selected, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       bool result = false;
       
       ItemList.Items[column].IsSelected = selected;
       return result;
 }
 
-    public override bool ShouldDrawHighlight(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override bool ShouldDrawHighlight(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       bool result;
       bool value;
       value = false;
       result = (value);
       return result;}
 
-    public override void OnInitialized(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override void OnInitialized(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
 }
 
-    public override bool HasPendingSelection(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override bool HasPendingSelection(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       bool result;
       bool value;
       value = false;
       result = (value);
       return result;}
 
-    public override short GetAlarmIndex(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override short GetAlarmIndex(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       short result;
       short value;
       value = 0;
       result = (value);
       return result;}
 
-    public override IAlarmTableBinding GetViewState(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override IAlarmTableBinding GetViewState(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       IAlarmTableBinding result = null;
       IAlarmTableBinding value = null;
       value = null;
       result = (value);
       return result;}
 
-    public override bool HasRowIcon(short column, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override bool HasRowIcon(short column, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       bool result;
       
       result = false;
       return result;
 }
 
-    public override void SetRowVisible(short column, bool visible, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override void SetRowVisible(short column, bool visible, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       ItemList.Items[column].SetWindowActive(visible, GlobalContext);
 }
 
-    public override bool IsAlarmVisible(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext;
+    public override bool IsAlarmVisible(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext;
       bool result;
       bool value;
       // The element counts as visible only when its column array is a real array and not the
@@ -671,7 +671,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
       return result;
 }
 
-    public override bool HasPendingRedraw(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override bool HasPendingRedraw(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       bool result;
       bool value;
       value = false;
@@ -682,11 +682,11 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
     /// The target column gets its own deep copy of the source column, so when the two are edited
     /// later they do not affect each other.
     /// </summary>
-    public override void ReorderRows(short target, short source, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
-      ItemList.Items[target] = (_3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmColumn)(ItemList.Items[source].__getDeepCopy(GlobalContext));
+    public override void ReorderRows(short target, short source, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+      ItemList.Items[target] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmColumn)(ItemList.Items[source].__getDeepCopy(GlobalContext));
 }
 
-    public override short LayoutRow(short column, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct geometry, short first, short last, short height, _3S.ElreVia.ConvertedIECCode.BoolWrapper changed, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override short LayoutRow(short column, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct geometry, short first, short last, short height, PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper changed, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       short result;
       
       // Each column is laid out using the element's latched state as well as the rows from first
@@ -694,26 +694,26 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
       result = ItemList.Items[column].LayoutRows(IsAlarmLatched(GlobalContext), geometry, first, last, height, changed, GlobalContext);
       return result;
 }
-    public override void ReleaseResources(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override void ReleaseResources(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
     }
     /// <summary>
     /// True only while the bound controller variable is readable and non-zero.
     /// </summary>
-    public override bool HasAcknowledgeableAlarm(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override bool HasAcknowledgeableAlarm(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       bool result;
       bool value;
       value = VariableBinding.HasPendingChanges(GlobalContext);
       result = (value);
       return result;}
 
-    public override short GetColumnType(short column, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override short GetColumnType(short column, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       short result;
       
       result = ItemList.Items[column].DataType;
       return result;
 }
 
-    public override long GetUnsignedValue(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override long GetUnsignedValue(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       long result;
       long value;
       value = 0;
@@ -725,22 +725,22 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
   public class AlarmConfig 
   {
     public short Flags;
-    public AlarmConfig(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext; Reset(false, false, GlobalContext);} public virtual void __init(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){
+    public AlarmConfig(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext; Reset(false, false, GlobalContext);} public virtual void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){
       __GlobalContext globalContext = (__GlobalContext)GlobalContext;
       Flags = 0;
 
     }
 
-    public virtual object __getDeepCopy(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext;
-      _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmConfig copy = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmConfig(GlobalContext);
+    public virtual object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext;
+      PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmConfig copy = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmConfig(GlobalContext);
       copy.__MOVE(this, GlobalContext);
       return copy;}
 
-    public virtual void __MOVE(object obj, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){_3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmConfig source = (_3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmConfig)obj;
+    public virtual void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmConfig source = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmConfig)obj;
       Flags = source.Flags;
 }
 
-    public virtual bool Reset(bool retain, bool initial, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public virtual bool Reset(bool retain, bool initial, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       __init(GlobalContext);
       bool result = false;
       
@@ -756,29 +756,29 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
   }
   public class AlarmItemList 
   {
-    public _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmColumn[] Items; public short SelectedIndex; public AlarmItemList(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext; Reset(false, false, GlobalContext);} public virtual void __init(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){
+    public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmColumn[] Items; public short SelectedIndex; public AlarmItemList(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext; Reset(false, false, GlobalContext);} public virtual void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){
       __GlobalContext globalContext = (__GlobalContext)GlobalContext;
       // Items starts out as the shared sentinel, not an empty array, so until configuration
       // assigns real columns, any index into it fails.
-      Items = (_3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmColumn[])globalContext.Visuelembase.E.yd;
+      Items = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmColumn[])globalContext.Visuelembase.E.yd;
       SelectedIndex = 0;
 
     }
 
-    public virtual object __getDeepCopy(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext;
-      _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmItemList copy = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmItemList(GlobalContext);
+    public virtual object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext;
+      PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmItemList copy = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmItemList(GlobalContext);
       copy.__MOVE(this, GlobalContext);
       return copy;}
 
     /// <summary>
     /// Items is shared by reference, so the two lists hold the same column objects.
     /// </summary>
-    public virtual void __MOVE(object obj, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){_3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmItemList source = (_3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmItemList)obj;
+    public virtual void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmItemList source = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmItemList)obj;
       Items = source.Items;
       SelectedIndex = source.SelectedIndex;
 }
 
-    public virtual bool Reset(bool retain, bool initial, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public virtual bool Reset(bool retain, bool initial, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       __init(GlobalContext);
       bool result = false;
       
@@ -788,25 +788,25 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
   /// <summary>
   /// One table column holding its width, selection, data type and alignment.
   /// </summary>
-  public class AlarmColumn : AlarmTableColumn, _3S.ElreVia.ConvertedIECCode.IGenericSetterProvider
+  public class AlarmColumn : AlarmTableColumn, PELTELOR.ElreVia.ConvertedIECCode.IGenericSetterProvider
   {
-    public AlarmColumn(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : base(GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext; Prepare(false, false, GlobalContext);} public override void __init(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){base.__init(GlobalContext);
+    public AlarmColumn(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : base(GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext; Prepare(false, false, GlobalContext);} public override void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){base.__init(GlobalContext);
       __GlobalContext globalContext = (__GlobalContext)GlobalContext;
 
     }
 
-    public override object __getDeepCopy(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext;
-      _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmColumn copy = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmColumn(GlobalContext);
+    public override object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext;
+      PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmColumn copy = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmColumn(GlobalContext);
       copy.__MOVE(this, GlobalContext);
       return copy;}
 
     /// <summary>
     /// CachedRow is deep copied, while RowWindow and ClientDataId are shared with the source.
     /// </summary>
-    public override void __MOVE(object obj, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){_3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmColumn source = (_3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmColumn)obj;
+    public override void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmColumn source = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmColumn)obj;
       base.RowWindow = source.RowWindow;
       base.ClientDataId = source.ClientDataId;
-      CachedRow = (_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(source.CachedRow.__getDeepCopy(GlobalContext));
+      CachedRow = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(source.CachedRow.__getDeepCopy(GlobalContext));
       Width = source.Width;
       IsSelected = source.IsSelected;
       DataType = source.DataType;
@@ -832,19 +832,19 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         System.Console.WriteLine(e.StackTrace);
       }
     }
-    public override bool Prepare(bool retain, bool initial, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override bool Prepare(bool retain, bool initial, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       __init(GlobalContext);
       bool result = false;
       
       return result;
 }
 
-    public override bool ReleaseClientData(bool release, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override bool ReleaseClientData(bool release, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       bool result = false;
       
       return result;
 }
-    public override void Shutdown(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override void Shutdown(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
     }
   }
 }

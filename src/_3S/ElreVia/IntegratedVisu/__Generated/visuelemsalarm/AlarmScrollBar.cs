@@ -1,7 +1,7 @@
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 {
-    using _3S.ElreVia.IntegratedVisu.__Generated.visuelembase;
-    using _3S.ElreVia.IntegratedVisu.__Generated.__Predefined;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
 
     /// <summary>
     /// Scrolling helper for an alarm table. It owns one vertical and one horizontal scroll bar,
@@ -9,13 +9,13 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
     /// out, draws their borders and the corner between them, and keeps the table's first visible
     /// row and column within the scroll range.
     /// </summary>
-    public class AlarmScrollBar : _3S.ElreVia.VisuInterfaceExtensions.AlarmTable.IAlarmScrollingHelper2, _3S.ElreVia.VisuInterfaceExtensions.AlarmTable.IAlarmScrollingHelper, _3S.ElreVia.ConvertedIECCode.IVariableOwner
+    public class AlarmScrollBar : PELTELOR.ElreVia.VisuInterfaceExtensions.AlarmTable.IAlarmScrollingHelper2, PELTELOR.ElreVia.VisuInterfaceExtensions.AlarmTable.IAlarmScrollingHelper, PELTELOR.ElreVia.ConvertedIECCode.IVariableOwner
     {
         /// <summary>
         /// Created in __init and deep-copied in __MOVE, so each instance owns its own bar.
         /// </summary>
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ScrollbarElement VerticalScrollBar;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ScrollbarElement HorizontalScrollBar;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ScrollbarElement VerticalScrollBar;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ScrollbarElement HorizontalScrollBar;
         /// <summary>
         /// Number of whole rows that fit, capped at the total row count. It is exposed by name as
         /// "m_icountvisiblerows" and serves as the vertical bar's step.
@@ -34,33 +34,33 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         public bool HasIncompleteRowAtBottom;
         public bool IsHorizontalBarVisible;
         public bool IsVerticalBarVisible;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.OwnedVariableElement FirstRowVariable;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.OwnedVariableElement FirstColumnVariable;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.OwnedVariableElement CountVisibleRowsVariable;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.OwnedVariableElement PageSizeVariable;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OwnedVariableElement FirstRowVariable;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OwnedVariableElement FirstColumnVariable;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OwnedVariableElement CountVisibleRowsVariable;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OwnedVariableElement PageSizeVariable;
         /// <summary>
         /// Corner rectangle between the two bars. It is filled only in RecalculateLayout and used
         /// by Paint and HandleInput, and only while both bars are visible.
         /// </summary>
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct HighlightShape;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct HighlightShape;
         /// <summary>
         /// Holds at most two entries, one per bar. CollectVisibleElements fills it.
         /// </summary>
-        public _3S.ElreVia.VisuGenerated.IVisualElementIEC[] VisibleElements;
-        public _3S.ElreVia.VisuGenerated.IVisualisationIEC VisualisationOwner;
+        public PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC[] VisibleElements;
+        public PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC VisualisationOwner;
         /// <summary>
         /// Referenced, not owned. __MOVE copies the reference, and this class never creates it.
         /// </summary>
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.IAlarmElement AlarmRows;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct ClientArea;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.IAlarmElement AlarmRows;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct ClientArea;
         /// <summary>
         /// Referenced table state. Every access is guarded against the sentinel E.yd, so an
         /// unattached helper reads 0 and ignores writes.
         /// </summary>
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmTableElement3 RowState;
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmTableLayout Styles;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmTableElement3 RowState;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmTableLayout Styles;
         
-        public AlarmScrollBar(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public AlarmScrollBar(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             __GlobalContext __globalContextConverted = ((__GlobalContext)(GlobalContext));
             // Runs __init, so every field has its default value before the constructor returns.
@@ -68,7 +68,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
             return ;
         }
         
-        public virtual void __init(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             __GlobalContext __globalContextConverted = ((__GlobalContext)(GlobalContext));
             this.VerticalScrollBar = new ScrollbarElement(GlobalContext);
@@ -86,28 +86,28 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
             this.HighlightShape = new ElementStateArrayStruct(GlobalContext);
             // Array of size 2, one slot for each scroll bar.
             this.VisibleElements = __ArrayCopy.__CREATE_31(new int[] { 2 }, GlobalContext);
-            this.VisualisationOwner = default(_3S.ElreVia.VisuGenerated.IVisualisationIEC);
-            this.AlarmRows = default(_3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.IAlarmElement);
+            this.VisualisationOwner = default(PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC);
+            this.AlarmRows = default(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.IAlarmElement);
             this.ClientArea = new ElementStateArrayStruct(GlobalContext);
-            this.RowState = default(_3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmTableElement3);
-            this.Styles = default(_3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmTableLayout);
+            this.RowState = default(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmTableElement3);
+            this.Styles = default(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmTableLayout);
         }
         
-        public virtual object __getDeepCopy(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             __GlobalContext __globalContextConverted = ((__GlobalContext)(GlobalContext));
-            _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmScrollBar copy = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmScrollBar(GlobalContext);
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmScrollBar copy = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmScrollBar(GlobalContext);
             copy.__MOVE(this, GlobalContext);
             return copy;
         }
         
-        public virtual void __MOVE(object obj, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             // The two bars, the four variable bindings and the two areas are deep-copied.
             // VisibleElements is copied element by element into this instance's own array.
             // VisualisationOwner, AlarmRows, RowState and Styles are copied as references and stay
             // shared with the source.
-            _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmScrollBar __toCopyObj = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmScrollBar)(obj));
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmScrollBar __toCopyObj = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmScrollBar)(obj));
             this.VerticalScrollBar = ((ScrollbarElement)(__toCopyObj.VerticalScrollBar.__getDeepCopy(GlobalContext)));
             this.HorizontalScrollBar = ((ScrollbarElement)(__toCopyObj.HorizontalScrollBar.__getDeepCopy(GlobalContext)));
             this.VisibleRowCount = __toCopyObj.VisibleRowCount;
@@ -133,7 +133,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         /// The retain and force flags are ignored. A reset is always a full __init, which replaces
         /// both bars and all bindings.
         /// </summary>
-        public virtual bool ResetAll(bool retain, bool force, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual bool ResetAll(bool retain, bool force, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             __init(GlobalContext);
             bool __result = default(bool);
@@ -143,7 +143,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         /// <summary>
         /// Name lookup used by the bound variables. Names other than the two shown here return 0.
         /// </summary>
-        public double GetValueAsDouble(string stVariable, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public double GetValueAsDouble(string stVariable, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             double __result = default(double);
             if (stVariable.Equals("m_icountvisiblerows")) {
@@ -155,13 +155,13 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
             return __result;
         }
         
-        public bool GetValueAsBoolean(string stVariable, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public bool GetValueAsBoolean(string stVariable, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             bool __result = default(bool);
             return __result;
         }
         
-        public string GetValueAsString(string stVariable, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public string GetValueAsString(string stVariable, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             string __result = default(string);
             return __result;
@@ -171,7 +171,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         /// The double is cast straight to short. Any fraction is dropped, and unknown names are
         /// ignored.
         /// </summary>
-        public void WriteValueAsDouble(string stVariable, double value, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public void WriteValueAsDouble(string stVariable, double value, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             if (stVariable.Equals("m_icountvisiblerows")) {
                 this.VisibleRowCount = ((short)(value));
@@ -181,18 +181,18 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
             }
         }
         
-        public void WriteValueAsBoolean(string stVariable, bool value, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public void WriteValueAsBoolean(string stVariable, bool value, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
         }
         
-        public void WriteValueAsString(string stVariable, string value, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public void WriteValueAsString(string stVariable, string value, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
         }
         
         /// <summary>
         /// Hidden bars are not updated.
         /// </summary>
-        public virtual void Update(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual void Update(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             if (this.IsVerticalBarVisible) {
                 this.VerticalScrollBar.Update(GlobalContext);
@@ -205,7 +205,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         /// <summary>
         /// Returns RowState.ColumnCount, or 0 when no row source is attached.
         /// </summary>
-        public virtual short GetScrollOffset(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual short GetScrollOffset(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             __GlobalContext __globalContextConverted = ((__GlobalContext)(GlobalContext));
             short __result = default(short);
@@ -223,9 +223,9 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         /// which has two slots, so Count must be 0 on entry when both bars are visible. The caller
         /// should read only the first Count entries.
         /// </summary>
-        public virtual _3S.ElreVia.VisuGenerated.IVisualElementIEC[] CollectVisibleElements(_3S.ElreVia.ConvertedIECCode.ShortWrapper Count, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC[] CollectVisibleElements(PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper Count, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
-            _3S.ElreVia.VisuGenerated.IVisualElementIEC[] __result = default(_3S.ElreVia.VisuGenerated.IVisualElementIEC[]);
+            PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC[] __result = default(PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC[]);
             if (this.IsHorizontalBarVisible) {
                 this.VisibleElements[((int)(Count.value))] = this.HorizontalScrollBar;
                 Count.value = ((short)((Count.value + 1)));
@@ -238,16 +238,16 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
             return __result;
         }
         
-        public virtual _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ScrollbarElement GetVerticalScrollBar(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ScrollbarElement GetVerticalScrollBar(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
-            _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ScrollbarElement __result = default(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ScrollbarElement);
-            _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ScrollbarElement scrollBar = default(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ScrollbarElement);
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ScrollbarElement __result = default(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ScrollbarElement);
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ScrollbarElement scrollBar = default(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ScrollbarElement);
             scrollBar = this.VerticalScrollBar;
             __result = scrollBar;
             return __result;
         }
         
-        public virtual bool IsHorizontalBarShown(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual bool IsHorizontalBarShown(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             bool __result = default(bool);
             bool isVisible = default(bool);
@@ -256,7 +256,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
             return __result;
         }
         
-        public virtual bool __getHasIncompleteRowAtBottom(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual bool __getHasIncompleteRowAtBottom(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             bool __result = default(bool);
             bool incompleteRow = default(bool);
@@ -270,7 +270,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         /// through the last one still fits in the available width. Scrolling past that index would
         /// leave empty space on the right.
         /// </summary>
-        public virtual void UpdateHorizontalScroll(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual void UpdateHorizontalScroll(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             __GlobalContext __globalContextConverted = ((__GlobalContext)(GlobalContext));
             short I_sum = default(short);
@@ -319,7 +319,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         /// range to totalRows minus pageRows and pulls the first visible row back when it lies
         /// beyond that range.
         /// </summary>
-        public virtual void UpdateVerticalScroll(short totalRows, short pageRows, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual void UpdateVerticalScroll(short totalRows, short pageRows, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             __GlobalContext __globalContextConverted = ((__GlobalContext)(GlobalContext));
             short H_available = default(short);
@@ -372,7 +372,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
             }
         }
         
-        public virtual void SetClientData(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual void SetClientData(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             this.VerticalScrollBar.SetClientData(clientData, GlobalContext);
             this.HorizontalScrollBar.SetClientData(clientData, GlobalContext);
@@ -384,7 +384,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         /// kept shown whenever the table is scrolled down (RowState.RowCount &gt; 0), so a scrolled
         /// table can still scroll back up.
         /// </summary>
-        public virtual void UpdateVerticalVisibility(short rowCount, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual void UpdateVerticalVisibility(short rowCount, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             __GlobalContext __globalContextConverted = ((__GlobalContext)(GlobalContext));
             short H_available = default(short);
@@ -405,7 +405,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         /// Returns the row count including a partial bottom row. This is the value used for the
         /// checksum.
         /// </summary>
-        public virtual short __getCountVisibleRowsForChecksum(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual short __getCountVisibleRowsForChecksum(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             short __result = default(short);
             short rowsForChecksum = default(short);
@@ -414,7 +414,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
             return __result;
         }
         
-        public virtual bool CommitState(bool force, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual bool CommitState(bool force, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             bool __result = default(bool);
             return __result;
@@ -425,17 +425,17 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         /// by its one-pixel separator line in the shade colour. Background and foreground both use
         /// the background colour, so the corner is drawn as a solid block.
         /// </summary>
-        public virtual void Paint(long paintContext, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual void Paint(long paintContext, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             __GlobalContext __globalContextConverted = ((__GlobalContext)(GlobalContext));
-            _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct V_paint = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
-            _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct V_drawStyle = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct(GlobalContext);
-            _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.LineDrawer _drawing = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.LineDrawer(GlobalContext);
-            _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint _point1 = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-            _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint _point2 = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-            _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct V_temp = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct V_paint = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct V_drawStyle = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct(GlobalContext);
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.LineDrawer _drawing = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.LineDrawer(GlobalContext);
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint _point1 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint _point2 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct V_temp = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
             if ((this.IsHorizontalBarVisible && this.IsVerticalBarVisible)) {
-                V_temp = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)(this.Styles.CloneBackground(GlobalContext).__getDeepCopy(GlobalContext)));
+                V_temp = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)(this.Styles.CloneBackground(GlobalContext).__getDeepCopy(GlobalContext)));
                 V_paint.Background = unchecked((V_temp.Background & 4294967295));
                 V_paint.Foreground = unchecked((V_temp.Background & 4294967295));
                 clientData.GlobalData.ahg.qj(this.HighlightShape, 0, V_drawStyle, V_paint, true, clientData, clientData.cb, GlobalContext);
@@ -446,8 +446,8 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
                 // Vertical separator: a line along the bar's left edge, running from one bar
                 // thickness left of the client corner to the corner itself. It is shifted down by
                 // one pixel.
-                _point1 = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(this.ClientArea.Entries[__globalContextConverted.Visuelembase.E.aps].__getDeepCopy(GlobalContext)));
-                _point2 = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(this.ClientArea.Entries[__globalContextConverted.Visuelembase.E.aps].__getDeepCopy(GlobalContext)));
+                _point1 = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(this.ClientArea.Entries[__globalContextConverted.Visuelembase.E.aps].__getDeepCopy(GlobalContext)));
+                _point2 = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(this.ClientArea.Entries[__globalContextConverted.Visuelembase.E.aps].__getDeepCopy(GlobalContext)));
                 _point1.X = ((short)((_point1.X - this.AlarmRows.GetAlarmPriority(GlobalContext))));
                 _point1.Y = ((short)((_point1.Y + ((short)(1)))));
                 _point2.Y = ((short)((_point2.Y + ((short)(1)))));
@@ -458,8 +458,8 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
                 V_paint.Foreground = unchecked((this.Styles.GetShadeValue(GlobalContext) & 4294967295));
                 // Horizontal separator: a line at the bar's top edge, running from the client
                 // corner up by one bar thickness. It is shifted right by one pixel.
-                _point1 = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(this.ClientArea.Entries[__globalContextConverted.Visuelembase.E.apu].__getDeepCopy(GlobalContext)));
-                _point2 = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(this.ClientArea.Entries[__globalContextConverted.Visuelembase.E.apu].__getDeepCopy(GlobalContext)));
+                _point1 = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(this.ClientArea.Entries[__globalContextConverted.Visuelembase.E.apu].__getDeepCopy(GlobalContext)));
+                _point2 = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(this.ClientArea.Entries[__globalContextConverted.Visuelembase.E.apu].__getDeepCopy(GlobalContext)));
                 _point2.Y = ((short)((_point2.Y - this.AlarmRows.GetAlarmPriority(GlobalContext))));
                 _point1.X = ((short)((_point1.X + ((short)(1)))));
                 _point2.X = ((short)((_point2.X + ((short)(1)))));
@@ -471,7 +471,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         /// Despite the name, this returns RowState.SelectedRow, or 0 when no row source is
         /// attached.
         /// </summary>
-        public virtual short GetRowTotal(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual short GetRowTotal(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             __GlobalContext __globalContextConverted = ((__GlobalContext)(GlobalContext));
             short __result = default(short);
@@ -487,21 +487,21 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         /// Sets only the flag. The bar's own visibility is set in UpdateHorizontalVisibility, and
         /// the layout in RecalculateLayout.
         /// </summary>
-        public virtual bool SetHorizontalBarVisible(bool visible, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual bool SetHorizontalBarVisible(bool visible, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             bool __result = default(bool);
             this.IsHorizontalBarVisible = visible;
             return __result;
         }
         
-        public virtual bool SetVerticalBarVisible(bool visible, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual bool SetVerticalBarVisible(bool visible, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             bool __result = default(bool);
             this.IsVerticalBarVisible = visible;
             return __result;
         }
         
-        public virtual short __getCountVisibleRows(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual short __getCountVisibleRows(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             short __result = default(short);
             short visibleRows = default(short);
@@ -510,7 +510,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
             return __result;
         }
         
-        public virtual bool IsVerticalBarShown(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual bool IsVerticalBarShown(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             bool __result = default(bool);
             bool isVisible = default(bool);
@@ -524,7 +524,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         /// the first-row and first-column variables, binds the horizontal step to the page size,
         /// and sets both bars' background colour from Styles.
         /// </summary>
-        public virtual bool Initialize(_3S.ElreVia.VisuGenerated.IVisualisationIEC visualisation, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual bool Initialize(PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC visualisation, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             bool __result = default(bool);
             this.VisualisationOwner = visualisation;
@@ -556,14 +556,14 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         /// thickness and the corner rectangle is built in the gap. Each bar is re-initialized after
         /// its bounds change.
         /// </summary>
-        public virtual void RecalculateLayout(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual void RecalculateLayout(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             __GlobalContext __globalContextConverted = ((__GlobalContext)(GlobalContext));
             if ((this.IsHorizontalBarVisible && this.IsVerticalBarVisible)) {
                 // The corner starts as a copy of ClientArea, and then its four entries are moved
                 // to the square just inside the lower-right corner, 2 pixels in from the bar
                 // edges.
-                this.HighlightShape = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(this.ClientArea.__getDeepCopy(GlobalContext)));
+                this.HighlightShape = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(this.ClientArea.__getDeepCopy(GlobalContext)));
                 this.HighlightShape.Entries[__globalContextConverted.Visuelembase.E.apr].X = ((short)(((this.HighlightShape.Entries[__globalContextConverted.Visuelembase.E.aps].X - this.AlarmRows.GetAlarmPriority(GlobalContext)) - ((short)(2)))));
                 this.HighlightShape.Entries[__globalContextConverted.Visuelembase.E.apr].Y = ((short)(((this.HighlightShape.Entries[__globalContextConverted.Visuelembase.E.apu].Y - this.AlarmRows.GetAlarmPriority(GlobalContext)) - ((short)(2)))));
                 this.HighlightShape.Entries[__globalContextConverted.Visuelembase.E.apu].X = this.HighlightShape.Entries[__globalContextConverted.Visuelembase.E.apr].X;
@@ -602,7 +602,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         /// Sets both the first visible column and the column count to the given value. Nothing
         /// happens when no row source is attached.
         /// </summary>
-        public virtual bool SetScrollRows(short column, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual bool SetScrollRows(short column, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             __GlobalContext __globalContextConverted = ((__GlobalContext)(GlobalContext));
             bool __result = default(bool);
@@ -616,7 +616,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         /// <summary>
         /// Reads RowState.RowCount, not FirstVisibleRow. __setFirstVisibleRow keeps the two equal.
         /// </summary>
-        public virtual short __getFirstVisibleRow(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual short __getFirstVisibleRow(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             __GlobalContext __globalContextConverted = ((__GlobalContext)(GlobalContext));
             short __result = default(short);
@@ -628,10 +628,10 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
             return __result;
         }
         
-        public virtual _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ScrollbarElement GetHorizontalScrollBar(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ScrollbarElement GetHorizontalScrollBar(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
-            _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ScrollbarElement __result = default(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ScrollbarElement);
-            _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ScrollbarElement scrollBar = default(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ScrollbarElement);
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ScrollbarElement __result = default(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ScrollbarElement);
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ScrollbarElement scrollBar = default(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ScrollbarElement);
             scrollBar = this.HorizontalScrollBar;
             __result = scrollBar;
             return __result;
@@ -642,7 +642,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         /// "m_ifirstvisiblerow" and "m_ifirstvisiblecolumn" fields, then reloads and updates both
         /// bars so they show the current position.
         /// </summary>
-        public virtual void AttachRowSource(_3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmTableElement3 rowSource, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual void AttachRowSource(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmTableElement3 rowSource, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             this.RowState = rowSource;
             this.FirstRowVariable.SetEnabled(true, GlobalContext);
@@ -662,7 +662,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         /// HasAlarmAck holds, is wider than the space left after the vertical bar. When
         /// IsAlarmVisible is false, only that extra width counts.
         /// </summary>
-        public virtual void UpdateHorizontalVisibility(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual void UpdateHorizontalVisibility(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             __GlobalContext __globalContextConverted = ((__GlobalContext)(GlobalContext));
             short H_sum = default(short);
@@ -693,7 +693,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         /// Writes both FirstVisibleRow and RowCount so that the two stay equal. A negative row is
         /// clamped to 0.
         /// </summary>
-        public virtual bool __setFirstVisibleRow(short row, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual bool __setFirstVisibleRow(short row, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             __GlobalContext __globalContextConverted = ((__GlobalContext)(GlobalContext));
             bool __result = default(bool);
@@ -713,7 +713,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         /// contains it. The area argument is overwritten as scratch space. A click on the corner is
         /// consumed without further action. Returns true if any part handled the click.
         /// </summary>
-        public virtual bool HandleInput(_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent visuEvent, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct area, _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint point, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual bool HandleInput(PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent visuEvent, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct area, PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint point, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             __GlobalContext __globalContextConverted = ((__GlobalContext)(GlobalContext));
             bool __result = default(bool);
@@ -746,7 +746,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         /// Copies FirstVisibleRow and FirstVisibleColumn back into RowCount and ColumnCount. This
         /// undoes any drift between the pairs.
         /// </summary>
-        public virtual void RestoreScrollPosition(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual void RestoreScrollPosition(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             __GlobalContext __globalContextConverted = ((__GlobalContext)(GlobalContext));
             if (!(object.ReferenceEquals(this.RowState, __globalContextConverted.Visuelembase.E.yd))) {
@@ -755,7 +755,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
             }
         }
         
-        public virtual void ClearState(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual void ClearState(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
         }
     }

@@ -1,9 +1,9 @@
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
     using System;
     using System.Runtime.CompilerServices;
-    using _3S.ElreVia.VisuInterfaceExtensions.AlarmTable;
-    using _3S.ElreVia.ConvertedIECCode;
-    using _3S.ElreVia.IntegratedVisu.__Generated.__Predefined;
+    using PELTELOR.ElreVia.VisuInterfaceExtensions.AlarmTable;
+    using PELTELOR.ElreVia.ConvertedIECCode;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
     
     
     #region Type AlarmComparerBase
@@ -668,7 +668,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         public virtual void Initialize(IGlobalContext GlobalContext) {
         }
         
-        public virtual bool SetClientData(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, IGlobalContext GlobalContext) {
+        public virtual bool SetClientData(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, IGlobalContext GlobalContext) {
             bool SetClientData = false;
             return SetClientData;
         }

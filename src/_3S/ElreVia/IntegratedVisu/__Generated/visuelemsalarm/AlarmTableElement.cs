@@ -1,14 +1,14 @@
-using _3S.ElreVia.IntegratedVisu.__Generated.visuelembase;
-using _3S.ElreVia.VisuGenerated;
-using _3S.ElreVia.ConvertedIECCode;
+using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase;
+using PELTELOR.ElreVia.VisuGenerated;
+using PELTELOR.ElreVia.ConvertedIECCode;
 using System;
-using _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler;
-using _3S.ElreVia.VisuInterfaceExtensions.AlarmTable;
-using _3S.ElreVia.IntegratedVisu.__Generated.stringutils;
-using _3S.ElreVia.IntegratedVisu.__Generated.__Predefined;
-using _3S.ElreVia.IntegratedVisu.__Generated.alarmmanager;
+using PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler;
+using PELTELOR.ElreVia.VisuInterfaceExtensions.AlarmTable;
+using PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils;
+using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
+using PELTELOR.ElreVia.IntegratedVisu.__Generated.alarmmanager;
 
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 {
 /// <summary>
 /// Table element that lists alarm rows, redraws only the rows whose checksum or sort state changed,

@@ -1,14 +1,14 @@
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
-    using _3S.ElreVia.VisuGenerated;
-    using _3S.ElreVia.ConvertedIECCode;
-    using _3S.ElreVia.IntegratedVisu.__Generated.__Predefined;
-    using _3S.ElreVia.IntegratedVisu.__Generated;
-    using _3S.ElreVia.IntegratedVisu.__Generated.visuelembase;
-    using _3S.ElreVia.IntegratedVisu.__Generated.stringutils;
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
+    using PELTELOR.ElreVia.VisuGenerated;
+    using PELTELOR.ElreVia.ConvertedIECCode;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils;
     
-    public class AlarmVisualElement : AlarmTableElement, _3S.ElreVia.VisuGenerated.IVisualElementIECGenericAccess, _3S.ElreVia.VisuGenerated.IVisualElementIEC, _3S.ElreVia.VisuGenerated.IGenericAccess {
+    public class AlarmVisualElement : AlarmTableElement, PELTELOR.ElreVia.VisuGenerated.IVisualElementIECGenericAccess, PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC, PELTELOR.ElreVia.VisuGenerated.IGenericAccess {
         
-        public _3S.ElreVia.VisuGenerated.IComplexElementCall ComplexElementCall;
+        public PELTELOR.ElreVia.VisuGenerated.IComplexElementCall ComplexElementCall;
         
         public ColumnLayoutSettings LayoutSettings;
         
@@ -28,7 +28,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         /// <summary>
         /// arm calls __init, so all sub-objects exist as soon as construction ends.
         /// </summary>
-        public AlarmVisualElement(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : 
+        public AlarmVisualElement(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : 
                 base(GlobalContext) {
             __GlobalContext global = ((__GlobalContext)(GlobalContext));
             arm(false, false, GlobalContext);
@@ -38,7 +38,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         /// Replaces every sub-object with a new instance and clears ComplexElementCall. Calling it
         /// again discards the current settings.
         /// </summary>
-        public override void __init(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             base.__init(GlobalContext);
             __GlobalContext global = ((__GlobalContext)(GlobalContext));
             this.ComplexElementCall = null;
@@ -52,7 +52,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         /// Builds a fresh element, whose constructor runs __init through arm, then overwrites it
         /// from this one.
         /// </summary>
-        public override object __getDeepCopy(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext global = ((__GlobalContext)(GlobalContext));
             AlarmVisualElement temp = new AlarmVisualElement(GlobalContext);
             temp.__MOVE(this, GlobalContext);
@@ -65,7 +65,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         /// TextStyleInfo and ComplexElementCall are copied by reference, so both elements share
         /// them afterwards.
         /// </summary>
-        public override void __MOVE(object obj, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             AlarmVisualElement o = ((AlarmVisualElement)(obj));
             this.ClientData = o.ClientData;
             this.IsStatic = o.IsStatic;
@@ -320,7 +320,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             }
         }
         
-        public virtual void CreateAnimationInstances(System.Collections.Hashtable values, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual void CreateAnimationInstances(System.Collections.Hashtable values, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             object key = null;
             try {
             }
@@ -335,7 +335,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         /// SetValuesGeneric. Run afterwards, it would discard the font values already written.
         /// Several keys present just repeat the replacement.
         /// </summary>
-        public virtual void CreateMultipleUsageInstances(System.Collections.Hashtable values, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual void CreateMultipleUsageInstances(System.Collections.Hashtable values, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             object key = null;
             try {
                 key = ((long)(2340015797));
@@ -380,7 +380,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             this.ErrorText = stError;
         }
         
-        public override bool arm(bool retainFlag, bool copyFlag, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override bool arm(bool retainFlag, bool copyFlag, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __init(GlobalContext);
             bool globalresult = false;
             return globalresult;
@@ -390,13 +390,13 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         /// Stores value as LayoutSettings.MinWidth, the row height used for layout, and always
         /// returns false.
         /// </summary>
-        public override bool IsAlarmActive(short value, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override bool IsAlarmActive(short value, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             this.LayoutSettings.MinWidth = value;
             return globalresult;
         }
         
-        public override bool IsHighlighted(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override bool IsHighlighted(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             {
                 bool __expr3 = false;
@@ -410,7 +410,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             return globalresult;
         }
         
-        public override void NotifyClient(short columnIndex, ClientData2 clientData, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override void NotifyClient(short columnIndex, ClientData2 clientData, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             // columnIndex must lie within Columns, or the array access throws
             // IndexOutOfRangeException.
             this.ColumnList.Columns[columnIndex].SetClientData(clientData, GlobalContext);
@@ -420,7 +420,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         /// True only when the Columns array is set. The per-column methods below index Columns
         /// directly and do not check it first.
         /// </summary>
-        public override bool IsAlarmVisible(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override bool IsAlarmVisible(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext global = ((__GlobalContext)(GlobalContext));
             bool globalresult = false;
             {
@@ -437,7 +437,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             return globalresult;
         }
         
-        public override bool IsInputBlocked(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override bool IsInputBlocked(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             {
                 bool __expr24 = false;
@@ -455,17 +455,17 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         /// The row height passed to the column is LayoutSettings.MinWidth, which is the same value
         /// GetLastRowIndex divides by.
         /// </summary>
-        public override ElementStateArrayStruct GetRowGeometry(short rowIndex, short columnIndex, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override ElementStateArrayStruct GetRowGeometry(short rowIndex, short columnIndex, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             ElementStateArrayStruct ekye = null;
             ekye = this.ColumnList.Columns[columnIndex].GetRowForIndex(rowIndex, this.LayoutSettings.MinWidth, true, this.ClientData3.RowSpans, this.ClientData3.CountRowSpans, GlobalContext);
             return ekye;
         }
         
-        public override void ResetRow(short columnIndex, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override void ResetRow(short columnIndex, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             this.ColumnList.Columns[columnIndex].Initialize(GlobalContext);
         }
         
-        public override char[] GetRowText(short columnIndex, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override char[] GetRowText(short columnIndex, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             char[] globalresult = null;
             globalresult = this.ColumnList.Columns[columnIndex].Title.Chars;
             return globalresult;
@@ -474,7 +474,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         /// <summary>
         /// Copies the text first, so the caller's string is not the one stored in ValueElement.
         /// </summary>
-        public override void AssignText(__IecString text, int value, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override void AssignText(__IecString text, int value, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             text = text.__getDeepCopy();
             {
                 
@@ -485,7 +485,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             }
         }
         
-        public override bool IsAlarmLatched(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override bool IsAlarmLatched(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             {
                 bool __expr106 = false;
@@ -499,7 +499,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             return globalresult;
         }
         
-        public override short GetAlarmStatus(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override short GetAlarmStatus(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             short globalresult = 0;
             {
                 short __expr19 = 0;
@@ -513,11 +513,11 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             return globalresult;
         }
         
-        public override void OnBeforeLayout(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override void OnBeforeLayout(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             this.StatusElement.ClearActive(GlobalContext);
         }
         
-        public override bool HasPendingRedraw(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override bool HasPendingRedraw(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             {
                 bool __expr71 = false;
@@ -530,46 +530,46 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             return globalresult;
         }
         
-        public override IComplexElementCall GetElementCall(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override IComplexElementCall GetElementCall(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             IComplexElementCall globalresult = null;
             globalresult = this.ComplexElementCall;
             return globalresult;
         }
         
-        public override void OnAfterLayout(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override void OnAfterLayout(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             this.StatusElement.ClearAcknowledged(GlobalContext);
         }
         
-        public override bool IsPointInRow(short columnIndex, short row, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override bool IsPointInRow(short columnIndex, short row, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             globalresult = this.ColumnList.Columns[columnIndex].IsRowInWindow(row, GlobalContext);
             return globalresult;
         }
         
-        public override bool IsRowSelectable(short columnIndex, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override bool IsRowSelectable(short columnIndex, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             globalresult = this.ColumnList.Columns[columnIndex].HasActiveWindow(GlobalContext);
             return globalresult;
         }
         
-        public override bool IsRowWrapped(short columnIndex, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override bool IsRowWrapped(short columnIndex, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             globalresult = this.ColumnList.Columns[columnIndex].IsSelected;
             return globalresult;
         }
         
-        public override bool SetVisibility(bool copyFlag, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override bool SetVisibility(bool copyFlag, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             return globalresult;
         }
         
-        public override short GetAlarmSeverity(short columnIndex, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override short GetAlarmSeverity(short columnIndex, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             short globalresult = 0;
             globalresult = this.ColumnList.Columns[columnIndex].Width;
             return globalresult;
         }
         
-        public override bool IsLastRowSelected(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override bool IsLastRowSelected(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             {
                 bool __expr23 = false;
@@ -583,19 +583,19 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             return globalresult;
         }
         
-        public override short GetTextAlignment(short columnIndex, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override short GetTextAlignment(short columnIndex, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             short globalresult = 0;
             globalresult = this.ColumnList.Columns[columnIndex].TextAlignment;
             return globalresult;
         }
         
-        public override bool ApplyRowState(short columnIndex, bool copyFlag, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override bool ApplyRowState(short columnIndex, bool copyFlag, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             this.ColumnList.Columns[columnIndex].ReleaseClientData(copyFlag, GlobalContext);
             return globalresult;
         }
         
-        public override bool HasAlarmAck(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override bool HasAlarmAck(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             {
                 bool __expr14 = false;
@@ -609,7 +609,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             return globalresult;
         }
         
-        public override short GetAlarmGroup(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override short GetAlarmGroup(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             short globalresult = 0;
             {
                 short __expr09 = 0;
@@ -623,7 +623,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             return globalresult;
         }
         
-        public override short GetAlarmPriority(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override short GetAlarmPriority(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             short globalresult = 0;
             {
                 short __expr09 = 0;
@@ -637,7 +637,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             return globalresult;
         }
         
-        public override bool SetRowSelected(short columnIndex, bool selected, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override bool SetRowSelected(short columnIndex, bool selected, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             this.ColumnList.Columns[columnIndex].IsSelected = selected;
             return globalresult;
@@ -648,7 +648,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         /// and then one numbered cell per visible row down the left edge. Row numbers are drawn
         /// only at runtime, never in design mode.
         /// </summary>
-        public override void DrawColumnHeaders(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override void DrawColumnHeaders(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext global = ((__GlobalContext)(GlobalContext));
             ElementStateArrayStruct xel = null;
             ElementStateArrayStruct xelback = new ElementStateArrayStruct(GlobalContext);
@@ -663,7 +663,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             short lReadLines;
             // The text buffer holds 161 chars. This matches lReadLines + 1 passed to AssignBuffer
             // below, so these two values must change together.
-            ac = _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__CREATE_24(new int[] { 161 }, GlobalContext);
+            ac = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__CREATE_24(new int[] { 161 }, GlobalContext);
             ccRowDist = 0;
             xdp = new LongTriple(GlobalContext);
             dst = new ColorsStruct(GlobalContext);
@@ -690,7 +690,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
                 global.Visuelembase.Runtime.Painter.DrawFrame(xelback, false, true, false, true, this.ClientData, this.ElementStyle.CloneBorder(GlobalContext), false, GlobalContext);
             }
             if (!global.Visuelembase.Runtime.IsDesignMode) {
-                text.AssignBuffer(ac, _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_UINT(((short)((lReadLines + 1)))), this.ElementMode, GlobalContext);
+                text.AssignBuffer(ac, PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_UINT(((short)((lReadLines + 1)))), this.ElementMode, GlobalContext);
                 ccRowDist = this.GetLastRowIndex(GlobalContext);
                 iRow = 0;
                 iStartRow = 0;
@@ -727,7 +727,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
                         xdp.First = ((uint)(dst.Background));
                     }
                     global.Visuelembase.Runtime.Painter.DrawFrame(xelback, false, true, false, true, this.ClientData, xdp, false, GlobalContext);
-                    itoac.__MOVE(_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_STRING(iStartRow));
+                    itoac.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_STRING(iStartRow));
                     text.FromString(itoac.GetString(), GlobalContext);
                     // The last flag is true only when ElementMode is 17. The value 5 is passed
                     // through unchanged to the renderer.
@@ -742,7 +742,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         /// that reports an active window, and rows 0..GetLastRowIndex. A RowTotal of zero or less
         /// draws nothing. RowTotal beyond the Columns array length throws.
         /// </summary>
-        public override void DrawAlarmRows(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override void DrawAlarmRows(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext global = ((__GlobalContext)(GlobalContext));
             short i = 0;
             short row = 0;
@@ -780,7 +780,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             }
         }
         
-        public override bool ShouldDrawHighlight(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override bool ShouldDrawHighlight(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             {
                 bool __expr54 = false;
@@ -794,7 +794,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             return globalresult;
         }
         
-        public override bool HasPendingSelection(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override bool HasPendingSelection(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             {
                 bool __expr25 = false;
@@ -808,7 +808,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             return globalresult;
         }
         
-        public override short GetAlarmIndex(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override short GetAlarmIndex(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             short globalresult = 0;
             {
                 short __expr11 = 0;
@@ -822,7 +822,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             return globalresult;
         }
         
-        public override IAlarmTableBinding GetViewState(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override IAlarmTableBinding GetViewState(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             IAlarmTableBinding globalresult = null;
             IAlarmTableBinding lev2 = null;
             globalresult = lev2;
@@ -833,7 +833,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         /// Always false at runtime. Only in design mode does the result come from
         /// StatusElement.IsStored.
         /// </summary>
-        public override bool IsInteractionLocked(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override bool IsInteractionLocked(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext global = ((__GlobalContext)(GlobalContext));
             bool globalresult = false;
             if (global.Visuelembase.Runtime.IsDesignMode) {
@@ -842,7 +842,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             return globalresult;
         }
         
-        public override bool HasRowIcon(short columnIndex, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override bool HasRowIcon(short columnIndex, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             globalresult = this.ColumnList.Columns[columnIndex].UseTextAlignmentInTitle;
             return globalresult;
@@ -851,17 +851,17 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         /// <summary>
         /// Returns a deep copy, so callers may change the geometry without affecting the column.
         /// </summary>
-        public override ElementStateArrayStruct CreateRowGeometry(short columnIndex, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override ElementStateArrayStruct CreateRowGeometry(short columnIndex, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             ElementStateArrayStruct globalresult = new ElementStateArrayStruct(GlobalContext);
             globalresult = ((ElementStateArrayStruct)(this.ColumnList.Columns[columnIndex].CreateRowCopy(GlobalContext).__getDeepCopy(GlobalContext)));
             return globalresult;
         }
         
-        public override void SetRowVisible(short columnIndex, bool active, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override void SetRowVisible(short columnIndex, bool active, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             this.ColumnList.Columns[columnIndex].SetWindowActive(active, GlobalContext);
         }
         
-        public override bool IsFilterActive(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override bool IsFilterActive(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             {
                 bool __expr13 = false;
@@ -875,7 +875,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             return globalresult;
         }
         
-        public override bool CanScrollUp(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override bool CanScrollUp(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             {
                 bool __expr17 = false;
@@ -893,11 +893,11 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         /// The target slot gets an independent deep copy, so later changes to one column do not
         /// affect the other. The source column stays in place.
         /// </summary>
-        public override void ReorderRows(short targetIndex, short sourceIndex, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override void ReorderRows(short targetIndex, short sourceIndex, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             this.ColumnList.Columns[targetIndex] = ((TitledAlarmTableColumn)(this.ColumnList.Columns[sourceIndex].__getDeepCopy(GlobalContext)));
         }
         
-        public override short LayoutRow(short columnIndex, ElementStateArrayStruct geometry, short firstValue, short secondValue, short thirdValue, _3S.ElreVia.ConvertedIECCode.BoolWrapper result, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override short LayoutRow(short columnIndex, ElementStateArrayStruct geometry, short firstValue, short secondValue, short thirdValue, PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper result, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             short globalresult = 0;
             // Passes the latched state to the column, so header-line layout matches the height
             // reduction in GetLastRowIndex.
@@ -905,7 +905,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             return globalresult;
         }
         
-        public override void ReleaseResources(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override void ReleaseResources(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             {
             }
         }
@@ -919,7 +919,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         /// unlatched gives 199 / 20 - 1 = 8. A row height of zero throws DivideByZeroException. A
         /// region shorter than one row gives -1, and then callers' loops run zero times.
         /// </summary>
-        public virtual short GetLastRowIndex(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual short GetLastRowIndex(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext global = ((__GlobalContext)(GlobalContext));
             short globalresult = 0;
             short height = 0;
@@ -935,7 +935,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             return globalresult;
         }
         
-        public override bool HasAcknowledgeableAlarm(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override bool HasAcknowledgeableAlarm(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             {
                 bool __expr18 = false;
@@ -949,7 +949,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             return globalresult;
         }
         
-        public override short GetColumnType(short columnIndex, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override short GetColumnType(short columnIndex, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             short globalresult = 0;
             globalresult = this.ColumnList.Columns[columnIndex].DataType;
             return globalresult;
@@ -959,7 +959,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         /// The cast to uint keeps only the low 32 bits of TimeStamp as a non-negative value. For
         /// example, -1 becomes 4294967295.
         /// </summary>
-        public override long GetUnsignedValue(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override long GetUnsignedValue(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             long globalresult = 0;
             {
                 long __expr20 = 0;

@@ -1,17 +1,17 @@
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
-    using _3S.ElreVia.ConvertedIECCode;
-    using _3S.ElreVia.VisuGenerated;
-    using _3S.ElreVia.IntegratedVisu.__Generated.__Predefined;
-    using _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler;
-    using _3S.ElreVia.IntegratedVisu.__Generated.visuelembase;
-    using _3S.ElreVia.IntegratedVisu.__Generated.visuinputs;
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
+    using PELTELOR.ElreVia.ConvertedIECCode;
+    using PELTELOR.ElreVia.VisuGenerated;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs;
     
     /// <summary>
     /// A switch element whose condition, index and on/off value come from its own fields, which
     /// SetValuesGeneric fills from a table keyed by numeric ids.
     /// </summary>
-    public class SwitchControl : StyledToggleElement, _3S.ElreVia.VisuGenerated.IVisualElementIECGenericAccess, _3S.ElreVia.VisuGenerated.IVisualElementIEC, _3S.ElreVia.VisuGenerated.IGenericAccess {
-	public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineVariableBinding ConditionBinding;
+    public class SwitchControl : StyledToggleElement, PELTELOR.ElreVia.VisuGenerated.IVisualElementIECGenericAccess, PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC, PELTELOR.ElreVia.VisuGenerated.IGenericAccess {
+	public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineVariableBinding ConditionBinding;
 	
 	public SwitchSettings Settings;
 	
@@ -27,7 +27,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	/// The constructor calls arm, which runs __init, so every field starts at its default even
 	/// before any table values arrive.
 	/// </summary>
-	public SwitchControl(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : 
+	public SwitchControl(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : 
 		base(GlobalContext) {
 	    __GlobalContext GC = ((__GlobalContext)(GlobalContext));
 	    this.arm(false, false, GlobalContext);
@@ -36,7 +36,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	/// <summary>
 	/// base.__init runs first so that the fields set here are not overwritten by the base defaults.
 	/// </summary>
-	public override void __init(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public override void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    base.__init(GlobalContext);
 	    __GlobalContext GC = ((__GlobalContext)(GlobalContext));
 	    // ConditionBinding stays null until CreateAnimationInstances creates it.
@@ -50,7 +50,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	/// The copy is built through the constructor and then filled by __MOVE, so it gets fresh nested
 	/// objects before the values are copied in.
 	/// </summary>
-	public override object __getDeepCopy(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public override object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    __GlobalContext GC = ((__GlobalContext)(GlobalContext));
 	    SwitchControl __CreatedObject = new SwitchControl(GlobalContext);
 	    __CreatedObject.__MOVE(this, GlobalContext);
@@ -62,7 +62,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	/// TooltipText, LinkedElement and ConditionBinding are copied as references and stay shared
 	/// with the source.
 	/// </summary>
-	public override void __MOVE(object obj, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public override void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    SwitchControl coll = ((SwitchControl)(obj));
 	    this.ClientData = coll.ClientData;
 	    this.IsStatic = coll.IsStatic;
@@ -71,24 +71,24 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	    this.Visualisation = coll.Visualisation;
 	    this.ElementInfoValue = coll.ElementInfoValue;
 	    this.Target = coll.Target;
-	    this.Bounds = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)(coll.Bounds.__getDeepCopy(GlobalContext)));
-	    this.Region = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(coll.Region.__getDeepCopy(GlobalContext)));
+	    this.Bounds = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)(coll.Bounds.__getDeepCopy(GlobalContext)));
+	    this.Region = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(coll.Region.__getDeepCopy(GlobalContext)));
 	    this.CurrentText.__MOVE(coll.CurrentText);
 	    this.TextWhenTrue.__MOVE(coll.TextWhenTrue);
 	    this.TextWhenFalse.__MOVE(coll.TextWhenFalse);
 	    this.FallbackText.__MOVE(coll.FallbackText);
-	    this.TooltipElement = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct)(coll.TooltipElement.__getDeepCopy(GlobalContext)));
-	    this.BoundsElementRef = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct)(coll.BoundsElementRef.__getDeepCopy(GlobalContext)));
+	    this.TooltipElement = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct)(coll.TooltipElement.__getDeepCopy(GlobalContext)));
+	    this.BoundsElementRef = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct)(coll.BoundsElementRef.__getDeepCopy(GlobalContext)));
 	    // InputHandler below is taken from the source as a reference, so it still points at the
 	    // source's ToggleInputSource and not at the fresh copy made here.
 	    this.IsToggled = coll.IsToggled;
 	    this.IsFirstRun = coll.IsFirstRun;
-	    this.ToggleInputSource = ((_3S.ElreVia.IntegratedVisu.__Generated.visuinputs.ToggleInputElement)(coll.ToggleInputSource.__getDeepCopy(GlobalContext)));
+	    this.ToggleInputSource = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.ToggleInputElement)(coll.ToggleInputSource.__getDeepCopy(GlobalContext)));
 	    this.InputHandler = coll.InputHandler;
 	    this.TooltipText = coll.TooltipText;
-	    this.LayoutSource = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.TextBuffers)(coll.LayoutSource.__getDeepCopy(GlobalContext)));
+	    this.LayoutSource = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TextBuffers)(coll.LayoutSource.__getDeepCopy(GlobalContext)));
 	    this.LinkedElement = coll.LinkedElement;
-	    this.ElementState = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)(coll.ElementState.__getDeepCopy(GlobalContext)));
+	    this.ElementState = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)(coll.ElementState.__getDeepCopy(GlobalContext)));
 	    this.StyleName.__MOVE(coll.StyleName);
 	    this.fix = ((CaptionBase)(coll.fix.__getDeepCopy(GlobalContext)));
 	    this.ConditionBinding = coll.ConditionBinding;
@@ -272,14 +272,14 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	/// that SetValuesGeneric writes into. Objects that already exist are kept, so a second call
 	/// creates nothing new.
 	/// </summary>
-	public virtual void CreateAnimationInstances(System.Collections.Hashtable values, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public virtual void CreateAnimationInstances(System.Collections.Hashtable values, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    object valueID = null;
 	    try {
 	        valueID = 743958181L;
 	        if (values.ContainsKey(valueID)) {
 	            if ((null 
 	                        == this.ConditionBinding)) {
-	                this.ConditionBinding = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineVariableBinding(GlobalContext);
+	                this.ConditionBinding = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineVariableBinding(GlobalContext);
 	            }
 	
 	        }
@@ -289,7 +289,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	        if (values.ContainsKey(valueID)) {
 	            if ((null 
 	                        == this.ConditionBinding)) {
-	                this.ConditionBinding = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineVariableBinding(GlobalContext);
+	                this.ConditionBinding = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineVariableBinding(GlobalContext);
 	            }
 	
 	        }
@@ -298,7 +298,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	        if (values.ContainsKey(valueID)) {
 	            if ((null 
 	                        == this.LinkedElement)) {
-	                this.LinkedElement = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.SyncElement(GlobalContext);
+	                this.LinkedElement = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.SyncElement(GlobalContext);
 	            }
 	
 	        }
@@ -307,7 +307,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	        if (values.ContainsKey(valueID)) {
 	            if ((null 
 	                        == this.LinkedElement)) {
-	                this.LinkedElement = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.SyncElement(GlobalContext);
+	                this.LinkedElement = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.SyncElement(GlobalContext);
 	            }
 	
 	        }
@@ -316,7 +316,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	        if (values.ContainsKey(valueID)) {
 	            if ((null 
 	                        == this.LinkedElement)) {
-	                this.LinkedElement = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.SyncElement(GlobalContext);
+	                this.LinkedElement = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.SyncElement(GlobalContext);
 	            }
 	
 	        }
@@ -329,7 +329,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	/// <summary>
 	/// There are no multiple-usage members, so the body is empty.
 	/// </summary>
-	public virtual void CreateMultipleUsageInstances(System.Collections.Hashtable values, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public virtual void CreateMultipleUsageInstances(System.Collections.Hashtable values, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    object valueID = null;
 	    try {
 	    }
@@ -349,7 +349,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	/// <summary>
 	/// Re-arming resets every field through __init and discards any values set earlier.
 	/// </summary>
-	public override bool arm(bool retain, bool inCopyCode, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public override bool arm(bool retain, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    this.__init(GlobalContext);
 	    bool result = false;
 	    return result;
@@ -358,20 +358,20 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	/// <summary>
 	/// It always reports false.
 	/// </summary>
-	public override bool CanRefresh(bool inCopyCode, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public override bool CanRefresh(bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    bool result = false;
 	    return result;
 	}
 	
-	public override _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueBase GetCondition(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
-	    _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueBase result = null;
-	    _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueBase RESULT_FUNC = null;
+	public override PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueBase GetCondition(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	    PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueBase result = null;
+	    PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueBase RESULT_FUNC = null;
 	    RESULT_FUNC = this.ConditionBinding;
 	    result = RESULT_FUNC;
 	    return result;
 	}
 	
-	public override short GetIndex(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public override short GetIndex(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    short result = 0;
 	    short RESULT_FUNC = 0;
 	    RESULT_FUNC = this.ObjectKind;
@@ -379,7 +379,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	    return result;
 	}
 	
-	public override bool IsOn(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public override bool IsOn(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    bool result = false;
 	    bool RESULT_FUNC = false;
 	    RESULT_FUNC = this.SwitchValue;
@@ -387,16 +387,16 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	    return result;
 	}
 	
-	public override void ReleaseResources(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public override void ReleaseResources(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	}
 	
 	/// <summary>
 	/// Masking with 4294967295 keeps only the low 32 bits; for example, 0x1_0000_0005 becomes 5.
 	/// </summary>
-	public override long GetBaseFlags(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public override long GetBaseFlags(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    long result = 0L;
 	    long RESULT_FUNC = 0L;
-	    _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.SwitchSettings settings = this.Settings;
+	    PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.SwitchSettings settings = this.Settings;
 	    long TMP_FUNC = this.GetStyleFlags(settings, GlobalContext);
 	    RESULT_FUNC = (TMP_FUNC & 4294967295);
 	    result = (RESULT_FUNC & 4294967295);

@@ -1,37 +1,37 @@
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
-    using _3S.ElreVia.ConvertedIECCode;
-    using _3S.ElreVia.VisuGenerated;
-    using _3S.ElreVia.IntegratedVisu.__Generated.__Predefined;
-    using _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler;
-    using _3S.ElreVia.IntegratedVisu.__Generated.visuelembase;
-    using _3S.ElreVia.IntegratedVisu.__Generated.visuinputs;
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
+    using PELTELOR.ElreVia.ConvertedIECCode;
+    using PELTELOR.ElreVia.VisuGenerated;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs;
     
     /// <summary>
     /// This is the base switch element: it holds the input handler, tooltip, redraw checksum and
     /// geometry logic that SwitchControl inherits.
     /// </summary>
-    public class SwitchElement : StringDisplayElement, _3S.ElreVia.VisuGenerated.IVisualElementIEC {
-	public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct TooltipElement;
+    public class SwitchElement : StringDisplayElement, PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC {
+	public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct TooltipElement;
 	
-	public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct BoundsElementRef;
+	public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct BoundsElementRef;
 	
 	public bool IsToggled;
 	
 	public bool IsFirstRun;
 	
-	public _3S.ElreVia.IntegratedVisu.__Generated.visuinputs.ToggleInputElement ToggleInputSource;
+	public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.ToggleInputElement ToggleInputSource;
 	
-	public _3S.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput InputHandler;
+	public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput InputHandler;
 	
 	public char[] TooltipText;
 	
-	public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.TextBuffers LayoutSource;
+	public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TextBuffers LayoutSource;
 	
-	public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.SyncElement LinkedElement;
+	public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.SyncElement LinkedElement;
 	
-	public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct ElementState;
+	public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct ElementState;
 	
-	public SwitchElement(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : 
+	public SwitchElement(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : 
 		base(GlobalContext) {
 	    __GlobalContext GC = ((__GlobalContext)(GlobalContext));
 	    this.arm(false, false, GlobalContext);
@@ -40,30 +40,30 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	/// <summary>
 	/// IsFirstRun starts true so that AttachVisualisation does its one-time setup exactly once.
 	/// </summary>
-	public override void __init(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public override void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    base.__init(GlobalContext);
 	    __GlobalContext GC = ((__GlobalContext)(GlobalContext));
-	    this.TooltipElement = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct(GlobalContext);
-	    this.BoundsElementRef = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct(GlobalContext);
+	    this.TooltipElement = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct(GlobalContext);
+	    this.BoundsElementRef = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct(GlobalContext);
 	    this.IsToggled = false;
 	    this.IsFirstRun = true;
-	    this.ToggleInputSource = new _3S.ElreVia.IntegratedVisu.__Generated.visuinputs.ToggleInputElement(GlobalContext);
+	    this.ToggleInputSource = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.ToggleInputElement(GlobalContext);
 	    // The default input handler is the element's own toggle input, so both fields refer to the
 	    // same object.
 	    this.InputHandler = this.ToggleInputSource;
-	    this.LayoutSource = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.TextBuffers(GlobalContext);
+	    this.LayoutSource = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TextBuffers(GlobalContext);
 	    this.LinkedElement = null;
-	    this.ElementState = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct(GlobalContext);
+	    this.ElementState = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct(GlobalContext);
 	}
 	
-	public override object __getDeepCopy(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public override object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    __GlobalContext GC = ((__GlobalContext)(GlobalContext));
 	    SwitchElement __CreatedObject = new SwitchElement(GlobalContext);
 	    __CreatedObject.__MOVE(this, GlobalContext);
 	    return __CreatedObject;
 	}
 	
-	public override void __MOVE(object obj, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public override void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    SwitchElement coll = ((SwitchElement)(obj));
 	    this.ClientData = coll.ClientData;
 	    this.IsStatic = coll.IsStatic;
@@ -72,26 +72,26 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	    this.Visualisation = coll.Visualisation;
 	    this.ElementInfoValue = coll.ElementInfoValue;
 	    this.Target = coll.Target;
-	    this.Bounds = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)(coll.Bounds.__getDeepCopy(GlobalContext)));
-	    this.Region = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(coll.Region.__getDeepCopy(GlobalContext)));
+	    this.Bounds = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)(coll.Bounds.__getDeepCopy(GlobalContext)));
+	    this.Region = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(coll.Region.__getDeepCopy(GlobalContext)));
 	    this.CurrentText.__MOVE(coll.CurrentText);
 	    this.TextWhenTrue.__MOVE(coll.TextWhenTrue);
 	    this.TextWhenFalse.__MOVE(coll.TextWhenFalse);
 	    this.FallbackText.__MOVE(coll.FallbackText);
-	    this.TooltipElement = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct)(coll.TooltipElement.__getDeepCopy(GlobalContext)));
-	    this.BoundsElementRef = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct)(coll.BoundsElementRef.__getDeepCopy(GlobalContext)));
+	    this.TooltipElement = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct)(coll.TooltipElement.__getDeepCopy(GlobalContext)));
+	    this.BoundsElementRef = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct)(coll.BoundsElementRef.__getDeepCopy(GlobalContext)));
 	    this.IsToggled = coll.IsToggled;
 	    this.IsFirstRun = coll.IsFirstRun;
-	    this.ToggleInputSource = ((_3S.ElreVia.IntegratedVisu.__Generated.visuinputs.ToggleInputElement)(coll.ToggleInputSource.__getDeepCopy(GlobalContext)));
+	    this.ToggleInputSource = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.ToggleInputElement)(coll.ToggleInputSource.__getDeepCopy(GlobalContext)));
 	    this.InputHandler = coll.InputHandler;
 	    this.TooltipText = coll.TooltipText;
-	    this.LayoutSource = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.TextBuffers)(coll.LayoutSource.__getDeepCopy(GlobalContext)));
+	    this.LayoutSource = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TextBuffers)(coll.LayoutSource.__getDeepCopy(GlobalContext)));
 	    // LinkedElement is shared with the source, not copied.
 	    this.LinkedElement = coll.LinkedElement;
-	    this.ElementState = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)(coll.ElementState.__getDeepCopy(GlobalContext)));
+	    this.ElementState = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)(coll.ElementState.__getDeepCopy(GlobalContext)));
 	}
 	
-	public override bool arm(bool retain, bool inCopyCode, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public override bool arm(bool retain, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    this.__init(GlobalContext);
 	    bool result = false;
 	    return result;
@@ -102,7 +102,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	/// produces a new value, which GetUpdateRects compares with the stored one per client; when
 	/// both are absent the result is 0.
 	/// </summary>
-	public override long ComputeChecksum(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public override long ComputeChecksum(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    __GlobalContext GC = ((__GlobalContext)(GlobalContext));
 	    long checksum = 0L;
 	    long tempValue = 0L;
@@ -123,24 +123,24 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	    return checksum;
 	}
 	
-	public virtual bool Validate(bool inCopyCode, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public virtual bool Validate(bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    bool result = false;
 	    return result;
 	}
 	
-	public virtual bool BuildOnOffTexts(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public virtual bool BuildOnOffTexts(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    bool result = false;
 	    // With an empty base string the texts become exactly "-On" and "-Off".
-	    this.TextWhenTrue.__MOVE(_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__CONCAT(this.CreateEmptyString(GlobalContext), "-On"));
-	    this.TextWhenFalse.__MOVE(_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__CONCAT(this.CreateEmptyString(GlobalContext), "-Off"));
+	    this.TextWhenTrue.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__CONCAT(this.CreateEmptyString(GlobalContext), "-On"));
+	    this.TextWhenFalse.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__CONCAT(this.CreateEmptyString(GlobalContext), "-Off"));
 	    return result;
 	}
 	
-	public override bool OnUpdateNeeded(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public override bool OnUpdateNeeded(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    __GlobalContext GC = ((__GlobalContext)(GlobalContext));
 	    bool result = false;
-	    _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint bottomRight = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-	    _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint topLeft = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
+	    PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint bottomRight = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
+	    PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint topLeft = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 	    topLeft.X = this.Bounds.Left;
 	    topLeft.Y = this.Bounds.Top;
 	    // Depending on this client comparison, the bottom-right corner is either inclusive or
@@ -167,7 +167,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	            this.LinkedElement.Refresh(GlobalContext);
 	            // The refreshed flags are copied back, so ElementState does not share an object
 	            // with the linked element's target.
-	            this.ElementState = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)(this.LinkedElement.Target.__getDeepCopy(GlobalContext)));
+	            this.ElementState = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)(this.LinkedElement.Target.__getDeepCopy(GlobalContext)));
 	        }
 	
 	        // Visibility is the inverse of ElementState.IsVisible, and HandleInput applies the
@@ -182,7 +182,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	/// Setup only happens on the first call where the element has a non-zero size. A zero-sized
 	/// element is retried on every later call until it has a size.
 	/// </summary>
-	public override bool AttachVisualisation(_3S.ElreVia.VisuGenerated.IVisualisationIEC visualisation, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public override bool AttachVisualisation(PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC visualisation, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    bool result = false;
 	    if (((this.IsFirstRun 
 				&& (this.Bounds.Height != 0)) 
@@ -199,10 +199,10 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	    return result;
 	}
 	
-	public override _3S.ElreVia.VisuGenerated.IVisuStructSimpleRectangle GetSurroundingRect(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public override PELTELOR.ElreVia.VisuGenerated.IVisuStructSimpleRectangle GetSurroundingRect(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    __GlobalContext GC = ((__GlobalContext)(GlobalContext));
-	    _3S.ElreVia.VisuGenerated.IVisuStructSimpleRectangle rect = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
-	    _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct region = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
+	    PELTELOR.ElreVia.VisuGenerated.IVisuStructSimpleRectangle rect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
+	    PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct region = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 	    this.UpdateBounds(this.Bounds, region, GlobalContext);
 	    rect = GC.Visuelembase.Cg(region, GlobalContext);
 	    return rect;
@@ -212,13 +212,13 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	/// This returns early for clients that the check rejects. A region is only invalidated when the
 	/// checksum stored in this client's slot differs from the new one.
 	/// </summary>
-	public override bool GetUpdateRects(short clientId, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public override bool GetUpdateRects(short clientId, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    __GlobalContext GC = ((__GlobalContext)(GlobalContext));
 	    bool result = false;
-	    _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.BindingSlot slot = null;
-	    _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct region = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
-	    _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle updateRect = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
-	    _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle clipRect = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
+	    PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.BindingSlot slot = null;
+	    PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct region = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
+	    PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle updateRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
+	    PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle clipRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 	    bool hasClip = false;
 	    long checksum = 0L;
 	    if ((GC.Visuelembase.ald(clientId, GC.Visuelembase.Ct.bw, GlobalContext) == false)) {
@@ -250,8 +250,8 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	        slot.Index = (checksum & 4294967295);
 	        if ((slot.Handler 
 				!= GC.Visuelembase.E.yd)) {
-	            _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle previousRect = slot.Handler;
-	            _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle currentRect = updateRect;
+	            PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle previousRect = slot.Handler;
+	            PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle currentRect = updateRect;
 	            // If the rectangle has moved, the old area is invalidated too, so that nothing
 	            // stale is left behind.
 	            bool isEqual = GC.Visuelembase.Ca(previousRect, currentRect, GlobalContext);
@@ -261,7 +261,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	
 	            // A copy is stored so that later changes to updateRect do not alter the remembered
 	            // rectangle.
-	            slot.Handler = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(updateRect.__getDeepCopy(GlobalContext)));
+	            slot.Handler = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(updateRect.__getDeepCopy(GlobalContext)));
 	        }
 	
 	    }
@@ -274,17 +274,17 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	/// non-negative ElementInfoValue, and the default handling runs when there is no handler or the
 	/// handler asks for the event to be passed on.
 	/// </summary>
-	public override bool HandleInput(_3S.ElreVia.VisuGenerated.IVisuStructEvent visuEvent, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public override bool HandleInput(PELTELOR.ElreVia.VisuGenerated.IVisuStructEvent visuEvent, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    __GlobalContext GC = ((__GlobalContext)(GlobalContext));
 	    bool result = false;
-	    _3S.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = this.InputHandler;
+	    PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = this.InputHandler;
 	    bool passOn = false;
 	    if ((this.ElementState.IsVisible == false)) {
 	        if ((this.InputHandler 
 				!= GC.Visuelembase.E.yd)) {
 	            if ((this.ElementInfoValue >= 0)) {
 	                passOn = (input.GetElementInfo(this.ClientData, this, this.ElementInfoValue, GlobalContext) == GC.Visuinputs.Fg.ali);
-	                result = input.HandleMouseEvent(((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(visuEvent)), this.ClientData, this, this.ElementInfoValue, GlobalContext);
+	                result = input.HandleMouseEvent(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(visuEvent)), this.ClientData, this, this.ElementInfoValue, GlobalContext);
 	            }
 	
 	        }
@@ -292,7 +292,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	        if (((this.InputHandler 
 					== GC.Visuelembase.E.yd) 
 					|| passOn)) {
-	            result = GC.Visuelembase.Gv(((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(visuEvent)), this.ClientData, this.Target, GlobalContext);
+	            result = GC.Visuelembase.Gv(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(visuEvent)), this.ClientData, this.Target, GlobalContext);
 	        }
 	
 	    }
@@ -304,52 +304,52 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	/// Initialize sets the visualisation even when AttachVisualisation skips its setup because the
 	/// element has no size yet.
 	/// </summary>
-	public override bool Initialize(_3S.ElreVia.VisuGenerated.IVisualisationIEC visualisation, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public override bool Initialize(PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC visualisation, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    bool result = false;
 	    this.Visualisation = visualisation;
 	    this.AttachVisualisation(visualisation, GlobalContext);
 	    return result;
 	}
 	
-	public override short GetIndex(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public override short GetIndex(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    short result = 0;
 	    short value = 0;
 	    result = value;
 	    return result;
 	}
 	
-	public override _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString CreateEmptyString(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
-	    _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString result = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
-	    _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString empty = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
+	public override PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString CreateEmptyString(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	    PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString result = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
+	    PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString empty = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
 	    result.__MOVE(empty);
 	    return result;
 	}
 	
-	public override bool SetStaticState(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public override bool SetStaticState(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    bool result = false;
 	    this.IsStatic = false;
 	    return result;
 	}
 	
-	public override void ReleaseResources(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public override void ReleaseResources(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	}
 	
-	public override char[] GetTooltip(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public override char[] GetTooltip(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    char[] tooltip = null;
 	    tooltip = this.TooltipElement.AltText;
 	    return tooltip;
 	}
 	
-	public override bool ContainsPoint(_3S.ElreVia.VisuGenerated.IVisuStructPoint point, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public override bool ContainsPoint(PELTELOR.ElreVia.VisuGenerated.IVisuStructPoint point, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    __GlobalContext GC = ((__GlobalContext)(GlobalContext));
 	    // The point is copied so the caller's instance is never changed.
-	    point = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(point)).__getDeepCopy(GlobalContext)));
+	    point = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(point)).__getDeepCopy(GlobalContext)));
 	    bool result = false;
-	    _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct transformed = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
-	    _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct region = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
+	    PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct transformed = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
+	    PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct region = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 	    this.UpdateBounds(this.Bounds, region, GlobalContext);
 	    transformed = this.ClientData.agg.ahg.re(region, GlobalContext);
-	    result = GC.Visuelembase.Cl(((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(point)), transformed, GlobalContext);
+	    result = GC.Visuelembase.Cl(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(point)), transformed, GlobalContext);
 	    return result;
 	}
     }

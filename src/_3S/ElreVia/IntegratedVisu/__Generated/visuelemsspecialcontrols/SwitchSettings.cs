@@ -1,20 +1,20 @@
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
-    using _3S.ElreVia.ConvertedIECCode;
-    using _3S.ElreVia.VisuGenerated;
-    using _3S.ElreVia.IntegratedVisu.__Generated.__Predefined;
-    using _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler;
-    using _3S.ElreVia.IntegratedVisu.__Generated.visuelembase;
-    using _3S.ElreVia.IntegratedVisu.__Generated.visuinputs;
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
+    using PELTELOR.ElreVia.ConvertedIECCode;
+    using PELTELOR.ElreVia.VisuGenerated;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs;
     
     /// <summary>
     /// Visual options for the switch, filled field by field from the value table of SwitchControl.
     /// </summary>
     public class SwitchSettings {
-	public _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString Text;
+	public PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString Text;
 	
-	public _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString PictureOn;
+	public PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString PictureOn;
 	
-	public _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString PictureDisabled;
+	public PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString PictureDisabled;
 	
 	public bool HasFrame;
 	
@@ -29,16 +29,16 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	/// <summary>
 	/// Reset runs __init, so the strings start empty and the numbers start at zero.
 	/// </summary>
-	public SwitchSettings(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public SwitchSettings(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    __GlobalContext GC = ((__GlobalContext)(GlobalContext));
 	    this.Reset(false, false, GlobalContext);
 	}
 	
-	public virtual void __init(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public virtual void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    __GlobalContext GC = ((__GlobalContext)(GlobalContext));
-	    this.Text = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString("");
-	    this.PictureOn = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString("");
-	    this.PictureDisabled = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString("");
+	    this.Text = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString("");
+	    this.PictureOn = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString("");
+	    this.PictureDisabled = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString("");
 	    this.HasFrame = false;
 	    this.FrameColor = 0L;
 	    this.Alignment = ((short)(0));
@@ -46,7 +46,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	    this.OffsetY = ((short)(0));
 	}
 	
-	public virtual object __getDeepCopy(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public virtual object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    __GlobalContext GC = ((__GlobalContext)(GlobalContext));
 	    SwitchSettings __CreatedObject = new SwitchSettings(GlobalContext);
 	    __CreatedObject.__MOVE(this, GlobalContext);
@@ -57,7 +57,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	/// The strings are moved into the existing instances, so this object must already have been
 	/// initialised by its constructor.
 	/// </summary>
-	public virtual void __MOVE(object obj, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public virtual void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    SwitchSettings coll = ((SwitchSettings)(obj));
 	    this.Text.__MOVE(coll.Text);
 	    this.PictureOn.__MOVE(coll.PictureOn);
@@ -69,7 +69,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	    this.OffsetY = coll.OffsetY;
 	}
 	
-	public virtual bool Reset(bool retain, bool inCopyCode, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public virtual bool Reset(bool retain, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    this.__init(GlobalContext);
 	    bool result = false;
 	    return result;

@@ -1,10 +1,10 @@
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
-    using _3S.ElreVia.ConvertedIECCode;
-    using _3S.ElreVia.VisuGenerated;
-    using _3S.ElreVia.IntegratedVisu.__Generated.__Predefined;
-    using _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler;
-    using _3S.ElreVia.IntegratedVisu.__Generated.visuelembase;
-    using _3S.ElreVia.IntegratedVisu.__Generated.visuinputs;
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
+    using PELTELOR.ElreVia.ConvertedIECCode;
+    using PELTELOR.ElreVia.VisuGenerated;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs;
     
     /// <summary>
     /// These are the two index values a switch state can take.

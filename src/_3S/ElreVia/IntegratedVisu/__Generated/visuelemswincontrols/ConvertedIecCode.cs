@@ -1,8 +1,8 @@
-using _3S.ElreVia.ConvertedIECCode;
-using _3S.ElreVia;
-using _3S.ElreVia.IntegratedVisu.__Generated.__Predefined;
+using PELTELOR.ElreVia.ConvertedIECCode;
+using PELTELOR.ElreVia;
+using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
 
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 	{
 	public class SliderSettings
 		{

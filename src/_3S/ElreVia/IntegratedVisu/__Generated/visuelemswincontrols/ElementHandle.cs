@@ -1,6 +1,6 @@
-using _3S.ElreVia.ConvertedIECCode;
+using PELTELOR.ElreVia.ConvertedIECCode;
 using System;
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 {
     /// <summary>
     /// Pairs a priority with a set of text properties.

@@ -1,9 +1,9 @@
-using _3S.ElreVia.ConvertedIECCode;
+using PELTELOR.ElreVia.ConvertedIECCode;
 using System;
-using _3S.ElreVia.IntegratedVisu.__Generated.__Predefined;
+using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
 using System.Runtime.CompilerServices;
 using System.Linq;
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 {
     /// <summary>
     /// One table column that paints row bands, lays out its cell elements and draws bitmap cells.
@@ -416,7 +416,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 // TextVars must hold at least as many entries as the highest cell index used.
                 Cells[cellIndex].textLookup = (visuelembase.TextVariableBinding) TextVars[cellIndex];
                 // The column type is mapped to a visu type, which is stored as a 32-bit word.
-                Cells[cellIndex].textLookup.TypeValue = (_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD(g.Visuelembase.Visu_FctGetVisuType(_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_UINT(ColumnType), GlobalContext))) & 0xFFFFFFFF;
+                Cells[cellIndex].textLookup.TypeValue = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD(g.Visuelembase.Visu_FctGetVisuType(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_UINT(ColumnType), GlobalContext))) & 0xFFFFFFFF;
                 Cells[cellIndex].textLookup.Mode = 1;
                 // Bitmap columns replace the format text with BitmapText, after the format was
                 // chosen above.

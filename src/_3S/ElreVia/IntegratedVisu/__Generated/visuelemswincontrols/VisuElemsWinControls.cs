@@ -1,16 +1,16 @@
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
-    using _3S.ElreVia.ConvertedIECCode;
-    using _3S.ElreVia.IntegratedVisu.__Generated.__Predefined;
-    using _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler;
-    using _3S.ElreVia.IntegratedVisu.__Generated.visuelembase;
-    using _3S.ElreVia.IntegratedVisu.__Generated.visuinputs;
-    using _3S.ElreVia.VisuGenerated;
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
+    using PELTELOR.ElreVia.ConvertedIECCode;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs;
+    using PELTELOR.ElreVia.VisuGenerated;
 
     /// <summary>
     /// Input handler whose element info is always 1, so HasDefaultElementInfo depends only on
     /// whether 1 equals the default value and never on a delegate.
     /// </summary>
-    public class FixedInfoInput : _3S.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput {
+    public class FixedInfoInput : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput {
         public FixedInfoInput(IGlobalContext GlobalContext) : 
                 base(GlobalContext) {
             __GlobalContext GCC = ((__GlobalContext)(GlobalContext));
@@ -29,7 +29,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
         /// </summary>
         public override object __getDeepCopy(IGlobalContext GlobalContext) {
             __GlobalContext GCC = ((__GlobalContext)(GlobalContext));
-            _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.FixedInfoInput ret_val = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.FixedInfoInput(GlobalContext);
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.FixedInfoInput ret_val = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.FixedInfoInput(GlobalContext);
             ret_val.__MOVE(this, GlobalContext);
             return ret_val;
         }
@@ -38,7 +38,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
         /// copies the contents of the object passed as argument
         /// </summary>
         public override void __MOVE(object obj, IGlobalContext GlobalContext) {
-            _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.FixedInfoInput o = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.FixedInfoInput)(obj));
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.FixedInfoInput o = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.FixedInfoInput)(obj));
             // Only IsActive is copied; the input delegate is not, so a deep copy forwards nothing
             // until SetInputDelegate is called on it.
             this.IsActive = o.IsActive;
@@ -110,7 +110,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
         /// </summary>
         public virtual object __getDeepCopy(IGlobalContext GlobalContext) {
             __GlobalContext GCC = ((__GlobalContext)(GlobalContext));
-            _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.ElementState ret_val = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.ElementState(GlobalContext);
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.ElementState ret_val = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.ElementState(GlobalContext);
             ret_val.__MOVE(this, GlobalContext);
             return ret_val;
         }
@@ -119,7 +119,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
         /// copies the contents of the object passed as argument
         /// </summary>
         public virtual void __MOVE(object obj, IGlobalContext GlobalContext) {
-            _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.ElementState o = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.ElementState)(obj));
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.ElementState o = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.ElementState)(obj));
             this.Priority = o.Priority;
             this.IsCaptured = o.IsCaptured;
             this.Tag = o.Tag;
@@ -156,7 +156,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
         /// The array is shared by reference: __MOVE copies the reference, so a deep copy and its
         /// source use the same columns.
         /// </summary>
-        public _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.TableColumn[] Elements;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.TableColumn[] Elements;
         /// <summary>
         /// Count of items in use; after __init it is 0 and Elements holds the shared empty value.
         /// </summary>
@@ -180,7 +180,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
         /// </summary>
         public virtual object __getDeepCopy(IGlobalContext GlobalContext) {
             __GlobalContext GCC = ((__GlobalContext)(GlobalContext));
-            _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.ElementList ret_val = new _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.ElementList(GlobalContext);
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.ElementList ret_val = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.ElementList(GlobalContext);
             ret_val.__MOVE(this, GlobalContext);
             return ret_val;
         }
@@ -189,7 +189,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
         /// copies the contents of the object passed as argument
         /// </summary>
         public virtual void __MOVE(object obj, IGlobalContext GlobalContext) {
-            _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.ElementList o = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.ElementList)(obj));
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.ElementList o = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.ElementList)(obj));
             this.Elements = o.Elements;
             this.ItemCount = o.ItemCount;
         }

@@ -1,11 +1,11 @@
 using System;
-using _3S.ElreVia.ConvertedIECCode;
-using _3S.ElreVia.VisuGenerated;
-using _3S.ElreVia.IntegratedVisu.__Generated.__Predefined;
-using _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler;
-using _3S.ElreVia.IntegratedVisu.__Generated.visuelembase;
-using _3S.ElreVia.IntegratedVisu.__Generated.visuinputs;
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
+using PELTELOR.ElreVia.ConvertedIECCode;
+using PELTELOR.ElreVia.VisuGenerated;
+using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
+using PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler;
+using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase;
+using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs;
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 	public class WinControlElement2: VisualElement, IVisuObjectBuilder, IVisualElementIECGenericAccess, IVisualElementIEC, IGenericAccess {
 		public ElementTextsStruct Texts;
 		public short BorderOffset;

@@ -1,4 +1,4 @@
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 	/// <summary>
 	/// Character codes and layout numbers for the text editor, set once in the constructor. __Init
 	/// changes nothing.
@@ -12,7 +12,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 		/// Kept as long to match the colour setters, which take long values.
 		/// </summary>
 		public long DefaultBackColor;
-		public EditorConstants(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public EditorConstants(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			NewLineChar = 10;
 			CarriageReturnChar = 13;
 			SpaceChar = 32;
@@ -20,7 +20,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 			IndentWidth = 4;
 			DefaultBackColor = 16777215;
 		}
-		public void __Init(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public void __Init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 		}
 	}
@@ -31,18 +31,18 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 	/// default (0 or false) until a subclass overrides it.
 	/// </summary>
 	public class VisualElementBase {
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement FirstLink;
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement SecondLink;
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement ThirdLink;
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineVariableBinding ValueLink;
-		public VisualElementBase(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement FirstLink;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement SecondLink;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement ThirdLink;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineVariableBinding ValueLink;
+		public VisualElementBase(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			// Reset is virtual, so in a derived class this call already runs the derived __init
 			// before the derived constructor body starts. The derived fields are set here and then
 			// set again by the derived constructor's own Reset call.
 			Reset(false, false, GlobalContext);
 		}
-		public virtual void __init(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			this.FirstLink = null;
 			this.SecondLink = null;
@@ -54,7 +54,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 		/// fields from this one. Subclasses override this so the copy keeps the subclass type; an
 		/// override that is left out would lose the subclass fields.
 		/// </summary>
-		public virtual object __getDeepCopy(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			VisualElementBase instance = new VisualElementBase(GlobalContext);
 			instance.__MOVE(this, GlobalContext);
@@ -65,7 +65,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 		/// the copy and the source share the same link objects. obj must be a VisualElementBase or
 		/// a subclass, otherwise the cast throws InvalidCastException.
 		/// </summary>
-		public virtual void __MOVE(object obj, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			VisualElementBase source = (VisualElementBase)(obj);
 			this.FirstLink = source.FirstLink;
 			this.SecondLink = source.SecondLink;
@@ -76,34 +76,34 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 		/// retainFlag and copyFlag are not read. Every reset clears all links back to null, and the
 		/// result is always false.
 		/// </summary>
-		public virtual bool Reset(bool retainFlag, bool copyFlag, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual bool Reset(bool retainFlag, bool copyFlag, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			this.__init(GlobalContext);
 			bool RESULT = false;
 			return RESULT;
 		}
-		public virtual void Refresh(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual void Refresh(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		}
-		public virtual void SetShortValue(short value, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual void SetShortValue(short value, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		}
 		/// <summary>
 		/// Default is 0 for any element that does not override this, so 0 cannot tell an unbound
 		/// element apart from a real zero value.
 		/// </summary>
-		public virtual short GetShortValue(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual short GetShortValue(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			short GetShortValue = 0;
 			return GetShortValue;
 		}
-		public virtual void SetLongValue(long value, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual void SetLongValue(long value, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		}
-		public virtual void Update(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual void Update(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		}
-		public virtual void SetIntValue(int value, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual void SetIntValue(int value, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		}
-		public virtual int GetIntValue(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual int GetIntValue(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			int GetIntValue = 0;
 			return GetIntValue;
 		}
-		public virtual bool GetBoolValue(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual bool GetBoolValue(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			bool GetBoolValue = false;
 			return GetBoolValue;
 		}
@@ -115,9 +115,9 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 	/// VisualElementBase.
 	/// </summary>
 	public class TextElementBase : VisualElementBase {
-		public _3S.ElreVia.VisuGenerated.IVisualElementIEC VisualElement;
+		public PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC VisualElement;
 		public string Text;
-		public TextElementBase(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : base(GlobalContext) {
+		public TextElementBase(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : base(GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			Reset(false, false, GlobalContext);
 		}
@@ -125,13 +125,13 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 		/// The base part must be cleared first so that one call resets both the inherited links and
 		/// the text fields. Text starts empty, not null.
 		/// </summary>
-		public override void __init(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public override void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			base.__init(GlobalContext);
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			this.VisualElement = null;
 			this.Text = "";
 		}
-		public override object __getDeepCopy(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public override object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			TextElementBase instance = new TextElementBase(GlobalContext);
 			instance.__MOVE(this, GlobalContext);
@@ -142,7 +142,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 		/// VisualElementBase must be added here as well, or copies will lose it. obj must be a
 		/// TextElementBase.
 		/// </summary>
-		public override void __MOVE(object obj, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public override void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			TextElementBase source = (TextElementBase)(obj);
 			this.FirstLink = source.FirstLink;
 			this.SecondLink = source.SecondLink;
@@ -151,12 +151,12 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 			this.VisualElement = source.VisualElement;
 			this.Text = source.Text;
 		}
-		public override bool Reset(bool retainFlag, bool copyFlag, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public override bool Reset(bool retainFlag, bool copyFlag, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			this.__init(GlobalContext);
 			bool RESULT = false;
 			return RESULT;
 		}
-		public override void Refresh(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public override void Refresh(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		}
 	}
 #endregion
@@ -167,15 +167,15 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 	/// variable binding.
 	/// </summary>
 	public class LinkedElementBase {
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement FirstLink;
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement SecondLink;
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement ThirdLink;
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement FourthLink;
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement FifthLink;
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement SixthLink;
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement SeventhLink;
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineVariableBinding ValueLink;
-		public LinkedElementBase(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement FirstLink;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement SecondLink;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement ThirdLink;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement FourthLink;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement FifthLink;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement SixthLink;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement SeventhLink;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineVariableBinding ValueLink;
+		public LinkedElementBase(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			Reset(false, false, GlobalContext);
 		}
@@ -183,7 +183,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 		/// All eight links go back to null. Subclasses call this first and then clear their own
 		/// fields.
 		/// </summary>
-		public virtual void __init(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			this.FirstLink = null;
 			this.SecondLink = null;
@@ -194,7 +194,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 			this.SeventhLink = null;
 			this.ValueLink = null;
 		}
-		public virtual object __getDeepCopy(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			LinkedElementBase instance = new LinkedElementBase(GlobalContext);
 			instance.__MOVE(this, GlobalContext);
@@ -204,7 +204,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 		/// Copies all seven links and the binding by plain assignment, so link objects are shared
 		/// with the source. obj must be a LinkedElementBase.
 		/// </summary>
-		public virtual void __MOVE(object obj, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			LinkedElementBase source = (LinkedElementBase)(obj);
 			this.FirstLink = source.FirstLink;
 			this.SecondLink = source.SecondLink;
@@ -218,7 +218,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 		/// <summary>
 		/// Flags are ignored and the result is always false. Every call leaves all links null.
 		/// </summary>
-		public virtual bool Reset(bool retainFlag, bool copyFlag, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual bool Reset(bool retainFlag, bool copyFlag, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			this.__init(GlobalContext);
 			bool RESULT = false;
 			return RESULT;
@@ -227,29 +227,29 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 		/// The numbered setters and getters have empty default bodies. Setting a value on a plain
 		/// LinkedElementBase does nothing, and GetIntValue gives 0.
 		/// </summary>
-		public virtual void SetFirstIntValue(int value, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual void SetFirstIntValue(int value, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		}
-		public virtual void SetSecondIntValue(int value, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual void SetSecondIntValue(int value, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		}
-		public virtual void SetLongValue(long value, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual void SetLongValue(long value, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		}
-		public virtual int GetIntValue(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual int GetIntValue(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			int GetIntValue = 0;
 			return GetIntValue;
 		}
-		public virtual void Update(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual void Update(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		}
-		public virtual bool GetBoolValue(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual bool GetBoolValue(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			bool GetBoolValue = false;
 			return GetBoolValue;
 		}
-		public virtual void SetThirdIntValue(int value, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual void SetThirdIntValue(int value, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		}
-		public virtual void SetSecondLongValue(long value, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual void SetSecondLongValue(long value, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		}
-		public virtual void Refresh(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual void Refresh(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		}
-		public virtual void SetFourthIntValue(int value, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual void SetFourthIntValue(int value, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		}
 	}
 #endregion
@@ -258,10 +258,10 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 	/// Adds two texts and an IVisualElementIEC reference to the seven links of LinkedElementBase.
 	/// </summary>
 	public class LinkedTextElement : LinkedElementBase {
-		public _3S.ElreVia.VisuGenerated.IVisualElementIEC VisualElement;
+		public PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC VisualElement;
 		public string FirstText;
 		public string SecondText;
-		public LinkedTextElement(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : base(GlobalContext) {
+		public LinkedTextElement(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : base(GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			Reset(false, false, GlobalContext);
 		}
@@ -269,14 +269,14 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 		/// The base is cleared first, so one call resets the links, the element reference and both
 		/// texts. The texts start empty, not null.
 		/// </summary>
-		public override void __init(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public override void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			base.__init(GlobalContext);
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			this.VisualElement = null;
 			this.FirstText = "";
 			this.SecondText = "";
 		}
-		public override object __getDeepCopy(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public override object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			LinkedTextElement instance = new LinkedTextElement(GlobalContext);
 			instance.__MOVE(this, GlobalContext);
@@ -286,7 +286,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 		/// Copies the base fields by hand rather than through base.__MOVE. A link added to
 		/// LinkedElementBase must also be copied here. obj must be a LinkedTextElement.
 		/// </summary>
-		public override void __MOVE(object obj, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public override void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			LinkedTextElement source = (LinkedTextElement)(obj);
 			this.FirstLink = source.FirstLink;
 			this.SecondLink = source.SecondLink;
@@ -300,12 +300,12 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 			this.FirstText = source.FirstText;
 			this.SecondText = source.SecondText;
 		}
-		public override bool Reset(bool retainFlag, bool copyFlag, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public override bool Reset(bool retainFlag, bool copyFlag, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			this.__init(GlobalContext);
 			bool RESULT = false;
 			return RESULT;
 		}
-		public override void Refresh(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public override void Refresh(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		}
 	}
 #endregion
@@ -315,25 +315,25 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 	/// binding differs from the E.yd reference kept in the global context.
 	/// </summary>
 	public class FlagElementBase {
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineVariableBinding FirstFlagLink;
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineVariableBinding SecondFlagLink;
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineVariableBinding ThirdFlagLink;
-		public _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineVariableBinding FourthFlagLink;
-		public FlagElementBase(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineVariableBinding FirstFlagLink;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineVariableBinding SecondFlagLink;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineVariableBinding ThirdFlagLink;
+		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineVariableBinding FourthFlagLink;
+		public FlagElementBase(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			Reset(false, false, GlobalContext);
 		}
 		/// <summary>
 		/// Clears all four flag bindings to null.
 		/// </summary>
-		public virtual void __init(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			this.FirstFlagLink = null;
 			this.SecondFlagLink = null;
 			this.ThirdFlagLink = null;
 			this.FourthFlagLink = null;
 		}
-		public virtual object __getDeepCopy(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			FlagElementBase instance = new FlagElementBase(GlobalContext);
 			instance.__MOVE(this, GlobalContext);
@@ -343,7 +343,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 		/// Bindings are assigned, not cloned, so a copy writes through the same bindings as its
 		/// source. obj must be a FlagElementBase.
 		/// </summary>
-		public virtual void __MOVE(object obj, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			FlagElementBase source = (FlagElementBase)(obj);
 			this.FirstFlagLink = source.FirstFlagLink;
 			this.SecondFlagLink = source.SecondFlagLink;
@@ -353,12 +353,12 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 		/// <summary>
 		/// Flags are not read. The result is always false after all bindings are cleared.
 		/// </summary>
-		public virtual bool Reset(bool retainFlag, bool copyFlag, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual bool Reset(bool retainFlag, bool copyFlag, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			this.__init(GlobalContext);
 			bool RESULT = false;
 			return RESULT;
 		}
-		public virtual bool GetFirstFlag(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual bool GetFirstFlag(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			bool GetFirstFlag = false;
 			// The comparison is by reference, through the object cast. When the binding equals
@@ -369,7 +369,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 			}
 			return GetFirstFlag;
 		}
-		public virtual bool GetThirdFlag(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual bool GetThirdFlag(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			bool GetThirdFlag = false;
 			if ((object)this.ThirdFlagLink != __context.Visuelembase.E.yd) {
@@ -377,17 +377,17 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 			}
 			return GetThirdFlag;
 		}
-		public virtual _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString GetTextBuffer(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString GetTextBuffer(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			// Each call returns a new __IecString created with 255, so no buffer is shared between
 			// calls or callers.
-			_3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString GetTextBuffer = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(255);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString GetTextBuffer = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(255);
 			return GetTextBuffer;
 		}
 		/// <summary>
 		/// The return value stays false whether or not the flag was written. Callers cannot use it
 		/// to learn if a binding was present.
 		/// </summary>
-		public virtual bool ClearFourthFlag(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual bool ClearFourthFlag(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			bool ClearFourthFlag = false;
 			// The write happens only when the binding is not E.yd. Otherwise the call has no
@@ -397,7 +397,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 			}
 			return ClearFourthFlag;
 		}
-		public virtual bool ClearThirdFlag(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual bool ClearThirdFlag(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			bool ClearThirdFlag = false;
 			if ((object)this.ThirdFlagLink != __context.Visuelembase.E.yd) {
@@ -405,7 +405,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 			}
 			return ClearThirdFlag;
 		}
-		public virtual bool ClearSecondFlag(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual bool ClearSecondFlag(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			bool ClearSecondFlag = false;
 			if ((object)this.SecondFlagLink != __context.Visuelembase.E.yd) {
@@ -413,7 +413,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 			}
 			return ClearSecondFlag;
 		}
-		public virtual bool ClearFirstFlag(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual bool ClearFirstFlag(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			bool ClearFirstFlag = false;
 			if ((object)this.FirstFlagLink != __context.Visuelembase.E.yd) {
@@ -421,9 +421,9 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 			}
 			return ClearFirstFlag;
 		}
-		public virtual void Refresh(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual void Refresh(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		}
-		public virtual bool GetSecondFlag(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual bool GetSecondFlag(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			bool GetSecondFlag = false;
 			if ((object)this.SecondFlagLink != __context.Visuelembase.E.yd) {
@@ -431,7 +431,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 			}
 			return GetSecondFlag;
 		}
-		public virtual bool GetFourthFlag(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public virtual bool GetFourthFlag(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			bool GetFourthFlag = false;
 			if ((object)this.FourthFlagLink != __context.Visuelembase.E.yd) {
@@ -446,9 +446,9 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 	/// Adds a caption and an IVisualElementIEC reference to the four flag bindings.
 	/// </summary>
 	public class FlagTextElement : FlagElementBase {
-		public _3S.ElreVia.VisuGenerated.IVisualElementIEC VisualElement;
+		public PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC VisualElement;
 		public string Caption;
-		public FlagTextElement(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : base(GlobalContext) {
+		public FlagTextElement(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : base(GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			Reset(false, false, GlobalContext);
 		}
@@ -456,13 +456,13 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 		/// The base is cleared first, so one call resets the bindings, the element reference and
 		/// the caption. The caption starts empty, not null.
 		/// </summary>
-		public override void __init(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public override void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			base.__init(GlobalContext);
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			this.VisualElement = null;
 			this.Caption = "";
 		}
-		public override object __getDeepCopy(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public override object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			FlagTextElement instance = new FlagTextElement(GlobalContext);
 			instance.__MOVE(this, GlobalContext);
@@ -472,7 +472,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 		/// The four bindings are copied here directly instead of through base.__MOVE. A binding
 		/// added to FlagElementBase must also be copied here. obj must be a FlagTextElement.
 		/// </summary>
-		public override void __MOVE(object obj, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public override void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			FlagTextElement source = (FlagTextElement)(obj);
 			this.FirstFlagLink = source.FirstFlagLink;
 			this.SecondFlagLink = source.SecondFlagLink;
@@ -481,12 +481,12 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 			this.VisualElement = source.VisualElement;
 			this.Caption = source.Caption;
 		}
-		public override bool Reset(bool retainFlag, bool copyFlag, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public override bool Reset(bool retainFlag, bool copyFlag, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			this.__init(GlobalContext);
 			bool RESULT = false;
 			return RESULT;
 		}
-		public override void Refresh(_3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public override void Refresh(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		}
 	}
 #endregion

@@ -1,7 +1,7 @@
-using _3S.ElreVia.VisuInterfaceExtensions.FPlot;
-using _3S.ElreVia.ConvertedIECCode;
+using PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot;
+using PELTELOR.ElreVia.ConvertedIECCode;
 
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visufplot {
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
 	public class PenConfig : IVisuStructPenConfig {
 		public long Color;
 		public short Dashing;

@@ -1,17 +1,17 @@
-namespace _3S.ElreVia.IntegratedVisu.__Generated.visuinputs {
-    using _3S.ElreVia.ConvertedIECCode;
-    using _3S.ElreVia.IntegratedVisu.__Generated.__Predefined;
-    using _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler;
-    using _3S.ElreVia.IntegratedVisu.__Generated.visuelembase;
-    using _3S.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols;
-    using _3S.ElreVia.VisuGenerated;
+namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
+    using PELTELOR.ElreVia.ConvertedIECCode;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase;
+    using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols;
+    using PELTELOR.ElreVia.VisuGenerated;
 
     /// <summary>
     /// FUNCTION_BLOCK VisuFbInput
     /// </summary>
-    public class VisuFbInput : _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.IClientDataApplier, _3S.ElreVia.VisuGenerated.IVisuFbInputBase2 {
+    public class VisuFbInput : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IClientDataApplier, PELTELOR.ElreVia.VisuGenerated.IVisuFbInputBase2 {
         public bool IsActive;
-        private _3S.ElreVia.VisuGenerated.IInputDelegate m_pInputDelegate;
+        private PELTELOR.ElreVia.VisuGenerated.IInputDelegate m_pInputDelegate;
         
         public VisuFbInput(IGlobalContext GlobalContext) {
             __GlobalContext GCC = ((__GlobalContext)(GlobalContext));
@@ -28,7 +28,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuinputs {
         /// </summary>
         public virtual object __getDeepCopy(IGlobalContext GlobalContext) {
             __GlobalContext GCC = ((__GlobalContext)(GlobalContext));
-            _3S.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput ret_val = new _3S.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput(GlobalContext);
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput ret_val = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput(GlobalContext);
             ret_val.__MOVE(this, GlobalContext);
             return ret_val;
         }
@@ -37,7 +37,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuinputs {
         /// copies the contents of the object passed as argument
         /// </summary>
         public virtual void __MOVE(object obj, IGlobalContext GlobalContext) {
-            _3S.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput o = ((_3S.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput)(obj));
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput o = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput)(obj));
             this.IsActive = o.IsActive;
         }
 
@@ -54,11 +54,11 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuinputs {
         /// <summary>
         /// VisuInputs.ExecuteMouseClick
         /// </summary>
-        public virtual bool ExecuteMouseClick(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint point, _3S.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, IGlobalContext GlobalContext) {
-            point = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(point.__getDeepCopy(GlobalContext)));
+        public virtual bool ExecuteMouseClick(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint point, PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, IGlobalContext GlobalContext) {
+            point = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(point.__getDeepCopy(GlobalContext)));
             bool ret_val = false;
             if ((null != m_pInputDelegate)) {
-                m_pInputDelegate.ExecuteMouseClick(((_3S.ElreVia.VisuGenerated.IVisuStructClientData)(clientData)), ((_3S.ElreVia.VisuGenerated.IVisuStructPoint)(point)), elementId);
+                m_pInputDelegate.ExecuteMouseClick(((PELTELOR.ElreVia.VisuGenerated.IVisuStructClientData)(clientData)), ((PELTELOR.ElreVia.VisuGenerated.IVisuStructPoint)(point)), elementId);
             }
             return ret_val;
         }
@@ -66,13 +66,13 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuinputs {
         /// <summary>
         /// VisuInputs.HandleMouseEvent
         /// </summary>
-        public virtual bool HandleMouseEvent(_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent visuEvent, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, _3S.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, IGlobalContext GlobalContext) {
+        public virtual bool HandleMouseEvent(PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent visuEvent, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, IGlobalContext GlobalContext) {
             __GlobalContext GCC = ((__GlobalContext)(GlobalContext));
             bool ret_val = false;
-            _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint pt = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint pt = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
             bool pressedOnElement;
-            _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientVisuState visuState;
-            _3S.ElreVia.VisuGenerated.IVisualElementIEC capturedElement;
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientVisuState visuState;
+            PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC capturedElement;
             bool isOwnDialog;
             pressedOnElement = false;
             visuState = null;
@@ -82,7 +82,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuinputs {
             // here and never reaches ownership handling or dispatch; only the element that opened
             // the dialog is told it closed.
             if ((visuEvent.Kind == GCC.Cmpvisuhandler.Fd.aks)) {
-                visuState = ((_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientVisuState)(visuEvent.PendingValue));
+                visuState = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientVisuState)(visuEvent.PendingValue));
                 if ((visuState != GCC.Visuelembase.E.yd)) {
                     isOwnDialog = ((visuState.Element == element));
                     if (isOwnDialog) {
@@ -98,28 +98,28 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuinputs {
                 return ret_val;
             }
             else {
-                _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent1 = visuEvent;
-                _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__GenericWrapper __out = new _3S.ElreVia.IntegratedVisu.__Generated.__Predefined.__GenericWrapper();
+                PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent1 = visuEvent;
+                PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__GenericWrapper __out = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__GenericWrapper();
                 // Looks up the element recorded for this event; pressedOnElement is true only when
                 // that lookup succeeds and yields this same element, so a release counts as a
                 // click only on the element it was pressed on.
                 bool retValGetVisuElementByID = clientData.InputData.bnh.blw(inEvent1, __out, GlobalContext);
-                capturedElement = ((_3S.ElreVia.VisuGenerated.IVisualElementIEC)(__out.value));
+                capturedElement = ((PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC)(__out.value));
                 if (retValGetVisuElementByID) {
                     pressedOnElement = ((element == capturedElement));
                 }
                 pt = GCC.Visuelembase.Bv(visuEvent, GlobalContext);
                 // Hit testing uses the event position; events outside the element go through the
                 // else branch below.
-                if (element.ContainsPoint(((_3S.ElreVia.VisuGenerated.IVisuStructPoint)(pt)), GlobalContext)) {
+                if (element.ContainsPoint(((PELTELOR.ElreVia.VisuGenerated.IVisuStructPoint)(pt)), GlobalContext)) {
                     if (GCC.Visuelembase.dyb(visuEvent, GlobalContext)) {
-                        _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent2 = visuEvent;
+                        PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent2 = visuEvent;
                         clientData.InputData.bnh.blv(element, inEvent2, GlobalContext);
                     }
                     if (GCC.Visuelembase.ciz(visuEvent, GlobalContext)) {
-                        _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent3 = visuEvent;
+                        PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent3 = visuEvent;
                         clientData.InputData.bni.bmh(element, inEvent3, GlobalContext);
-                        _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent4 = visuEvent;
+                        PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent4 = visuEvent;
                         bool retValGetFirstEvent = clientData.InputData.bni.cns(inEvent4, GlobalContext);
                         if (retValGetFirstEvent) {
                             // Enter is raised only when the event is the first one seen for this
@@ -128,7 +128,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuinputs {
                                 this.ExecuteMouseEnter(clientData, element, elementId, GlobalContext);
                             }
                         }
-                        _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent5 = visuEvent;
+                        PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent5 = visuEvent;
                         clientData.InputData.bni.bme(element, inEvent5, GlobalContext);
                         // Claiming ownership must follow the enter handling so the element info
                         // recorded in the input data belongs to the element now under the pointer.
@@ -142,7 +142,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuinputs {
                     // pressedOnElement forced to false so no click is raised.
                     if (pressedOnElement) {
                         if (GCC.Visuelembase.ciz(visuEvent, GlobalContext)) {
-                            _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent6 = visuEvent;
+                            PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent6 = visuEvent;
                             clientData.InputData.bni.bmi(element, inEvent6, GlobalContext);
                         }
                         if (GCC.Visuelembase.cup(visuEvent, GlobalContext)) {
@@ -157,19 +157,19 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuinputs {
         /// <summary>
         /// VisuInputs.ExecuteMouseDown
         /// </summary>
-        public virtual bool ExecuteMouseDown(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint point, _3S.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, IGlobalContext GlobalContext) {
-            point = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(point.__getDeepCopy(GlobalContext)));
+        public virtual bool ExecuteMouseDown(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint point, PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, IGlobalContext GlobalContext) {
+            point = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(point.__getDeepCopy(GlobalContext)));
             bool ret_val = false;
             // Unlike click, move and double-click, this call does not check for a missing
             // delegate, so SetInputDelegate must have been called first.
-            m_pInputDelegate.ExecuteMouseDown(((_3S.ElreVia.VisuGenerated.IVisuStructClientData)(clientData)), ((_3S.ElreVia.VisuGenerated.IVisuStructPoint)(point)), elementId);
+            m_pInputDelegate.ExecuteMouseDown(((PELTELOR.ElreVia.VisuGenerated.IVisuStructClientData)(clientData)), ((PELTELOR.ElreVia.VisuGenerated.IVisuStructPoint)(point)), elementId);
             return ret_val;
         }
 
         /// <summary>
         /// VisuInputs.DispatchMouseEvent
         /// </summary>
-        public virtual bool DispatchMouseEvent(_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent visuEvent, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, bool pressedOnElement, _3S.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, IGlobalContext GlobalContext) {
+        public virtual bool DispatchMouseEvent(PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent visuEvent, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, bool pressedOnElement, PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, IGlobalContext GlobalContext) {
             __GlobalContext GCC = ((__GlobalContext)(GlobalContext));
             bool ret_val = false;
             bool hasDefaultInfo;
@@ -223,7 +223,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuinputs {
         /// <summary>
         /// VisuInputs.ExecuteDialogClosed
         /// </summary>
-        public virtual bool ExecuteDialogClosed(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, _3S.ElreVia.VisuGenerated.IVisualisationDialogIEC dialog, IVisualElementIEC element, int elementId, IGlobalContext GlobalContext) {
+        public virtual bool ExecuteDialogClosed(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, PELTELOR.ElreVia.VisuGenerated.IVisualisationDialogIEC dialog, IVisualElementIEC element, int elementId, IGlobalContext GlobalContext) {
             bool ret_val = false;
             if ((null != m_pInputDelegate)) {
                 m_pInputDelegate.ExecuteDialogClosed(elementId);
@@ -234,11 +234,11 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuinputs {
         /// <summary>
         /// VisuInputs.ExecuteMouseMove
         /// </summary>
-        public virtual bool ExecuteMouseMove(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint point, _3S.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, IGlobalContext GlobalContext) {
-            point = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(point.__getDeepCopy(GlobalContext)));
+        public virtual bool ExecuteMouseMove(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint point, PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, IGlobalContext GlobalContext) {
+            point = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(point.__getDeepCopy(GlobalContext)));
             bool ret_val = false;
             if ((null != m_pInputDelegate)) {
-                m_pInputDelegate.ExecuteMouseMove(((_3S.ElreVia.VisuGenerated.IVisuStructClientData)(clientData)), ((_3S.ElreVia.VisuGenerated.IVisuStructPoint)(point)), elementId);
+                m_pInputDelegate.ExecuteMouseMove(((PELTELOR.ElreVia.VisuGenerated.IVisuStructClientData)(clientData)), ((PELTELOR.ElreVia.VisuGenerated.IVisuStructPoint)(point)), elementId);
             }
             return ret_val;
         }
@@ -246,17 +246,17 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuinputs {
         /// <summary>
         /// VisuInputs.ExecuteMouseLeave
         /// </summary>
-        public virtual bool ExecuteMouseLeave(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, _3S.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, IGlobalContext GlobalContext) {
+        public virtual bool ExecuteMouseLeave(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, IGlobalContext GlobalContext) {
             bool ret_val = false;
             // No null check on the delegate here, so leave events need a delegate to be set.
-            m_pInputDelegate.ExecuteMouseLeave(((_3S.ElreVia.VisuGenerated.IVisuStructClientData)(clientData)), elementId);
+            m_pInputDelegate.ExecuteMouseLeave(((PELTELOR.ElreVia.VisuGenerated.IVisuStructClientData)(clientData)), elementId);
             return ret_val;
         }
 
         /// <summary>
         /// VisuInputs.IsInteractionBlocked
         /// </summary>
-        public virtual bool IsInteractionBlocked(IVisualElementIEC element, _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent visuEvent, IGlobalContext GlobalContext) {
+        public virtual bool IsInteractionBlocked(IVisualElementIEC element, PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent visuEvent, IGlobalContext GlobalContext) {
             __GlobalContext GCC = ((__GlobalContext)(GlobalContext));
             bool ret_val = false;
             // Blocking depends only on the element; the event argument is not used.
@@ -267,21 +267,21 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuinputs {
         /// <summary>
         /// VisuInputs.ExecuteMouseUp
         /// </summary>
-        public virtual bool ExecuteMouseUp(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint point, _3S.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, IGlobalContext GlobalContext) {
-            point = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(point.__getDeepCopy(GlobalContext)));
+        public virtual bool ExecuteMouseUp(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint point, PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, IGlobalContext GlobalContext) {
+            point = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(point.__getDeepCopy(GlobalContext)));
             bool ret_val = false;
-            m_pInputDelegate.ExecuteMouseUp(((_3S.ElreVia.VisuGenerated.IVisuStructClientData)(clientData)), ((_3S.ElreVia.VisuGenerated.IVisuStructPoint)(point)), elementId);
+            m_pInputDelegate.ExecuteMouseUp(((PELTELOR.ElreVia.VisuGenerated.IVisuStructClientData)(clientData)), ((PELTELOR.ElreVia.VisuGenerated.IVisuStructPoint)(point)), elementId);
             return ret_val;
         }
 
         /// <summary>
         /// VisuInputs.TryClaimMouseOwnership
         /// </summary>
-        public virtual bool TryClaimMouseOwnership(_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent visuEvent, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, _3S.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, IGlobalContext GlobalContext) {
+        public virtual bool TryClaimMouseOwnership(PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent visuEvent, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, IGlobalContext GlobalContext) {
             __GlobalContext GCC = ((__GlobalContext)(GlobalContext));
             bool ret_val = false;
-            _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint point = new _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-            _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo elementInfo = new _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo(GlobalContext);
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint point = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo elementInfo = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo(GlobalContext);
             short elementIndex;
             bool noTranslation;
             bool translated;
@@ -290,17 +290,17 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuinputs {
             translated = false;
             // Ownership is claimed only for move events.
             if ((visuEvent.Kind == GCC.Cmpvisuhandler.Fd.akj)) {
-                _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent1 = visuEvent;
-                _3S.ElreVia.ConvertedIECCode.IntWrapper translation = new _3S.ElreVia.ConvertedIECCode.IntWrapper(0);
-                _3S.ElreVia.ConvertedIECCode.BoolWrapper translatedFlag = new _3S.ElreVia.ConvertedIECCode.BoolWrapper(false);
+                PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent1 = visuEvent;
+                PELTELOR.ElreVia.ConvertedIECCode.IntWrapper translation = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper(0);
+                PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper translatedFlag = new PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper(false);
                 // The translation values are read twice and only the second read decides; a failed
                 // read counts as translated, so ownership is still claimed when no translation is
                 // available.
                 bool retValGetTranslationValues = GCC.Visuelembase.chv(inEvent1, translation, translatedFlag, GlobalContext);
                 translated = translatedFlag.value;
-                _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent2 = visuEvent;
-                _3S.ElreVia.ConvertedIECCode.IntWrapper translation2 = new _3S.ElreVia.ConvertedIECCode.IntWrapper(0);
-                _3S.ElreVia.ConvertedIECCode.BoolWrapper translatedFlag2 = new _3S.ElreVia.ConvertedIECCode.BoolWrapper(false);
+                PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent2 = visuEvent;
+                PELTELOR.ElreVia.ConvertedIECCode.IntWrapper translation2 = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper(0);
+                PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper translatedFlag2 = new PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper(false);
                 bool retValGetTranslationValues2 = GCC.Visuelembase.chv(inEvent2, translation2, translatedFlag2, GlobalContext);
                 translated = translatedFlag2.value;
                 noTranslation = !retValGetTranslationValues2;
@@ -314,7 +314,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuinputs {
                         elementInfo.__aff = point;
                         elementIndex = this.GetElementIndex(element, elementId, GlobalContext);
                         elementInfo.afg = elementIndex;
-                        clientData.InputData.aez = element.ElementInfo(((_3S.ElreVia.VisuGenerated.IVisu_StructElementInfo)(elementInfo)), GlobalContext);
+                        clientData.InputData.aez = element.ElementInfo(((PELTELOR.ElreVia.VisuGenerated.IVisu_StructElementInfo)(elementInfo)), GlobalContext);
                         // A result of zero from the element falls back to the element index, which
                         // GetElementIndex always returns as 0 here.
                         if ((clientData.InputData.aez == 0)) {
@@ -338,7 +338,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuinputs {
         /// <summary>
         /// VisuInputs.ForwardDragStart
         /// </summary>
-        public virtual bool ForwardDragStart(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, long time, long duration, IGlobalContext GlobalContext) {
+        public virtual bool ForwardDragStart(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, long time, long duration, IGlobalContext GlobalContext) {
             bool ret_val = false;
             return ret_val;
         }
@@ -346,7 +346,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuinputs {
         /// <summary>
         /// VisuInputs.ForwardDragEnd
         /// </summary>
-        public virtual bool ForwardDragEnd(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, long time, long duration, IGlobalContext GlobalContext) {
+        public virtual bool ForwardDragEnd(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, long time, long duration, IGlobalContext GlobalContext) {
             bool ret_val = false;
             return ret_val;
         }
@@ -354,7 +354,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuinputs {
         /// <summary>
         /// VisuInputs.Initialize
         /// </summary>
-        public virtual bool Initialize(_3S.ElreVia.ConvertedIECCode.ShortWrapper result, IGlobalContext GlobalContext) {
+        public virtual bool Initialize(PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper result, IGlobalContext GlobalContext) {
             bool ret_val = false;
             return ret_val;
         }
@@ -362,7 +362,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuinputs {
         /// <summary>
         /// VisuInputs.ApplyClientData
         /// </summary>
-        public virtual bool ApplyClientData(_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent visuEvent, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, IGlobalContext GlobalContext) {
+        public virtual bool ApplyClientData(PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent visuEvent, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, IGlobalContext GlobalContext) {
             __GlobalContext GCC = ((__GlobalContext)(GlobalContext));
             bool ret_val = false;
             // Only the two drag kinds are accepted here; both forward methods do nothing and
@@ -381,11 +381,11 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuinputs {
         /// <summary>
         /// VisuInputs.ExecuteMouseDblClick
         /// </summary>
-        public virtual bool ExecuteMouseDblClick(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, _3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint point, _3S.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, IGlobalContext GlobalContext) {
-            point = ((_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(point.__getDeepCopy(GlobalContext)));
+        public virtual bool ExecuteMouseDblClick(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint point, PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, IGlobalContext GlobalContext) {
+            point = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(point.__getDeepCopy(GlobalContext)));
             bool ret_val = false;
             if ((null != m_pInputDelegate)) {
-                m_pInputDelegate.ExecuteMouseDblClick(((_3S.ElreVia.VisuGenerated.IVisuStructClientData)(clientData)), ((_3S.ElreVia.VisuGenerated.IVisuStructPoint)(point)), elementId);
+                m_pInputDelegate.ExecuteMouseDblClick(((PELTELOR.ElreVia.VisuGenerated.IVisuStructClientData)(clientData)), ((PELTELOR.ElreVia.VisuGenerated.IVisuStructPoint)(point)), elementId);
             }
             return ret_val;
         }
@@ -393,7 +393,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuinputs {
         /// <summary>
         /// VisuInputs.GetElementIndex
         /// </summary>
-        public virtual short GetElementIndex(_3S.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual short GetElementIndex(PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             short ret_val = 0;
             ret_val = 0;
             return ret_val;
@@ -402,17 +402,17 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuinputs {
         /// <summary>
         /// VisuInputs.ExecuteMouseEnter
         /// </summary>
-        public virtual bool ExecuteMouseEnter(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, _3S.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual bool ExecuteMouseEnter(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool ret_val = false;
             // No null check on the delegate, unlike the click and move paths.
-            m_pInputDelegate.ExecuteMouseEnter(((_3S.ElreVia.VisuGenerated.IVisuStructClientData)(clientData)), elementId);
+            m_pInputDelegate.ExecuteMouseEnter(((PELTELOR.ElreVia.VisuGenerated.IVisuStructClientData)(clientData)), elementId);
             return ret_val;
         }
 
         /// <summary>
         /// VisuInputs.HandleMouseOwnership
         /// </summary>
-        public virtual bool HandleMouseOwnership(_3S.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent visuEvent, _3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, _3S.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual bool HandleMouseOwnership(PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent visuEvent, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext GCC = ((__GlobalContext)(GlobalContext));
             bool ret_val = false;
             // For ownership events the Time field carries the enter or leave code rather than a
@@ -435,12 +435,12 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuinputs {
         /// <summary>
         /// VisuInputs.GetElementInfo
         /// </summary>
-        public virtual long GetElementInfo(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, _3S.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, _3S.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual long GetElementInfo(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             long ret_val = 0L;
             // Without a delegate the info is 0, which HasDefaultElementInfo compares with the
             // default value.
             if ((null != m_pInputDelegate)) {
-                ret_val = m_pInputDelegate.GetElementInfo(((_3S.ElreVia.VisuGenerated.IVisuStructClientData)(clientData)), elementId);
+                ret_val = m_pInputDelegate.GetElementInfo(((PELTELOR.ElreVia.VisuGenerated.IVisuStructClientData)(clientData)), elementId);
             }
             return ret_val;
         }
@@ -454,7 +454,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuinputs {
         /// <summary>
         /// VisuInputs.ExecuteLooseCapture
         /// </summary>
-        public virtual bool ExecuteLooseCapture(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, _3S.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, IGlobalContext GlobalContext) {
+        public virtual bool ExecuteLooseCapture(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, IGlobalContext GlobalContext) {
             bool ret_val = false;
             if ((null != m_pInputDelegate)) {
                 m_pInputDelegate.ExecuteLooseCapture(elementId);
@@ -465,7 +465,7 @@ namespace _3S.ElreVia.IntegratedVisu.__Generated.visuinputs {
         /// <summary>
         /// VisuInputs.HasDefaultElementInfo
         /// </summary>
-        public virtual bool HasDefaultElementInfo(_3S.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, _3S.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, IGlobalContext GlobalContext) {
+        public virtual bool HasDefaultElementInfo(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, IGlobalContext GlobalContext) {
             __GlobalContext GCC = ((__GlobalContext)(GlobalContext));
             bool ret_val = false;
             ret_val = (this.GetElementInfo(clientData, element, elementId, GlobalContext) == GCC.Visuinputs.Fg.ali);

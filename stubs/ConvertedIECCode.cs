@@ -1,0 +1,112 @@
+// Stand-in for the host's IEC runtime interfaces (global context, generated assembly access, value wrappers): the host program loads this library and hands these in; only the members that src calls or implements.
+using System;
+
+namespace PELTELOR.ElreVia.ConvertedIECCode
+{
+    public class BoolWrapper
+    {
+        public bool value;
+        public BoolWrapper() { }
+        public BoolWrapper(bool value) { this.value = value; }
+    }
+
+    public class FloatWrapper
+    {
+        public float value;
+        public FloatWrapper() { }
+        public FloatWrapper(float value) { this.value = value; }
+    }
+
+    public partial interface IArrayValue
+    {
+    }
+
+    public partial interface IConstArrayValue
+    {
+    }
+
+    public partial interface IDeeplyCloneable
+    {
+    }
+
+    public partial interface IEnumValueLookup
+    {
+    }
+
+    public partial interface IEnumValueLookup2
+    {
+    }
+
+    public partial interface IGeneratedAssemblyAccess
+    {
+    }
+
+    public partial interface IGeneratedAssemblyObjectFactory
+    {
+    }
+
+    public partial interface IGenericGetterProvider
+    {
+    }
+
+    public partial interface IGenericSetterProvider
+    {
+    }
+
+    public partial interface IGlobalContext
+    {
+    }
+
+    public partial interface IGlobalContext2
+    {
+    }
+
+    public partial interface IGlobalContext3
+    {
+    }
+
+    public partial interface IVariableOwner
+    {
+    }
+
+    public partial interface IVariableResetter
+    {
+    }
+
+    public partial interface IVariableUser
+    {
+    }
+
+    public class IntWrapper
+    {
+        public int value;
+        public IntWrapper() { }
+        public IntWrapper(int value) { this.value = value; }
+    }
+
+    public class LongWrapper
+    {
+        public long value;
+        public LongWrapper() { }
+        public LongWrapper(long value) { this.value = value; }
+    }
+
+    public class SbyteWrapper
+    {
+        public sbyte value;
+        public SbyteWrapper() { }
+        public SbyteWrapper(sbyte value) { this.value = value; }
+    }
+
+    public class ShortWrapper
+    {
+        public short value;
+        public ShortWrapper() { }
+        public ShortWrapper(short value) { this.value = value; }
+    }
+
+    public class __TimeInfo
+    {
+    }
+
+}

@@ -1,0 +1,10 @@
+// Stand-in for the host's string utility interface extensions: the host program loads this library and hands these in; only the members that src calls or implements.
+using System;
+
+namespace PELTELOR.ElreVia.VisuInterfaceExtensions.StringUtils
+{
+    public partial interface ICharBufferString
+    {
+    }
+
+}
