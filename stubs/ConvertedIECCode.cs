@@ -1,5 +1,11 @@
 // Stand-in for the host's IEC runtime interfaces (global context, generated assembly access, value wrappers): the host program loads this library and hands these in; only the members that src calls or implements.
 using System;
+using PELTELOR.ElreVia.VisuGenerated;
+using PELTELOR.ElreVia.VisuInterfaceExtensions;
+using PELTELOR.ElreVia.VisuInterfaceExtensions.AlarmTable;
+using PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot;
+using PELTELOR.ElreVia.VisuInterfaceExtensions.Trace;
+using PELTELOR.ElreVia.VisuInterfaceExtensions.StringUtils;
 
 namespace PELTELOR.ElreVia.ConvertedIECCode
 {
@@ -31,6 +37,7 @@ namespace PELTELOR.ElreVia.ConvertedIECCode
 
     public partial interface IEnumValueLookup
     {
+        object GetEnumValue(string stEnumTypeName, string stEnumValue);
     }
 
     public partial interface IEnumValueLookup2
@@ -39,10 +46,14 @@ namespace PELTELOR.ElreVia.ConvertedIECCode
 
     public partial interface IGeneratedAssemblyAccess
     {
+        IGeneratedAssemblyObjectFactory ObjectFactory { get; }
+        IEnumValueLookup EnumValueLookup { get; }
     }
 
     public partial interface IGeneratedAssemblyObjectFactory
     {
+        object[] CreateArray(string stTypeName, int iLength, IGlobalContext GlobalContext);
+        IGenericSetterProvider CreateInstance(string stTypeName, IGlobalContext GlobalContext);
     }
 
     public partial interface IGenericGetterProvider
@@ -63,10 +74,13 @@ namespace PELTELOR.ElreVia.ConvertedIECCode
 
     public partial interface IGlobalContext3
     {
+        long GetFlags();
     }
 
     public partial interface IVariableOwner
     {
+        double GetValueAsDouble(string stVariable, IGlobalContext GlobalContext);
+        void WriteValueAsDouble(string stVariable, double value, IGlobalContext GlobalContext);
     }
 
     public partial interface IVariableResetter

@@ -1,18 +1,46 @@
 // Stand-in for the host's trace interface extensions: the host program loads this library and hands these in; only the members that src calls or implements.
 using System;
+using PELTELOR.ElreVia.ConvertedIECCode;
+using PELTELOR.ElreVia.VisuGenerated;
+using PELTELOR.ElreVia.VisuInterfaceExtensions;
+using PELTELOR.ElreVia.VisuInterfaceExtensions.AlarmTable;
+using PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot;
+using PELTELOR.ElreVia.VisuInterfaceExtensions.StringUtils;
 
 namespace PELTELOR.ElreVia.VisuInterfaceExtensions.Trace
 {
     public partial interface IAxisSettings
     {
+        long GetColor(IGlobalContext GlobalContext);
+        long GetGridColor(IGlobalContext GlobalContext);
+        char[] GetDescription(IGlobalContext GlobalContext);
+        IFontDesc GetFont(IGlobalContext GlobalContext);
+        float GetMinVal(IGlobalContext GlobalContext);
+        float GetMaxVal(IGlobalContext GlobalContext);
+        float GetRange(IGlobalContext GlobalContext);
+        int GetMode(IGlobalContext GlobalContext);
+        float GetTickMarkFixedDistance(IGlobalContext GlobalContext);
+        long GetTickMarkFixedSubdivisions(IGlobalContext GlobalContext);
+        bool IsDrawDescription(IGlobalContext GlobalContext);
+        bool IsDrawGrid(IGlobalContext GlobalContext);
+        bool IsTickMarkFixedSpacing(IGlobalContext GlobalContext);
+        void SetMinVal(float value, IGlobalContext GlobalContext);
+        void SetMaxVal(float value, IGlobalContext GlobalContext);
+        void SetRange(float value, IGlobalContext GlobalContext);
     }
 
     public partial interface IAxisSettings3
     {
+        char[] GetDescription2(IGlobalContext GlobalContext);
     }
 
     public partial interface IAxisSettings4
     {
+        long GetMinVal2(IGlobalContext GlobalContext);
+        long GetMaxVal2(IGlobalContext GlobalContext);
+        void SetMinVal2(long value, IGlobalContext GlobalContext);
+        void SetMaxVal2(long value, IGlobalContext GlobalContext);
+        void SetRange2(long value, IGlobalContext GlobalContext);
     }
 
     public partial interface IErrorChecker
@@ -21,10 +49,16 @@ namespace PELTELOR.ElreVia.VisuInterfaceExtensions.Trace
 
     public partial interface IErrorContainer
     {
+        short GetErrorCount(IGlobalContext GlobalContext);
+        string GetFirstError(IGlobalContext GlobalContext);
+        string GetNextError(IGlobalContext GlobalContext);
     }
 
     public partial interface IFontDesc
     {
+        string GetName(IGlobalContext GlobalContext);
+        float GetSize(IGlobalContext GlobalContext);
+        long GetFlags(IGlobalContext GlobalContext);
     }
 
     public partial interface ILintVector
@@ -37,14 +71,24 @@ namespace PELTELOR.ElreVia.VisuInterfaceExtensions.Trace
 
     public partial interface ITraceMgrPacket
     {
+        long GetPacketFlags(IGlobalContext GlobalContext);
     }
 
     public partial interface ITraceMgrVariable
     {
+        int GetGraphColor(IGlobalContext GlobalContext);
+        short GetGraphType(IGlobalContext GlobalContext);
+        int GetMinColor(IGlobalContext GlobalContext);
+        int GetMaxColor(IGlobalContext GlobalContext);
+        float GetMinWarningArea(IGlobalContext GlobalContext);
+        float GetMaxWarningArea(IGlobalContext GlobalContext);
+        bool IsActivateMinWarning(IGlobalContext GlobalContext);
+        bool IsActivateMaxWarning(IGlobalContext GlobalContext);
     }
 
     public partial interface ITraceMgrVariable2
     {
+        string GetVariableName(IGlobalContext GlobalContext);
     }
 
     public partial interface IVisuFbConfigurationHelper
@@ -101,6 +145,7 @@ namespace PELTELOR.ElreVia.VisuInterfaceExtensions.Trace
 
     public partial interface IVisuTracePlotData
     {
+        IVisuStructInterval GetTimeRange(int count, IGlobalContext GlobalContext);
     }
 
     public partial interface IVisuTracePlotData2
@@ -109,6 +154,7 @@ namespace PELTELOR.ElreVia.VisuInterfaceExtensions.Trace
 
     public partial interface IErrorContainer2
     {
+        short GetErrorCount2(IErrorChecker checker, IGlobalContext GlobalContext);
     }
 
 }

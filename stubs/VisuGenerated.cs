@@ -1,5 +1,11 @@
 // Stand-in for the host's visualization interfaces (elements, visualizations, clients, online variables, external methods): the host program loads this library and hands these in; only the members that src calls or implements.
 using System;
+using PELTELOR.ElreVia.ConvertedIECCode;
+using PELTELOR.ElreVia.VisuInterfaceExtensions;
+using PELTELOR.ElreVia.VisuInterfaceExtensions.AlarmTable;
+using PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot;
+using PELTELOR.ElreVia.VisuInterfaceExtensions.Trace;
+using PELTELOR.ElreVia.VisuInterfaceExtensions.StringUtils;
 
 namespace PELTELOR.ElreVia.VisuGenerated
 {
@@ -16,10 +22,19 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IClientManager
     {
+        bool BeginIteration(IGlobalContext GlobalContext);
+        IVisuStructClientData GetNextClient(IGlobalContext GlobalContext);
+        bool RestoreIteration(short inIteration, IGlobalContext GlobalContext);
+        short SaveIteration(IGlobalContext GlobalContext);
     }
 
     public partial interface IClientManager2
     {
+        bool BeginIteration(IGlobalContext GlobalContext);
+        IVisuStructClientData GetClientData(short clientId, IGlobalContext GlobalContext);
+        IVisuStructClientData GetNextClient(IGlobalContext GlobalContext);
+        bool RestoreIteration(short inIteration, IGlobalContext GlobalContext);
+        short SaveIteration(IGlobalContext GlobalContext);
     }
 
     public partial interface IClientManagerListener
@@ -28,6 +43,7 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IComplexElementCall
     {
+        bool ElementCall(IVisualElementIEC element, IVisualisationIEC visualisation, object callParam, IGlobalContext GlobalContext);
     }
 
     public partial interface IComplexInputGenericAccess
@@ -76,17 +92,25 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IGeneratedElementObjectFactory
     {
+        IVisualElementIEC CreateElement(string stTypeName, IGlobalContext GlobalContext);
     }
 
-    public partial interface IGeneratedElementObjectFactory2
+    public partial interface IGeneratedElementObjectFactory2 : IGeneratedElementObjectFactory
     {
+        void AddExtensionInstance(string stExtension, IGeneratedElementObjectFactory generatedElementObjectFactory);
     }
 
     public partial interface IGeneratedPaintResult
     {
+        bool IsPaintInformationValid { get; }
+        void ReleasePaintInformation();
+        byte[] PaintInformation { get; }
+        int AvailableCommandCount { get; }
+        bool IsIntelByteOrder { get; }
+        int AvailableUsedBufferSize { get; }
     }
 
-    public partial interface IGeneratedPaintResult2
+    public partial interface IGeneratedPaintResult2 : IGeneratedPaintResult
     {
     }
 
@@ -96,9 +120,14 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IGeneratedVisualizationInstance
     {
+        IEventQueue EventQueue { get; }
+        IGeneratedPaintResult PaintResult { get; }
+        void CyclicCall();
+        IVisuStructClientData CreateOrGetClient();
+        event LogMessageEventHandler LoggedMessage;
     }
 
-    public partial interface IGeneratedVisualizationInstance2
+    public partial interface IGeneratedVisualizationInstance2 : IGeneratedVisualizationInstance
     {
     }
 
@@ -108,6 +137,16 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IInputDelegate
     {
+        void ExecuteMouseDown(IVisuStructClientData clientData, IVisuStructPoint point, int elementId);
+        void ExecuteMouseUp(IVisuStructClientData clientData, IVisuStructPoint point, int elementId);
+        void ExecuteMouseMove(IVisuStructClientData clientData, IVisuStructPoint point, int elementId);
+        void ExecuteMouseClick(IVisuStructClientData clientData, IVisuStructPoint point, int elementId);
+        void ExecuteMouseDblClick(IVisuStructClientData clientData, IVisuStructPoint point, int elementId);
+        void ExecuteMouseEnter(IVisuStructClientData clientData, int elementId);
+        void ExecuteMouseLeave(IVisuStructClientData clientData, int elementId);
+        void ExecuteLooseCapture(int elementId);
+        void ExecuteDialogClosed(int elementId);
+        long GetElementInfo(IVisuStructClientData clientData, int elementId);
     }
 
     public partial interface IInternCommandManagerBase
@@ -116,30 +155,49 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IRequiredExternalMethods
     {
+        string DynamicTextGetTextW(char[] textList, char[] textId);
+        string DynamicTextGetDefaultTextW(char[] textList, char[] textId);
+        bool DynamicTextChangeLanguage(string language);
+        char[] Visu_FctPrintfForVisuStringConverted(char[] format, IVisuOnlineVariable variable, IGlobalContext GlobalContext);
+        short Visu_FctWriteValueIfValidConverted(string value, IVisuOnlineVariable variable, IVisu_InputChecks inputChecks, IGlobalContext GlobalContext);
+        string Visu_FctAnyToStringConverted(IVisuOnlineVariable variable, IGlobalContext GlobalContext);
+        char[] Visu_FctBufferPrintfRealConverted(char[] format, float value);
+        char[] Visu_FctGetErrorTextConverted(long errorCode);
+        IDialogInterface Visu_FctGetDialogInterfaceConverted(IVisualisationDialogIEC dialog);
     }
 
     public partial interface IRequiredExternalMethods2
     {
+        string DynamicTextGetCurrentLanguage();
     }
 
     public partial interface IRequiredExternalMethods3
     {
+        bool Printf(char[] destination, char[] format, object argument, long argumentCount);
     }
 
     public partial interface IRequiredExternalMethods4
     {
+        long SysTimeRtcConvertHighResToDate(LongWrapper highResTime, ISysTimeDate date);
     }
 
     public partial interface IRequiredExternalMethods5
     {
+        long SysTimeRtcConvertHighResToDate(LongWrapper highResTime, ISysTimeDate date);
+        long VisuFctConvertHighResToDate(long highResTime, ISysTimeDate date);
+        long VisuFctConvertDateToHighRes(ISysTimeDate3 date);
     }
 
     public partial interface IRequiredExternalMethods6
     {
+        short GetNumberOfEntriesOfTextlist(string textList);
+        int[] GetUsedTextids(string textList);
     }
 
     public partial interface IRequiredExternalMethods7
     {
+        long VisuFctSysTimeRtcConvertUtcToDate(long utcTime, ISysTimeDate date);
+        char[] Visu_FctBufferPrintf_LRealConverted(char[] format, double value);
     }
 
     public partial interface IResettable
@@ -148,10 +206,15 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IStringApproxMeasurer
     {
+        void MeasureRepresentativeCharacters(short[] widths, IVisuStructClientData clientData, IGlobalContext GlobalContext);
+        bool FinishMeasureRepresentativeCharacters(short[] widths, IVisuStructEvent visuEvent, IGlobalContext GlobalContext);
+        char[] MeasureStringApproximately(short[] widths, char[] text, short fontSize, string fontName, short maxWidth, long flags, short maxLines, ShortWrapper width, ShortWrapper height, IGlobalContext GlobalContext);
     }
 
     public partial interface IStringApproxMeasurer2
     {
+        void MeasureRepresentativeCharacters2(short[] widths, IVisuStructClientData clientData, bool isWide, IGlobalContext GlobalContext);
+        char[] MeasureStringApproximately2(short[] widths, char[] text, bool isWide, short fontSize, string fontName, short maxWidth, long flags, short maxLines, ShortWrapper width, ShortWrapper height, IGlobalContext GlobalContext);
     }
 
     public partial interface ISysTimeDate
@@ -180,10 +243,13 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IVisuGeneratedAssemblyAccess
     {
+        IGeneratedElementObjectFactory ElementFactory { get; }
+        IGeneratedVisualizationInstance CreateVisualizationInstance(System.Collections.Generic.Dictionary<string, object> dictParams);
     }
 
     public partial interface IVisuGeneratedAssemblyObjectFactory
     {
+        IComplexInputGenericAccess CreateComplexInput(string stTypeName, IGlobalContext GlobalContext);
     }
 
     public partial interface IVisuGlobalContextAccess
@@ -228,22 +294,37 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IVisuOnlineManager
     {
+        IVisuOnlineVariable RegisterVariable(IVisualElementIEC element, string variableName, IGlobalContext GlobalContext);
     }
 
     public partial interface IVisuOnlineManager2
     {
+        IVisuOnlineVariable RegisterVariableAndConversion(IVisualElementIEC element, string variableName, string conversion, IGlobalContext GlobalContext);
     }
 
     public partial interface IVisuOnlineVariable
     {
+        bool IsGood(IGlobalContext GlobalContext);
+        object GetValue(IGlobalContext GlobalContext);
+        double GetValueAsDouble(IGlobalContext GlobalContext);
+        string GetValueAsString(IGlobalContext GlobalContext);
+        void WriteValue(object value, IGlobalContext GlobalContext);
+        void WriteValueAsDouble(double value, IGlobalContext GlobalContext);
+        void WriteValueAsString(string value, IGlobalContext GlobalContext);
+        long GetChecksum(IGlobalContext GlobalContext);
+        void Release(IGlobalContext GlobalContext);
+        void Resume(IGlobalContext GlobalContext);
     }
 
     public partial interface IVisuOnlineVariable2
     {
+        long GetValueAsLong(IGlobalContext GlobalContext);
     }
 
     public partial interface IVisuSettingsMgr
     {
+        bool GetBoolValue(string key, bool defaultValue, IGlobalContext GlobalContext);
+        int GetDintValue(string key, int defaultValue, IGlobalContext GlobalContext);
     }
 
     public partial interface IVisuStructAlarmTableElementCallParam3
@@ -320,6 +401,7 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IVisuTextTranslator
     {
+        IVisuStructElementTexts GetLanguageText(IVisuStructElementTexts elementTexts, IVisuStructDynamicTexts dynamicTexts, string clientPrefix, char[] labelKey, char[] tooltipKey, IGlobalContext GlobalContext);
     }
 
     public partial interface IVisu_EditboxInput
@@ -352,13 +434,29 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IVisualElementIEC
     {
+        bool ContainsPoint(IVisuStructPoint point, IGlobalContext GlobalContext);
+        bool Destruct(IGlobalContext GlobalContext);
+        short ElementInfo(IVisu_StructElementInfo elementInfo, IGlobalContext GlobalContext);
+        IVisuStructClientData GetClientData(IGlobalContext GlobalContext);
+        IVisuStructSimpleRectangle GetSurroundingRect(IGlobalContext GlobalContext);
+        char[] GetText(IGlobalContext GlobalContext);
+        bool GetTextProperties(IVisuStructFont font, LongWrapper alignmentFlags, LongWrapper flags, IGlobalContext GlobalContext);
+        char[] GetTooltip(IGlobalContext GlobalContext);
+        bool GetUpdateRects(short clientId, IGlobalContext GlobalContext);
+        bool HandleInput(IVisuStructEvent visuEvent, IGlobalContext GlobalContext);
+        bool Initialize(IVisualisationIEC visualisation, IGlobalContext GlobalContext);
+        bool Paint(long flags, IGlobalContext GlobalContext);
+        bool SetClientData(IVisuStructClientData clientData, IGlobalContext GlobalContext);
+        bool SetStaticState(IGlobalContext GlobalContext);
+        bool Update(IGlobalContext GlobalContext);
     }
 
-    public partial interface IVisualElementIEC2
+    public partial interface IVisualElementIEC2 : IVisualElementIEC
     {
+        int GetAdditionalClientDataSize(IGlobalContext GlobalContext);
     }
 
-    public partial interface IVisualElementIECGenericAccess
+    public partial interface IVisualElementIECGenericAccess : IVisualElementIEC
     {
     }
 
@@ -366,16 +464,28 @@ namespace PELTELOR.ElreVia.VisuGenerated
     {
     }
 
-    public partial interface IVisualisationDialogIEC
+    public partial interface IVisualisationDialogIEC : IVisualisationIEC
     {
+        int GetDialogInterfaceSize(IGlobalContext GlobalContext);
+        void GetDialogInterface(IDialogInterface dialogInterface, IGlobalContext GlobalContext);
+        void SetDialogInterface(IDialogInterface dialogInterface, IGlobalContext GlobalContext);
+        short GetResult(IGlobalContext GlobalContext);
     }
 
     public partial interface IVisualisationDialogOutputWriter
     {
+        void UpdateOutputParameters(IVisuStructDialogOutputInfoList outputInfos, short count, IGlobalContext GlobalContext);
     }
 
-    public partial interface IVisualisationIEC
+    public partial interface IVisualisationIEC : IVisualElementIEC
     {
+        string GetName(bool fullName, IGlobalContext GlobalContext);
+        string GetNamespace(IGlobalContext GlobalContext);
+        IVisuStructPoint GetSize(IGlobalContext GlobalContext);
+        IVisualElementIEC[] GetElementArray(ShortWrapper count, IGlobalContext GlobalContext);
+        short[] GetElementIdArray(ShortWrapper count, IGlobalContext GlobalContext);
+        IVisuTextTranslator GetTranslator(IGlobalContext GlobalContext);
+        void SetVisuFlagsInternal(long flags, long mask, IGlobalContext GlobalContext);
     }
 
     public partial interface IVisualizationData
@@ -384,6 +494,8 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IVisualizationStyle
     {
+        long GetColor(string key, long defaultValue, LongWrapper result, IGlobalContext GlobalContext);
+        string GetString(string key, string defaultValue, LongWrapper result, IGlobalContext GlobalContext);
     }
 
     public class InvalidGeneratedOperationCalledException : Exception

@@ -21,7 +21,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 		public ElementTracker(IGlobalContext GlobalContext):base(GlobalContext)
 		{
 			__GlobalContext __globalcontext = (__GlobalContext)GlobalContext;
-			Prepare(false, false,  GlobalContext);
+			InitializeInstance(false, false,  GlobalContext);
 		}
 		
 		public override void __init(IGlobalContext GlobalContext)
@@ -59,7 +59,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			LastTickCount = __dereferenced.LastTickCount;
 		}
 		
-		public override System.Boolean Prepare(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext)
+		public override System.Boolean InitializeInstance(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext)
 		{
 			__init(GlobalContext);
 			System.Boolean Prepare = false;

@@ -324,12 +324,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				variableName = 518627256L;
 				if(values.ContainsKey(variableName)) { 
 					value = values[variableName];
-					Labels.Caption.fdk = __IecString.__toCharArray((System.String)value);
+					Labels.Caption.Characters = __IecString.__toCharArray((System.String)value);
 				}
 				variableName = 2750573338L;
 				if(values.ContainsKey(variableName)) { 
 					value = values[variableName];
-					Labels.Caption.ewu = new __IecString((System.String)value);
+					Labels.Caption.Text = new __IecString((System.String)value);
 				}
 				variableName = 2798229494L;
 				if(values.ContainsKey(variableName)) { 
@@ -359,12 +359,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				variableName = 1500670465L;
 				if(values.ContainsKey(variableName)) { 
 					value = values[variableName];
-					Labels.Unit.fdm = __IecString.__toCharArray((System.String)value);
+					Labels.Unit.Characters = __IecString.__toCharArray((System.String)value);
 				}
 				variableName = 637329562L;
 				if(values.ContainsKey(variableName)) { 
 					value = values[variableName];
-					Labels.Unit.ewu = new __IecString((System.String)value);
+					Labels.Unit.Text = new __IecString((System.String)value);
 				}
 				variableName = 993465544L;
 				if(values.ContainsKey(variableName)) { 
@@ -384,17 +384,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				variableName = 615379712L;
 				if(values.ContainsKey(variableName)) { 
 					value = values[variableName];
-					Colors.Zone.fxf = System.Convert.ToSingle(value);
+					Colors.Zone.Threshold = System.Convert.ToSingle(value);
 				}
 				variableName = 3157976506L;
 				if(values.ContainsKey(variableName)) { 
 					value = values[variableName];
-					Colors.Zone.fxg = System.Convert.ToInt16(value);
+					Colors.Zone.Direction = System.Convert.ToInt16(value);
 				}
 				variableName = 1233680996L;
 				if(values.ContainsKey(variableName)) { 
 					value = values[variableName];
-					Colors.Zone.afy = System.Convert.ToInt64(value);
+					Colors.Zone.Color = System.Convert.ToInt64(value);
 				}
 				variableName = 707429771L;
 				if(values.ContainsKey(variableName)) { 
@@ -549,8 +549,8 @@ public virtual bool SetStaticState(IGlobalContext GlobalContext)
 public virtual bool Update(IGlobalContext GlobalContext)
 {
 	bool __function_result = false;
-	ScaleLabels.Text = Labels.Caption.fdk;
-	ValueLabels.Text = Labels.Unit.fdm;
+	ScaleLabels.Text = Labels.Caption.Characters;
+	ValueLabels.Text = Labels.Unit.Characters;
 	return __function_result;
 }
 
@@ -1131,7 +1131,7 @@ public virtual bool DrawBars(VisuElementProxy proxy, IGlobalContext GlobalContex
 	// e.g. gap 8 with 5 entries becomes 9.6.
 	gap = gap + gap / GetSegmentCount(GlobalContext);
 	xPos = InnerLeft + 1;
-	zoneY = (short)(TrackTop - ScaleToPixel((short)(TrackTop - BarHalfHeight), Scale.MinValue, Scale.MaxValue, Colors.Zone.fxf, GlobalContext));
+	zoneY = (short)(TrackTop - ScaleToPixel((short)(TrackTop - BarHalfHeight), Scale.MinValue, Scale.MaxValue, Colors.Zone.Threshold, GlobalContext));
 	index = 0;
 	// GetSegmentCount is re-evaluated each pass, so changing the binding range mid-draw changes
 	// the loop bound.
@@ -1225,15 +1225,15 @@ public virtual bool DrawBars(VisuElementProxy proxy, IGlobalContext GlobalContex
 			colors.Background = (((Colors.BackColor & 4294967295L)));
 			// Zone.fxg selects the zone side: 0 uses the zone colour below Zone.fxf, 1 above it;
 			// any other value keeps the back colour.
-			if(((System.Int32)Colors.Zone.fxg) == 0) { 
-				if(value < Colors.Zone.fxf) { 
-					colors.Background = (((Colors.Zone.afy & 4294967295L)));
+			if(((System.Int32)Colors.Zone.Direction) == 0) { 
+				if(value < Colors.Zone.Threshold) { 
+					colors.Background = (((Colors.Zone.Color & 4294967295L)));
 				}
 			}
 			else { 
-				if(((System.Int32)Colors.Zone.fxg) == 1) { 
-					if(value > Colors.Zone.fxf) { 
-						colors.Background = (((Colors.Zone.afy & 4294967295L)));
+				if(((System.Int32)Colors.Zone.Direction) == 1) { 
+					if(value > Colors.Zone.Threshold) { 
+						colors.Background = (((Colors.Zone.Color & 4294967295L)));
 					}
 				}
 			}
@@ -1251,12 +1251,12 @@ public virtual bool DrawBars(VisuElementProxy proxy, IGlobalContext GlobalContex
 					// When the line segment crosses the zone line it is split at the crossing and
 					// each half gets the colour of its own side.
 					if((((Segments[0].Y < zoneY) && (Segments[1].Y >= zoneY)) || ((Segments[0].Y > zoneY) && (Segments[1].Y <= zoneY)))) { 
-						if(((System.Int32)Colors.Zone.fxg) == 0) { 
+						if(((System.Int32)Colors.Zone.Direction) == 0) { 
 							if((Segments[0].Y <= zoneY) && (Segments[1].Y >= zoneY)) { 
 								colors.Background = (((Colors.BackColor & 4294967295L)));
 							}
 							else { 
-								colors.Background = (((Colors.Zone.afy & 4294967295L)));
+								colors.Background = (((Colors.Zone.Color & 4294967295L)));
 							}
 						}
 						else { 
@@ -1264,7 +1264,7 @@ public virtual bool DrawBars(VisuElementProxy proxy, IGlobalContext GlobalContex
 								colors.Background = (((Colors.BackColor & 4294967295L)));
 							}
 							else { 
-								colors.Background = (((Colors.Zone.afy & 4294967295L)));
+								colors.Background = (((Colors.Zone.Color & 4294967295L)));
 							}
 						}
 						colors.Foreground = (((colors.Background & 4294967295L)));
@@ -1286,7 +1286,7 @@ public virtual bool DrawBars(VisuElementProxy proxy, IGlobalContext GlobalContex
 						ClientData.GlobalData.ahg.qx(polyline, 1, MarkerPen, colors, (System.Boolean)true, (System.Boolean)false, ClientData, proxy, GlobalContext);
 						// Swaps to the opposite colour for the second half of the split segment.
 						if(colors.Background == Colors.BackColor) { 
-							colors.Background = (((Colors.Zone.afy & 4294967295L)));
+							colors.Background = (((Colors.Zone.Color & 4294967295L)));
 						}
 						else { 
 							colors.Background = (((Colors.BackColor & 4294967295L)));
@@ -1356,8 +1356,8 @@ public virtual bool DrawTitle(VisuElementProxy proxy, IGlobalContext GlobalConte
 	System.Char[] caption;
 	VisuRectangle rect = new VisuRectangle(GlobalContext);
 	ElementStateArrayStruct area = new ElementStateArrayStruct(GlobalContext);
-	if(Labels.Caption.fdk != globals.Visuelembase.E.yd) { 
-		caption = Labels.Caption.fdk;
+	if(Labels.Caption.Characters != globals.Visuelembase.E.yd) { 
+		caption = Labels.Caption.Characters;
 		rect.TopLeft.X = (short)(LeftMargin + 2 + InnerLeft - LeftMargin);
 		rect.TopLeft.Y = BarHalfHeight;
 		rect.BottomRight.X = (short)(LeftMargin + 2 + InnerLeft - LeftMargin + Labels.Width);

@@ -287,7 +287,7 @@ public class MeterElement3: IVisualElementIEC
         ShapeKind = __globalcontext.Visuelembase.Gi(GlobalContext);
         // The value text counts as bound when the caption field differs from the comparison value
         // E.yd. This flag decides whether layouts reserve one label width or two.
-        if (!(ElementSettings.Caption.fdk == __globalcontext.Visuelembase.E.yd))
+        if (!(ElementSettings.Caption.Characters == __globalcontext.Visuelembase.E.yd))
         {
             IsValueBound = true;
         } else  
@@ -347,14 +347,14 @@ public class MeterElement3: IVisualElementIEC
         // Masking keeps the lower 32 bits, so the colour stays an unsigned 32-bit value inside the
         // Int64.
         color = (System.Int64) (ZoneData.LineColor) & (System.Int64) (4294967295);
-        if ((ZoneData.Segments.fdz > 0) && (ZoneData.Rounded))
+        if ((ZoneData.Segments.Index > 0) && (ZoneData.Rounded))
         {
             i = (System.Int16) (0);
-            for (; !(i > ZoneData.Segments.fdz - 1); i++)
+            for (; !(i > ZoneData.Segments.Index - 1); i++)
             {
-                if ((ZoneData.Segments.fdy[(System.Int32) (i)].fea <= CurrentValue) && (CurrentValue <= ZoneData.Segments.fdy[(System.Int32) (i)].feb) && !found)
+                if ((ZoneData.Segments.Items[(System.Int32) (i)].fea <= CurrentValue) && (CurrentValue <= ZoneData.Segments.Items[(System.Int32) (i)].feb) && !found)
                 {
-                    color = (System.Int64) (ZoneData.Segments.fdy[(System.Int32) (i)].ane) & (System.Int64) (4294967295);
+                    color = (System.Int64) (ZoneData.Segments.Items[(System.Int32) (i)].ane) & (System.Int64) (4294967295);
                     found = true;
                 } // if
             } // for
@@ -416,7 +416,7 @@ public class MeterElement3: IVisualElementIEC
             barEnd = (System.Int16) (InnerTop - 1);
         } // if
         DrawHorizontalValueBar(painter, proxy, PlotLeft, PlotTop, barStart, barEnd, GlobalContext);
-        if ((ZoneData.Segments.fdz > 0) && !(ZoneData.Rounded))
+        if ((ZoneData.Segments.Index > 0) && !(ZoneData.Rounded))
         {
             DrawZoneBars(painter, proxy, PlotLeft, PlotTop, barStart, barEnd, GlobalContext);
         } // if
@@ -468,16 +468,16 @@ public class MeterElement3: IVisualElementIEC
         System.Char[] value = null;
         
         visuTextTranslator = HostVisualisation.GetTranslator(GlobalContext);
-        ValueLabel.Text = ElementSettings.Caption.fdk;
-        visuTextTranslator.GetLanguageText((PELTELOR.ElreVia.VisuGenerated.IVisuStructElementTexts)(ValueLabel), (PELTELOR.ElreVia.VisuGenerated.IVisuStructDynamicTexts)(null), HostVisualisation.GetNamespace(GlobalContext), ElementSettings.Caption.ewu.value, (System.Char[])(value), GlobalContext);
-        ScaleLabel.Text = ElementSettings.Unit.fdm;
-        visuTextTranslator.GetLanguageText((PELTELOR.ElreVia.VisuGenerated.IVisuStructElementTexts)(ScaleLabel), (PELTELOR.ElreVia.VisuGenerated.IVisuStructDynamicTexts)(null), HostVisualisation.GetNamespace(GlobalContext), ElementSettings.Unit.ewu.value, (System.Char[])(value), GlobalContext);
+        ValueLabel.Text = ElementSettings.Caption.Characters;
+        visuTextTranslator.GetLanguageText((PELTELOR.ElreVia.VisuGenerated.IVisuStructElementTexts)(ValueLabel), (PELTELOR.ElreVia.VisuGenerated.IVisuStructDynamicTexts)(null), HostVisualisation.GetNamespace(GlobalContext), ElementSettings.Caption.Text.value, (System.Char[])(value), GlobalContext);
+        ScaleLabel.Text = ElementSettings.Unit.Characters;
+        visuTextTranslator.GetLanguageText((PELTELOR.ElreVia.VisuGenerated.IVisuStructElementTexts)(ScaleLabel), (PELTELOR.ElreVia.VisuGenerated.IVisuStructDynamicTexts)(null), HostVisualisation.GetNamespace(GlobalContext), ElementSettings.Unit.Text.value, (System.Char[])(value), GlobalContext);
         // With no value source, a preview value is used: Maximum when segment zones are drawn as
         // bars, otherwise the middle of the range. Example: range 0 to 100 gives 50. The layout is
         // refreshed right away in this case only.
         if (((System.Object) ValueSource == __globalcontext.Visuelembase.E.yd))
         {
-            if ((ZoneData.Segments.fdz > 0) && !(ZoneData.Rounded))
+            if ((ZoneData.Segments.Index > 0) && !(ZoneData.Rounded))
             {
                 CurrentValue = (System.Single) (ValueRange.Maximum);
             } else  
@@ -868,7 +868,7 @@ public class MeterElement3: IVisualElementIEC
         
         barEnd = (System.Int16) (barEnd - 1);
         zoneIndex = (System.Int16) (0);
-        for (; !(zoneIndex > ZoneData.Segments.fdz - 1); zoneIndex++)
+        for (; !(zoneIndex > ZoneData.Segments.Index - 1); zoneIndex++)
         {
             if (axisEnd == axisStart)
             {
@@ -876,11 +876,11 @@ public class MeterElement3: IVisualElementIEC
             } else  if (ZoneData.LineWidth == 2)
             {
                 scale = (System.Single) ((ValueRange.Maximum - ValueRange.Minimum) / (axisEnd - axisStart));
-                offset = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single) ((ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].feb - ValueRange.Minimum) / scale)));
+                offset = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single) ((ZoneData.Segments.Items[(System.Int32) (zoneIndex)].feb - ValueRange.Minimum) / scale)));
             } else  
             {
                 scale = (System.Single) ((ValueRange.Maximum - ValueRange.Minimum) / (axisEnd - axisStart));
-                offset = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single) ((ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].fea - ValueRange.Minimum) / scale)));
+                offset = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single) ((ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea - ValueRange.Minimum) / scale)));
             } // if
             if (IsReversedLayout(GlobalContext))
             {
@@ -897,7 +897,7 @@ public class MeterElement3: IVisualElementIEC
                     continue;
                 } // if
             } // if
-            colors.Foreground = (System.Int64) (ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].ane) & (System.Int64) (4294967295);
+            colors.Foreground = (System.Int64) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].ane) & (System.Int64) (4294967295);
             colors.Background = (System.Int64) (colors.Foreground) & (System.Int64) (4294967295);
             points[0].Y = (System.Int16) (position);
             points[0].X = barStart;
@@ -1427,7 +1427,7 @@ public class MeterElement3: IVisualElementIEC
         DrawVerticalValueBar(painter, proxy, PlotLeft, PlotTop, barStart, barEnd, GlobalContext);
         // Zone bars are drawn only when ZoneData.Rounded is off. When it is on, GetZoneColor
         // colours the value bar instead.
-        if ((ZoneData.Segments.fdz > 0) && !(ZoneData.Rounded))
+        if ((ZoneData.Segments.Index > 0) && !(ZoneData.Rounded))
         {
             DrawZones(painter, proxy, PlotLeft, PlotTop, barStart, barEnd, GlobalContext);
         } // if
@@ -1562,35 +1562,35 @@ public class MeterElement3: IVisualElementIEC
         System.Int16 zoneEnd = 0;
         
         zoneIndex = (System.Int16) (0);
-        for (; !(zoneIndex > ZoneData.Segments.fdz - 1); zoneIndex++)
+        for (; !(zoneIndex > ZoneData.Segments.Index - 1); zoneIndex++)
         {
             if (IsZoneVisible(zoneIndex, GlobalContext))
             {
                 if (IsReversedLayout(GlobalContext))
                 {
-                    zoneEnd = (System.Int16) (axisEnd - ScaleValue((System.Int16) (axisEnd - axisStart), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].fea), GlobalContext));
-                    if (!((System.Object) ValueSource == __globalcontext.Visuelembase.E.yd) && ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].fea <= CurrentValue && CurrentValue <= ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].feb)
+                    zoneEnd = (System.Int16) (axisEnd - ScaleValue((System.Int16) (axisEnd - axisStart), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea), GlobalContext));
+                    if (!((System.Object) ValueSource == __globalcontext.Visuelembase.E.yd) && ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea <= CurrentValue && CurrentValue <= ZoneData.Segments.Items[(System.Int32) (zoneIndex)].feb)
                     {
                         zoneStart = (System.Int16) (axisEnd - ScaleValue((System.Int16) (axisEnd - axisStart), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (CurrentValue), GlobalContext));
                     } else  
                     {
-                        zoneStart = (System.Int16) (axisEnd - ScaleValue((System.Int16) (axisEnd - axisStart), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].feb), GlobalContext));
+                        zoneStart = (System.Int16) (axisEnd - ScaleValue((System.Int16) (axisEnd - axisStart), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].feb), GlobalContext));
                     } // if
                 } else  
                 {
-                    zoneStart = (System.Int16) (axisStart + ScaleValue((System.Int16) (axisEnd - axisStart), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].fea), GlobalContext));
-                    if (!((System.Object) ValueSource == __globalcontext.Visuelembase.E.yd) && ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].fea <= CurrentValue && CurrentValue <= ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].feb)
+                    zoneStart = (System.Int16) (axisStart + ScaleValue((System.Int16) (axisEnd - axisStart), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea), GlobalContext));
+                    if (!((System.Object) ValueSource == __globalcontext.Visuelembase.E.yd) && ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea <= CurrentValue && CurrentValue <= ZoneData.Segments.Items[(System.Int32) (zoneIndex)].feb)
                     {
                         zoneEnd = (System.Int16) (axisStart + ScaleValue((System.Int16) (axisEnd - axisStart), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (CurrentValue), GlobalContext));
                     } else  
                     {
-                        zoneEnd = (System.Int16) (axisStart + ScaleValue((System.Int16) (axisEnd - axisStart), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].feb), GlobalContext));
+                        zoneEnd = (System.Int16) (axisStart + ScaleValue((System.Int16) (axisEnd - axisStart), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].feb), GlobalContext));
                     } // if
                     // The end is pulled back by one pixel and DrawQuad gets zoneEnd + 1. The right
                     // edge then matches the value bar, which uses the same convention.
                     zoneEnd--;
                 } // if
-                DrawQuad(painter, proxy, zoneStart, barStart, (System.Int16) (zoneEnd + 1), (System.Int16) (barEnd - 1), ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].ane, ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].ane, true, GlobalContext);
+                DrawQuad(painter, proxy, zoneStart, barStart, (System.Int16) (zoneEnd + 1), (System.Int16) (barEnd - 1), ZoneData.Segments.Items[(System.Int32) (zoneIndex)].ane, ZoneData.Segments.Items[(System.Int32) (zoneIndex)].ane, true, GlobalContext);
             } // if
         } // for
         
@@ -1887,13 +1887,13 @@ public class MeterElement3: IVisualElementIEC
         System.Boolean visible = true;
         if (visible)
         {
-            visible = ValueRange.Minimum <= ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].fea && ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].feb <= ValueRange.Maximum;
+            visible = ValueRange.Minimum <= ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea && ZoneData.Segments.Items[(System.Int32) (zoneIndex)].feb <= ValueRange.Maximum;
         } // if
         if (visible)
         {
             if (!((System.Object) ValueSource == __globalcontext.Visuelembase.E.yd))
             {
-                visible = ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].fea <= CurrentValue;
+                visible = ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea <= CurrentValue;
             } // if
         } // if
         ReturnValue = (System.Boolean) (visible);
@@ -1940,7 +1940,7 @@ public class MeterElement3: IVisualElementIEC
         
         barEnd = (System.Int16) (barEnd - 1);
         zoneIndex = (System.Int16) (0);
-        for (; !(zoneIndex > ZoneData.Segments.fdz - 1); zoneIndex++)
+        for (; !(zoneIndex > ZoneData.Segments.Index - 1); zoneIndex++)
         {
             if (axisEnd == axisStart)
             {
@@ -1948,11 +1948,11 @@ public class MeterElement3: IVisualElementIEC
             } else  if (ZoneData.LineWidth == 2)
             {
                 scale = (System.Single) ((ValueRange.Maximum - ValueRange.Minimum) / (axisEnd - axisStart));
-                offset = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single) ((ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].feb - ValueRange.Minimum) / scale)));
+                offset = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single) ((ZoneData.Segments.Items[(System.Int32) (zoneIndex)].feb - ValueRange.Minimum) / scale)));
             } else  
             {
                 scale = (System.Single) ((ValueRange.Maximum - ValueRange.Minimum) / (axisEnd - axisStart));
-                offset = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single) ((ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].fea - ValueRange.Minimum) / scale)));
+                offset = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single) ((ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea - ValueRange.Minimum) / scale)));
             } // if
             if (IsReversedLayout(GlobalContext))
             {
@@ -1969,7 +1969,7 @@ public class MeterElement3: IVisualElementIEC
                     continue;
                 } // if
             } // if
-            colors.Foreground = (System.Int64) (ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].ane) & (System.Int64) (4294967295);
+            colors.Foreground = (System.Int64) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].ane) & (System.Int64) (4294967295);
             colors.Background = (System.Int64) (colors.Foreground) & (System.Int64) (4294967295);
             points[0].X = (System.Int16) (position);
             points[0].Y = barStart;
@@ -2265,13 +2265,13 @@ public class MeterElement3: IVisualElementIEC
         // Swapping here makes fea <= feb hold for every segment. Containment tests and visibility
         // checks compare against fea as the lower bound.
         zoneIndex = (System.Int16) (0);
-        for (; !(zoneIndex > ZoneData.Segments.fdz - 1); zoneIndex++)
+        for (; !(zoneIndex > ZoneData.Segments.Index - 1); zoneIndex++)
         {
-            if (ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].fea > ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].feb)
+            if (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea > ZoneData.Segments.Items[(System.Int32) (zoneIndex)].feb)
             {
-                swap = (System.Single) (ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].fea);
-                ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].fea = (System.Single) (ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].feb);
-                ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].feb = (System.Single) (swap);
+                swap = (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea);
+                ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea = (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].feb);
+                ZoneData.Segments.Items[(System.Int32) (zoneIndex)].feb = (System.Single) (swap);
             } // if
         } // for
         
@@ -2394,33 +2394,33 @@ public class MeterElement3: IVisualElementIEC
         System.Int16 zoneEnd = 0;
         
         zoneIndex = (System.Int16) (0);
-        for (; !(zoneIndex > ZoneData.Segments.fdz - 1); zoneIndex++)
+        for (; !(zoneIndex > ZoneData.Segments.Index - 1); zoneIndex++)
         {
             if (IsZoneVisible(zoneIndex, GlobalContext))
             {
                 if (IsReversedLayout(GlobalContext))
                 {
-                    zoneEnd = (System.Int16) (axisEnd + ScaleValue((System.Int16) (axisStart - axisEnd), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].fea), GlobalContext));
-                    if (!((System.Object) ValueSource == __globalcontext.Visuelembase.E.yd) && ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].fea <= CurrentValue && CurrentValue <= ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].feb)
+                    zoneEnd = (System.Int16) (axisEnd + ScaleValue((System.Int16) (axisStart - axisEnd), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea), GlobalContext));
+                    if (!((System.Object) ValueSource == __globalcontext.Visuelembase.E.yd) && ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea <= CurrentValue && CurrentValue <= ZoneData.Segments.Items[(System.Int32) (zoneIndex)].feb)
                     {
                         zoneStart = (System.Int16) (axisEnd + ScaleValue((System.Int16) (axisStart - axisEnd), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (CurrentValue), GlobalContext));
                     } else  
                     {
-                        zoneStart = (System.Int16) (axisEnd + ScaleValue((System.Int16) (axisStart - axisEnd), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].feb), GlobalContext));
+                        zoneStart = (System.Int16) (axisEnd + ScaleValue((System.Int16) (axisStart - axisEnd), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].feb), GlobalContext));
                     } // if
                 } else  
                 {
-                    zoneStart = (System.Int16) (axisStart - ScaleValue((System.Int16) (axisStart - axisEnd), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].fea), GlobalContext) + 1);
-                    if (!((System.Object) ValueSource == __globalcontext.Visuelembase.E.yd) && ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].fea <= CurrentValue && CurrentValue <= ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].feb)
+                    zoneStart = (System.Int16) (axisStart - ScaleValue((System.Int16) (axisStart - axisEnd), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea), GlobalContext) + 1);
+                    if (!((System.Object) ValueSource == __globalcontext.Visuelembase.E.yd) && ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea <= CurrentValue && CurrentValue <= ZoneData.Segments.Items[(System.Int32) (zoneIndex)].feb)
                     {
                         zoneEnd = (System.Int16) (axisStart - ScaleValue((System.Int16) (axisStart - axisEnd), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (CurrentValue), GlobalContext));
                     } else  
                     {
-                        zoneEnd = (System.Int16) (axisStart - ScaleValue((System.Int16) (axisStart - axisEnd), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].feb), GlobalContext));
+                        zoneEnd = (System.Int16) (axisStart - ScaleValue((System.Int16) (axisStart - axisEnd), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].feb), GlobalContext));
                     } // if
                     zoneStart--;
                 } // if
-                DrawQuad(painter, proxy, barStart, zoneStart, (System.Int16) (barEnd - 1), zoneEnd, ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].ane, ZoneData.Segments.fdy[(System.Int32) (zoneIndex)].ane, true, GlobalContext);
+                DrawQuad(painter, proxy, barStart, zoneStart, (System.Int16) (barEnd - 1), zoneEnd, ZoneData.Segments.Items[(System.Int32) (zoneIndex)].ane, ZoneData.Segments.Items[(System.Int32) (zoneIndex)].ane, true, GlobalContext);
             } // if
         } // for
         

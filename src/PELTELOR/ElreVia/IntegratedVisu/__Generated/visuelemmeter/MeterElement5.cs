@@ -140,7 +140,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 (GlobalContext);
 			this.ScaleDataSource = (MeterContainer)__target.ScaleDataSource.__getDeepCopy
 (GlobalContext);
-			this.ElementInfo = (MeterLabel)__target.ElementInfo.__getDeepCopy
+			this.LabelStyle = (MeterLabel)__target.LabelStyle.__getDeepCopy
 (GlobalContext);
 			// Needle is copied by reference, so the copy and the source share one needle instance.
 			// It is also not deep-copied, which matters because it may be null.
@@ -223,16 +223,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				if(values.ContainsKey(id)) { valueObject = values[id]; this.Config2.Layout.StartAngle = global::System.Convert.ToInt16(valueObject); } else { }
 
 				id = (object)4062784938L;
-				if(values.ContainsKey(id)) { valueObject = values[id]; this.ElementInfo.Label = new global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)valueObject); } else { }
+				if(values.ContainsKey(id)) { valueObject = values[id]; this.LabelStyle.Label = new global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)valueObject); } else { }
 
 				id = (object)3451962224L;
-				if(values.ContainsKey(id)) { valueObject = values[id]; this.ElementInfo.Format.Label = new global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)valueObject); } else { }
+				if(values.ContainsKey(id)) { valueObject = values[id]; this.LabelStyle.Format.Name = new global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)valueObject); } else { }
 
 				id = (object)2662675643L;
-				if(values.ContainsKey(id)) { valueObject = values[id]; this.ElementInfo.Format.TypeId = global::System.Convert.ToInt64(valueObject); } else { }
+				if(values.ContainsKey(id)) { valueObject = values[id]; this.LabelStyle.Format.Value = global::System.Convert.ToInt64(valueObject); } else { }
 
 				id = (object)381541060L;
-				if(values.ContainsKey(id)) { valueObject = values[id]; this.ElementInfo.IsVisible = (bool)valueObject; } else { }
+				if(values.ContainsKey(id)) { valueObject = values[id]; this.LabelStyle.IsVisible = (bool)valueObject; } else { }
 
 				id = (object)3549563837L;
 				if(values.ContainsKey(id)) { valueObject = values[id]; this.InitPhase = global::System.Convert.ToInt16(valueObject); } else { }
@@ -292,10 +292,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				if(values.ContainsKey(id)) { valueObject = values[id]; this.DimensionsSource.Style = global::System.Convert.ToInt16(valueObject); } else { }
 
 				id = (object)518627256L;
-				if(values.ContainsKey(id)) { valueObject = values[id]; this.DimensionsSource.Caption.Text = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray((string)valueObject); } else { }
+				if(values.ContainsKey(id)) { valueObject = values[id]; this.DimensionsSource.Caption.Characters = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray((string)valueObject); } else { }
 
 				id = (object)2750573338L;
-				if(values.ContainsKey(id)) { valueObject = values[id]; this.DimensionsSource.Caption.Text2 = new global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)valueObject); } else { }
+				if(values.ContainsKey(id)) { valueObject = values[id]; this.DimensionsSource.Caption.Text = new global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)valueObject); } else { }
 
 				id = (object)2798229494L;
 				if(values.ContainsKey(id)) { valueObject = values[id]; this.DimensionsSource.Range.FontName = new global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)valueObject); } else { }
@@ -313,10 +313,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				if(values.ContainsKey(id)) { valueObject = values[id]; this.DimensionsSource.Range.EdgeColor = global::System.Convert.ToInt64(valueObject); } else { }
 
 				id = (object)1500670465L;
-				if(values.ContainsKey(id)) { valueObject = values[id]; this.DimensionsSource.Unit.OfflineText = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray((string)valueObject); } else { }
+				if(values.ContainsKey(id)) { valueObject = values[id]; this.DimensionsSource.Unit.Characters = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray((string)valueObject); } else { }
 
 				id = (object)637329562L;
-				if(values.ContainsKey(id)) { valueObject = values[id]; this.DimensionsSource.Unit.Text2 = new global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)valueObject); } else { }
+				if(values.ContainsKey(id)) { valueObject = values[id]; this.DimensionsSource.Unit.Text = new global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)valueObject); } else { }
 
 				id = (object)993465544L;
 				if(values.ContainsKey(id)) { valueObject = values[id]; this.DimensionsSource.Width = global::System.Convert.ToInt16(valueObject); } else { }
@@ -325,14 +325,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				if(values.ContainsKey(id)) { valueObject = values[id]; this.DimensionsSource.Height = global::System.Convert.ToInt16(valueObject); } else { }
 
 				id = (object)533464156L;
-				if(values.ContainsKey(id)) { valueObject = values[id]; this.ScaleDataSource.Binding.IsConfirmed = (bool)valueObject; } else { }
+				if(values.ContainsKey(id)) { valueObject = values[id]; this.ScaleDataSource.Binding.IsBound = (bool)valueObject; } else { }
 
 				id = (object)2317034552L;
 				// The array is stored by reference; it is not copied.
-				if(values.ContainsKey(id)) { valueObject = values[id]; this.ScaleDataSource.Binding.Formatting.Items = (global::PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterScale2[])valueObject; } else { }
+				if(values.ContainsKey(id)) { valueObject = values[id]; this.ScaleDataSource.Binding.Geometry.Items = (global::PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterScale2[])valueObject; } else { }
 
 				id = (object)179174263L;
-				if(values.ContainsKey(id)) { valueObject = values[id]; this.ScaleDataSource.Binding.Formatting.Length = global::System.Convert.ToInt16(valueObject); } else { }
+				if(values.ContainsKey(id)) { valueObject = values[id]; this.ScaleDataSource.Binding.Geometry.Index = global::System.Convert.ToInt16(valueObject); } else { }
 			}
 			catch(global::System.Exception e)
 			{
@@ -579,7 +579,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			// even when Config2.Value is 1; other types use Config2.Layout.Radius when
 			// Config2.Value is 1.
 			if
-(this.ElementInfo.Format.Label.Equals(__global.Visuelemmeter.MeterTypes.QuarterMeter))
+(this.LabelStyle.Format.Name.Equals(__global.Visuelemmeter.MeterTypes.QuarterMeter))
 			{
 				result = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__global.Visuelembase.StyleGlobals.CurrentStyle.GetDINT("Element-Meter-Meter90-Common-ScaleLength", 30, null, GlobalContext));
 			}
@@ -612,7 +612,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			// The quarter meter always takes the scale movement from the style sheet (default 38);
 			// other types use Config2.Layout.Height when Config2.Value is 1.
 			if
-(this.ElementInfo.Format.Label.Equals(__global.Visuelemmeter.MeterTypes.QuarterMeter))
+(this.LabelStyle.Format.Name.Equals(__global.Visuelemmeter.MeterTypes.QuarterMeter))
 			{
 				result = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__global.Visuelembase.StyleGlobals.CurrentStyle.GetDINT("Element-Meter-Meter90-Common-ScaleMovement", 38, null, GlobalContext));
 			}
@@ -656,7 +656,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString typeText = new global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
 		
 			if
-(this.ElementInfo.Format.Label.Equals(__global.Visuelemmeter.MeterTypes.FixedType))
+(this.LabelStyle.Format.Name.Equals(__global.Visuelemmeter.MeterTypes.FixedType))
 			{
 				// Fixed type: the label itself is the whole variant text, with no base prefix and
 				// no quadrant suffix.
@@ -665,7 +665,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			else
 			{
 				if
-(this.ElementInfo.Format.Label.Equals(__global.Visuelemmeter.MeterTypes.QuarterMeter))
+(this.LabelStyle.Format.Name.Equals(__global.Visuelemmeter.MeterTypes.QuarterMeter))
 				{
 					// Quarter meter: the base variant text, then "-", then a quadrant name chosen
 					// by Layout.Step; for Step 2 the result ends in "-BottomLeft". A Step outside
@@ -703,7 +703,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				else
 				{
 					// Any other type uses its label as the variant text unchanged.
-					text.__MOVE(this.ElementInfo.Format.Label);
+					text.__MOVE(this.LabelStyle.Format.Name);
 				}
 			}
 			finalText.__MOVE(text);
@@ -778,7 +778,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			// The quarter meter always derives its offset from geometry and the style sheet and
 			// ignores Config2, even when Config2.Value is 1.
 			if
-(this.ElementInfo.Format.Label.Equals(__global.Visuelemmeter.MeterTypes.QuarterMeter))
+(this.LabelStyle.Format.Name.Equals(__global.Visuelemmeter.MeterTypes.QuarterMeter))
 			{
 				// The style-sheet divisor defaults to 20; a box of 200 by 120 then gives
 				// min(200,120)/20 = 6. A divisor of 0 from the style sheet throws

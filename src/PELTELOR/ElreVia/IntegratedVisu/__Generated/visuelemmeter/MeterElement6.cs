@@ -134,17 +134,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             // The style name depends on which of two marker values fiy holds. If it equals fji,
             // that marker string itself is the result. If it equals fjh, a name is built from the
             // label. Any other value is returned unchanged as the style name.
-            if (this.LabelStyle.Format.fiy.Equals(((object)(GC.Visuelemmeter.Yk.fji)))) {
+            if (this.LabelStyle.Format.Name.Equals(((object)(GC.Visuelemmeter.Yk.fji)))) {
                 TmpResult11.__MOVE(GC.Visuelemmeter.Yk.fji);
             }
             else {
-                if (this.LabelStyle.Format.fiy.Equals(((object)(GC.Visuelemmeter.Yk.fjh)))) {
+                if (this.LabelStyle.Format.Name.Equals(((object)(GC.Visuelemmeter.Yk.fjh)))) {
                     // Builds a qualified style name from the label, for example Label "Gauge1"
                     // gives "__VisualizationStyle.Gauge1".
                     TmpResult11.__MOVE(__IecString.__CONCAT("__VisualizationStyle.", this.LabelStyle.Label));
                 }
                 else {
-                    TmpResult11.__MOVE(this.LabelStyle.Format.fiy);
+                    TmpResult11.__MOVE(this.LabelStyle.Format.Name);
                 }
             }
             VisuGetUsedStyleDef.__MOVE(TmpResult11);
@@ -160,7 +160,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             // The fjh marker means the colour comes from the visualization style, not from the
             // label's own fje value. IsTextOverride tests the same condition, so the two methods
             // must stay in step.
-            if (this.LabelStyle.Format.fiy.Equals(((object)(GC.Visuelemmeter.Yk.fjh)))) {
+            if (this.LabelStyle.Format.Name.Equals(((object)(GC.Visuelemmeter.Yk.fjh)))) {
                 StyleDef.__MOVE(__GlobalContext.MeterTransparentColorKey);
                 LongWrapper __Write21 = new LongWrapper();
                 __Write21.value = backgroundColor;
@@ -177,7 +177,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             else {
                 // When the label does not take its colour from the style, the colour stored on the
                 // label itself is used, cut to the same 32-bit unsigned range as the style branch.
-                TmpResult12 = ((System.Int64)(this.LabelStyle.Format.fje & 4294967295L));
+                TmpResult12 = ((System.Int64)(this.LabelStyle.Format.Value & 4294967295L));
             }
             VisuGetUsedStyleValue11 = ((System.Int64)(TmpResult12 & 4294967295L));
             return VisuGetUsedStyleValue11;
@@ -189,7 +189,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             System.Boolean TmpResult8 = ((System.Boolean)(false));
             // Reports true exactly when fiy equals fjh, the same case in which GetFlagBits reads
             // the colour from the style.
-            if (this.LabelStyle.Format.fiy.Equals(((object)(GC.Visuelemmeter.Yk.fjh)))) {
+            if (this.LabelStyle.Format.Name.Equals(((object)(GC.Visuelemmeter.Yk.fjh)))) {
                 TmpResult8 = ((System.Boolean)(true));
             }
             else {

@@ -146,12 +146,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 tempKey = ((long)(3451962224));
                 if ((values.ContainsKey(tempKey) == true)) {
                     tempValue = values[tempKey];
-                    this.LabelConfig.Format.StyleName = new __Generated.__Predefined.__IecString(((string)(tempValue)));
+                    this.LabelConfig.Format.Name = new __Generated.__Predefined.__IecString(((string)(tempValue)));
                 }
                 tempKey = ((long)(2662675643));
                 if ((values.ContainsKey(tempKey) == true)) {
                     tempValue = values[tempKey];
-                    this.LabelConfig.Format.Color = System.Convert.ToInt64(tempValue);
+                    this.LabelConfig.Format.Value = System.Convert.ToInt64(tempValue);
                 }
                 tempKey = ((long)(381541060));
                 if ((values.ContainsKey(tempKey) == true)) {
@@ -354,7 +354,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 tempKey = ((long)(518627256));
                 if ((values.ContainsKey(tempKey) == true)) {
                     tempValue = values[tempKey];
-                    this.DimensionsSource.Caption.CaptionChars = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray(((string)(tempValue)));
+                    this.DimensionsSource.Caption.Characters = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray(((string)(tempValue)));
                 }
                 tempKey = ((long)(2750573338));
                 if ((values.ContainsKey(tempKey) == true)) {
@@ -389,7 +389,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 tempKey = ((long)(1500670465));
                 if ((values.ContainsKey(tempKey) == true)) {
                     tempValue = values[tempKey];
-                    this.DimensionsSource.Unit.UnitChars = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray(((string)(tempValue)));
+                    this.DimensionsSource.Unit.Characters = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray(((string)(tempValue)));
                 }
                 tempKey = ((long)(637329562));
                 if ((values.ContainsKey(tempKey) == true)) {
@@ -409,19 +409,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 tempKey = ((long)(533464156));
                 if ((values.ContainsKey(tempKey) == true)) {
                     tempValue = values[tempKey];
-                    this.ScaleDataSource.Binding.IsUsed = ((bool)(tempValue));
+                    this.ScaleDataSource.Binding.IsBound = ((bool)(tempValue));
                 }
                 tempKey = ((long)(2317034552));
                 if ((values.ContainsKey(tempKey) == true)) {
                     tempValue = values[tempKey];
                     // The array is assigned as is, not copied, and Count is set separately, so a
                     // caller must keep the two consistent.
-                    this.ScaleDataSource.Binding.ColorRanges.Items = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterScale2[])(tempValue));
+                    this.ScaleDataSource.Binding.Geometry.Items = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterScale2[])(tempValue));
                 }
                 tempKey = ((long)(179174263));
                 if ((values.ContainsKey(tempKey) == true)) {
                     tempValue = values[tempKey];
-                    this.ScaleDataSource.Binding.ColorRanges.Count = System.Convert.ToInt16(tempValue);
+                    this.ScaleDataSource.Binding.Geometry.Index = System.Convert.ToInt16(tempValue);
                 }
             }
             catch (System.Exception e) {
@@ -553,7 +553,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             long temp5 = default(long);
             global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString temp6 = new global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
             long temp7 = default(long);
-            if (this.LabelConfig.Format.StyleName.Equals(_globalcontext.Visuelemmeter.StyleConstants.StyleMarker)) {
+            if (this.LabelConfig.Format.Name.Equals(_globalcontext.Visuelemmeter.StyleConstants.StyleMarker)) {
                 temp6.__MOVE(__GlobalContext.PotentiometerTransparentColorKey);
                 ConvertedIECCode.LongWrapper tempParam0 = new ConvertedIECCode.LongWrapper();
                 // The wrapper starts at 0 and receives whatever the style lookup writes back, but
@@ -564,7 +564,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 temp5 = (tmp0 & 4294967295L);
             }
             else {
-                temp5 = (this.LabelConfig.Format.Color & 4294967295L);
+                temp5 = (this.LabelConfig.Format.Value & 4294967295L);
             }
             RETVAL = (temp5 & 4294967295L);
             return RETVAL;
@@ -577,7 +577,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             __GlobalContext _globalcontext = ((__GlobalContext)(GlobalContext));
             int RETVAL = default(int);
             int temp8 = default(int);
-            if (this.LabelConfig.Format.StyleName.Equals(_globalcontext.Visuelemmeter.StyleConstants.StyleMarker)) {
+            if (this.LabelConfig.Format.Name.Equals(_globalcontext.Visuelemmeter.StyleConstants.StyleMarker)) {
                 temp8 = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_globalcontext.Visuelembase.Styles.Current.GetDINT("Element-Potentiometer-Common-ScaleLength", 15, null, GlobalContext));
             }
             else {
@@ -607,7 +607,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             __GlobalContext _globalcontext = ((__GlobalContext)(GlobalContext));
             bool RETVAL = default(bool);
             bool temp10 = default(bool);
-            if (this.LabelConfig.Format.StyleName.Equals(_globalcontext.Visuelemmeter.StyleConstants.StyleMarker)) {
+            if (this.LabelConfig.Format.Name.Equals(_globalcontext.Visuelemmeter.StyleConstants.StyleMarker)) {
                 temp10 = true;
             }
             else {
@@ -624,7 +624,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             __GlobalContext _globalcontext = ((__GlobalContext)(GlobalContext));
             short RETVAL = default(short);
             short temp11 = default(short);
-            if (this.LabelConfig.Format.StyleName.Equals(_globalcontext.Visuelemmeter.StyleConstants.StyleMarker)) {
+            if (this.LabelConfig.Format.Name.Equals(_globalcontext.Visuelemmeter.StyleConstants.StyleMarker)) {
                 temp11 = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_globalcontext.Visuelembase.Styles.Current.GetDINT("Element-Potentiometer-Common-ScaleMovement", 64, null, GlobalContext));
             }
             else {
@@ -647,15 +647,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             __GlobalContext _globalcontext = ((__GlobalContext)(GlobalContext));
             PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString RETVAL = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
             global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString temp13 = new global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
-            if (this.LabelConfig.Format.StyleName.Equals(_globalcontext.Visuelemmeter.StyleConstants.StyleMarker)) {
+            if (this.LabelConfig.Format.Name.Equals(_globalcontext.Visuelemmeter.StyleConstants.StyleMarker)) {
                 temp13.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__CONCAT("__VisualizationStyle.", this.LabelConfig.Label));
             }
             else {
-                if (this.LabelConfig.Format.StyleName.Equals(_globalcontext.Visuelemmeter.StyleConstants.NoneMarker)) {
+                if (this.LabelConfig.Format.Name.Equals(_globalcontext.Visuelemmeter.StyleConstants.NoneMarker)) {
                     temp13.__MOVE(_globalcontext.Visuelemmeter.StyleConstants.NoneMarker);
                 }
                 else {
-                    temp13.__MOVE(this.LabelConfig.Format.StyleName);
+                    temp13.__MOVE(this.LabelConfig.Format.Name);
                 }
             }
             RETVAL.__MOVE(temp13);

@@ -376,14 +376,14 @@ DimensionsSource.Style = System.Convert.ToInt16(val);
 id = 518627256L; 
 if(values.ContainsKey(id)){
 val = values[id];
-DimensionsSource.Caption.fdk = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray((string) val);
+DimensionsSource.Caption.Characters = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray((string) val);
 }
 
 
 id = 2750573338L; 
 if(values.ContainsKey(id)){
 val = values[id];
-DimensionsSource.Caption.ewu = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString( (string) val );
+DimensionsSource.Caption.Text = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString( (string) val );
 }
 
 
@@ -425,14 +425,14 @@ DimensionsSource.Range.ahd = System.Convert.ToInt64(val);
 id = 1500670465L; 
 if(values.ContainsKey(id)){
 val = values[id];
-DimensionsSource.Unit.fdm = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray((string) val);
+DimensionsSource.Unit.Characters = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray((string) val);
 }
 
 
 id = 637329562L; 
 if(values.ContainsKey(id)){
 val = values[id];
-DimensionsSource.Unit.ewu = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString( (string) val );
+DimensionsSource.Unit.Text = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString( (string) val );
 }
 
 
@@ -453,7 +453,7 @@ DimensionsSource.Height = System.Convert.ToInt16(val);
 id = 533464156L; 
 if(values.ContainsKey(id)){
 val = values[id];
-ScaleDataSource.Binding.fot = (bool) val;
+ScaleDataSource.Binding.IsBound = (bool) val;
 }
 
 
@@ -462,14 +462,14 @@ if(values.ContainsKey(id)){
 val = values[id];
 // The array is stored by reference, so later changes the caller makes to it show through here. A
 // value of any other array type throws InvalidCastException.
-ScaleDataSource.Binding.fdx.fdy =  (MeterScale2[]) val;
+ScaleDataSource.Binding.Geometry.Items =  (MeterScale2[]) val;
 }
 
 
 id = 179174263L; 
 if(values.ContainsKey(id)){
 val = values[id];
-ScaleDataSource.Binding.fdx.fdz = System.Convert.ToInt16(val);
+ScaleDataSource.Binding.Geometry.Index = System.Convert.ToInt16(val);
 }
 
 }catch(System.Exception ex) {

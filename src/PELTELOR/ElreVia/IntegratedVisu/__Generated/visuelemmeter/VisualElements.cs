@@ -6,7 +6,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 	/// <summary>
 	/// Meter element for the 180-degree gauge. Its start and end angles, movement, offset and
 	/// text-key values depend on Settings2.Orientation (0 Top, 1 Bottom, 2 Left, 3 Right, as in
-	/// Orientation2), Overrides.OverrideMode and LabelConfig.Format.Label.
+	/// Orientation2), Overrides.OverrideMode and LabelStyle.Format.Name.
 	/// </summary>
 	public class MeterElement9 : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterElement6, PELTELOR.ElreVia.VisuGenerated.IVisualElementIECGenericAccess, PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC, PELTELOR.ElreVia.VisuGenerated.IGenericAccess
 	{
@@ -122,7 +122,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			this.Settings = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterSettings)(vScope.Settings.__getDeepCopy(GlobalContext)));
 			this.DimensionsSource = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterLabels)(vScope.DimensionsSource.__getDeepCopy(GlobalContext)));
 			this.ScaleDataSource = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterContainer)(vScope.ScaleDataSource.__getDeepCopy(GlobalContext)));
-			this.LabelConfig = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterLabel)(vScope.LabelConfig.__getDeepCopy(GlobalContext)));
+			this.LabelStyle = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterLabel)(vScope.LabelStyle.__getDeepCopy(GlobalContext)));
 			this.Reading = vScope.Reading;
 			this.Settings2 = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterState2)(vScope.Settings2.__getDeepCopy(GlobalContext)));
 			this.Defaults = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterDefaults)(vScope.Defaults.__getDeepCopy(GlobalContext)));
@@ -262,25 +262,25 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 					_tmpValue = values[_tmpId];
 					// A null value creates the string from null, so what the field holds then
 					// depends on __IecString.
-					this.LabelConfig.Label = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(_tmpValue)));
+					this.LabelStyle.Label = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(_tmpValue)));
 				}
 				_tmpId = ((long)(3451962224));
 				if (values.ContainsKey(_tmpId))
 				{
 					_tmpValue = values[_tmpId];
-					this.LabelConfig.Format.Label = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(_tmpValue)));
+					this.LabelStyle.Format.Name = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(_tmpValue)));
 				}
 				_tmpId = ((long)(2662675643));
 				if (values.ContainsKey(_tmpId))
 				{
 					_tmpValue = values[_tmpId];
-					this.LabelConfig.Format.Flags = System.Convert.ToInt64(_tmpValue);
+					this.LabelStyle.Format.Value = System.Convert.ToInt64(_tmpValue);
 				}
 				_tmpId = ((long)(381541060));
 				if (values.ContainsKey(_tmpId))
 				{
 					_tmpValue = values[_tmpId];
-					this.LabelConfig.IsVisible = ((bool)(_tmpValue));
+					this.LabelStyle.IsVisible = ((bool)(_tmpValue));
 				}
 				_tmpId = ((long)(3549563837));
 				if (values.ContainsKey(_tmpId))
@@ -400,7 +400,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				if (values.ContainsKey(_tmpId))
 				{
 					_tmpValue = values[_tmpId];
-					this.DimensionsSource.Caption.Chars = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray(((string)(_tmpValue)));
+					this.DimensionsSource.Caption.Characters = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray(((string)(_tmpValue)));
 				}
 				_tmpId = ((long)(2750573338));
 				if (values.ContainsKey(_tmpId))
@@ -442,7 +442,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				if (values.ContainsKey(_tmpId))
 				{
 					_tmpValue = values[_tmpId];
-					this.DimensionsSource.Unit.Chars = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray(((string)(_tmpValue)));
+					this.DimensionsSource.Unit.Characters = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray(((string)(_tmpValue)));
 				}
 				_tmpId = ((long)(637329562));
 				if (values.ContainsKey(_tmpId))
@@ -466,7 +466,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				if (values.ContainsKey(_tmpId))
 				{
 					_tmpValue = values[_tmpId];
-					this.ScaleDataSource.Binding.IsUsed = ((bool)(_tmpValue));
+					this.ScaleDataSource.Binding.IsBound = ((bool)(_tmpValue));
 				}
 				_tmpId = ((long)(2317034552));
 				if (values.ContainsKey(_tmpId))
@@ -474,13 +474,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 					_tmpValue = values[_tmpId];
 					// The array is assigned by reference, so later changes the host makes to it
 					// show up in the element.
-					this.ScaleDataSource.Binding.Entries.Items = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterScale2[])(_tmpValue));
+					this.ScaleDataSource.Binding.Geometry.Items = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterScale2[])(_tmpValue));
 				}
 				_tmpId = ((long)(179174263));
 				if (values.ContainsKey(_tmpId))
 				{
 					_tmpValue = values[_tmpId];
-					this.ScaleDataSource.Binding.Entries.Count = System.Convert.ToInt16(_tmpValue);
+					this.ScaleDataSource.Binding.Geometry.Index = System.Convert.ToInt16(_tmpValue);
 				}
 			}
 			catch (System.Exception e)
@@ -729,7 +729,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext vScope = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)(GlobalContext));
 			int result = 0;
 			int value = 0;
-			if (this.LabelConfig.Format.Label.Equals(vScope.Visuelemmeter.MeterStyles.OrientedStyle))
+			if (this.LabelStyle.Format.Name.Equals(vScope.Visuelemmeter.MeterStyles.OrientedStyle))
 			{
 				value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(vScope.Visuelembase.VisuSettings.Store.GetDINT("Element-Meter-Meter180-Common-ScaleLength", 30, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)(null)), GlobalContext));
 			}
@@ -757,7 +757,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext vScope = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)(GlobalContext));
 			short result = 0;
 			short value = 0;
-			if (this.LabelConfig.Format.Label.Equals(vScope.Visuelemmeter.MeterStyles.OrientedStyle))
+			if (this.LabelStyle.Format.Name.Equals(vScope.Visuelemmeter.MeterStyles.OrientedStyle))
 			{
 				value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(vScope.Visuelembase.VisuSettings.Store.GetDINT("Element-Meter-Meter180-Common-ScaleMovement", 40, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)(null)), GlobalContext));
 			}
@@ -798,13 +798,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString result = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString value = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString text = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
-			if (this.LabelConfig.Format.Label.Equals(vScope.Visuelemmeter.MeterStyles.FixedStyle))
+			if (this.LabelStyle.Format.Name.Equals(vScope.Visuelemmeter.MeterStyles.FixedStyle))
 			{
 				value.__MOVE(vScope.Visuelemmeter.MeterStyles.FixedStyle);
 			}
 			else
 			{
-				if (this.LabelConfig.Format.Label.Equals(vScope.Visuelemmeter.MeterStyles.OrientedStyle))
+				if (this.LabelStyle.Format.Name.Equals(vScope.Visuelemmeter.MeterStyles.OrientedStyle))
 				{
 					text.__MOVE(base.GetCurrentText(GlobalContext));
 					text.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__CONCAT(text, "-"));
@@ -909,7 +909,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			short value = 0;
 			short factor = 0;
 			// OrientedStyle always takes the factor from the store, even when OverrideMode is 1.
-			if (this.LabelConfig.Format.Label.Equals(vScope.Visuelemmeter.MeterStyles.OrientedStyle))
+			if (this.LabelStyle.Format.Name.Equals(vScope.Visuelemmeter.MeterStyles.OrientedStyle))
 			{
 				// The store value is the divisor in the integer divisions below, so it must not be
 				// zero, or the division throws DivideByZeroException.

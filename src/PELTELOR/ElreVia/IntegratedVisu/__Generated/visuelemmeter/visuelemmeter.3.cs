@@ -454,12 +454,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 key = 518627256L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.ElementSettings.Caption.fdk = __Predefined.__IecString.__toCharArray(((String)(value)));
+                    this.ElementSettings.Caption.Characters = __Predefined.__IecString.__toCharArray(((String)(value)));
                 }
                 key = 2750573338L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.ElementSettings.Caption.ewu = new __Predefined.__IecString(((String)(value)));
+                    this.ElementSettings.Caption.Text = new __Predefined.__IecString(((String)(value)));
                 }
                 key = 2798229494L;
                 if (values.ContainsKey(key)) {
@@ -489,12 +489,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 key = 1500670465L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.ElementSettings.Unit.fdm = __Predefined.__IecString.__toCharArray(((String)(value)));
+                    this.ElementSettings.Unit.Characters = __Predefined.__IecString.__toCharArray(((String)(value)));
                 }
                 key = 637329562L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.ElementSettings.Unit.ewu = new __Predefined.__IecString(((String)(value)));
+                    this.ElementSettings.Unit.Text = new __Predefined.__IecString(((String)(value)));
                 }
                 key = 993465544L;
                 if (values.ContainsKey(key)) {
@@ -563,12 +563,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                     value = values[key];
                     // The array is assigned by reference rather than copied, so the element shares
                     // it with whoever built the table.
-                    this.ZoneData.Segments.fdy = ((MeterScale2[])(value));
+                    this.ZoneData.Segments.Items = ((MeterScale2[])(value));
                 }
                 key = 27094815L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.ZoneData.Segments.fdz = Convert.ToInt16(value);
+                    this.ZoneData.Segments.Index = Convert.ToInt16(value);
                 }
             } catch (Exception ex) {
                 Console.WriteLine((("Invalid assignment: id = " + key) 

@@ -358,12 +358,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 					// The same string is stored in two forms under separate keys: as a char array
 					// here and as an __IecString at the next key. Supplying only one key leaves
 					// the other form unchanged.
-					this.DimensionsSource.Caption.fdk = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray ((string)value);
+					this.DimensionsSource.Caption.Characters = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray ((string)value);
 				}
 				key = 2750573338L;
 				if (values.ContainsKey (key))	{
 					value = values [key];
-					this.DimensionsSource.Caption.ewu = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ((string)value);
+					this.DimensionsSource.Caption.Text = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ((string)value);
 				}
 				key = 2798229494L;
 				if (values.ContainsKey (key))	{
@@ -393,12 +393,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				key = 1500670465L;
 				if (values.ContainsKey (key))	{
 					value = values [key];
-					this.DimensionsSource.Unit.fdm = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray ((string)value);
+					this.DimensionsSource.Unit.Characters = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray ((string)value);
 				}
 				key = 637329562L;
 				if (values.ContainsKey (key))	{
 					value = values [key];
-					this.DimensionsSource.Unit.ewu = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ((string)value);
+					this.DimensionsSource.Unit.Text = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ((string)value);
 				}
 				key = 993465544L;
 				if (values.ContainsKey (key))	{
@@ -413,19 +413,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				key = 533464156L;
 				if (values.ContainsKey (key))	{
 					value = values [key];
-					this.ScaleDataSource.Binding.fot = (System.Boolean)value;
+					this.ScaleDataSource.Binding.IsBound = (System.Boolean)value;
 				}
 				key = 2317034552L;
 				if (values.ContainsKey (key))	{
 					value = values [key];
 					// The array is assigned by reference with a hard cast, so later changes by the
 					// caller to that array show through this element.
-					this.ScaleDataSource.Binding.fdx.fdy = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterScale2[])value;
+					this.ScaleDataSource.Binding.Geometry.Items = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterScale2[])value;
 				}
 				key = 179174263L;
 				if (values.ContainsKey (key))	{
 					value = values [key];
-					this.ScaleDataSource.Binding.fdx.fdz = System.Convert.ToInt16 (value);
+					this.ScaleDataSource.Binding.Geometry.Index = System.Convert.ToInt16 (value);
 				}
 			}
 			catch (System.Exception e)

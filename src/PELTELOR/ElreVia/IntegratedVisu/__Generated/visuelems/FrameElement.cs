@@ -132,8 +132,8 @@ public override void __MOVE(System.Object obj, PELTELOR.ElreVia.ConvertedIECCode
 
 	this.Bounds = (__Generated.visuelembase.ElementGeometry)tmp.Bounds.__getDeepCopy(GlobalContext);
 	this.Region = (__Generated.visuelembase.ElementStateArrayStruct)tmp.Region.__getDeepCopy(GlobalContext);
-	this.ejz = (System.Boolean)tmp.ejz;
-	this.dxi = tmp.dxi;
+	this.IsInputEnabled = (System.Boolean)tmp.IsInputEnabled;
+	this.InputHandler = tmp.InputHandler;
 	this.ClientData2 = (__Generated.visuelembase.PointStruct)tmp.ClientData2;
 	this.BaseState = (__Generated.visuelembase.FlagsStruct)tmp.BaseState.__getDeepCopy(GlobalContext);
 	this.SelectedIndex = (System.Int16)tmp.SelectedIndex;
@@ -463,7 +463,7 @@ public override System.Boolean Update(PELTELOR.ElreVia.ConvertedIECCode.IGlobalC
 	return Update;
 }
 /// <summary>
-/// Handles the event only when it matches the container index stored in ScrollBar.ecv by
+/// Handles the event only when it matches the container index stored in ScrollBar.State by
 /// VisitContainer.
 /// </summary>
 public virtual System.Boolean HandleScrollInput(PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inputEvent, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
@@ -473,7 +473,7 @@ public virtual System.Boolean HandleScrollInput(PELTELOR.ElreVia.IntegratedVisu.
 	if (!object.ReferenceEquals(ScrollBar, glob.Visuelembase.E.yd))
 	{
 		__Generated.cmpvisuhandler.VisuEvent param0 = (__Generated.cmpvisuhandler.VisuEvent)inputEvent;
-		System.Boolean isScrollEvent = (System.Boolean)glob.Visuelembase.ddq(ScrollBar.ecv, param0, GlobalContext);
+		System.Boolean isScrollEvent = (System.Boolean)glob.Visuelembase.ddq(ScrollBar.State, param0, GlobalContext);
 		if ((isScrollEvent == true))
 		{
 			__Generated.cmpvisuhandler.VisuEvent param1 = (__Generated.cmpvisuhandler.VisuEvent)inputEvent;
@@ -511,13 +511,13 @@ public virtual System.Boolean VisitContainer(PELTELOR.ElreVia.IntegratedVisu.__G
 		if (DisplayMode == glob.Visuelembase.Gh.bww && !object.ReferenceEquals(ScrollBar, glob.Visuelembase.E.yd))
 		{
 			innerRect = this.GetInnerRect(GlobalContext);
-			// The index the container finds for the inner rect is stored in ScrollBar.ecv.
+			// The index the container finds for the inner rect is stored in ScrollBar.State.
 			// HandleScrollInput uses it to recognise events meant for this frame's scroll area.
-			ScrollBar.ecv = (System.Int32)container.FindElementIndex(1L, (__Generated.cmpvisuhandler.VisuRectangle)innerRect, GlobalContext);
+			ScrollBar.State = (System.Int32)container.FindElementIndex(1L, (__Generated.cmpvisuhandler.VisuRectangle)innerRect, GlobalContext);
 			transform.Offset = (__Generated.cmpvisuhandler.VisuPoint)this.GetScrollOffset(GlobalContext);
 			transform.Offset.X = (System.Int16)(transform.Offset.X * -1);
 			transform.Offset.Y = (System.Int16)(transform.Offset.Y * -1);
-			transform.Scale = (float)ScrollAxes[SelectedIndex].ekp;
+			transform.Scale = (float)ScrollAxes[SelectedIndex].Ratio;
 			container.UpdateElement((__Generated.cmpvisuhandler.VisuRectangle)innerRect, (__Generated.cmpvisuhandler.VisuPoint)visu.GetSize(GlobalContext), transform, GlobalContext);
 		}
 		// The region is set only after the bars have been initialised, before the insert, and it
@@ -556,7 +556,7 @@ public override System.Boolean OnUpdateNeeded(PELTELOR.ElreVia.ConvertedIECCode.
 		CurrentState = (__Generated.visuelembase.FlagsStruct)DataBinding.Target.__getDeepCopy(GlobalContext);
 	}
 	IsVisible = (System.Boolean)!CurrentState.IsVisible;
-	ejz = (System.Boolean)!CurrentState.IsEnabled;
+	IsInputEnabled = (System.Boolean)!CurrentState.IsEnabled;
 	// Children are told only when the visibility actually changes, not on every cycle.
 	if (!(LastActive == IsVisible))
 	{
@@ -604,14 +604,14 @@ public override System.Boolean OnUpdateNeeded(PELTELOR.ElreVia.ConvertedIECCode.
 			// Bars that do not belong to the current overflow combination are hidden here.
 			if ((CurrentState.IsVisible == false))
 			{
-				if ((ScrollAxes[SelectedIndex].ekl == true && ScrollAxes[SelectedIndex].ekm == true))
+				if ((ScrollAxes[SelectedIndex].HasHorizontal == true && ScrollAxes[SelectedIndex].HasVertical == true))
 				{
 					HorizontalOnlyBar.SetVisible((System.Boolean)false, GlobalContext);
 					VerticalBar.SetVisible((System.Boolean)false, GlobalContext);
 				}
 				else
 				{
-					if ((ScrollAxes[SelectedIndex].ekl == true && ScrollAxes[SelectedIndex].ekm == false))
+					if ((ScrollAxes[SelectedIndex].HasHorizontal == true && ScrollAxes[SelectedIndex].HasVertical == false))
 					{
 						HorizontalBar.SetVisible((System.Boolean)false, GlobalContext);
 						CombinedBar.SetVisible((System.Boolean)false, GlobalContext);
@@ -619,7 +619,7 @@ public override System.Boolean OnUpdateNeeded(PELTELOR.ElreVia.ConvertedIECCode.
 					}
 					else
 					{
-						if ((ScrollAxes[SelectedIndex].ekl == false && ScrollAxes[SelectedIndex].ekm == true))
+						if ((ScrollAxes[SelectedIndex].HasHorizontal == false && ScrollAxes[SelectedIndex].HasVertical == true))
 						{
 							HorizontalBar.SetVisible((System.Boolean)false, GlobalContext);
 							CombinedBar.SetVisible((System.Boolean)false, GlobalContext);
@@ -671,35 +671,35 @@ public virtual System.Boolean ComputeChildRect(PELTELOR.ElreVia.IntegratedVisu._
 		{
 			// Zoom (ekp) is compared with 1 using a tolerance because it is a float that has been
 			// multiplied by gesture scale factors.
-			if ((float)Math.Abs(ScrollAxes[SelectedIndex].ekp - 1f) < 1e-06f)
+			if ((float)Math.Abs(ScrollAxes[SelectedIndex].Ratio - 1f) < 1e-06f)
 			{
-				if ((ScrollAxes[SelectedIndex].ekl == true || ScrollAxes[SelectedIndex].ekm == true))
+				if ((ScrollAxes[SelectedIndex].HasHorizontal == true || ScrollAxes[SelectedIndex].HasVertical == true))
 				{
 					// Each flag selects which bar's maximum limits that axis. A flag set alone
 					// uses the single-axis bar, and both flags set use the pair HorizontalBar and
 					// CombinedBar. An axis without its flag keeps a limit of 0.
-					if ((ScrollAxes[SelectedIndex].ekl == true && ScrollAxes[SelectedIndex].ekm == true))
+					if ((ScrollAxes[SelectedIndex].HasHorizontal == true && ScrollAxes[SelectedIndex].HasVertical == true))
 					{
 						horizontalLimit = (float)HorizontalBar.maximumValue;
 						verticalLimit = (float)CombinedBar.maximumValue;
 					}
 					else
 					{
-						if ((ScrollAxes[SelectedIndex].ekl == true))
+						if ((ScrollAxes[SelectedIndex].HasHorizontal == true))
 						{
 							horizontalLimit = (float)HorizontalOnlyBar.maximumValue;
 						}
 						else
 						{
-							if ((ScrollAxes[SelectedIndex].ekm == true))
+							if ((ScrollAxes[SelectedIndex].HasVertical == true))
 							{
 								verticalLimit = (float)VerticalBar.maximumValue;
 							}
 						}
 					}
-					if ((ScrollAxes[SelectedIndex].ekl == true))
+					if ((ScrollAxes[SelectedIndex].HasHorizontal == true))
 					{
-						if (ScrollAxes[SelectedIndex].eko < (float)0)
+						if (ScrollAxes[SelectedIndex].CurrentHorizontal < (float)0)
 						{
 							rect.TopLeft.X = rect.TopLeft.X;
 						}
@@ -708,31 +708,31 @@ public virtual System.Boolean ComputeChildRect(PELTELOR.ElreVia.IntegratedVisu._
 							// The offset is clamped to the bar maximum before it is subtracted.
 							// For example, with eko = 300 and a limit of 222, the child moves left
 							// by 222. With eko = 50 it moves left by 50.
-							if (ScrollAxes[SelectedIndex].eko > horizontalLimit)
+							if (ScrollAxes[SelectedIndex].CurrentHorizontal > horizontalLimit)
 							{
 								rect.TopLeft.X = (short)(rect.TopLeft.X - __Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)horizontalLimit));
 							}
 							else
 							{
-								rect.TopLeft.X = (short)(rect.TopLeft.X - __Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)ScrollAxes[SelectedIndex].eko));
+								rect.TopLeft.X = (short)(rect.TopLeft.X - __Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)ScrollAxes[SelectedIndex].CurrentHorizontal));
 							}
 						}
 					}
-					if ((ScrollAxes[SelectedIndex].ekm == true))
+					if ((ScrollAxes[SelectedIndex].HasVertical == true))
 					{
-						if (ScrollAxes[SelectedIndex].ekn < (float)0)
+						if (ScrollAxes[SelectedIndex].CurrentVertical < (float)0)
 						{
 							rect.TopLeft.Y = rect.TopLeft.Y;
 						}
 						else
 						{
-							if (ScrollAxes[SelectedIndex].ekn > verticalLimit)
+							if (ScrollAxes[SelectedIndex].CurrentVertical > verticalLimit)
 							{
 								rect.TopLeft.Y = (short)(rect.TopLeft.Y - __Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)verticalLimit));
 							}
 							else
 							{
-								rect.TopLeft.Y = (short)(rect.TopLeft.Y - __Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)ScrollAxes[SelectedIndex].ekn));
+								rect.TopLeft.Y = (short)(rect.TopLeft.Y - __Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)ScrollAxes[SelectedIndex].CurrentVertical));
 							}
 						}
 					}
@@ -749,10 +749,10 @@ public virtual System.Boolean ComputeChildRect(PELTELOR.ElreVia.IntegratedVisu._
 				__Generated.cmpvisuhandler.VisuRectangle param2 = (__Generated.cmpvisuhandler.VisuRectangle)rect;
 				__Generated.cmpvisuhandler.VisuPoint param3 = (__Generated.cmpvisuhandler.VisuPoint)glob.Visuelembase.cmj(param2, GlobalContext);
 				size.__MOVE(param3, GlobalContext);
-				rect.TopLeft.X = (short)(rect.TopLeft.X - __Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)ScrollAxes[SelectedIndex].eko));
-				rect.TopLeft.Y = (short)(rect.TopLeft.Y - __Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)ScrollAxes[SelectedIndex].ekn));
-				rect.BottomRight.X = (short)(rect.TopLeft.X + __Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)(ScrollAxes[SelectedIndex].ekp * size.X)));
-				rect.BottomRight.Y = (short)(rect.TopLeft.Y + __Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)(ScrollAxes[SelectedIndex].ekp * size.Y)));
+				rect.TopLeft.X = (short)(rect.TopLeft.X - __Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)ScrollAxes[SelectedIndex].CurrentHorizontal));
+				rect.TopLeft.Y = (short)(rect.TopLeft.Y - __Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)ScrollAxes[SelectedIndex].CurrentVertical));
+				rect.BottomRight.X = (short)(rect.TopLeft.X + __Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)(ScrollAxes[SelectedIndex].Ratio * size.X)));
+				rect.BottomRight.Y = (short)(rect.TopLeft.Y + __Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)(ScrollAxes[SelectedIndex].Ratio * size.Y)));
 				scale.value = (System.Boolean)false;
 			}
 			clip.value = (System.Boolean)false;
@@ -790,7 +790,7 @@ public virtual void ShowActiveBar(PELTELOR.ElreVia.ConvertedIECCode.IGlobalConte
 	__GlobalContext glob = (__GlobalContext)GlobalContext;
 	if (!object.ReferenceEquals(ScrollAxes, glob.Visuelembase.E.yd))
 	{
-		if ((ScrollAxes[SelectedIndex].ekl == true && ScrollAxes[SelectedIndex].ekm == true))
+		if ((ScrollAxes[SelectedIndex].HasHorizontal == true && ScrollAxes[SelectedIndex].HasVertical == true))
 		{
 			CombinedBar.SetVisible((System.Boolean)true, GlobalContext);
 			HorizontalBar.SetVisible((System.Boolean)true, GlobalContext);
@@ -799,7 +799,7 @@ public virtual void ShowActiveBar(PELTELOR.ElreVia.ConvertedIECCode.IGlobalConte
 		}
 		else
 		{
-			if ((ScrollAxes[SelectedIndex].ekl == false && ScrollAxes[SelectedIndex].ekm == true))
+			if ((ScrollAxes[SelectedIndex].HasHorizontal == false && ScrollAxes[SelectedIndex].HasVertical == true))
 			{
 				CombinedBar.SetVisible((System.Boolean)false, GlobalContext);
 				HorizontalBar.SetVisible((System.Boolean)false, GlobalContext);
@@ -808,7 +808,7 @@ public virtual void ShowActiveBar(PELTELOR.ElreVia.ConvertedIECCode.IGlobalConte
 			}
 			else
 			{
-				if ((ScrollAxes[SelectedIndex].ekl == true && ScrollAxes[SelectedIndex].ekm == false))
+				if ((ScrollAxes[SelectedIndex].HasHorizontal == true && ScrollAxes[SelectedIndex].HasVertical == false))
 				{
 					CombinedBar.SetVisible((System.Boolean)false, GlobalContext);
 					HorizontalBar.SetVisible((System.Boolean)false, GlobalContext);
@@ -957,14 +957,14 @@ public virtual void HandleDragInput(PELTELOR.ElreVia.IntegratedVisu.__Generated.
 			this.ApplyChildRect(null, GlobalContext);
 			distance.X = (short)(processor.Values.cgl.ws.X - processor.Values.cgl.bju.X);
 			distance.Y = (short)(processor.Values.cgl.ws.Y - processor.Values.cgl.bju.Y);
-			zoom = (float)ScrollAxes[SelectedIndex].ekp;
+			zoom = (float)ScrollAxes[SelectedIndex].Ratio;
 			scaledX = (float)(distance.X * zoom * processor.Values.cgl.Scale);
 			scaledY = (float)(distance.Y * zoom * processor.Values.cgl.Scale);
 			// delta = zoom·ws·(1−s) + zoom·s·(ws−bju). For example, with ws.X = 100, bju.X = 80,
 			// zoom 1 and s = 2, this gives −100 + 40 = −60, which NegateOffset turns into +60.
 			delta.X = (System.Int16)__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)(zoom * processor.Values.cgl.ws.X * (1d - processor.Values.cgl.Scale) + scaledX));
 			delta.Y = (System.Int16)__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)(zoom * processor.Values.cgl.ws.Y * (1d - processor.Values.cgl.Scale) + scaledY));
-			ScrollAxes[SelectedIndex].ekp = (float)(ScrollAxes[SelectedIndex].ekp * processor.Values.cgl.Scale);
+			ScrollAxes[SelectedIndex].Ratio = (float)(ScrollAxes[SelectedIndex].Ratio * processor.Values.cgl.Scale);
 			hasDelta = (System.Boolean)true;
 		}
 	}
@@ -1119,7 +1119,7 @@ public override System.Int16 ElementInfo(PELTELOR.ElreVia.VisuGenerated.IVisu_St
 {
 	__GlobalContext glob = (__GlobalContext)GlobalContext;
 	System.Int16 ElementInfo = (short)0;
-	PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = dxi;
+	PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = InputHandler;
 	System.Boolean inputInactive = (System.Boolean)false;
 	ElementInfo = (System.Int16)glob.Visuelembase.Cs.zi;
 	if (!object.ReferenceEquals(input, glob.Visuelembase.E.yd) && (ElementInfoValue >= 0))
@@ -1252,8 +1252,8 @@ public virtual __Generated.cmpvisuhandler.VisuPoint GetScrollOffset(PELTELOR.Elr
 	__Generated.cmpvisuhandler.VisuPoint GetScrollOffset = new __Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 	if (!object.ReferenceEquals(ScrollAxes, glob.Visuelembase.E.yd))
 	{
-		GetScrollOffset.X = (short)__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)ScrollAxes[SelectedIndex].eko);
-		GetScrollOffset.Y = (short)__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)ScrollAxes[SelectedIndex].ekn);
+		GetScrollOffset.X = (short)__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)ScrollAxes[SelectedIndex].CurrentHorizontal);
+		GetScrollOffset.Y = (short)__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)ScrollAxes[SelectedIndex].CurrentVertical);
 	}
 	return GetScrollOffset;
 }
@@ -1266,19 +1266,19 @@ public virtual void ApplyScrollOffset(PELTELOR.ElreVia.IntegratedVisu.__Generate
 {
 	__GlobalContext glob = (__GlobalContext)GlobalContext;
 	offset = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)offset.__getDeepCopy(GlobalContext);
-	ScrollBar.ecs = (float)(ScrollBar.ecs + offset.X);
-	ScrollBar.ecu = (float)(ScrollBar.ecu + offset.X);
-	ScrollBar.ecr = (float)(ScrollBar.ecr + offset.Y);
-	ScrollBar.ect = (float)(ScrollBar.ect + offset.Y);
-	ScrollAxes[SelectedIndex].eko = (float)(ScrollAxes[SelectedIndex].eko + offset.X);
-	ScrollAxes[SelectedIndex].ekn = (float)(ScrollAxes[SelectedIndex].ekn + offset.Y);
-	if (!object.ReferenceEquals(ScrollValues.ekg, glob.Visuelembase.E.yd))
+	ScrollBar.ScrollBarHorCurrentValue = (float)(ScrollBar.ScrollBarHorCurrentValue + offset.X);
+	ScrollBar.ScrollBarSingleHorCurrentValue = (float)(ScrollBar.ScrollBarSingleHorCurrentValue + offset.X);
+	ScrollBar.ScrollBarVertCurrentValue = (float)(ScrollBar.ScrollBarVertCurrentValue + offset.Y);
+	ScrollBar.ScrollBarSingleVertCurrentValue = (float)(ScrollBar.ScrollBarSingleVertCurrentValue + offset.Y);
+	ScrollAxes[SelectedIndex].CurrentHorizontal = (float)(ScrollAxes[SelectedIndex].CurrentHorizontal + offset.X);
+	ScrollAxes[SelectedIndex].CurrentVertical = (float)(ScrollAxes[SelectedIndex].CurrentVertical + offset.Y);
+	if (!object.ReferenceEquals(ScrollValues.SecondElement, glob.Visuelembase.E.yd))
 	{
-		ScrollValues.ekg.SetValue((float)ScrollAxes[SelectedIndex].ekn, GlobalContext);
+		ScrollValues.SecondElement.SetValue((float)ScrollAxes[SelectedIndex].CurrentVertical, GlobalContext);
 	}
-	if (!object.ReferenceEquals(ScrollValues.ekf, glob.Visuelembase.E.yd))
+	if (!object.ReferenceEquals(ScrollValues.FirstElement, glob.Visuelembase.E.yd))
 	{
-		ScrollValues.ekf.SetValue((float)ScrollAxes[SelectedIndex].eko, GlobalContext);
+		ScrollValues.FirstElement.SetValue((float)ScrollAxes[SelectedIndex].CurrentHorizontal, GlobalContext);
 	}
 }
 /// <summary>
@@ -1307,7 +1307,7 @@ public virtual System.Boolean LayoutScrollBars(PELTELOR.ElreVia.IntegratedVisu._
 	__GlobalContext glob = (__GlobalContext)GlobalContext;
 	System.Boolean result = (System.Boolean)false;
 	System.Int16 padding = (short)0;
-	if (ScrollAxes[index].ekl == true && ScrollAxes[index].ekm == true)
+	if (ScrollAxes[index].HasHorizontal == true && ScrollAxes[index].HasVertical == true)
 	{
 		if ((IsCentered == true))
 		{
@@ -1332,7 +1332,7 @@ public virtual System.Boolean LayoutScrollBars(PELTELOR.ElreVia.IntegratedVisu._
 	}
 	else
 	{
-		if (ScrollAxes[index].ekl == false && ScrollAxes[index].ekm == true)
+		if (ScrollAxes[index].HasHorizontal == false && ScrollAxes[index].HasVertical == true)
 		{
 			if ((IsCentered == true || this.IsBorderHidden(GlobalContext) == true))
 			{
@@ -1343,7 +1343,7 @@ public virtual System.Boolean LayoutScrollBars(PELTELOR.ElreVia.IntegratedVisu._
 			// example, a height of 700 in 500 gives 200 or 201.
 			VerticalBar.maximumValue = (size.Y + padding) - (area.Entries[2].Y - area.Entries[1].Y - 2 * this.GetFrameMargin(GlobalContext) - this.GetScrollMargin(GlobalContext));
 		}
-		else if (ScrollAxes[index].ekl == true && ScrollAxes[index].ekm == false)
+		else if (ScrollAxes[index].HasHorizontal == true && ScrollAxes[index].HasVertical == false)
 		{
 			if ((IsCentered == true || this.IsBorderHidden(GlobalContext) == true))
 			{
@@ -1552,23 +1552,23 @@ public virtual System.Boolean UpdateOverflowFlags(PELTELOR.ElreVia.IntegratedVis
 	if (size.X > area.Entries[1].X - area.Entries[0].X - 2 * this.GetFrameMargin(GlobalContext))
 	{
 		UpdateOverflowFlags = (System.Boolean)true;
-		ScrollAxes[index].ekl = (System.Boolean)true;
+		ScrollAxes[index].HasHorizontal = (System.Boolean)true;
 	}
 	else
 	{
-		ScrollAxes[index].ekl = (System.Boolean)false;
-		ScrollAxes[index].eko = (float)0;
+		ScrollAxes[index].HasHorizontal = (System.Boolean)false;
+		ScrollAxes[index].CurrentHorizontal = (float)0;
 	}
 	// The same rule applies vertically, using y2 - y1 against ekm and ekn.
 	if (size.Y > area.Entries[2].Y - area.Entries[1].Y - 2 * this.GetFrameMargin(GlobalContext) - this.GetScrollMargin(GlobalContext))
 	{
 		UpdateOverflowFlags = (System.Boolean)true;
-		ScrollAxes[index].ekm = (System.Boolean)true;
+		ScrollAxes[index].HasVertical = (System.Boolean)true;
 	}
 	else
 	{
-		ScrollAxes[index].ekm = (System.Boolean)false;
-		ScrollAxes[index].ekn = (float)0;
+		ScrollAxes[index].HasVertical = (System.Boolean)false;
+		ScrollAxes[index].CurrentVertical = (float)0;
 	}
 	// Returns true if either axis overflows. UpdateSelectedElement uses that result to decide
 	// whether any bar is shown.
@@ -1752,8 +1752,8 @@ public override System.Boolean IsBuildReady(PELTELOR.ElreVia.ConvertedIECCode.IG
 {
 	__GlobalContext glob = (__GlobalContext)GlobalContext;
 	System.Boolean IsBuildReady = (System.Boolean)false;
-	PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = dxi;
-	if ((CurrentState.IsVisible == false && CurrentState.IsEnabled == false) && !object.ReferenceEquals(dxi, glob.Visuelembase.E.yd))
+	PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = InputHandler;
+	if ((CurrentState.IsVisible == false && CurrentState.IsEnabled == false) && !object.ReferenceEquals(InputHandler, glob.Visuelembase.E.yd))
 	{
 		if (!object.ReferenceEquals(input, glob.Visuelembase.E.yd) && ElementInfoValue >= 0)
 		{
@@ -1793,9 +1793,9 @@ public virtual void RefreshScrollBars(PELTELOR.ElreVia.ConvertedIECCode.IGlobalC
 		VerticalBar.Update(GlobalContext);
 		// A zoom of 0 is replaced by 1. ekp is used as a scale and as a multiplier, so 0 would
 		// collapse the child and keep every later gesture at 0.
-		if ((float)Math.Abs(ScrollAxes[SelectedIndex].ekp) < 1e-06f)
+		if ((float)Math.Abs(ScrollAxes[SelectedIndex].Ratio) < 1e-06f)
 		{
-			ScrollAxes[SelectedIndex].ekp = (float)1;
+			ScrollAxes[SelectedIndex].Ratio = (float)1;
 		}
 	}
 }
@@ -1845,7 +1845,7 @@ public virtual System.Boolean LayoutBars(System.Boolean refresh, PELTELOR.ElreVi
 }
 /// <summary>
 /// Keeps the scroll state of child `index` in step with the bars and with the external scroll
-/// variables ScrollValues.ekf and ekg. The order below is a priority. A bar moved by the user wins,
+/// variables ScrollValues.FirstElement and ekg. The order below is a priority. A bar moved by the user wins,
 /// then a changed external variable, and otherwise the stored offsets are pushed out to both. Each
 /// early return ends the sync for this cycle, and the rest happens on the next call.
 /// </summary>
@@ -1875,7 +1875,7 @@ public virtual void UpdateSelectedElement(System.Int16 index, PELTELOR.ElreVia.C
 		hasOverflow = (System.Boolean)this.UpdateOverflowFlags((__Generated.cmpvisuhandler.VisuPoint)size, (__Generated.visuelembase.ElementStateArrayStruct)Region, index, GlobalContext);
 		if ((hasOverflow == true))
 		{
-			if ((ScrollAxes[index].ekl == true && ScrollAxes[index].ekm == true))
+			if ((ScrollAxes[index].HasHorizontal == true && ScrollAxes[index].HasVertical == true))
 			{
 				CombinedBar.SetVisible((System.Boolean)true, GlobalContext);
 				HorizontalBar.SetVisible((System.Boolean)true, GlobalContext);
@@ -1885,66 +1885,66 @@ public virtual void UpdateSelectedElement(System.Int16 index, PELTELOR.ElreVia.C
 				// becomes the new offset and is copied to the external variable.
 				if (!(CombinedBar.GetScrollOffset(GlobalContext) == 0))
 				{
-					ScrollAxes[index].ekn = (float)CombinedBar.positionBinding.GetValue(GlobalContext);
-					if (!object.ReferenceEquals(ScrollValues.ekg, glob.Visuelembase.E.yd))
+					ScrollAxes[index].CurrentVertical = (float)CombinedBar.positionBinding.GetValue(GlobalContext);
+					if (!object.ReferenceEquals(ScrollValues.SecondElement, glob.Visuelembase.E.yd))
 					{
-						ScrollValues.ekg.SetValue((float)ScrollAxes[index].ekn, GlobalContext);
+						ScrollValues.SecondElement.SetValue((float)ScrollAxes[index].CurrentVertical, GlobalContext);
 					}
 					return;
 				}
-				if (!object.ReferenceEquals(ScrollValues.ekg, glob.Visuelembase.E.yd))
+				if (!object.ReferenceEquals(ScrollValues.SecondElement, glob.Visuelembase.E.yd))
 				{
 					// The external variable differs from the bar, so it was written from outside.
 					// The bar follows it, and the offset is read back from the bar so that any
 					// limit the bar applies is kept.
-					if (!(CombinedBar.positionBinding.GetValue(GlobalContext) == ScrollValues.ekg.GetValue(GlobalContext)))
+					if (!(CombinedBar.positionBinding.GetValue(GlobalContext) == ScrollValues.SecondElement.GetValue(GlobalContext)))
 					{
-						CombinedBar.positionBinding.SetValue((float)ScrollValues.ekg.GetValue(GlobalContext), GlobalContext);
-						ScrollAxes[index].ekn = (float)CombinedBar.positionBinding.GetValue(GlobalContext);
+						CombinedBar.positionBinding.SetValue((float)ScrollValues.SecondElement.GetValue(GlobalContext), GlobalContext);
+						ScrollAxes[index].CurrentVertical = (float)CombinedBar.positionBinding.GetValue(GlobalContext);
 						return;
 					}
 				}
 				if (!(HorizontalBar.GetScrollOffset(GlobalContext) == 0))
 				{
-					ScrollAxes[index].eko = (float)HorizontalBar.positionBinding.GetValue(GlobalContext);
-					if (!object.ReferenceEquals(ScrollValues.ekf, glob.Visuelembase.E.yd))
+					ScrollAxes[index].CurrentHorizontal = (float)HorizontalBar.positionBinding.GetValue(GlobalContext);
+					if (!object.ReferenceEquals(ScrollValues.FirstElement, glob.Visuelembase.E.yd))
 					{
-						ScrollValues.ekf.SetValue((float)ScrollAxes[index].eko, GlobalContext);
+						ScrollValues.FirstElement.SetValue((float)ScrollAxes[index].CurrentHorizontal, GlobalContext);
 					}
 					return;
 				}
-				if (!object.ReferenceEquals(ScrollValues.ekf, glob.Visuelembase.E.yd))
+				if (!object.ReferenceEquals(ScrollValues.FirstElement, glob.Visuelembase.E.yd))
 				{
-					if (!(HorizontalBar.positionBinding.GetValue(GlobalContext) == ScrollValues.ekf.GetValue(GlobalContext)))
+					if (!(HorizontalBar.positionBinding.GetValue(GlobalContext) == ScrollValues.FirstElement.GetValue(GlobalContext)))
 					{
-						HorizontalBar.positionBinding.SetValue((float)ScrollValues.ekf.GetValue(GlobalContext), GlobalContext);
-						ScrollAxes[index].eko = (float)HorizontalBar.positionBinding.GetValue(GlobalContext);
+						HorizontalBar.positionBinding.SetValue((float)ScrollValues.FirstElement.GetValue(GlobalContext), GlobalContext);
+						ScrollAxes[index].CurrentHorizontal = (float)HorizontalBar.positionBinding.GetValue(GlobalContext);
 						return;
 					}
 				}
 				// Neither side changed, so the stored offsets are written out. The external
 				// variables are written only when they differ, which avoids needless writes that
 				// would change their checksums.
-				CombinedBar.positionBinding.SetValue((float)ScrollAxes[index].ekn, GlobalContext);
-				HorizontalBar.positionBinding.SetValue((float)ScrollAxes[index].eko, GlobalContext);
-				if (!object.ReferenceEquals(ScrollValues.ekf, glob.Visuelembase.E.yd))
+				CombinedBar.positionBinding.SetValue((float)ScrollAxes[index].CurrentVertical, GlobalContext);
+				HorizontalBar.positionBinding.SetValue((float)ScrollAxes[index].CurrentHorizontal, GlobalContext);
+				if (!object.ReferenceEquals(ScrollValues.FirstElement, glob.Visuelembase.E.yd))
 				{
-					if (!(ScrollValues.ekf.GetValue(GlobalContext) == ScrollAxes[index].eko))
+					if (!(ScrollValues.FirstElement.GetValue(GlobalContext) == ScrollAxes[index].CurrentHorizontal))
 					{
-						ScrollValues.ekf.SetValue((float)ScrollAxes[index].eko, GlobalContext);
+						ScrollValues.FirstElement.SetValue((float)ScrollAxes[index].CurrentHorizontal, GlobalContext);
 					}
 				}
-				if (!object.ReferenceEquals(ScrollValues.ekg, glob.Visuelembase.E.yd))
+				if (!object.ReferenceEquals(ScrollValues.SecondElement, glob.Visuelembase.E.yd))
 				{
-					if (!(ScrollValues.ekg.GetValue(GlobalContext) == ScrollAxes[index].ekn))
+					if (!(ScrollValues.SecondElement.GetValue(GlobalContext) == ScrollAxes[index].CurrentVertical))
 					{
-						ScrollValues.ekg.SetValue((float)ScrollAxes[index].ekn, GlobalContext);
+						ScrollValues.SecondElement.SetValue((float)ScrollAxes[index].CurrentVertical, GlobalContext);
 					}
 				}
 			}
 			else
 			{
-				if (ScrollAxes[index].ekl == false && ScrollAxes[index].ekm == true)
+				if (ScrollAxes[index].HasHorizontal == false && ScrollAxes[index].HasVertical == true)
 				{
 					CombinedBar.SetVisible((System.Boolean)false, GlobalContext);
 					HorizontalBar.SetVisible((System.Boolean)false, GlobalContext);
@@ -1952,32 +1952,32 @@ public virtual void UpdateSelectedElement(System.Int16 index, PELTELOR.ElreVia.C
 					HorizontalOnlyBar.SetVisible((System.Boolean)false, GlobalContext);
 					if (!(VerticalBar.GetScrollOffset(GlobalContext) == 0))
 					{
-						ScrollAxes[SelectedIndex].ekn = (float)VerticalBar.positionBinding.GetValue(GlobalContext);
-						if (!object.ReferenceEquals(ScrollValues.ekg, glob.Visuelembase.E.yd))
+						ScrollAxes[SelectedIndex].CurrentVertical = (float)VerticalBar.positionBinding.GetValue(GlobalContext);
+						if (!object.ReferenceEquals(ScrollValues.SecondElement, glob.Visuelembase.E.yd))
 						{
-							ScrollValues.ekg.SetValue((float)ScrollAxes[SelectedIndex].ekn, GlobalContext);
+							ScrollValues.SecondElement.SetValue((float)ScrollAxes[SelectedIndex].CurrentVertical, GlobalContext);
 						}
 						return;
 					}
-					if (!object.ReferenceEquals(ScrollValues.ekg, glob.Visuelembase.E.yd))
+					if (!object.ReferenceEquals(ScrollValues.SecondElement, glob.Visuelembase.E.yd))
 					{
-						if (!(VerticalBar.positionBinding.GetValue(GlobalContext) == ScrollValues.ekg.GetValue(GlobalContext)))
+						if (!(VerticalBar.positionBinding.GetValue(GlobalContext) == ScrollValues.SecondElement.GetValue(GlobalContext)))
 						{
-							VerticalBar.positionBinding.SetValue((float)ScrollValues.ekg.GetValue(GlobalContext), GlobalContext);
-							ScrollAxes[index].ekn = (float)VerticalBar.positionBinding.GetValue(GlobalContext);
+							VerticalBar.positionBinding.SetValue((float)ScrollValues.SecondElement.GetValue(GlobalContext), GlobalContext);
+							ScrollAxes[index].CurrentVertical = (float)VerticalBar.positionBinding.GetValue(GlobalContext);
 							return;
 						}
 					}
-					VerticalBar.positionBinding.SetValue((float)ScrollAxes[index].ekn, GlobalContext);
-					if (!object.ReferenceEquals(ScrollValues.ekg, glob.Visuelembase.E.yd))
+					VerticalBar.positionBinding.SetValue((float)ScrollAxes[index].CurrentVertical, GlobalContext);
+					if (!object.ReferenceEquals(ScrollValues.SecondElement, glob.Visuelembase.E.yd))
 					{
-						if (!(ScrollValues.ekg.GetValue(GlobalContext) == ScrollAxes[index].ekn))
+						if (!(ScrollValues.SecondElement.GetValue(GlobalContext) == ScrollAxes[index].CurrentVertical))
 						{
-							ScrollValues.ekg.SetValue((float)ScrollAxes[index].ekn, GlobalContext);
+							ScrollValues.SecondElement.SetValue((float)ScrollAxes[index].CurrentVertical, GlobalContext);
 						}
 					}
 				}
-				else if (ScrollAxes[index].ekl == true && ScrollAxes[index].ekm == false)
+				else if (ScrollAxes[index].HasHorizontal == true && ScrollAxes[index].HasVertical == false)
 				{
 					CombinedBar.SetVisible((System.Boolean)false, GlobalContext);
 					HorizontalBar.SetVisible((System.Boolean)false, GlobalContext);
@@ -1985,28 +1985,28 @@ public virtual void UpdateSelectedElement(System.Int16 index, PELTELOR.ElreVia.C
 					HorizontalOnlyBar.SetVisible((System.Boolean)true, GlobalContext);
 					if (!(HorizontalOnlyBar.GetScrollOffset(GlobalContext) == 0))
 					{
-						ScrollAxes[SelectedIndex].eko = (float)HorizontalOnlyBar.positionBinding.GetValue(GlobalContext);
-						if (!object.ReferenceEquals(ScrollValues.ekf, glob.Visuelembase.E.yd))
+						ScrollAxes[SelectedIndex].CurrentHorizontal = (float)HorizontalOnlyBar.positionBinding.GetValue(GlobalContext);
+						if (!object.ReferenceEquals(ScrollValues.FirstElement, glob.Visuelembase.E.yd))
 						{
-							ScrollValues.ekf.SetValue((float)ScrollAxes[SelectedIndex].eko, GlobalContext);
+							ScrollValues.FirstElement.SetValue((float)ScrollAxes[SelectedIndex].CurrentHorizontal, GlobalContext);
 						}
 						return;
 					}
-					if (!object.ReferenceEquals(ScrollValues.ekf, glob.Visuelembase.E.yd))
+					if (!object.ReferenceEquals(ScrollValues.FirstElement, glob.Visuelembase.E.yd))
 					{
-						if (!(HorizontalOnlyBar.positionBinding.GetValue(GlobalContext) == ScrollValues.ekf.GetValue(GlobalContext)))
+						if (!(HorizontalOnlyBar.positionBinding.GetValue(GlobalContext) == ScrollValues.FirstElement.GetValue(GlobalContext)))
 						{
-							HorizontalOnlyBar.positionBinding.SetValue((float)ScrollValues.ekf.GetValue(GlobalContext), GlobalContext);
-							ScrollAxes[index].eko = (float)HorizontalOnlyBar.positionBinding.GetValue(GlobalContext);
+							HorizontalOnlyBar.positionBinding.SetValue((float)ScrollValues.FirstElement.GetValue(GlobalContext), GlobalContext);
+							ScrollAxes[index].CurrentHorizontal = (float)HorizontalOnlyBar.positionBinding.GetValue(GlobalContext);
 							return;
 						}
 					}
-					HorizontalOnlyBar.positionBinding.SetValue((float)ScrollAxes[index].eko, GlobalContext);
-					if (!object.ReferenceEquals(ScrollValues.ekf, glob.Visuelembase.E.yd))
+					HorizontalOnlyBar.positionBinding.SetValue((float)ScrollAxes[index].CurrentHorizontal, GlobalContext);
+					if (!object.ReferenceEquals(ScrollValues.FirstElement, glob.Visuelembase.E.yd))
 					{
-						if (!(ScrollValues.ekf.GetValue(GlobalContext) == ScrollAxes[index].eko))
+						if (!(ScrollValues.FirstElement.GetValue(GlobalContext) == ScrollAxes[index].CurrentHorizontal))
 						{
-							ScrollValues.ekf.SetValue((float)ScrollAxes[index].eko, GlobalContext);
+							ScrollValues.FirstElement.SetValue((float)ScrollAxes[index].CurrentHorizontal, GlobalContext);
 						}
 					}
 				}
@@ -2062,7 +2062,7 @@ public override System.Boolean HandleInput(PELTELOR.ElreVia.VisuGenerated.IVisuS
 {
 	__GlobalContext glob = (__GlobalContext)GlobalContext;
 	System.Boolean HandleInput = (System.Boolean)false;
-	PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = dxi;
+	PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = InputHandler;
 	HandleInput = (System.Boolean)false;
 	if ((CurrentState.IsVisible == false && CurrentState.IsEnabled == false))
 	{
@@ -2071,7 +2071,7 @@ public override System.Boolean HandleInput(PELTELOR.ElreVia.VisuGenerated.IVisuS
 			HandleInput = (System.Boolean)true;
 			return HandleInput;
 		}
-		if (!object.ReferenceEquals(dxi, glob.Visuelembase.E.yd))
+		if (!object.ReferenceEquals(InputHandler, glob.Visuelembase.E.yd))
 		{
 			if (!(ElementInfoValue < 0))
 			{
@@ -2264,13 +2264,13 @@ public override System.Int64 ComputeChecksum(PELTELOR.ElreVia.ConvertedIECCode.I
 		ComputeChecksum = (glob.Visuelembase.VisuFctAddChecksum(ComputeChecksum, HorizontalBar.ComputeChecksum(GlobalContext), GlobalContext) & 4294967295L);
 		ComputeChecksum = (glob.Visuelembase.VisuFctAddChecksum(ComputeChecksum, VerticalBar.ComputeChecksum(GlobalContext), GlobalContext) & 4294967295L);
 		ComputeChecksum = (glob.Visuelembase.VisuFctAddChecksum(ComputeChecksum, HorizontalOnlyBar.ComputeChecksum(GlobalContext), GlobalContext) & 4294967295L);
-		if (!object.ReferenceEquals(ScrollValues.ekf, glob.Visuelembase.E.yd))
+		if (!object.ReferenceEquals(ScrollValues.FirstElement, glob.Visuelembase.E.yd))
 		{
-			ComputeChecksum = (glob.Visuelembase.VisuFctAddChecksum(ComputeChecksum, ScrollValues.ekf.GetChecksum(GlobalContext), GlobalContext) & 4294967295L);
+			ComputeChecksum = (glob.Visuelembase.VisuFctAddChecksum(ComputeChecksum, ScrollValues.FirstElement.GetChecksum(GlobalContext), GlobalContext) & 4294967295L);
 		}
-		if (!object.ReferenceEquals(ScrollValues.ekg, glob.Visuelembase.E.yd))
+		if (!object.ReferenceEquals(ScrollValues.SecondElement, glob.Visuelembase.E.yd))
 		{
-			ComputeChecksum = (glob.Visuelembase.VisuFctAddChecksum(ComputeChecksum, ScrollValues.ekg.GetChecksum(GlobalContext), GlobalContext) & 4294967295L);
+			ComputeChecksum = (glob.Visuelembase.VisuFctAddChecksum(ComputeChecksum, ScrollValues.SecondElement.GetChecksum(GlobalContext), GlobalContext) & 4294967295L);
 		}
 	}
 	return ComputeChecksum;

@@ -1195,7 +1195,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 		public virtual long MeasureVisuObject(ClientData2 clientData, VisuElementState state, VisuElementState parentState, long action, long actionParam, short[] path, IVisualElementIEC parent, short pathLength, short pathIndex, short depth, IGlobalContext GlobalContext) {
 			__GlobalContext __globCtx=((__GlobalContext)GlobalContext);
 			long result=0;
-			result=(__globCtx.Visuelems.ean(clientData, state, parentState, action, path, parent, pathLength, pathIndex, depth, this, GlobalContext))&(long)(4294967295);
+			result=(__globCtx.Visuelems.ProcessElementInput(clientData, state, parentState, action, path, parent, pathLength, pathIndex, depth, this, GlobalContext))&(long)(4294967295);
 			return result;
 		}
 		public virtual bool SetEnabled(bool enabled, IGlobalContext GlobalContext) {

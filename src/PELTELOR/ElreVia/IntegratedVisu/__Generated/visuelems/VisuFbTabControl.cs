@@ -123,8 +123,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			this.Target = val.Target;
 			this.Bounds = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)val.Bounds.__getDeepCopy(GlobalContext);
 			this.Region = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)val.Region.__getDeepCopy(GlobalContext);
-			this.ejz = val.ejz;
-			this.dxi = val.dxi;
+			this.IsInputEnabled = val.IsInputEnabled;
+			this.InputHandler = val.InputHandler;
 			this.ClientData2 = val.ClientData2;
 			this.BaseState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)val.BaseState.__getDeepCopy(GlobalContext);
 			this.SelectedIndex = val.SelectedIndex;
@@ -198,10 +198,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				if (values.ContainsKey(1165035537L)) { __value = values[__key = 1165035537L]; HasInitializedBars = (bool) __value; }
 				if (values.ContainsKey(394923068L)) { __value = values[__key = 394923068L]; IsCentered = (bool) __value; }
 				if (values.ContainsKey(3549563837L)) { __value = values[__key = 3549563837L]; DisplayMode = (short) System.Convert.ToInt16(__value); }
-				// The name is set before VisualElement is bound. ScrollValues.ekf must already
+				// The name is set before VisualElement is bound. ScrollValues.FirstElement must already
 				// exist, which CreateAnimationInstances ensures for this key.
-				if (values.ContainsKey(3549101943L)) { __value = values[__key = 3549101943L]; ScrollValues.ekf.VariableName = (string) __value; this.ScrollValues.ekf.VisualElement = this; }
-				if (values.ContainsKey(236726002L)) { __value = values[__key = 236726002L]; ScrollValues.ekg.VariableName = (string) __value; this.ScrollValues.ekg.VisualElement = this; }
+				if (values.ContainsKey(3549101943L)) { __value = values[__key = 3549101943L]; ScrollValues.FirstElement.VariableName = (string) __value; this.ScrollValues.FirstElement.VisualElement = this; }
+				if (values.ContainsKey(236726002L)) { __value = values[__key = 236726002L]; ScrollValues.SecondElement.VariableName = (string) __value; this.ScrollValues.SecondElement.VisualElement = this; }
 				if (values.ContainsKey(2455048015L)) { __value = values[__key = 2455048015L]; NeedsLayout = (bool) __value; }
 				if (values.ContainsKey(1547928903L)) { __value = values[__key = 1547928903L]; Children.Children = (PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC[]) __value; }
 				if (values.ContainsKey(87295452L)) { __value = values[__key = 87295452L]; Children.Count = (short) System.Convert.ToInt16(__value); }
@@ -213,15 +213,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				if (values.ContainsKey(1992176533L)) { __value = values[__key = 1992176533L]; DataBinding.Flags = (int) System.Convert.ToInt32(__value); }
 				if (values.ContainsKey(2243351759L)) { __value = values[__key = 2243351759L]; ClientData2.ahe = (short) System.Convert.ToInt16(__value); }
 				if (values.ContainsKey(1336470337L)) { __value = values[__key = 1336470337L]; ClientData2.ahf = (short) System.Convert.ToInt16(__value); }
-				if (values.ContainsKey(2831247615L)) { __value = values[__key = 2831247615L]; dxi = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput) __value; }
+				if (values.ContainsKey(2831247615L)) { __value = values[__key = 2831247615L]; InputHandler = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput) __value; }
 				if (values.ContainsKey(1649127785L)) { __value = values[__key = 1649127785L]; Bounds.Left = (short) System.Convert.ToInt16(__value); }
 				if (values.ContainsKey(357335551L)) { __value = values[__key = 357335551L]; Bounds.Top = (short) System.Convert.ToInt16(__value); }
 				if (values.ContainsKey(2422045748L)) { __value = values[__key = 2422045748L]; Bounds.Width = (short) System.Convert.ToInt16(__value); }
 				if (values.ContainsKey(2134141914L)) { __value = values[__key = 2134141914L]; Bounds.Height = (short) System.Convert.ToInt16(__value); }
 				if (values.ContainsKey(3719097617L)) { __value = values[__key = 3719097617L]; Bounds.Angle = (short) System.Convert.ToInt16(__value); }
-				// A second key that also assigns dxi. Because it is checked last, it wins when
+				// A second key that also assigns InputHandler. Because it is checked last, it wins when
 				// both keys are present.
-				if (values.ContainsKey(9223372036854775793L)) { __value = values[__key = 9223372036854775793L]; dxi = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput) __value; }
+				if (values.ContainsKey(9223372036854775793L)) { __value = values[__key = 9223372036854775793L]; InputHandler = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput) __value; }
 			}
 			catch (System.Exception __exception) {
 				System.Console.WriteLine("Invalid assignment: id = " + __key + ", value = " + __value);
@@ -237,10 +237,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 		public virtual void CreateAnimationInstances (System.Collections.Hashtable values, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			object __key = null;
 			try {
-				if (values.ContainsKey(3549101943L)) { if (null == ScrollValues.ekf) ScrollValues.ekf =new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement (GlobalContext); }
-				if (values.ContainsKey(2735650968L)) { if (null == ScrollValues.ekf) ScrollValues.ekf =new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement (GlobalContext); }
-				if (values.ContainsKey(236726002L)) { if (null == ScrollValues.ekg) ScrollValues.ekg =new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement (GlobalContext); }
-				if (values.ContainsKey(1281101433L)) { if (null == ScrollValues.ekg) ScrollValues.ekg =new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement (GlobalContext); }
+				if (values.ContainsKey(3549101943L)) { if (null == ScrollValues.FirstElement) ScrollValues.FirstElement =new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement (GlobalContext); }
+				if (values.ContainsKey(2735650968L)) { if (null == ScrollValues.FirstElement) ScrollValues.FirstElement =new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement (GlobalContext); }
+				if (values.ContainsKey(236726002L)) { if (null == ScrollValues.SecondElement) ScrollValues.SecondElement =new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement (GlobalContext); }
+				if (values.ContainsKey(1281101433L)) { if (null == ScrollValues.SecondElement) ScrollValues.SecondElement =new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement (GlobalContext); }
 				if (values.ContainsKey(1311860368L)) { if (null == ValueSource) ValueSource =new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement (GlobalContext); }
 				if (values.ContainsKey(567044261L)) { if (null == ValueSource) ValueSource =new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement (GlobalContext); }
 				if (values.ContainsKey(2880254039L)) { if (null == DataBinding) DataBinding =new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.SyncElement (GlobalContext); }
@@ -349,12 +349,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				// Both the requested index (eml) and SelectedIndex must be valid page indices
 				// before any page is touched. When either is out of range, nothing is forwarded to
 				// the child at this level.
-				if ( SelectedIndex >= (short)0 && SelectedIndex < Children.Count && eml (GlobalContext ) >= (short)0 && eml (GlobalContext ) < Children.Count ) {
+				if ( SelectedIndex >= (short)0 && SelectedIndex < Children.Count && GetClientIndex (GlobalContext ) >= (short)0 && GetClientIndex (GlobalContext ) < Children.Count ) {
 					
 					// A page switch is pending. The old page (eml) is told with aff 2, then the
 					// new page (SelectedIndex) with aff 1. The steps below must keep that order so
 					// the old page is notified before the new one.
-					if ( ! ( eml (GlobalContext )== SelectedIndex ) ){
+					if ( ! ( GetClientIndex (GlobalContext )== SelectedIndex ) ){
 						ClientData.GlobalData.cjp.bkg(GlobalContext);
 						info.Recursive = true;
 						info.aff = 2L;
@@ -363,7 +363,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 						// The data-server node for the old page is built only when both Ux.exz and
 						// Ux.eye exist.
 						if ( ! ( __gc__.Visuelems.Ux.exz == __gc__.Visuelembase.E.yd ) && ! ( __gc__.Visuelems.Ux.eye == __gc__.Visuelembase.E.yd ) ) {
-							visu = Children.Children [(int)eml (GlobalContext ) ];
+							visu = Children.Children [(int)GetClientIndex (GlobalContext ) ];
 							itemName.__MOVE ( visu.GetName ( false , GlobalContext ) );
 							sameNameCount = (short)0;
 							visuIndex = (short)0;
@@ -371,7 +371,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 							// unique paths. For example, if pages 0 and 1 are both named "Page"
 							// and eml is 2 with the same name, sameNameCount is 2 and the item
 							// becomes "Page_2".
-							for (visuIndex = (short)0; visuIndex <= (short)((int)eml (GlobalContext )-1); visuIndex++) { // INT
+							for (visuIndex = (short)0; visuIndex <= (short)((int)GetClientIndex (GlobalContext )-1); visuIndex++) { // INT
 								otherVisu = Children.Children [(int)visuIndex ];
 								otherName.__MOVE ( otherVisu.GetName ( false , GlobalContext ) );
 								
@@ -403,7 +403,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 							__gc__.Visuelems.Ux.eye.eyf(true, GlobalContext);
 						}
 						// Reread because the block above may have been skipped.
-						visu = Children.Children [(int)eml (GlobalContext ) ];
+						visu = Children.Children [(int)GetClientIndex (GlobalContext ) ];
 						
 						((PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC)visu).ElementInfo((PELTELOR.ElreVia.VisuGenerated.IVisu_StructElementInfo)info, GlobalContext )	;
 						
@@ -1124,17 +1124,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 						// Which scroll bars are drawn depends on the two per-page axis flags for
 						// the selected page. When both are set, the corner area is also filled
 						// first.
-						if ( ScrollAxes [(int)SelectedIndex ].ekl && ScrollAxes [(int)SelectedIndex ].ekm ){
+						if ( ScrollAxes [(int)SelectedIndex ].HasHorizontal && ScrollAxes [(int)SelectedIndex ].HasVertical ){
 							
 							ClientData.GlobalData.ahg.rv ( LayoutRect , 0 , scrollLook , colors , ClientData , proxy , GlobalContext );
 							
 							HorizontalBar.Paint ( paintFlags , GlobalContext ) ;
 							
 							CombinedBar.Paint ( paintFlags , GlobalContext ) ;
-						} else if ( ScrollAxes [(int)SelectedIndex ].ekl && ! ( ScrollAxes [(int)SelectedIndex ].ekm ) ){
+						} else if ( ScrollAxes [(int)SelectedIndex ].HasHorizontal && ! ( ScrollAxes [(int)SelectedIndex ].HasVertical ) ){
 							
 							HorizontalOnlyBar.Paint ( paintFlags , GlobalContext ) ;
-						} else if ( ! ( ScrollAxes [(int)SelectedIndex ].ekl ) && ScrollAxes [(int)SelectedIndex ].ekm ){
+						} else if ( ! ( ScrollAxes [(int)SelectedIndex ].HasHorizontal ) && ScrollAxes [(int)SelectedIndex ].HasVertical ){
 							
 							VerticalBar.Paint ( paintFlags , GlobalContext ) ;
 						}
@@ -1570,7 +1570,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			__GlobalContext __gc__ = (__GlobalContext) GlobalContext;
 			
 			bool               HandleInput               = (bool)false               ;
-			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput inputHandler                          = dxi;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput inputHandler                          = InputHandler;
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint point                           = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint (GlobalContext);
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct buttonRect                          = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct (GlobalContext);
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct frameRect                         = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct (GlobalContext);
@@ -1703,7 +1703,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			// Must be reset because the hit-test loop advances clipBounds.Left, and Paint expects
 			// it at Bounds.Left.
 			clipBounds.Left = Bounds.Left;
-			if ( ! ( dxi == __gc__.Visuelembase.E.yd ) && ! ( HandleInput ) ){
+			if ( ! ( InputHandler == __gc__.Visuelembase.E.yd ) && ! ( HandleInput ) ){
 				if ( ! ( ElementInfoValue < (int)0 ) ){
 					HandleInput = inputHandler.HandleMouseEvent ( (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent , ClientData , this , ElementInfoValue , GlobalContext );
 				}
@@ -1719,7 +1719,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				ApplyChildRect ( null , GlobalContext ) ;
 			}
 			// The default handler is used only when no input handler is configured at all.
-			if ( ! ( HandleInput ) && ( dxi == __gc__.Visuelembase.E.yd ) ){
+			if ( ! ( HandleInput ) && ( InputHandler == __gc__.Visuelembase.E.yd ) ){
 				
 				HandleInput = __gc__.Visuelembase.Gv ( (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent , ClientData , Target , GlobalContext );
 			}

@@ -1523,7 +1523,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
         public virtual long MeasureVisuObject(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 data, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementState firstState, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementState secondState, long firstValue, long secondValue, short[] values, PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC element, short first, short second, short third, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext globals = ((__GlobalContext)(GlobalContext));
             long result = 0;
-            result = (globals.Visuelems.ean(data, firstState, secondState, firstValue, values, element, first, second, third, this, GlobalContext) & 4294967295);
+            result = (globals.Visuelems.ProcessElementInput(data, firstState, secondState, firstValue, values, element, first, second, third, this, GlobalContext) & 4294967295);
             return result;
         }
     }

@@ -119,8 +119,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             this.Target = source.Target;
             this.Bounds = ((ElementGeometry)(source.Bounds.__getDeepCopy(GlobalContext)));
             this.Region = ((ElementStateArrayStruct)(source.Region.__getDeepCopy(GlobalContext)));
-            this.FrameHandle = source.FrameHandle;
-            this.InputLink = source.InputLink;
+            this.IsInputEnabled = source.IsInputEnabled;
+            this.InputHandler = source.InputHandler;
             this.ClientData2 = source.ClientData2;
             this.BaseState = ((FlagsStruct)(source.BaseState.__getDeepCopy(GlobalContext)));
             this.SelectedIndex = source.SelectedIndex;
@@ -508,15 +508,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 if (values.ContainsKey(key))
                 {
                     value = values[key];
-                    this.ScrollValues.FirstValue.VariableName = ((string)(value));
-                    this.ScrollValues.FirstValue.VisualElement = this;
+                    this.ScrollValues.FirstElement.VariableName = ((string)(value));
+                    this.ScrollValues.FirstElement.VisualElement = this;
                 }
                 key = (long)236726002;
                 if (values.ContainsKey(key))
                 {
                     value = values[key];
-                    this.ScrollValues.SecondValue.VariableName = ((string)(value));
-                    this.ScrollValues.SecondValue.VisualElement = this;
+                    this.ScrollValues.SecondElement.VariableName = ((string)(value));
+                    this.ScrollValues.SecondElement.VisualElement = this;
                 }
                 key = (long)2455048015;
                 if (values.ContainsKey(key))
@@ -579,7 +579,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 if (values.ContainsKey(key))
                 {
                     value = values[key];
-                    this.InputLink = ((VisuFbInput)(value));
+                    this.InputHandler = ((VisuFbInput)(value));
                 }
                 key = (long)1649127785;
                 if (values.ContainsKey(key))
@@ -611,13 +611,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                     value = values[key];
                     this.Bounds.Angle = ((short)(System.Convert.ToInt16(value)));
                 }
-                // This id sets the same InputLink field as the earlier one, and being later it
+                // This id sets the same InputHandler field as the earlier one, and being later it
                 // wins when both are present.
                 key = (long)9223372036854775793;
                 if (values.ContainsKey(key))
                 {
                     value = values[key];
-                    this.InputLink = ((VisuFbInput)(value));
+                    this.InputHandler = ((VisuFbInput)(value));
                 }
             }
             catch (System.Exception e)
@@ -914,33 +914,33 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 key = (long)3549101943;
                 if (values.ContainsKey(key))
                 {
-                    if (null == this.ScrollValues.FirstValue)
+                    if (null == this.ScrollValues.FirstElement)
                     {
-                        this.ScrollValues.FirstValue = new OnlineValueElement(GlobalContext);
+                        this.ScrollValues.FirstElement = new OnlineValueElement(GlobalContext);
                     }
                 }
                 key = (long)2735650968;
                 if (values.ContainsKey(key))
                 {
-                    if (null == this.ScrollValues.FirstValue)
+                    if (null == this.ScrollValues.FirstElement)
                     {
-                        this.ScrollValues.FirstValue = new OnlineValueElement(GlobalContext);
+                        this.ScrollValues.FirstElement = new OnlineValueElement(GlobalContext);
                     }
                 }
                 key = (long)236726002;
                 if (values.ContainsKey(key))
                 {
-                    if (null == this.ScrollValues.SecondValue)
+                    if (null == this.ScrollValues.SecondElement)
                     {
-                        this.ScrollValues.SecondValue = new OnlineValueElement(GlobalContext);
+                        this.ScrollValues.SecondElement = new OnlineValueElement(GlobalContext);
                     }
                 }
                 key = (long)1281101433;
                 if (values.ContainsKey(key))
                 {
-                    if (null == this.ScrollValues.SecondValue)
+                    if (null == this.ScrollValues.SecondElement)
                     {
-                        this.ScrollValues.SecondValue = new OnlineValueElement(GlobalContext);
+                        this.ScrollValues.SecondElement = new OnlineValueElement(GlobalContext);
                     }
                 }
                 key = (long)1311860368;
@@ -1604,12 +1604,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
         {
             __GlobalContext context = (__GlobalContext)GlobalContext;
             bool result = false;
-            VisuFbInput input = this.InputLink;
+            VisuFbInput input = this.InputHandler;
             // Input is possible only while both state flags are false and an input link exists. A
             // negative ElementInfoValue skips the availability query and counts as ready.
             if ((((this.CurrentState.IsVisible != true) 
                         && (this.CurrentState.IsEnabled != true)) 
-                        && (this.InputLink != context.Visuelembase.NullHolder.Null)))
+                        && (this.InputHandler != context.Visuelembase.NullHolder.Null)))
             {
                 if (((input != context.Visuelembase.NullHolder.Null) 
                             && (this.ElementInfoValue >= 0)))

@@ -1209,7 +1209,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			__GlobalContext __varGlobal = (__GlobalContext) GlobalContext;
 			long returnValue = (long)0;
 			// The result from ean is kept to its low 32 bits.
-			returnValue = (long) ((long) (__varGlobal.Visuelems.ean (clientData, state, previousState, firstValue, values, element, firstIndex, secondIndex, thirdIndex, this, GlobalContext)) & 0xFFFFFFFF);
+			returnValue = (long) ((long) (__varGlobal.Visuelems.ProcessElementInput (clientData, state, previousState, firstValue, values, element, firstIndex, secondIndex, thirdIndex, this, GlobalContext)) & 0xFFFFFFFF);
 			return returnValue;
 		} // End of method MeasureVisuObject
 		

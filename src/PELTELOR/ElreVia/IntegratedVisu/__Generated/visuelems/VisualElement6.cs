@@ -1403,7 +1403,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
         public virtual long MeasureVisuObject(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementState newState, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementState oldState, long valueA, long valueB, short[] indices, IVisualElementIEC element, short argA, short argB, short shift, IGlobalContext GlobalContext) {
             __GlobalContext GlobalContext_cast = ((__GlobalContext)(GlobalContext));
             long MeasureVisuObject = 0L;
-            MeasureVisuObject = (GlobalContext_cast.Visuelems.ean(clientData, newState, oldState, valueA, indices, element, argA, argB, shift, this, GlobalContext) & 0xFFFFFFFF);
+            MeasureVisuObject = (GlobalContext_cast.Visuelems.ProcessElementInput(clientData, newState, oldState, valueA, indices, element, argA, argB, shift, this, GlobalContext) & 0xFFFFFFFF);
             return MeasureVisuObject;
         }
     }

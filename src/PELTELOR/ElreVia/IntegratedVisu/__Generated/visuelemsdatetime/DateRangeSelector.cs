@@ -907,7 +907,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             for(int index = 0; index < count; index++) {
                 position = plotLayout.GetTickPosition(tickType,tickIndex,index,GlobalContext);
                 offset = position - timeRange.StartRange.RangeStart;
-                point = context.Visufplot.irm(layout.PlotAxisElement,context.Visufplot.jhh((float) offset,origin,GlobalContext),GlobalContext);
+                point = context.Visufplot.AddVectors(layout.PlotAxisElement,context.Visufplot.ScaleVectorByFactor((float) offset,origin,GlobalContext),GlobalContext);
                 start.X = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)point.X);
                 start.Y = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)point.Y);
                 end.X = start.X;

@@ -51,7 +51,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 
         public OnlineVariableElement Selection;
 
-        public Add Grid;
+        public TableRowHeader Grid;
 
         /// <summary>
         /// Layout and Label start out pointing at shared objects from Globals, not at objects owned
@@ -75,7 +75,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             Label = Globals.Visuelembase.Ct.zk;
             Tooltip = null;
             Selection = new OnlineVariableElement(GlobalContext);
-            Grid = new Add(GlobalContext);
+            Grid = new TableRowHeader(GlobalContext);
         }
 
         public override object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
@@ -184,7 +184,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             Label = (tmp.Label); 
             Tooltip = (tmp.Tooltip); 
             Selection = (OnlineVariableElement)(tmp.Selection.__getDeepCopy(GlobalContext));
-            Grid = (Add)(tmp.Grid.__getDeepCopy(GlobalContext));
+            Grid = (TableRowHeader)(tmp.Grid.__getDeepCopy(GlobalContext));
         }
 
         /// <summary>
@@ -1088,7 +1088,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             return result;
         }
 
-        public override bool goz(bool visible, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public override bool SetFrameRowHeaderVisible(bool visible, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
              bool result = false;
             Grid.SetVisible(visible, GlobalContext);
@@ -1109,7 +1109,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             return result;
         }
 
-        public override bool grp(short height, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public override bool SetFrameVisibleRows(short height, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
              bool result = false;
             Grid.TrySetHeight(height, GlobalContext);
@@ -1276,7 +1276,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             return result;
         }
 
-        public override bool gsf(short capacity, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public override bool SetFrameColumnLimit(short capacity, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
              bool result = false;
             Grid.Capacity = capacity;
@@ -1358,7 +1358,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             return result;
         }
 
-        public override VisuRectangle gth(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public override VisuRectangle GetFrameRect(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
              VisuRectangle result = new VisuRectangle(GlobalContext);
             result = Grid.GetClipRegion(GlobalContext);
@@ -1486,7 +1486,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             return result;
         }
 
-        public override bool gsp(short width, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public override bool SetFrameRowHeight(short width, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
              bool result = false;
             Grid.TrySetWidth(width, GlobalContext);
@@ -1589,7 +1589,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             return result;
         }
 
-        public override bool gmj(bool dirty, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public override bool SetFrameHeaderRow(bool dirty, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
              bool result = false;
             Grid.SetDirtyFlag(dirty, GlobalContext);
@@ -1597,7 +1597,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             return result;
         }
 
-        public override bool gpu(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct childState, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public override bool SetFrameArea(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct childState, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
              bool result = false;
             childState = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) (childState.__getDeepCopy(GlobalContext)));
@@ -1616,7 +1616,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             return result;
         }
 
-        public override bool gtb(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct state, short first, short second, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public override bool SetCellArea(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct state, short first, short second, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
              bool result = false;
             state = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) (state.__getDeepCopy(GlobalContext)));
@@ -1719,7 +1719,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             return result;
         }
 
-        public override bool gsq(short itemCount, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public override bool SetFrameRowCount(short itemCount, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
              bool result = false;
             Grid.ItemCount = itemCount;
@@ -1774,7 +1774,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             return result;
         }
 
-        public override bool gra(short opacity, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public override bool SetFrameFirstRow(short opacity, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
              bool result = false;
             Grid.TrySetOpacity(opacity, GlobalContext);
@@ -1799,7 +1799,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             return result;
         }
 
-        public override bool gpl(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties textProperties, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public override bool SetFrameTextProperties(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties textProperties, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
              bool result = false;
             textProperties = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties) (textProperties.__getDeepCopy(GlobalContext)));
@@ -1847,7 +1847,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         {
         }
 
-        public override bool gsi(PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC visualisation, long param1, long param2, long param3, long param4, bool option, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public override bool InitializeFrame(PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC visualisation, long param1, long param2, long param3, long param4, bool option, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
              bool result = false;
             result = Grid.Initialize(visualisation, param1, param2, param3, param4, option, GlobalContext);
@@ -1877,14 +1877,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             return result;
         }
 
-        public override bool gsd(short width, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public override bool SetFrameOffset(short width, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
              bool result = false;
             result = Grid.SetColumn(width, GlobalContext);
             return result;
         }
 
-        public override bool gok(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public override bool SetFrameClientData(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
              bool result = false;
             result = Grid.SetClientData(clientData, GlobalContext);
@@ -1906,7 +1906,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             return result;
         }
 
-        public override bool gsa(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct style, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public override bool SetFrameLook(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct style, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
              bool result = false;
             style = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct) (style.__getDeepCopy(GlobalContext)));
@@ -1915,14 +1915,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             return result;
         }
 
-        public override bool gnb(long bits, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public override bool PaintPageFrame(long bits, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
              bool result = false;
             result = Grid.Paint(bits, GlobalContext);
             return result;
         }
 
-        public override bool gtk(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public override bool RefreshFrame(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
              bool result = false;
             Grid.Update(GlobalContext);
@@ -2016,7 +2016,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             return result;
         }
 
-        public override bool gng(short rowIndex, short columnIndex, long handle, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public override bool UpdateCellRange(short rowIndex, short columnIndex, long handle, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
              bool result = false;
             result = Grid.PaintCell(rowIndex, columnIndex, handle, GlobalContext);
@@ -2030,7 +2030,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             return result;
         }
 
-        public override bool gqx(short startNumber, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public override bool SetFrameRowOffset(short startNumber, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
              bool result = false;
             result = Grid.SetStartNumber(startNumber, GlobalContext);

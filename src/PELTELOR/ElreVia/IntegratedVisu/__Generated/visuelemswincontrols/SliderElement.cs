@@ -12,7 +12,7 @@ using PELTELOR.ElreVia.ConvertedIECCode;
 
 namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 {
-    public class SliderElement : VisualElement, IVisuObjectBuilder, IVisualElementIECGenericAccess
+    public class SliderElement : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisualElement, IVisuObjectBuilder, IVisualElementIECGenericAccess
     {
         public FlagsStruct ElementState;
         public VisuTextProperties TextFormat;

@@ -609,7 +609,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 				// IsSet is true when the minimum or maximum timestamp moved since the last
 				// snapshot.
 				CurrentState.IsSet = ((((CurrentState.ElapsedTime) != (PreviousState.ElapsedTime))) || (!((CurrentState.LastTime) == (PreviousState.LastTime))));
-				__src.Visufplot.jza(Plot, Settings.StringApproxMeasurer, GetRepresentativeCharacters(GlobalContext), ClientData, GlobalContext);
+				__src.Visufplot.MeasureText(Plot, Settings.StringApproxMeasurer, GetRepresentativeCharacters(GlobalContext), ClientData, GlobalContext);
 				// Each signal that is set issues its call and records its status code. If several
 				// are set in one cycle, the last code wins.
 				if ((Texts.GetSignalA(GlobalContext))) {

@@ -185,7 +185,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 				plotitem = __v2.GetCurrent(GlobalContext);
 				// v starts from iwy for each diagram, so auto-scaled Y ranges are not shared
 				// between diagrams.
-				v = __globalcontext.Visufplot.iwy(GlobalContext);
+				v = __globalcontext.Visufplot.CreateEmptyRange(GlobalContext);
 				__v3 = plotitem.GetPlots(GlobalContext);
 
 				__v4 = __v3.GetEnumerator(GlobalContext);
@@ -209,19 +209,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 						{
 							// Only non-empty ranges (min <= max) are merged into v, so a plot with
 							// no data leaves the accumulated range unchanged.
-							v = __globalcontext.Visufplot.ixb(v, newAxisRange, GlobalContext);
+							v = __globalcontext.Visufplot.UnionRanges(v, newAxisRange, GlobalContext);
 						}
 					}
 				}
 
-				v1 = __globalcontext.Visufplot.iwy(GlobalContext);
+				v1 = __globalcontext.Visufplot.CreateEmptyRange(GlobalContext);
 				// Auto-scaling also needs ixg to return false for v. Otherwise the fixed Y
 				// settings are used even in mode 0.
-				if((YAxisSettings.GetMode(GlobalContext) == 0) && !__globalcontext.Visufplot.ixg(v, GlobalContext))
+				if((YAxisSettings.GetMode(GlobalContext) == 0) && !__globalcontext.Visufplot.IsEmptyRange(v, GlobalContext))
 				{
 					// A zero-width data range (all samples equal) would give a zero margin, so a
 					// fixed or relative margin is used instead.
-					if((0.0f == (System.Single) __globalcontext.Visufplot.ixe(v, GlobalContext)))
+					if((0.0f == (System.Single) __globalcontext.Visufplot.GetRangeLength(v, GlobalContext)))
 					{
 						// When every sample is 0 the margin is 1.0, so the axis shows -1..1.
 						if((0.0f == v.X))
@@ -239,7 +239,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 					{
 						// Otherwise the margin is 5% of the value returned by ixe for each end; if
 						// that value is 20 for a range of 10..30, the axis shows 9..31.
-						offset = 0.05f * (System.Single) __globalcontext.Visufplot.ixe(v, GlobalContext);
+						offset = 0.05f * (System.Single) __globalcontext.Visufplot.GetRangeLength(v, GlobalContext);
 					}
 					minScale =  System.Math.Max((System.Double)minDisplayRange, (System.Double)(v.X - offset));
 					maxScale =  System.Math.Min((System.Double)maxDisplayRange, (System.Double)(v.Y + offset));

@@ -1123,7 +1123,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             __GlobalContext __global = ((__GlobalContext)(GlobalContext));
             if ((ClientData != __global.Visuelembase.E.yd))
             {
-                __global.Visufplot.jza(Plot, TraceData.StringApproxMeasurer, GetRepresentativeCharacters(GlobalContext), ClientData, GlobalContext);
+                __global.Visufplot.MeasureText(Plot, TraceData.StringApproxMeasurer, GetRepresentativeCharacters(GlobalContext), ClientData, GlobalContext);
             }
             __global.Visuelemtrace.kmw(TraceData, 9, GlobalContext);
         }

@@ -461,7 +461,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
       lastIndex = Buffer.GetLastIndex(GlobalContext);
       if (lastIndex == 0 || 0 == count)
       {
-        range = __globalcontext.Visufplot.iwy(GlobalContext);
+        range = __globalcontext.Visufplot.CreateEmptyRange(GlobalContext);
       }
       else
       {
@@ -505,7 +505,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
       StartIndex = 0;
       EndIndex = 0;
       IsOutOfRange = false;
-      XRange = __globalcontext.Visufplot.iwy(GlobalContext);
+      XRange = __globalcontext.Visufplot.CreateEmptyRange(GlobalContext);
       Buffer.SetCapacity(capacity, GlobalContext);
     }
 
@@ -705,7 +705,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
       last = 0;
       count = 0;
       index = 0;
-      range = __globalcontext.Visufplot.iwy(GlobalContext);
+      range = __globalcontext.Visufplot.CreateEmptyRange(GlobalContext);
       count = GetCount(GlobalContext);
       if (!(0 == count))
       {
@@ -729,7 +729,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
               index, GlobalContext);
           sampleRange.X = (__DERIVED_FROM_REAL)point.Y;
           sampleRange.Y = (__DERIVED_FROM_REAL)point.Y;
-          range = __globalcontext.Visufplot.ixb(range, sampleRange, GlobalContext);
+          range = __globalcontext.Visufplot.UnionRanges(range, sampleRange, GlobalContext);
         }
       }
       result = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotInterval)range.
@@ -771,7 +771,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
       lastIndex = Buffer.GetLastIndex(GlobalContext);
       // With no data, or a view interval for which ixe returns 0, no samples are selected.
       if (lastIndex < 0 || 0f == __globalcontext.
-        Visufplot.ixe(XRange, GlobalContext))
+        Visufplot.GetRangeLength(XRange, GlobalContext))
       {
         StartIndex = 0;
         EndIndex = 0;
@@ -802,7 +802,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
       // The flag is based on the interval as the caller passed it, and drives the text returned by
       // GetErrorText.
       IsOutOfRange = !__globalcontext.
-        Visufplot.ixh(
+        Visufplot.RangesOverlap(
         (PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotInterval)range, timeRange, GlobalContext);
     }
   }

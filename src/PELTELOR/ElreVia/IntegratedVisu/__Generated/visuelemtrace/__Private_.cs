@@ -110,7 +110,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                 diagram = diagramEnumerator.GetCurrent(GlobalContext);
                 // The data range is restarted for each diagram, so every diagram fits only its own
                 // curves.
-                dataRange = __g.Visufplot.iwy(GlobalContext);
+                dataRange = __g.Visufplot.CreateEmptyRange(GlobalContext);
                 plots = diagram.GetPlots(GlobalContext);
                 plotEnumerator = plots.GetEnumerator(GlobalContext);
                 plotEnumerator.Reset(GlobalContext);
@@ -139,21 +139,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                             // left out, so it cannot widen the merged range.
                             if ((plotRange.X <= plotRange.Y))
                             {
-                                dataRange = __g.Visufplot.ixb(dataRange, plotRange, GlobalContext);
+                                dataRange = __g.Visufplot.UnionRanges(dataRange, plotRange, GlobalContext);
                             }
                         }
                     }
                 }
-                yRange = __g.Visufplot.iwy(GlobalContext);
+                yRange = __g.Visufplot.CreateEmptyRange(GlobalContext);
                 // Auto-fit is used only in mode 0 and only when at least one visible plot
                 // contributed data. Otherwise the configured limits are used, so a diagram with no
                 // data still gets a usable axis.
-                if (((this.YAxisSettings.GetMode(GlobalContext) == 0u) && (__g.Visufplot.ixg(dataRange, GlobalContext) == false)))
+                if (((this.YAxisSettings.GetMode(GlobalContext) == 0u) && (__g.Visufplot.IsEmptyRange(dataRange, GlobalContext) == false)))
                 {
                     // A zero-width data range, such as a flat curve, would give an empty axis. The
                     // margin becomes 1 around zero, or half the value otherwise: a constant 4 is
                     // shown from 2 to 6.
-                    if ((0 == __g.Visufplot.ixe(dataRange, GlobalContext)))
+                    if ((0 == __g.Visufplot.GetRangeLength(dataRange, GlobalContext)))
                     {
                         if ((0 == dataRange.X))
                         {
@@ -168,7 +168,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                     {
                         // For a non-empty range the margin is 5% of its width on each side: data
                         // from 10 to 30 gives a margin of 1 and an axis from 9 to 31.
-                        margin = ((System.Single)(((System.Single)(__g.Visufplot.ixe(dataRange, GlobalContext))) * 0.05f));
+                        margin = ((System.Single)(((System.Single)(__g.Visufplot.GetRangeLength(dataRange, GlobalContext))) * 0.05f));
                     }
                     // The limits are float.MinValue and float.MaxValue, so applying the margin
                     // cannot push the range past what float can represent.

@@ -80,7 +80,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
           diagram = diagramEnumerator.GetCurrent(GlobalContext);
           // The Y range starts fresh for each diagram, so one diagram's data never widens
           // another's axis.
-          rangeY = Global.Visufplot.iwy(GlobalContext);
+          rangeY = Global.Visufplot.CreateEmptyRange(GlobalContext);
           plots = diagram.GetPlots(GlobalContext);
           plotEnumerator = plots.GetEnumerator(GlobalContext);
           plotEnumerator.Reset(GlobalContext);
@@ -90,18 +90,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
             // the new X range.
             plot.SetXRange((IVisuStructInterval)(Range), GlobalContext);
             plotRange = ((PlotInterval)(plot.ComputeMinMaxY(GlobalContext)));
-            rangeY = Global.Visufplot.ixb(rangeY, plotRange, GlobalContext);
+            rangeY = Global.Visufplot.UnionRanges(rangeY, plotRange, GlobalContext);
           }
           // A zero-width Y range would leave the axis with no height, so it falls back to -1
           // through 1.
-          if (0f==Global.Visufplot.ixe(rangeY, GlobalContext)) {
+          if (0f==Global.Visufplot.GetRangeLength(rangeY, GlobalContext)) {
             ((PlotInterval)(newRange)).X = -1f;
             ((PlotInterval)(newRange)).Y = 1f;
           }
           else {
             // Example: data from 10 to 30 has a width of 20, so the margin is 1 and the axis spans
             // 9 to 31.
-            margin = (float)((Global.Visufplot.ixe(rangeY, GlobalContext)*0.05f));
+            margin = (float)((Global.Visufplot.GetRangeLength(rangeY, GlobalContext)*0.05f));
             ((PlotInterval)(newRange)).X = (float)((((PlotInterval)(rangeY)).X-margin));
             ((PlotInterval)(newRange)).Y = (float)((((PlotInterval)(rangeY)).Y+margin));
           }
@@ -124,7 +124,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
       // Copies the argument on entry and again when storing, so later changes by the caller never
       // reach Range.
       range = ((__Generated.visufplot.PlotInterval)(((__Generated.visufplot.PlotInterval)(range)).__getDeepCopy(GlobalContext)));
-      if (Global.Visufplot.ixg(range, GlobalContext)) {
+      if (Global.Visufplot.IsEmptyRange(range, GlobalContext)) {
         Global.Visuelembase.Gb(new __IecString(42, "VisuFbYAutoScaler.SetXRange: invalid range"), Global.Cmplog.Ku.bwl, GlobalContext);
       }
       Range = ((__Generated.visufplot.PlotInterval)(((__Generated.visufplot.PlotInterval)(range)).__getDeepCopy(GlobalContext)));

@@ -170,7 +170,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
         #region User AQš FB See(AH:1B49--AG:ST) 6491
         // When the interval is rejected, an error is logged and minValue and maxValue keep their
         // previous values, so the axis never takes on half of a bad range.
-        if (MyGC.Visufplot.ixg((PlotInterval)interval, GlobalContext))
+        if (MyGC.Visufplot.IsEmptyRange((PlotInterval)interval, GlobalContext))
         {
         // The first argument is the character count of the message (38). Keep it in step if the
         // text changes.
@@ -222,7 +222,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
         interval = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.LintInterval)((PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.LintInterval)interval).__getDeepCopy(GlobalContext);
         #region User AQš FB See(AH:1B49--AG:ST) 6511
         #region User AQš FB See(AH:1B49--AG:ST) 6511
-        if (MyGC.Visufplot.kea((LintInterval)interval, GlobalContext))
+        if (MyGC.Visufplot.IsEmptyLongRange((LintInterval)interval, GlobalContext))
         {
         // The message length (39) must match the text.
         MyGC.Visuelembase.Gb(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(39, "VisuFbPlotAxis.SetRange2: invalid range"), MyGC.Cmplog.Ku.bwl, GlobalContext);
@@ -348,7 +348,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
         // The direction must come from GetDirection so the vertical case, which points toward
         // negative Y, is treated the same way here as in AxisToGlobal2.
         axisbeg = (PlotPoint)GetDirection(GlobalContext);
-        num = MyGC.Visufplot.jfk(axisbeg, MyGC.Visufplot.irx((PlotPoint)point, origin, GlobalContext), GlobalContext);
+        num = MyGC.Visufplot.DotProduct(axisbeg, MyGC.Visufplot.SubtractVectors((PlotPoint)point, origin, GlobalContext), GlobalContext);
         num2 = (double)GetLength(GlobalContext);
         // No guard: when length is 0, this double division gives infinity or NaN, and that is
         // passed on to LREAL_TO_LINT.
@@ -411,15 +411,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
         // The line is drawn before the head, so the filled triangle paints over the end of the
         // shaft.
         drawContext.DrawLine(pen, (PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)start, (PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)end, GlobalContext);
-        delta = MyGC.Visufplot.irx((PlotPoint)end, start, GlobalContext);
-        pseudoFreeVec = MyGC.Visufplot.jfn(MyGC.Visufplot.jfp(MyGC.Visufplot.jfq(delta, GlobalContext), (float)arrowLength, GlobalContext), (float)MyGC.Visufplot.isn(delta, GlobalContext), GlobalContext);
-        angle1 = MyGC.Visufplot.jfr((float)arrowAngle, GlobalContext);
-        angle2 = MyGC.Visufplot.jfr(-(float)arrowAngle, GlobalContext);
+        delta = MyGC.Visufplot.SubtractVectors((PlotPoint)end, start, GlobalContext);
+        pseudoFreeVec = MyGC.Visufplot.DivideVector(MyGC.Visufplot.ScaleVector(MyGC.Visufplot.NegateVector(delta, GlobalContext), (float)arrowLength, GlobalContext), (float)MyGC.Visufplot.GetVectorLength(delta, GlobalContext), GlobalContext);
+        angle1 = MyGC.Visufplot.CreateRotation((float)arrowAngle, GlobalContext);
+        angle2 = MyGC.Visufplot.CreateRotation(-(float)arrowAngle, GlobalContext);
         // The tip is a copy of end, not the same object, so later changes to end cannot move the
         // triangle corner.
         triangle[0] = (PlotPoint)((PlotPoint)end).__getDeepCopy(GlobalContext);
-        triangle[1] = MyGC.Visufplot.irm((PlotPoint)end, angle1.Transform(pseudoFreeVec, GlobalContext), GlobalContext);
-        triangle[2] = MyGC.Visufplot.irm((PlotPoint)end, angle2.Transform(pseudoFreeVec, GlobalContext), GlobalContext);
+        triangle[1] = MyGC.Visufplot.AddVectors((PlotPoint)end, angle1.Transform(pseudoFreeVec, GlobalContext), GlobalContext);
+        triangle[2] = MyGC.Visufplot.AddVectors((PlotPoint)end, angle2.Transform(pseudoFreeVec, GlobalContext), GlobalContext);
         // The head is filled with the brush taken from the same pen, so shaft and head share one
         // colour.
         drawContext.FillPolygon(pen.GetBrush(GlobalContext), (PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector[])triangle, (short)3, GlobalContext);
@@ -710,7 +710,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
         q = (float)(float)((double)minValue / (double)p);
         }
         delta = (PlotPoint)GetDelta(GlobalContext);
-        GetOrigin = MyGC.Visufplot.irm((PlotPoint)origin, MyGC.Visufplot.jfp((PlotPoint)delta, (float)q, GlobalContext), GlobalContext);
+        GetOrigin = MyGC.Visufplot.AddVectors((PlotPoint)origin, MyGC.Visufplot.ScaleVector((PlotPoint)delta, (float)q, GlobalContext), GlobalContext);
         #endregion
         #endregion
         #region End return
@@ -805,7 +805,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
         // No guard: when the range is 0, this double division gives infinity or NaN, and the
         // returned point is not a finite position.
         relationToTransformVector = (float)(float)((double)v1 / (double)range);
-        AxisToGlobal2 = MyGC.Visufplot.irm((PlotPoint)origin, MyGC.Visufplot.jhh((float)relationToTransformVector, (PlotPoint)delta, GlobalContext), GlobalContext);
+        AxisToGlobal2 = MyGC.Visufplot.AddVectors((PlotPoint)origin, MyGC.Visufplot.ScaleVectorByFactor((float)relationToTransformVector, (PlotPoint)delta, GlobalContext), GlobalContext);
         #endregion
         #endregion
         #region End return
@@ -865,7 +865,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
         PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotPoint deltaPseudoUnit = new PlotPoint(GlobalContext);
 
         deltaPseudoUnit = (PlotPoint)GetDirection(GlobalContext);
-        GetDelta = MyGC.Visufplot.jhh((float)length, (PlotPoint)deltaPseudoUnit, GlobalContext);
+        GetDelta = MyGC.Visufplot.ScaleVectorByFactor((float)length, (PlotPoint)deltaPseudoUnit, GlobalContext);
         #endregion
         #endregion
         #region End return
@@ -890,7 +890,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 
         axisBeg = (PlotPoint)GetPos(GlobalContext);
         axisEnd = (PlotPoint)GetDelta(GlobalContext);
-        DrawAxisLine(drawContext, axisPen, (PlotPoint)axisBeg, MyGC.Visufplot.irm((PlotPoint)axisBeg, (PlotPoint)axisEnd, GlobalContext), (float)10, (float)(MyGC.Visufplot.Aic.dwy / (double)7), GlobalContext);
+        DrawAxisLine(drawContext, axisPen, (PlotPoint)axisBeg, MyGC.Visufplot.AddVectors((PlotPoint)axisBeg, (PlotPoint)axisEnd, GlobalContext), (float)10, (float)(MyGC.Visufplot.Aic.dwy / (double)7), GlobalContext);
         #endregion
         #endregion
         #region End return
@@ -923,12 +923,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
         if ((short)1 == GetAxisType(GlobalContext)) {
         guard.X = (float)5;
         guard.Y = (float)0;
-        axisBeg = MyGC.Visufplot.irm(MyGC.Visufplot.irm((PlotPoint)origin, (PlotPoint)axisEnd, GlobalContext), (PlotPoint)guard, GlobalContext);
+        axisBeg = MyGC.Visufplot.AddVectors(MyGC.Visufplot.AddVectors((PlotPoint)origin, (PlotPoint)axisEnd, GlobalContext), (PlotPoint)guard, GlobalContext);
         }
         else {
         guard.X = (float)50;
         guard.Y = (float)15;
-        axisBeg = MyGC.Visufplot.irx(MyGC.Visufplot.irm((PlotPoint)origin, (PlotPoint)axisEnd, GlobalContext), (PlotPoint)guard, GlobalContext);
+        axisBeg = MyGC.Visufplot.SubtractVectors(MyGC.Visufplot.AddVectors((PlotPoint)origin, (PlotPoint)axisEnd, GlobalContext), (PlotPoint)guard, GlobalContext);
         }
         // Remember whether the context also offers DrawText2, since the buffer text can only be
         // drawn through it.

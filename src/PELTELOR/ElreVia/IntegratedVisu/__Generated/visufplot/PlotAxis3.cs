@@ -129,7 +129,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             interval = ((PlotInterval)(((PlotInterval)(interval)).__getDeepCopy(GlobalContext)));
             // An interval rejected by the check is logged and ignored, so the previous range stays
             // in place.
-            if (ptc.Visufplot.ixg(((PlotInterval)(interval)), GlobalContext))
+            if (ptc.Visufplot.IsEmptyRange(((PlotInterval)(interval)), GlobalContext))
             {
                 ptc.Visuelembase.Gb(new __IecString(38, "VisuFbPlotAxis.SetRange: invalid range"), ptc.Cmplog.Ku.bwl, GlobalContext);
                 return ;
@@ -148,7 +148,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             float offset;
             offset = ((float)(0f));
             direction = ((PlotPoint)(this.GetTargetDirection(GlobalContext)));
-            offset = ((float)(ptc.Visufplot.jfk(direction, ptc.Visufplot.irx(((PlotPoint)(point)), position, GlobalContext), GlobalContext)));
+            offset = ((float)(ptc.Visufplot.DotProduct(direction, ptc.Visufplot.SubtractVectors(((PlotPoint)(point)), position, GlobalContext), GlobalContext)));
             // This is the inverse of AxisToGlobal: the distance along the axis direction is scaled
             // by range over length. A zero length yields a non-finite result.
             GlobalToAxis = ((float)(((this.GetRange(GlobalContext) / this.GetLength(GlobalContext)) * offset) + this.minValue));
@@ -206,17 +206,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             }
             
             drawContext.DrawLine(pen, ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(start)), ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(end)), GlobalContext);
-            delta = ((PlotPoint)(ptc.Visufplot.irx(((PlotPoint)(end)), ((PlotPoint)(start)), GlobalContext)));
+            delta = ((PlotPoint)(ptc.Visufplot.SubtractVectors(((PlotPoint)(end)), ((PlotPoint)(start)), GlobalContext)));
             // direction is delta scaled to arrowLength, so the head keeps the same size whatever
             // the axis length.
-            direction = ((PlotPoint)(ptc.Visufplot.jfn(ptc.Visufplot.jfp(ptc.Visufplot.jfq(((PlotPoint)(delta)), GlobalContext), arrowLength, GlobalContext), ((float)(ptc.Visufplot.isn(((PlotPoint)(delta)), GlobalContext))), GlobalContext)));
+            direction = ((PlotPoint)(ptc.Visufplot.DivideVector(ptc.Visufplot.ScaleVector(ptc.Visufplot.NegateVector(((PlotPoint)(delta)), GlobalContext), arrowLength, GlobalContext), ((float)(ptc.Visufplot.GetVectorLength(((PlotPoint)(delta)), GlobalContext))), GlobalContext)));
             // The two transforms turn the direction to either side by arrowWidth, giving the two
             // back corners of the head.
-            leftNormal = ((AffineTransform)(ptc.Visufplot.jfr(arrowWidth, GlobalContext)));
-            rightNormal = ((AffineTransform)(ptc.Visufplot.jfr((0f - arrowWidth), GlobalContext)));
+            leftNormal = ((AffineTransform)(ptc.Visufplot.CreateRotation(arrowWidth, GlobalContext)));
+            rightNormal = ((AffineTransform)(ptc.Visufplot.CreateRotation((0f - arrowWidth), GlobalContext)));
             tip[0] = ((PlotPoint)(((PlotPoint)(end)).__getDeepCopy(GlobalContext)));
-            tip[1] = ((PlotPoint)(ptc.Visufplot.irm(((PlotPoint)(end)), ((AffineTransform)(leftNormal)).Transform(direction, GlobalContext), GlobalContext)));
-            tip[2] = ((PlotPoint)(ptc.Visufplot.irm(((PlotPoint)(end)), ((AffineTransform)(rightNormal)).Transform(direction, GlobalContext), GlobalContext)));
+            tip[1] = ((PlotPoint)(ptc.Visufplot.AddVectors(((PlotPoint)(end)), ((AffineTransform)(leftNormal)).Transform(direction, GlobalContext), GlobalContext)));
+            tip[2] = ((PlotPoint)(ptc.Visufplot.AddVectors(((PlotPoint)(end)), ((AffineTransform)(rightNormal)).Transform(direction, GlobalContext), GlobalContext)));
             // The head is filled with the pen's own brush so it matches the line colour.
             drawContext.FillPolygon(((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPen)(pen)).GetBrush(GlobalContext), ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector[])(tip)), ((short)(3)), GlobalContext);
         }
@@ -308,7 +308,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             delta = ((PlotPoint)(this.GetDelta(GlobalContext)));
             // The value is mapped linearly: minValue lands on position and maxValue on position
             // plus delta. A zero range yields a non-finite point.
-            AxisToGlobal = ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(ptc.Visufplot.irm(position, ptc.Visufplot.jhh((float)((value - minValue) / GetRange(GlobalContext)), delta, GlobalContext), GlobalContext)));
+            AxisToGlobal = ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(ptc.Visufplot.AddVectors(position, ptc.Visufplot.ScaleVectorByFactor((float)((value - minValue) / GetRange(GlobalContext)), delta, GlobalContext), GlobalContext)));
             return AxisToGlobal;
         }
         
@@ -365,7 +365,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
                 factor = ((float)((this.minValue / span)));
             }
             delta = ((PlotPoint)(this.GetDelta(GlobalContext)));
-            GetOrigin = ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(ptc.Visufplot.irm(position, ptc.Visufplot.jfp(delta, factor, GlobalContext), GlobalContext)));
+            GetOrigin = ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(ptc.Visufplot.AddVectors(position, ptc.Visufplot.ScaleVector(delta, factor, GlobalContext), GlobalContext)));
             return GetOrigin;
         }
         
@@ -379,7 +379,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             PlotPoint direction;
             direction = new PlotPoint(GlobalContext);
             direction = ((PlotPoint)(this.GetTargetDirection(GlobalContext)));
-            GetDelta = ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(ptc.Visufplot.jhh(((float)(this.length)), direction, GlobalContext)));
+            GetDelta = ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(ptc.Visufplot.ScaleVectorByFactor(((float)(this.length)), direction, GlobalContext)));
             return GetDelta;
         }
         
@@ -485,7 +485,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             }
             // The unit vector is the screen offset per one value unit: delta divided by range.
             // Example: length 200 and range 50 give 4 pixels per unit along the axis direction.
-            unitVector = ((PlotPoint)(ptc.Visufplot.jfn(((PlotPoint)(this.GetDelta(GlobalContext))), range, GlobalContext)));
+            unitVector = ((PlotPoint)(ptc.Visufplot.DivideVector(((PlotPoint)(this.GetDelta(GlobalContext))), range, GlobalContext)));
             minorPerMajor = ((long)(__ConversionFunctions.DINT_TO_UDINT(this.config.Precision)) & 4294967295L);
             majorDistance = ((float)(this.config.jar));
             if (!(this.useFixedTickDistance))
@@ -545,14 +545,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
                 // The position is recomputed from the index each time so float errors do not pile
                 // up the way repeated addition would.
                 tickPos = ((float)((firstMajor + (tickIndex * majorDistance))));
-                tickPoint = ((PlotPoint)(ptc.Visufplot.irm(position, ptc.Visufplot.jhh(((float)((tickPos - minValue))), unitVector, GlobalContext), GlobalContext)));
+                tickPoint = ((PlotPoint)(ptc.Visufplot.AddVectors(position, ptc.Visufplot.ScaleVectorByFactor(((float)((tickPos - minValue))), unitVector, GlobalContext), GlobalContext)));
                 if (((majorTicks.Enabled) == true))
                 {
                     painter.DrawMarker(((PlotPoint)(tickPoint)), GlobalContext);
                 }
                 // The grid or tick line goes from the tick point along the normal for the
                 // configured scale length.
-                painter.DrawRect(((PlotPoint)(tickPoint)), ((PlotPoint)(ptc.Visufplot.irm(tickPoint, ptc.Visufplot.jhh(((float)(majorTicks.Scale)), normal, GlobalContext), GlobalContext))), GlobalContext);
+                painter.DrawRect(((PlotPoint)(tickPoint)), ((PlotPoint)(ptc.Visufplot.AddVectors(tickPoint, ptc.Visufplot.ScaleVectorByFactor(((float)(majorTicks.Scale)), normal, GlobalContext), GlobalContext))), GlobalContext);
                 // Minor ticks between majors are skipped after the last major tick; the trailing
                 // block below covers that stretch up to maxValue.
                 if ((((object)minorTicks != ptc.Visuelembase.E.yd) && ((tickIndex != (majorCount - 1)))))
@@ -568,7 +568,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
                     // a precision that matches the spacing.
                     labelText = ((char[])(this.config.Formatter.TValueToStr(((float)(tickPos)), ((float)(majorDistance)), isBoolWrapper, GlobalContext)));
                     labelIsBool = isBoolWrapper.value;
-                    painter.DrawText(((char[])(labelText)), ((bool)(labelIsBool)), ((PlotPoint)(tickPoint)), ((PlotPoint)(normal)), ((PlotPoint)(ptc.Visufplot.jod(unitVector, GlobalContext))), GlobalContext);
+                    painter.DrawText(((char[])(labelText)), ((bool)(labelIsBool)), ((PlotPoint)(tickPoint)), ((PlotPoint)(normal)), ((PlotPoint)(ptc.Visufplot.NormalizeVector(unitVector, GlobalContext))), GlobalContext);
                 }
                 tickIndex = ((int)((tickIndex + 1)));
             }
@@ -594,7 +594,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             start = ((PlotPoint)(this.GetPos(GlobalContext)));
             delta = ((PlotPoint)(this.GetDelta(GlobalContext)));
             // The head is 10 pixels long and its width is a seventh of a global value.
-            this.DrawArrow(drawContext, axisPen, start, ptc.Visufplot.irm(start, delta, GlobalContext), 10f, ((float)((ptc.Visufplot.Aic.dwy / 7d))), GlobalContext);
+            this.DrawArrow(drawContext, axisPen, start, ptc.Visufplot.AddVectors(start, delta, GlobalContext), 10f, ((float)((ptc.Visufplot.Aic.dwy / 7d))), GlobalContext);
         }
         
         public virtual void DrawDescription(PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IDrawContext drawContext, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
@@ -621,13 +621,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
                 {
                     offset.X = 5f;
                     offset.Y = 0f;
-                    textPos = ((PlotPoint)(ptc.Visufplot.irm(ptc.Visufplot.irm(position, delta, GlobalContext), offset, GlobalContext)));
+                    textPos = ((PlotPoint)(ptc.Visufplot.AddVectors(ptc.Visufplot.AddVectors(position, delta, GlobalContext), offset, GlobalContext)));
                 }
                 else
                 {
                     offset.X = 50f;
                     offset.Y = 15f;
-                    textPos = ((PlotPoint)(ptc.Visufplot.irx(ptc.Visufplot.irm(position, delta, GlobalContext), offset, GlobalContext)));
+                    textPos = ((PlotPoint)(ptc.Visufplot.SubtractVectors(ptc.Visufplot.AddVectors(position, delta, GlobalContext), offset, GlobalContext)));
                 }
                 drawContext2 = ((object)drawContext) as PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IDrawContext2;
                 hasDrawContext2 = !(((object)drawContext2) == null);
@@ -677,7 +677,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             limit = ((double)(3.4028234663852886E+38));
             baseStep = ((double)(axisConfig.Step));
             magnitude = ((double)(range / baseStep));
-            magnitude = ((double)(ptc.Visufplot.joe(magnitude, GlobalContext)));
+            magnitude = ((double)(ptc.Visufplot.FloorValue(magnitude, GlobalContext)));
             digits = ((double)(1d + magnitude));
             // The divisor list is rebuilt on every call, so earlier results do not carry over.
             tickDivisors.Clear(GlobalContext);
@@ -709,7 +709,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
                 }
                 majorFactor = ((double)((majorFactor * divisors.GetCurrent(GlobalContext))));
                 magnitude = ((double)((range / (baseStep * majorFactor))));
-                magnitude = ((double)(ptc.Visufplot.joe(magnitude, GlobalContext)));
+                magnitude = ((double)(ptc.Visufplot.FloorValue(magnitude, GlobalContext)));
                 digits = ((double)(1d + magnitude));
                 divisors.MoveNext(GlobalContext);
             }
@@ -722,7 +722,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             {
                 minorFactor = ((double)((minorFactor * tickEnumerator.GetCurrent(GlobalContext))));
                 magnitude = ((double)((range / (baseStep * (majorFactor / minorFactor)))));
-                magnitude = ((double)(ptc.Visufplot.joe(magnitude, GlobalContext)));
+                magnitude = ((double)(ptc.Visufplot.FloorValue(magnitude, GlobalContext)));
                 digits = ((double)(1d + magnitude));
                 tickEnumerator.MoveNext(GlobalContext);
             }

@@ -2,8 +2,6 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 {
     using __Predefined;
 
-    using __getset;
-
     using PELTELOR.ElreVia.ConvertedIECCode;
 
     using PELTELOR.ElreVia.IntegratedVisu.__Generated;

@@ -2,8 +2,6 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 {
     using __Predefined;
 
-    using __getset;
-
     using PELTELOR.ElreVia.ConvertedIECCode;
 
     using PELTELOR.ElreVia.IntegratedVisu.__Generated;
@@ -133,7 +131,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
                         // Points that have not yet moved far enough from p1 are skipped and p1
                         // stays put, so close points merge into one step. The last point always
                         // passes this check, so the series never ends on a skipped point.
-                        if (((__CONTEXTVAR.Visufplot.isn(__CONTEXTVAR.Visufplot.irx(p2, p1, GlobalContext), GlobalContext) >= __CONTEXTVAR.Visufplot.Aic.isq) 
+                        if (((__CONTEXTVAR.Visufplot.GetVectorLength(__CONTEXTVAR.Visufplot.SubtractVectors(p2, p1, GlobalContext), GlobalContext) >= __CONTEXTVAR.Visufplot.Aic.isq) 
                                     || ((i + 1) >= j)))
                         {
                             // The corner takes the new X and the old Y, which turns each segment

@@ -56,7 +56,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             __GlobalContext __Global = ((__GlobalContext)(GlobalContext));
             int GetMinTick = 0;
             // Number of sub-steps between MinValue and the first whole tick.
-            GetMinTick = __Predefined.__ConversionFunctions.LREAL_TO_DINT(__Global.Visufplot.joe(((this.FirstTick - this.MinValue) / this.PixelsPerUnit), GlobalContext));
+            GetMinTick = __Predefined.__ConversionFunctions.LREAL_TO_DINT(__Global.Visufplot.FloorValue(((this.FirstTick - this.MinValue) / this.PixelsPerUnit), GlobalContext));
             return GetMinTick;
         }
         
@@ -81,7 +81,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             bool IsInside = false;
             // A point counts as inside only when it is at least 6 units wide once scaled by the
             // sub-step size.
-            IsInside = ((((double)(System.Math.Abs(this.PixelsPerUnit)) * __Global.Visufplot.isn(point, GlobalContext)) 
+            IsInside = ((((double)(System.Math.Abs(this.PixelsPerUnit)) * __Global.Visufplot.GetVectorLength(point, GlobalContext)) 
                         >= 6.00));
             return IsInside;
         }
@@ -232,7 +232,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             maxTick = this.GetMaxTick(GlobalContext);
             lastTickValue = this.GetTickValue((maxTick - 1), GlobalContext);
             // Number of sub-steps left between the last tick and MaxValue.
-            GetTickCount = __Predefined.__ConversionFunctions.LREAL_TO_DINT(__Global.Visufplot.joe(((this.MaxValue - lastTickValue) / this.PixelsPerUnit), GlobalContext));
+            GetTickCount = __Predefined.__ConversionFunctions.LREAL_TO_DINT(__Global.Visufplot.FloorValue(((this.MaxValue - lastTickValue) / this.PixelsPerUnit), GlobalContext));
             return GetTickCount;
         }
         

@@ -100,7 +100,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             step = config.Step;
             // Starting count is one tick per configured step plus one for the closing tick; for
             // example a range of 100 with step 10 gives 11.
-            tickCount = (1 + __Global.Visufplot.joe((rangeValue / step), GlobalContext));
+            tickCount = (1 + __Global.Visufplot.FloorValue((rangeValue / step), GlobalContext));
             // Factors is emptied on every call, so it only ever holds the factors chosen in this
             // call.
             this.Factors.Clear(GlobalContext);
@@ -133,7 +133,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
                 // reference.
                 factor = factorWrapper.value;
                 multiplier = (multiplier * factor);
-                tickCount = (1 + __Global.Visufplot.joe((rangeValue / (step * multiplier)), GlobalContext));
+                tickCount = (1 + __Global.Visufplot.FloorValue((rangeValue / (step * multiplier)), GlobalContext));
                 ticksEnumerator.MoveNext(GlobalContext);
             }
             // The subdivision steps are built from the factors just chosen and from config.Labels,
@@ -147,7 +147,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
                         && (divisor <= (maxValue / this.Steps.GetCurrent(GlobalContext)))))
             {
                 divisor = (divisor * this.Steps.GetCurrent(GlobalContext));
-                tickCount = (1 + __Global.Visufplot.joe((rangeValue / (step / divisor)), GlobalContext));
+                tickCount = (1 + __Global.Visufplot.FloorValue((rangeValue / (step / divisor)), GlobalContext));
                 this.Steps.MoveNext(GlobalContext);
             }
             // At least two sub-ticks are always reported, whatever the current enumerator value
@@ -207,7 +207,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             {
                 return;
             }
-            delta = ((PlotPoint)(__Global.Visufplot.jfn(((PlotPoint)(provider.GetDelta(GlobalContext))), ((float)(range)), GlobalContext)));
+            delta = ((PlotPoint)(__Global.Visufplot.DivideVector(((PlotPoint)(provider.GetDelta(GlobalContext))), ((float)(range)), GlobalContext)));
             // A fixed tick distance takes the subdivisions from Precision and the step from
             // config, and skips the automatic search.
             if (provider.IsTickMarkFixedDistance(GlobalContext))
@@ -273,12 +273,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
                 tickValue = layout.GetTickValue(index, GlobalContext);
                 // The tick is placed at its offset from the axis minimum, scaled by delta,
                 // starting from the axis position.
-                tickPos = ((PlotPoint)(__Global.Visufplot.irm(position, __Global.Visufplot.jhh(((float)((tickValue - provider.GetMinVal2(GlobalContext)))), delta, GlobalContext), GlobalContext)));
+                tickPos = ((PlotPoint)(__Global.Visufplot.AddVectors(position, __Global.Visufplot.ScaleVectorByFactor(((float)((tickValue - provider.GetMinVal2(GlobalContext)))), delta, GlobalContext), GlobalContext)));
                 if ((minRange.Enabled != false))
                 {
                     renderer.DrawMarker(tickPos, GlobalContext);
                 }
-                renderer.DrawRect(tickPos, __Global.Visufplot.irm(tickPos, __Global.Visufplot.jhh(((float)(minRange.Scale)), direction, GlobalContext), GlobalContext), GlobalContext);
+                renderer.DrawRect(tickPos, __Global.Visufplot.AddVectors(tickPos, __Global.Visufplot.ScaleVectorByFactor(((float)(minRange.Scale)), direction, GlobalContext), GlobalContext), GlobalContext);
                 if (((object)(maxRange) != __Global.Visuelembase.E.yd) 
                             && ((index + 1) != tickCount))
                 {
@@ -302,7 +302,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
                         textFlag = flagWrapper.value;
                         text = formatted;
                     }
-                    renderer.DrawText(text, textFlag, tickPos, direction, __Global.Visufplot.jod(delta, GlobalContext), GlobalContext);
+                    renderer.DrawText(text, textFlag, tickPos, direction, __Global.Visufplot.NormalizeVector(delta, GlobalContext), GlobalContext);
                 }
             }
             if ((object)(maxRange) != __Global.Visuelembase.E.yd)

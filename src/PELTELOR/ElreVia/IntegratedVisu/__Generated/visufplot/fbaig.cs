@@ -218,9 +218,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 			#region Code
 			pFrom = (DataPoint)pFrom.__getDeepCopy(GlobalContext);
 			pTo = (DataPoint)pTo.__getDeepCopy(GlobalContext);
-			delta = __globalcontext.Visufplot.iua(pTo, pFrom, GlobalContext);
+			delta = __globalcontext.Visufplot.SubtractLongVectors(pTo, pFrom, GlobalContext);
 			fFactor = (float)((fY - pFrom.Y) / delta.Y);
-			result = __globalcontext.Visufplot.iub(pFrom, __globalcontext.Visufplot.iuc((float)fFactor, delta, GlobalContext), GlobalContext);
+			result = __globalcontext.Visufplot.AddLongVectors(pFrom, __globalcontext.Visufplot.ScaleLongVectorByFactor((float)fFactor, delta, GlobalContext), GlobalContext);
 			return result;
 			#endregion Code
 		}
@@ -277,8 +277,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 					// Indexing goes on after the first valid sample found.
 					firstIndex++;
 					previousScreen = (PlotPoint)transform2.ApplyToPoint2((IVisuStructLINT_REAL_Vector)previous, GlobalContext);
-					previousBand = __globalcontext.Visufplot.isv((float)previous.Y, pConfig, GlobalContext);
-					this.Pen.SetColor(__globalcontext.Visufplot.ist(previousBand, pConfig, GlobalContext), GlobalContext);
+					previousBand = __globalcontext.Visufplot.GetAxisZone((float)previous.Y, pConfig, GlobalContext);
+					this.Pen.SetColor(__globalcontext.Visufplot.GetAxisColor(previousBand, pConfig, GlobalContext), GlobalContext);
 					Element.iqq(pDC, previousScreen, this.Pen.GetColor(GlobalContext), GlobalContext);
 					// Clears any points left over from an earlier Draw before the first point of
 					// this call is added.
@@ -292,7 +292,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 						// A sample closer on screen than the Aic.isq distance to the last drawn
 						// point is skipped, except for the final sample, so the curve always
 						// reaches its end.
-						if (!(__globalcontext.Visufplot.isn(__globalcontext.Visufplot.irx(currentScreen, previousScreen, GlobalContext), GlobalContext) < __globalcontext.Visufplot.Aic.isq && index + 1 < count))
+						if (!(__globalcontext.Visufplot.GetVectorLength(__globalcontext.Visufplot.SubtractVectors(currentScreen, previousScreen, GlobalContext), GlobalContext) < __globalcontext.Visufplot.Aic.isq && index + 1 < count))
 						{
 							if (__globalcontext.Visufplot.Ahr.ith.IsNullValue((float)current.Y, GlobalContext))
 							{
@@ -303,7 +303,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 							}
 							else
 							{
-								band = __globalcontext.Visufplot.isv((float)current.Y, pConfig, GlobalContext);
+								band = __globalcontext.Visufplot.GetAxisZone((float)current.Y, pConfig, GlobalContext);
 							}
 							if (previousBand == band)
 							{
@@ -330,7 +330,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 									{
 										endCross = Interpolate(startCross, current, (float)pConfig.End.efc, GlobalContext);
 										endCrossScreen = (PlotPoint)transform2.ApplyToPoint2((IVisuStructLINT_REAL_Vector)endCross, GlobalContext);
-										this.Pen.SetColor(__globalcontext.Visufplot.ist(1, pConfig, GlobalContext), GlobalContext);
+										this.Pen.SetColor(__globalcontext.Visufplot.GetAxisColor(1, pConfig, GlobalContext), GlobalContext);
 										pDC.DrawLine(this.Pen, (IVisuStructVector)startCrossScreen, (IVisuStructVector)endCrossScreen, GlobalContext);
 										segmentStart = (PlotPoint)endCrossScreen.__getDeepCopy(GlobalContext);
 									}
@@ -362,7 +362,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 									{
 										startCross = Interpolate(endCross, current, (float)pConfig.Start.efc, GlobalContext);
 										startCrossScreen = (PlotPoint)transform2.ApplyToPoint2((IVisuStructLINT_REAL_Vector)startCross, GlobalContext);
-										this.Pen.SetColor(__globalcontext.Visufplot.ist(1, pConfig, GlobalContext), GlobalContext);
+										this.Pen.SetColor(__globalcontext.Visufplot.GetAxisColor(1, pConfig, GlobalContext), GlobalContext);
 										pDC.DrawLine(this.Pen, (IVisuStructVector)endCrossScreen, (IVisuStructVector)startCrossScreen, GlobalContext);
 										segmentStart = (PlotPoint)startCrossScreen.__getDeepCopy(GlobalContext);
 									}
@@ -370,7 +370,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 								// The last piece, from the final crossing to the current sample,
 								// is drawn in the new band color. The current sample then starts a
 								// new buffered run in that color.
-								this.Pen.SetColor(__globalcontext.Visufplot.ist(band, pConfig, GlobalContext), GlobalContext);
+								this.Pen.SetColor(__globalcontext.Visufplot.GetAxisColor(band, pConfig, GlobalContext), GlobalContext);
 								pDC.DrawLine(this.Pen, (IVisuStructVector)segmentStart, (IVisuStructVector)currentScreen, GlobalContext);
 								AddPoint(pDC, currentScreen, (float)current.Y, GlobalContext);
 							}

@@ -116,7 +116,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 						// Same thinning as in the marker pass. A sample is only taken if it is at
 						// least Aic.isq away on screen from the last taken sample, or if it is the
 						// final sample.
-						if (__globalcontext.Visufplot.isn(__globalcontext.Visufplot.irx(currentScreen, previousScreen, GlobalContext), GlobalContext) >= __globalcontext.Visufplot.Aic.isq || index + 1 >= count)
+						if (__globalcontext.Visufplot.GetVectorLength(__globalcontext.Visufplot.SubtractVectors(currentScreen, previousScreen, GlobalContext), GlobalContext) >= __globalcontext.Visufplot.Aic.isq || index + 1 >= count)
 						{
 							if (PointCount > 0)
 							{
@@ -142,7 +142,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 					for (index = 1; index < count; index++)
 					{
 						currentScreen = (PlotPoint)transform2.ApplyToPoint(data, index, GlobalContext);
-						if (__globalcontext.Visufplot.isn(__globalcontext.Visufplot.irx(currentScreen, previousScreen, GlobalContext), GlobalContext) >= __globalcontext.Visufplot.Aic.isq || index + 1 >= count)
+						if (__globalcontext.Visufplot.GetVectorLength(__globalcontext.Visufplot.SubtractVectors(currentScreen, previousScreen, GlobalContext), GlobalContext) >= __globalcontext.Visufplot.Aic.isq || index + 1 >= count)
 						{
 							Element.iqq(pDC, currentScreen, color, GlobalContext);
 							previousScreen = (PlotPoint)currentScreen.__getDeepCopy(GlobalContext);
@@ -283,15 +283,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 					}
 					firstIndex++;
 					previousScreen = (PlotPoint)transform2.ApplyToPoint2((IVisuStructLINT_REAL_Vector)previous, GlobalContext);
-					previousBand = __globalcontext.Visufplot.isv((float)previous.Y, pConfig, GlobalContext);
-					this.Pen.SetColor(__globalcontext.Visufplot.ist(previousBand, pConfig, GlobalContext), GlobalContext);
+					previousBand = __globalcontext.Visufplot.GetAxisZone((float)previous.Y, pConfig, GlobalContext);
+					this.Pen.SetColor(__globalcontext.Visufplot.GetAxisColor(previousBand, pConfig, GlobalContext), GlobalContext);
 					Element.iqq(pDC, previousScreen, this.Pen.GetColor(GlobalContext), GlobalContext);
 					index = firstIndex;
 					while (index < count)
 					{
 						current = GetPoint(index, GlobalContext);
 						currentScreen = (PlotPoint)transform2.ApplyToPoint2((IVisuStructLINT_REAL_Vector)current, GlobalContext);
-						if (!(__globalcontext.Visufplot.isn(__globalcontext.Visufplot.irx(currentScreen, previousScreen, GlobalContext), GlobalContext) < __globalcontext.Visufplot.Aic.isq && index + 1 < count))
+						if (!(__globalcontext.Visufplot.GetVectorLength(__globalcontext.Visufplot.SubtractVectors(currentScreen, previousScreen, GlobalContext), GlobalContext) < __globalcontext.Visufplot.Aic.isq && index + 1 < count))
 						{
 							if (__globalcontext.Visufplot.Ahr.ith.IsNullValue((float)current.Y, GlobalContext))
 							{
@@ -299,7 +299,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 							}
 							else
 							{
-								band = __globalcontext.Visufplot.isv((float)current.Y, pConfig, GlobalContext);
+								band = __globalcontext.Visufplot.GetAxisZone((float)current.Y, pConfig, GlobalContext);
 							}
 							// The corner of the step lies at the current X and the previous Y.
 							cornerScreen.X = (float)currentScreen.X;
@@ -340,7 +340,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 										endCross.X = current.X;
 										endCross.Y = (float)pConfig.End.efc;
 										endCrossScreen = (PlotPoint)transform2.ApplyToPoint2((IVisuStructLINT_REAL_Vector)endCross, GlobalContext);
-										this.Pen.SetColor(__globalcontext.Visufplot.ist(1, pConfig, GlobalContext), GlobalContext);
+										this.Pen.SetColor(__globalcontext.Visufplot.GetAxisColor(1, pConfig, GlobalContext), GlobalContext);
 										DrawSegment(pDC, startCrossScreen, endCrossScreen, startCross, endCross, GlobalContext);
 										segmentStartScreen = (PlotPoint)endCrossScreen.__getDeepCopy(GlobalContext);
 										segmentStartData = (DataPoint)endCross.__getDeepCopy(GlobalContext);
@@ -380,13 +380,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 										startCross.X = current.X;
 										startCross.Y = (float)pConfig.Start.efc;
 										startCrossScreen = (PlotPoint)transform2.ApplyToPoint2((IVisuStructLINT_REAL_Vector)startCross, GlobalContext);
-										this.Pen.SetColor(__globalcontext.Visufplot.ist(1, pConfig, GlobalContext), GlobalContext);
+										this.Pen.SetColor(__globalcontext.Visufplot.GetAxisColor(1, pConfig, GlobalContext), GlobalContext);
 										DrawSegment(pDC, endCrossScreen, startCrossScreen, endCross, startCross, GlobalContext);
 										segmentStartScreen = (PlotPoint)startCrossScreen.__getDeepCopy(GlobalContext);
 										segmentStartData = (DataPoint)startCross.__getDeepCopy(GlobalContext);
 									}
 								}
-								this.Pen.SetColor(__globalcontext.Visufplot.ist(band, pConfig, GlobalContext), GlobalContext);
+								this.Pen.SetColor(__globalcontext.Visufplot.GetAxisColor(band, pConfig, GlobalContext), GlobalContext);
 								DrawSegment(pDC, segmentStartScreen, currentScreen, segmentStartData, current, GlobalContext);
 							}
 							Element.iqq(pDC, currentScreen, this.Pen.GetColor(GlobalContext), GlobalContext);

@@ -234,7 +234,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
       PlotAxisConfig config = new PlotAxisConfig(GlobalContext);
       // Minor ticks are skipped when the step, scaled by the axis direction, comes to under 6
       // units apart, or when there is nothing to draw, so ticks never crowd together.
-      if (!((((float)(System.Math.Abs(stepValue))) * __GC.Visufplot.isn(axisDirection, GlobalContext)) < 6.0 || count <= 0))
+      if (!((((float)(System.Math.Abs(stepValue))) * __GC.Visufplot.GetVectorLength(axisDirection, GlobalContext)) < 6.0 || count <= 0))
       {
         index = 0;
         for (; !(index > (count - 1)); index++)
@@ -244,7 +244,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
           tickValue = ((Single)((startValue + ((index + 1) * stepValue))));
           // The tick position is the axis origin plus the direction scaled by the value's distance
           // from the axis minimum.
-          tickPos = __GC.Visufplot.irm(((PlotPoint)(this.Axis.GetPos(GlobalContext))), __GC.Visufplot.jhh(((System.Single)(((Single)((tickValue - this.Axis.GetMinVal(GlobalContext)))))), axisDirection, GlobalContext), GlobalContext);
+          tickPos = __GC.Visufplot.AddVectors(((PlotPoint)(this.Axis.GetPos(GlobalContext))), __GC.Visufplot.ScaleVectorByFactor(((System.Single)(((Single)((tickValue - this.Axis.GetMinVal(GlobalContext)))))), axisDirection, GlobalContext), GlobalContext);
           config = ((PlotAxisConfig)(this.Axis.GetConfig(GlobalContext)));
           // Grid lines are drawn before the tick mark, so the tick is painted on top of the grid.
           if (config.MaxRange.jal)
@@ -252,7 +252,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             this.DrawGridLines(this.Axis.GetMinorTickMarkGridPen(GlobalContext), tickPos, this.Diagrams, GlobalContext);
           }
 
-          this.Canvas.DrawLine(this.Axis.GetMinorTickMarkPen(GlobalContext), ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(tickPos)), ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(__GC.Visufplot.irm(tickPos, __GC.Visufplot.jhh(((System.Single)(config.MaxRange.jak)), tickDirection, GlobalContext), GlobalContext))), GlobalContext);
+          this.Canvas.DrawLine(this.Axis.GetMinorTickMarkPen(GlobalContext), ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(tickPos)), ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(__GC.Visufplot.AddVectors(tickPos, __GC.Visufplot.ScaleVectorByFactor(((System.Single)(config.MaxRange.jak)), tickDirection, GlobalContext), GlobalContext))), GlobalContext);
         }
       }
     }
@@ -287,7 +287,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
       }
 
       config = ((PlotAxisConfig)(this.Axis.GetConfig(GlobalContext)));
-      textPos = __GC.Visufplot.irm(position, __GC.Visufplot.jhh(((System.Single)(config.MinRange.jak)), tickDirection, GlobalContext), GlobalContext);
+      textPos = __GC.Visufplot.AddVectors(position, __GC.Visufplot.ScaleVectorByFactor(((System.Single)(config.MinRange.jak)), tickDirection, GlobalContext), GlobalContext);
       // The richest drawing interface is tried first. Only IDrawContext3 takes Rotation.
       if ((context3 = (this.Canvas as PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IDrawContext3)) != null)
       {
@@ -449,14 +449,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
           relativeValue = (tickValue - minValue);
           // The Int64 difference passes through Single, so differences above about 16.7 million
           // lose their lowest digits.
-          tickPos = __GC.Visufplot.irm(((PlotPoint)(this.Axis.GetPos(GlobalContext))), __GC.Visufplot.jhh(((System.Single)(((Single)(relativeValue)))), axisDirection, GlobalContext), GlobalContext);
+          tickPos = __GC.Visufplot.AddVectors(((PlotPoint)(this.Axis.GetPos(GlobalContext))), __GC.Visufplot.ScaleVectorByFactor(((System.Single)(((Single)(relativeValue)))), axisDirection, GlobalContext), GlobalContext);
           config = ((PlotAxisConfig)(this.Axis.GetConfig(GlobalContext)));
           if (config.MaxRange.jal)
           {
             this.DrawGridLines(this.Axis.GetMinorTickMarkGridPen(GlobalContext), tickPos, this.Diagrams, GlobalContext);
           }
 
-          this.Canvas.DrawLine(this.Axis.GetMinorTickMarkPen(GlobalContext), ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(tickPos)), ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(__GC.Visufplot.irm(tickPos, __GC.Visufplot.jhh(((System.Single)(config.MaxRange.jak)), tickDirection, GlobalContext), GlobalContext))), GlobalContext);
+          this.Canvas.DrawLine(this.Axis.GetMinorTickMarkPen(GlobalContext), ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(tickPos)), ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(__GC.Visufplot.AddVectors(tickPos, __GC.Visufplot.ScaleVectorByFactor(((System.Single)(config.MaxRange.jak)), tickDirection, GlobalContext), GlobalContext))), GlobalContext);
         }
       }
     }

@@ -143,7 +143,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             {
                 if (pollActive == true)
                 {
-                    if (middleItems.Data.kpj > 0)
+                    if (middleItems.Data.Flags > 0)
                     {
                         // This uses the same interval test as OnPaint. While a middle redraw is
                         // due, pollCount goes up on every checksum pass, so the checksum keeps
@@ -291,7 +291,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
                                         // Middle items are numbered after the head items. This
                                         // offset must match the one ElementInfo subtracts, or
                                         // incoming values reach the wrong item.
-                                        idOffset = __ConversionFunctions.INT_TO_DWORD(headItems.Data.kpj) & 0xffffffff;
+                                        idOffset = __ConversionFunctions.INT_TO_DWORD(headItems.Data.Flags) & 0xffffffff;
                                         if (drawItems == true)
                                         {
                                             // Middle items are redrawn only after
@@ -308,20 +308,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
                                                 this.runtimeState.Timestamp = System.Environment.TickCount;
                                             }
                                         }
-                                        idOffset = __ConversionFunctions.INT_TO_DWORD((System.Int16)(headItems.Data.kpj + middleItems.Data.kpj)) & 0xffffffff;
+                                        idOffset = __ConversionFunctions.INT_TO_DWORD((System.Int16)(headItems.Data.Flags + middleItems.Data.Flags)) & 0xffffffff;
                                         // The final true draws only tail items whose flag reads
                                         // true. The loop below then sets those flags back to
                                         // false, so each flagged tail item is sent once per set.
                                         this.DrawItemRange(tailItems, proxy, linePainter, idOffset, true, GlobalContext);
-                                        lastIndex = (System.Int16)(tailItems.Data.kpj - 1);
+                                        lastIndex = (System.Int16)(tailItems.Data.Flags - 1);
                                         index = 0;
                                         for (; index <= lastIndex; index++)
                                         {
-                                            if (tailItems.Data.kpi[index].kpl != __context.Visuelembase.E.yd)
+                                            if (tailItems.Data.Entries[index].Call != __context.Visuelembase.E.yd)
                                             {
-                                                if (tailItems.Data.kpi[index].kpl.GetValue(GlobalContext) == true)
+                                                if (tailItems.Data.Entries[index].Call.GetValue(GlobalContext) == true)
                                                 {
-                                                    tailItems.Data.kpi[index].kpl.SetValue(false, GlobalContext);
+                                                    tailItems.Data.Entries[index].Call.SetValue(false, GlobalContext);
                                                 }
                                             }
                                         }
@@ -458,13 +458,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             System.Int16 lastIndex = default(System.Int16);
             if (items != __context.Visuelembase.E.yd)
             {
-                lastIndex = (System.Int16)(items.Data.kpj - 1);
+                lastIndex = (System.Int16)(items.Data.Flags - 1);
                 index = 0;
                 for (; index <= lastIndex; index++)
                 {
-                    if (items.Data.kpi[index].kpl != __context.Visuelembase.E.yd)
+                    if (items.Data.Entries[index].Call != __context.Visuelembase.E.yd)
                     {
-                        if (items.Data.kpi[index].kpl.GetValue(GlobalContext) == true)
+                        if (items.Data.Entries[index].Call.GetValue(GlobalContext) == true)
                         {
                             this.pollCount = (System.Int16)(this.pollCount + 1);
                         }
@@ -519,50 +519,50 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             // Each item and each of its sub-entries is bound to this element. Tail items also bind
             // their flag, because that flag drives selective drawing and pollCount. An empty list
             // gives lastIndex -1 and the loop is skipped.
-            lastIndex = (System.Int16)(headItems.Data.kpj - 1);
+            lastIndex = (System.Int16)(headItems.Data.Flags - 1);
             index = 0;
             for (; index <= lastIndex; index++)
             {
-                if (headItems.Data.kpi[index].kpn != __context.Visuelembase.E.yd)
+                if (headItems.Data.Entries[index].ResultParameter != __context.Visuelembase.E.yd)
                 {
-                    headItems.Data.kpi[index].kpn.alv(this, GlobalContext);
+                    headItems.Data.Entries[index].ResultParameter.alv(this, GlobalContext);
                 }
                 subIndex = 0;
-                for (; subIndex <= (headItems.Data.kpi[index].aco.kpm.ama - 1); subIndex++)
+                for (; subIndex <= (headItems.Data.Entries[index].ParameterList.MethodParameters.ama - 1); subIndex++)
                 {
-                    headItems.Data.kpi[index].aco.kpm.aco[subIndex].alv(this, GlobalContext);
+                    headItems.Data.Entries[index].ParameterList.MethodParameters.aco[subIndex].alv(this, GlobalContext);
                 }
             }
-            lastIndex = (System.Int16)(middleItems.Data.kpj - 1);
+            lastIndex = (System.Int16)(middleItems.Data.Flags - 1);
             index = 0;
             for (; index <= lastIndex; index++)
             {
-                if (middleItems.Data.kpi[index].kpn != __context.Visuelembase.E.yd)
+                if (middleItems.Data.Entries[index].ResultParameter != __context.Visuelembase.E.yd)
                 {
-                    middleItems.Data.kpi[index].kpn.alv(this, GlobalContext);
+                    middleItems.Data.Entries[index].ResultParameter.alv(this, GlobalContext);
                 }
                 subIndex = 0;
-                for (; subIndex <= (middleItems.Data.kpi[index].aco.kpm.ama - 1); subIndex++)
+                for (; subIndex <= (middleItems.Data.Entries[index].ParameterList.MethodParameters.ama - 1); subIndex++)
                 {
-                    middleItems.Data.kpi[index].aco.kpm.aco[subIndex].alv(this, GlobalContext);
+                    middleItems.Data.Entries[index].ParameterList.MethodParameters.aco[subIndex].alv(this, GlobalContext);
                 }
             }
-            lastIndex = (System.Int16)(tailItems.Data.kpj - 1);
+            lastIndex = (System.Int16)(tailItems.Data.Flags - 1);
             index = 0;
             for (; index <= lastIndex; index++)
             {
-                if (tailItems.Data.kpi[index].kpn != __context.Visuelembase.E.yd)
+                if (tailItems.Data.Entries[index].ResultParameter != __context.Visuelembase.E.yd)
                 {
-                    tailItems.Data.kpi[index].kpn.alv(this, GlobalContext);
+                    tailItems.Data.Entries[index].ResultParameter.alv(this, GlobalContext);
                 }
-                if (tailItems.Data.kpi[index].kpl != __context.Visuelembase.E.yd)
+                if (tailItems.Data.Entries[index].Call != __context.Visuelembase.E.yd)
                 {
-                    tailItems.Data.kpi[index].kpl.alv(this, GlobalContext);
+                    tailItems.Data.Entries[index].Call.alv(this, GlobalContext);
                 }
                 subIndex = 0;
-                for (; subIndex <= (tailItems.Data.kpi[index].aco.kpm.ama - 1); subIndex++)
+                for (; subIndex <= (tailItems.Data.Entries[index].ParameterList.MethodParameters.ama - 1); subIndex++)
                 {
-                    tailItems.Data.kpi[index].aco.kpm.aco[subIndex].alv(this, GlobalContext);
+                    tailItems.Data.Entries[index].ParameterList.MethodParameters.aco[subIndex].alv(this, GlobalContext);
                 }
             }
             return Initialize;
@@ -598,7 +598,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
                 {
                     if (linePainter != __context.Visuelembase.E.yd)
                     {
-                        lastIndex = (System.Int16)(items.Data.kpj - 1);
+                        lastIndex = (System.Int16)(items.Data.Flags - 1);
                         index = 0;
                         for (; index <= lastIndex; index++)
                         {
@@ -607,9 +607,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
                             if (onlyActive == true)
                             {
                                 draw = false;
-                                if (items.Data.kpi[index].kpl != __context.Visuelembase.E.yd)
+                                if (items.Data.Entries[index].Call != __context.Visuelembase.E.yd)
                                 {
-                                    if (items.Data.kpi[index].kpl.GetValue(GlobalContext) == true)
+                                    if (items.Data.Entries[index].Call.GetValue(GlobalContext) == true)
                                     {
                                         draw = true;
                                     }
@@ -620,7 +620,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
                                 // Each item id is its position in the list plus the offset of the
                                 // lists before it, masked to 32 bits.
                                 itemId = __ConversionFunctions.INT_TO_DWORD(index) + idOffset & 0xffffffff;
-                                linePainter.DrawBitmapAt(this.elementHandle, itemId, items.Data.kpi[index].kpk, items.Data.kpi[index].aco.kpm, items.Data.kpi[index].kpn, proxy, GlobalContext);
+                                linePainter.DrawBitmapAt(this.elementHandle, itemId, items.Data.Entries[index].MethodName, items.Data.Entries[index].ParameterList.MethodParameters, items.Data.Entries[index].ResultParameter, proxy, GlobalContext);
                             }
                         }
                     }
@@ -640,7 +640,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             // middle or tail items. If any of these is present, the element can change without its
             // geometry changing. When the element is static, the base class makes the final
             // decision.
-            if ((this.containerElement != __context.Visuelembase.E.yd) || (this.linkedElement != __context.Visuelembase.E.yd) || (middleItems.Data.kpj > 0) || (tailItems.Data.kpj > 0))
+            if ((this.containerElement != __context.Visuelembase.E.yd) || (this.linkedElement != __context.Visuelembase.E.yd) || (middleItems.Data.Flags > 0) || (tailItems.Data.Flags > 0))
             {
                 this.IsStatic = false;
             }
@@ -739,24 +739,24 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
                 // A negative index satisfies this test, because it is below any non-negative head
                 // count. It then reaches the head array as it stands. Only the middle and tail
                 // branches check that the local index is at least zero.
-                if (itemIndex < __ConversionFunctions.INT_TO_DINT(headItems.Data.kpj))
+                if (itemIndex < __ConversionFunctions.INT_TO_DINT(headItems.Data.Flags))
                 {
-                    headItems.Data.kpi[itemIndex].kpn.SetValue(itemValue, GlobalContext);
+                    headItems.Data.Entries[itemIndex].ResultParameter.SetValue(itemValue, GlobalContext);
                 }
-                else if (itemIndex < __ConversionFunctions.INT_TO_DINT((System.Int16)(headItems.Data.kpj + middleItems.Data.kpj)))
+                else if (itemIndex < __ConversionFunctions.INT_TO_DINT((System.Int16)(headItems.Data.Flags + middleItems.Data.Flags)))
                 {
-                    localIndex = itemIndex - __ConversionFunctions.INT_TO_DINT(headItems.Data.kpj);
-                    if ((localIndex >= 0) && (localIndex < __ConversionFunctions.INT_TO_DINT(middleItems.Data.kpj)))
+                    localIndex = itemIndex - __ConversionFunctions.INT_TO_DINT(headItems.Data.Flags);
+                    if ((localIndex >= 0) && (localIndex < __ConversionFunctions.INT_TO_DINT(middleItems.Data.Flags)))
                     {
-                        middleItems.Data.kpi[localIndex].kpn.SetValue(itemValue, GlobalContext);
+                        middleItems.Data.Entries[localIndex].ResultParameter.SetValue(itemValue, GlobalContext);
                     }
                 }
-                else if (itemIndex < __ConversionFunctions.INT_TO_DINT((System.Int16)(headItems.Data.kpj + middleItems.Data.kpj + tailItems.Data.kpj)))
+                else if (itemIndex < __ConversionFunctions.INT_TO_DINT((System.Int16)(headItems.Data.Flags + middleItems.Data.Flags + tailItems.Data.Flags)))
                 {
-                    localIndex = itemIndex - __ConversionFunctions.INT_TO_DINT((System.Int16)(headItems.Data.kpj + middleItems.Data.kpj));
-                    if ((localIndex >= 0) && (localIndex < __ConversionFunctions.INT_TO_DINT(tailItems.Data.kpj)))
+                    localIndex = itemIndex - __ConversionFunctions.INT_TO_DINT((System.Int16)(headItems.Data.Flags + middleItems.Data.Flags));
+                    if ((localIndex >= 0) && (localIndex < __ConversionFunctions.INT_TO_DINT(tailItems.Data.Flags)))
                     {
-                        tailItems.Data.kpi[localIndex].kpn.SetValue(itemValue, GlobalContext);
+                        tailItems.Data.Entries[localIndex].ResultParameter.SetValue(itemValue, GlobalContext);
                     }
                 }
             }

@@ -391,19 +391,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
 			// update runs on whatever the bindings held from an earlier pass.
 			if (globalContext.Visuelembase.Ct.zl)
 			{
-				SecondaryChild.Data.kpj = 0;
+				SecondaryChild.Data.Flags = 0;
 				// The tail list returned by GetTailItems holds the three method bindings, and the
 				// middle and head lists are cleared to zero entries. Navigate, back and forward
 				// must stay at indices 0, 1 and 2 to match the count of 3 and the array created in
 				// __init.
-				PrimaryChild.Data.kpi = Items;
-				PrimaryChild.Data.kpj = 3;
+				PrimaryChild.Data.Entries = Items;
+				PrimaryChild.Data.Flags = 3;
 				Items[0].MethodName.__MOVE(__GlobalContext.WebbrowserNavigateName);
 				Items[0].Call = BindingData.PrimaryCall;
 				// Navigate takes one parameter, the bound URL variable, which comes from the
 				// single-entry Elements array. Back and forward take no parameters.
-				Items[0].ParameterList.kpm.aco = Elements;
-				Items[0].ParameterList.kpm.ama = 1;
+				Items[0].ParameterList.MethodParameters.Elements = Elements;
+				Items[0].ParameterList.MethodParameters.ElementCount = 1;
 				Elements[0].PvarName = BindingData.VariableName;
 				Elements[0].OwningElement = this;
 				Elements[0].VarType = __ConversionFunctions.INT_TO_DWORD(16) & 4294967295L;
@@ -418,10 +418,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
 				}
 				Items[1].MethodName.__MOVE(__GlobalContext.WebbrowserGoBackName);
 				Items[1].Call = BindingData.SecondaryCall;
-				Items[1].ParameterList.kpm.ama = 0;
+				Items[1].ParameterList.MethodParameters.ElementCount = 0;
 				Items[2].MethodName.__MOVE(__GlobalContext.WebbrowserGoForwardName);
 				Items[2].Call = BindingData.TertiaryCall;
-				Items[2].ParameterList.kpm.ama = 0;
+				Items[2].ParameterList.MethodParameters.ElementCount = 0;
 			}
 			OnUpdateNeeded = base.OnUpdateNeeded(GlobalContext);
 			return OnUpdateNeeded;

@@ -118,7 +118,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             Settings = (MeterSettings)source.Settings.__getDeepCopy(GlobalContext);
             DimensionsSource = (MeterLabels)source.DimensionsSource.__getDeepCopy(GlobalContext);
             ScaleDataSource = (MeterContainer)source.ScaleDataSource.__getDeepCopy(GlobalContext);
-            ValueLabel = (MeterLabel)source.ValueLabel.__getDeepCopy(GlobalContext);
+            LabelStyle = (MeterLabel)source.LabelStyle.__getDeepCopy(GlobalContext);
             // Gauge is shared, not cloned, so both elements read and write the same gauge value.
             Gauge = source.Gauge;
             DialAngles = (MeterDialSettings)source.DialAngles.__getDeepCopy(GlobalContext);
@@ -219,21 +219,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 key = 4062784938L;
                 if (values.ContainsKey(key)) {
                     // The text entries are cast directly to string; a non-string value throws.
-                    value = values[key]; ValueLabel.Label = new PELTELOR.ElreVia.IntegratedVisu.__Generated.
+                    value = values[key]; LabelStyle.Label = new PELTELOR.ElreVia.IntegratedVisu.__Generated.
                         __Predefined.__IecString((string)value);
                 }
                 key = 3451962224L;
                 if (values.ContainsKey(key)) {
-                    value = values[key]; ValueLabel.Format.Label = new PELTELOR.ElreVia.IntegratedVisu.__Generated.
+                    value = values[key]; LabelStyle.Format.Name = new PELTELOR.ElreVia.IntegratedVisu.__Generated.
                         __Predefined.__IecString((string)value);
                 }
                 key = 2662675643L;
                 if (values.ContainsKey(key)) {
-                    value = values[key]; ValueLabel.Format.Id = System.Convert.ToInt64(value);
+                    value = values[key]; LabelStyle.Format.Value = System.Convert.ToInt64(value);
                 }
                 key = 381541060L;
                 if (values.ContainsKey(key)) {
-                    value = values[key]; ValueLabel.IsVisible = (bool)value;
+                    value = values[key]; LabelStyle.IsVisible = (bool)value;
                 }
                 key = 3549563837L;
                 if (values.ContainsKey(key)) {
@@ -362,18 +362,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 }
                 key = 533464156L;
                 if (values.ContainsKey(key)) {
-                    value = values[key]; ScaleDataSource.Binding.Active = (bool)value;
+                    value = values[key]; ScaleDataSource.Binding.IsBound = (bool)value;
                 }
                 key = 2317034552L;
                 if (values.ContainsKey(key)) {
                     // The array is stored by reference, not copied, so later changes to the
                     // caller's array show through here.
-                    value = values[key]; ScaleDataSource.Binding.Ranges.Entries = (
+                    value = values[key]; ScaleDataSource.Binding.Geometry.Items = (
                         PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterScale2[])value;
                 }
                 key = 179174263L;
                 if (values.ContainsKey(key)) {
-                    value = values[key]; ScaleDataSource.Binding.Ranges.Index = System.Convert.ToInt16(value);
+                    value = values[key]; ScaleDataSource.Binding.Geometry.Index = System.Convert.ToInt16(value);
                 }
             }
             catch (System.Exception ex) {
@@ -526,7 +526,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             __GlobalContext context = (__GlobalContext)(object) GlobalContext;
             int result = 0;
             int value = default(int);
-            if (ValueLabel.Format.Label.Equals((object)context.Visuelemmeter.MeterConstants.ReferenceUnit)) {
+            if (LabelStyle.Format.Name.Equals((object)context.Visuelemmeter.MeterConstants.ReferenceUnit)) {
                 value = context.Visuelembase.StyleAccess.Provider.GetDINT(
                     "Element-Meter-Meter360-Common-ScaleLength", 30,
                     (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext);
@@ -550,7 +550,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             __GlobalContext context = (__GlobalContext)(object) GlobalContext;
             short result = 0;
             short value = default(short);
-            if (ValueLabel.Format.Label.Equals((object)context.Visuelemmeter.MeterConstants.ReferenceUnit)) {
+            if (LabelStyle.Format.Name.Equals((object)context.Visuelemmeter.MeterConstants.ReferenceUnit)) {
                 value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.
                     DINT_TO_INT(context.Visuelembase.StyleAccess.Provider.GetDINT(
                         "Element-Meter-Meter360-Common-ScaleMovement", 49,

@@ -1501,14 +1501,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			bool x = true;
 			float l1 = ((float)(0));
 			float l2 = ((float)(0));
-			l1 = ((float)(this.ScaleDataSource.Binding.fdx.fdy[((int)(mm))].fea));
-			l2 = ((float)(this.ScaleDataSource.Binding.fdx.fdy[((int)(mm))].feb));
+			l1 = ((float)(this.ScaleDataSource.Binding.Geometry.Items[((int)(mm))].fea));
+			l2 = ((float)(this.ScaleDataSource.Binding.Geometry.Items[((int)(mm))].feb));
 			if (x) {
 				x = ((this.Settings.Value <= l1) && (l1 <= this.Settings.MaxValue)) || ((this.Settings.Value <= l2) && (l2 <= this.Settings.MaxValue));
 			}
 			if (x) {
 				if (this.IsDynamicRange(GlobalContext)) {
-					x = this.ScaleDataSource.Binding.fot;
+					x = this.ScaleDataSource.Binding.IsBound;
 					if (!x) {
 						x = (l1 <= this.GetNormalizedValue(GlobalContext)) && (this.GetNormalizedValue(GlobalContext) <= l2);
 					}
@@ -1556,14 +1556,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			bool swapped = false;
 			bool passed = false;
 			bool left = false;
-			if ((this.ScaleDataSource.Binding.fdx.fdz > ((short)(0)))) {
+			if ((this.ScaleDataSource.Binding.Geometry.Index > ((short)(0)))) {
 				inner.SetRangeAndBuildTable(this.ArcInnerRadius, GlobalContext);
 				outer.SetRangeAndBuildTable(this.ArcOuterRadius, GlobalContext);
 				this.DrawBuffer.Items = h.Visuelemmeter.Yd.fif;
-				for (index = 0; !(index > this.ScaleDataSource.Binding.fdx.fdz - 1); index++) {
+				for (index = 0; !(index > this.ScaleDataSource.Binding.Geometry.Index - 1); index++) {
 					if (this.IsSegmentVisible(index, GlobalContext)) {
-						low = ((float)(this.ScaleDataSource.Binding.fdx.fdy[((int)(index))].fea));
-						high = ((float)(this.ScaleDataSource.Binding.fdx.fdy[((int)(index))].feb));
+						low = ((float)(this.ScaleDataSource.Binding.Geometry.Items[((int)(index))].fea));
+						high = ((float)(this.ScaleDataSource.Binding.Geometry.Items[((int)(index))].feb));
 						// Bounds are clamped to the scale range first and then reordered, so a
 						// range that extends past either end draws only its visible part.
 						if ((low < this.Settings.Value)) {
@@ -1854,8 +1854,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 						this.ApplyTickOffset(current, GlobalContext);
 						h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
 						this.DrawBuffer.Flags = ((short) ((this.DrawBuffer.Flags + 1)));
-						lineparams.Background = this.ScaleDataSource.Binding.fdx.fdy[((int)(index))].ane & 4294967295L;
-						lineparams.Foreground = this.ScaleDataSource.Binding.fdx.fdy[((int)(index))].ane & 4294967295L;
+						lineparams.Background = this.ScaleDataSource.Binding.Geometry.Items[((int)(index))].ane & 4294967295L;
+						lineparams.Foreground = this.ScaleDataSource.Binding.Geometry.Items[((int)(index))].ane & 4294967295L;
 						painter.DrawCurve(this.DrawBuffer, ((short)(0)), this.FillStyle, lineparams, true, false, this.ClientData, proxy, GlobalContext);
 					}
 				}
@@ -1999,11 +1999,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			}
 			// Range bounds are stored normalised so that fea <= feb. IsSegmentVisible and
 			// DrawSegments rely on this ordering.
-			for (i = 0; !(i > this.ScaleDataSource.Binding.fdx.fdz - 1); i++) {
-				if ((this.ScaleDataSource.Binding.fdx.fdy[((int)(i))].fea > this.ScaleDataSource.Binding.fdx.fdy[((int)(i))].feb)) {
-					swap = ((float)(this.ScaleDataSource.Binding.fdx.fdy[((int)(i))].fea));
-					this.ScaleDataSource.Binding.fdx.fdy[((int)(i))].fea = ((float)(this.ScaleDataSource.Binding.fdx.fdy[((int)(i))].feb));
-					this.ScaleDataSource.Binding.fdx.fdy[((int)(i))].feb = ((float)(swap));
+			for (i = 0; !(i > this.ScaleDataSource.Binding.Geometry.Index - 1); i++) {
+				if ((this.ScaleDataSource.Binding.Geometry.Items[((int)(i))].fea > this.ScaleDataSource.Binding.Geometry.Items[((int)(i))].feb)) {
+					swap = ((float)(this.ScaleDataSource.Binding.Geometry.Items[((int)(i))].fea));
+					this.ScaleDataSource.Binding.Geometry.Items[((int)(i))].fea = ((float)(this.ScaleDataSource.Binding.Geometry.Items[((int)(i))].feb));
+					this.ScaleDataSource.Binding.Geometry.Items[((int)(i))].feb = ((float)(swap));
 				}
 			}
 			// Only the low 16 bits of the configured value are kept. A positive ValueFlags makes
@@ -2530,7 +2530,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 		
 		public virtual bool HasSegmentsValid(IGlobalContext GlobalContext) {
 			bool __ret = false;
-			if (((this.ScaleDataSource.Binding.fdx.fdz <= 0) || this.ScaleDataSource.Binding.fot)) {
+			if (((this.ScaleDataSource.Binding.Geometry.Index <= 0) || this.ScaleDataSource.Binding.IsBound)) {
 				__ret = false;
 			}
 			else {
@@ -2814,10 +2814,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct rect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 			float angle = ((float)(0));
 			translator = this.VisualisationContext.GetTranslator(GlobalContext);
-			this.MinLabel.Text = this.DimensionsSource.Caption.fdk;
-			translator.GetLanguageText(((PELTELOR.ElreVia.VisuGenerated.IVisuStructElementTexts) (this.MinLabel)), ((PELTELOR.ElreVia.VisuGenerated.IVisuStructDynamicTexts) (null)), this.VisualisationContext.GetNamespace(GlobalContext), this.DimensionsSource.Caption.ewu.value, buffer, GlobalContext);
-			this.MaxLabel.Text = this.DimensionsSource.Unit.fdm;
-			translator.GetLanguageText(((PELTELOR.ElreVia.VisuGenerated.IVisuStructElementTexts) (this.MaxLabel)), ((PELTELOR.ElreVia.VisuGenerated.IVisuStructDynamicTexts) (null)), this.VisualisationContext.GetNamespace(GlobalContext), this.DimensionsSource.Unit.ewu.value, buffer, GlobalContext);
+			this.MinLabel.Text = this.DimensionsSource.Caption.Characters;
+			translator.GetLanguageText(((PELTELOR.ElreVia.VisuGenerated.IVisuStructElementTexts) (this.MinLabel)), ((PELTELOR.ElreVia.VisuGenerated.IVisuStructDynamicTexts) (null)), this.VisualisationContext.GetNamespace(GlobalContext), this.DimensionsSource.Caption.Text.value, buffer, GlobalContext);
+			this.MaxLabel.Text = this.DimensionsSource.Unit.Characters;
+			translator.GetLanguageText(((PELTELOR.ElreVia.VisuGenerated.IVisuStructElementTexts) (this.MaxLabel)), ((PELTELOR.ElreVia.VisuGenerated.IVisuStructDynamicTexts) (null)), this.VisualisationContext.GetNamespace(GlobalContext), this.DimensionsSource.Unit.Text.value, buffer, GlobalContext);
 			if ((!this.IsDynamicRange(GlobalContext))) {
 				this.CurrentValue = ((short) (((this.GetStartAngle(GlobalContext) + this.GetEndAngle(GlobalContext)) / 2)));
 			}
@@ -2883,10 +2883,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				__ret = false;
 				return __ret;
 			}
-			if ((this.ScaleDataSource.Binding.fdx.fdz > ((short)(0)))) {
-				for (index = 0; !(index > this.ScaleDataSource.Binding.fdx.fdz - 1); index++) {
-					l1 = ((float)(this.ScaleDataSource.Binding.fdx.fdy[((int)(index))].fea));
-					l2 = ((float)(this.ScaleDataSource.Binding.fdx.fdy[((int)(index))].feb));
+			if ((this.ScaleDataSource.Binding.Geometry.Index > ((short)(0)))) {
+				for (index = 0; !(index > this.ScaleDataSource.Binding.Geometry.Index - 1); index++) {
+					l1 = ((float)(this.ScaleDataSource.Binding.Geometry.Items[((int)(index))].fea));
+					l2 = ((float)(this.ScaleDataSource.Binding.Geometry.Items[((int)(index))].feb));
 					if ((l1 < this.Settings.Value)) {
 						l1 = ((float)(this.Settings.Value));
 					}

@@ -1427,9 +1427,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
         public virtual long MeasureVisuObject(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementState state, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementState lastState, long measureFlags, long extraFlags, short[] indices, PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC parentElement, short width, short height, short depth, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
             long result = 0L;
-            // Delegates to ctx.Visuelems.ean. extraFlags is not passed on. The result is masked to
+            // Delegates to ctx.Visuelems.ProcessElementInput. extraFlags is not passed on. The result is masked to
             // 32 bits.
-            result = ctx.Visuelems.ean(clientData, state, lastState, measureFlags, indices, parentElement, width, height, depth, this, GlobalContext) & 4294967295L;
+            result = ctx.Visuelems.ProcessElementInput(clientData, state, lastState, measureFlags, indices, parentElement, width, height, depth, this, GlobalContext) & 4294967295L;
             return result;
         }
 

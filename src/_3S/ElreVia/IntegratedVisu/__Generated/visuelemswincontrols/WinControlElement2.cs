@@ -6,7 +6,7 @@ using PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler;
 using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase;
 using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs;
 namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
-	public class WinControlElement2: VisualElement, IVisuObjectBuilder, IVisualElementIECGenericAccess, IVisualElementIEC, IGenericAccess {
+	public class WinControlElement2: PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisualElement, IVisuObjectBuilder, IVisualElementIECGenericAccess, IVisualElementIEC, IGenericAccess {
 		public ElementTextsStruct Texts;
 		public short BorderOffset;
 		public ToggleInputElement DefaultInput;

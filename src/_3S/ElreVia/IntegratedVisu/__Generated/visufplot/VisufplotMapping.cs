@@ -264,10 +264,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
 		/// </summary>
 		public virtual void DrawPlotItem(IDrawContext drawContext, PlotPoint position, long color, IGlobalContext GlobalContext) {
 			__GlobalContext  __GLOBAL=(__GlobalContext)GlobalContext;
-			Corners[0] = __GLOBAL.Visufplot.irm(Corner1, position, GlobalContext);
-			Corners[1] = __GLOBAL.Visufplot.irm(Corner2, position, GlobalContext);
-			Corners[2] = __GLOBAL.Visufplot.irm(Corner3, position, GlobalContext);
-			Corners[3] = __GLOBAL.Visufplot.irm(Corner4, position, GlobalContext);
+			Corners[0] = __GLOBAL.Visufplot.AddVectors(Corner1, position, GlobalContext);
+			Corners[1] = __GLOBAL.Visufplot.AddVectors(Corner2, position, GlobalContext);
+			Corners[2] = __GLOBAL.Visufplot.AddVectors(Corner3, position, GlobalContext);
+			Corners[3] = __GLOBAL.Visufplot.AddVectors(Corner4, position, GlobalContext);
 			Paint.SetColor(color, GlobalContext);
 			drawContext.FillPolygon(Paint, (IVisuStructVector[]) Corners, 4, GlobalContext);
 		}
@@ -378,8 +378,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
 		public virtual void DrawPlotItem(IDrawContext drawContext, PlotPoint position, long color, IGlobalContext GlobalContext) {
 			__GlobalContext __GLOBAL = (__GlobalContext) GlobalContext;
 			Pen.SetColor(color, GlobalContext);
-			drawContext.DrawLine(Pen, (IVisuStructVector) __GLOBAL.Visufplot.irx(position, FirstPoint, GlobalContext), (IVisuStructVector) __GLOBAL.Visufplot.irm(position, FirstPoint, GlobalContext), GlobalContext);
-			drawContext.DrawLine(Pen, (IVisuStructVector) __GLOBAL.Visufplot.irx(position, SecondPoint, GlobalContext), (IVisuStructVector) __GLOBAL.Visufplot.irm(position, SecondPoint, GlobalContext), GlobalContext);
+			drawContext.DrawLine(Pen, (IVisuStructVector) __GLOBAL.Visufplot.SubtractVectors(position, FirstPoint, GlobalContext), (IVisuStructVector) __GLOBAL.Visufplot.AddVectors(position, FirstPoint, GlobalContext), GlobalContext);
+			drawContext.DrawLine(Pen, (IVisuStructVector) __GLOBAL.Visufplot.SubtractVectors(position, SecondPoint, GlobalContext), (IVisuStructVector) __GLOBAL.Visufplot.AddVectors(position, SecondPoint, GlobalContext), GlobalContext);
 		}
 	} // END FUNCTION_BLOCK VisufplotMapping::AxisCross
 
@@ -649,10 +649,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
 						// Aic.Threshold away from the last drawn one, or when it is the final
 						// sample, so the end of the series always gets a marker. With Threshold
 						// 4.0, points 1 apart are thinned to roughly every fourth one.
-						if (__GLOBAL.Visufplot.isn(__GLOBAL.Visufplot.irx(lastPoint, point, GlobalContext), GlobalContext) >= __GLOBAL.Visufplot.Aic.Threshold || index + 1 >= count) {
+						if (__GLOBAL.Visufplot.GetVectorLength(__GLOBAL.Visufplot.SubtractVectors(lastPoint, point, GlobalContext), GlobalContext) >= __GLOBAL.Visufplot.Aic.Threshold || index + 1 >= count) {
 							// The colour is chosen from the sample's Y value and masked to 32
 							// bits, the same range the pens and brushes keep.
-							pointColor = (long)__GLOBAL.Visufplot.isr((float)dataPoint.Y, config, GlobalContext) & 0xFFFFFFFF;
+							pointColor = (long)__GLOBAL.Visufplot.GetColorForValue((float)dataPoint.Y, config, GlobalContext) & 0xFFFFFFFF;
 							Element.DrawPlotItem(drawContext, point, pointColor, GlobalContext);
 							// A copy is stored so that later changes to point do not move the
 							// reference position used for the distance test.
