@@ -474,7 +474,7 @@ public class PlotConfigProvider : PELTELOR.ElreVia.VisuInterfaceExtensions.Trace
     {
         __GlobalContext __context = (__GlobalContext)GlobalContext;
         PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPlotConfig ret = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotConfig(GlobalContext);
-        ret = __context.Visuelemtrace.BuildPlotConfig(variable, GlobalContext);
+        ret = __context.Visuelemtrace.CreatePlotGraph(variable, GlobalContext);
         return ret;
     }
 
@@ -489,7 +489,7 @@ public class PlotConfigProvider : PELTELOR.ElreVia.VisuInterfaceExtensions.Trace
     {
         __GlobalContext __context = (__GlobalContext)GlobalContext;
         PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPlotAxisConfig ret = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotAxisConfig(GlobalContext);
-        ret = __context.Visuelemtrace.ConvertAxis(axisSettings, axisIndex, isXAxis, GlobalContext);
+        ret = __context.Visuelemtrace.CreateAxisPlot(axisSettings, axisIndex, isXAxis, GlobalContext);
         return ret;
     }
 }
@@ -644,7 +644,7 @@ public class SignalHolder
     {
         __GlobalContext __context = (__GlobalContext)GlobalContext;
         bool ret = ((bool)(false));
-        if (((object)(this.SignalC)) != __context.Visuelembase.Constants.NullBinding) { this.SignalC.SetValue(((bool)(false)), GlobalContext); }
+        if (((object)(this.SignalC)) != __context.Visuelembase.Elements.Null) { this.SignalC.SetValue(((bool)(false)), GlobalContext); }
         return ret;
     }
 
@@ -655,7 +655,7 @@ public class SignalHolder
     {
         __GlobalContext __context = (__GlobalContext)GlobalContext;
         bool ret = ((bool)(false));
-        if (((object)(this.SignalB)) != __context.Visuelembase.Constants.NullBinding) { ret = this.SignalB.GetValue(GlobalContext); }
+        if (((object)(this.SignalB)) != __context.Visuelembase.Elements.Null) { ret = this.SignalB.GetValue(GlobalContext); }
         return ret;
     }
 
@@ -663,7 +663,7 @@ public class SignalHolder
     {
         __GlobalContext __context = (__GlobalContext)GlobalContext;
         bool ret = ((bool)(false));
-        if (((object)(this.SignalA)) != __context.Visuelembase.Constants.NullBinding) { ret = this.SignalA.GetValue(GlobalContext); }
+        if (((object)(this.SignalA)) != __context.Visuelembase.Elements.Null) { ret = this.SignalA.GetValue(GlobalContext); }
         return ret;
     }
 
@@ -671,7 +671,7 @@ public class SignalHolder
     {
         __GlobalContext __context = (__GlobalContext)GlobalContext;
         bool ret = ((bool)(false));
-        if (((object)(this.SignalA)) != __context.Visuelembase.Constants.NullBinding) { this.SignalA.SetValue(((bool)(false)), GlobalContext); }
+        if (((object)(this.SignalA)) != __context.Visuelembase.Elements.Null) { this.SignalA.SetValue(((bool)(false)), GlobalContext); }
         return ret;
     }
 
@@ -683,7 +683,7 @@ public class SignalHolder
     {
         __GlobalContext __context = (__GlobalContext)GlobalContext;
         bool ret = ((bool)(false));
-        if (((object)(this.SignalC)) != __context.Visuelembase.Constants.NullBinding) { ret = this.SignalC.GetValue(GlobalContext); }
+        if (((object)(this.SignalC)) != __context.Visuelembase.Elements.Null) { ret = this.SignalC.GetValue(GlobalContext); }
         return ret;
     }
 
@@ -691,7 +691,7 @@ public class SignalHolder
     {
         __GlobalContext __context = (__GlobalContext)GlobalContext;
         bool ret = ((bool)(false));
-        if (((object)(this.SignalB)) != __context.Visuelembase.Constants.NullBinding) { this.SignalB.SetValue(((bool)(false)), GlobalContext); }
+        if (((object)(this.SignalB)) != __context.Visuelembase.Elements.Null) { this.SignalB.SetValue(((bool)(false)), GlobalContext); }
         return ret;
     }
 }
@@ -777,7 +777,7 @@ public class PlotDataSeries : PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPl
         t_range = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.LintInterval)GetTimeRange2(-1, GlobalContext);
         // OutOfViewRange is true only when the sample span and that window share no overlap;
         // GetErrorText reports it as text.
-        this.OutOfViewRange = !(__context.Visufplot.IntervalsOverlap(this.XRange, t_range, GlobalContext));
+        this.OutOfViewRange = !(__context.Visufplot.LongRangesOverlap(this.XRange, t_range, GlobalContext));
     }
 
     /// <summary>
@@ -831,7 +831,7 @@ public class PlotDataSeries : PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPl
     {
         __GlobalContext __context = (__GlobalContext)GlobalContext;
         this.LastIndex = lastIndex;
-        if (lastIndex < 0) { this.MinMaxY = __context.Visufplot.InitialMinMax(GlobalContext); }
+        if (lastIndex < 0) { this.MinMaxY = __context.Visufplot.CreateEmptyRange(GlobalContext); }
     }
 
     public virtual PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructLINT_REAL_Vector GetDataPoint2(int index, IGlobalContext GlobalContext)
@@ -870,7 +870,7 @@ public class PlotDataSeries : PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPl
         // state.
         if (this.LastIndex == 0 || 0 == count)
         {
-            ret = __context.Visufplot.EmptyLintInterval(GlobalContext);
+            ret = __context.Visufplot.CreateEmptyLongRange(GlobalContext);
         }
         else
         {
@@ -906,7 +906,7 @@ public class PlotDataSeries : PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPl
     {
         __GlobalContext __context = (__GlobalContext)GlobalContext;
         this.OutOfViewRange = ((bool)(false));
-        this.XRange = __context.Visufplot.EmptyLintInterval(GlobalContext);
+        this.XRange = __context.Visufplot.CreateEmptyLongRange(GlobalContext);
         this.XValues.Reserve(capacity, GlobalContext);
         this.YValues.Reserve(capacity, GlobalContext);
     }
@@ -934,7 +934,7 @@ public class PlotDataSeries : PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPl
         this.YValues.SetReal(__Predefined.__ConversionFunctions.DINT_TO_UDINT(this.LastIndex), value, GlobalContext);
         // NaN values are stored but kept out of MinMaxY, so the Y bounds only ever widen from real
         // numbers.
-        if (!(__context.Visufplot.RealUtils.Instance.IsNaN(value, GlobalContext))) { if (value < this.MinMaxY.X) { this.MinMaxY.X = value; } if (this.MinMaxY.Y < value) { this.MinMaxY.Y = value; } }
+        if (!(__context.Visufplot.PlotLayers.Cursor.IsNullValue(value, GlobalContext))) { if (value < this.MinMaxY.X) { this.MinMaxY.X = value; } if (this.MinMaxY.Y < value) { this.MinMaxY.Y = value; } }
     }
 
     public virtual void Finish(IGlobalContext GlobalContext)

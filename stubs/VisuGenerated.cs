@@ -72,6 +72,7 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IEventQueue
     {
+        void PostEvent(long eventKind, long time, long duration, long clientId, IVisuStructSimpleRectangle rectangle, short[] data, int dataSize, IGlobalContext GlobalContext);
     }
 
     public partial interface IFrameElementBase
@@ -250,6 +251,8 @@ namespace PELTELOR.ElreVia.VisuGenerated
     public partial interface IVisuGeneratedAssemblyObjectFactory
     {
         IComplexInputGenericAccess CreateComplexInput(string stTypeName, IGlobalContext GlobalContext);
+        IVisuStructPoint CreateIVisuStructPoint(short x, short y, IGlobalContext globalcontext);
+        IVisuStructSimpleRectangle CreateIVisuStructSimpleRectangle(IVisuStructPoint topLeft, IVisuStructPoint bottomRight, IGlobalContext globalcontext);
     }
 
     public partial interface IVisuGlobalContextAccess
@@ -414,10 +417,13 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IVisu_InputChecks
     {
+        char[] Get_pmin();
+        char[] Get_pmax();
     }
 
     public partial interface IVisu_InputChecks2
     {
+        int Get_dimaxlen();
     }
 
     public partial interface IVisu_InputData

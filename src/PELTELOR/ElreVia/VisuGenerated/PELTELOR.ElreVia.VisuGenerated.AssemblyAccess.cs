@@ -75,14 +75,14 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
             // The instance has to be wired to the settings manager, external methods and online
             // manager before it is returned. Callers get it fully configured.
-            visuGlobalContext._globalContext.Visuelembase.Ct.bz = visuSettings;
+            visuGlobalContext._globalContext.Visuelembase.Clients.SettingsManager = visuSettings;
             visuGlobalContext._externalMethods = externalMethods;
-            visuGlobalContext._globalContext.Visuelembase.Kn.bwv = onlineManager;
+            visuGlobalContext._globalContext.Visuelembase.Runtime.OnlineManager = onlineManager;
             
             // The style field is written only when a style was given. Otherwise it keeps whatever
             // value the new instance starts with.
             if (visuStyle != null)
-                visuGlobalContext._globalContext.Visuelembase.Ct.aqf = visuStyle;
+                visuGlobalContext._globalContext.Visuelembase.Clients.Style = visuStyle;
 
             return visuGlobalContext;
         }

@@ -481,7 +481,7 @@ public void ApplyTraceWarnings(PELTELOR.ElreVia.VisuInterfaceExtensions.Trace.IT
 	__GlobalContext typedContext = (__GlobalContext) GlobalContext;
 	// A missing warning line, compared against the shared placeholder element, is skipped. This
 	// allows either limit to be configured on its own.
-	if(((object)maxWarning!=typedContext.Visuelembase.Elements.yd)) {
+	if(((object)maxWarning!=typedContext.Visuelembase.Elements.Null)) {
 maxWarning.IsVisible= (( (bool)(variable.IsActivateMaxWarning(GlobalContext))));      
 // For a warning line, Thickness carries the limit value from the trace variable, and GetAxisZone
 // compares against it.
@@ -492,7 +492,7 @@ maxWarning.Color= (( (long) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Prede
 
 		}
 
-if(((object)minWarning!=typedContext.Visuelembase.Elements.yd)) {
+if(((object)minWarning!=typedContext.Visuelembase.Elements.Null)) {
 minWarning.IsVisible= (( (bool)(variable.IsActivateMinWarning(GlobalContext))));      
 minWarning.Thickness= (( (float)(variable.GetMinWarningArea(GlobalContext))));      
 minWarning.Color= (( (long) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_DWORD(variable.GetMinColor(GlobalContext)) & 4294967295L)));      

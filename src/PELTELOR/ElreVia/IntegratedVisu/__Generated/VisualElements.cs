@@ -129,7 +129,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
         // LOCAL_TEMPDWORD after the call, but the return value comes only from ___0.
         global::PELTELOR.ElreVia.ConvertedIECCode.LongWrapper temp_wrapper=new global::PELTELOR.ElreVia.ConvertedIECCode.LongWrapper();
         temp_wrapper.value=LOCAL_TEMPDWORD;
-        long ___0=__globalcontext.Visuelembase.Ct.aqf.GetUDINT(LOCAL_VARNAME.GetString(),(long)4286578943,temp_wrapper,GlobalContext);
+        long ___0=__globalcontext.Visuelembase.Clients.Style.GetUDINT(LOCAL_VARNAME.GetString(),(long)4286578943,temp_wrapper,GlobalContext);
         LOCAL_TEMPDWORD=temp_wrapper.value;
         LOCAL_RESULT=___0&0xffffffff;
         __function_result=LOCAL_RESULT&0xffffffff;
@@ -916,7 +916,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
         // The setting is looked up with FalseText as the default and a null wrapper. If the key is
         // missing, the result is whatever FalseText holds, and the pushed name is set only if that
         // equals "TRUE".
-        LOCAL_Attrib=new __IecString(__globalcontext.Visuelembase.Ct.aqf.GetString(__globalcontext.Visuelemsspecialcontrols.Yc.gao.GetString(),LOCAL_STRING.GetString(),(global::PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null,GlobalContext));
+        LOCAL_Attrib=new __IecString(__globalcontext.Visuelembase.Clients.Style.GetString(__globalcontext.Visuelemsspecialcontrols.Yc.gao.GetString(),LOCAL_STRING.GetString(),(global::PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null,GlobalContext));
         // The comparison is exact, so "true" or "True" does not set the pushed name.
         if(LOCAL_Attrib.Equals("TRUE"))
         {

@@ -85,9 +85,9 @@ __GlobalContext __globalContext = (__GlobalContext)GlobalContext;
  GeometryData = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementFlags2(GlobalContext);
  StateSelector = 0;
  TextBox = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TextBuffers(GlobalContext);
- DisplayStyle = __globalContext.Visuelembase.Ct.zj;
+ DisplayStyle = __globalContext.Visuelembase.Clients.Layout;
  PrimaryBinding = null;
- DynamicTextBinding = __globalContext.Visuelembase.Ct.zk;
+ DynamicTextBinding = __globalContext.Visuelembase.Clients.SecondaryLayout;
  ValueBinding = null;
  VisibilityBinding = null;
  StateBinding = null;
@@ -291,7 +291,7 @@ long checksum = 0;
 if(!IsStatic) {
 // Returns early when ald rejects this slot for Ct.bw. ClientData.ca.cc is only indexed after that
 // check has passed.
-if(!__globalContext.Visuelembase.ald(slotIndex,__globalContext.Visuelembase.Ct.bw, GlobalContext)) {
+if(!__globalContext.Visuelembase.ald(slotIndex,__globalContext.Visuelembase.Clients.Counter, GlobalContext)) {
 return __innerResult; }
 // The checksum is cut to its low 32 bits before comparing with slot.Index, which is stored with
 // the same mask, so values differing only above bit 31 count as equal. For example, 4294967301
@@ -319,7 +319,7 @@ ClientData.GlobalData.bx.tf(updateRect, GlobalContext);
 slot.Index=checksum & 4294967295L;
 // slot.Handler holds the rectangle from the previous invalidation. When it is the object
 // referenced by E.yd, there is no previous area to compare with.
-if(!object.ReferenceEquals(slot.Handler,__globalContext.Visuelembase.E.yd)) {
+if(!object.ReferenceEquals(slot.Handler,__globalContext.Visuelembase.Elements.Null)) {
 PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle previousRect = slot.Handler;
 PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle currentRect = updateRect;
 bool isSame = __globalContext.Visuelembase.Ca(previousRect,currentRect, GlobalContext);
@@ -350,7 +350,7 @@ __GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 bool result=false;
 // The element stays non-static while any of the text, value, state or dynamic-text bindings
 // differs from E.yd. VisibilityBinding is not part of this test.
-if((!object.ReferenceEquals(PrimaryBinding,__globalContext.Visuelembase.E.yd)) || (!object.ReferenceEquals(ValueBinding,__globalContext.Visuelembase.E.yd)) || (!object.ReferenceEquals(StateBinding,__globalContext.Visuelembase.E.yd)) || (!object.ReferenceEquals(DynamicTextBinding,__globalContext.Visuelembase.E.yd)))
+if((!object.ReferenceEquals(PrimaryBinding,__globalContext.Visuelembase.Elements.Null)) || (!object.ReferenceEquals(ValueBinding,__globalContext.Visuelembase.Elements.Null)) || (!object.ReferenceEquals(StateBinding,__globalContext.Visuelembase.Elements.Null)) || (!object.ReferenceEquals(DynamicTextBinding,__globalContext.Visuelembase.Elements.Null)))
 { IsStatic = false;}
 else
 { IsStatic = true;}
@@ -376,7 +376,7 @@ PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementCalculator calcu
 if(StateSelector == 3)
 {
 {styleKey=(styleLiteral);}
-{styleName=new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(__globalContext.Visuelembase.Ct.aqf.GetString(__globalContext.Visuelemswincontrols.Yc.gvj.GetString(),styleKey.GetString(),null, GlobalContext));}
+{styleName=new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(__globalContext.Visuelembase.Clients.Style.GetString(__globalContext.Visuelemswincontrols.Yc.gvj.GetString(),styleKey.GetString(),null, GlobalContext));}
 if(styleName.Equals("NONE"))
 {
 
@@ -402,7 +402,7 @@ else
 {
 // StateBinding reads into RuntimeState. The result is copied back deeply, so RuntimeState never
 // shares an object with the binding's Target.
-if(!object.ReferenceEquals(StateBinding,__globalContext.Visuelembase.E.yd))
+if(!object.ReferenceEquals(StateBinding,__globalContext.Visuelembase.Elements.Null))
 {
 {StateBinding.Target=RuntimeState;}
 {StateBinding.Refresh(GlobalContext);}
@@ -418,7 +418,7 @@ else
 // Resolves ElementTexts for the current language from TextValue and AltTextValue, using the
 // visualisation's namespace. This must run before ComputeChecksum and Paint read ElementTexts.
 translator.GetLanguageText(ElementTexts,DynamicTextBinding,Visualisation.GetNamespace(GlobalContext),TextValue,AltTextValue, GlobalContext);}
-if(!object.ReferenceEquals(VisibilityBinding,__globalContext.Visuelembase.E.yd))
+if(!object.ReferenceEquals(VisibilityBinding,__globalContext.Visuelembase.Elements.Null))
 {{VisibilityBinding.cv=((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)AnimationValue.Border.__getDeepCopy(GlobalContext));}
 {VisibilityBinding.cx=Coordinates;}
 {VisibilityBinding.alb(GlobalContext);}
@@ -426,7 +426,7 @@ if(!object.ReferenceEquals(VisibilityBinding,__globalContext.Visuelembase.E.yd))
 }
 // The value binding changes a reference to TextStyle. The deep copy afterwards detaches TextStyle
 // from ValueBinding.Target again.
-if(!object.ReferenceEquals(ValueBinding,__globalContext.Visuelembase.E.yd))
+if(!object.ReferenceEquals(ValueBinding,__globalContext.Visuelembase.Elements.Null))
 {{ValueBinding.Target=TextStyle;}
 {ValueBinding.Refresh(GlobalContext);}
 {TextStyle=((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties)ValueBinding.Target.__getDeepCopy(GlobalContext));}
@@ -479,10 +479,10 @@ if(!((look.BorderColor) == (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predef
 // Text is only drawn when Bs reports a length greater than 0 for ElementTexts.Text.
 if(__globalContext.Visuelembase.Bs(ElementTexts.Text, GlobalContext) > 0)
 {
-if(!object.ReferenceEquals(PrimaryBinding,__globalContext.Visuelembase.E.yd))
+if(!object.ReferenceEquals(PrimaryBinding,__globalContext.Visuelembase.Elements.Null))
 {
-text=__globalContext.Visuelembase.Ct.zt;
-extra=__globalContext.Visuelembase.E.ye & 4294967295L;
+text=__globalContext.Visuelembase.Clients.ScratchChars;
+extra=__globalContext.Visuelembase.Elements.ye & 4294967295L;
 { PrimaryBinding.Buffer=ElementTexts;}
 { PrimaryBinding.Text=text;}
 { PrimaryBinding.Extra=extra;}
@@ -493,7 +493,7 @@ extra=PrimaryBinding.Extra;
 text=PrimaryBinding.Text;
 extra=PrimaryBinding.Extra;
 }
-{ClientData.GlobalData.ahg.DrawGlyphs(elementRect,TextStyle.Format,ElementTexts.Text,__globalContext.Visuelembase.Ct.zm,TextStyle.FontStyle | TextStyle.FontSize,true,ClientData,ClientData.cb, GlobalContext);}
+{ClientData.GlobalData.ahg.DrawGlyphs(elementRect,TextStyle.Format,ElementTexts.Text,__globalContext.Visuelembase.Clients.IsLoaded,TextStyle.FontStyle | TextStyle.FontSize,true,ClientData,ClientData.cb, GlobalContext);}
 }
 }
 }
@@ -529,17 +529,17 @@ public virtual long MeasureVisuObject( PELTELOR.ElreVia.IntegratedVisu.__Generat
 __GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 long result=0;
 bool isHit = false;
-{result=__globalContext.Visuelembase.Cv.aaz & 4294967295L;}
+{result=__globalContext.Visuelembase.InputActions.aaz & 4294967295L;}
 // Mode aau matches by the element id at position depth of indices. If depth is outside the array,
 // the access throws.
-if(mode == __globalContext.Visuelembase.Cv.aau)
+if(mode == __globalContext.Visuelembase.InputActions.aau)
 {
 if(indices[(int)depth] == elementId)
 {
 {isHit=true;}
 }
 }
-else { if(mode == __globalContext.Visuelembase.Cv.aav)
+else { if(mode == __globalContext.Visuelembase.InputActions.aav)
 {
 // Mode aav matches only when the element requested is this element's OwnerElement, which __init
 // sets to this.
@@ -608,7 +608,7 @@ if(__globalContext.Visuelembase.Bs(ElementTexts.Text, GlobalContext) > 0)
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct texts = ElementTexts;
 {text=__globalContext.Visuelembase.Bo(PrimaryBinding,texts, GlobalContext);}
 System.Char[] glyphs = text;
-{painter.DrawGlyphs(frameRect,TextStyle.Format,glyphs,__globalContext.Visuelembase.Ct.zm,TextStyle.FontStyle | TextStyle.FontSize,true,ClientData,proxy, GlobalContext);}
+{painter.DrawGlyphs(frameRect,TextStyle.Format,glyphs,__globalContext.Visuelembase.Clients.IsLoaded,TextStyle.FontStyle | TextStyle.FontSize,true,ClientData,proxy, GlobalContext);}
 }
 {__globalContext.Visuelembase.Bi(frameRect,0,0,1,1, GlobalContext);}
 // 2 draws a raised border and 0 a deepened one. 1 (NONE) and any other value leave the area
@@ -667,7 +667,7 @@ PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementCalculator calcu
 if(StateSelector == 3)
 {
 {styleKey=(styleLiteral);}
-{styleName=new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(__globalContext.Visuelembase.Ct.aqf.GetString(__globalContext.Visuelemswincontrols.Yc.gvj.GetString(),styleKey.GetString(),null, GlobalContext));}
+{styleName=new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(__globalContext.Visuelembase.Clients.Style.GetString(__globalContext.Visuelemswincontrols.Yc.gvj.GetString(),styleKey.GetString(),null, GlobalContext));}
 if(styleName.Equals("NONE"))
 {
 
@@ -709,36 +709,36 @@ PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct look 
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.LineDrawer lineDrawer = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.LineDrawer(GlobalContext);
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct lineColors = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct transformedRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
-{rect.Entries[(int)__globalContext.Visuelembase.E.aps].X=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.E.aps].X)) + (Int16)(1));}
-{rect.Entries[(int)__globalContext.Visuelembase.E.apt].X=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.E.apt].X)) + (Int16)(1));}
-{rect.Entries[(int)__globalContext.Visuelembase.E.apu].Y=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.E.apu].Y)) + (Int16)(1));}
-{rect.Entries[(int)__globalContext.Visuelembase.E.apt].Y=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.E.apt].Y)) + (Int16)(1));}
-{rect.Entries[(int)__globalContext.Visuelembase.E.apr].X=rect.Entries[(int)__globalContext.Visuelembase.E.apr].X;}
-{rect.Entries[(int)__globalContext.Visuelembase.E.apu].X=rect.Entries[(int)__globalContext.Visuelembase.E.apu].X;}
-{rect.Entries[(int)__globalContext.Visuelembase.E.apr].Y=rect.Entries[(int)__globalContext.Visuelembase.E.apr].Y;}
-{rect.Entries[(int)__globalContext.Visuelembase.E.aps].Y=rect.Entries[(int)__globalContext.Visuelembase.E.aps].Y;}
+{rect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex].X=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex].X)) + (Int16)(1));}
+{rect.Entries[(int)__globalContext.Visuelembase.Elements.TopIndex].X=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.Elements.TopIndex].X)) + (Int16)(1));}
+{rect.Entries[(int)__globalContext.Visuelembase.Elements.BottomIndex].Y=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.Elements.BottomIndex].Y)) + (Int16)(1));}
+{rect.Entries[(int)__globalContext.Visuelembase.Elements.TopIndex].Y=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.Elements.TopIndex].Y)) + (Int16)(1));}
+{rect.Entries[(int)__globalContext.Visuelembase.Elements.LeftIndex].X=rect.Entries[(int)__globalContext.Visuelembase.Elements.LeftIndex].X;}
+{rect.Entries[(int)__globalContext.Visuelembase.Elements.BottomIndex].X=rect.Entries[(int)__globalContext.Visuelembase.Elements.BottomIndex].X;}
+{rect.Entries[(int)__globalContext.Visuelembase.Elements.LeftIndex].Y=rect.Entries[(int)__globalContext.Visuelembase.Elements.LeftIndex].Y;}
+{rect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex].Y=rect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex].Y;}
 {transformedRect=clientData.GlobalData.ahg.CloneShape(rect, GlobalContext);}
 {lineColors.Foreground=ContentWidth & 4294967295L;}
-{lineDrawer.DrawLine(transformedRect.Entries[(int)__globalContext.Visuelembase.E.apr],transformedRect.Entries[(int)__globalContext.Visuelembase.E.apu],lineColors,look,painter,clientData, GlobalContext);}
-{lineDrawer.DrawLine(transformedRect.Entries[(int)__globalContext.Visuelembase.E.apr],transformedRect.Entries[(int)__globalContext.Visuelembase.E.aps],lineColors,look,painter,clientData, GlobalContext);}
-{lineColors.Foreground=__globalContext.Visuelembase.E.apw & 4294967295L;}
-{lineDrawer.DrawLine(transformedRect.Entries[(int)__globalContext.Visuelembase.E.aps],transformedRect.Entries[(int)__globalContext.Visuelembase.E.apt],lineColors,look,painter,clientData, GlobalContext);}
-{lineDrawer.DrawLine(transformedRect.Entries[(int)__globalContext.Visuelembase.E.apu],transformedRect.Entries[(int)__globalContext.Visuelembase.E.apt],lineColors,look,painter,clientData, GlobalContext);}
-{rect.Entries[(int)__globalContext.Visuelembase.E.apu].Y=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.E.apu].Y)) + ((-1)));}
-{rect.Entries[(int)__globalContext.Visuelembase.E.apu].X=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.E.apu].X)) + (Int16)(1));}
-{rect.Entries[(int)__globalContext.Visuelembase.E.apt].Y=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.E.apt].Y)) + ((-1)));}
-{rect.Entries[(int)__globalContext.Visuelembase.E.apt].X=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.E.apt].X)) + ((-1)));}
-{rect.Entries[(int)__globalContext.Visuelembase.E.aps].Y=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.E.aps].Y)) + (Int16)(1));}
-{rect.Entries[(int)__globalContext.Visuelembase.E.aps].X=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.E.aps].X)) + ((-1)));}
-{rect.Entries[(int)__globalContext.Visuelembase.E.apr].Y=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.E.apr].Y)) + (Int16)(1));}
-{rect.Entries[(int)__globalContext.Visuelembase.E.apr].X=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.E.apr].X)) + (Int16)(1));}
+{lineDrawer.DrawLine(transformedRect.Entries[(int)__globalContext.Visuelembase.Elements.LeftIndex],transformedRect.Entries[(int)__globalContext.Visuelembase.Elements.BottomIndex],lineColors,look,painter,clientData, GlobalContext);}
+{lineDrawer.DrawLine(transformedRect.Entries[(int)__globalContext.Visuelembase.Elements.LeftIndex],transformedRect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex],lineColors,look,painter,clientData, GlobalContext);}
+{lineColors.Foreground=__globalContext.Visuelembase.Elements.ColorWhite & 4294967295L;}
+{lineDrawer.DrawLine(transformedRect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex],transformedRect.Entries[(int)__globalContext.Visuelembase.Elements.TopIndex],lineColors,look,painter,clientData, GlobalContext);}
+{lineDrawer.DrawLine(transformedRect.Entries[(int)__globalContext.Visuelembase.Elements.BottomIndex],transformedRect.Entries[(int)__globalContext.Visuelembase.Elements.TopIndex],lineColors,look,painter,clientData, GlobalContext);}
+{rect.Entries[(int)__globalContext.Visuelembase.Elements.BottomIndex].Y=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.Elements.BottomIndex].Y)) + ((-1)));}
+{rect.Entries[(int)__globalContext.Visuelembase.Elements.BottomIndex].X=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.Elements.BottomIndex].X)) + (Int16)(1));}
+{rect.Entries[(int)__globalContext.Visuelembase.Elements.TopIndex].Y=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.Elements.TopIndex].Y)) + ((-1)));}
+{rect.Entries[(int)__globalContext.Visuelembase.Elements.TopIndex].X=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.Elements.TopIndex].X)) + ((-1)));}
+{rect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex].Y=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex].Y)) + (Int16)(1));}
+{rect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex].X=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex].X)) + ((-1)));}
+{rect.Entries[(int)__globalContext.Visuelembase.Elements.LeftIndex].Y=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.Elements.LeftIndex].Y)) + (Int16)(1));}
+{rect.Entries[(int)__globalContext.Visuelembase.Elements.LeftIndex].X=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.Elements.LeftIndex].X)) + (Int16)(1));}
 {transformedRect=clientData.GlobalData.ahg.CloneShape(rect, GlobalContext);}
 {lineColors.Foreground=ContentHeight & 4294967295L;}
-{lineDrawer.DrawLine(transformedRect.Entries[(int)__globalContext.Visuelembase.E.aps],transformedRect.Entries[(int)__globalContext.Visuelembase.E.apt],lineColors,look,painter,clientData, GlobalContext);}
-{lineDrawer.DrawLine(transformedRect.Entries[(int)__globalContext.Visuelembase.E.apu],transformedRect.Entries[(int)__globalContext.Visuelembase.E.apt],lineColors,look,painter,clientData, GlobalContext);}
+{lineDrawer.DrawLine(transformedRect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex],transformedRect.Entries[(int)__globalContext.Visuelembase.Elements.TopIndex],lineColors,look,painter,clientData, GlobalContext);}
+{lineDrawer.DrawLine(transformedRect.Entries[(int)__globalContext.Visuelembase.Elements.BottomIndex],transformedRect.Entries[(int)__globalContext.Visuelembase.Elements.TopIndex],lineColors,look,painter,clientData, GlobalContext);}
 {lineColors.Foreground=Coordinates.Foreground & 4294967295L;}
-{lineDrawer.DrawLine(transformedRect.Entries[(int)__globalContext.Visuelembase.E.apr],transformedRect.Entries[(int)__globalContext.Visuelembase.E.aps],lineColors,look,painter,clientData, GlobalContext);}
-{lineDrawer.DrawLine(transformedRect.Entries[(int)__globalContext.Visuelembase.E.apr],transformedRect.Entries[(int)__globalContext.Visuelembase.E.apu],lineColors,look,painter,clientData, GlobalContext);}
+{lineDrawer.DrawLine(transformedRect.Entries[(int)__globalContext.Visuelembase.Elements.LeftIndex],transformedRect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex],lineColors,look,painter,clientData, GlobalContext);}
+{lineDrawer.DrawLine(transformedRect.Entries[(int)__globalContext.Visuelembase.Elements.LeftIndex],transformedRect.Entries[(int)__globalContext.Visuelembase.Elements.BottomIndex],lineColors,look,painter,clientData, GlobalContext);}
 return result; }
 public virtual bool GetElementRect(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry geometry,  PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct rect, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
 {
@@ -760,10 +760,10 @@ __GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 bool result=false;
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = InputHandler;
 // Readiness needs both state flags false and an input handler that differs from E.yd.
-if(!RuntimeState.IsVisible && !RuntimeState.IsEnabled && !object.ReferenceEquals(InputHandler,__globalContext.Visuelembase.E.yd))
+if(!RuntimeState.IsVisible && !RuntimeState.IsEnabled && !object.ReferenceEquals(InputHandler,__globalContext.Visuelembase.Elements.Null))
 {
 // A negative ElementIndex skips the handler query and makes the element count as ready.
-if(!object.ReferenceEquals(input,__globalContext.Visuelembase.E.yd) && ElementIndex >= 0)
+if(!object.ReferenceEquals(input,__globalContext.Visuelembase.Elements.Null) && ElementIndex >= 0)
 {
 
 // The element is ready unless the handler reports Fg.ali for it.
@@ -781,28 +781,28 @@ rect=((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArra
 bool result=false;
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.LineDrawer lineDrawer = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.LineDrawer(GlobalContext);
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct lineColors = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
-{rect.Entries[(int)__globalContext.Visuelembase.E.aps].X=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.E.aps].X)) + (Int16)(1));}
-{rect.Entries[(int)__globalContext.Visuelembase.E.apt].X=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.E.apt].X)) + (Int16)(1));}
-{rect.Entries[(int)__globalContext.Visuelembase.E.apu].Y=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.E.apu].Y)) + (Int16)(1));}
-{rect.Entries[(int)__globalContext.Visuelembase.E.apt].Y=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.E.apt].Y)) + (Int16)(1));}
-{rect.Entries[(int)__globalContext.Visuelembase.E.apr].X=rect.Entries[(int)__globalContext.Visuelembase.E.apr].X;}
-{rect.Entries[(int)__globalContext.Visuelembase.E.apu].X=rect.Entries[(int)__globalContext.Visuelembase.E.apu].X;}
-{rect.Entries[(int)__globalContext.Visuelembase.E.apr].Y=rect.Entries[(int)__globalContext.Visuelembase.E.apr].Y;}
-{rect.Entries[(int)__globalContext.Visuelembase.E.aps].Y=rect.Entries[(int)__globalContext.Visuelembase.E.aps].Y;}
+{rect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex].X=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex].X)) + (Int16)(1));}
+{rect.Entries[(int)__globalContext.Visuelembase.Elements.TopIndex].X=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.Elements.TopIndex].X)) + (Int16)(1));}
+{rect.Entries[(int)__globalContext.Visuelembase.Elements.BottomIndex].Y=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.Elements.BottomIndex].Y)) + (Int16)(1));}
+{rect.Entries[(int)__globalContext.Visuelembase.Elements.TopIndex].Y=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.Elements.TopIndex].Y)) + (Int16)(1));}
+{rect.Entries[(int)__globalContext.Visuelembase.Elements.LeftIndex].X=rect.Entries[(int)__globalContext.Visuelembase.Elements.LeftIndex].X;}
+{rect.Entries[(int)__globalContext.Visuelembase.Elements.BottomIndex].X=rect.Entries[(int)__globalContext.Visuelembase.Elements.BottomIndex].X;}
+{rect.Entries[(int)__globalContext.Visuelembase.Elements.LeftIndex].Y=rect.Entries[(int)__globalContext.Visuelembase.Elements.LeftIndex].Y;}
+{rect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex].Y=rect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex].Y;}
 {lineColors.Foreground=ContentHeight & 4294967295L;}
-{lineDrawer.DrawVerticalBar(painter,clientData,rect.Entries[(int)__globalContext.Visuelembase.E.apr].X,rect.Entries[(int)__globalContext.Visuelembase.E.apr].Y,(short)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.E.apu].Y)) + (Int16)(1)),lineColors.Foreground, GlobalContext);}
-{lineDrawer.DrawHorizontalBar(painter,clientData,rect.Entries[(int)__globalContext.Visuelembase.E.apr].Y,rect.Entries[(int)__globalContext.Visuelembase.E.apr].X,rect.Entries[(int)__globalContext.Visuelembase.E.aps].X,lineColors.Foreground, GlobalContext);}
+{lineDrawer.DrawVerticalBar(painter,clientData,rect.Entries[(int)__globalContext.Visuelembase.Elements.LeftIndex].X,rect.Entries[(int)__globalContext.Visuelembase.Elements.LeftIndex].Y,(short)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.Elements.BottomIndex].Y)) + (Int16)(1)),lineColors.Foreground, GlobalContext);}
+{lineDrawer.DrawHorizontalBar(painter,clientData,rect.Entries[(int)__globalContext.Visuelembase.Elements.LeftIndex].Y,rect.Entries[(int)__globalContext.Visuelembase.Elements.LeftIndex].X,rect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex].X,lineColors.Foreground, GlobalContext);}
 {lineColors.Foreground=ContentWidth & 4294967295L;}
-{lineDrawer.DrawVerticalBar(painter,clientData,rect.Entries[(int)__globalContext.Visuelembase.E.aps].X,rect.Entries[(int)__globalContext.Visuelembase.E.aps].Y,rect.Entries[(int)__globalContext.Visuelembase.E.apt].Y,lineColors.Foreground, GlobalContext);}
-{lineDrawer.DrawHorizontalBar(painter,clientData,rect.Entries[(int)__globalContext.Visuelembase.E.apu].Y,rect.Entries[(int)__globalContext.Visuelembase.E.apu].X,rect.Entries[(int)__globalContext.Visuelembase.E.apt].X,lineColors.Foreground, GlobalContext);}
-{rect.Entries[(int)__globalContext.Visuelembase.E.apt].X=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.E.apt].X)) + ((-1)));}
-{rect.Entries[(int)__globalContext.Visuelembase.E.aps].X=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.E.aps].X)) + ((-1)));}
-{rect.Entries[(int)__globalContext.Visuelembase.E.apu].Y=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.E.apu].Y)) + ((-1)));}
-{rect.Entries[(int)__globalContext.Visuelembase.E.apt].Y=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.E.apt].Y)) + ((-1)));}
-{rect.Entries[(int)__globalContext.Visuelembase.E.aps].Y=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.E.aps].Y)) + (Int16)(1));}
+{lineDrawer.DrawVerticalBar(painter,clientData,rect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex].X,rect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex].Y,rect.Entries[(int)__globalContext.Visuelembase.Elements.TopIndex].Y,lineColors.Foreground, GlobalContext);}
+{lineDrawer.DrawHorizontalBar(painter,clientData,rect.Entries[(int)__globalContext.Visuelembase.Elements.BottomIndex].Y,rect.Entries[(int)__globalContext.Visuelembase.Elements.BottomIndex].X,rect.Entries[(int)__globalContext.Visuelembase.Elements.TopIndex].X,lineColors.Foreground, GlobalContext);}
+{rect.Entries[(int)__globalContext.Visuelembase.Elements.TopIndex].X=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.Elements.TopIndex].X)) + ((-1)));}
+{rect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex].X=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex].X)) + ((-1)));}
+{rect.Entries[(int)__globalContext.Visuelembase.Elements.BottomIndex].Y=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.Elements.BottomIndex].Y)) + ((-1)));}
+{rect.Entries[(int)__globalContext.Visuelembase.Elements.TopIndex].Y=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.Elements.TopIndex].Y)) + ((-1)));}
+{rect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex].Y=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex].Y)) + (Int16)(1));}
 {lineColors.Foreground=Coordinates.Foreground & 4294967295L;}
-{lineDrawer.DrawVerticalBar(painter,clientData,rect.Entries[(int)__globalContext.Visuelembase.E.aps].X,rect.Entries[(int)__globalContext.Visuelembase.E.aps].Y,rect.Entries[(int)__globalContext.Visuelembase.E.apt].Y,lineColors.Foreground, GlobalContext);}
-{lineDrawer.DrawHorizontalBar(painter,clientData,rect.Entries[(int)__globalContext.Visuelembase.E.apu].Y,rect.Entries[(int)__globalContext.Visuelembase.E.apu].X,(short)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.E.apt].X)) + (Int16)(1)),lineColors.Foreground, GlobalContext);}
+{lineDrawer.DrawVerticalBar(painter,clientData,rect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex].X,rect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex].Y,rect.Entries[(int)__globalContext.Visuelembase.Elements.TopIndex].Y,lineColors.Foreground, GlobalContext);}
+{lineDrawer.DrawHorizontalBar(painter,clientData,rect.Entries[(int)__globalContext.Visuelembase.Elements.BottomIndex].Y,rect.Entries[(int)__globalContext.Visuelembase.Elements.BottomIndex].X,(short)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.Elements.TopIndex].X)) + (Int16)(1)),lineColors.Foreground, GlobalContext);}
 return result; }
 public virtual bool HandleInput( PELTELOR.ElreVia.VisuGenerated.IVisuStructEvent visuEvent, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
 {
@@ -815,7 +815,7 @@ PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = Input
 // Input is only handled while RuntimeState.IsVisible is false. Otherwise result stays false.
 if(!RuntimeState.IsVisible)
 {
-if(!object.ReferenceEquals(InputHandler,__globalContext.Visuelembase.E.yd))
+if(!object.ReferenceEquals(InputHandler,__globalContext.Visuelembase.Elements.Null))
 {
 // A negative ElementIndex means the handler is not asked, and the event counts as not handled.
 if(!(ElementIndex < 0))
@@ -834,21 +834,21 @@ PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = Input
 bool isInactive = false;
 // The handler is asked about inactivity only when it is set and ElementIndex is not negative.
 // Otherwise isInactive stays false.
-if(!object.ReferenceEquals(input,__globalContext.Visuelembase.E.yd) && ElementIndex >= 0)
+if(!object.ReferenceEquals(input,__globalContext.Visuelembase.Elements.Null) && ElementIndex >= 0)
 {
 {isInactive = (input.GetElementInfo(ClientData,this,ElementIndex, GlobalContext)==__globalContext.Visuinputs.Fg.ali);}
 }
 // This kind of request only reports RuntimeState.IsEnabled as 0 or 1 and returns Cs.zf.
-if(__globalContext.Visuelembase.Cs.bjf == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).RequestedInfo)
+if(__globalContext.Visuelembase.ElementInfo2.bjf == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).RequestedInfo)
 {
 {((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).aff=PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD(RuntimeState.IsEnabled) & 4294967295L;}
-{result=__globalContext.Visuelembase.Cs.zf;}
+{result=__globalContext.Visuelembase.ElementInfo2.zf;}
 return result; }
 else
 {
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry geometry = PositionRect;
 PELTELOR.ElreVia.ConvertedIECCode.IntWrapper indexWrapper = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper(ElementIndex);
-{result=__globalContext.Visuelembase.Bl((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info,RuntimeState.IsVisible,RuntimeState.IsEnabled,!object.ReferenceEquals(InputHandler,__globalContext.Visuelembase.E.yd) && !isInactive,indexWrapper,geometry, GlobalContext);}
+{result=__globalContext.Visuelembase.Bl((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info,RuntimeState.IsVisible,RuntimeState.IsEnabled,!object.ReferenceEquals(InputHandler,__globalContext.Visuelembase.Elements.Null) && !isInactive,indexWrapper,geometry, GlobalContext);}
 ElementIndex=indexWrapper.value;
 return result; }
 }
@@ -859,22 +859,22 @@ long result=0;
 long textChecksum = 0;
 // Every binding that is present adds its checksum, with the sum masked to 32 bits after each step,
 // so the order of additions is fixed.
-if(!object.ReferenceEquals(StateBinding,__globalContext.Visuelembase.E.yd))
+if(!object.ReferenceEquals(StateBinding,__globalContext.Visuelembase.Elements.Null))
 {
 {result=__globalContext.Visuelembase.VisuFctAddChecksum(result,StateBinding.GetChecksum(GlobalContext), GlobalContext);}
 {result=result & 4294967295L;}
 }
-if(!object.ReferenceEquals(ValueBinding,__globalContext.Visuelembase.E.yd))
+if(!object.ReferenceEquals(ValueBinding,__globalContext.Visuelembase.Elements.Null))
 {
 {result=__globalContext.Visuelembase.VisuFctAddChecksum(result,ValueBinding.GetChecksum(GlobalContext), GlobalContext);}
 {result=result & 4294967295L;}
 }
-if(!object.ReferenceEquals(PrimaryBinding,__globalContext.Visuelembase.E.yd))
+if(!object.ReferenceEquals(PrimaryBinding,__globalContext.Visuelembase.Elements.Null))
 {
 {result=__globalContext.Visuelembase.VisuFctAddChecksum(result,PrimaryBinding.GetChecksum(GlobalContext), GlobalContext);}
 {result=result & 4294967295L;}
 }
-if(!object.ReferenceEquals(VisibilityBinding,__globalContext.Visuelembase.E.yd))
+if(!object.ReferenceEquals(VisibilityBinding,__globalContext.Visuelembase.Elements.Null))
 {
 {result=__globalContext.Visuelembase.VisuFctAddChecksum(result,VisibilityBinding.cs(GlobalContext), GlobalContext);}
 {result=result & 4294967295L;}

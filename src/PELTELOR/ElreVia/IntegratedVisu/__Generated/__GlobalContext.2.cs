@@ -226,7 +226,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				visuelembase.StructElementInfo info = new visuelembase.StructElementInfo(GlobalContext);
 				// The states are changed only when the element answers the Slot4 request with
 				// Level0. Otherwise both wrappers keep their incoming values.
-				if (element != context.Visuelembase.Elements.NullValue)
+				if (element != context.Visuelembase.Elements.Null)
 				{
 					info.RequestedInfo = context.Visuelembase.ElementInfo2.Slot4;
 					if (element.ElementInfo(info, GlobalContext) == context.Visuelembase.ElementInfo2.Level0)
@@ -256,7 +256,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 			{
 				__GlobalContext context = (__GlobalContext)GlobalContext;
 				int result = 0;
-				if (text != context.Visuelembase.Elements.NullValue)
+				if (text != context.Visuelembase.Elements.Null)
 				{
 					result = context.Stringutils.GetCharArrayLengthSafe(text, GlobalContext);
 				}
@@ -278,7 +278,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				length = (long)(ulong)(rawLength & 4294967295);
 				// At least 8 bytes are needed for the four 16-bit edges. Shorter or missing data
 				// leaves the rectangle unchanged.
-				if (visuEvent.Data != context.Visuelembase.Elements.NullValue && length >= 8L)
+				if (visuEvent.Data != context.Visuelembase.Elements.Null && length >= 8L)
 				{
 					reader.Initialize(visuEvent.Data, length, byteOrder, GlobalContext);
 					PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper leftFailed = new PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper(false);
@@ -338,7 +338,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 					clientData = queuedClient;
 					// A queued event whose client cannot be resolved is skipped, but the queue
 					// still advances.
-					if (clientData != context.Visuelembase.Elements.NullValue)
+					if (clientData != context.Visuelembase.Elements.Null)
 					{
 						context.Visuelembase.Layers.EventRouter.Dispatch(visuEvent, clientData, GlobalContext);
 					}
@@ -409,7 +409,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 			{
 				__GlobalContext context = (__GlobalContext)GlobalContext;
 				bool result = false;
-				if (points == context.Visuelembase.Elements.NullValue)
+				if (points == context.Visuelembase.Elements.Null)
 				{
 					result = false;
 					return result;
@@ -485,7 +485,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				bool failed = false;
 				short byteOrder = 0;
 				long options = 0L;
-				if (clientData == context.Visuelembase.Elements.NullValue || visuEvent == context.Visuelembase.Elements.NullValue)
+				if (clientData == context.Visuelembase.Elements.Null || visuEvent == context.Visuelembase.Elements.Null)
 				{
 					return result;
 				}

@@ -349,7 +349,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
                 __GlobalContext GlobalContextChecked = (__GlobalContext)GlobalContext;
                 long __functionresult = 0;
                 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo info = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo(GlobalContext);
-                if ((object)element == GlobalContextChecked.Visuelembase.Elements.NullElement)
+                if ((object)element == GlobalContextChecked.Visuelembase.Elements.Null)
                 {
                     __functionresult = 0;
                     return __functionresult;

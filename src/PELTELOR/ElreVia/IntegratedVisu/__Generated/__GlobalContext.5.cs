@@ -281,7 +281,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 	          __GlobalContext _3SGVAR = (__GlobalContext)GlobalContext;
 	          System.Int64 fs_1 = 0;
 	          System.Int64 fh_2 = 0;
-              if (dynamicTexts != ((object)(_3SGVAR.Visuelembase.Elements.yd)))
+              if (dynamicTexts != ((object)(_3SGVAR.Visuelembase.Elements.Null)))
               {
                   if (!(_3SGVAR.Stringutils.IsEmptyString(dynamicTexts.FirstText.value, GlobalContext)))
                   {
@@ -420,7 +420,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 	          System.Int16 fh_6 = 0;
               if (((bool)((_3SGVAR.Visuelembase.Clients.IsEnabled && _3SGVAR.Visuelembase.ContainsTypeMarker(elementTexts.Text, GlobalContext)))))
               {
-                  if (timeValue != ((object)(_3SGVAR.Visuelembase.Elements.yd)))
+                  if (timeValue != ((object)(_3SGVAR.Visuelembase.Elements.Null)))
                   {
                         fh_6 = timeValue.GetType(GlobalContext);
                         // Any type code outside this list, or an absent timeValue, leaves fh_5
@@ -437,7 +437,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
                   }
                   return fs_1;
               }
-              if (timeValue != ((object)(_3SGVAR.Visuelembase.Elements.yd)))
+              if (timeValue != ((object)(_3SGVAR.Visuelembase.Elements.Null)))
               {
                   fh_2 = elementTexts.Text;
                   fh_3 = _3SGVAR.Visuelembase.Clients.ScratchChars;
@@ -598,7 +598,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 	          __GlobalContext _3SGVAR = (__GlobalContext)GlobalContext;
 	          System.Char[] fs_1 = null;
 	          System.Boolean fh_2 = false;
-              if (timeValue == _3SGVAR.Visuelembase.Elements.yd)
+              if (timeValue == _3SGVAR.Visuelembase.Elements.Null)
               {
                   fh_2 = ((bool)((true)));
               }

@@ -26,12 +26,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 				bool ptfirst_in = (bool) false;
 				bool ptdifferent = (bool) false;
 				bool ptnleft = (bool) false;
-				if (polygon == context.Visuelembase.Elements.yd) {
+				if (polygon == context.Visuelembase.Elements.Null) {
 					result = (bool) false;
 					return result;
 				}
 				if (polygon.Flags > 0) {
-					if (polygon.Items == context.Visuelembase.Elements.yd) {
+					if (polygon.Items == context.Visuelembase.Elements.Null) {
 						result = (bool) false;
 						return result;
 					}
@@ -269,7 +269,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 				point = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
 				bool result = (bool) false;
 				// //(* points of polygon have to be given in right order ( first point = lefttop, ... *)
-				result = (point.X >= shape.Entries[(short)(context.Visuelembase.Elements.apr)].X && !(point.X > shape.Entries[(short)(context.Visuelembase.Elements.aps)].X));
+				result = (point.X >= shape.Entries[(short)(context.Visuelembase.Elements.LeftIndex)].X && !(point.X > shape.Entries[(short)(context.Visuelembase.Elements.RightIndex)].X));
 				return result;
 			}
 			
@@ -278,7 +278,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 				point = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
 				bool result = (bool) false;
 				// //(* points of polygon have to be given in right order ( first point = lefttop, ... *)
-				result = (point.Y >= shape.Entries[(short)(context.Visuelembase.Elements.apr)].Y && !(point.Y > shape.Entries[(short)(context.Visuelembase.Elements.apu)].Y));
+				result = (point.Y >= shape.Entries[(short)(context.Visuelembase.Elements.LeftIndex)].Y && !(point.Y > shape.Entries[(short)(context.Visuelembase.Elements.BottomIndex)].Y));
 				return result;
 			}
 			
@@ -296,7 +296,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 				context.Visuelembase.Clients.ClientManager.BeginIteration(GlobalContext);
 				client = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) context.Visuelembase.Clients.ClientManager.GetNextClient(GlobalContext);
 				// The loop ends when GetNextClient returns the end marker yd.
-				while (!(client == context.Visuelembase.Elements.yd)) {
+				while (!(client == context.Visuelembase.Elements.Null)) {
 					client.GlobalData.cjp.bkg(GlobalContext);
 					client = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) context.Visuelembase.Clients.ClientManager.GetNextClient(GlobalContext);
 				}
@@ -315,7 +315,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 				PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint eventPoint = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 				PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle inputRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 				//(* if there is an event handle it *)
-				if (! (visuEvent == context.Visuelembase.Elements.yd)) {
+				if (! (visuEvent == context.Visuelembase.Elements.Null)) {
 					if(visuEvent.Kind == context.Cmpvisuhandler.HandlerConstants.akg)
 					{
 						inputRect = client.InputData.afc.boz(GlobalContext);
@@ -353,7 +353,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 				__GlobalContext context =  (__GlobalContext) GlobalContext;
 				int size = (int) 0;
 				IVisualElementIEC2 extendedElement = null;
-				if (element == context.Visuelembase.Elements.yd) {
+				if (element == context.Visuelembase.Elements.Null) {
 					size = 0;
 				}
 				else {
@@ -433,7 +433,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 				if (destination.Flags < source.Flags) {
 					//(* allocate new area *)
 					destination.Items = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[source.Flags];
-					if (destination.Items == context.Visuelembase.Elements.yd) {
+					if (destination.Items == context.Visuelembase.Elements.Null) {
 						context.Visuelembase.Gb(new __IecString(47, "VisuFctCopyPolygon: Alloc Failed, NULL returned"), context.Cmplog.LogCategories.bwl, GlobalContext);
 						destination.Flags = (short) 0;
 						return result;
@@ -501,7 +501,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 				short index = (short) 0;
 				PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle rect =  new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 				PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle bounds =  new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
-				if (elements == context.Visuelembase.Elements.yd) {
+				if (elements == context.Visuelembase.Elements.Null) {
 					return VisuFctCalculateSurroundingSimpleRectOfElemArray;
 				}
 				index = (short) 0;
@@ -535,7 +535,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 				__GlobalContext context =  (__GlobalContext) GlobalContext;
 				bool result = (bool) false;
 				result = false;
-				if (! (visuEvent == context.Visuelembase.Elements.yd)) {
+				if (! (visuEvent == context.Visuelembase.Elements.Null)) {
 					if (visuEvent.Kind == context.Cmpvisuhandler.HandlerConstants.akg || visuEvent.Kind == context.Cmpvisuhandler.HandlerConstants.akh || visuEvent.Kind == context.Cmpvisuhandler.HandlerConstants.akj || visuEvent.Kind == context.Cmpvisuhandler.HandlerConstants.aki || visuEvent.Kind == context.Cmpvisuhandler.HandlerConstants.akk || visuEvent.Kind == context.Cmpvisuhandler.HandlerConstants.akm || visuEvent.Kind == context.Cmpvisuhandler.HandlerConstants.akn) {
 						result = true;
 					}

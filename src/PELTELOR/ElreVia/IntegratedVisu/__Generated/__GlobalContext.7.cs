@@ -42,7 +42,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				// The element draws its own bevel when aho is below aky or no extended painter is
 				// found. Otherwise the whole decoration goes to the painter and this method draws
 				// nothing itself.
-				if( clientData.GlobalData.aho < __theglobal.Cmpvisuhandler.HandlerConstants.aky || painter == __theglobal.Visuelembase.Elements.yd)
+				if( clientData.GlobalData.aho < __theglobal.Cmpvisuhandler.HandlerConstants.aky || painter == __theglobal.Visuelembase.Elements.Null)
 				{
 					colors.Background = color & 4294967295L;
 					palette.Level = color & 4294967295L;
@@ -103,7 +103,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				System.Boolean moved=false;
 				Int16 index=0;
 				// When points equals yd, nothing moves and the result is false.
-				if( points== __theglobal.Visuelembase.Elements.yd)
+				if( points== __theglobal.Visuelembase.Elements.Null)
 				{
 					moved=false;
 					return (moved ? (Int16) 1 : 0) > 0;
@@ -381,7 +381,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				if( !state.IsLocked)
 				{
 					state.IsLocked= true;
-					if(!( provider== __theglobal.Visuelembase.Elements.yd))
+					if(!( provider== __theglobal.Visuelembase.Elements.Null))
 				{
 					selection=  __theglobal.Visuelembase.CopyRectangle(provider.GetDataProvider(GlobalContext), GlobalContext);
 					state.IsVisible= true;
@@ -552,7 +552,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 
 	variable=binding.GetTooltipVariable(GlobalContext);
 	// When there is no tooltip variable, the result is null.
-	if(!(variable== __theglobal.Visuelembase.Elements.yd))
+	if(!(variable== __theglobal.Visuelembase.Elements.Null))
 	{
 		result=  __theglobal.Visuelembase.Visu_FctPrintfForVisuStringConverted(format, variable, GlobalContext);
 	}

@@ -262,7 +262,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				extendedPainter = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuPainterExtended)clientData.GlobalData.Painter.GetObject(GC.Visuelembase.ElementRefs.Value2,GlobalContext);
 				// Manual fallback: either the render version is below HandlerConstants.AlignLeft,
 				// or GetObject returned the null object.
-				if (((clientData.GlobalData.RenderVersion < GC.Cmpvisuhandler.HandlerConstants.AlignLeft) || ((object)extendedPainter == GC.Visuelembase.Elements.NullObject)))
+				if (((clientData.GlobalData.RenderVersion < GC.Cmpvisuhandler.HandlerConstants.AlignLeft) || ((object)extendedPainter == GC.Visuelembase.Elements.Null)))
 				{
 					colors.Background = stateColors.BackgroundColor & 0xFFFFFFFFL;
 					// Pressed gives a flat fill with the highlight color. Released fills with

@@ -56,21 +56,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 					result.SubKind = 2;
 				}
 				// Colors are kept to their low 32 bits; iqg = 0 marks the value as a plain color.
-				result.Style.iqf = (__Predefined.__ConversionFunctions.DINT_TO_DWORD(variable.GetGraphColor(GlobalContext)) & 4294967295);
-				result.Style.iqg = 0;
+				result.Style.Color = (__Predefined.__ConversionFunctions.DINT_TO_DWORD(variable.GetGraphColor(GlobalContext)) & 4294967295);
+				result.Style.Dashing = 0;
 				return result;
 			}
 			
 			public PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.AxisRange CreateGridLine(long lineColor, float lineWidth, bool visible, long gridColor, IGlobalContext GlobalContext) {
 				PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.AxisRange result = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.AxisRange(GlobalContext);
-				result.Min.iqf = (lineColor & 4294967295);
-				result.Min.iqg = 0;
+				result.Min.Color = (lineColor & 4294967295);
+				result.Min.Dashing = 0;
 				result.Scale = ((float)(lineWidth));
 				result.Enabled = visible;
-				result.Max.iqf = (gridColor & 4294967295);
+				result.Max.Color = (gridColor & 4294967295);
 				// The grid color is stored with iqg = 1, unlike the line color, which is stored
 				// with 0.
-				result.Max.iqg = 1;
+				result.Max.Dashing = 1;
 				return result;
 			}
 			
@@ -90,7 +90,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 				result.Visible = true;
 				result.Tag = (axisSettings.GetColor(GlobalContext) & 4294967295);
 				result.Step = 1F;
-				result.jar = ((float)(axisSettings.GetTickMarkFixedDistance(GlobalContext)));
+				result.Spacing = ((float)(axisSettings.GetTickMarkFixedDistance(GlobalContext)));
 				result.Precision = __Predefined.__ConversionFunctions.UDINT_TO_DINT(axisSettings.GetTickMarkFixedSubdivisions(GlobalContext));
 				InvalidSettings = false;
 				// Settings that implement IAxisSettings3 provide the description buffer directly.
@@ -104,14 +104,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 				}
 				if (InvalidSettings) {
 					description = axisSettings.GetDescription(GlobalContext);
-					if ((description != localgctx.Visuelembase.Elements.yd)) {
+					if ((description != localgctx.Visuelembase.Elements.Null)) {
 						result.Title.__MOVE(new __Predefined.__IecString(description));
 					}
 				}
 				fontDesc = axisSettings.GetFont(GlobalContext);
-				result.Label.jaw.__MOVE(fontDesc.GetName(GlobalContext));
-				result.Label.jax = ((float)(fontDesc.GetSize(GlobalContext)));
-				result.Label.jay = (fontDesc.GetFlags(GlobalContext) & 4294967295);
+				result.Label.Text.__MOVE(fontDesc.GetName(GlobalContext));
+				result.Label.Width = ((float)(fontDesc.GetSize(GlobalContext)));
+				result.Label.Value = (fontDesc.GetFlags(GlobalContext) & 4294967295);
 				// MinRange uses the grid color with width 5. MaxRange uses a color derived from
 				// the grid color through ElementCalculator, with width 2.
 				result.MinRange = localgctx.Visuelemtrace.CreateGridLine(axisSettings.GetColor(GlobalContext), 5F, axisSettings.IsDrawGrid(GlobalContext), axisSettings.GetGridColor(GlobalContext), GlobalContext);
@@ -123,20 +123,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 				// Ticks and Formatter null.
 				if ((axisKind == 0)) {
 					if (useAlternateFormat) {
-						Maxf = localgctx.Visufplot.Aju.jnp.jnj(GlobalContext);
-						Mfmt = localgctx.Visufplot.Aju.jny;
+						Maxf = localgctx.Visufplot.PlotAxes.RangeConfig.GetSeries(GlobalContext);
+						Mfmt = localgctx.Visufplot.PlotAxes.SecondaryFormatter;
 					}
 					else {
-						Maxf = localgctx.Visufplot.Aju.jnb.jnj(GlobalContext);
-						Mfmt = localgctx.Visufplot.Aju.jnx;
+						Maxf = localgctx.Visufplot.PlotAxes.ScaleConfig.GetSeries(GlobalContext);
+						Mfmt = localgctx.Visufplot.PlotAxes.PrimaryFormatter;
 					}
 				}
 				else if ((axisKind == 1)) {
-					Maxf = localgctx.Visufplot.Aju.jnq.jnj(GlobalContext);
-					Mfmt = localgctx.Visufplot.Aju.jnz;
+					Maxf = localgctx.Visufplot.PlotAxes.ZoomConfig.GetSeries(GlobalContext);
+					Mfmt = localgctx.Visufplot.PlotAxes.TertiaryFormatter;
 				}
 				result.Ticks = Maxf;
-				result.Labels = localgctx.Visufplot.Aju.jnt.jnw(GlobalContext);
+				result.Labels = localgctx.Visufplot.PlotAxes.CursorConfig.GetSeries(GlobalContext);
 				result.Formatter = Mfmt;
 				return result;
 			}
@@ -396,8 +396,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 					message.Copy(template, GlobalContext);
 					// The <DATE> token is filled by TimeFormatter and <TIME> by DateFormatter;
 					// these pairings are as the fields are named here.
-					localgctx.Alarmmanager.ReplaceTemplateToken(new __Predefined.__IecString(6, "<DATE>"), localgctx.Alarmmanager.AlarmConfig.TimeFormatter.kfl(timestamp, GlobalContext), message, GlobalContext);
-					localgctx.Alarmmanager.ReplaceTemplateToken(new __Predefined.__IecString(6, "<TIME>"), localgctx.Alarmmanager.AlarmConfig.DateFormatter.kfl(timestamp, 0, GlobalContext), message, GlobalContext);
+					localgctx.Alarmmanager.ReplaceTemplateToken(new __Predefined.__IecString(6, "<DATE>"), localgctx.Alarmmanager.AlarmConfig.TimeFormatter.FormatDate(timestamp, GlobalContext), message, GlobalContext);
+					localgctx.Alarmmanager.ReplaceTemplateToken(new __Predefined.__IecString(6, "<TIME>"), localgctx.Alarmmanager.AlarmConfig.DateFormatter.FormatTime(timestamp, 0, GlobalContext), message, GlobalContext);
 					localgctx.Alarmmanager.ReplaceTemplateToken(new __Predefined.__IecString(7, "<STATE>"), localgctx.Alarmmanager.GetStateText(state, GlobalContext), message, GlobalContext);
 					localgctx.Alarmmanager.ReplaceTemplateToken(new __Predefined.__IecString(12, "<EXPRESSION>"), expression, message, GlobalContext);
 					localgctx.Alarmmanager.ReplaceTemplateToken(new __Predefined.__IecString(10, "<PRIORITY>"), __Predefined.__ConversionFunctions.BYTE_TO_STRING(priority), message, GlobalContext);

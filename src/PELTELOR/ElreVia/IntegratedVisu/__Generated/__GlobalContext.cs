@@ -146,7 +146,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
             // another through the context.
             Visuelembase.Display = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuConfiguration(this);
             Visuelembase.Elements = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuConstants(this);
-            Visuelembase.Kn = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuRuntime(this);
+            Visuelembase.Runtime = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuRuntime(this);
             Cmpvisuhandler.HandlerConstants = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuMessageCodes(this);
             Cmplog.LogSeverities = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmplog.LogLevelRange(this);
             Systypes2interfaces.InterfaceTypes = new PELTELOR.ElreVia.IntegratedVisu.__Generated.systypes2interfaces.UnsignedLimits(this);
@@ -156,15 +156,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
             Visuelembase.Clients = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuContext(this);
             Visuelembase.Layers = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuSettings(this);
             Visuelembase.ElementInfo2 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementCodes(this);
-            Visuelembase.Oz = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuContext2(this);
+            Visuelembase.Context2 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuContext2(this);
             Visuinterfaces.PcAccess = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinterfaces.ReferenceSet(this);
-            Visuelembase.Ph = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuConstants2(this);
+            Visuelembase.Constants2 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuConstants2(this);
             Visuelembase.InputActions = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StateCodes2(this);
-            Visuelembase.Qn = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuResultCodes(this);
+            Visuelembase.ResultCodes = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuResultCodes(this);
             Visuelembase.ElementRoles = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StatusCodes(this);
             Visuelembase.ListModes = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuLimits(this);
             Cmperrors2interfaces.ReportHandle = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmperrors2interfaces.CompileErrorCodes(this);
-            Visuelembase.Rn = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StyleKeyNames(this);
+            Visuelembase.StyleKeys = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StyleKeyNames(this);
             Visuelembase.ElementRefs = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.NumberedValues(this);
             Visuinterfaces.RuntimeAccess = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinterfaces.DefaultIndexHolder(this);
             Visuelembase.Trig = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.MathConstants(this);
@@ -186,11 +186,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
             Visuelemswincontrols.Aet = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.HandlerTable(this);
             Visuelemtexteditor.Ack = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor.EditorConstants(this);
             Visuelemtexteditor.Agu = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor.CommandIds(this);
-            Visufplot.Ahr = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotLayers(this);
-            Visufplot.Aic = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotSettings(this);
-            Visufplot.Aju = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotAxes(this);
-            Visuelemtrace.Alq = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace.DefaultSettings(this);
-            Visuelemtrace.Amg = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace.CallTypes(this);
+            Visufplot.PlotLayers = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotLayers(this);
+            Visufplot.PlotSettings = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotSettings(this);
+            Visufplot.PlotAxes = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotAxes(this);
+            Visuelemtrace.DefaultSettings = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace.DefaultSettings(this);
+            Visuelemtrace.CallTypes = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace.CallTypes(this);
             Cmptracemgr.TraceState = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmptracemgr.TraceCommands(this);
             Cmptracemgr.TraceBuffer = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmptracemgr.TraceCategories(this);
             Stringutils.StringHelpers = new PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.TokenRange(this);
@@ -288,9 +288,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
             Visuelembase.Layers.__Init(this);
             Visuinterfaces.PcAccess.__Init(this);
             Visuelembase.Clients.__Init(this);
-            Visuelembase.Oz.__Init(this);
+            Visuelembase.Context2.__Init(this);
             Alarmmanager.AlarmConfig.__Init(this);
-            Visufplot.Aju.__Init(this);
+            Visufplot.PlotAxes.__Init(this);
             Systypes2interfaces.InterfaceTypes.__Init(this);
             Cmperrors2interfaces.ReportHandle.__Init(this);
             Cmplog.LogSeverities.__Init(this);
@@ -307,12 +307,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
             Visuelembase.InputActions.__Init(this);
             Visuelembase.Elements.__Init(this);
             Visuelembase.Display.__Init(this);
-            Visuelembase.Kn.__Init(this);
+            Visuelembase.Runtime.__Init(this);
             Visuelembase.Delimiters.__Init(this);
-            Visuelembase.Ph.__Init(this);
-            Visuelembase.Qn.__Init(this);
+            Visuelembase.Constants2.__Init(this);
+            Visuelembase.ResultCodes.__Init(this);
             Visuelembase.ListModes.__Init(this);
-            Visuelembase.Rn.__Init(this);
+            Visuelembase.StyleKeys.__Init(this);
             Visuelembase.ElementRefs.__Init(this);
             Visuelembase.Trig.__Init(this);
             Visuelemcamdisplayer.CamDisplayPoint.__Init(this);
@@ -338,17 +338,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
             Visuelemswincontrols.Yc.__Init(this);
             Visuelemtexteditor.Ack.__Init(this);
             Visuelemtexteditor.Agu.__Init(this);
-            Visuelemtrace.Alq.__Init(this);
-            Visuelemtrace.Amg.__Init(this);
-            Visufplot.Ahr.__Init(this);
-            Visufplot.Aic.__Init(this);
+            Visuelemtrace.DefaultSettings.__Init(this);
+            Visuelemtrace.CallTypes.__Init(this);
+            Visufplot.PlotLayers.__Init(this);
+            Visufplot.PlotSettings.__Init(this);
             Visuinputs.FieldGroupAccess.__Init(this);
             Visuinputs.TriggerAccess.__Init(this);
             Visuinterfaces.RuntimeAccess.__Init(this);
             // These two objects are created only after every table's __Init has finished, so their
             // constructors see fully initialised constants. Moving them above the __Init block
             // would expose them to uninitialised tables.
-            Visuelembase.Oy = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuManager(this); Visuelembase.Qi = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementContainer(this);
+            Visuelembase.Manager = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuManager(this); Visuelembase.ElementContainer = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementContainer(this);
             #endregion
             #region virtual Functions
             // The program object is created last, so everything it can reach from this context is
@@ -498,7 +498,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
         /// <returns>The value of VISUITC_TAG_EXECUTEAPPLICATION_CLIENT</returns>
         public short GetVisuItcTagExecuteapplicationClientValue()
         {
-            return Visuelembase.Ph.KindNone;
+            return Visuelembase.Constants2.KindNone;
         }
 
         /// <summary>
@@ -507,7 +507,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
         /// <returns>The value of VISUITC_TAG_PRINTCOMMAND</returns>
         public short GetVisuItcTagPrintcommandValue()
         {
-            return Visuelembase.Ph.KindList;
+            return Visuelembase.Constants2.KindList;
         }
 
         /// <summary>
@@ -607,8 +607,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
         public short GetElementCallFindTimestampPositionValue()
         {
             // These trace getters read from the Alq table of the trace library area, not from
-            // Visuelembase, so they depend on Visuelemtrace.Alq having been initialised.
-            return Visuelemtrace.Alq.DefaultRetryLimit;
+            // Visuelembase, so they depend on Visuelemtrace.DefaultSettings having been initialised.
+            return Visuelemtrace.DefaultSettings.DefaultRetryLimit;
         }
 
         /// <summary>
@@ -617,7 +617,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
         /// <returns>The value of VISUELEM_CALL_GetVariableName</returns>
         public short GetElementCallGetVariableNameValue()
         {
-            return Visuelemtrace.Alq.DefaultBufferSize;
+            return Visuelemtrace.DefaultSettings.DefaultBufferSize;
         }
 
         /// <summary>
@@ -626,7 +626,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
         /// <returns>The value of VISUELEM_CALL_GetVariableValue</returns>
         public short GetElementCallGetVariableValueValue()
         {
-            return Visuelemtrace.Alq.DefaultPriority;
+            return Visuelemtrace.DefaultSettings.DefaultPriority;
         }
 
         /// <summary>

@@ -253,7 +253,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                 var h = (float)(0d);
                 var l = (float)(0d);
                 var s = (float)(0d);
-                if ((object)hue == __gc.Visuelembase.Elements.yd || (object)saturation == __gc.Visuelembase.Elements.yd || (object)lightness == __gc.Visuelembase.Elements.yd || (object)alpha == __gc.Visuelembase.Elements.yd) {
+                if ((object)hue == __gc.Visuelembase.Elements.Null || (object)saturation == __gc.Visuelembase.Elements.Null || (object)lightness == __gc.Visuelembase.Elements.Null || (object)alpha == __gc.Visuelembase.Elements.Null) {
                     VisuElemBaseColorRGBAToHLSDone = (false); 
                     return VisuElemBaseColorRGBAToHLSDone;
                 }

@@ -338,7 +338,7 @@ public class RingBuffer {
 		result = -1;
 		// Head must be at least 1, so at slot 0 this returns -1 and does not wrap to the last
 		// slot. A stored value of -1 cannot be told apart from "no value".
-		if ((Head >= 1 && Head <= _g.Visuelembase.Kd.bti)) {
+		if ((Head >= 1 && Head <= _g.Visuelembase.Display.bti)) {
 			result = Values[Head-1];
 		}
 		return result;
@@ -348,7 +348,7 @@ public class RingBuffer {
 		bool result = false;
 		// Adding bti - 1 before the modulo keeps the result non-negative: with bti = 10, slot 0
 		// goes to 9 rather than -1.
-		index.value = (short)((index.value + _g.Visuelembase.Kd.bti - 1) % _g.Visuelembase.Kd.bti);
+		index.value = (short)((index.value + _g.Visuelembase.Display.bti - 1) % _g.Visuelembase.Display.bti);
 		return result;
 	}
 	/// <summary>
@@ -379,7 +379,7 @@ public class RingBuffer {
 		result = -1;
 		// Before any write Head is -1, so the result is -1, which is also a value that can be
 		// stored.
-		if ((Head >= 0 && Head < _g.Visuelembase.Kd.bti)) {
+		if ((Head >= 0 && Head < _g.Visuelembase.Display.bti)) {
 			result = Values[Head];
 		}
 		return result;
@@ -408,7 +408,7 @@ public class RingBuffer {
 		bool result = false;
 		// With bti = 10, index 9 becomes 0. An index of -1 becomes 0, which is how the first write
 		// starts at slot 0.
-		index.value = (short)((index.value + 1) % _g.Visuelembase.Kd.bti);
+		index.value = (short)((index.value + 1) % _g.Visuelembase.Display.bti);
 		return result;
 	}
 }
@@ -460,38 +460,38 @@ public class DragTracker {
 	public virtual bool HandlesElement(VisuEvent visuEvent, IGlobalContext GlobalContext) {
 		__GlobalContext _g = ((__GlobalContext)GlobalContext);
 		bool result = false;
-		if (!Active || ((object)visuEvent == _g.Visuelembase.E.yd)) {
+		if (!Active || ((object)visuEvent == _g.Visuelembase.Elements.Null)) {
 			return result;
 		}
-		if (Mode == _g.Cmpvisuhandler.Fd.akg) {
-			if ((visuEvent.Kind == _g.Cmpvisuhandler.Fd.akj || visuEvent.Kind == _g.Cmpvisuhandler.Fd.akh)) {
+		if (Mode == _g.Cmpvisuhandler.HandlerConstants.akg) {
+			if ((visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.akj || visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.akh)) {
 				result = IsWithinTolerance(visuEvent, GlobalContext);
 				return result;
 			}
-		} else if (Mode == _g.Cmpvisuhandler.Fd.akj) {
+		} else if (Mode == _g.Cmpvisuhandler.HandlerConstants.akj) {
 			if (_g.Visuelembase.ciz(visuEvent, GlobalContext)) {
 				result = IsWithinTolerance(visuEvent, GlobalContext);
 				return result;
 			}
-		} else if (Mode == _g.Cmpvisuhandler.Fd.akh) {
-			if ((visuEvent.Kind == _g.Cmpvisuhandler.Fd.akj || visuEvent.Kind == _g.Cmpvisuhandler.Fd.akg)) {
+		} else if (Mode == _g.Cmpvisuhandler.HandlerConstants.akh) {
+			if ((visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.akj || visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.akg)) {
 				result = IsWithinTolerance(visuEvent, GlobalContext);
 				return result;
 			}
-		} else if (Mode == _g.Cmpvisuhandler.Fd.akm) {
-			if (visuEvent.Kind == _g.Cmpvisuhandler.Fd.akn) {
+		} else if (Mode == _g.Cmpvisuhandler.HandlerConstants.akm) {
+			if (visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.akn) {
 				result = MatchesOrigin(visuEvent, GlobalContext);
 				return result;
 			}
-		} else if (Mode == _g.Cmpvisuhandler.Fd.akn) {
-			if (visuEvent.Kind == _g.Cmpvisuhandler.Fd.akm) {
+		} else if (Mode == _g.Cmpvisuhandler.HandlerConstants.akn) {
+			if (visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.akm) {
 				result = MatchesOrigin(visuEvent, GlobalContext);
 				return result;
 			}
 		}
 		// This is reached only when no mode branch has returned, so an akm/akn pair whose time or
 		// duration differs never gets here.
-		if ((visuEvent.Kind == _g.Cmpvisuhandler.Fd.awh && (Mode == _g.Cmpvisuhandler.Fd.akm || Mode == _g.Cmpvisuhandler.Fd.akn)) || ((visuEvent.Kind == _g.Cmpvisuhandler.Fd.akm || visuEvent.Kind == _g.Cmpvisuhandler.Fd.akn) && Mode == _g.Cmpvisuhandler.Fd.awh)) {
+		if ((visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.awh && (Mode == _g.Cmpvisuhandler.HandlerConstants.akm || Mode == _g.Cmpvisuhandler.HandlerConstants.akn)) || ((visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.akm || visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.akn) && Mode == _g.Cmpvisuhandler.HandlerConstants.awh)) {
 			result = true;
 			return result;
 		}
@@ -508,16 +508,16 @@ public class DragTracker {
 		__GlobalContext _g = ((__GlobalContext)GlobalContext);
 		bool tracked = false;
 		// Passing E.yd ends tracking but leaves the last Mode and origin values in place.
-		if ((object)visuEvent == _g.Visuelembase.E.yd) {
+		if ((object)visuEvent == _g.Visuelembase.Elements.Null) {
 			Active = false;
 			return;
 		}
 		tracked = _g.Visuelembase.ciz(visuEvent, GlobalContext);
 		if (!tracked) {
-			tracked = visuEvent.Kind == _g.Cmpvisuhandler.Fd.akm || visuEvent.Kind == _g.Cmpvisuhandler.Fd.akn;
+			tracked = visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.akm || visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.akn;
 		}
 		if (!tracked) {
-			tracked = visuEvent.Kind == _g.Cmpvisuhandler.Fd.awh;
+			tracked = visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.awh;
 		}
 		Active = tracked;
 		if (tracked) {
@@ -616,7 +616,7 @@ public class UpdateRateControl {
 		__GlobalContext _g = ((__GlobalContext)GlobalContext);
 		Source = source;
 		// The rate argument is not used. The interval always comes from the configuration lookup.
-		IntervalMs = _g.Visuelembase.Ct.bz.GetDintValue(_g.Visuelembase.Kd.btv.GetString(), _g.Visuelembase.Kd.bum, GlobalContext);
+		IntervalMs = _g.Visuelembase.Clients.SettingsManager.GetDintValue(_g.Visuelembase.Display.btv.GetString(), _g.Visuelembase.Display.bum, GlobalContext);
 		// This shortens the interval a little so a refresh is not missed by a small timing jitter.
 		// 250 becomes 240, and 50 becomes 45 with integer division.
 		IntervalMs = IntervalMs > 100 ? IntervalMs - 10 : (IntervalMs * 9) / 10;

@@ -40,7 +40,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                __Predefined.__IecString text;
                 text = new __Predefined.__IecString(255);
                 visuelembase.BufferReader reader = new visuelembase.BufferReader(GlobalContext);
-                if ((visuEvent.Data == __globctx.Visuelembase.Elements.yd)) {
+                if ((visuEvent.Data == __globctx.Visuelembase.Elements.Null)) {
                     return text;
                 }
                 else {
@@ -62,7 +62,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                __Predefined.__IecString text;
                 text = new __Predefined.__IecString(255);
                 visuelembase.BufferReader reader = new visuelembase.BufferReader(GlobalContext);
-                if ((visuEvent.Data == __globctx.Visuelembase.Elements.yd)) {
+                if ((visuEvent.Data == __globctx.Visuelembase.Elements.Null)) {
                     return text;
                 }
                 else {

@@ -644,14 +644,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.alarmmanager {
             // The arrays were created with size 3, so changing an index beyond 2 would break these
             // stores. The narrow and wide arrays must keep the same slot layout, because
             // FormatValue picks one array by buffer type and then indexes it the same way.
-            this.NarrowFormatArray[_GLOBAL.Alarmmanager.Avs.IntegerTypeIndex] = this.Int16Text;
+            this.NarrowFormatArray[_GLOBAL.Alarmmanager.AlarmSettings.IntegerTypeIndex] = this.Int16Text;
             // The slot at RealTypeIndex receives the "%ld" buffer and the slot at StringTypeIndex
             // receives the "%5.2f" buffer. FormatValue reads these slots by the same index names.
-            this.NarrowFormatArray[_GLOBAL.Alarmmanager.Avs.RealTypeIndex] = this.Int32Text;
-            this.NarrowFormatArray[_GLOBAL.Alarmmanager.Avs.StringTypeIndex] = this.RealText;
-            this.WideFormatArray[_GLOBAL.Alarmmanager.Avs.IntegerTypeIndex] = this.WideInt16Text;
-            this.WideFormatArray[_GLOBAL.Alarmmanager.Avs.RealTypeIndex] = this.WideInt32Text;
-            this.WideFormatArray[_GLOBAL.Alarmmanager.Avs.StringTypeIndex] = this.WideRealText;
+            this.NarrowFormatArray[_GLOBAL.Alarmmanager.AlarmSettings.RealTypeIndex] = this.Int32Text;
+            this.NarrowFormatArray[_GLOBAL.Alarmmanager.AlarmSettings.StringTypeIndex] = this.RealText;
+            this.WideFormatArray[_GLOBAL.Alarmmanager.AlarmSettings.IntegerTypeIndex] = this.WideInt16Text;
+            this.WideFormatArray[_GLOBAL.Alarmmanager.AlarmSettings.RealTypeIndex] = this.WideInt32Text;
+            this.WideFormatArray[_GLOBAL.Alarmmanager.AlarmSettings.StringTypeIndex] = this.WideRealText;
             return result;
         }
         
@@ -689,7 +689,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.alarmmanager {
             // instance is rejected. The AlarmConfig constructor never assigns EmptyValue, so if
             // Avs is that object it holds null and this test screens out a null value before any
             // call on it. In that case the buffer is left untouched and null is returned.
-            if ((((object)(value)) != _GLOBAL.Alarmmanager.Avs.EmptyValue)) {
+            if ((((object)(value)) != _GLOBAL.Alarmmanager.AlarmSettings.EmptyValue)) {
                 // A reported type of 0 skips Printf, but the method still falls through and
                 // returns whatever text the buffer already held.
                 if ((value.GetType(GlobalContext) == 0L)) {
@@ -709,17 +709,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.alarmmanager {
                     // slot at IntegerTypeIndex. GetType is called again for each comparison, so it
                     // must return the same value on every call.
                     if ((value.GetType(GlobalContext) == 1L || value.GetType(GlobalContext) == 6L || value.GetType(GlobalContext) == 7L || value.GetType(GlobalContext) == 8L || value.GetType(GlobalContext) == 2L || value.GetType(GlobalContext) == 10L || value.GetType(GlobalContext) == 3L || value.GetType(GlobalContext) == 11L || value.GetType(GlobalContext) == 4L || value.GetType(GlobalContext) == 12L)) {
-                        format = formats[_GLOBAL.Alarmmanager.Avs.IntegerTypeIndex];
+                        format = formats[_GLOBAL.Alarmmanager.AlarmSettings.IntegerTypeIndex];
                     }
                     else {
                         // Codes 5, 9 and 13 use the slot at RealTypeIndex.
                         if ((value.GetType(GlobalContext) == 5L || value.GetType(GlobalContext) == 9L || value.GetType(GlobalContext) == 13L)) {
-                            format = formats[_GLOBAL.Alarmmanager.Avs.RealTypeIndex];
+                            format = formats[_GLOBAL.Alarmmanager.AlarmSettings.RealTypeIndex];
                         }
                         else {
                             // Codes 14 and 15 use the slot at StringTypeIndex.
                             if ((value.GetType(GlobalContext) == 14L || value.GetType(GlobalContext) == 15L)) {
-                                format = formats[_GLOBAL.Alarmmanager.Avs.StringTypeIndex];
+                                format = formats[_GLOBAL.Alarmmanager.AlarmSettings.StringTypeIndex];
                             }
                             else {
                                 // 29 matches the value AlarmConfig gives ErrorCode. The buffer

@@ -495,9 +495,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler
         {
             global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext __CurrInst = (global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)GlobalContext;
             // Kind starts as the FlagVisible value read from the global context. The context's
-            // Cmpvisuhandler.Fd must already exist when any VisuEvent is built, or this line
+            // Cmpvisuhandler.HandlerConstants must already exist when any VisuEvent is built, or this line
             // throws.
-            this.Kind = __CurrInst.Cmpvisuhandler.Fd.FlagVisible;
+            this.Kind = __CurrInst.Cmpvisuhandler.HandlerConstants.FlagVisible;
             this.Time = 0;
             this.Duration = 0;
             // 4294967295 is the largest 32-bit unsigned value. It is held as a positive long, not

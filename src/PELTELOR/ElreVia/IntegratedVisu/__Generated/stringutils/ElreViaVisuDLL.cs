@@ -587,7 +587,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils {
             nodes[6].Text = this.YearShortFormat;
             // Node index is code minus 40, so this loop assumes FirstToken is 40 and that the
             // range spans exactly the seven nodes built above.
-            for (code = context.Stringutils.Aom.FirstToken; (code <= context.Stringutils.Aom.LastToken); code++) {
+            for (code = context.Stringutils.StringHelpers.FirstToken; (code <= context.Stringutils.StringHelpers.LastToken); code++) {
                 nodes[(code - 40)].TokenCode = code;
             }
             // Placeholders of the same unit are linked from the long form to the short form: year
@@ -608,8 +608,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils {
             tokenCount = new SbyteWrapper(((sbyte)(0)));
             // The number of placeholder kinds passed here is LastToken minus FirstToken plus one,
             // which gives 7 for the range 40 to 46. Output is limited to MaxTokens entries.
-            resultCode = context.Stringutils.kfy(parseBuffer, nodes, ((short)(((1 + context.Stringutils.Aom.LastToken) 
-                                - context.Stringutils.Aom.FirstToken))), this.Tokens, 
+            resultCode = context.Stringutils.kfy(parseBuffer, nodes, ((short)(((1 + context.Stringutils.StringHelpers.LastToken) 
+                                - context.Stringutils.StringHelpers.FirstToken))), this.Tokens, 
                 __ConversionFunctions.INT_TO_SINT(this.MaxTokens), tokenCount, GlobalContext);
             this.TokenCount = tokenCount.value;
             this.ResultCode = resultCode;

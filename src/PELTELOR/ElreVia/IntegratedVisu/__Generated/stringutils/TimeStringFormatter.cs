@@ -423,7 +423,7 @@ var CScontext = (__GlobalContext)GlobalContext;
             nodes[10].Text = this.MeridiemMarker;
             // Codes run from kfw to kfx and are stored at code minus 60, so this loop assumes kfw
             // is 60 and the range spans at most eleven codes.
-            for (tokenCode = (short)(CScontext.Stringutils.Aom.kfw); tokenCode <= CScontext.Stringutils.Aom.kfx; tokenCode++)
+            for (tokenCode = (short)(CScontext.Stringutils.StringHelpers.DateFirstToken); tokenCode <= CScontext.Stringutils.StringHelpers.DateLastToken; tokenCode++)
             {
                 nodes[tokenCode - 60].TokenCode = tokenCode;
             }
@@ -440,12 +440,12 @@ var CScontext = (__GlobalContext)GlobalContext;
             nodes[6].Next = nodes[7];
             // The format is parsed from a working buffer of BufferLength characters over a
             // 50-element array, so a larger BufferLength would exceed the array.
-            formatBuffer.AssignBuffer(buffer, __ConversionFunctions.INT_TO_UINT((int)(this.BufferLength)), 16L, GlobalContext);
+            formatBuffer.AssignBuffer(buffer, __ConversionFunctions.INT_TO_UINT((short)(this.BufferLength)), 16L, GlobalContext);
             formatBuffer.FromString(format.GetString(), GlobalContext);
             PELTELOR.ElreVia.ConvertedIECCode.SbyteWrapper tokenCountWrapper = new PELTELOR.ElreVia.ConvertedIECCode.SbyteWrapper(0);
             // The node count passed is the size of the code range, eleven when kfw and kfx span 60
             // to 70; at most MaxTokens tokens are recorded.
-            short parseResult = CScontext.Stringutils.kfy(formatBuffer, nodes, (short)(1 + CScontext.Stringutils.Aom.kfx - CScontext.Stringutils.Aom.kfw), this.Tokens, __ConversionFunctions.INT_TO_SINT((int)(this.MaxTokens)), tokenCountWrapper, GlobalContext);
+            short parseResult = CScontext.Stringutils.kfy(formatBuffer, nodes, (short)(1 + CScontext.Stringutils.StringHelpers.DateLastToken - CScontext.Stringutils.StringHelpers.DateFirstToken), this.Tokens, __ConversionFunctions.INT_TO_SINT((short)(this.MaxTokens)), tokenCountWrapper, GlobalContext);
             this.TokenCount = tokenCountWrapper.value;
             this.ResultCode = parseResult;
             // FormatString and FormatLength are set only after parsing, and FormatTime reads both

@@ -397,12 +397,12 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 		__ExpDecl_ComputeChecksum = __Vm.Visuelembase.VisuFctAddChecksum(__ConversionFunctions.LREAL_TO_UDINT(this.geometry.Pose.GetTranslation(GlobalContext).X * 1e+06), __ExpDecl_ComputeChecksum, GlobalContext) & 0xFFFFFFFF;
 		__ExpDecl_ComputeChecksum = __Vm.Visuelembase.VisuFctAddChecksum(__ConversionFunctions.LREAL_TO_UDINT(this.geometry.Pose.GetTranslation(GlobalContext).Y * 1e+06), __ExpDecl_ComputeChecksum, GlobalContext) & 0xFFFFFFFF;
 		__ExpDecl_ComputeChecksum = __Vm.Visuelembase.VisuFctAddChecksum(__ConversionFunctions.LREAL_TO_UDINT(this.geometry.Pose.GetTranslation(GlobalContext).Z * 1e+06), __ExpDecl_ComputeChecksum, GlobalContext) & 0xFFFFFFFF;
-		__ExpDecl_ComputeChecksum = __Vm.Visuelembase.VisuFctAddChecksum(__ConversionFunctions.LREAL_TO_UDINT(this.geometry.Pose.GetRotation(GlobalContext).Components[0] * 1e+06), __ExpDecl_ComputeChecksum, GlobalContext) & 0xFFFFFFFF;
-		__ExpDecl_ComputeChecksum = __Vm.Visuelembase.VisuFctAddChecksum(__ConversionFunctions.LREAL_TO_UDINT(this.geometry.Pose.GetRotation(GlobalContext).Components[1] * 1e+06), __ExpDecl_ComputeChecksum, GlobalContext) & 0xFFFFFFFF;
-		__ExpDecl_ComputeChecksum = __Vm.Visuelembase.VisuFctAddChecksum(__ConversionFunctions.LREAL_TO_UDINT(this.geometry.Pose.GetRotation(GlobalContext).Components[2] * 1e+06), __ExpDecl_ComputeChecksum, GlobalContext) & 0xFFFFFFFF;
-		__ExpDecl_ComputeChecksum = __Vm.Visuelembase.VisuFctAddChecksum(__ConversionFunctions.LREAL_TO_UDINT(this.geometry.Pose.GetRotation(GlobalContext).Components[3] * 1e+06), __ExpDecl_ComputeChecksum, GlobalContext) & 0xFFFFFFFF;
-		__ExpDecl_ComputeChecksum = __Vm.Visuelembase.VisuFctAddChecksum(__ConversionFunctions.LREAL_TO_UDINT(this.geometry.Pose.GetRotation(GlobalContext).Components[4] * 1e+06), __ExpDecl_ComputeChecksum, GlobalContext) & 0xFFFFFFFF;
-		__ExpDecl_ComputeChecksum = __Vm.Visuelembase.VisuFctAddChecksum(__ConversionFunctions.LREAL_TO_UDINT(this.geometry.Pose.GetRotation(GlobalContext).Components[5] * 1e+06), __ExpDecl_ComputeChecksum, GlobalContext) & 0xFFFFFFFF;
+		__ExpDecl_ComputeChecksum = __Vm.Visuelembase.VisuFctAddChecksum(__ConversionFunctions.LREAL_TO_UDINT(this.geometry.Pose.GetRotation(GlobalContext).Elements[0] * 1e+06), __ExpDecl_ComputeChecksum, GlobalContext) & 0xFFFFFFFF;
+		__ExpDecl_ComputeChecksum = __Vm.Visuelembase.VisuFctAddChecksum(__ConversionFunctions.LREAL_TO_UDINT(this.geometry.Pose.GetRotation(GlobalContext).Elements[1] * 1e+06), __ExpDecl_ComputeChecksum, GlobalContext) & 0xFFFFFFFF;
+		__ExpDecl_ComputeChecksum = __Vm.Visuelembase.VisuFctAddChecksum(__ConversionFunctions.LREAL_TO_UDINT(this.geometry.Pose.GetRotation(GlobalContext).Elements[2] * 1e+06), __ExpDecl_ComputeChecksum, GlobalContext) & 0xFFFFFFFF;
+		__ExpDecl_ComputeChecksum = __Vm.Visuelembase.VisuFctAddChecksum(__ConversionFunctions.LREAL_TO_UDINT(this.geometry.Pose.GetRotation(GlobalContext).Elements[3] * 1e+06), __ExpDecl_ComputeChecksum, GlobalContext) & 0xFFFFFFFF;
+		__ExpDecl_ComputeChecksum = __Vm.Visuelembase.VisuFctAddChecksum(__ConversionFunctions.LREAL_TO_UDINT(this.geometry.Pose.GetRotation(GlobalContext).Elements[4] * 1e+06), __ExpDecl_ComputeChecksum, GlobalContext) & 0xFFFFFFFF;
+		__ExpDecl_ComputeChecksum = __Vm.Visuelembase.VisuFctAddChecksum(__ConversionFunctions.LREAL_TO_UDINT(this.geometry.Pose.GetRotation(GlobalContext).Elements[5] * 1e+06), __ExpDecl_ComputeChecksum, GlobalContext) & 0xFFFFFFFF;
 		if (!((object)this.primaryDisplay.Data == __Vm.Visuelembase.Defaults.NullRef))
 		{
 			__ExpDecl_ComputeChecksum = __Vm.Visuelembase.VisuFctAddChecksum(this.primaryDisplay.Data.FirstIndex, __ExpDecl_ComputeChecksum, GlobalContext) & 0xFFFFFFFF;
@@ -580,14 +580,14 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 
 					if (!((object)this.primaryDisplay.Data == __Vm.Visuelembase.Defaults.NullRef))
 					{
-						this.primaryDisplay.Data.Transform = this.geometry;
+						this.primaryDisplay.Data.View = this.geometry;
 						this.DrawPrimaryPath(GlobalContext);
 					}
 				}
 
 				if (!((object)this.secondaryDisplay.Brush == __Vm.Visuelembase.Defaults.NullRef))
 				{
-					this.secondaryDisplay.Brush.Transform = this.geometry;
+					this.secondaryDisplay.Brush.View = this.geometry;
 					this.DrawSecondaryPath(drawFailed, GlobalContext);
 				}
 
@@ -615,12 +615,12 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 			// rotation, 32768 maps to 0.2 (5 divided by 25).
 			if (Math.Abs(this.inputState.Outline.X) > 10)
 			{
-				this.geometry.MoveTranslation(__Vm.Visuelem3dpath.Axes.UnitX, ((double)(this.inputState.Outline.X)) / (double)32768 * 10, GlobalContext);
+				this.geometry.MoveTranslation(__Vm.Visuelem3dpath.PathConfig.AxisX, ((double)(this.inputState.Outline.X)) / (double)32768 * 10, GlobalContext);
 			}
 
 			if (Math.Abs(this.inputState.Outline.Y) > 10)
 			{
-				this.geometry.MoveTranslation(__Vm.Visuelem3dpath.Axes.UnitY, ((double)(this.inputState.Outline.Y)) / (double)32768 * 10, GlobalContext);
+				this.geometry.MoveTranslation(__Vm.Visuelem3dpath.PathConfig.AxisY, ((double)(this.inputState.Outline.Y)) / (double)32768 * 10, GlobalContext);
 			}
 
 			if (Math.Abs(this.inputState.Outline.Width) > 10)
@@ -630,17 +630,17 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 
 			if (Math.Abs(this.inputState.Outline.Height) > 10)
 			{
-				this.geometry.SetRotationAxisAngle(__Vm.Visuelem3dpath.Axes.UnitX, ((double)(this.inputState.Outline.Height)) / (double)32768 / 25 * 5, GlobalContext);
+				this.geometry.SetRotationAxisAngle(__Vm.Visuelem3dpath.PathConfig.AxisX, ((double)(this.inputState.Outline.Height)) / (double)32768 / 25 * 5, GlobalContext);
 			}
 
 			if (Math.Abs(this.inputState.Outline.MinX) > 10)
 			{
-				this.geometry.SetRotationAxisAngle(__Vm.Visuelem3dpath.Axes.UnitY, ((double)(this.inputState.Outline.MinX)) / (double)32768 / 25 * 5, GlobalContext);
+				this.geometry.SetRotationAxisAngle(__Vm.Visuelem3dpath.PathConfig.AxisY, ((double)(this.inputState.Outline.MinX)) / (double)32768 / 25 * 5, GlobalContext);
 			}
 
 			if (Math.Abs(this.inputState.Outline.MinY) > 10)
 			{
-				this.geometry.SetRotationAxisAngle(__Vm.Visuelem3dpath.Axes.UnitZ, ((double)(this.inputState.Outline.MinY)) / (double)32768 / 25 * 5, GlobalContext);
+				this.geometry.SetRotationAxisAngle(__Vm.Visuelem3dpath.PathConfig.AxisZ, ((double)(this.inputState.Outline.MinY)) / (double)32768 / 25 * 5, GlobalContext);
 			}
 
 			// The three view presets fit the view to the combined bounds of both paths: IsVisible
@@ -660,15 +660,15 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 
 				if (this.inputState.Outline.IsVisible)
 				{
-					this.geometry.AlignRotation(__Vm.Visuelem3dpath.Axes.UnitX, __Vm.Visuelem3dpath.Axes.UnitY, GlobalContext);
+					this.geometry.AlignRotation(__Vm.Visuelem3dpath.PathConfig.AxisX, __Vm.Visuelem3dpath.PathConfig.AxisY, GlobalContext);
 				}
 				else if (this.inputState.Outline.IsSelected)
 				{
-					this.geometry.AlignRotation(__Vm.Visuelem3dpath.Axes.UnitZ, __Vm.Visuelem3dpath.Axes.UnitY, GlobalContext);
+					this.geometry.AlignRotation(__Vm.Visuelem3dpath.PathConfig.AxisZ, __Vm.Visuelem3dpath.PathConfig.AxisY, GlobalContext);
 				}
 				else if (this.inputState.Outline.IsLocked)
 				{
-					this.geometry.AlignRotation(__Vm.Visuelem3dpath.Axes.UnitX, __Vm.Visuelem3dpath.Axes.UnitZ, GlobalContext);
+					this.geometry.AlignRotation(__Vm.Visuelem3dpath.PathConfig.AxisX, __Vm.Visuelem3dpath.PathConfig.AxisZ, GlobalContext);
 				}
 
 				size = (Vector3D)newBounds.Max.__getDeepCopy(GlobalContext);
@@ -757,8 +757,8 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 				// converted to UDINT. For any other Index, points whose Value is below the live
 				// value are highlighted. Both the current point and the next point in the ring are
 				// tested, so a colour change can be detected ahead of time.
-				highlighted = this.valueBinding.Index == 0 ? this.primaryDisplay.Data.Points[index].Value == __ConversionFunctions.REAL_TO_UDINT((float)this.valueBinding.Target.GetValue(GlobalContext)) : this.primaryDisplay.Data.Points[index].Value < __ConversionFunctions.REAL_TO_UDINT((float)this.valueBinding.Target.GetValue(GlobalContext));
-				nextHighlighted = this.valueBinding.Index == 0 ? this.primaryDisplay.Data.Points[(index + 1) % __ConversionFunctions.UDINT_TO_DINT(this.primaryDisplay.Data.RingSize)].Value == __ConversionFunctions.REAL_TO_UDINT((float)this.valueBinding.Target.GetValue(GlobalContext)) : this.primaryDisplay.Data.Points[(index + 1) % __ConversionFunctions.UDINT_TO_DINT(this.primaryDisplay.Data.RingSize)].Value < __ConversionFunctions.REAL_TO_UDINT((float)this.valueBinding.Target.GetValue(GlobalContext));
+				highlighted = this.valueBinding.Index == 0 ? this.primaryDisplay.Data.Points[index].EndTime == __ConversionFunctions.REAL_TO_UDINT((float)this.valueBinding.Target.GetValue(GlobalContext)) : this.primaryDisplay.Data.Points[index].EndTime < __ConversionFunctions.REAL_TO_UDINT((float)this.valueBinding.Target.GetValue(GlobalContext));
+				nextHighlighted = this.valueBinding.Index == 0 ? this.primaryDisplay.Data.Points[(index + 1) % __ConversionFunctions.UDINT_TO_DINT(this.primaryDisplay.Data.RingSize)].EndTime == __ConversionFunctions.REAL_TO_UDINT((float)this.valueBinding.Target.GetValue(GlobalContext)) : this.primaryDisplay.Data.Points[(index + 1) % __ConversionFunctions.UDINT_TO_DINT(this.primaryDisplay.Data.RingSize)].EndTime < __ConversionFunctions.REAL_TO_UDINT((float)this.valueBinding.Target.GetValue(GlobalContext));
 			}
 			else
 			{
@@ -770,7 +770,7 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 			// this is the last point, the highlight state changes between this point and the next,
 			// or the point has flag bit 1 set. A highlight change starts a new batch, so each
 			// batch is drawn in one colour.
-			if (polyline.Flags == __ConversionFunctions.UINT_TO_INT(__Vm.Visuelem3dpath.Limits.MaxPolylinePoints) || step == __ConversionFunctions.UDINT_TO_DINT(this.primaryDisplay.Data.LastIndex) || highlighted != nextHighlighted || __BitAccess.isBitSet(this.primaryDisplay.Data.Points[index].Flags, 1))
+			if (polyline.Flags == __ConversionFunctions.UINT_TO_INT(__Vm.Visuelem3dpath.PathPoint.DefaultCapacity) || step == __ConversionFunctions.UDINT_TO_DINT(this.primaryDisplay.Data.LastIndex) || highlighted != nextHighlighted || __BitAccess.isBitSet(this.primaryDisplay.Data.Points[index].StartTime, 1))
 			{
 				if (highlighted)
 				{
@@ -783,9 +783,9 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 
 				// Slot MaxPolylinePoints is used as scratch storage for the last point. The buffer
 				// therefore needs MaxPolylinePoints + 1 entries, and it is allocated with 101.
-				polyline.Items[__Vm.Visuelem3dpath.Limits.MaxPolylinePoints] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)polyline.Items[polyline.Flags - 1].__getDeepCopy(GlobalContext);
+				polyline.Items[__Vm.Visuelem3dpath.PathPoint.DefaultCapacity] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)polyline.Items[polyline.Flags - 1].__getDeepCopy(GlobalContext);
 				painter.DrawPolygon(polyline, 1, look, lineColors, this.ClientData, proxy, GlobalContext);
-				if (__BitAccess.isBitSet(this.primaryDisplay.Data.Points[index].Flags, 1))
+				if (__BitAccess.isBitSet(this.primaryDisplay.Data.Points[index].StartTime, 1))
 				{
 					polyline.Flags = 0;
 				}
@@ -794,14 +794,14 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 					// The last point is carried into slot 0 so the next batch continues from it
 					// without a gap. Flag bit 1 instead resets the count to 0, which leaves a
 					// break in the line after this point.
-					polyline.Items[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)polyline.Items[__Vm.Visuelem3dpath.Limits.MaxPolylinePoints].__getDeepCopy(GlobalContext);
+					polyline.Items[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)polyline.Items[__Vm.Visuelem3dpath.PathPoint.DefaultCapacity].__getDeepCopy(GlobalContext);
 					polyline.Flags = 1;
 				}
 			}
 
 			// Flag bit 0 requests a point marker. FillMode 1 draws a filled 5x5 square, 2 draws an
 			// X and 3 draws a plus. Any other non-zero FillMode draws nothing.
-			if (this.primaryDisplay.FillMode != 0 && __BitAccess.isBitSet(this.primaryDisplay.Data.Points[index].Flags, 0))
+			if (this.primaryDisplay.FillMode != 0 && __BitAccess.isBitSet(this.primaryDisplay.Data.Points[index].StartTime, 0))
 			{
 				if (this.primaryDisplay.FillMode == 1)
 				{
@@ -852,7 +852,7 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 
 			// Flag bit 2 adds a larger 7x7 square in the fixed marker colour, independent of
 			// FillMode.
-			if (__BitAccess.isBitSet(this.primaryDisplay.Data.Points[index].Flags, 2))
+			if (__BitAccess.isBitSet(this.primaryDisplay.Data.Points[index].StartTime, 2))
 			{
 				markerRegion.Entries[0].X = (short)(__ConversionFunctions.LREAL_TO_INT(screenPoint.X) - 3);
 				markerRegion.Entries[0].Y = (short)(__ConversionFunctions.LREAL_TO_INT(screenPoint.Y) - 3);
@@ -1000,17 +1000,17 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 			polyline.Flags = (short)(polyline.Flags + 1);
 			// Same batching as the primary path, without the highlight split. Flag bit 1 breaks
 			// the curve after this point.
-			if (polyline.Flags == __ConversionFunctions.UINT_TO_INT(__Vm.Visuelem3dpath.Limits.MaxPolylinePoints) || step == count || __BitAccess.isBitSet(this.secondaryDisplay.Brush.Points[index].Flags, 1))
+			if (polyline.Flags == __ConversionFunctions.UINT_TO_INT(__Vm.Visuelem3dpath.PathPoint.DefaultCapacity) || step == count || __BitAccess.isBitSet(this.secondaryDisplay.Brush.Points[index].StartTime, 1))
 			{
-				polyline.Items[__Vm.Visuelem3dpath.Limits.MaxPolylinePoints] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)polyline.Items[polyline.Flags - 1].__getDeepCopy(GlobalContext);
+				polyline.Items[__Vm.Visuelem3dpath.PathPoint.DefaultCapacity] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)polyline.Items[polyline.Flags - 1].__getDeepCopy(GlobalContext);
 				painter.DrawCurve(polyline, 1, look, colors, true, false, this.ClientData, proxy, GlobalContext);
-				if (__BitAccess.isBitSet(this.secondaryDisplay.Brush.Points[index].Flags, 1))
+				if (__BitAccess.isBitSet(this.secondaryDisplay.Brush.Points[index].StartTime, 1))
 				{
 					polyline.Flags = 0;
 				}
 				else
 				{
-					polyline.Items[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)polyline.Items[__Vm.Visuelem3dpath.Limits.MaxPolylinePoints].__getDeepCopy(GlobalContext);
+					polyline.Items[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)polyline.Items[__Vm.Visuelem3dpath.PathPoint.DefaultCapacity].__getDeepCopy(GlobalContext);
 					polyline.Flags = 1;
 				}
 			}
@@ -1156,9 +1156,9 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 				toZ = (short)(toZ / 2);
 			}
 
-			this.DrawGridLines(__Vm.Visuelem3dpath.Axes.UnitX, fromX, toX, __Vm.Visuelem3dpath.Axes.UnitY, fromY, toY, step, GlobalContext);
-			this.DrawGridLines(__Vm.Visuelem3dpath.Axes.UnitZ, fromZ, toZ, __Vm.Visuelem3dpath.Axes.UnitY, fromY, toY, step, GlobalContext);
-			this.DrawGridLines(__Vm.Visuelem3dpath.Axes.UnitX, fromX, toX, __Vm.Visuelem3dpath.Axes.UnitZ, fromZ, toZ, step, GlobalContext);
+			this.DrawGridLines(__Vm.Visuelem3dpath.PathConfig.AxisX, fromX, toX, __Vm.Visuelem3dpath.PathConfig.AxisY, fromY, toY, step, GlobalContext);
+			this.DrawGridLines(__Vm.Visuelem3dpath.PathConfig.AxisZ, fromZ, toZ, __Vm.Visuelem3dpath.PathConfig.AxisY, fromY, toY, step, GlobalContext);
+			this.DrawGridLines(__Vm.Visuelem3dpath.PathConfig.AxisX, fromX, toX, __Vm.Visuelem3dpath.PathConfig.AxisZ, fromZ, toZ, step, GlobalContext);
 		}
 	}
 	
@@ -1396,11 +1396,11 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 		//	local VAR
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct color = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
 		color.Foreground = 0xFFFF2020;
-		this.DrawAxisArrow(__Vm.Visuelem3dpath.Axes.UnitX, color, GlobalContext);
+		this.DrawAxisArrow(__Vm.Visuelem3dpath.PathConfig.AxisX, color, GlobalContext);
 		color.Foreground = 0xFF20FF20;
-		this.DrawAxisArrow(__Vm.Visuelem3dpath.Axes.UnitY, color, GlobalContext);
+		this.DrawAxisArrow(__Vm.Visuelem3dpath.PathConfig.AxisY, color, GlobalContext);
 		color.Foreground = 0xFF2020FF;
-		this.DrawAxisArrow(__Vm.Visuelem3dpath.Axes.UnitZ, color, GlobalContext);
+		this.DrawAxisArrow(__Vm.Visuelem3dpath.PathConfig.AxisZ, color, GlobalContext);
 	}
 	
 	

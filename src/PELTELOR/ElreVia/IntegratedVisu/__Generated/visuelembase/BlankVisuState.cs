@@ -64,7 +64,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         {
             __GlobalContext __Global = (__GlobalContext)GlobalContext;
             System.Int32 index = 0;
-            if (buffer != __Global.Visuelembase.E.yd)
+            if (buffer != __Global.Visuelembase.Elements.Null)
             {
                 index = 0;
                 while (!(index > length - 1))

@@ -401,7 +401,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 
       // Events of the kind Fd.akf are dropped here without being queued and without the queue-full
       // report.
-      if (!(eventKind == context.Cmpvisuhandler.Fd.akf))
+      if (!(eventKind == context.Cmpvisuhandler.HandlerConstants.akf))
       {
         // The array holds Capacity + 1 slots, indices 0 to Capacity, so up to 51 events can be
         // counted when Capacity is 50.
@@ -472,7 +472,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 
           // Only the kinds Fd.akj and Fd.akr are merged, and only into the newest queued event, so
           // a run of repeats from one client fills a single slot instead of the queue.
-          if (previousIndex >= 0 && (eventKind == context.Cmpvisuhandler.Fd.akj || eventKind == context.Cmpvisuhandler.Fd.akr))
+          if (previousIndex >= 0 && (eventKind == context.Cmpvisuhandler.HandlerConstants.akj || eventKind == context.Cmpvisuhandler.HandlerConstants.akr))
           {
             previous = Events[previousIndex];
 
@@ -483,7 +483,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
               // For Fd.akj the merge happens only when no payload is passed (data equals E.yd).
               // The newest entry takes the new time, duration and rectangle, and Count and Head
               // stay the same.
-              if (previous.Kind == context.Cmpvisuhandler.Fd.akj && data == context.Visuelembase.E.yd)
+              if (previous.Kind == context.Cmpvisuhandler.HandlerConstants.akj && data == context.Visuelembase.Elements.Null)
               {
                 previous.Time = time & ((long)4294967295L);
                 previous.Duration = duration & ((long)4294967295L);
@@ -495,7 +495,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
               {
                 // Fd.akr merges whatever its payload. The new payload replaces the old one through
                 // FillEventData, but the stored rectangle is kept.
-                if (previous.Kind == context.Cmpvisuhandler.Fd.akr)
+                if (previous.Kind == context.Cmpvisuhandler.HandlerConstants.akr)
                 {
                   previous.Time = time & ((long)4294967295L);
                   previous.Duration = duration & ((long)4294967295L);
@@ -583,7 +583,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 
       // Passing E.yd means "no payload", and the target then keeps its earlier Data and Count. The
       // array is stored by reference, not copied.
-      if (!(data == context.Visuelembase.E.yd))
+      if (!(data == context.Visuelembase.Elements.Null))
       {
         target.Data = data;
         target.Count = __ConversionFunctions.DINT_TO_DWORD(dataSize) & ((long)4294967295L);

@@ -66,7 +66,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             
             // Each reset registers this instance in the global context, so the latest one
             // constructed or reset is the one looked up there.
-            __Glob.Visuelembase.Ct.aqf = this;		/* Defaults für diese Variante -> registrieren */
+            __Glob.Visuelembase.Clients.Style = this;		/* Defaults für diese Variante -> registrieren */
         }
 
         #endregion
@@ -92,7 +92,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 result.value = status.value;
             }
             entry = __getHeaderLine_result;
-            if (!(entry == __Glob.Visuelembase.E.yd))
+            if (!(entry == __Glob.Visuelembase.Elements.Null))
             {	
                 // Colours are kept as 32-bit unsigned values; masking with 4294967295 drops any
                 // bits above 32, so a sign-extended -1 becomes 4294967295.
@@ -109,7 +109,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
         {
             __GlobalContext __Glob = (__GlobalContext) GlobalContext;
             
-            if (!(result==__Glob.Visuelembase.E.yd))
+            if (!(result==__Glob.Visuelembase.Elements.Null))
             {	
                 result.value = (value & 4294967295);
             }
@@ -183,7 +183,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 result.value = status.value;
             }
             entry = __getHeaderLine_result;
-            if (!(entry == __Glob.Visuelembase.E.yd))
+            if (!(entry == __Glob.Visuelembase.Elements.Null))
             {	
                 __getDINT_result = (entry.Info.dom);
             }
@@ -206,7 +206,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             
             // Empty or missing table, or no name: fails with the not-found status before any
             // string is compared, so SortedEntries is never indexed when EntryCount is zero.
-            if (((this.SortedEntries == __Glob.Visuelembase.E.yd) || (this.EntryCount <= (short)0)) || (name == __Glob.Visuelembase.E.yd))
+            if (((this.SortedEntries == __Glob.Visuelembase.Elements.Null) || (this.EntryCount <= (short)0)) || (name == __Glob.Visuelembase.Elements.Null))
             {	
                 found = null;
                 result.value = ((__Glob.Cmperrors2interfaces.Rh.doy) & 4294967295);
@@ -288,9 +288,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 result.value = status.value;
             }
             entry = __getHeaderLine_result;
-            if (!(entry == __Glob.Visuelembase.E.yd))
+            if (!(entry == __Glob.Visuelembase.Elements.Null))
             {	
-                if (!(entry.Info.nk == __Glob.Visuelembase.E.yd))
+                if (!(entry.Info.nk == __Glob.Visuelembase.Elements.Null))
                 {	
                     // A matching entry with no font stored falls back to the default font in the
                     // same way as a missing entry.
@@ -312,7 +312,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             long __getColor_result = this.GetColor(colorKey, defaultColor, colorStatusRef, GlobalContext);
             colorStatus=colorStatusRef.value;
             ((FontStruct)__GetFontWithColor_result).Color = (__getColor_result & 4294967295);
-            if (!(result == __Glob.Visuelembase.E.yd))
+            if (!(result == __Glob.Visuelembase.Elements.Null))
             {	
                 // A colour failure only replaces a successful font status; when the font lookup
                 // already failed, its status is kept.
@@ -342,7 +342,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 result.value = status.value;
             }
             entry = __getHeaderLine_result;
-            if (!(entry == __Glob.Visuelembase.E.yd))
+            if (!(entry == __Glob.Visuelembase.Elements.Null))
             {	
                 __GetString_result = (entry.Info.doo);
             }
@@ -352,7 +352,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             }
             // Both the entry's text and the caller's default may be null; the result is never
             // null, so callers can use it without checking.
-            if (__GetString_result == __Glob.Visuelembase.E.yd)
+            if (__GetString_result == __Glob.Visuelembase.Elements.Null)
             {	
                 __GetString_result = "";
             }
@@ -402,7 +402,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 result.value = status.value;
             }
             entry = __getHeaderLine_result;
-            if (!(entry == __Glob.Visuelembase.E.yd))
+            if (!(entry == __Glob.Visuelembase.Elements.Null))
             {	
                 // Same 32-bit mask as for colours, so UDINT values stay in the range 0 to
                 // 4294967295.
@@ -578,19 +578,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             
             // The Second colours are only applied while Active is set and the bso bit is
             // requested; otherwise the First colours are used.
-            if ((((this.ChangeFlags & __Glob.Visuelembase.Kd.bso) != 0) && this.Active))
+            if ((((this.ChangeFlags & __Glob.Visuelembase.Display.bso) != 0) && this.Active))
             {	
-                if ((this.ChangeFlags & __Glob.Visuelembase.Kd.bsm) != 0)
+                if ((this.ChangeFlags & __Glob.Visuelembase.Display.bsm) != 0)
                 {	
                     this.Colors.Foreground = ((this.ColorPair.Second.Foreground) & 4294967295);
                 }
-                if ((this.ChangeFlags & __Glob.Visuelembase.Kd.bsn) != 0)
+                if ((this.ChangeFlags & __Glob.Visuelembase.Display.bsn) != 0)
                 {	
                     this.Colors.Background = ((this.ColorPair.Second.Background) & 4294967295);
                 }
                 // When neither the foreground nor the background bit is set, the colours are reset
                 // to DefaultColors as a whole.
-                if (((this.ChangeFlags & __Glob.Visuelembase.Kd.bsn) == 0) && ((this.ChangeFlags & __Glob.Visuelembase.Kd.bsm) == 0))
+                if (((this.ChangeFlags & __Glob.Visuelembase.Display.bsn) == 0) && ((this.ChangeFlags & __Glob.Visuelembase.Display.bsm) == 0))
                 {	
                     // This assigns the DefaultColors object itself, so later writes to Colors also
                     // change DefaultColors.
@@ -599,11 +599,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             }
             else
             {	
-                if ((this.ChangeFlags & __Glob.Visuelembase.Kd.bsk) != 0)
+                if ((this.ChangeFlags & __Glob.Visuelembase.Display.bsk) != 0)
                 {	
                     this.Colors.Foreground = ((this.ColorPair.First.Foreground) & 4294967295);
                 }
-                if ((this.ChangeFlags & __Glob.Visuelembase.Kd.bsl) != 0)
+                if ((this.ChangeFlags & __Glob.Visuelembase.Display.bsl) != 0)
                 {	
                     this.Colors.Background = ((this.ColorPair.First.Background) & 4294967295);
                 }

@@ -145,7 +145,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 }
             }
             for (index = 0; (!(index > ModalTop)); index = (short)(index + 1)) {
-                if (!(ModalDialogs[index].Dialog == context.Visuelembase.E.yd)) {
+                if (!(ModalDialogs[index].Dialog == context.Visuelembase.Elements.Null)) {
                     // This uses the top entry (ModalTop / StackTop) on every pass, not the entry
                     // at index. With n dialogs, the top one is processed n times and the others
                     // not at all.
@@ -155,7 +155,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 }
             }
             for (index = 0; (!(index > StackTop)); index = (short)(index + 1)) {
-                if (!(StackedDialogs[index].Dialog == context.Visuelembase.E.yd)) {
+                if (!(StackedDialogs[index].Dialog == context.Visuelembase.Elements.Null)) {
                     ApplyDialogRect(null, StackedDialogs[StackTop].Dialog, StackedDialogs[StackTop].Handler, StackedDialogs[StackTop].Id, GlobalContext);
                     ((IVisualElementIEC)StackedDialogs[StackTop].Dialog).GetUpdateRects(mode, GlobalContext);
                     UpdateDialogArea(null, StackedDialogs[StackTop].Dialog, StackedDialogs[StackTop].Handler, StackedDialogs[StackTop].Id, GlobalContext);
@@ -181,11 +181,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             bool result = false;
             StructElementInfo elementInfo = new StructElementInfo(GlobalContext);
             IDialogInterface dialogInterface = null;
-            elementInfo.RequestedInfo = context.Visuelembase.Cs.bje;
-            if (!(dialog == context.Visuelembase.E.yd)) {
+            elementInfo.RequestedInfo = context.Visuelembase.ElementInfo2.bje;
+            if (!(dialog == context.Visuelembase.Elements.Null)) {
                 elementInfo.__aff = fileDialogInfo;
                 dialogInterface = GetClientInterface(dialog, Client, GlobalContext);
-                if (!(dialogInterface == context.Visuelembase.E.yd)) {
+                if (!(dialogInterface == context.Visuelembase.Elements.Null)) {
                     dialog.SetDialogInterface(dialogInterface, GlobalContext);
                 }
                 ((IVisualElementIEC)dialog).ElementInfo(elementInfo, GlobalContext);
@@ -226,12 +226,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             bool result = false;
             short index = 0;
             for (index = 0; (!(index > ModalTop)); index = (short)(index + 1)) {
-                if (!(ModalDialogs[index].Dialog == context.Visuelembase.E.yd)) {
+                if (!(ModalDialogs[index].Dialog == context.Visuelembase.Elements.Null)) {
                     ((IVisualElementIEC)ModalDialogs[index].Dialog).Update(GlobalContext);
                 }
             }
             for (index = 0; (!(index > StackTop)); index = (short)(index + 1)) {
-                if (!(StackedDialogs[index].Dialog == context.Visuelembase.E.yd)) {
+                if (!(StackedDialogs[index].Dialog == context.Visuelembase.Elements.Null)) {
                     ((IVisualElementIEC)StackedDialogs[index].Dialog).Update(GlobalContext);
                 }
             }
@@ -255,7 +255,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             bool heightClipped = false;
             // When this configuration flag is set, placement is skipped and the dialog is drawn at
             // its own size from the origin.
-            if (context.Visuelembase.Ct.bz.GetBoolValue((context.Visuelembase.Kd.buc).GetString(), context.Visuelembase.Kd.bul, GlobalContext)) {
+            if (context.Visuelembase.Clients.SettingsManager.GetBoolValue((context.Visuelembase.Display.buc).GetString(), context.Visuelembase.Display.bul, GlobalContext)) {
                 placed.TopLeft.X = 0;
                 placed.TopLeft.Y = 0;
                 placed.BottomRight.X = size.X;
@@ -282,7 +282,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 else {
                     placed.TopLeft.X = area.TopLeft.X;
                     placed.BottomRight.X = area.BottomRight.X;
-                    if (!(fits == context.Visuelembase.E.yd)) {
+                    if (!(fits == context.Visuelembase.Elements.Null)) {
                         fits.value = false;
                     }
                     widthClipped = true;
@@ -303,7 +303,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         placed.TopLeft.X = (short)((area.BottomRight.X - area.TopLeft.X) / 2 - size.X / 2 + area.TopLeft.X);
                         placed.BottomRight.X = (short)(placed.TopLeft.X + size.X);
                     }
-                    if (!(fits == context.Visuelembase.E.yd)) {
+                    if (!(fits == context.Visuelembase.Elements.Null)) {
                         fits.value = false;
                     }
                     heightClipped = true;
@@ -343,7 +343,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     DialogRequests[index].Id = flags & 4294967295;
                     DialogRequests[index].Timestamp = RequestSequence & 4294967295;
                     result = true;
-                    context.Visuelembase.Ct.aac.ado(client, GlobalContext);
+                    context.Visuelembase.Clients.ActiveList.ado(client, GlobalContext);
                     return result;
                 }
             }
@@ -359,7 +359,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             __GlobalContext context = (__GlobalContext)GlobalContext;
             bool result = false;
             result = false;
-            if (rect == context.Visuelembase.E.yd) {
+            if (rect == context.Visuelembase.Elements.Null) {
                 result = true;
                 return result;
             }
@@ -388,7 +388,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             // of the previous cycle.
             UpdateStackBounds(GlobalContext);
             if (FileDialogActive) {
-                context.Visuelembase.Ly.cfl.ExecuteByTag(context.Visuelembase.Ph.cyz, commandParameters, GlobalContext);
+                context.Visuelembase.Layers.cfl.ExecuteByTag(context.Visuelembase.Constants2.cyz, commandParameters, GlobalContext);
             }
             for (requestIndex = 0; (requestIndex <= context.Visuelembase.Qv.dlk - 1); requestIndex = (short)(requestIndex + 1)) {
                 if (DialogRequests[requestIndex].IsBinding) {
@@ -466,7 +466,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     }
                     // Close requests are matched only while the client has a focused element,
                     // because the close result is delivered to that element through HandleInput.
-                    if (!(FocusedElement == context.Visuelembase.E.yd)) {
+                    if (!(FocusedElement == context.Visuelembase.Elements.Null)) {
                         // The stack is searched from the top down so the most recently opened
                         // instance of a dialog is closed first. The inner break stops after one
                         // match per request.
@@ -489,7 +489,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                                 Client.GlobalData.cmp = DialogRequests[requestIndex].Timestamp & 4294967295;
                                 if (((IVisualisationIEC)DialogRequests[requestIndex].Dialog).GetName(false, GlobalContext).Equals("FileOpenSave")) {
                                     FileDialogActive = false;
-                                    context.Visuelembase.Ly.cfl.ExecuteByTag(context.Visuelembase.Ph.cyz, commandParameters, GlobalContext);
+                                    context.Visuelembase.Layers.cfl.ExecuteByTag(context.Visuelembase.Constants2.cyz, commandParameters, GlobalContext);
                                 }
                                 dialog = StackedDialogs[dialogIndex].Dialog;
                                 flags = StackedDialogs[dialogIndex].Id & 4294967295;
@@ -590,9 +590,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             short index = 0;
             IVisualisationIEC dialog = null;
             for (index = 0; (!(index > ModalTop)); index = (short)(index + 1)) {
-                if (!(ModalDialogs[index].Dialog == context.Visuelembase.E.yd)) {
+                if (!(ModalDialogs[index].Dialog == context.Visuelembase.Elements.Null)) {
                     dialog = ModalDialogs[index].Dialog;
-                    if (Client.InputData.afe.afr != context.Visuelembase.E.yd) {
+                    if (Client.InputData.afe.afr != context.Visuelembase.Elements.Null) {
                         if (Client.InputData.afe.afr == dialog) {
                             ApplyDialogRect(Client.cb, ModalDialogs[index].Dialog, ModalDialogs[index].Handler, 0L, GlobalContext);
                             context.Visuelembase.dep(ModalDialogs[index].Dialog, Client, GlobalContext);
@@ -603,7 +603,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             }
             for (index = 0; (!(index > StackTop)); index = (short)(index + 1)) {
                 dialog = StackedDialogs[index].Dialog;
-                if (Client.InputData.afe.afr != context.Visuelembase.E.yd) {
+                if (Client.InputData.afe.afr != context.Visuelembase.Elements.Null) {
                     if (Client.InputData.afe.afr == dialog) {
                         ApplyDialogRect(Client.cb, StackedDialogs[index].Dialog, StackedDialogs[index].Handler, StackedDialogs[index].Id, GlobalContext);
                         context.Visuelembase.dep(StackedDialogs[index].Dialog, Client, GlobalContext);
@@ -619,7 +619,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             __GlobalContext context = (__GlobalContext)GlobalContext;
             short count = 0;
             short index = 0;
-            if (dialogs == context.Visuelembase.E.yd || maxCount == 0) {
+            if (dialogs == context.Visuelembase.Elements.Null || maxCount == 0) {
                 count = 0;
                 return count;
             }
@@ -627,7 +627,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 if (!(count < maxCount)) {
                     break;
                 }
-                if (!(RegisteredDialogs[index] == context.Visuelembase.E.yd)) {
+                if (!(RegisteredDialogs[index] == context.Visuelembase.Elements.Null)) {
                     dialogs[count] = RegisteredDialogs[index];
                     count = (short)(count + 1);
                 }
@@ -687,12 +687,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             ProcessDialogRequests(GlobalContext);
             SetDialogInterfaces(true, GlobalContext);
             for (index = 0; (!(index > ModalTop)); index = (short)(index + 1)) {
-                if (!(ModalDialogs[index].Dialog == context.Visuelembase.E.yd)) {
+                if (!(ModalDialogs[index].Dialog == context.Visuelembase.Elements.Null)) {
                     ((IVisualElementIEC)ModalDialogs[index].Dialog).SetClientData(Client, GlobalContext);
                 }
             }
             for (index = 0; (!(index > StackTop)); index = (short)(index + 1)) {
-                if (!(StackedDialogs[index].Dialog == context.Visuelembase.E.yd)) {
+                if (!(StackedDialogs[index].Dialog == context.Visuelembase.Elements.Null)) {
                     ((IVisualElementIEC)StackedDialogs[index].Dialog).SetClientData(Client, GlobalContext);
                 }
             }
@@ -733,7 +733,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
         public virtual IDialogInterface GetClientInterface(IVisualisationDialogIEC dialog, IVisuStructClientData client, IGlobalContext GlobalContext) {
             __GlobalContext context = (__GlobalContext)GlobalContext;
             IDialogInterface result = null;
-            if (dialog.GetDialogInterfaceSize(GlobalContext) == 0 || ((ClientData2)client) == context.Visuelembase.E.yd) {
+            if (dialog.GetDialogInterfaceSize(GlobalContext) == 0 || ((ClientData2)client) == context.Visuelembase.Elements.Null) {
                 result = null;
                 return result;
             }
@@ -753,9 +753,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             ClientData2 client = null;
             long oldestTimestamp = 0L;
             short index = 0;
-            ((IClientManager)context.Visuelembase.Ct.aae).BeginIteration(GlobalContext);
-            client = (ClientData2)((IClientManager)context.Visuelembase.Ct.aae).GetNextClient(GlobalContext);
-            while (!(client == context.Visuelembase.E.yd)) {
+            ((IClientManager)context.Visuelembase.Clients.ClientManager).BeginIteration(GlobalContext);
+            client = (ClientData2)((IClientManager)context.Visuelembase.Clients.ClientManager).GetNextClient(GlobalContext);
+            while (!(client == context.Visuelembase.Elements.Null)) {
                 if (oldestTimestamp == 0) {
                     oldestTimestamp = client.GlobalData.cmp & 4294967295;
                 }
@@ -764,7 +764,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     // sequences throughout this class.
                     oldestTimestamp = System.Math.Min(oldestTimestamp, client.GlobalData.cmp) & 4294967295;
                 }
-                client = (ClientData2)((IClientManager)context.Visuelembase.Ct.aae).GetNextClient(GlobalContext);
+                client = (ClientData2)((IClientManager)context.Visuelembase.Clients.ClientManager).GetNextClient(GlobalContext);
             }
             for (index = 0; (index <= context.Visuelembase.Qv.dlk - 1); index = (short)(index + 1)) {
                 if (DialogRequests[index].IsBinding && (DialogRequests[index].Id & 64) > 0) {
@@ -792,14 +792,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             ZoomTransform emptyTransform = new ZoomTransform(GlobalContext);
             proxy = Client.cb;
             for (index = 0; (!(index > ModalTop)); index = (short)(index + 1)) {
-                if (!(ModalDialogs[index].Dialog == context.Visuelembase.E.yd)) {
+                if (!(ModalDialogs[index].Dialog == context.Visuelembase.Elements.Null)) {
                     ApplyDialogRect(proxy, ModalDialogs[index].Dialog, ModalDialogs[index].Handler, 0L, GlobalContext);
                     ((IVisualElementIEC)ModalDialogs[index].Dialog).Paint(paintContext, GlobalContext);
                     UpdateDialogArea(proxy, ModalDialogs[index].Dialog, ModalDialogs[index].Handler, 0L, GlobalContext);
                 }
             }
             for (index = 0; (!(index > StackTop)); index = (short)(index + 1)) {
-                if (!(StackedDialogs[index].Dialog == context.Visuelembase.E.yd)) {
+                if (!(StackedDialogs[index].Dialog == context.Visuelembase.Elements.Null)) {
                     ApplyDialogRect(proxy, StackedDialogs[index].Dialog, StackedDialogs[index].Handler, StackedDialogs[index].Id, GlobalContext);
                     ((IVisualElementIEC)StackedDialogs[index].Dialog).Paint(paintContext, GlobalContext);
                     UpdateDialogArea(proxy, StackedDialogs[index].Dialog, StackedDialogs[index].Handler, StackedDialogs[index].Id, GlobalContext);
@@ -809,8 +809,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     if ((StackedDialogs[StackTop].Id & __ConversionFunctions.INT_TO_DWORD(4)) != 0) {
                         if (!StackedDialogs[StackTop].IsOpen) {
                             StackedDialogs[StackTop].IsOpen = true;
-                            elementInfo.RequestedInfo = context.Visuelembase.Cs.bjc;
-                            if (((IVisualElementIEC)StackedDialogs[StackTop].Dialog).ElementInfo(elementInfo, GlobalContext) == context.Visuelembase.Cs.zf) {
+                            elementInfo.RequestedInfo = context.Visuelembase.ElementInfo2.bjc;
+                            if (((IVisualElementIEC)StackedDialogs[StackTop].Dialog).ElementInfo(elementInfo, GlobalContext) == context.Visuelembase.ElementInfo2.zf) {
                                 ShortWrapper countWrapper = new ShortWrapper((short)0);
                                 IVisualElementIEC[] elementArray = ((IVisualisationIEC)StackedDialogs[StackTop].Dialog).GetElementArray(countWrapper, GlobalContext);
                                 elementCount = countWrapper.value;
@@ -854,12 +854,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 return result;
             }
             for (index = 0; (!(index > ModalTop)); index = (short)(index + 1)) {
-                if (!(ModalDialogs[index].Dialog == context.Visuelembase.E.yd)) {
+                if (!(ModalDialogs[index].Dialog == context.Visuelembase.Elements.Null)) {
                     CloseDialog(ModalDialogs[index].Dialog, client, GlobalContext);
                 }
             }
             for (index = 0; (!(index > StackTop)); index = (short)(index + 1)) {
-                if (!(StackedDialogs[index].Dialog == context.Visuelembase.E.yd)) {
+                if (!(StackedDialogs[index].Dialog == context.Visuelembase.Elements.Null)) {
                     CloseDialog(StackedDialogs[index].Dialog, client, GlobalContext);
                 }
             }
@@ -920,7 +920,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 if (!DialogRequests[index].IsBinding) {
                     DialogRequests[index].Dialog = dialog;
                     DialogRequests[index].abs = (ClientData2)client;
-                    if (!((VisuRectangle)rect == context.Visuelembase.E.yd)) {
+                    if (!((VisuRectangle)rect == context.Visuelembase.Elements.Null)) {
                         DialogRequests[index].Handler = (VisuRectangle)((VisuRectangle)rect).__getDeepCopy(GlobalContext);
                     }
                     else {
@@ -940,7 +940,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     DialogRequests[index].Id = flags & 4294967295;
                     DialogRequests[index].Timestamp = RequestSequence & 4294967295;
                     result = true;
-                    context.Visuelembase.Ct.aac.ado((ClientData2)client, GlobalContext);
+                    context.Visuelembase.Clients.ActiveList.ado((ClientData2)client, GlobalContext);
                     return result;
                 }
             }
@@ -992,10 +992,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             short result = 0;
             short index = 0;
             if (((IVisualisationIEC)dialog).GetName(false, GlobalContext).Equals("FileOpenSave")) {
-                context.Visuelembase.Oz.czc = true;
+                context.Visuelembase.Context2.czc = true;
             }
             for (index = 0; (index <= context.Visuelembase.Qv.dll); index = (short)(index + 1)) {
-                if (RegisteredDialogs[index] == context.Visuelembase.E.yd) {
+                if (RegisteredDialogs[index] == context.Visuelembase.Elements.Null) {
                     RegisteredDialogs[index] = dialog;
                     result = context.Visuelembase.Qv.dlp;
                     return result;
@@ -1012,11 +1012,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             IDialogInterface dialogInterface = null;
             short index = 0;
             for (index = 0; (!(index > ModalTop)); index = (short)(index + 1)) {
-                if (!(ModalDialogs[index].Dialog == context.Visuelembase.E.yd)) {
+                if (!(ModalDialogs[index].Dialog == context.Visuelembase.Elements.Null)) {
                     dialog = ModalDialogs[index].Dialog;
                     ((IVisualElementIEC)dialog).SetClientData(Client, GlobalContext);
                     dialogInterface = GetClientInterface(dialog, Client, GlobalContext);
-                    if (!(dialogInterface == context.Visuelembase.E.yd)) {
+                    if (!(dialogInterface == context.Visuelembase.Elements.Null)) {
                         if (apply) {
                             dialog.SetDialogInterface(dialogInterface, GlobalContext);
                         }
@@ -1027,11 +1027,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 }
             }
             for (index = 0; (!(index > StackTop)); index = (short)(index + 1)) {
-                if (!(StackedDialogs[index].Dialog == context.Visuelembase.E.yd)) {
+                if (!(StackedDialogs[index].Dialog == context.Visuelembase.Elements.Null)) {
                     dialog = StackedDialogs[index].Dialog;
                     ((IVisualElementIEC)dialog).SetClientData(Client, GlobalContext);
                     dialogInterface = GetClientInterface(dialog, Client, GlobalContext);
-                    if (!(dialogInterface == context.Visuelembase.E.yd)) {
+                    if (!(dialogInterface == context.Visuelembase.Elements.Null)) {
                         if (apply) {
                             dialog.SetDialogInterface(dialogInterface, GlobalContext);
                         }
@@ -1080,7 +1080,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             else {
                 placed.TopLeft.X = area.TopLeft.X;
                 placed.BottomRight.X = area.BottomRight.X;
-                if (!(fits == context.Visuelembase.E.yd)) {
+                if (!(fits == context.Visuelembase.Elements.Null)) {
                     fits.value = false;
                 }
                 widthClipped = true;
@@ -1114,7 +1114,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         placed.BottomRight.X = area.BottomRight.X;
                     }
                 }
-                if (!(fits == context.Visuelembase.E.yd)) {
+                if (!(fits == context.Visuelembase.Elements.Null)) {
                     fits.value = false;
                 }
                 heightClipped = true;
@@ -1210,8 +1210,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 // assumed to have the same length.
                 elementCount = idCountWrapper.value;
                 elementIds = idArray;
-                result = context.Visuelembase.dly(client, elements, elementIds, elementCount, locator, elementEvent, includeMask, excludeMask, elementPath, callingElement, context.Visuelembase.Cv.abj, context.Visuelembase.Cv.abj, 0, GlobalContext) & 4294967295;
-                if (result == context.Visuelembase.Cv.aay) {
+                result = context.Visuelembase.dly(client, elements, elementIds, elementCount, locator, elementEvent, includeMask, excludeMask, elementPath, callingElement, context.Visuelembase.InputActions.abj, context.Visuelembase.InputActions.abj, 0, GlobalContext) & 4294967295;
+                if (result == context.Visuelembase.InputActions.aay) {
                     elementEvent.afr = StackedDialogs[StackTop].Dialog;
                     found = true;
                 }
@@ -1219,14 +1219,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 // When a stacked dialog is open but nothing is hit, the result is abc, not the aaz
                 // returned when there are no dialogs at all.
                 if (!found) {
-                    result = context.Visuelembase.Cv.abc & 4294967295;
+                    result = context.Visuelembase.InputActions.abc & 4294967295;
                 }
                 return result;
             }
             if (!(ModalTop < 0)) {
                 for (index = ModalTop; (index >= 0); index += -1) {
                     dialog = ModalDialogs[index].Dialog;
-                    if (!(context.Visuelembase.E.yd == dialog)) {
+                    if (!(context.Visuelembase.Elements.Null == dialog)) {
                         ((IVisualElementIEC)dialog).SetClientData((IVisuStructClientData)client, GlobalContext);
                         ApplyDialogRect(null, dialog, ModalDialogs[index].Handler, 0L, GlobalContext);
                         locator = client.InputData.afe;
@@ -1238,8 +1238,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         short[] idArray = ((IVisualisationIEC)dialog).GetElementIdArray(idCountWrapper, GlobalContext);
                         elementCount = idCountWrapper.value;
                         elementIds = idArray;
-                        result = context.Visuelembase.dly(client, elements, elementIds, elementCount, locator, elementEvent, includeMask, excludeMask, elementPath, callingElement, context.Visuelembase.Cv.abj, context.Visuelembase.Cv.abj, 0, GlobalContext) & 4294967295;
-                        if (result == context.Visuelembase.Cv.aay) {
+                        result = context.Visuelembase.dly(client, elements, elementIds, elementCount, locator, elementEvent, includeMask, excludeMask, elementPath, callingElement, context.Visuelembase.InputActions.abj, context.Visuelembase.InputActions.abj, 0, GlobalContext) & 4294967295;
+                        if (result == context.Visuelembase.InputActions.aay) {
                             elementEvent.afr = dialog;
                             found = true;
                         }
@@ -1250,7 +1250,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     }
                 }
             }
-            result = context.Visuelembase.Cv.aaz & 4294967295;
+            result = context.Visuelembase.InputActions.aaz & 4294967295;
             return result;
         }
 
@@ -1298,7 +1298,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             short count = 0;
             short index = 0;
             for (index = 0; (!(index > context.Visuelembase.Qv.dll)); index = (short)(index + 1)) {
-                if (!(RegisteredDialogs[index] == context.Visuelembase.E.yd)) {
+                if (!(RegisteredDialogs[index] == context.Visuelembase.Elements.Null)) {
                     count = (short)(count + 1);
                 }
             }
@@ -1340,7 +1340,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             __IecString searchName = new __IecString(255);
             short candidate = -1;
             for (index = 0; (!(index > context.Visuelembase.Qv.dll)); index = (short)(index + 1)) {
-                if (!(RegisteredDialogs[index] == context.Visuelembase.E.yd)) {
+                if (!(RegisteredDialogs[index] == context.Visuelembase.Elements.Null)) {
                     fullName.__MOVE(((IVisualisationIEC)RegisteredDialogs[index]).GetName(true, GlobalContext));
                     if (context.Visuelembase.dia(fullName, name, GlobalContext) == 0) {
                         result = index;
@@ -1357,7 +1357,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             }
             if (candidate == -1) {
                 for (index = 0; (!(index > context.Visuelembase.Qv.dll)); index = (short)(index + 1)) {
-                    if (!(RegisteredDialogs[index] == context.Visuelembase.E.yd)) {
+                    if (!(RegisteredDialogs[index] == context.Visuelembase.Elements.Null)) {
                         fullName.__MOVE(((IVisualisationIEC)RegisteredDialogs[index]).GetName(false, GlobalContext));
                         if (context.Stringutils.dna(name, fullName, 0, GlobalContext) > 0) {
                             result = index;
@@ -1400,7 +1400,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 if (!(ModalTop < 0)) {
                     for (index = ModalTop; (index >= 0); index += -1) {
                         dialog = ModalDialogs[index].Dialog;
-                        if (!(context.Visuelembase.E.yd == dialog)) {
+                        if (!(context.Visuelembase.Elements.Null == dialog)) {
                             ((IVisualElementIEC)dialog).SetClientData((IVisuStructClientData)Client, GlobalContext);
                             ApplyDialogRect(null, dialog, ModalDialogs[index].Handler, 0L, GlobalContext);
                             result = ((IVisualElementIEC)dialog).HandleInput(inputEvent, GlobalContext);
@@ -1421,7 +1421,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
         public virtual void SetRequestSource(VisuEvent inputEvent, ClientVisuState request, IGlobalContext GlobalContext) {
             __GlobalContext context = (__GlobalContext)GlobalContext;
             inputEvent.PendingValue = request;
-            inputEvent.Kind = context.Cmpvisuhandler.Fd.aks & 4294967295;
+            inputEvent.Kind = context.Cmpvisuhandler.HandlerConstants.aks & 4294967295;
         }
 
         public virtual bool CloseDialog(IVisualisationDialogIEC dialog, IVisuStructClientData client, IGlobalContext GlobalContext) {

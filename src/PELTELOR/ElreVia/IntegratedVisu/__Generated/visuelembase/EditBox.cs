@@ -79,7 +79,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         /// Does nothing unless the tooltip feature flag in the element-base globals is set. Always
         /// returns false; its effect is only on the rectangle list and the handler's own state.
         /// </summary>
-        public virtual Boolean HandleMouseEvent(PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent visuEvent, Int16 clientType, RectangleList rectangles, IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; Boolean result = false; PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle rectangle = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext); Int16 scope = 0; if (!__GCtx.Visuelembase.Ly.cuk) { return result; }
+        public virtual Boolean HandleMouseEvent(PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent visuEvent, Int16 clientType, RectangleList rectangles, IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; Boolean result = false; PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle rectangle = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext); Int16 scope = 0; if (!__GCtx.Visuelembase.Layers.cuk) { return result; }
             // Client type 4 selects scope 0, and any other type selects scope 1. The scope is
             // passed on to the rectangle computation below.
             if (clientType == 4) 
@@ -88,7 +88,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             { scope = 1; }
              // For an event of the matched kind that carries data, the new tooltip area is
              // computed and the previous area is queued for redraw before it is replaced.
-             if ((visuEvent.Kind == __GCtx.Cmpvisuhandler.Fd.akp) && (visuEvent.Data != __GCtx.Visuelembase.E.yd)) {
+             if ((visuEvent.Kind == __GCtx.Cmpvisuhandler.HandlerConstants.akp) && (visuEvent.Data != __GCtx.Visuelembase.Elements.Null)) {
                  __GCtx.Visuelembase.cul(visuEvent, scope, rectangle, GlobalContext);
                  // The old rectangle is invalidated only once. IsPending is cleared here and set
                  // again below for the new rectangle.
@@ -120,11 +120,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         /// than the configured delay. While no element is hovered, or the delay has not passed, the
         /// shown state is dropped and a refresh is requested.
         /// </summary>
-        public virtual Boolean ShowTooltip(VisuInputData inputData, RectangleList rectangles, VisuElementProxy proxy, IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; Boolean result = false; Char[] tooltipText = null; Int64 entryFlag = 0; if (!__GCtx.Visuelembase.Ly.cuk) { return result; }
+        public virtual Boolean ShowTooltip(VisuInputData inputData, RectangleList rectangles, VisuElementProxy proxy, IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; Boolean result = false; Char[] tooltipText = null; Int64 entryFlag = 0; if (!__GCtx.Visuelembase.Layers.cuk) { return result; }
             // TickCount is a signed 32-bit millisecond counter that wraps. Subtracting the stored
             // start time keeps the elapsed time correct across the wrap, as long as the stored
             // value came from TickCount too.
-            if ((inputData.bni.cng != __GCtx.Visuelembase.E.yd) && ((System.Environment.TickCount - inputData.bni.cni) > __GCtx.Visuelembase.Ly.cuo)) {
+            if ((inputData.bni.cng != __GCtx.Visuelembase.Elements.Null) && ((System.Environment.TickCount - inputData.bni.cni) > __GCtx.Visuelembase.Layers.cuo)) {
                  // A tooltip that is already shown is written again only if a queued redraw covers
                  // its rectangle. Otherwise it would be redrawn on every call.
                  if (!TooltipShown || (TooltipShown && rectangles.IsRectangleCovered(Tooltip, GlobalContext))) {
@@ -202,7 +202,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         /// Returns the byte code at index, or 0 when no text is set or index is past Length.
         /// Because of the &gt; test, index == Length still reads the array.
         /// </summary>
-        public virtual Int16 CharAt(Int16 index, IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; Int16 result = 0; if (Text == __GCtx.Visuelembase.E.yd) {
+        public virtual Int16 CharAt(Int16 index, IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; Int16 result = 0; if (Text == __GCtx.Visuelembase.Elements.Null) {
                  return result;
              }
              if (index > Length) {
@@ -222,7 +222,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         /// sign up to and including the first recognised conversion letter, and sets conversion for
         /// some letters. The caller's conversion value is left unchanged for other letters.
         /// </summary>
-        public virtual PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ParseString(PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper conversion, IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString result = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(); Int16 index = 0; Int16 code = 0; Boolean inFormat = false; Boolean found = false; PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString charString = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(1); Int16[] formatChars = null; formatChars = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__CREATE_4(new Int32 [] {14}, GlobalContext); formatChars[0] = __GCtx.Visuelembase.Lq.ccx; formatChars[1] = __GCtx.Visuelembase.Lq.ccy; formatChars[2] = __GCtx.Visuelembase.Lq.ccz; formatChars[3] = __GCtx.Visuelembase.Lq.cda; formatChars[4] = __GCtx.Visuelembase.Lq.cdc; formatChars[5] = __GCtx.Visuelembase.Lq.cdg; formatChars[6] = __GCtx.Visuelembase.Lq.cdh; formatChars[7] = __GCtx.Visuelembase.Lq.cdi; formatChars[8] = __GCtx.Visuelembase.Lq.cdk; formatChars[9] = __GCtx.Visuelembase.Lq.cdl; formatChars[10] = __GCtx.Visuelembase.Lq.ccp; formatChars[11] = __GCtx.Visuelembase.Lq.ccq; formatChars[12] = __GCtx.Visuelembase.Lq.ccu; formatChars[13] = __GCtx.Visuelembase.Lq.ccv; Int16 i = 0; if (Text == __GCtx.Visuelembase.E.yd) {
+        public virtual PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ParseString(PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper conversion, IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString result = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(); Int16 index = 0; Int16 code = 0; Boolean inFormat = false; Boolean found = false; PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString charString = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(1); Int16[] formatChars = null; formatChars = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__CREATE_4(new Int32 [] {14}, GlobalContext); formatChars[0] = __GCtx.Visuelembase.Delimiters.LowerD; formatChars[1] = __GCtx.Visuelembase.Delimiters.LowerE; formatChars[2] = __GCtx.Visuelembase.Delimiters.LowerF; formatChars[3] = __GCtx.Visuelembase.Delimiters.LowerG; formatChars[4] = __GCtx.Visuelembase.Delimiters.LowerI; formatChars[5] = __GCtx.Visuelembase.Delimiters.LowerO; formatChars[6] = __GCtx.Visuelembase.Delimiters.LowerP; formatChars[7] = __GCtx.Visuelembase.Delimiters.LowerS; formatChars[8] = __GCtx.Visuelembase.Delimiters.LowerU; formatChars[9] = __GCtx.Visuelembase.Delimiters.LowerX; formatChars[10] = __GCtx.Visuelembase.Delimiters.UpperE; formatChars[11] = __GCtx.Visuelembase.Delimiters.UpperG; formatChars[12] = __GCtx.Visuelembase.Delimiters.UpperS; formatChars[13] = __GCtx.Visuelembase.Delimiters.UpperX; Int16 i = 0; if (Text == __GCtx.Visuelembase.Elements.Null) {
                  return result;
              }
              code = (Int16)(CharAt(index, GlobalContext) & 255);
@@ -232,14 +232,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                  if (!inFormat) {
                      // A doubled marker is an escaped literal. The extra index step skips its
                      // second character, and scanning goes on outside a format.
-                     if (code == __GCtx.Visuelembase.Lq.ccj) {
+                     if (code == __GCtx.Visuelembase.Delimiters.Percent) {
                          code = (Int16)(CharAt((Int16)(index + 1), GlobalContext) & 255);
                          // A marker as the last character gives an empty result, so no format is
                          // reported.
                          if (code == 0) {
                              return result;
                          }
-                         if (code == __GCtx.Visuelembase.Lq.ccj) {
+                         if (code == __GCtx.Visuelembase.Delimiters.Percent) {
                              index++;
                          }
                          else 
@@ -253,11 +253,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 { for (i = 0; i <= 13; i++) {
                      if (code == formatChars[i]) {
                          found = true;
-                         if (code == __GCtx.Visuelembase.Lq.cdg) {
+                         if (code == __GCtx.Visuelembase.Delimiters.LowerO) {
                              conversion.value = (Int16)(ConvertTwoCode);
                          }
                          else 
-                        { if ((code == __GCtx.Visuelembase.Lq.cdl) || (code == __GCtx.Visuelembase.Lq.ccv)) {
+                        { if ((code == __GCtx.Visuelembase.Delimiters.LowerX) || (code == __GCtx.Visuelembase.Delimiters.UpperX)) {
                              conversion.value = (Int16)(ConvertOneCode);
                          } }
                         break;
@@ -280,7 +280,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         /// <summary>
         /// Length is computed only for non-null text. Passing null keeps the previous Length.
         /// </summary>
-        public virtual void Initialize(Char[] text, IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; Text = text; if (Text != __GCtx.Visuelembase.E.yd) {
+        public virtual void Initialize(Char[] text, IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; Text = text; if (Text != __GCtx.Visuelembase.Elements.Null) {
                  Length = __GCtx.Visuelembase.Bs(Text, GlobalContext);
              } }
     }

@@ -195,7 +195,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			__itl = element.GetText(GlobalContext);
 			// A text equal to E.yd, or an element not ready for input, leaves DisplayText
 			// unchanged.
-			if (__itl != ___GlobalContext.Visuelembase.E.yd && IsReadyForInput(GlobalContext))
+			if (__itl != ___GlobalContext.Visuelembase.Elements.Null && IsReadyForInput(GlobalContext))
 			{
 				if (___GlobalContext.Visuelembase.Bs(__itl, GlobalContext) > 0)
 				{
@@ -311,22 +311,22 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 		{
 			__GlobalContext ___GlobalContext =((__GlobalContext)GlobalContext);
 			StructElementInfo __CI = new StructElementInfo(GlobalContext);
-			__CI.RequestedInfo = ___GlobalContext.Visuelembase.Cs.bjd;
+			__CI.RequestedInfo = ___GlobalContext.Visuelembase.ElementInfo2.bjd;
 			// Nothing is sent when Dialog equals E.yd.
-			if (!(Dialog == ___GlobalContext.Visuelembase.E.yd))
+			if (!(Dialog == ___GlobalContext.Visuelembase.Elements.Null))
 			{
 				// SINT -1 converted to DWORD gives 0xFFFFFFFF. This value is always sent first,
 				// before the state-specific values 1 and/or 2.
 				__CI.aff = __Predefined.__ConversionFunctions.SINT_TO_DWORD(-1) & 0xffffffff;
 				((IVisualElementIEC) Dialog).ElementInfo(__CI, GlobalContext);
-				if (state == ___GlobalContext.Visuelembase.E.biz)
+				if (state == ___GlobalContext.Visuelembase.Elements.biz)
 				{
 					__CI.aff = 1;
 					((IVisualElementIEC) Dialog).ElementInfo(__CI, GlobalContext);
 				}
 				else
 				{
-					if (state == ___GlobalContext.Visuelembase.E.bja)
+					if (state == ___GlobalContext.Visuelembase.Elements.bja)
 					{
 						__CI.aff = 2;
 						((IVisualElementIEC) Dialog).ElementInfo(__CI, GlobalContext);
@@ -335,7 +335,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 					{
 						// State yp sends both 1 and then 2, in that order. Any other state sends
 						// only the 0xFFFFFFFF value.
-						if (state == ___GlobalContext.Visuelembase.E.yp)
+						if (state == ___GlobalContext.Visuelembase.Elements.yp)
 						{
 							__CI.aff = 1;
 							((IVisualElementIEC) Dialog).ElementInfo(__CI, GlobalContext);
@@ -360,7 +360,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			// locked. A locked element passes on to the checks even when IsInputEnabled is false.
 			if ((!IsInputEnabled(GlobalContext)) && (!IsLocked))
 			{
-				Result = ___GlobalContext.Visuelembase.E.ys;
+				Result = ___GlobalContext.Visuelembase.Elements.ys;
 			}
 			else
 			{
@@ -429,7 +429,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			short __status = default(short);
 			if ((!IsInputEnabled(GlobalContext)) && (!IsLocked))
 			{
-				Result = ___GlobalContext.Visuelembase.E.ys;
+				Result = ___GlobalContext.Visuelembase.Elements.ys;
 			}
 			else
 			{
@@ -568,7 +568,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				// 0xFFFFFFFF value.
 				NotifyElementState((short) -1, GlobalContext);
 
-				__dialogManager = ___GlobalContext.Visuelembase.Ct.aab.aeg(GlobalContext);
+				__dialogManager = ___GlobalContext.Visuelembase.Clients.ActiveStore.aeg(GlobalContext);
 				// The dialog is closed through the dialog manager with the stored ClientData.
 				// Dialog itself stays assigned after the close.
 				__dialogManager.CloseDialog(Dialog, ClientData, GlobalContext);
@@ -677,11 +677,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			bool Result = default(bool);
 			// Each output is filled only when it differs from E.yd, so a caller can ask for just
 			// the font or just the flags.
-			if (!(font == ___GlobalContext.Visuelembase.E.yd))
+			if (!(font == ___GlobalContext.Visuelembase.Elements.Null))
 			{
 				font.__MOVE(TextFont, GlobalContext);
 			}
-			if (!(textFlags == ___GlobalContext.Visuelembase.E.yd))
+			if (!(textFlags == ___GlobalContext.Visuelembase.Elements.Null))
 			{
 				// Only the low 16 bits are returned. For example, TextFlags 0x12345 gives 0x2345.
 				textFlags.value = __Predefined.__ConversionFunctions.DWORD_TO_WORD(TextFlags) & 65535;

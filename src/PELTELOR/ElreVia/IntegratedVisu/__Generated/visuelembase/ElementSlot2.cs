@@ -82,9 +82,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             long __result = 0;
             // A slot whose reference is E.yd answers with the Ph.cyg value instead of calling
             // GetFieldValue.
-            if ((System.Object) this.VisualRef == (System.Object) __Context.Visuelembase.E.yd)
+            if ((System.Object) this.VisualRef == (System.Object) __Context.Visuelembase.Elements.Null)
             {
-                __result = (long) (__Context.Visuelembase.Ph.cyg & 4294967295L);
+                __result = (long) (__Context.Visuelembase.Constants2.cyg & 4294967295L);
                 return __result;
             }
 

@@ -75,21 +75,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             name = null;
  
             /* get prefix from client */
-            if (__Global.Stringutils.cfi(__IecString.__toCharArray(clientPrefix), GlobalContext) && __Global.Visuelembase.Ly.UseOverrideText)
+            if (__Global.Stringutils.cfi(__IecString.__toCharArray(clientPrefix), GlobalContext) && __Global.Visuelembase.Layers.UseOverrideText)
             {
                 // When the client gave no prefix and override text is enabled in the settings, the
                 // override text is used as the prefix for every lookup below.
-                clientPrefix = __Global.Visuelembase.Ly.OverrideText.GetString();
+                clientPrefix = __Global.Visuelembase.Layers.OverrideText.GetString();
             } // if
 
 
  
-            if (dynamicTexts != __Global.Visuelembase.E.yd)
+            if (dynamicTexts != __Global.Visuelembase.Elements.Null)
             {
                 if (!__Global.Stringutils.cfi(((DynamicTextsStruct)dynamicTexts).FirstText.value, GlobalContext))
                 {
                    /* prefix with '.' prevent client prefix */
-                    if (!__Global.Stringutils.cfi(__IecString.__toCharArray(clientPrefix), GlobalContext) && ((DynamicTextsStruct)dynamicTexts).FirstText.getCharacter(0) != __Global.Visuelembase.Lq.ccm)
+                    if (!__Global.Stringutils.cfi(__IecString.__toCharArray(clientPrefix), GlobalContext) && ((DynamicTextsStruct)dynamicTexts).FirstText.getCharacter(0) != __Global.Visuelembase.Delimiters.Dot)
                     {
                         // Truncates s1 to empty so the three appends build the prefixed name from
                         // scratch; each append is bounded to 256 chars.
@@ -103,7 +103,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     {
                         // A leading marker is stripped by shifting every character one place left,
                         // so ".abc" becomes "abc".
-                        if (((DynamicTextsStruct)dynamicTexts).FirstText.getCharacter(0) == __Global.Visuelembase.Lq.ccm)
+                        if (((DynamicTextsStruct)dynamicTexts).FirstText.getCharacter(0) == __Global.Visuelembase.Delimiters.Dot)
                         {
                             char[] _Source = s1.value;
                             char[] _Destination = ((DynamicTextsStruct)dynamicTexts).FirstText.value;
@@ -157,7 +157,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                         textkey = s2;
                     } // if
 
-                    if ((object)textkey != __Global.Visuelembase.E.yd)
+                    if ((object)textkey != __Global.Visuelembase.Elements.Null)
                     {
                         name = __Global.Visuelembase.dsc(textvar.value, textkey.value, GlobalContext);
                     } // if
@@ -183,7 +183,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                         textkey = s2;
                     } // if
 
-                    if ((object)textkey != __Global.Visuelembase.E.yd)
+                    if ((object)textkey != __Global.Visuelembase.Elements.Null)
                     {
                         name = __Global.Visuelembase.dsc(textvar.value, textkey.value, GlobalContext);
                     } // if
@@ -197,7 +197,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             } // if
  
             // Falls back to the static label key only when no dynamic label was found.
-            if (!labelset && labelKey != __Global.Visuelembase.E.yd)
+            if (!labelset && labelKey != __Global.Visuelembase.Elements.Null)
             {
                 if (!__Global.Stringutils.cfi(__IecString.__toCharArray(clientPrefix), GlobalContext))
                 {
@@ -206,12 +206,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                    __Global.Stringutils.drs(sdotstr.value, s1.value, 256, GlobalContext);
                    // With a client prefix the lookup prefix is "clientPrefix." followed by the
                    // default prefix Ct.zo; without one, Ct.zo is used alone.
-                   __Global.Stringutils.drs(__Global.Visuelembase.Ct.zo.value, s1.value, 256, GlobalContext);
+                   __Global.Stringutils.drs(__Global.Visuelembase.Clients.GlobalTextListName.value, s1.value, 256, GlobalContext);
                    prefix = s1;
                 }
                 else
                 {
-                    prefix = __Global.Visuelembase.Ct.zo;
+                    prefix = __Global.Visuelembase.Clients.GlobalTextListName;
                 }
 
                 name = __Global.Visuelembase.dsc(prefix.value, labelKey, GlobalContext);
@@ -222,19 +222,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             } // if
  
             // Same fallback for the tooltip, built the same way as the label prefix.
-            if (!tooltipset && tooltipKey != __Global.Visuelembase.E.yd)
+            if (!tooltipset && tooltipKey != __Global.Visuelembase.Elements.Null)
             {
                 if (!__Global.Stringutils.cfi(__IecString.__toCharArray(clientPrefix), GlobalContext))
                 {
                    s1.setCharacter((short)0, (sbyte)0);
                    __Global.Stringutils.drs(__IecString.__toCharArray(clientPrefix), s1.value, 256, GlobalContext);
                    __Global.Stringutils.drs(sdotstr.value, s1.value, 256, GlobalContext);
-                   __Global.Stringutils.drs(__Global.Visuelembase.Ct.zo.value, s1.value, 256, GlobalContext);
+                   __Global.Stringutils.drs(__Global.Visuelembase.Clients.GlobalTextListName.value, s1.value, 256, GlobalContext);
                    prefix = s1;
                 }
                 else
                 {
-                    prefix = __Global.Visuelembase.Ct.zo;
+                    prefix = __Global.Visuelembase.Clients.GlobalTextListName;
                 }
 
                 name = __Global.Visuelembase.dsc(prefix.value, tooltipKey, GlobalContext);

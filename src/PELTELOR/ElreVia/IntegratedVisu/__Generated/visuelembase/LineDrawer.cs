@@ -98,22 +98,22 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			P2.FillColor = 5;
 			#line 355
 			// The four corners span x to x + 1 between y1 and y2, giving a bar one pixel wide.
-			Points.Entries[__GC.Visuelembase.E.apr].X = x;
+			Points.Entries[__GC.Visuelembase.Elements.LeftIndex].X = x;
 			#line 356
-			Points.Entries[__GC.Visuelembase.E.apr].Y = y1;
+			Points.Entries[__GC.Visuelembase.Elements.LeftIndex].Y = y1;
 			#line 357
-			Points.Entries[__GC.Visuelembase.E.apu].X = x;
+			Points.Entries[__GC.Visuelembase.Elements.BottomIndex].X = x;
 			#line 358
-			Points.Entries[__GC.Visuelembase.E.apu].Y = y2;
+			Points.Entries[__GC.Visuelembase.Elements.BottomIndex].Y = y2;
 			#line 359
 			// The short cast wraps around when x is short.MaxValue.
-			Points.Entries[__GC.Visuelembase.E.aps].X = (short) (x + 1);
+			Points.Entries[__GC.Visuelembase.Elements.RightIndex].X = (short) (x + 1);
 			#line 360
-			Points.Entries[__GC.Visuelembase.E.aps].Y = y1;
+			Points.Entries[__GC.Visuelembase.Elements.RightIndex].Y = y1;
 			#line 361
-			Points.Entries[__GC.Visuelembase.E.apt].X = (short) (x + 1);
+			Points.Entries[__GC.Visuelembase.Elements.TopIndex].X = (short) (x + 1);
 			#line 362
-			Points.Entries[__GC.Visuelembase.E.apt].Y = y2;
+			Points.Entries[__GC.Visuelembase.Elements.TopIndex].Y = y2;
 			// In direct mode the corner shape is drawn as a filled image with FillColor 5, and no
 			// line is drawn.
 			if (IsDirect)
@@ -133,9 +133,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			// foreground colour.
 			P2.FillColor = 0;
 			#line 402
-			LinePoints[0] = (cmpvisuhandler.VisuPoint) Points.Entries[__GC.Visuelembase.E.apr].__getDeepCopy(GlobalContext);
+			LinePoints[0] = (cmpvisuhandler.VisuPoint) Points.Entries[__GC.Visuelembase.Elements.LeftIndex].__getDeepCopy(GlobalContext);
 			#line 403
-			LinePoints[1] = (cmpvisuhandler.VisuPoint) Points.Entries[__GC.Visuelembase.E.apu].__getDeepCopy(GlobalContext);
+			LinePoints[1] = (cmpvisuhandler.VisuPoint) Points.Entries[__GC.Visuelembase.Elements.BottomIndex].__getDeepCopy(GlobalContext);
 			#line 405
 			Polyline.Flags = 2;
 			#line 406
@@ -192,21 +192,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			P2.FillColor = 5;
 			#line 315
 			// The four corners span y to y + 1 between x1 and x2, giving a bar one pixel high.
-			Points.Entries[__GC.Visuelembase.E.apr].X = x1;
+			Points.Entries[__GC.Visuelembase.Elements.LeftIndex].X = x1;
 			#line 316
-			Points.Entries[__GC.Visuelembase.E.apr].Y = y;
+			Points.Entries[__GC.Visuelembase.Elements.LeftIndex].Y = y;
 			#line 317
-			Points.Entries[__GC.Visuelembase.E.apu].X = x1;
+			Points.Entries[__GC.Visuelembase.Elements.BottomIndex].X = x1;
 			#line 318
-			Points.Entries[__GC.Visuelembase.E.apu].Y = (short) (y + 1);
+			Points.Entries[__GC.Visuelembase.Elements.BottomIndex].Y = (short) (y + 1);
 			#line 319
-			Points.Entries[__GC.Visuelembase.E.aps].X = x2;
+			Points.Entries[__GC.Visuelembase.Elements.RightIndex].X = x2;
 			#line 320
-			Points.Entries[__GC.Visuelembase.E.aps].Y = y;
+			Points.Entries[__GC.Visuelembase.Elements.RightIndex].Y = y;
 			#line 321
-			Points.Entries[__GC.Visuelembase.E.apt].X = x2;
+			Points.Entries[__GC.Visuelembase.Elements.TopIndex].X = x2;
 			#line 322
-			Points.Entries[__GC.Visuelembase.E.apt].Y = (short) (y + 1);
+			Points.Entries[__GC.Visuelembase.Elements.TopIndex].Y = (short) (y + 1);
 			if (IsDirect)
 			{
 				#line 324
@@ -218,11 +218,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			#line 335
 			P2.FillColor = 0;
 			#line 336
-			LinePoints[0] = (cmpvisuhandler.VisuPoint) Points.Entries[__GC.Visuelembase.E.apr].__getDeepCopy(GlobalContext);
+			LinePoints[0] = (cmpvisuhandler.VisuPoint) Points.Entries[__GC.Visuelembase.Elements.LeftIndex].__getDeepCopy(GlobalContext);
 			#line 337
 			// For a horizontal bar the line runs from the apr corner to the aps corner, that is,
 			// along y from x1 to x2.
-			LinePoints[1] = (cmpvisuhandler.VisuPoint) Points.Entries[__GC.Visuelembase.E.aps].__getDeepCopy(GlobalContext);
+			LinePoints[1] = (cmpvisuhandler.VisuPoint) Points.Entries[__GC.Visuelembase.Elements.RightIndex].__getDeepCopy(GlobalContext);
 			#line 338
 			Polyline.Flags = 2;
 			#line 339

@@ -105,7 +105,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             ((IVisualElementIEC)(this.Visualisation)).SetClientData(((IVisuStructClientData)(this.Element)), GlobalContext);
             // The Pc.cxt step runs only when that object differs from E.yd; otherwise only the
             // visualisation and the dialog manager receive the client data.
-            if (((Object)(__GlobalContext.Visuinterfaces.Pc.cxt)) != __GlobalContext.Visuelembase.E.yd)
+            if (((Object)(__GlobalContext.Visuinterfaces.Pc.cxt)) != __GlobalContext.Visuelembase.Elements.Null)
             {
                 mode = this.Element.GlobalData.ahn;
                 // The value in awf is passed through cxu with the element's mode (ahn) and written
@@ -131,9 +131,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             IVisuDialogContainer dialogContainer = null;
             // Only acts when the setting named by Kd.bud is non-zero and cjp.ckg reports true; in
             // every other case the call does nothing.
-            if (((__GlobalContext.Visuelembase.Ct.bz.GetDintValue(__GlobalContext.Visuelembase.Kd.bud.GetString(), 0, GlobalContext) != 0) && this.Element.GlobalData.cjp.ckg(GlobalContext)))
+            if (((__GlobalContext.Visuelembase.Clients.SettingsManager.GetDintValue(__GlobalContext.Visuelembase.Display.bud.GetString(), 0, GlobalContext) != 0) && this.Element.GlobalData.cjp.ckg(GlobalContext)))
             {
-                if (__GlobalContext.Visuelembase.Ct.aqh.bbq(this.Element, GlobalContext))
+                if (__GlobalContext.Visuelembase.Clients.ActiveHandler.bbq(this.Element, GlobalContext))
                 {
                     // When aqh.bbq holds for the element, bmw gets null in place of the
                     // visualisation.
@@ -171,7 +171,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 return retVal;
             }
 
-            if (((this.PendingEvent == __GlobalContext.Visuelembase.E.yd) && (this.Element.GlobalData.ahn == 4)))
+            if (((this.PendingEvent == __GlobalContext.Visuelembase.Elements.Null) && (this.Element.GlobalData.ahn == 4)))
             {
                 if (!this.Element.GlobalData.cjb.p(GlobalContext))
                 {
@@ -199,7 +199,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 // The mask 4294967295 keeps the value within the unsigned 32-bit range. The
                 // __Bf__byt bit is added only when bit 0 of the Kd.bue setting is set.
                 flags = (long)(((flags | __GlobalContext.Visuelembase.__Bf__bys) & 4294967295L));
-                setting = __GlobalContext.Visuelembase.Ct.bz.GetDintValue(__GlobalContext.Visuelembase.Kd.bue.GetString(), 0, GlobalContext);
+                setting = __GlobalContext.Visuelembase.Clients.SettingsManager.GetDintValue(__GlobalContext.Visuelembase.Display.bue.GetString(), 0, GlobalContext);
                 if ((PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_UDINT(setting) & 1) != 0)
                 {
                     flags = (long)(((flags | __GlobalContext.Visuelembase.__Bf__byt) & 4294967295L));
@@ -276,7 +276,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             __GlobalContext.Visuelembase.ddf(visuEvent, GlobalContext);
             // Touch kinds bnq and bnr are converted to mouse events, and every other kind is
             // executed as it is. czj runs after either path.
-            if ((visuEvent.Kind == __GlobalContext.Cmpvisuhandler.Fd.bnq || visuEvent.Kind == __GlobalContext.Cmpvisuhandler.Fd.bnr))
+            if ((visuEvent.Kind == __GlobalContext.Cmpvisuhandler.HandlerConstants.bnq || visuEvent.Kind == __GlobalContext.Cmpvisuhandler.HandlerConstants.bnr))
             {
                 var touchEvent = visuEvent;
                 this.ExtractAndExecuteTouchToMouseEvents(dialogManager, userData, touchEvent, GlobalContext);
@@ -289,7 +289,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 this.ExecuteEvent(dialogManager, userData, mouseEvent, GlobalContext);
             }
 
-            __GlobalContext.Visuelembase.Ly.czi.czj(GlobalContext);
+            __GlobalContext.Visuelembase.Layers.czi.czj(GlobalContext);
             return retVal;
         }
 
@@ -306,26 +306,26 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             this.DispatchEvent(this.PendingEvent, dialogManager, userData, GlobalContext);
             // After a press (akg) or a release (akh), only an akj event for this same element is
             // forwarded.
-            if ((this.PendingEvent.Kind == __GlobalContext.Cmpvisuhandler.Fd.akg || this.PendingEvent.Kind == __GlobalContext.Cmpvisuhandler.Fd.akh))
+            if ((this.PendingEvent.Kind == __GlobalContext.Cmpvisuhandler.HandlerConstants.akg || this.PendingEvent.Kind == __GlobalContext.Cmpvisuhandler.HandlerConstants.akh))
             {
                 var eventBuffer = nextEvent;
                 var indexWrapper = new ShortWrapper((Int16)(0));
                 var found = __GlobalContext.Visuelembase.czh(eventBuffer, indexWrapper, GlobalContext);
                 target = found;
-                if (((nextEvent.Kind == __GlobalContext.Cmpvisuhandler.Fd.akj) && target == this.Element))
+                if (((nextEvent.Kind == __GlobalContext.Cmpvisuhandler.HandlerConstants.akj) && target == this.Element))
                 {
                     this.DispatchEvent(nextEvent, dialogManager, userData, GlobalContext);
                 }
             }
 
             // After akm, only an awh event for this same element is forwarded.
-            if (__GlobalContext.Cmpvisuhandler.Fd.akm == this.PendingEvent.Kind)
+            if (__GlobalContext.Cmpvisuhandler.HandlerConstants.akm == this.PendingEvent.Kind)
             {
                 var eventBuffer = nextEvent;
                 var indexWrapper = new ShortWrapper((Int16)(0));
                 var found = __GlobalContext.Visuelembase.czh(eventBuffer, indexWrapper, GlobalContext);
                 target = found;
-                if ((__GlobalContext.Cmpvisuhandler.Fd.awh == nextEvent.Kind && target == this.Element))
+                if ((__GlobalContext.Cmpvisuhandler.HandlerConstants.awh == nextEvent.Kind && target == this.Element))
                 {
                     this.DispatchEvent(nextEvent, dialogManager, userData, GlobalContext);
                 }
@@ -343,7 +343,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             var __GlobalContext = ((__GlobalContext)(GlobalContext));
             __GlobalContext.Visuelembase.ddk(this.Visualisation, this.Element, visuEvent, dialogManager, userData, GlobalContext);
             // ddx runs only while the aac.adm state is abg or abi.
-            if (((__GlobalContext.Visuelembase.Ct.aac.adm(GlobalContext) == __GlobalContext.Visuelembase.Cv.abg) || __GlobalContext.Visuelembase.Ct.aac.adm(GlobalContext) == __GlobalContext.Visuelembase.Cv.abi))
+            if (((__GlobalContext.Visuelembase.Clients.ActiveList.adm(GlobalContext) == __GlobalContext.Visuelembase.InputActions.abg) || __GlobalContext.Visuelembase.Clients.ActiveList.adm(GlobalContext) == __GlobalContext.Visuelembase.InputActions.abi))
             {
                 __GlobalContext.Visuelembase.ddx(this.Element, visuEvent, GlobalContext);
             }
@@ -367,15 +367,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             var mouseEvent = new VisuEvent(GlobalContext);
             if (record.Kind == 1)
             {
-                mouseEvent.Kind = __GlobalContext.Cmpvisuhandler.Fd.akg & 4294967295L;
+                mouseEvent.Kind = __GlobalContext.Cmpvisuhandler.HandlerConstants.akg & 4294967295L;
             }
             else if (record.Kind == 2)
             {
-                mouseEvent.Kind = __GlobalContext.Cmpvisuhandler.Fd.akj & 4294967295L;
+                mouseEvent.Kind = __GlobalContext.Cmpvisuhandler.HandlerConstants.akj & 4294967295L;
             }
             else if (record.Kind == 3)
             {
-                mouseEvent.Kind = __GlobalContext.Cmpvisuhandler.Fd.akh & 4294967295L;
+                mouseEvent.Kind = __GlobalContext.Cmpvisuhandler.HandlerConstants.akh & 4294967295L;
             }
 
             mouseEvent.IsHandled = true;
@@ -383,11 +383,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             mouseEvent.Duration = record.Id & 4294967295L;
             // Id goes in the upper 16 bits, with E.bmq ORed into the low bits, all masked to 32
             // bits. For example, Id 3 gives 0x30000 | bmq.
-            mouseEvent.Duration = (mouseEvent.Duration << 16 | __GlobalContext.Visuelembase.E.bmq) & 4294967295L;
+            mouseEvent.Duration = (mouseEvent.Duration << 16 | __GlobalContext.Visuelembase.Elements.bmq) & 4294967295L;
             if (record.IsActive)
             {
                 // For an active record, E.bmr is also ORed in.
-                mouseEvent.Duration = (mouseEvent.Duration | __GlobalContext.Visuelembase.E.bmr) & 4294967295L;
+                mouseEvent.Duration = (mouseEvent.Duration | __GlobalContext.Visuelembase.Elements.bmr) & 4294967295L;
             }
 
             return mouseEvent;
@@ -417,7 +417,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             var states = new ElementStateArrayStruct(GlobalContext);
             var scrollRect = new VisuRectangle(GlobalContext);
             this.Element.GlobalData.ahg.ss(__GlobalContext.Visuelembase.__Pq__dbm, GlobalContext);
-            dialogManager = __GlobalContext.Visuelembase.Ct.aab.aeg(GlobalContext);
+            dialogManager = __GlobalContext.Visuelembase.Clients.ActiveStore.aeg(GlobalContext);
             // When bit flag 4 is set, the whole method is skipped and returns false.
             if (!__GlobalContext.Visuelembase.dbe(this.Element.Flags, 4, GlobalContext))
             {
@@ -429,7 +429,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     // per-visualisation state is rebuilt before ahp is updated to the new one.
                     if (((Object)(this.Visualisation)) != ((Object)(this.Element.GlobalData.ahp)))
                     {
-                        __GlobalContext.Visuelembase.Ct.aqh.bbn(this.Element, GlobalContext);
+                        __GlobalContext.Visuelembase.Clients.ActiveHandler.bbn(this.Element, GlobalContext);
                         __GlobalContext.Visuelembase.ded(this.Element, this.Visualisation, GlobalContext);
                         this.Element.GlobalData.bkc.Reset(GlobalContext);
                         this.Element.GlobalData.ahg.azs(new __IecString(this.Visualisation.GetName(true, GlobalContext)), this.Element.cb, GlobalContext);
@@ -445,9 +445,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         this.Element.aoj = this.IsOverlay;
                     }
 
-                    if (this.PendingEvent != __GlobalContext.Visuelembase.E.yd)
+                    if (this.PendingEvent != __GlobalContext.Visuelembase.Elements.Null)
                     {
-                        if (((Object)(__GlobalContext.Visuinterfaces.Pc.cxt)) != __GlobalContext.Visuelembase.E.yd)
+                        if (((Object)(__GlobalContext.Visuinterfaces.Pc.cxt)) != __GlobalContext.Visuelembase.Elements.Null)
                         {
                             this.UpdateElement(dialogManager, true, GlobalContext);
                         }
@@ -482,23 +482,23 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     ((IVisualElementIEC)(this.Visualisation)).GetUpdateRects((Int16)(0), GlobalContext);
                     this.ProcessUpdates(dialogManager, GlobalContext);
                     this.EndPaint(GlobalContext);
-                    dialogManager.GetUpdateRects(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__GlobalContext.Visuelembase.Ct.zu), GlobalContext);
+                    dialogManager.GetUpdateRects(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__GlobalContext.Visuelembase.Clients.Depth), GlobalContext);
                     if (this.IsDebugPaint)
                     {
-                        this.Element.GlobalData.ahg.sc(__GlobalContext.Visuelembase.Kd.bsa, new __IecString(0, @""), new __IecString(0, @""), this.Element.cb, GlobalContext);
+                        this.Element.GlobalData.ahg.sc(__GlobalContext.Visuelembase.Display.bsa, new __IecString(0, @""), new __IecString(0, @""), this.Element.cb, GlobalContext);
                     }
 
                     this.PrepareForPaint(GlobalContext);
                     if (this.Element.InputData.afe.afu)
                     {
-                        look = (ElementLookStruct)(__GlobalContext.Visuelembase.Ct.aac.adk(GlobalContext).__getDeepCopy(GlobalContext));
+                        look = (ElementLookStruct)(__GlobalContext.Visuelembase.Clients.ActiveList.adk(GlobalContext).__getDeepCopy(GlobalContext));
                         // The border is Style + 1, widened by the magnitude of a negative adi. For
                         // example, Style 1 with adi -2 gives 4. Both rects are grown by that
                         // amount before they are marked dirty.
                         borderWidth = (Int16)((look.Style + 1));
-                        if (__GlobalContext.Visuelembase.Ct.aac.adi(GlobalContext) < 0)
+                        if (__GlobalContext.Visuelembase.Clients.ActiveList.adi(GlobalContext) < 0)
                         {
-                            borderWidth = ((Int16)((borderWidth - __GlobalContext.Visuelembase.Ct.aac.adi(GlobalContext))));
+                            borderWidth = ((Int16)((borderWidth - __GlobalContext.Visuelembase.Clients.ActiveList.adi(GlobalContext))));
                         }
 
                         rect = (VisuRectangle)(this.Element.InputData.afe.afs.__getDeepCopy(GlobalContext));
@@ -515,11 +515,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     // arrives. That event clears awg and invalidates everything.
                     if (this.Element.GlobalData.awg)
                     {
-                        if ((this.PendingEvent == __GlobalContext.Visuelembase.E.yd))
+                        if ((this.PendingEvent == __GlobalContext.Visuelembase.Elements.Null))
                         {
                             skipPaint = true;
                         }
-                        else if (!(this.PendingEvent.Kind == __GlobalContext.Cmpvisuhandler.Fd.awi))
+                        else if (!(this.PendingEvent.Kind == __GlobalContext.Cmpvisuhandler.HandlerConstants.awi))
                         {
                             skipPaint = true;
                         }
@@ -551,8 +551,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         dialogManager.Paint(65536L, GlobalContext);
                         if (this.Element.boy && this.Element.cb.r(GlobalContext).bqn != clipState)
                         {
-                            colors.Foreground = __GlobalContext.Visuelembase.Ct.aqf.GetColor(@"Visualization-Background-Color", 4294967295L, ((LongWrapper)(null)), GlobalContext) & 4294967295L;
-                            colors.Background = __GlobalContext.Visuelembase.Ct.aqf.GetColor(@"Visualization-Background-Color", 4294967295L, ((LongWrapper)(null)), GlobalContext) & 4294967295L;
+                            colors.Foreground = __GlobalContext.Visuelembase.Clients.Style.GetColor(@"Visualization-Background-Color", 4294967295L, ((LongWrapper)(null)), GlobalContext) & 4294967295L;
+                            colors.Background = __GlobalContext.Visuelembase.Clients.Style.GetColor(@"Visualization-Background-Color", 4294967295L, ((LongWrapper)(null)), GlobalContext) & 4294967295L;
                             backgroundLook.Style = 0;
                             backgroundLook.BorderColor = 0L;
                             backgroundLook.FillColor = 0L;
@@ -580,7 +580,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                             this.Element.GlobalData.ahg.sr(0, this.Element, GlobalContext);
                         }
 
-                        __GlobalContext.Visuelembase.Ly.dad.dal(this.Element, GlobalContext);
+                        __GlobalContext.Visuelembase.Layers.dad.dal(this.Element, GlobalContext);
                         // Scrolling is applied only when aez differs from afa, and afa then
                         // records the value that was applied.
                         if (this.Element.InputData.aez != this.Element.InputData.afa)
@@ -595,12 +595,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         this.Element.cb.pi(this.Element.GlobalData.bx, GlobalContext);
                         ((IVisualElementIEC)(this.Visualisation)).Paint(3L, GlobalContext);
                         isActiveDialog = false;
-                        if (__GlobalContext.Visuelembase.Ct.aqh.bbq(this.Element, GlobalContext))
+                        if (__GlobalContext.Visuelembase.Clients.ActiveHandler.bbq(this.Element, GlobalContext))
                         {
                             isActiveDialog = true;
                         }
 
-                        if ((((Object)(this.Element.InputData.afe.afr)) != __GlobalContext.Visuelembase.E.yd) && ((Object)(this.Element.InputData.afe.afr)) == ((Object)(this.Visualisation)))
+                        if ((((Object)(this.Element.InputData.afe.afr)) != __GlobalContext.Visuelembase.Elements.Null) && ((Object)(this.Element.InputData.afe.afr)) == ((Object)(this.Visualisation)))
                         {
                             __GlobalContext.Visuelembase.dep(this.Visualisation, this.Element, GlobalContext);
                         }
@@ -614,11 +614,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         dialogManager.Paint(3L, GlobalContext);
                         dialogManager.IsDialogDirty(GlobalContext);
                         __GlobalContext.Visuelembase.dcr(this.Visualisation, this.Element, isActiveDialog, GlobalContext);
-                        __GlobalContext.Visuelembase.Ct.aqh.bbo(3L, this.Element, GlobalContext);
+                        __GlobalContext.Visuelembase.Clients.ActiveHandler.bbo(3L, this.Element, GlobalContext);
                         __GlobalContext.Visuelembase.deb(this.Visualisation, this.Element, isActiveDialog, GlobalContext);
                         if (this.IsDebugPaint)
                         {
-                            this.Element.GlobalData.ahg.sc(__GlobalContext.Visuelembase.Kd.bsb, new __IecString(0, @""), new __IecString(0, @""), this.Element.cb, GlobalContext);
+                            this.Element.GlobalData.ahg.sc(__GlobalContext.Visuelembase.Display.bsb, new __IecString(0, @""), new __IecString(0, @""), this.Element.cb, GlobalContext);
                         }
 
                         this.Element.InputData.aey.coe(this.Element.InputData, this.Element.GlobalData.bx, this.Element.cb, GlobalContext);
@@ -636,7 +636,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     this.Element.GlobalData.bx.Reset(GlobalContext);
                     if (!skipPaint)
                     {
-                        activeVisualisation = __GlobalContext.Visuelembase.Ct.aab.ael(this.Element, GlobalContext);
+                        activeVisualisation = __GlobalContext.Visuelembase.Clients.ActiveStore.ael(this.Element, GlobalContext);
                         // Flags 1 and 2 are cleared only when this visualisation is the active one
                         // for the element, so a non-active view leaves them set.
                         if (((Object)(this.Visualisation)) == ((Object)(activeVisualisation)))

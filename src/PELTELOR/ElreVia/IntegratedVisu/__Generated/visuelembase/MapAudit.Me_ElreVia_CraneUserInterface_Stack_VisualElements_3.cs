@@ -61,7 +61,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
         {
             var __GlobalContext = ((__GlobalContext)(GlobalContext));
             var retVal = false;
-            if (instance != __GlobalContext.Visuelembase.E.yd)
+            if (instance != __GlobalContext.Visuelembase.Elements.Null)
             {
                 if (this.Count >= this.Capacity)
                 {
@@ -88,7 +88,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             // runs.
             for (index = 0; index <= (this.Count - 1); index++)
             {
-                if (this.Slots[index] != __GlobalContext.Visuelembase.E.yd)
+                if (this.Slots[index] != __GlobalContext.Visuelembase.Elements.Null)
                 {
                     this.Slots[index].IsActive(GlobalContext);
                 }

@@ -95,7 +95,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			__GlobalContext __globalcontext_local = (__GlobalContext)GlobalContext;
 			// Releasing only when a variable is held makes a second call harmless; clearing the
 			// field afterwards lets the next access register again.
-			if( !(this.OnlineVariable == __globalcontext_local.Visuelembase.E.yd) )
+			if( !(this.OnlineVariable == __globalcontext_local.Visuelembase.Elements.Null) )
 			{
 				this.OnlineVariable.Release(GlobalContext);
 				this.OnlineVariable = null;
@@ -109,7 +109,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			// Any access may register the variable as a side effect, so a read after
 			// ResetVariables brings it back.
 			EnsureVariableRegistered(GlobalContext);
-			if( !(this.OnlineVariable == __globalcontext_local.Visuelembase.E.yd) )
+			if( !(this.OnlineVariable == __globalcontext_local.Visuelembase.Elements.Null) )
 			{
 				//' IF IsGood()
 				if((this.OnlineVariable.IsGood(GlobalContext)) == true)
@@ -130,7 +130,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			PELTELOR.ElreVia.VisuGenerated.IVisuOnlineVariable __result_value = null;
 			// Returns null rather than throwing when registration left no variable.
 			EnsureVariableRegistered(GlobalContext);
-			if((!(this.OnlineVariable == __globalcontext_local.Visuelembase.E.yd)) == true)
+			if((!(this.OnlineVariable == __globalcontext_local.Visuelembase.Elements.Null)) == true)
 			{
 				__result_value = this.OnlineVariable;
 				return __result_value;
@@ -161,7 +161,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			// Null is returned both when no variable exists and when it is not good, so callers
 			// cannot tell these apart.
 			__result_value = (System.Object) (null);
-			if( !(this.OnlineVariable == __globalcontext_local.Visuelembase.E.yd) )
+			if( !(this.OnlineVariable == __globalcontext_local.Visuelembase.Elements.Null) )
 			{
 				//' IF IsGood()
 				if((this.OnlineVariable.IsGood(GlobalContext)) == true)
@@ -190,10 +190,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 		{
 			__GlobalContext __globalcontext_local = (__GlobalContext)GlobalContext;
 			//' IF pvar = NULL THEN
-			if((this.OnlineVariable == __globalcontext_local.Visuelembase.E.yd) == true)
+			if((this.OnlineVariable == __globalcontext_local.Visuelembase.Elements.Null) == true)
 			{
 				//' pvar := itypeveid.RegisterVariable(_OwningElement, dpVar);
-				this.OnlineVariable = __globalcontext_local.Visuelembase.Kn.bwv.RegisterVariable(this.OwningElement, this.PvarName, GlobalContext);
+				this.OnlineVariable = __globalcontext_local.Visuelembase.Runtime.OnlineManager.RegisterVariable(this.OwningElement, this.PvarName, GlobalContext);
 
 				//' pvar.Resume();
 				this.OnlineVariable.Resume(GlobalContext);

@@ -83,7 +83,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			__GlobalContext __GC = (__GlobalContext)GlobalContext;
 			// Release is only called when the handle differs from the E.yd value. The handle is
 			// then dropped, so a second Reset does not release it again.
-			if (Variable != __GC.Visuelembase.E.yd)
+			if (Variable != __GC.Visuelembase.Elements.Null)
 			{
 				Variable.Release(GlobalContext);
 			}
@@ -102,7 +102,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			__GlobalContext __GC = (__GlobalContext)GlobalContext;
 			// The handle returned by RegisterVariable is used without a check. It is resumed
 			// straight away, and its value is converted to the displayed text.
-			Variable = __GC.Visuelembase.Kn.bwv.RegisterVariable(element, variableName, GlobalContext);
+			Variable = __GC.Visuelembase.Runtime.OnlineManager.RegisterVariable(element, variableName, GlobalContext);
 			Variable.Resume(GlobalContext);
 			Chars = __IecString.__toCharArray(variableName);
 			TextValue.__MOVE(__GC.Visuelembase.Visu_FctAnyToStringConverted(Variable, GlobalContext));

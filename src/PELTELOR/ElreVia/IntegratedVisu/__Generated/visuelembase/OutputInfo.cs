@@ -220,10 +220,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         /// Any change re-reads all four values and notifies listeners. Only a change of the max
         /// value marks the state dirty, and the flag stays set until SetDirty clears it.
         /// </summary>
-        public virtual void Refresh(IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; if ((CachedIndex != __GCtx.Visuelembase.Ct.bw) || (CachedMin != __GCtx.Visuelembase.Ct.bz.GetDintValue(__GCtx.Visuelembase.Kd.bpy.GetString(), __GCtx.Visuelembase.Kd.bpz, GlobalContext)) || (CachedCount != __GCtx.Visuelembase.Ct.aqj.lp(GlobalContext)) || (CachedMax != __GCtx.Visuelembase.Ct.bz.GetDintValue(__GCtx.Visuelembase.Kd.bua.GetString(), __GCtx.Visuelembase.Kd.buj, GlobalContext))) {
+        public virtual void Refresh(IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; if ((CachedIndex != __GCtx.Visuelembase.Clients.Counter) || (CachedMin != __GCtx.Visuelembase.Clients.SettingsManager.GetDintValue(__GCtx.Visuelembase.Display.bpy.GetString(), __GCtx.Visuelembase.Display.bpz, GlobalContext)) || (CachedCount != __GCtx.Visuelembase.Clients.aqj.lp(GlobalContext)) || (CachedMax != __GCtx.Visuelembase.Clients.SettingsManager.GetDintValue(__GCtx.Visuelembase.Display.bua.GetString(), __GCtx.Visuelembase.Display.buj, GlobalContext))) {
                  // This check must run before ApplyChanges. ApplyChanges overwrites CachedMax,
                  // after which the difference can no longer be seen.
-                 if (CachedMax != __GCtx.Visuelembase.Ct.bz.GetDintValue(__GCtx.Visuelembase.Kd.bua.GetString(), __GCtx.Visuelembase.Kd.buj, GlobalContext)) {
+                 if (CachedMax != __GCtx.Visuelembase.Clients.SettingsManager.GetDintValue(__GCtx.Visuelembase.Display.bua.GetString(), __GCtx.Visuelembase.Display.buj, GlobalContext)) {
                      Dirty = true;
                  }
                  ApplyChanges(GlobalContext);
@@ -231,13 +231,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 
         public virtual Boolean IsDirty(IGlobalContext GlobalContext) { Boolean result = false; Boolean dirty = false; dirty = Dirty; result = dirty; return result; }
 
-        public virtual Boolean Initialize(IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; Boolean result = false; CachedIndex = __GCtx.Visuelembase.Ct.bw; CachedMin = __GCtx.Visuelembase.Ct.bz.GetDintValue(__GCtx.Visuelembase.Kd.bpy.GetString(), __GCtx.Visuelembase.Kd.bpz, GlobalContext); CachedCount = __GCtx.Visuelembase.Ct.aqj.lp(GlobalContext); CachedMax = __GCtx.Visuelembase.Ct.bz.GetDintValue(__GCtx.Visuelembase.Kd.bua.GetString(), __GCtx.Visuelembase.Kd.buj, GlobalContext); return result; }
+        public virtual Boolean Initialize(IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; Boolean result = false; CachedIndex = __GCtx.Visuelembase.Clients.Counter; CachedMin = __GCtx.Visuelembase.Clients.SettingsManager.GetDintValue(__GCtx.Visuelembase.Display.bpy.GetString(), __GCtx.Visuelembase.Display.bpz, GlobalContext); CachedCount = __GCtx.Visuelembase.Clients.aqj.lp(GlobalContext); CachedMax = __GCtx.Visuelembase.Clients.SettingsManager.GetDintValue(__GCtx.Visuelembase.Display.bua.GetString(), __GCtx.Visuelembase.Display.buj, GlobalContext); return result; }
 
         /// <summary>
         /// The cache is updated before the notification, so listeners see the new values and a
         /// repeated Refresh finds no change.
         /// </summary>
-        public virtual Boolean ApplyChanges(IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; Boolean result = false; Initialize(GlobalContext); __GCtx.Visuelembase.Oy.cvl(GlobalContext); return result; }
+        public virtual Boolean ApplyChanges(IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; Boolean result = false; Initialize(GlobalContext); __GCtx.Visuelembase.Manager.cvl(GlobalContext); return result; }
 
     }
     public class TextHolder

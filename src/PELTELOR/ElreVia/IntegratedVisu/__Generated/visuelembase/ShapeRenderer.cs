@@ -67,18 +67,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			points[0] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[1] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[2] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-            polygon.Flags = __globalcontext.Visuelembase.Rn.dtr; 
+            polygon.Flags = __globalcontext.Visuelembase.StyleKeys.dtr; 
 				// height and width are measured from the E.apr entry to the E.apt entry. The
 				// centre, however, uses the E.aps and E.apu entries, so both pairs must describe
 				// the same box. Casts to short wrap silently if the difference does not fit.
-				height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y); 
-				width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].X - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X); 
+				height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y); 
+				width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X); 
                 // Integer division truncates. A box smaller than 6 px gives steps of 0, and all
                 // three points collapse onto the centre.
                 stepX = (short) (width / 6); 
 				stepY = (short) (height / 6); 
-                center.X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X + (rectangle.Entries[(int)__globalcontext.Visuelembase.E.aps].X - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X) / 2); 
-                center.Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y + (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apu].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y) / 2); 
+                center.X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X + (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X) / 2); 
+                center.Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y + (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y) / 2); 
                 point.X = (short) (center.X - stepX / 2); 
                 point.Y = (short) (center.Y - stepY); 
                 points[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext); 
@@ -137,15 +137,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			points[0] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[1] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[2] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-            polygon.Flags = __globalcontext.Visuelembase.Rn.dtr; 
-			height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y); 
-			width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].X - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X); 
+            polygon.Flags = __globalcontext.Visuelembase.StyleKeys.dtr; 
+			height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y); 
+			width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X); 
 			// Float division keeps fractions, so small boxes still produce a shape. REAL_TO_INT
 			// then converts each scaled offset back to a whole pixel.
 			stepX = (float) (width / 10f); 
 			stepY = (float) (height / 10f); 
-            center.X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X + (rectangle.Entries[(int)__globalcontext.Visuelembase.E.aps].X - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X) / 2); 
-            center.Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y + (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apu].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y) / 2); 
+            center.X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X + (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X) / 2); 
+            center.Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y + (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y) / 2); 
             point.X = (short) (center.X + Predefined.__ConversionFunctions.REAL_TO_INT((float) (stepX * 4))); 
             point.Y = (short) (center.Y + Predefined.__ConversionFunctions.REAL_TO_INT((float) (stepY * 3))); 
             points[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext); 
@@ -215,12 +215,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             // The flag is set to 6 to match the six points below. The triangle shapes take their
             // flag from Rn.dtr instead.
             polygon.Flags = 6; 
-            height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y); 
-            width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].X - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X); 
+            height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y); 
+            width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X); 
             stepX = (short) (width / 5); 
             stepY = (short) (height / 5); 
-            center.X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X + (rectangle.Entries[(int)__globalcontext.Visuelembase.E.aps].X - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X) / 2); 
-            center.Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y + (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apu].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y) / 2); 
+            center.X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X + (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X) / 2); 
+            center.Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y + (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y) / 2); 
             point.X = (short) (center.X + stepX); 
             point.Y = (short) (center.Y - stepY / 2); 
             points[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext); 
@@ -475,21 +475,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 __globalcontext.Visuelembase.Bi(shape, (short) 0, (short) 0, (short) 1, (short) 1, GlobalContext); 
                 // The outline corners start as the rectangle, with some entries pushed out by 1 px
                 // on X or Y. The first ring of lines is drawn on this slightly larger frame.
-                outline.Entries[(int)__globalcontext.Visuelembase.E.aps].X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.aps].X + 1); 
-                outline.Entries[(int)__globalcontext.Visuelembase.E.apt].X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].X + 1); 
-                outline.Entries[(int)__globalcontext.Visuelembase.E.apu].Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apu].Y + 1); 
-                outline.Entries[(int)__globalcontext.Visuelembase.E.apt].Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].Y + 1); 
-                outline.Entries[(int)__globalcontext.Visuelembase.E.apr].X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X); 
-                outline.Entries[(int)__globalcontext.Visuelembase.E.apu].X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apu].X); 
-                outline.Entries[(int)__globalcontext.Visuelembase.E.apr].Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y); 
-                outline.Entries[(int)__globalcontext.Visuelembase.E.aps].Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.aps].Y); 
+                outline.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].X + 1); 
+                outline.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].X + 1); 
+                outline.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].Y + 1); 
+                outline.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].Y + 1); 
+                outline.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X); 
+                outline.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].X); 
+                outline.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y); 
+                outline.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].Y); 
                 cloned = clientData.GlobalData.ahg.CloneShape(outline, GlobalContext); 
                 if (useDefaultColors) 
                 { 
                     // In custom colours, the calculator splits the foreground into LowerResult and
                     // UpperResult. LowerResult draws the first two edges, and UpperResult later
                     // draws two edges of the inner ring.
-                    drawColors.Foreground = (long) __globalcontext.Visuelembase.E.apy & 4294967295L; 
+                    drawColors.Foreground = (long) __globalcontext.Visuelembase.Elements.ColorGray & 4294967295L; 
                 } 
                 else 
                 { 
@@ -499,38 +499,38 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     upperColor = (long) calculator.UpperResult & 4294967295L; 
                     drawColors.Foreground = (long) lowerColor & 4294967295L; 
                 } 
-                renderer.DrawLine(cloned.Entries[(int)__globalcontext.Visuelembase.E.apr], cloned.Entries[(int)__globalcontext.Visuelembase.E.apu], drawColors, lineLook, element, clientData, GlobalContext); 
-                renderer.DrawLine(cloned.Entries[(int)__globalcontext.Visuelembase.E.apr], cloned.Entries[(int)__globalcontext.Visuelembase.E.aps], drawColors, lineLook, element, clientData, GlobalContext); 
+                renderer.DrawLine(cloned.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex], cloned.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex], drawColors, lineLook, element, clientData, GlobalContext); 
+                renderer.DrawLine(cloned.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex], cloned.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex], drawColors, lineLook, element, clientData, GlobalContext); 
                 // The other two outer edges always use E.apw, whatever useDefaultColors is.
-                drawColors.Foreground = (long) __globalcontext.Visuelembase.E.apw & 4294967295L; 
-                renderer.DrawLine(cloned.Entries[(int)__globalcontext.Visuelembase.E.aps], cloned.Entries[(int)__globalcontext.Visuelembase.E.apt], drawColors, lineLook, element, clientData, GlobalContext); 
-                renderer.DrawLine(cloned.Entries[(int)__globalcontext.Visuelembase.E.apu], cloned.Entries[(int)__globalcontext.Visuelembase.E.apt], drawColors, lineLook, element, clientData, GlobalContext); 
+                drawColors.Foreground = (long) __globalcontext.Visuelembase.Elements.ColorWhite & 4294967295L; 
+                renderer.DrawLine(cloned.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex], cloned.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex], drawColors, lineLook, element, clientData, GlobalContext); 
+                renderer.DrawLine(cloned.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex], cloned.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex], drawColors, lineLook, element, clientData, GlobalContext); 
                 // Every corner moves 1 px toward the centre to form the inner ring. Outline must
                 // be re-cloned after these edits, because cloned still holds the outer ring.
-                outline.Entries[(int)__globalcontext.Visuelembase.E.apu].Y = (short) (outline.Entries[(int)__globalcontext.Visuelembase.E.apu].Y - 1); 
-                outline.Entries[(int)__globalcontext.Visuelembase.E.apu].X = (short) (outline.Entries[(int)__globalcontext.Visuelembase.E.apu].X + 1); 
-                outline.Entries[(int)__globalcontext.Visuelembase.E.apt].Y = (short) (outline.Entries[(int)__globalcontext.Visuelembase.E.apt].Y - 1); 
-                outline.Entries[(int)__globalcontext.Visuelembase.E.apt].X = (short) (outline.Entries[(int)__globalcontext.Visuelembase.E.apt].X - 1); 
-                outline.Entries[(int)__globalcontext.Visuelembase.E.aps].Y = (short) (outline.Entries[(int)__globalcontext.Visuelembase.E.aps].Y + 1); 
-                outline.Entries[(int)__globalcontext.Visuelembase.E.aps].X = (short) (outline.Entries[(int)__globalcontext.Visuelembase.E.aps].X - 1); 
-                outline.Entries[(int)__globalcontext.Visuelembase.E.apr].Y = (short) (outline.Entries[(int)__globalcontext.Visuelembase.E.apr].Y + 1); 
-                outline.Entries[(int)__globalcontext.Visuelembase.E.apr].X = (short) (outline.Entries[(int)__globalcontext.Visuelembase.E.apr].X + 1); 
+                outline.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].Y = (short) (outline.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].Y - 1); 
+                outline.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].X = (short) (outline.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].X + 1); 
+                outline.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].Y = (short) (outline.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].Y - 1); 
+                outline.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].X = (short) (outline.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].X - 1); 
+                outline.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].Y = (short) (outline.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].Y + 1); 
+                outline.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].X = (short) (outline.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].X - 1); 
+                outline.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y = (short) (outline.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y + 1); 
+                outline.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X = (short) (outline.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X + 1); 
                 cloned = clientData.GlobalData.ahg.CloneShape(outline, GlobalContext); 
                 if (useDefaultColors) 
                 { 
-                    drawColors.Foreground = (long) __globalcontext.Visuelembase.E.apx & 4294967295L; 
+                    drawColors.Foreground = (long) __globalcontext.Visuelembase.Elements.ColorLightGray & 4294967295L; 
                 } 
                 else 
                 { 
                     drawColors.Foreground = (long) upperColor & 4294967295L; 
                 } 
-                renderer.DrawLine(cloned.Entries[(int)__globalcontext.Visuelembase.E.aps], cloned.Entries[(int)__globalcontext.Visuelembase.E.apt], drawColors, lineLook, element, clientData, GlobalContext); 
-                renderer.DrawLine(cloned.Entries[(int)__globalcontext.Visuelembase.E.apu], cloned.Entries[(int)__globalcontext.Visuelembase.E.apt], drawColors, lineLook, element, clientData, GlobalContext); 
+                renderer.DrawLine(cloned.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex], cloned.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex], drawColors, lineLook, element, clientData, GlobalContext); 
+                renderer.DrawLine(cloned.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex], cloned.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex], drawColors, lineLook, element, clientData, GlobalContext); 
                 // This assignment is overwritten by the branch just below in both cases.
-                drawColors.Foreground = (long) __globalcontext.Visuelembase.E.apz & 4294967295L; 
+                drawColors.Foreground = (long) __globalcontext.Visuelembase.Elements.ColorDarkGray & 4294967295L; 
                 if (useDefaultColors) 
                 { 
-                    drawColors.Foreground = (long) __globalcontext.Visuelembase.E.apz & 4294967295L; 
+                    drawColors.Foreground = (long) __globalcontext.Visuelembase.Elements.ColorDarkGray & 4294967295L; 
                 } 
                 else 
                 { 
@@ -538,8 +538,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     // back, read from calculator.SourceKey.
                     drawColors.Foreground = (long) calculator.SourceKey & 4294967295L; 
                 } 
-                renderer.DrawLine(cloned.Entries[(int)__globalcontext.Visuelembase.E.apr], cloned.Entries[(int)__globalcontext.Visuelembase.E.aps], drawColors, lineLook, element, clientData, GlobalContext); 
-                renderer.DrawLine(cloned.Entries[(int)__globalcontext.Visuelembase.E.apr], cloned.Entries[(int)__globalcontext.Visuelembase.E.apu], drawColors, lineLook, element, clientData, GlobalContext); 
+                renderer.DrawLine(cloned.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex], cloned.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex], drawColors, lineLook, element, clientData, GlobalContext); 
+                renderer.DrawLine(cloned.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex], cloned.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex], drawColors, lineLook, element, clientData, GlobalContext); 
 			} 
 			return result;
         }
@@ -571,12 +571,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			points[4] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[5] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
             polygon.Flags = 6; 
-            height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y); 
-            width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].X - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X); 
+            height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y); 
+            width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X); 
             stepX = (short) (width / 6); 
             stepY = (short) (height / 6); 
-            center.X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X + (rectangle.Entries[(int)__globalcontext.Visuelembase.E.aps].X - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X) / 2); 
-            center.Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y + (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apu].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y) / 2); 
+            center.X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X + (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X) / 2); 
+            center.Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y + (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y) / 2); 
             point.X = (short) (center.X + stepX / 2); 
             point.Y = (short) (center.Y - stepY); 
             points[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext); 
@@ -640,13 +640,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			points[0] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[1] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[2] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-            polygon.Flags = __globalcontext.Visuelembase.Rn.dtr; 
-            height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y); 
-            width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].X - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X); 
+            polygon.Flags = __globalcontext.Visuelembase.StyleKeys.dtr; 
+            height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y); 
+            width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X); 
             stepX = (short) (width / 6); 
             stepY = (short) (height / 6); 
-            center.X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X + (rectangle.Entries[(int)__globalcontext.Visuelembase.E.aps].X - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X) / 2); 
-            center.Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y + (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apu].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y) / 2); 
+            center.X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X + (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X) / 2); 
+            center.Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y + (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y) / 2); 
             point.X = (short) (center.X + stepX); 
             point.Y = (short) (center.Y + stepY / 2); 
             points[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext); 
@@ -702,12 +702,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			points[4] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[5] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
             polygon.Flags = 6; 
-            height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y); 
-            width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].X - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X); 
+            height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y); 
+            width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X); 
             stepX = (short) (width / 6); 
             stepY = (short) (height / 6); 
-            center.X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X + (rectangle.Entries[(int)__globalcontext.Visuelembase.E.aps].X - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X) / 2); 
-            center.Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y + (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apu].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y) / 2); 
+            center.X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X + (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X) / 2); 
+            center.Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y + (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y) / 2); 
             point.X = (short) (center.X - stepX / 2); 
             point.Y = (short) (center.Y - stepY); 
             points[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext); 
@@ -767,13 +767,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			points[0] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[1] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[2] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-            polygon.Flags = __globalcontext.Visuelembase.Rn.dtr; 
-			height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y); 
-			width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].X - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X); 
+            polygon.Flags = __globalcontext.Visuelembase.StyleKeys.dtr; 
+			height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y); 
+			width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X); 
 			stepX = (float) (width / 10f); 
 			stepY = (float) (height / 10f); 
-            center.X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X + (rectangle.Entries[(int)__globalcontext.Visuelembase.E.aps].X - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X) / 2); 
-            center.Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y + (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apu].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y) / 2); 
+            center.X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X + (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X) / 2); 
+            center.Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y + (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y) / 2); 
             point.X = (short) (center.X + Predefined.__ConversionFunctions.REAL_TO_INT((float) (stepX * 3))); 
             point.Y = (short) (center.Y - Predefined.__ConversionFunctions.REAL_TO_INT((float) (stepY * 4))); 
             points[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext); 
@@ -935,13 +935,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			points[0] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[1] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[2] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-            polygon.Flags = __globalcontext.Visuelembase.Rn.dtr; 
-			height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y); 
-			width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].X - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X); 
+            polygon.Flags = __globalcontext.Visuelembase.StyleKeys.dtr; 
+			height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y); 
+			width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X); 
 			stepX = (float) (width / 10f); 
 			stepY = (float) (height / 10f); 
-            center.X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X + (rectangle.Entries[(int)__globalcontext.Visuelembase.E.aps].X - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X) / 2); 
-            center.Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y + (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apu].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y) / 2); 
+            center.X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X + (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X) / 2); 
+            center.Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y + (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y) / 2); 
             point.X = (short) (center.X + Predefined.__ConversionFunctions.REAL_TO_INT((float) (stepX * 4))); 
             point.Y = (short) (center.Y - Predefined.__ConversionFunctions.REAL_TO_INT((float) (stepY * 3))); 
             points[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext); 
@@ -982,12 +982,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			points[4] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[5] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
             polygon.Flags = 6; 
-            height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y); 
-            width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].X - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X); 
+            height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y); 
+            width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X); 
             stepX = (short) (width / 5); 
             stepY = (short) (height / 5); 
-            center.X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X + (rectangle.Entries[(int)__globalcontext.Visuelembase.E.aps].X - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X) / 2); 
-            center.Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y + (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apu].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y) / 2); 
+            center.X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X + (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X) / 2); 
+            center.Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y + (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y) / 2); 
             point.X = (short) (center.X + stepX); 
             point.Y = (short) (center.Y + stepY / 2); 
             points[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext); 
@@ -1080,7 +1080,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     lightFillColor = (long) __globalcontext.Visuelembase.Fq(lightColor, 255, GlobalContext) & 4294967295L; 
                     darkColor = (long) __globalcontext.Visuelembase.Fq(fillColor, 148, GlobalContext) & 4294967295L; 
                     darkFillColor = (long) __globalcontext.Visuelembase.Fq(darkColor, 50, GlobalContext) & 4294967295L; 
-                    shapeColors.Foreground = (long) __globalcontext.Visuelembase.E.apv & 4294967295L; 
+                    shapeColors.Foreground = (long) __globalcontext.Visuelembase.Elements.ColorBlack & 4294967295L; 
                     shapeColors.Background = (long) fillColor & 4294967295L; 
                     shape = (ElementStateArrayStruct) rectangle.__getDeepCopy(GlobalContext); 
                     // The full-rectangle ellipse is drawn first as a backdrop. The two half shapes
@@ -1152,35 +1152,35 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                         // copied back into rectangle one entry at a time, so the border follows
                         // the clipped shape rather than the original one.
                         clientData.GlobalData.ahg.NotifyShape(clipped, GlobalContext); 
-                        rectangle.Entries[(int)__globalcontext.Visuelembase.E.aps].X = (short) (clipped.Entries[(int)__globalcontext.Visuelembase.E.aps].X); 
-                        rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].X = (short) (clipped.Entries[(int)__globalcontext.Visuelembase.E.apt].X); 
-                        rectangle.Entries[(int)__globalcontext.Visuelembase.E.apu].Y = (short) (clipped.Entries[(int)__globalcontext.Visuelembase.E.apu].Y); 
-                        rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].Y = (short) (clipped.Entries[(int)__globalcontext.Visuelembase.E.apt].Y); 
-                        rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X = (short) (clipped.Entries[(int)__globalcontext.Visuelembase.E.apr].X); 
-                        rectangle.Entries[(int)__globalcontext.Visuelembase.E.apu].X = (short) (clipped.Entries[(int)__globalcontext.Visuelembase.E.apu].X); 
-                        rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y = (short) (clipped.Entries[(int)__globalcontext.Visuelembase.E.apr].Y); 
-                        rectangle.Entries[(int)__globalcontext.Visuelembase.E.aps].Y = (short) (clipped.Entries[(int)__globalcontext.Visuelembase.E.aps].Y); 
+                        rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].X = (short) (clipped.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].X); 
+                        rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].X = (short) (clipped.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].X); 
+                        rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].Y = (short) (clipped.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].Y); 
+                        rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].Y = (short) (clipped.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].Y); 
+                        rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X = (short) (clipped.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X); 
+                        rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].X = (short) (clipped.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].X); 
+                        rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y = (short) (clipped.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y); 
+                        rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].Y = (short) (clipped.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].Y); 
                         // The first pair of lines uses calculator.UpperResult, a middle colour
                         // comes from E.apv, and the inner pair uses LowerResult. Calculate must
                         // have run on fillColor before any of these reads.
                         lineColors.Foreground = (long) calculator.UpperResult & 4294967295L; 
-                        renderer.DrawLine(rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr], rectangle.Entries[(int)__globalcontext.Visuelembase.E.apu], lineColors, look, element, clientData, GlobalContext); 
-                        renderer.DrawLine(rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr], rectangle.Entries[(int)__globalcontext.Visuelembase.E.aps], lineColors, look, element, clientData, GlobalContext); 
-                        lineColors.Foreground = (long) __globalcontext.Visuelembase.E.apv & 4294967295L; 
-                        renderer.DrawLine(rectangle.Entries[(int)__globalcontext.Visuelembase.E.aps], rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt], lineColors, look, element, clientData, GlobalContext); 
-                        renderer.DrawLine(rectangle.Entries[(int)__globalcontext.Visuelembase.E.apu], rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt], lineColors, look, element, clientData, GlobalContext); 
+                        renderer.DrawLine(rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex], rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex], lineColors, look, element, clientData, GlobalContext); 
+                        renderer.DrawLine(rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex], rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex], lineColors, look, element, clientData, GlobalContext); 
+                        lineColors.Foreground = (long) __globalcontext.Visuelembase.Elements.ColorBlack & 4294967295L; 
+                        renderer.DrawLine(rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex], rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex], lineColors, look, element, clientData, GlobalContext); 
+                        renderer.DrawLine(rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex], rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex], lineColors, look, element, clientData, GlobalContext); 
                         lineColors.Foreground = (long) calculator.LowerResult & 4294967295L; 
                         // Each corner is pulled 1 px inward so that the second pair of lines sits
                         // just inside the first pair. The two rectangle entries that keep their X
                         // or Y on the outer edge are left unchanged on that axis.
-                        rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].X - 1); 
-                        rectangle.Entries[(int)__globalcontext.Visuelembase.E.aps].X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.aps].X - 1); 
-                        rectangle.Entries[(int)__globalcontext.Visuelembase.E.apu].Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apu].Y - 1); 
-                        rectangle.Entries[(int)__globalcontext.Visuelembase.E.apu].X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apu].X + 1); 
-                        rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].Y - 1); 
-                        rectangle.Entries[(int)__globalcontext.Visuelembase.E.aps].Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.aps].Y + 1); 
-                        renderer.DrawLine(rectangle.Entries[(int)__globalcontext.Visuelembase.E.aps], rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt], lineColors, look, element, clientData, GlobalContext); 
-                        renderer.DrawLine(rectangle.Entries[(int)__globalcontext.Visuelembase.E.apu], rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt], lineColors, look, element, clientData, GlobalContext); 
+                        rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].X - 1); 
+                        rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].X - 1); 
+                        rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].Y - 1); 
+                        rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].X + 1); 
+                        rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].Y - 1); 
+                        rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].Y + 1); 
+                        renderer.DrawLine(rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex], rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex], lineColors, look, element, clientData, GlobalContext); 
+                        renderer.DrawLine(rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex], rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex], lineColors, look, element, clientData, GlobalContext); 
 					} 
 				} 
 				else
@@ -1294,13 +1294,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			points[0] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[1] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[2] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-            polygon.Flags = __globalcontext.Visuelembase.Rn.dtr; 
-            height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y); 
-            width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].X - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X); 
+            polygon.Flags = __globalcontext.Visuelembase.StyleKeys.dtr; 
+            height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y); 
+            width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X); 
             stepX = (short) (width / 6); 
             stepY = (short) (height / 6); 
-            center.X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X + (rectangle.Entries[(int)__globalcontext.Visuelembase.E.aps].X - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X) / 2); 
-            center.Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y + (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apu].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y) / 2); 
+            center.X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X + (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X) / 2); 
+            center.Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y + (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y) / 2); 
             point.X = (short) (center.X + stepX / 2); 
             point.Y = (short) (center.Y - stepY); 
             points[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext); 
@@ -1412,7 +1412,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     { 
                         // The default base colour comes from the colour table under this key, with
                         // the given fallback value. Custom colours use controlColors.tw instead.
-                        baseColor = (long) __globalcontext.Visuelembase.Ct.aqf.GetColor("Element-Control-Color", (long) 4292137160L, null, GlobalContext) & 4294967295L; 
+                        baseColor = (long) __globalcontext.Visuelembase.Clients.Style.GetColor("Element-Control-Color", (long) 4292137160L, null, GlobalContext) & 4294967295L; 
                     } 
                     else
                     { 
@@ -1472,7 +1472,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             { 
                 if (useDefaultColors)
                 { 
-                    baseColor = (long) __globalcontext.Visuelembase.Ct.aqf.GetColor("Element-Control-Color", (long) 4292137160L, null, GlobalContext) & 4294967295L; 
+                    baseColor = (long) __globalcontext.Visuelembase.Clients.Style.GetColor("Element-Control-Color", (long) 4292137160L, null, GlobalContext) & 4294967295L; 
                 } 
                 else
                 { 
@@ -1495,7 +1495,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             { 
                 if (useDefaultColors)
                 { 
-                    baseColor = (long) __globalcontext.Visuelembase.Ct.aqf.GetColor("Element-Control-Color", (long) 4292137160L, null, GlobalContext) & 4294967295L; 
+                    baseColor = (long) __globalcontext.Visuelembase.Clients.Style.GetColor("Element-Control-Color", (long) 4292137160L, null, GlobalContext) & 4294967295L; 
                 } 
                 else
                 { 
@@ -1516,7 +1516,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             { 
                 if (useDefaultColors)
                 { 
-                    baseColor = (long) __globalcontext.Visuelembase.Ct.aqf.GetColor("Element-Control-Color", (long) 4292137160L, null, GlobalContext) & 4294967295L; 
+                    baseColor = (long) __globalcontext.Visuelembase.Clients.Style.GetColor("Element-Control-Color", (long) 4292137160L, null, GlobalContext) & 4294967295L; 
                 } 
                 else
                 { 
@@ -1537,7 +1537,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             { 
                 if (useDefaultColors)
                 { 
-                    baseColor = (long) __globalcontext.Visuelembase.Ct.aqf.GetColor("Element-Control-Color", (long) 4292137160L, null, GlobalContext) & 4294967295L; 
+                    baseColor = (long) __globalcontext.Visuelembase.Clients.Style.GetColor("Element-Control-Color", (long) 4292137160L, null, GlobalContext) & 4294967295L; 
                 } 
                 else
                 { 
@@ -1558,7 +1558,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             { 
                 if (useDefaultColors)
                 { 
-                    baseColor = (long) __globalcontext.Visuelembase.Ct.aqf.GetColor("Element-Control-Color", (long) 4292137160L, null, GlobalContext) & 4294967295L; 
+                    baseColor = (long) __globalcontext.Visuelembase.Clients.Style.GetColor("Element-Control-Color", (long) 4292137160L, null, GlobalContext) & 4294967295L; 
                 } 
                 else
                 { 
@@ -1579,7 +1579,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             { 
                 if (useDefaultColors)
                 { 
-                    baseColor = (long) __globalcontext.Visuelembase.Ct.aqf.GetColor("Element-Control-Color", (long) 4292137160L, null, GlobalContext) & 4294967295L; 
+                    baseColor = (long) __globalcontext.Visuelembase.Clients.Style.GetColor("Element-Control-Color", (long) 4292137160L, null, GlobalContext) & 4294967295L; 
                 } 
                 else
                 { 
@@ -1616,11 +1616,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 						// controlColors.afj instead of tw.
 						if (!pressed)
 						{ 
-                            baseColor = (long) __globalcontext.Visuelembase.Ct.aqf.GetColor("Element-Control-Color", (long) 4278252543L, null, GlobalContext) & 4294967295L; 
+                            baseColor = (long) __globalcontext.Visuelembase.Clients.Style.GetColor("Element-Control-Color", (long) 4278252543L, null, GlobalContext) & 4294967295L; 
 						} 
 						else
 						{ 
-                            baseColor = (long) __globalcontext.Visuelembase.Ct.aqf.GetColor("Element-Control-BrightColor", (long) 4290690750L, null, GlobalContext) & 4294967295L; 
+                            baseColor = (long) __globalcontext.Visuelembase.Clients.Style.GetColor("Element-Control-BrightColor", (long) 4290690750L, null, GlobalContext) & 4294967295L; 
 						} 
                     } 
                     else
@@ -1703,13 +1703,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			points[0] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[1] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[2] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-            polygon.Flags = __globalcontext.Visuelembase.Rn.dtr; 
-			height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y); 
-			width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].X - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X); 
+            polygon.Flags = __globalcontext.Visuelembase.StyleKeys.dtr; 
+			height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y); 
+			width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X); 
 			stepX = (float) (width / 10f); 
 			stepY = (float) (height / 10f); 
-            center.X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X + (rectangle.Entries[(int)__globalcontext.Visuelembase.E.aps].X - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X) / 2); 
-            center.Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y + (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apu].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y) / 2); 
+            center.X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X + (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X) / 2); 
+            center.Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y + (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y) / 2); 
             point.X = (short) (center.X - Predefined.__ConversionFunctions.REAL_TO_INT((float) (stepX * 3))); 
             point.Y = (short) (center.Y - Predefined.__ConversionFunctions.REAL_TO_INT((float) (stepY * 4))); 
             points[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext); 
@@ -1747,13 +1747,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			points[0] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[1] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[2] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-            polygon.Flags = __globalcontext.Visuelembase.Rn.dtr; 
-            height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y); 
-            width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apt].X - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X); 
+            polygon.Flags = __globalcontext.Visuelembase.StyleKeys.dtr; 
+            height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y); 
+            width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X); 
             stepX = (short) (width / 6); 
             stepY = (short) (height / 6); 
-            center.X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X + (rectangle.Entries[(int)__globalcontext.Visuelembase.E.aps].X - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].X) / 2); 
-            center.Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y + (rectangle.Entries[(int)__globalcontext.Visuelembase.E.apu].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.E.apr].Y) / 2); 
+            center.X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X + (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X) / 2); 
+            center.Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y + (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y) / 2); 
             point.X = (short) (center.X + stepX); 
             point.Y = (short) (center.Y - stepY / 2); 
             points[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext); 

@@ -246,7 +246,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.BufferReader tms = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.BufferReader(GlobalContext);
             System.Int16 byteOrder = 0;
             CommandIndex = __ConversionFunctions.DWORD_TO_DINT(command.Time);
-            if (command.Data != __Global.Visuelembase.E.yd)
+            if (command.Data != __Global.Visuelembase.Elements.Null)
             {
                 // Mode 4 selects byte order 0 for the reader; every other mode selects 1.
                 if (mode == 4)
@@ -263,28 +263,28 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 // IsBusy is set before decoding and stays set for the three data kinds. Only the
                 // two ProcessDefault branches clear it again.
                 IsBusy = (bool)true;
-                if (command.Kind == __Global.Cmpvisuhandler.Fd.bks)
+                if (command.Kind == __Global.Cmpvisuhandler.HandlerConstants.bks)
                 {
                     PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.BufferReader tmp0 = tms;
                     ReadColorData(tmp0, GlobalContext);
                 }
                 else
                 {
-                    if (command.Kind == __Global.Cmpvisuhandler.Fd.bkt)
+                    if (command.Kind == __Global.Cmpvisuhandler.HandlerConstants.bkt)
                     {
                         PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.BufferReader tmp1 = tms;
                         ReadPositionData(tmp1, GlobalContext);
                     }
                     else
                     {
-                        if (command.Kind == __Global.Cmpvisuhandler.Fd.bku)
+                        if (command.Kind == __Global.Cmpvisuhandler.HandlerConstants.bku)
                         {
                             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.BufferReader tmp2 = tms;
                             ReadRangeData(tmp2, GlobalContext);
                         }
                         else
                         {
-                            if (command.Kind == __Global.Cmpvisuhandler.Fd.bno || command.Kind == __Global.Cmpvisuhandler.Fd.bnp)
+                            if (command.Kind == __Global.Cmpvisuhandler.HandlerConstants.bno || command.Kind == __Global.Cmpvisuhandler.HandlerConstants.bnp)
                             {
                                 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.BufferReader tmp3 = tms;
                                 ProcessDefault(command.Duration, tmp3, GlobalContext);
@@ -293,7 +293,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                             }
                             else
                             {
-                                if (command.Kind == __Global.Cmpvisuhandler.Fd.bnq || command.Kind == __Global.Cmpvisuhandler.Fd.bnr)
+                                if (command.Kind == __Global.Cmpvisuhandler.HandlerConstants.bnq || command.Kind == __Global.Cmpvisuhandler.HandlerConstants.bnr)
                                 {
                                     PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.BufferReader tmp4 = tms;
                                     ProcessDefault(command.Duration, tmp4, GlobalContext);

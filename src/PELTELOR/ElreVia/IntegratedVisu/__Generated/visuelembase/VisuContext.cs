@@ -104,10 +104,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			ClientHost = new ClientManager(GlobalContext);
 			ClientManager = ClientHost;
 			ElementFactory = new ShapeRenderer(GlobalContext);
-			Style = __GC.Visuelembase.Ly.dof;
+			Style = __GC.Visuelembase.Layers.dof;
 			Handler = new ElementBinding(GlobalContext);
 			ActiveHandler = Handler;
-			BaseStyle = __GC.Visuelembase.Ly.cfx;
+			BaseStyle = __GC.Visuelembase.Layers.cfx;
 			Session = null;
 			Pool = new SlotTable(GlobalContext);
 			TitleText = new __IecString("");

@@ -115,15 +115,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			IsDialogBlocked = true;
 			// The old registration is released before a new one replaces it, so rebinding never
 			// leaves the prior variable registered.
-			if (!(OnlineVariable == __Context.Visuelembase.E.yd))
+			if (!(OnlineVariable == __Context.Visuelembase.Elements.Null))
 			{
 				OnlineVariable.Release(GlobalContext);
 			}
 			// A non-empty conversion needs a manager that supports conversions; if the manager
 			// lacks it, OnlineVariable stays as before and was just released.
-			if (!(conversion == __Context.Visuelembase.E.yd) && !conversion.Equals(""))
+			if (!(conversion == __Context.Visuelembase.Elements.Null) && !conversion.Equals(""))
 			{
-				if (((manager = __Context.Visuelembase.Kn.bwv as PELTELOR.ElreVia.VisuGenerated.IVisuOnlineManager2) != null))
+				if (((manager = __Context.Visuelembase.Runtime.OnlineManager as PELTELOR.ElreVia.VisuGenerated.IVisuOnlineManager2) != null))
 				{
 					OnlineVariable = manager.RegisterVariableAndConversion(element, variableName, conversion, GlobalContext);
 					OnlineVariable.Resume(GlobalContext);
@@ -131,7 +131,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			}
 			else
 			{
-				OnlineVariable = __Context.Visuelembase.Kn.bwv.RegisterVariable(element, variableName, GlobalContext);
+				OnlineVariable = __Context.Visuelembase.Runtime.OnlineManager.RegisterVariable(element, variableName, GlobalContext);
 				OnlineVariable.Resume(GlobalContext);
 			}
 			
@@ -151,7 +151,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				
 			}
 			// A missing limit variable resets that bound instead of keeping the previous binding.
-			if (minVariable == __Context.Visuelembase.E.yd)
+			if (minVariable == __Context.Visuelembase.Elements.Null)
 			{
 				
 				MinBounds.Reset(GlobalContext);
@@ -161,7 +161,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				MinBounds.BindVariable(element, minVariable, GlobalContext);
 			}
 			
-			if (maxVariable == __Context.Visuelembase.E.yd)
+			if (maxVariable == __Context.Visuelembase.Elements.Null)
 			{
 				
 				MaxBounds.Reset(GlobalContext);
@@ -259,7 +259,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 		{
 			__GlobalContext __Context = (__GlobalContext)GlobalContext;
 			bool result = false;
-			result = !(OnlineVariable == __Context.Visuelembase.E.yd);
+			result = !(OnlineVariable == __Context.Visuelembase.Elements.Null);
 			return result;
 		}
 	

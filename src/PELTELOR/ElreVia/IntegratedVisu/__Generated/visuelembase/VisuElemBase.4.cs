@@ -265,7 +265,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             eventKey = ((int)(keyWrapper.value));
             hasKey = found;
             index = ((short)(0));
-            for (; (index <= __globalContextAsT.Visuelembase.E.bms); index = ((short)((index + 1))))
+            for (; (index <= __globalContextAsT.Visuelembase.Elements.bms); index = ((short)((index + 1))))
             {
                 if (this.Slots[((int)(index))].IsDirty)
                 {
@@ -360,7 +360,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             __GlobalContext __globalContextAsT = ((__GlobalContext)(GlobalContext));
             short index = ((short)(0));
             index = ((short)(0));
-            for (; (index <= __globalContextAsT.Visuelembase.E.bms); index = ((short)((index + 1))))
+            for (; (index <= __globalContextAsT.Visuelembase.Elements.bms); index = ((short)((index + 1))))
             {
                 this.Slots[((int)(index))].IsDirty = false;
             }
@@ -384,7 +384,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             short index = ((short)(0));
             int eventKey = ((int)(0));
             index = ((short)(0));
-            for (; (index <= __globalContextAsT.Visuelembase.E.bms); index = ((short)((index + 1))))
+            for (; (index <= __globalContextAsT.Visuelembase.Elements.bms); index = ((short)((index + 1))))
             {
                 if ((this.Slots[((int)(index))].IsDirty == false))
                 {
@@ -517,7 +517,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             bool result = false;
             short index = ((short)(0));
             index = ((short)(0));
-            for (; (index <= __globalContextAsT.Visuelembase.E.bms); index = ((short)((index + 1))))
+            for (; (index <= __globalContextAsT.Visuelembase.Elements.bms); index = ((short)((index + 1))))
             {
                 if (this.Slots[((int)(index))].IsDirty)
                 {
@@ -559,7 +559,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 // The fallback is taken only when ClientSource.aev.blu is not E.yd and chv reports
                 // no key for the event. An event with a key that no slot owns is not resolved.
                 if ((this.ClientSource.aev.blu 
-                            != __globalContextAsT.Visuelembase.E.yd))
+                            != __globalContextAsT.Visuelembase.Elements.Null))
                 {
                     PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent keyEvent = visuEvent;
                     PELTELOR.ElreVia.ConvertedIECCode.IntWrapper keyWrapper = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper(0);

@@ -96,7 +96,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			// the previous transform until the assignment below. The region is therefore mapped
 			// with the old transform.
 			this.renderElement.ComputeFit(size, Matr, UseMatri, LocHandling, dir, GlobalContext);
-			if (IsMergeEl && (object)rIntf != with.Visuelembase.E.yd)
+			if (IsMergeEl && (object)rIntf != with.Visuelembase.Elements.Null)
 			{
 				tempFE = this.CloneRegion(Matr, GlobalContext);
 				rIntf.WriteRect(tempFE, GlobalContext);
@@ -162,7 +162,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				this.DrawFrame(pointColors, pointTexture, Rint, GlobalContext);
 				// Unless aho is below Fd.bkx, the whole point list is written in one call and the
 				// per-point loop is not used.
-				if (!(Ren.GlobalData.aho < with.Cmpvisuhandler.Fd.bkx))
+				if (!(Ren.GlobalData.aho < with.Cmpvisuhandler.HandlerConstants.bkx))
 				{
 					result = Rint.WriteItemList(lPoints, GlobalContext);
 					return result;
@@ -223,7 +223,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			var colrTemp = new ElementLookStruct(GlobalContext);
 			var clrTemp = new ColorsStruct(GlobalContext);
 			colrTemp.FillColor = colr.Color&0xFFFFFFFF;
-			colrTemp.BorderColor = with.Visuelembase.E.xr&0xFFFFFFFF;
+			colrTemp.BorderColor = with.Visuelembase.Elements.xr&0xFFFFFFFF;
 			colrTemp.Style = colr.Style;
 			clrTemp.Foreground = fontColor&0xFFFFFFFF;
 			// This is an alias, not a copy. NotifyShape works on the local deep copy of pos, and
@@ -418,22 +418,22 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			tempFontHeight = Str.Size;
 			// The configured font name and size factor apply only when the style does not have
 			// every bit of E.bmp set.
-			if (((Str.Style&with.Visuelembase.E.bmp) == with.Visuelembase.E.bmp) == false)
+			if (((Str.Style&with.Visuelembase.Elements.bmp) == with.Visuelembase.Elements.bmp) == false)
 			{
-				tempFontParameterHandle.__MOVE(__IecString.__CONCAT(with.Visuelembase.Ct.ahj, with.Visuelembase.Kd.buf));
-				Str.FontName.__MOVE(with.Visuelembase.Ct.bz.GetStringValue(tempFontParameterHandle.GetString(), Str.FontName.GetString(), GlobalContext));
-				tempFontParameterHandle.__MOVE(__IecString.__CONCAT(with.Visuelembase.Ct.ahj, with.Visuelembase.Kd.bug));
+				tempFontParameterHandle.__MOVE(__IecString.__CONCAT(with.Visuelembase.Clients.ValueText, with.Visuelembase.Display.buf));
+				Str.FontName.__MOVE(with.Visuelembase.Clients.SettingsManager.GetStringValue(tempFontParameterHandle.GetString(), Str.FontName.GetString(), GlobalContext));
+				tempFontParameterHandle.__MOVE(__IecString.__CONCAT(with.Visuelembase.Clients.ValueText, with.Visuelembase.Display.bug));
 				// The size factor is read in thousandths and defaults to 1000, which leaves the
 				// height unchanged. For example, height 20 with a factor of 1500 gives 20 * 1.5 =
 				// 30.
-				tempFontHeight = __ConversionFunctions.REAL_TO_INT((float)(tempFontHeight*((with.Visuelembase.Ct.bz.GetDintValue(tempFontParameterHandle.GetString(), 1000, GlobalContext)/1000.0))));
+				tempFontHeight = __ConversionFunctions.REAL_TO_INT((float)(tempFontHeight*((with.Visuelembase.Clients.SettingsManager.GetDintValue(tempFontParameterHandle.GetString(), 1000, GlobalContext)/1000.0))));
 			}
 			// The height is mapped through renderElement, not through activeElement.
 			Str.Size = this.renderElement.ReadShortValue(tempFontHeight, GlobalContext);
 			// The font entry is written only if the tracker saw a new font, or both global flags
 			// are false. Str.Size must already hold its final mapped value here, or the comparison
 			// would be made on an unscaled size.
-			if ((this.cache.UpdatePosition(Str, GlobalContext) == true) || ((with.Visuelembase.Ct.zl == false) && (with.Visuelembase.Ct.bbh == false)))
+			if ((this.cache.UpdatePosition(Str, GlobalContext) == true) || ((with.Visuelembase.Clients.IsEnabled == false) && (with.Visuelembase.Clients.IsReady == false)))
 			{
 				RendererInterf.WriteEntry(Str, GlobalContext);
 			}
@@ -450,7 +450,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			var doDraw = false;
 			var fontParam = new ZoomTransform(GlobalContext);
 			colrTemp.FillColor = colr.Color&0xFFFFFFFF;
-			colrTemp.BorderColor = with.Visuelembase.E.xr&0xFFFFFFFF;
+			colrTemp.BorderColor = with.Visuelembase.Elements.xr&0xFFFFFFFF;
 			colrTemp.Style = colr.Style;
 			clrTemp.Foreground = clrFont&0xFFFFFFFF;
 			ElementStateArrayStruct tempPosition = mpos;
@@ -469,7 +469,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				this.DrawFrame(colrTemp, clrTemp, RendererInterf, GlobalContext);
 				// Scale factors from the current draw state are passed only when the style has
 				// bits of E.xz set. Otherwise zeros are sent with the flag false.
-				if ((styl&with.Visuelembase.E.xz) > 0)
+				if ((styl&with.Visuelembase.Elements.xz) > 0)
 				{
 					fontParam = renderCon.GlobalData.ahg.GetDrawState(GlobalContext);
 					result = RendererInterf.WriteFileDialog(ttf, fontname, mpos, styl, length, true, (float)fontParam.GetScaleX(GlobalContext), (float)fontParam.GetScaleY(GlobalContext), GlobalContext);
@@ -573,7 +573,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			{
 				// Same rule as DrawFrame: the write is skipped when the tracker sees no change,
 				// unless both global flags are false.
-				if ((this.cache.UpdateColors(pColor, pTexture, GlobalContext) || ((with.Visuelembase.Ct.zl == false) && (with.Visuelembase.Ct.bbh == false))))
+				if ((this.cache.UpdateColors(pColor, pTexture, GlobalContext) || ((with.Visuelembase.Clients.IsEnabled == false) && (with.Visuelembase.Clients.IsReady == false))))
 				{
 					RendererInterf.WriteElementState(pColor, pTexture, GlobalContext);
 				}
@@ -1041,7 +1041,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			var tempFE = new VisuRectangle(GlobalContext);
 			// Here the region is cloned and sent before the fit is applied. It is also mapped with
 			// the transform that was active on entry.
-			if (IsMergeEl && (object)rIntf != with.Visuelembase.E.yd)
+			if (IsMergeEl && (object)rIntf != with.Visuelembase.Elements.Null)
 			{
 				tempFE = this.CloneRegion(Matr, GlobalContext);
 				rIntf.SetBounds(tempFE, GlobalContext);
@@ -1263,7 +1263,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			{
 				// A frame look is written only when the tracker reports a change, or when both
 				// global flags are false; in that case every call writes, whatever the cache says.
-				if ((this.cache.UpdateFrame(pColor, pTexture, GlobalContext) || ((with.Visuelembase.Ct.zl == false) && (with.Visuelembase.Ct.bbh == false))))
+				if ((this.cache.UpdateFrame(pColor, pTexture, GlobalContext) || ((with.Visuelembase.Clients.IsEnabled == false) && (with.Visuelembase.Clients.IsReady == false))))
 				{
 					RendererInterf.WriteElementLink(pColor, pTexture, GlobalContext);
 				}

@@ -125,7 +125,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 this.CurrentVisu = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinterfaces.IFieldValueReader) __Context.Visuinterfaces.Pc.cxs.cxn(this.VisibleIndex,GlobalContext);
                 // Entries equal to E.yd are skipped, so VisibleCount counts only the slots
                 // actually filled and they stay packed with no gaps.
-                if ((System.Object) this.CurrentVisu != (System.Object) __Context.Visuelembase.E.yd)
+                if ((System.Object) this.CurrentVisu != (System.Object) __Context.Visuelembase.Elements.Null)
                 {
                     this.Elements[(int) this.VisibleCount].SetVisual(this.CurrentVisu,GlobalContext);
                     this.TableIndex = (short) (this.TableIndex + (short) (1));
@@ -140,10 +140,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 
             // The count passed is Ph.czb + 1, not TableIndex + 1, so how many entries are used
             // depends on Ph.czb.
-            this.CommandManager.SetCommands(this.ElementTable,(short) (__Context.Visuelembase.Ph.czb + 1),GlobalContext);
+            this.CommandManager.SetCommands(this.ElementTable,(short) (__Context.Visuelembase.Constants2.czb + 1),GlobalContext);
             // Published through Ly.cfl; VisuManager2.GetInternCommandManagerBase returns this same
             // reference.
-            __Context.Visuelembase.Ly.cfl = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandManager) this.CommandManager;
+            __Context.Visuelembase.Layers.cfl = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandManager) this.CommandManager;
         }
     }
 

@@ -842,7 +842,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) (22 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(pathLength) + 2 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(nameLength))) & 4294967295L;
         // extra is compared by reference with E.yd. Only a different array adds the extra length
         // word and the extra text to the size.
-        if(!(extra == context.Visuelembase.E.yd)) {
+        if(!(extra == context.Visuelembase.Elements.Null)) {
         size = (long) (size + (long) 2) & 4294967295L;
         if(extraIsWide) {
         extraLength = (int) this.GetWideStringLength(extra, GlobalContext) & 65535;
@@ -857,7 +857,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         }
         // The command code must agree with the fields appended below. The receiver picks the
         // decoding from the code, not from the payload.
-        if(extra == context.Visuelembase.E.yd) {
+        if(extra == context.Visuelembase.Elements.Null) {
         command = (long) ((__GlobalContext) GlobalContext).Visuelembase.__Bf__byl & 4294967295L;
         }
         else {
@@ -881,7 +881,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         this.Channel.AddString(pathLength, path, GlobalContext);
         // This has to repeat the same reference test used for sizing, so the bytes written always
         // match the size that was checked.
-        if(!(extra == context.Visuelembase.E.yd)) {
+        if(!(extra == context.Visuelembase.Elements.Null)) {
         this.Channel.AddWord(extraLength, GlobalContext);
         if(extraIsWide) {
         // AddUnicodeString takes a byte count while the length word holds characters, so the value
@@ -1249,7 +1249,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         }
         // extra counts as present when it is not the E.yd object, compared by reference. Only then
         // are its two dwords added to the size and written.
-        if(!((object) extra == context.Visuelembase.E.yd)) {
+        if(!((object) extra == context.Visuelembase.Elements.Null)) {
         size = (long) (size + (long) 4) & 4294967295L;
         size = (long) (size + (long) 4) & 4294967295L;
         }
@@ -1259,18 +1259,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         this.Channel.AddDword(flags, GlobalContext);
         this.Channel.AddWord(nameLength, GlobalContext);
         this.Channel.AddString(nameLength, name.value, GlobalContext);
-        if(!((object) extra == context.Visuelembase.E.yd)) {
+        if(!((object) extra == context.Visuelembase.Elements.Null)) {
         // The marker is buv only when extra is present with a positive Cookie. In every other
         // case, including when extra is absent, it is buu.
         if(extra.Cookie > 0L) {
-        this.Channel.AddDword(context.Visuelembase.Kd.buv, GlobalContext);
+        this.Channel.AddDword(context.Visuelembase.Display.buv, GlobalContext);
         }
         else {
-        this.Channel.AddDword(context.Visuelembase.Kd.buu, GlobalContext);
+        this.Channel.AddDword(context.Visuelembase.Display.buu, GlobalContext);
         }
         }
         else {
-        this.Channel.AddDword(context.Visuelembase.Kd.buu, GlobalContext);
+        this.Channel.AddDword(context.Visuelembase.Display.buu, GlobalContext);
         }
         this.Channel.AddWord(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_WORD(count), GlobalContext);
         index = 0;
@@ -1281,7 +1281,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         // bytes match their header.
         this.Channel.AddValue(values[(int) index].VarType, values[(int) index].Cookie, values[(int) index].GetValue(GlobalContext), GlobalContext);
         }
-        if(!((object) extra == context.Visuelembase.E.yd)) {
+        if(!((object) extra == context.Visuelembase.Elements.Null)) {
         this.Channel.AddDword(extra.VarType, GlobalContext);
         this.Channel.AddDword(extra.Cookie, GlobalContext);
         }
@@ -1542,7 +1542,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         // When both name and path are non-empty and the path begins with Lq.ccm, that first
         // character is removed. The name is then sent empty.
         if(nameLength > 0 && pathLength > 0) {
-        if(path.getCharacter((int) 0) == context.Visuelembase.Lq.ccm) {
+        if(path.getCharacter((int) 0) == context.Visuelembase.Delimiters.Dot) {
         target = buffer.value;
         source = path.value;
         stripped = true;

@@ -130,7 +130,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				instanceIndex.value = FindVisuIndex(name, GlobalContext);
 				if(instanceIndex.value < 0 )
 				 {
-				  result = __GlobalContext_for_cast.Visuelembase.Qn.NotFound ;
+				  result = __GlobalContext_for_cast.Visuelembase.ResultCodes.NotFound ;
 				  return result;
 				 }
 				
@@ -139,10 +139,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				// 3 gives IndexOutOfRange.
 				if(visuIndex < 0 || visuIndex >= __LOC_nVisuCount )
 				{
-				 result = __GlobalContext_for_cast.Visuelembase.Qn.IndexOutOfRange ;
+				 result = __GlobalContext_for_cast.Visuelembase.ResultCodes.IndexOutOfRange ;
 				 return result;
 				}
-				result = __GlobalContext_for_cast.Visuelembase.Qn.Success ;
+				result = __GlobalContext_for_cast.Visuelembase.ResultCodes.Success ;
 				return result;
 			}
 		}
@@ -182,7 +182,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				
 				// Any code other than Success from the index check is returned unchanged, and no
 				// client is touched.
-				if(!(result == __GlobalContext_for_cast.Visuelembase.Qn.Success ))
+				if(!(result == __GlobalContext_for_cast.Visuelembase.ResultCodes.Success ))
 				 {
 				  return result;
 				 }
@@ -190,13 +190,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				// The client manager's iteration position is saved before BeginIteration and put
 				// back by RestoreIteration after the loop. This lets InsertFrame run while an
 				// outer iteration over the same client manager is in progress.
-				__LOC_nTemp0 = ((PELTELOR.ElreVia.VisuGenerated.IClientManager)__GlobalContext_for_cast.Visuelembase.Ct.aae).SaveIteration(GlobalContext);
+				__LOC_nTemp0 = ((PELTELOR.ElreVia.VisuGenerated.IClientManager)__GlobalContext_for_cast.Visuelembase.Clients.ClientManager).SaveIteration(GlobalContext);
 				nInstance = __LOC_nTemp0;
-				((PELTELOR.ElreVia.VisuGenerated.IClientManager)__GlobalContext_for_cast.Visuelembase.Ct.aae).BeginIteration(GlobalContext);
-				__LOC_pClientData = (ClientData2) ((PELTELOR.ElreVia.VisuGenerated.IClientManager)__GlobalContext_for_cast.Visuelembase.Ct.aae).GetNextClient( GlobalContext);
+				((PELTELOR.ElreVia.VisuGenerated.IClientManager)__GlobalContext_for_cast.Visuelembase.Clients.ClientManager).BeginIteration(GlobalContext);
+				__LOC_pClientData = (ClientData2) ((PELTELOR.ElreVia.VisuGenerated.IClientManager)__GlobalContext_for_cast.Visuelembase.Clients.ClientManager).GetNextClient( GlobalContext);
 				// The loop runs until GetNextClient returns the value compared against here. Each
 				// client is visited once.
-				while(((__GlobalContext_for_cast.Visuelembase.E.yd) != __LOC_pClientData) )
+				while(((__GlobalContext_for_cast.Visuelembase.Elements.Null) != __LOC_pClientData) )
 				{
 					//Call switch method if client is registered for it.
 					if((((PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD(clientMask)) & ((PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD(((ClientData2)(__LOC_pClientData)).GlobalData.ahn)))) != 0 ))
@@ -205,9 +205,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 					  // Success from the index check even if a client rejects the index.
 					  SetClientVisuIndex( (ClientData2)__LOC_pClientData, __LOC_nVisuIndex, visuIndex, GlobalContext);
 					 }
-					__LOC_pClientData = (ClientData2) ((PELTELOR.ElreVia.VisuGenerated.IClientManager)__GlobalContext_for_cast.Visuelembase.Ct.aae).GetNextClient( GlobalContext);
+					__LOC_pClientData = (ClientData2) ((PELTELOR.ElreVia.VisuGenerated.IClientManager)__GlobalContext_for_cast.Visuelembase.Clients.ClientManager).GetNextClient( GlobalContext);
 				}
-				((PELTELOR.ElreVia.VisuGenerated.IClientManager)__GlobalContext_for_cast.Visuelembase.Ct.aae).RestoreIteration(nInstance, GlobalContext);
+				((PELTELOR.ElreVia.VisuGenerated.IClientManager)__GlobalContext_for_cast.Visuelembase.Clients.ClientManager).RestoreIteration(nInstance, GlobalContext);
 				
 				// The result is still the Success from CheckVisuIndex, whether or not any client
 				// matched.
@@ -235,9 +235,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				
 				// Rejected before any lookup, so NullClient takes precedence over NotFound and
 				// IndexOutOfRange.
-				if((client == __GlobalContext_for_cast.Visuelembase.E.yd ))
+				if((client == __GlobalContext_for_cast.Visuelembase.Elements.Null ))
 				 {
-				  result = __GlobalContext_for_cast.Visuelembase.Qn.NullClient ;
+				  result = __GlobalContext_for_cast.Visuelembase.ResultCodes.NullClient ;
 				  return result;
 				 }
 				
@@ -246,7 +246,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				short throwaway_0 = CheckVisuIndex(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(255, name), visuIndex, throwaway_1, GlobalContext); __LOC_nVisuIndex =throwaway_1.value;
 				result = throwaway_0;
 				
-				if(!(result == __GlobalContext_for_cast.Visuelembase.Qn.Success ))
+				if(!(result == __GlobalContext_for_cast.Visuelembase.ResultCodes.Success ))
 				 {
 				  return result;
 				 }
@@ -274,11 +274,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				
 				// NotFound is the default result. It is returned when the whole table has been
 				// scanned without a match.
-				result = __GlobalContext_for_cast.Visuelembase.Qn.NotFound;
+				result = __GlobalContext_for_cast.Visuelembase.ResultCodes.NotFound;
 				idx_1 = (short)0;
 				// Linear scan over all 401 slots. Unused slots are skipped, and the first used
 				// slot whose name gives 0 from the comparison wins.
-				for(;!(idx_1 > __GlobalContext_for_cast.Visuelembase.Qn.MaxVisuCount ); idx_1++)
+				for(;!(idx_1 > __GlobalContext_for_cast.Visuelembase.ResultCodes.MaxVisuCount ); idx_1++)
 				{
 					if(Slots[(int)idx_1].IsUsed )
 					 {
@@ -359,13 +359,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				short idx_1 = (short)0;
 				
 				// A missing list or a maxCount of 0 gives a count of 0, and nothing is written.
-				if((names == __GlobalContext_for_cast.Visuelembase.E.yd) || maxCount == 0)
+				if((names == __GlobalContext_for_cast.Visuelembase.Elements.Null) || maxCount == 0)
 				 {
 				  result = 0 ;
 				  return result;
 				 }
 				
-				for(idx_1 = (short)0; idx_1 <= __GlobalContext_for_cast.Visuelembase.Qn.MaxVisuCount ; idx_1++)
+				for(idx_1 = (short)0; idx_1 <= __GlobalContext_for_cast.Visuelembase.ResultCodes.MaxVisuCount ; idx_1++)
 				{
 				 // The limit is checked before each slot, so at most maxCount names are written.
 				 // For example, with maxCount 2 and five used slots, only the first two in table
@@ -433,11 +433,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				// reported as IndexOutOfRange.
 				if((Slots[(int)instanceIndex].Visu.SetVisuIndex((PELTELOR.ElreVia.VisuGenerated.IVisuStructClientData)clientData, visuIndex, GlobalContext)))
 				 {
-				  result = __GlobalContext_for_cast.Visuelembase.Qn.Success;
+				  result = __GlobalContext_for_cast.Visuelembase.ResultCodes.Success;
 				 }
 				else
 				 {
-				  result = __GlobalContext_for_cast.Visuelembase.Qn.IndexOutOfRange ;
+				  result = __GlobalContext_for_cast.Visuelembase.ResultCodes.IndexOutOfRange ;
 				 }
 				
 				return result;
@@ -467,9 +467,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				short nTempInstance = (short)0;
 				
 				// An empty name, or no element, is rejected before the table is searched.
-				if((__GlobalContext_for_cast.Stringutils.cfi( name.value, GlobalContext) || ((visu) == __GlobalContext_for_cast.Visuelembase.E.yd) ))
+				if((__GlobalContext_for_cast.Stringutils.cfi( name.value, GlobalContext) || ((visu) == __GlobalContext_for_cast.Visuelembase.Elements.Null) ))
 				 {
-				  result = __GlobalContext_for_cast.Visuelembase.Qn.InvalidName ;
+				  result = __GlobalContext_for_cast.Visuelembase.ResultCodes.InvalidName ;
 				  return result;
 				 }
 				
@@ -481,7 +481,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				  idx_1 = (short)0;
 				  // First-fit search for a free slot from index 0 upward. A slot freed by
 				  // RemoveFrame is reused by the next new registration.
-				  for(;!(idx_1 > __GlobalContext_for_cast.Visuelembase.Qn.MaxVisuCount ); idx_1++)
+				  for(;!(idx_1 > __GlobalContext_for_cast.Visuelembase.ResultCodes.MaxVisuCount ); idx_1++)
 				  {
 				    if(Slots[(int)idx_1].IsUsed == false )
 				     {
@@ -500,11 +500,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				  // A copy of the name is stored, so later changes to the caller's string do not
 				  // rename the slot.
 				  Slots[(int)nTempInstance].VisuName.__MOVE(name);
-				  result = __GlobalContext_for_cast.Visuelembase.Qn.Success;
+				  result = __GlobalContext_for_cast.Visuelembase.ResultCodes.Success;
 				 }
 				else
 				 {
-				  result = __GlobalContext_for_cast.Visuelembase.Qn.NoFreeSlot;
+				  result = __GlobalContext_for_cast.Visuelembase.ResultCodes.NoFreeSlot;
 				 }
 				
 				return result;
@@ -537,12 +537,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				// An empty name is rejected with InvalidName before the table is searched.
 				if((__GlobalContext_for_cast.Stringutils.cfi( name.value, GlobalContext)))
 				 {
-				  result = __GlobalContext_for_cast.Visuelembase.Qn.InvalidName ;
+				  result = __GlobalContext_for_cast.Visuelembase.ResultCodes.InvalidName ;
 				  return result;
 				 }
 				
 				idx_1 = (short)0;
-				for(;!(idx_1 > __GlobalContext_for_cast.Visuelembase.Qn.MaxVisuCount ); idx_1++)
+				for(;!(idx_1 > __GlobalContext_for_cast.Visuelembase.ResultCodes.MaxVisuCount ); idx_1++)
 				{
 					if(Slots[(int)idx_1].IsUsed )
 					 {
@@ -557,13 +557,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 					    // The name is reset to an empty 255-character string, the same capacity as
 					    // a fresh slot.
 					    Slots[(int)idx_1].VisuName.__MOVE(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(255, ""));
-					    result = __GlobalContext_for_cast.Visuelembase.Qn.Success;
+					    result = __GlobalContext_for_cast.Visuelembase.ResultCodes.Success;
 					    return result;
 					   }
 					 }
 				}
 				
-				result = __GlobalContext_for_cast.Visuelembase.Qn.NotFound;
+				result = __GlobalContext_for_cast.Visuelembase.ResultCodes.NotFound;
 				return result;
 			}
 		}

@@ -73,21 +73,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         {
             __GlobalContext __Global = (__GlobalContext)GlobalContext;
             bool ret = (bool)false;
-            if (SceneHandler != __Global.Visuelembase.E.yd)
+            if (SceneHandler != __Global.Visuelembase.Elements.Null)
             {
-                if (visuEvent.Kind == __Global.Cmpvisuhandler.Fd.akj)
+                if (visuEvent.Kind == __Global.Cmpvisuhandler.HandlerConstants.akj)
                 {
                     ret = SceneHandler.UnbindValue(this.ComputePosition(visuEvent, clientData, GlobalContext), clientData, GlobalContext);
                 }
                 else
                 {
-                    if (visuEvent.Kind == __Global.Cmpvisuhandler.Fd.akg)
+                    if (visuEvent.Kind == __Global.Cmpvisuhandler.HandlerConstants.akg)
                     {
                         ret = SceneHandler.BindValue((bool)false, (System.Int16)0, this.ComputePosition(visuEvent, clientData, GlobalContext), clientData, GlobalContext);
                     }
                     else
                     {
-                        if (visuEvent.Kind == __Global.Cmpvisuhandler.Fd.akh)
+                        if (visuEvent.Kind == __Global.Cmpvisuhandler.HandlerConstants.akh)
                         {
                             ret = SceneHandler.BindValue((bool)true, (System.Int16)0, this.ComputePosition(visuEvent, clientData, GlobalContext), clientData, GlobalContext);
                         } // if
@@ -103,7 +103,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             bool hadPrevious = false;
             // Each Visit method replaces the slot and returns whether a handler was already
             // attached, so callers can detect a second registration.
-            hadPrevious = (CurrentTarget != __Global.Visuelembase.E.yd);
+            hadPrevious = (CurrentTarget != __Global.Visuelembase.Elements.Null);
             CurrentTarget = transform;
             
             return hadPrevious;
@@ -112,7 +112,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         public virtual void AdjustValue(ShortWrapper index, System.Int16 lower, System.Int16 upper, ClientData2 clientData, IGlobalContext GlobalContext)
         {
             __GlobalContext __Global = (__GlobalContext)GlobalContext;
-            if (PrimaryHandler != __Global.Visuelembase.E.yd)
+            if (PrimaryHandler != __Global.Visuelembase.Elements.Null)
             {
                 // Works through a temporary, so a null index is allowed. The computed value is
                 // then discarded, and the caller's value is written back only when one was passed.
@@ -133,7 +133,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         {
             __GlobalContext __Global = (__GlobalContext)GlobalContext;
             bool handled = false;
-            if (Renderer != __Global.Visuelembase.E.yd)
+            if (Renderer != __Global.Visuelembase.Elements.Null)
             {
                 handled = Renderer.SetRangeValue(flag, startValue, endValue, clientData, GlobalContext);
             } // if
@@ -144,7 +144,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         {
             __GlobalContext __Global = (__GlobalContext)GlobalContext;
             bool hadPrevious = false;
-            hadPrevious = (PrimaryHandler != __Global.Visuelembase.E.yd);
+            hadPrevious = (PrimaryHandler != __Global.Visuelembase.Elements.Null);
             PrimaryHandler = indexCounter;
             
             return hadPrevious;
@@ -163,7 +163,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         public virtual void ForwardToNext (VisuEvent visuEvent, ClientData2 clientData, IGlobalContext GlobalContext)
         {
             __GlobalContext __Global = (__GlobalContext)GlobalContext;
-            if (NextRouter != __Global.Visuelembase.E.yd)
+            if (NextRouter != __Global.Visuelembase.Elements.Null)
             {
                 NextRouter.RouteInput(visuEvent, clientData, GlobalContext);
             } // if
@@ -173,7 +173,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         {
             __GlobalContext __Global = (__GlobalContext)GlobalContext;
             bool hadPrevious = false;
-            hadPrevious = (Renderer != __Global.Visuelembase.E.yd);
+            hadPrevious = (Renderer != __Global.Visuelembase.Elements.Null);
             Renderer = valueChanger;
             
             return hadPrevious;
@@ -183,7 +183,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         {
             __GlobalContext __Global = (__GlobalContext)GlobalContext;
             bool hadPrevious = false;
-            hadPrevious = (SceneHandler != __Global.Visuelembase.E.yd);
+            hadPrevious = (SceneHandler != __Global.Visuelembase.Elements.Null);
             SceneHandler = bindingHandler;
             
             return hadPrevious;
@@ -200,7 +200,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             __GlobalContext __Global = (__GlobalContext)GlobalContext;
             bool result = false;
             bool hasTarget = false;
-            hasTarget = (CurrentTarget != __Global.Visuelembase.E.yd);
+            hasTarget = (CurrentTarget != __Global.Visuelembase.Elements.Null);
             result = hasTarget;
             return result;
         } // HasTarget
@@ -209,7 +209,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         {
             __GlobalContext __Global = (__GlobalContext)GlobalContext;
             bool hadPrevious = false;
-            hadPrevious = (NextRouter != __Global.Visuelembase.E.yd);
+            hadPrevious = (NextRouter != __Global.Visuelembase.Elements.Null);
             NextRouter = inputRouter;
             
             return hadPrevious;

@@ -89,7 +89,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             while ((int) (index ) <= ((int) (__Context.Visuelembase.Cu.aaf )))
             {
                 visu = (PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC) this.Visualisations[(int) index];
-                if ((System.Object) visu != (System.Object) __Context.Visuelembase.E.yd)
+                if ((System.Object) visu != (System.Object) __Context.Visuelembase.Elements.Null)
                 {
                     __result = (short) (__result + (short) (1));
                 }
@@ -127,10 +127,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             // The client iteration is saved before this loop and restored after it, so a caller
             // that is itself walking the clients keeps its position; an early return would skip
             // the restore.
-            savedIteration = (short) (__Context.Visuelembase.Ct.aae.SaveIteration(GlobalContext) );
-            __Context.Visuelembase.Ct.aae.BeginIteration(GlobalContext);
-            client = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) __Context.Visuelembase.Ct.aae.GetNextClient(GlobalContext);
-            while ((System.Object) client != (System.Object) __Context.Visuelembase.E.yd)
+            savedIteration = (short) (__Context.Visuelembase.Clients.ClientManager.SaveIteration(GlobalContext) );
+            __Context.Visuelembase.Clients.ClientManager.BeginIteration(GlobalContext);
+            client = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) __Context.Visuelembase.Clients.ClientManager.GetNextClient(GlobalContext);
+            while ((System.Object) client != (System.Object) __Context.Visuelembase.Elements.Null)
             {
                 // A bitwise test: a client takes part when any bit of its type ahn is also set in
                 // clientTypes.
@@ -139,10 +139,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     this.SetMainVisu(client,name.GetString(),GlobalContext);
                 }
 
-                client = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) __Context.Visuelembase.Ct.aae.GetNextClient(GlobalContext);
+                client = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) __Context.Visuelembase.Clients.ClientManager.GetNextClient(GlobalContext);
             }
 
-            __Context.Visuelembase.Ct.aae.RestoreIteration(savedIteration,GlobalContext);
+            __Context.Visuelembase.Clients.ClientManager.RestoreIteration(savedIteration,GlobalContext);
             return __result;
         }
 
@@ -163,7 +163,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         {
             __GlobalContext __Context = (__GlobalContext) GlobalContext;
             PELTELOR.ElreVia.VisuGenerated.IInternCommandManagerBase __result  = null;
-            __result = (PELTELOR.ElreVia.VisuGenerated.IInternCommandManagerBase) __Context.Visuelembase.Ly.cfl;
+            __result = (PELTELOR.ElreVia.VisuGenerated.IInternCommandManagerBase) __Context.Visuelembase.Layers.cfl;
             return __result;
         }
 
@@ -221,12 +221,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             __GlobalContext __Context = (__GlobalContext) GlobalContext;
             PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC visu = null;
             visu = (PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC) this.GetVisualisation(client,GlobalContext);
-            if ((System.Object) visu != (System.Object) __Context.Visuelembase.E.yd)
+            if ((System.Object) visu != (System.Object) __Context.Visuelembase.Elements.Null)
             {
                 this.ActiveName.__MOVE(visu.GetName(true,GlobalContext));
                 this.IsActive = (bool) (true );
                 visu = (PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC) this.GetClientVisu(client,GlobalContext);
-                if ((System.Object) visu != (System.Object) __Context.Visuelembase.E.yd)
+                if ((System.Object) visu != (System.Object) __Context.Visuelembase.Elements.Null)
                 {
                     // If the cig screen is E.yd, PendingName keeps its earlier value.
                     this.PendingName.__MOVE(visu.GetName(true,GlobalContext));
@@ -246,7 +246,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             index = (short) (0 );
             while ((int) (index ) <= ((int) (__Context.Visuelembase.Cu.aaf )))
             {
-                if ((System.Object) this.Visualisations[(int) index] == (System.Object) __Context.Visuelembase.E.yd)
+                if ((System.Object) this.Visualisations[(int) index] == (System.Object) __Context.Visuelembase.Elements.Null)
                 {
                     this.Visualisations[(int) index] = (PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC) visu;
                     __result = (short) (__Context.Visuelembase.Cu.aai );
@@ -280,7 +280,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             short temp4=(short) (__Context.Visuelembase.Cu.aaf );
             while ((int) (index ) <= ((int) temp4))
             {
-                if ((System.Object) this.Visualisations[(int) index] != (System.Object) __Context.Visuelembase.E.yd)
+                if ((System.Object) this.Visualisations[(int) index] != (System.Object) __Context.Visuelembase.Elements.Null)
                 {
                     fullName.__MOVE(this.Visualisations[(int) index].GetName(true,GlobalContext));
                     // Returns at the first exact hit even when an earlier slot already became the
@@ -318,7 +318,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 short temp5=(short) (__Context.Visuelembase.Cu.aaf );
                 while ((int) (index ) <= ((int) temp5))
                 {
-                    if ((System.Object) this.Visualisations[(int) index] != (System.Object) __Context.Visuelembase.E.yd)
+                    if ((System.Object) this.Visualisations[(int) index] != (System.Object) __Context.Visuelembase.Elements.Null)
                     {
                         shortName.__MOVE(this.Visualisations[(int) index].GetName(false,GlobalContext));
                         if (__Context.Stringutils.dna((name),(shortName),0,GlobalContext) > 0)
@@ -356,7 +356,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             short __result = 0;
             short index = 0;
             short count = 0;
-            if ((System.Object) target == (System.Object) __Context.Visuelembase.E.yd || (int) (maxCount ) == ((int) (0 )))
+            if ((System.Object) target == (System.Object) __Context.Visuelembase.Elements.Null || (int) (maxCount ) == ((int) (0 )))
             {
                 __result = (short) (0 );
                 return __result;
@@ -370,7 +370,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     break;
                 }
 
-                if ((System.Object) this.Visualisations[(int) index] != (System.Object) __Context.Visuelembase.E.yd)
+                if ((System.Object) this.Visualisations[(int) index] != (System.Object) __Context.Visuelembase.Elements.Null)
                 {
                     target[(int) count] = (PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC) this.Visualisations[(int) index];
                     count = (short) (count + (short) (1));
@@ -468,7 +468,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         public virtual void NotifyVisuChanged(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             __GlobalContext __Context = (__GlobalContext) GlobalContext;
-            __Context.Visuelembase.Ly.cva.cvh(true,GlobalContext);
+            __Context.Visuelembase.Layers.cva.cvh(true,GlobalContext);
         }
 
         /// <summary>
@@ -481,7 +481,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             bool __result = false;
             short index = 0;
             PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC previous = null;
-            if ((System.Object) visu != (System.Object) __Context.Visuelembase.E.yd)
+            if ((System.Object) visu != (System.Object) __Context.Visuelembase.Elements.Null)
             {
                 index = (short) (0 );
                 while ((int) (index ) <= ((int) (__Context.Visuelembase.Cu.aaf )))
@@ -528,7 +528,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 return __result;
             }
 
-            if ((System.Object) this.Visualisations[(int) index] == (System.Object) __Context.Visuelembase.E.yd)
+            if ((System.Object) this.Visualisations[(int) index] == (System.Object) __Context.Visuelembase.Elements.Null)
             {
                 __result = (PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC) this.Visualisations[(0)];
                 return __result;

@@ -304,7 +304,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             // CallData is handed over with the array itself attached, so the handler can read this
             // element through the analysis interface. The method returns false whether or not the
             // call is made.
-            if ((Caller != visuelembase_.Visuelembase.E.yd))
+            if ((Caller != visuelembase_.Visuelembase.Elements.Null))
             {
                 // Call type 1 is the setup request. The other types used below are 2 to enable, 3
                 // to set the offset, 4 to read as text, 5 to read as a float, 6 to read as an
@@ -438,7 +438,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             int x = 0;
             int y = 0;
             // End of variable init section
-            if ((Caller != context.Visuelembase.E.yd))
+            if ((Caller != context.Visuelembase.Elements.Null))
             {
                 // The checksum takes in every cell, with both bounds inclusive on each axis. If a
                 // lower bound is above its upper bound, the loop body never runs and the result
@@ -469,7 +469,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         public override void UpdateElement(int indexX, int indexY, float dx, BoolWrapper outOfBounds, BoolWrapper typeMismatch, IGlobalContext GlobalContext)
         {
             __GlobalContext context = ((__GlobalContext)(GlobalContext));
-            if ((Caller != context.Visuelembase.E.yd))
+            if ((Caller != context.Visuelembase.Elements.Null))
             {
                 CallData.CallType = 7;
                 CallData.IndexX = indexX;
@@ -491,7 +491,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             __GlobalContext context = ((__GlobalContext)(GlobalContext));
             __IecString rety = new __IecString();
             // End of variable init section
-            if ((Caller != context.Visuelembase.E.yd))
+            if ((Caller != context.Visuelembase.Elements.Null))
             {
                 CallData.CallType = 4;
                 CallData.IndexX = indexX;
@@ -521,7 +521,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             __GlobalContext context = ((__GlobalContext)(GlobalContext));
             float rety = (float)0;
             // End of variable init section
-            if ((Caller != context.Visuelembase.E.yd))
+            if ((Caller != context.Visuelembase.Elements.Null))
             {
                 CallData.CallType = 5;
                 CallData.IndexX = indexX;
@@ -536,7 +536,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         public override void SetOffset(int indexFrom, int indexTo, IGlobalContext GlobalContext)
         {
             __GlobalContext context = ((__GlobalContext)(GlobalContext));
-            if ((Caller != context.Visuelembase.E.yd))
+            if ((Caller != context.Visuelembase.Elements.Null))
             {
                 CallData.CallType = 3;
                 CallData.IndexFrom = indexFrom;
@@ -547,7 +547,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         public override void SetEnabled(bool enable, IGlobalContext GlobalContext)
         {
             __GlobalContext context = ((__GlobalContext)(GlobalContext));
-            if ((Caller != context.Visuelembase.E.yd))
+            if ((Caller != context.Visuelembase.Elements.Null))
             {
                 CallData.CallType = 2;
                 CallData.EnableMonitoring = enable;
@@ -557,7 +557,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         public override void ReadString(__IecString result, object value, short elementType, IGlobalContext GlobalContext)
         {
             __GlobalContext context = ((__GlobalContext)(GlobalContext));
-            if ((Caller != context.Visuelembase.E.yd))
+            if ((Caller != context.Visuelembase.Elements.Null))
             {
                 CallData.CallType = 9;
                 CallData.ByValue = value;
@@ -577,7 +577,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             __GlobalContext context = ((__GlobalContext)(GlobalContext));
             object rety = null;
             // End of variable init section
-            if ((Caller != context.Visuelembase.E.yd))
+            if ((Caller != context.Visuelembase.Elements.Null))
             {
                 CallData.CallType = 6;
                 CallData.IndexX = indexX;
@@ -592,7 +592,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         public override void SetValue(int indexX, int indexY, object value, short elementType, BoolWrapper outOfBounds, BoolWrapper typeMismatch, IGlobalContext GlobalContext)
         {
             __GlobalContext context = ((__GlobalContext)(GlobalContext));
-            if ((Caller != context.Visuelembase.E.yd))
+            if ((Caller != context.Visuelembase.Elements.Null))
             {
                 CallData.CallType = 8;
                 CallData.IndexX = indexX;
@@ -821,14 +821,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             bool changed = false;
             // Each flag bit decides whether its property is copied from Source to Target. Flags is
             // cleared afterwards, so a pending change is applied only once.
-            if (((this.Flags & context.Visuelembase.Kd.btd) != 0))
+            if (((this.Flags & context.Visuelembase.Display.btd) != 0))
             {
                 // This uses plain assignment, not an OR, which is safe only because changed is
                 // still false at this point. The enabled check below ORs its result in.
                 changed = (this.Target.IsVisible != this.Source.IsVisible);
                 this.Target.IsVisible = this.Source.IsVisible;
             }
-            if (((this.Flags & context.Visuelembase.Kd.bte) != 0))
+            if (((this.Flags & context.Visuelembase.Display.bte) != 0))
             {
                 changed = (changed || (this.Target.IsEnabled != this.Source.IsEnabled));
                 this.Target.IsEnabled = this.Source.IsEnabled;

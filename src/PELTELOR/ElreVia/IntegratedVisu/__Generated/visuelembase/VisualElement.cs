@@ -115,7 +115,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			loType.Y = this.Bounds.Top;
 			// The end corner is inclusive (Left + Width - 1) only when aho is below ala; otherwise
 			// it is exclusive. For Left 10 and Width 20 that gives X 29 or X 30.
-			if (this.ClientData.GlobalData.aho < GlobalContextImpl.Cmpvisuhandler.Fd.ala )
+			if (this.ClientData.GlobalData.aho < GlobalContextImpl.Cmpvisuhandler.HandlerConstants.ala )
 			{
 				loRectMove.X = (short)(this.Bounds.Left + this.Bounds.Width -1);
 				loRectMove.Y = (short)(this.Bounds.Top + this.Bounds.Height - 1);
@@ -131,7 +131,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			GlobalContextImpl.Visuelembase.Cq(loType,loRectMove, this.Region, GlobalContext);
 
 			// Static elements skip OnUpdateNeeded unless Ct.zl is false.
-			if (!this.IsStatic || !GlobalContextImpl.Visuelembase.Ct.zl)
+			if (!this.IsStatic || !GlobalContextImpl.Visuelembase.Clients.IsEnabled)
 			{
 				loRetVal = OnUpdateNeeded(GlobalContext);
 			}
@@ -208,7 +208,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			{
 				return loRetVal;
 			}
-			if (!GlobalContextImpl.Visuelembase.ald(clientId, GlobalContextImpl.Visuelembase.Ct.bw, GlobalContext))
+			if (!GlobalContextImpl.Visuelembase.ald(clientId, GlobalContextImpl.Visuelembase.Clients.Counter, GlobalContext))
 			{
 				return loRetVal;
 			}
@@ -227,7 +227,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			// When the slot already holds a previous rectangle, the old area must be invalidated
 			// too, unless it overlaps the new one, so the element's former position is repainted;
 			// the slot then keeps its own copy of the new rectangle.
-			if (loUpdRectData.Handler != GlobalContextImpl.Visuelembase.E.yd)
+			if (loUpdRectData.Handler != GlobalContextImpl.Visuelembase.Elements.Null)
 			{
 				VisuRectangle loRectOld = loUpdRectData.Handler;
 				VisuRectangle loRectNew = loRectNeu;
@@ -246,7 +246,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			__GlobalContext GlobalContextImpl = (__GlobalContext)GlobalContext;
 			short loRetVal = 0;
 
-			loRetVal = GlobalContextImpl.Visuelembase.Cs.aqd;
+			loRetVal = GlobalContextImpl.Visuelembase.ElementInfo2.aqd;
 			
 			return loRetVal;
 		}
@@ -329,15 +329,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				pocKorrVertRef, GlobalContext);
 			this.ElementInfoValue = pocKorrVertCntRef.value;
 
-			if (((StructElementInfo)elementInfo).RequestedInfo == GlobalContextImpl.Visuelembase.Cs.zd)
+			if (((StructElementInfo)elementInfo).RequestedInfo == GlobalContextImpl.Visuelembase.ElementInfo2.zd)
 			{
 				AttachVisualisation(this.Visualisation, GlobalContext);
 			}
 			loRetLocal = GetElementStatus((StructElementInfo)elementInfo, GlobalContext);
 			// The element status overrides Bl's result unless it equals aqd or zi. The base
 			// GetElementStatus always returns aqd, so only subclasses can change the result.
-			if (loRetLocal != GlobalContextImpl.Visuelembase.Cs.aqd &&
-				loRetLocal != GlobalContextImpl.Visuelembase.Cs.zi)
+			if (loRetLocal != GlobalContextImpl.Visuelembase.ElementInfo2.aqd &&
+				loRetLocal != GlobalContextImpl.Visuelembase.ElementInfo2.zi)
 			{
 				loRetVal = loRetLocal;
 			}

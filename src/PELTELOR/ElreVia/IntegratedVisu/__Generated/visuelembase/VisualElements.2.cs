@@ -118,12 +118,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent evt = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent(GlobalContext);// LOCAL VARIABLE
 			// Both values are masked to their low 32 bits, so they keep the range of an unsigned
 			// 32-bit value even when the source is wider or negative.
-			evt.Kind = __globalcontext.Cmpvisuhandler.Fd.akl & 4294967295L;
-			evt.Time = __globalcontext.Visuelembase.Kd.btf & 4294967295L;
+			evt.Kind = __globalcontext.Cmpvisuhandler.HandlerConstants.akl & 4294967295L;
+			evt.Time = __globalcontext.Visuelembase.Display.btf & 4294967295L;
 			// The element is compared with a shared element object by reference; the input event
 			// is sent only when the slot holds a different element and the check on it returns
 			// false. The slot is released in every case.
-			if ((object)Slots[slotIndex].Element.Element != (object)__globalcontext.Visuelembase.E.yd)
+			if ((object)Slots[slotIndex].Element.Element != (object)__globalcontext.Visuelembase.Elements.Null)
 			{
 				if (!__globalcontext.Visuelembase.cnu(Slots[slotIndex].Element.Element, GlobalContext))
 				{
@@ -151,7 +151,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			slot = FindSlot(evt, GlobalContext);
 			if (slot >= 0)
 			{
-				if ((object)Slots[slot].Element.Element != (object)__globalcontext.Visuelembase.E.yd)
+				if ((object)Slots[slot].Element.Element != (object)__globalcontext.Visuelembase.Elements.Null)
 				{
 					// The transform returned here is passed back to TimeSource.ss after the hit
 					// test, so the hit test runs with the element's binding applied and the
@@ -189,7 +189,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			__GlobalContext __globalcontext = (__GlobalContext)GlobalContext;
 			// The loop bound is inclusive, so it covers indices 0 through bms and needs bms + 1
 			// entries in ElementFlags; ElementFlags is created with 6 entries in __init.
-			for (short i = 0; i <= __globalcontext.Visuelembase.E.bms; i++)
+			for (short i = 0; i <= __globalcontext.Visuelembase.Elements.bms; i++)
 			{
 				ElementFlags[i] = false;
 			}
@@ -271,7 +271,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			__GlobalContext __globalcontext = (__GlobalContext)GlobalContext;
 			// The bound is inclusive like in ClearElementFlags; every slot from 0 through bms
 			// whose IsDirty is set gets its input event and is then released.
-			for (short i = 0; i <= __globalcontext.Visuelembase.E.bms; i++)
+			for (short i = 0; i <= __globalcontext.Visuelembase.Elements.bms; i++)
 			{
 				if (Slots[i].IsDirty)
 				{
@@ -823,7 +823,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			int myBufSize; //local variable
 			byte[] buf; //local variable
 			
-			gridResolution = GlobalContext.Visuelembase.Ct.bw;
+			gridResolution = GlobalContext.Visuelembase.Clients.Counter;
 			
 			// The neighbor count is 2 * gridResolution + 1, capped at 50. For example, a
 			// resolution of 10 gives 21, and a resolution of 30 gives 50 instead of 61.
@@ -842,7 +842,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			
 			// The buffer size is read from the visualization's configuration; the byte array and
 			// its size are then handed to the client.
-			myBufSize = GlobalContext.Visuelembase.Ct.bz.GetDintValue(GlobalContext.Visuelembase.Kd.bpy.GetString(), GlobalContext.Visuelembase.Kd.bpz, (IGlobalContext)GlobalContext);
+			myBufSize = GlobalContext.Visuelembase.Clients.SettingsManager.GetDintValue(GlobalContext.Visuelembase.Display.bpy.GetString(), GlobalContext.Visuelembase.Display.bpz, (IGlobalContext)GlobalContext);
 			buf = new byte[myBufSize];
 			_theClient.cb.cf(buf, myBufSize, GlobalContext);
 			GlobalContext.__theglobalvisualizationinstance__._paintResult = new __PaintResultClass(_theClient.cb,GlobalContext);
@@ -887,7 +887,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 		public VisuGenerated.IVisuStructClientData GetNextClient(IGlobalContext GlobalContext)
 		{
 			// there is no visu instance
-			if (null == (object)((__GlobalContext)GlobalContext).Visuelembase.Ct.bz)
+			if (null == (object)((__GlobalContext)GlobalContext).Visuelembase.Clients.SettingsManager)
 			{
 				return null;
 			}

@@ -119,7 +119,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             this.Colors.Background = 4294967295;
             this.Priority = (short)0;
             this.Flags = 0;
-            this.Id = __GlobalContext.Visuelembase.Cv.abh;
+            this.Id = __GlobalContext.Visuelembase.InputActions.abh;
         }
         public virtual object __getDeepCopy(IGlobalContext GlobalContext) {
             __GlobalContext __GlobalContext = (__GlobalContext)GlobalContext;
@@ -262,36 +262,36 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             VisuPoint tempetAtEntry = new VisuPoint(GlobalContext);
             IVisualisationIEC pl = default(IVisualisationIEC);
             long preSschlieSung = default(long);
-            if (!((object)clientData.InputData.afe.afq == __GlobalContext.Visuelembase.E.yd ))
+            if (!((object)clientData.InputData.afe.afq == __GlobalContext.Visuelembase.Elements.Null ))
             {
-                __transientEntry = (IVisuDialogManager)__GlobalContext.Visuelembase.Ct.aab.aeg(GlobalContext);
+                __transientEntry = (IVisuDialogManager)__GlobalContext.Visuelembase.Clients.ActiveStore.aeg(GlobalContext);
                 __transientEntry.SetClientData((object)clientData, GlobalContext);
                 preSschlieSung = (long)visuEvent.Kind & 4294967295;
                 // Every incoming kind is reduced to one of two: akn becomes akh, and any other
                 // kind becomes akg.
-                if (visuEvent.Kind == __GlobalContext.Cmpvisuhandler.Fd.akn)
+                if (visuEvent.Kind == __GlobalContext.Cmpvisuhandler.HandlerConstants.akn)
                 {
-                    visuEvent.Kind = __GlobalContext.Cmpvisuhandler.Fd.akh & 4294967295;
+                    visuEvent.Kind = __GlobalContext.Cmpvisuhandler.HandlerConstants.akh & 4294967295;
                 }
                 else
                 {
-                    visuEvent.Kind = __GlobalContext.Cmpvisuhandler.Fd.akg & 4294967295;
+                    visuEvent.Kind = __GlobalContext.Cmpvisuhandler.HandlerConstants.akg & 4294967295;
                 }
                 // The remapped kind is only dispatched when it differs from Flags, so the kind
                 // stored in Flags is filtered out here.
                 if (!((long)this.Flags == visuEvent.Kind))
                 {
-                    pl = (IVisualisationIEC)__GlobalContext.Visuelembase.Ct.aab.ael(clientData, GlobalContext);
+                    pl = (IVisualisationIEC)__GlobalContext.Visuelembase.Clients.ActiveStore.ael(clientData, GlobalContext);
                     tempetAtEntry = (VisuPoint)__GlobalContext.Visuelembase.dmr(clientData.InputData.afe.aft, GlobalContext);
                     VisuEvent __entryvar0 = visuEvent;
                     __GlobalContext.Visuelembase.dst(tempetAtEntry, __entryvar0, GlobalContext);
                     // An akg event is first dispatched as akj and then as akg, and the kind is
                     // reset between the two calls. The order of the two ddk calls must be kept.
-                    if (visuEvent.Kind == __GlobalContext.Cmpvisuhandler.Fd.akg)
+                    if (visuEvent.Kind == __GlobalContext.Cmpvisuhandler.HandlerConstants.akg)
                     {
-                        visuEvent.Kind = __GlobalContext.Cmpvisuhandler.Fd.akj & 4294967295;
+                        visuEvent.Kind = __GlobalContext.Cmpvisuhandler.HandlerConstants.akj & 4294967295;
                         __GlobalContext.Visuelembase.ddk(pl, clientData, visuEvent, __transientEntry, (long)0, GlobalContext);
-                        visuEvent.Kind = __GlobalContext.Cmpvisuhandler.Fd.akg & 4294967295;
+                        visuEvent.Kind = __GlobalContext.Cmpvisuhandler.HandlerConstants.akg & 4294967295;
                     }
                     __GlobalContext.Visuelembase.ddk(pl, clientData, visuEvent, __transientEntry, (long)0, GlobalContext);
                     // The rectangle afe.aft is passed to bpa only when cqm reports true, and only
@@ -332,7 +332,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             __transientEntry = clientData.InputData.afe;
             __GlobalContext.Visuelembase.dsu(propertyName, __43PagesArrayPageOutOfReach, GlobalContext);
             long __CAST3;
-            functionresult = __GlobalContext.Visuelembase.dss(clientData, __transientEntry, __outbuffer, __GlobalContext.Visuelembase.Cv.aau, (long)0, __43PagesArrayPageOutOfReach, default(IVisualElementIEC), GlobalContext);
+            functionresult = __GlobalContext.Visuelembase.dss(clientData, __transientEntry, __outbuffer, __GlobalContext.Visuelembase.InputActions.aau, (long)0, __43PagesArrayPageOutOfReach, default(IVisualElementIEC), GlobalContext);
             __CAST3 = functionresult;
             return __CAST3 & 4294967295;
         }
@@ -350,7 +350,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             VisuElementState __outbuffer = new VisuElementState(GlobalContext);
             __transientEntry = clientData.InputData.afe;
             long __CAST4;
-            functionresult = __GlobalContext.Visuelembase.dss(clientData, __transientEntry, __outbuffer, __GlobalContext.Visuelembase.Cv.aav, (long)0, null, element, GlobalContext);
+            functionresult = __GlobalContext.Visuelembase.dss(clientData, __transientEntry, __outbuffer, __GlobalContext.Visuelembase.InputActions.aav, (long)0, null, element, GlobalContext);
             __CAST4 = functionresult;
             return __CAST4 & 4294967295;
         }
@@ -612,7 +612,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         /// </summary>
         public virtual void RedrawAtLayer(long layer, ClientData2 clientData, IGlobalContext GlobalContext) {
             __GlobalContext __GlobalContext = (__GlobalContext)GlobalContext;
-            if (!((object)clientData.GlobalData.bcb == __GlobalContext.Visuelembase.E.yd ))
+            if (!((object)clientData.GlobalData.bcb == __GlobalContext.Visuelembase.Elements.Null ))
             {
                 clientData.GlobalData.bcb.RequestRedraw(layer, GlobalContext);
             }
@@ -639,7 +639,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         /// </summary>
         public virtual void RequestRedrawRegion(long layer, IGlobalContext GlobalContext) {
             __GlobalContext __GlobalContext = (__GlobalContext)GlobalContext;
-            if (!((object)this.Target == __GlobalContext.Visuelembase.E.yd ))
+            if (!((object)this.Target == __GlobalContext.Visuelembase.Elements.Null ))
             {
                 this.Target.RequestRedraw(layer, GlobalContext);
                 this.Target = default(IVisuRedrawRequest);
@@ -654,7 +654,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             bool functionresult;
             functionresult = false;
             IVisuRedrawHitTester __transientEntry = default(IVisuRedrawHitTester);
-            if (!((object)clientData.GlobalData.bcb == __GlobalContext.Visuelembase.E.yd ))
+            if (!((object)clientData.GlobalData.bcb == __GlobalContext.Visuelembase.Elements.Null ))
             {
                 if ((__transientEntry = (object)clientData.GlobalData.bcb as IVisuRedrawHitTester) != null)
                 {
@@ -667,14 +667,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             __GlobalContext __GlobalContext = (__GlobalContext)GlobalContext;
             bool functionresult;
             functionresult = false;
-            functionresult = !((object)this.Target == __GlobalContext.Visuelembase.E.yd );
+            functionresult = !((object)this.Target == __GlobalContext.Visuelembase.Elements.Null );
             return (bool)functionresult;
         }
         public virtual bool IsRedrawPending(ClientData2 clientData, IGlobalContext GlobalContext) {
             __GlobalContext __GlobalContext = (__GlobalContext)GlobalContext;
             bool functionresult;
             functionresult = false;
-            functionresult = !((object)clientData.GlobalData.bcb == __GlobalContext.Visuelembase.E.yd );
+            functionresult = !((object)clientData.GlobalData.bcb == __GlobalContext.Visuelembase.Elements.Null );
             return (bool)functionresult;
         }
         /// <summary>
@@ -684,7 +684,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         public virtual void RemoveRedrawRegion(ClientData2 clientData, IGlobalContext GlobalContext) {
             __GlobalContext __GlobalContext = (__GlobalContext)GlobalContext;
             bool changed;
-            changed = !((object)clientData.GlobalData.bcb == __GlobalContext.Visuelembase.E.yd );
+            changed = !((object)clientData.GlobalData.bcb == __GlobalContext.Visuelembase.Elements.Null );
             clientData.GlobalData.bcb = default(IVisuRedrawRequest);
             if (changed)
             {

@@ -189,11 +189,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 		public virtual void EnsureRegistered(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			var context = (__GlobalContext) GlobalContext;
 
-			// The comparison is by object reference against context.Visuelembase.E.yd. Once a
+			// The comparison is by object reference against context.Visuelembase.Elements.Null. Once a
 			// registered variable is stored, the test fails, so registration and Resume run only
 			// once.
-			if ((System.Object)(this.OnlineVariable) == ((System.Object)(context.Visuelembase.E.yd))) {
-				this.OnlineVariable = context.Visuelembase.Kn.bwv.RegisterVariable(this.VisualElement, this.VariableName, GlobalContext);
+			if ((System.Object)(this.OnlineVariable) == ((System.Object)(context.Visuelembase.Elements.Null))) {
+				this.OnlineVariable = context.Visuelembase.Runtime.OnlineManager.RegisterVariable(this.VisualElement, this.VariableName, GlobalContext);
 				// Resume is called right after registration, so the new variable is active before
 				// its first IsGood check.
 				this.OnlineVariable.Resume(GlobalContext);
@@ -382,18 +382,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 
 			// The high or input branch runs only when the bso bit is set and IsChanged is true.
 			// Otherwise only the bsl bit is considered.
-			if (((((System.Int32) this.Flags) & context.Visuelembase.Kd.bso) != 0) && this.IsChanged) {
+			if (((((System.Int32) this.Flags) & context.Visuelembase.Display.bso) != 0) && this.IsChanged) {
 				// The two bsn tests are exact opposites, so exactly one of MaskHigh or InputValue
 				// is taken.
-				if ((((System.Int32) this.Flags) & context.Visuelembase.Kd.bsn) != 0) {
+				if ((((System.Int32) this.Flags) & context.Visuelembase.Display.bsn) != 0) {
 					this.OutputValue = this.Value.MaskHigh;
 				}
-				if ((((System.Int32) this.Flags) & context.Visuelembase.Kd.bsn) == 0) {
+				if ((((System.Int32) this.Flags) & context.Visuelembase.Display.bsn) == 0) {
 					this.OutputValue = this.InputValue;
 				}
 			} else {
 				// If bsl is not set either, OutputValue keeps its previous value.
-				if ((((System.Int32) this.Flags) & context.Visuelembase.Kd.bsl) != 0) {
+				if ((((System.Int32) this.Flags) & context.Visuelembase.Display.bsl) != 0) {
 					this.OutputValue = this.Value.MaskLow;
 				}
 			}
@@ -460,10 +460,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 		public virtual void Refresh(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			var context = (__GlobalContext) GlobalContext;
 
-			if ((((System.Int32) this.Flags) & context.Visuelembase.Kd.btd) != 0) {
+			if ((((System.Int32) this.Flags) & context.Visuelembase.Display.btd) != 0) {
 				this.Target.IsVisible = this.Source.IsVisible;
 			}
-			if ((((System.Int32) this.Flags) & context.Visuelembase.Kd.bte) != 0) {
+			if ((((System.Int32) this.Flags) & context.Visuelembase.Display.bte) != 0) {
 				this.Target.IsEnabled = this.Source.IsEnabled;
 			}
 			// Clearing the flags means a second Refresh without new flags changes nothing.
@@ -546,20 +546,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 		public virtual void Refresh(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			var context = (__GlobalContext) GlobalContext;
 
-			if ((((System.Int32) this.Flags) & context.Visuelembase.Kd.bss) != 0) {
+			if ((((System.Int32) this.Flags) & context.Visuelembase.Display.bss) != 0) {
 				this.Target.Format.FontName.__MOVE(this.Source.FontName);
 			}
-			if ((((System.Int32) this.Flags) & context.Visuelembase.Kd.bsw) != 0) {
+			if ((((System.Int32) this.Flags) & context.Visuelembase.Display.bsw) != 0) {
 				// Color and Style are limited to their low 32 bits before they are stored.
 				this.Target.Format.Color = this.Source.Color & 4294967295L;
 			}
-			if ((((System.Int32) this.Flags) & context.Visuelembase.Kd.bsu) != 0) {
+			if ((((System.Int32) this.Flags) & context.Visuelembase.Display.bsu) != 0) {
 				this.Target.Format.Style = this.Source.Style & 4294967295L;
 			}
-			if ((((System.Int32) this.Flags) & context.Visuelembase.Kd.bst) != 0) {
+			if ((((System.Int32) this.Flags) & context.Visuelembase.Display.bst) != 0) {
 				this.Target.Format.Size = this.Source.Size;
 			}
-			if ((((System.Int32) this.Flags) & context.Visuelembase.Kd.bsx) != 0) {
+			if ((((System.Int32) this.Flags) & context.Visuelembase.Display.bsx) != 0) {
 				// These two lines use the same Bits value, so the style and size parts must not
 				// overlap in the masks.
 				this.Target.FontStyle = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DWORD_TO_INT(this.Bits & this.LowMask);
@@ -652,7 +652,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 				seconds = this.GetTimeValue(GlobalContext) & 4294967295L;
 			} else if ((((System.Int32) type) == ((System.Int32) 7)) || (((System.Int32) type) == ((System.Int32) 19))) {
 				timestamp = this.GetLongValue(GlobalContext);
-			} else if ((((System.Int32) type) == context.Visuelembase.Kd.brw)) {
+			} else if ((((System.Int32) type) == context.Visuelembase.Display.brw)) {
 				timestamp = this.GetLongValue(GlobalContext);
 				// This path first strips nanosecond and microsecond digits, so the remaining
 				// timestamp is in milliseconds, like the 7 and 19 path.

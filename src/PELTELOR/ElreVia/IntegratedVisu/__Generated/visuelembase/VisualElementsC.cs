@@ -216,10 +216,10 @@ expro3654q[3] = value;
 			__GlobalContext q36230q = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
 			short IndexTMP7776q = ((short)(0));
 			__IecString sTmp34250q = new __IecString();
-			if (((bool)((object)(VarName)!=q36230q.Visuelembase.E.yd))) {
+			if (((bool)((object)(VarName)!=q36230q.Visuelembase.Elements.Null))) {
 				// Registration happens once: after the array exists it is never rebuilt, so later
 				// changes to VarName, StartIndex or EndIndex do not re-register variables.
-				if (((bool)((object)(OnlineVariables)==q36230q.Visuelembase.E.yd))) {
+				if (((bool)((object)(OnlineVariables)==q36230q.Visuelembase.Elements.Null))) {
 					if (((bool)(!((bool)(q36230q.Stringutils.cfi(__IecString.__toCharArray(VarName), GlobalContext)))))) {
 						// The array holds one slot per index from StartIndex to EndIndex
 						// inclusive, e.g. StartIndex 2 and EndIndex 5 give four slots; slot i maps
@@ -230,13 +230,13 @@ expro3654q[3] = value;
 						for(
 						; IndexTMP7776q <= EndIndex; IndexTMP7776q++
 						) {
-							if (((bool)((object)(OnlineVariables[IndexTMP7776q-StartIndex])==q36230q.Visuelembase.E.yd))) {
+							if (((bool)((object)(OnlineVariables[IndexTMP7776q-StartIndex])==q36230q.Visuelembase.Elements.Null))) {
 								// Each element is registered under the name "VarName[i]", e.g.
 								// VarName "Temps" with index 3 gives "Temps[3]".
 								sTmp34250q.__MOVE(__IecString.__CONCAT(VarName, "["));
 								sTmp34250q.__MOVE(__IecString.__CONCAT(sTmp34250q, __ConversionFunctions.INT_TO_STRING(IndexTMP7776q)));
 								sTmp34250q.__MOVE(__IecString.__CONCAT(sTmp34250q, "]"));
-								OnlineVariables[IndexTMP7776q-StartIndex] = q36230q.Visuelembase.Kn.bwv.RegisterVariable(OwningElement, sTmp34250q.GetString(), GlobalContext);
+								OnlineVariables[IndexTMP7776q-StartIndex] = q36230q.Visuelembase.Runtime.OnlineManager.RegisterVariable(OwningElement, sTmp34250q.GetString(), GlobalContext);
 								// Each variable is resumed right after registration, so it is live
 								// before the first checksum or value read.
 								OnlineVariables[IndexTMP7776q-StartIndex].Resume(GlobalContext);
@@ -258,7 +258,7 @@ expro3654q[3] = value;
 			; IndexTMP7835q <= EndIndex; IndexTMP7835q++
 			) {
 				// Slots that were not registered are skipped, so they add nothing to the checksum.
-				if (((bool)((object)(OnlineVariables[IndexTMP7835q-StartIndex])!=q153230q.Visuelembase.E.yd))) {
+				if (((bool)((object)(OnlineVariables[IndexTMP7835q-StartIndex])!=q153230q.Visuelembase.Elements.Null))) {
 					// The running checksum is masked to the low 32 bits after every step, so it
 					// always stays within 0..4294967295 whatever the combining function returns.
 					ComputeChecksum1230q = ((long)(((long)(q153230q.Visuelembase.VisuFctAddChecksum(ComputeChecksum1230q, OnlineVariables[IndexTMP7835q-StartIndex].GetChecksum(GlobalContext), GlobalContext))) & 4294967295L));
@@ -274,7 +274,7 @@ expro3654q[3] = value;
 			// The caller passes the element index as declared, not the slot position; an index
 			// outside StartIndex..EndIndex goes out of the array's bounds.
 			J7562q = ((short)(index-StartIndex));
-			if (((bool)((object)(OnlineVariables[(int)J7562q])!=q154230q.Visuelembase.E.yd))) {
+			if (((bool)((object)(OnlineVariables[(int)J7562q])!=q154230q.Visuelembase.Elements.Null))) {
 				// A variable that is missing or not in good state reads as 0.0, so callers cannot
 				// tell a bad read from a true zero.
 				if (((bool)(OnlineVariables[(int)J7562q].IsGood(GlobalContext)))) {

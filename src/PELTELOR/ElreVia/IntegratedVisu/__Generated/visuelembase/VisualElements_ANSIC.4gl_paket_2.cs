@@ -90,7 +90,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			
 			__function_result = ((System.Int64)(0L));
 			// With no handleState the result stays 0.
-			if ((this.handleState != GlobalConfiguration.Visuelembase.E.yd))
+			if ((this.handleState != GlobalConfiguration.Visuelembase.Elements.Null))
 			{
 				{
 					// Each flag adds one of two fixed constants rather than 0 or 1, so a false
@@ -159,7 +159,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 		{
 			__GlobalContext GlobalConfiguration = (__GlobalContext)GlobalContext;
 			
-			if ((visuEvent.Kind == GlobalConfiguration.Cmpvisuhandler.Fd.akg))
+			if ((visuEvent.Kind == GlobalConfiguration.Cmpvisuhandler.HandlerConstants.akg))
 			{
 				if ((forwardEvent == true))
 				{
@@ -185,11 +185,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 						// Offset is the pointer distance from the thumb's corner at index E.apr
 						// along the scroll axis. It is cut to Int16, so coordinates far apart wrap
 						// around.
-						this.handleState.offset = ((System.Int16)((System.Int16)((this.handleState.position.Y - thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apr)].Y))));
+						this.handleState.offset = ((System.Int16)((System.Int16)((this.handleState.position.Y - thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.LeftIndex)].Y))));
 					}
 					else
 					{
-						this.handleState.offset = ((System.Int16)((System.Int16)((this.handleState.position.X - thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apr)].X))));
+						this.handleState.offset = ((System.Int16)((System.Int16)((this.handleState.position.X - thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.LeftIndex)].X))));
 					}
 					
 				}
@@ -241,7 +241,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				}
 				
 			}
-			else if ((visuEvent.Kind == GlobalConfiguration.Cmpvisuhandler.Fd.akh))
+			else if ((visuEvent.Kind == GlobalConfiguration.Cmpvisuhandler.HandlerConstants.akh))
 			{
 				if ((forwardEvent == true))
 				{
@@ -271,17 +271,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 						// For a pending read-only click, offset is half the thumb length on the
 						// scroll axis, rounded by REAL_TO_INT. Example: corners at Y 40 and 100
 						// give (100 - 40) * 0.5 = 30.
-						this.handleState.offset = ((System.Int16)(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)((System.Single)((System.Single)((System.Single)((thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apu)].Y - thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apr)].Y)) * (System.Single)((System.Single)0.5f)))))));
+						this.handleState.offset = ((System.Int16)(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)((System.Single)((System.Single)((System.Single)((thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.BottomIndex)].Y - thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.LeftIndex)].Y)) * (System.Single)((System.Single)0.5f)))))));
 					}
 					else
 					{
-						this.handleState.offset = ((System.Int16)(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)((System.Single)((System.Single)((System.Single)((thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.aps)].X - thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apr)].X)) * (System.Single)((System.Single)0.5f)))))));
+						this.handleState.offset = ((System.Int16)(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)((System.Single)((System.Single)((System.Single)((thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.RightIndex)].X - thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.LeftIndex)].X)) * (System.Single)((System.Single)0.5f)))))));
 					}
 					
 				}
 				
 			}
-			else if ((visuEvent.Kind == GlobalConfiguration.Cmpvisuhandler.Fd.akj))
+			else if ((visuEvent.Kind == GlobalConfiguration.Cmpvisuhandler.HandlerConstants.akj))
 			{
 				// Drag starts only if the press landed on the thumb; otherwise this event changes
 				// nothing but lastInput.
@@ -319,7 +319,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			System.Boolean __function_result = default(System.Boolean);
 			System.Boolean isActive = default(System.Boolean);
 			isActive = ((System.Boolean)(false));
-			if ((this.handleState != GlobalConfiguration.Visuelembase.E.yd))
+			if ((this.handleState != GlobalConfiguration.Visuelembase.Elements.Null))
 			{
 				{
 					isActive = ((System.Boolean)(((this.HasMovement( GlobalContext) == true) && (
@@ -338,7 +338,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			System.Boolean __function_result = default(System.Boolean);
 			System.Boolean moved = default(System.Boolean);
 			moved = ((System.Boolean)(false));
-			if ((this.handleState != GlobalConfiguration.Visuelembase.E.yd))
+			if ((this.handleState != GlobalConfiguration.Visuelembase.Elements.Null))
 			{
 				{
 					moved = ((System.Boolean)(((this.handleState.movedForward == true) || (this.handleState.movedBackward == true))));
@@ -405,7 +405,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			System.Boolean changed = default(System.Boolean);
 			changed = ((System.Boolean)(false));
 			// With no handleState, stateCode keeps its previous value and the result is false.
-			if ((this.handleState != GlobalConfiguration.Visuelembase.E.yd))
+			if ((this.handleState != GlobalConfiguration.Visuelembase.Elements.Null))
 			{
 				{
 					if ((this.handleState.hitPrimary == true))
@@ -497,33 +497,33 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 						{
 							// A click inside the thumb's span on this axis matches neither branch,
 							// so no flag is set and the snapshot stays an unchanged copy.
-							if ((this.handleState.position.X < thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apr)].X))
+							if ((this.handleState.position.X < thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.LeftIndex)].X))
 							{
 								this.handleState.movedBackward = ((System.Boolean)(true));
-								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.aps)].X = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apr)].X));
-								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apt)].X = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apr)].X));
+								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.RightIndex)].X = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.LeftIndex)].X));
+								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.TopIndex)].X = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.LeftIndex)].X));
 							}
-							else if ((thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.aps)].X < this.handleState.position.X))
+							else if ((thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.RightIndex)].X < this.handleState.position.X))
 							{
 								this.handleState.movedForward = ((System.Boolean)(true));
-								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apr)].X = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.aps)].X));
-								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apu)].X = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.aps)].X));
+								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.LeftIndex)].X = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.RightIndex)].X));
+								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.BottomIndex)].X = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.RightIndex)].X));
 							}
 							
 						}
 						else
 						{
-							if ((this.handleState.position.X < thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apr)].X))
+							if ((this.handleState.position.X < thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.LeftIndex)].X))
 							{
 								this.handleState.movedForward = ((System.Boolean)(true));
-								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.aps)].X = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apr)].X));
-								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apt)].X = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apr)].X));
+								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.RightIndex)].X = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.LeftIndex)].X));
+								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.TopIndex)].X = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.LeftIndex)].X));
 							}
-							else if ((thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.aps)].X < this.handleState.position.X))
+							else if ((thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.RightIndex)].X < this.handleState.position.X))
 							{
 								this.handleState.movedBackward = ((System.Boolean)(true));
-								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apr)].X = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.aps)].X));
-								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apu)].X = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.aps)].X));
+								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.LeftIndex)].X = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.RightIndex)].X));
+								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.BottomIndex)].X = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.RightIndex)].X));
 							}
 							
 						}
@@ -535,33 +535,33 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 						// normal direction, and any other value reverses it.
 						if ((this.settings.StepCount == 0))
 						{
-							if ((this.handleState.position.Y < thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apr)].Y))
+							if ((this.handleState.position.Y < thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.LeftIndex)].Y))
 							{
 								this.handleState.movedBackward = ((System.Boolean)(true));
-								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apu)].Y = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apr)].Y));
-								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apt)].Y = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apr)].Y));
+								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.BottomIndex)].Y = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.LeftIndex)].Y));
+								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.TopIndex)].Y = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.LeftIndex)].Y));
 							}
-							else if ((thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apu)].Y < this.handleState.position.Y))
+							else if ((thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.BottomIndex)].Y < this.handleState.position.Y))
 							{
 								this.handleState.movedForward = ((System.Boolean)(true));
-								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apr)].Y = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apu)].Y));
-								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.aps)].Y = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apu)].Y));
+								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.LeftIndex)].Y = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.BottomIndex)].Y));
+								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.RightIndex)].Y = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.BottomIndex)].Y));
 							}
 							
 						}
 						else
 						{
-							if ((this.handleState.position.Y < thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apr)].Y))
+							if ((this.handleState.position.Y < thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.LeftIndex)].Y))
 							{
 								this.handleState.movedForward = ((System.Boolean)(true));
-								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apu)].Y = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apr)].Y));
-								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apt)].Y = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apr)].Y));
+								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.BottomIndex)].Y = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.LeftIndex)].Y));
+								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.TopIndex)].Y = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.LeftIndex)].Y));
 							}
-							else if ((thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apu)].Y < this.handleState.position.Y))
+							else if ((thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.BottomIndex)].Y < this.handleState.position.Y))
 							{
 								this.handleState.movedBackward = ((System.Boolean)(true));
-								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apr)].Y = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apu)].Y));
-								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.aps)].Y = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.E.apu)].Y));
+								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.LeftIndex)].Y = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.BottomIndex)].Y));
+								this.handleState.snapshot.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.RightIndex)].Y = ((System.Int16)(thumbArea.Entries[((System.Int32)GlobalConfiguration.Visuelembase.Elements.BottomIndex)].Y));
 							}
 							
 						}

@@ -161,7 +161,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			System.Int32 index = default(System.Int32);
 			__function_result = ((System.Boolean)(false));
 			index = ((System.Int32)(0));
-			if ((this.entries == GlobalConfiguration.Visuelembase.E.yd))
+			if ((this.entries == GlobalConfiguration.Visuelembase.Elements.Null))
 			{
 				return __function_result;
 			}
@@ -226,7 +226,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			System.Int64 __function_result = default(System.Int64);
 			
 			__function_result = ((System.Int64)(0L));
-			if ((this.entries == GlobalConfiguration.Visuelembase.E.yd))
+			if ((this.entries == GlobalConfiguration.Visuelembase.Elements.Null))
 			{
 				return __function_result;
 			}
@@ -258,7 +258,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			System.Boolean __function_result = default(System.Boolean);
 			
 			__function_result = ((System.Boolean)(false));
-			if ((entry == GlobalConfiguration.Visuelembase.E.yd))
+			if ((entry == GlobalConfiguration.Visuelembase.Elements.Null))
 			{
 				return __function_result;
 			}
@@ -289,7 +289,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			System.Int16 i = default(System.Int16);
 			__function_result = ((System.Boolean)(false));
 			i = ((System.Int16)(0));
-			if ((this.entries == GlobalConfiguration.Visuelembase.E.yd))
+			if ((this.entries == GlobalConfiguration.Visuelembase.Elements.Null))
 			{
 				return __function_result;
 			}
@@ -319,7 +319,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			System.Int32 index = default(System.Int32);
 			__function_result = ((System.Int64)(0L));
 			index = ((System.Int32)(0));
-			if ((this.entries == GlobalConfiguration.Visuelembase.E.yd))
+			if ((this.entries == GlobalConfiguration.Visuelembase.Elements.Null))
 			{
 				return __function_result;
 			}
@@ -460,7 +460,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			System.Boolean __function_result = default(System.Boolean);
 			
 			__function_result = ((System.Boolean)(false));
-			if ((this.entries == GlobalConfiguration.Visuelembase.E.yd))
+			if ((this.entries == GlobalConfiguration.Visuelembase.Elements.Null))
 			{
 				return __function_result;
 			}
@@ -489,7 +489,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			index = ((System.Int32)(0));
 			System.Int32 i = default(System.Int32);
 			i = ((System.Int32)(0));
-			if ((this.entries == GlobalConfiguration.Visuelembase.E.yd))
+			if ((this.entries == GlobalConfiguration.Visuelembase.Elements.Null))
 			{
 				return __function_result;
 			}

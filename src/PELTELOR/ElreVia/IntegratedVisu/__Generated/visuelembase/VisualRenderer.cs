@@ -101,7 +101,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             short[] selection = null;
             // Nothing is walked when elements is null or Count is not positive; the selection
             // passed on is always null here, so no element gets marked.
-            if (elements != global.Visuelembase.E.yd && Count > 0)
+            if (elements != global.Visuelembase.Elements.Null && Count > 0)
             {
                 this.SetElements(elements, Count, selection, GlobalContext);
             }
@@ -168,7 +168,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             int InvalidateRegion = default(int);
             VisuRectangle clipArea = new VisuRectangle(GlobalContext);
             // Without a handler nothing is drawn and no index is used up.
-            if (!((object)this.CurrentHandler == global.Visuelembase.E.yd))
+            if (!((object)this.CurrentHandler == global.Visuelembase.Elements.Null))
             {
                 if (updatePainter)
                 {
@@ -214,7 +214,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             BitBuffer selectionBits = new BitBuffer(GlobalContext);
             short childCount = 0;
             IVisualElementIEC[] children = null;
-            if (elements != global.Visuelembase.E.yd && Count > 0)
+            if (elements != global.Visuelembase.Elements.Null && Count > 0)
             {
                 // Count serves as the number of selection bits, one per element in order.
                 selectionBits.SetBuffer(selection, Count, GlobalContext);
@@ -235,7 +235,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     // children visited.
                     if (visible && active)
                     {
-                        if (!(selection == global.Visuelembase.E.yd))
+                        if (!(selection == global.Visuelembase.Elements.Null))
                         {
                             BoolWrapper fullByte = new BoolWrapper(false);
                             // ReadBit counts from the least significant bit, so bit i of the
@@ -317,12 +317,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             // The handler is attached before the null check, so Detach below always has one to
             // run.
             this.AttachHandler(clientData.cb, clientData.GlobalData.ahg, GlobalContext);
-            if (!((object)visualisation == global.Visuelembase.E.yd))
+            if (!((object)visualisation == global.Visuelembase.Elements.Null))
             {
-                if (!((object)global.Visuelembase.Ct.bjg == global.Visuelembase.E.yd))
+                if (!((object)global.Visuelembase.Clients.Session == global.Visuelembase.Elements.Null))
                 {
                     // Called with false before the elements and with true after them.
-                    global.Visuelembase.Ct.bjg.bjh(visualisation, clientData, false, this, GlobalContext);
+                    global.Visuelembase.Clients.Session.bjh(visualisation, clientData, false, this, GlobalContext);
                 }
                 this.PrepareDraw(clientData, visualisation, GlobalContext);
                 ShortWrapper countWrapper = new ShortWrapper((short)0);
@@ -330,9 +330,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 count = countWrapper.value;
                 // Elements are drawn only after PrepareDraw has run.
                 this.InsertElements(elements, count, visualisation, GlobalContext);
-                if (!((object)global.Visuelembase.Ct.bjg == global.Visuelembase.E.yd))
+                if (!((object)global.Visuelembase.Clients.Session == global.Visuelembase.Elements.Null))
                 {
-                    global.Visuelembase.Ct.bjg.bjh(visualisation, clientData, true, this, GlobalContext);
+                    global.Visuelembase.Clients.Session.bjh(visualisation, clientData, true, this, GlobalContext);
                 }
             }
             result = this.Detach(GlobalContext);

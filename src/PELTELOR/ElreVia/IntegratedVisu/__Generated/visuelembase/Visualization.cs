@@ -602,11 +602,11 @@ public class OnlineVariableBinding : OnlineValueBase, IGenericSetterProvider
 		__GlobalContext GCx = (__GlobalContext) GlobalContext;
 		// The variable is registered on first use only, while Variable still equals E.yd. Resume
 		// must follow registration before any read or write is made.
-		if ((Variable == GCx.Visuelembase.E.yd))
+		if ((Variable == GCx.Visuelembase.Elements.Null))
 		{
 			// Registration uses OwningElement and VariableName, so both should be set through
 			// BindElement or SetValueGeneric before the first call.
-			this.Variable = GCx.Visuelembase.Kn.bwv.RegisterVariable(this.OwningElement, this.VariableName, GlobalContext);
+			this.Variable = GCx.Visuelembase.Runtime.OnlineManager.RegisterVariable(this.OwningElement, this.VariableName, GlobalContext);
 			this.Variable.Resume(GlobalContext);
 		}
 	}

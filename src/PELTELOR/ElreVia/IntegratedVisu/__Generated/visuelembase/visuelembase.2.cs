@@ -183,14 +183,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 // A variable counts as present only when its path is neither the shared sentinel
                 // reference nor empty; registration runs once until ResetVariables clears
                 // IsRegistered.
-                HasText = (object.ReferenceEquals( VarText, __Context.Visuelembase.E.yd) == false && !VarText.Equals(""));
-                HasTooltip = (object.ReferenceEquals( VarTooltip, __Context.Visuelembase.E.yd) == false && !VarTooltip.Equals(""));
+                HasText = (object.ReferenceEquals( VarText, __Context.Visuelembase.Elements.Null) == false && !VarText.Equals(""));
+                HasTooltip = (object.ReferenceEquals( VarTooltip, __Context.Visuelembase.Elements.Null) == false && !VarTooltip.Equals(""));
                 if ( HasText) {
-                    if (object.ReferenceEquals( TextConversion, __Context.Visuelembase.E.yd) == false && !TextConversion.Equals("")) {
+                    if (object.ReferenceEquals( TextConversion, __Context.Visuelembase.Elements.Null) == false && !TextConversion.Equals("")) {
                         // Conversion-aware registration needs IVisuOnlineManager2; if the manager
                         // lacks it, TextVariable stays unset while HasText is still true, so later
                         // reads of TextVariable can fail.
-                        __visuOnlineManager2 = __Context.Visuelembase.Kn.bwv as IVisuOnlineManager2;
+                        __visuOnlineManager2 = __Context.Visuelembase.Runtime.OnlineManager as IVisuOnlineManager2;
                         if (( __visuOnlineManager2 != null)) {
                             TextVariable = __visuOnlineManager2.RegisterVariableAndConversion(OwningElement, VarText, TextConversion, GlobalContext);
                             TextVariable.Resume(GlobalContext);
@@ -199,22 +199,22 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     else {
                         // Without a conversion the plain RegisterVariable path is used, and the
                         // variable is resumed at once so it starts delivering values.
-                        TextVariable = __Context.Visuelembase.Kn.bwv.RegisterVariable(OwningElement, VarText, GlobalContext);
+                        TextVariable = __Context.Visuelembase.Runtime.OnlineManager.RegisterVariable(OwningElement, VarText, GlobalContext);
                         TextVariable.Resume(GlobalContext);
                     }
                 }
                 if ( HasTooltip) {
-                    if (object.ReferenceEquals( TooltipConversion, __Context.Visuelembase.E.yd) == false && !TooltipConversion.Equals("")) {
+                    if (object.ReferenceEquals( TooltipConversion, __Context.Visuelembase.Elements.Null) == false && !TooltipConversion.Equals("")) {
                         // Same fallback as for the text variable: without IVisuOnlineManager2,
                         // TooltipVariable stays unset although HasTooltip is true.
-                        __visuOnlineManager2 = __Context.Visuelembase.Kn.bwv as IVisuOnlineManager2;
+                        __visuOnlineManager2 = __Context.Visuelembase.Runtime.OnlineManager as IVisuOnlineManager2;
                         if (( __visuOnlineManager2 != null)) {
                             TooltipVariable = __visuOnlineManager2.RegisterVariableAndConversion(OwningElement, VarTooltip, TooltipConversion, GlobalContext);
                             TooltipVariable.Resume(GlobalContext);
                         }
                     }
                     else {
-                        TooltipVariable = __Context.Visuelembase.Kn.bwv.RegisterVariable(OwningElement, VarTooltip, GlobalContext);
+                        TooltipVariable = __Context.Visuelembase.Runtime.OnlineManager.RegisterVariable(OwningElement, VarTooltip, GlobalContext);
                         TooltipVariable.Resume(GlobalContext);
                     }
                 }
@@ -253,7 +253,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             __GlobalContext __Context = ((__GlobalContext)(GlobalContext));
             char[] __ret = null;
             this.RegisterVariables(GlobalContext);
-            if (((Mode & __Context.Visuelembase.Kd.bsy) != 0)) {
+            if (((Mode & __Context.Visuelembase.Display.bsy) != 0)) {
                 // The buffer is read, formatted and written back so Buffer.np and FormattedText
                 // always hold the same array afterwards.
                 FormattedText = Buffer.np;
@@ -299,7 +299,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             IOTypeid = this.GetType(GlobalContext);
             if (((((short)(7)) == IOTypeid) 
                         || ((((short)(19)) == IOTypeid) 
-                        || (__Context.Visuelembase.Kd.brw == IOTypeid)))) {
+                        || (__Context.Visuelembase.Display.brw == IOTypeid)))) {
                 if (TextVariable.IsGood(GlobalContext)) {
                     // Prefers the native long read of IVisuOnlineVariable2 and falls back to
                     // converting the double, which can lose precision above 2^53.
@@ -322,11 +322,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
         /// </summary>
         public virtual void ResetVariables(IGlobalContext GlobalContext) {
             __GlobalContext __Context = ((__GlobalContext)(GlobalContext));
-            if (!object.ReferenceEquals( TextVariable, __Context.Visuelembase.E.yd)) {
+            if (!object.ReferenceEquals( TextVariable, __Context.Visuelembase.Elements.Null)) {
                 TextVariable.Release(GlobalContext);
                 TextVariable = null;
             }
-            if (!object.ReferenceEquals( TooltipVariable, __Context.Visuelembase.E.yd)) {
+            if (!object.ReferenceEquals( TooltipVariable, __Context.Visuelembase.Elements.Null)) {
                 TooltipVariable.Release(GlobalContext);
                 TooltipVariable = null;
             }
@@ -358,8 +358,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
         public virtual void Seteffectivetext(char[] np, IGlobalContext GlobalContext) {
             __GlobalContext __Context = ((__GlobalContext)(GlobalContext));
             Buffer.np = np;
-            Text = __Context.Visuelembase.Ct.zt;
-            Extra = __Context.Visuelembase.E.ye;
+            Text = __Context.Visuelembase.Clients.ScratchChars;
+            Extra = __Context.Visuelembase.Elements.ye;
         }
         
         /// <summary>
@@ -368,7 +368,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
         public override void Refresh(IGlobalContext GlobalContext) {
             __GlobalContext __Context = ((__GlobalContext)(GlobalContext));
             this.RegisterVariables(GlobalContext);
-            if (((Mode & __Context.Visuelembase.Kd.bsy) != 0)) {
+            if (((Mode & __Context.Visuelembase.Display.bsy) != 0)) {
                 FormattedText = Buffer.np;
                 FormattedText = __Context.Visuelembase.Visu_FctPrintfForVisuStringConverted(FormattedText, TextVariable, GlobalContext);
                 Buffer.np = FormattedText;
@@ -455,7 +455,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             short index = 0;
             // Scaling is skipped when Width equals the Kd.bsd value, so that value acts as the
             // identity factor.
-            if ((Transform.Width != __Context.Visuelembase.Kd.bsd)) {
+            if ((Transform.Width != __Context.Visuelembase.Display.bsd)) {
                 // Only indices 0 to count-1 are touched; count must not exceed points.Length, and
                 // count 0 or less leaves the array alone.
                 for (index = 0; index <= count - 1; index++) {
@@ -559,7 +559,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             long __ret = 0;
             // A missing point array checksums to the fixed value 12345 so an element without
             // points still has a stable checksum.
-            if (!object.ReferenceEquals( Points, __Context.Visuelembase.E.yd)) {
+            if (!object.ReferenceEquals( Points, __Context.Visuelembase.Elements.Null)) {
                 __ret = ((__Context.Visuelembase.eqy(Points, PointCount, GlobalContext)) & 4294967295);
             }
             else {

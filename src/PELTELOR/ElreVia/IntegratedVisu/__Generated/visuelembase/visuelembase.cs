@@ -150,7 +150,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             rslt2 = tmpVarResult;
             // An event of kind akg with trigger set stores a new command; any other kind only
             // checks for a match with the stored command.
-            if (visuEvent.Kind == system.Cmpvisuhandler.Fd.akg)
+            if (visuEvent.Kind == system.Cmpvisuhandler.HandlerConstants.akg)
             {
                 if (trigger)
                 {
@@ -199,7 +199,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             {
                 // Pending is cleared on an akh event, or when there is no trigger and WasSet is
                 // set.
-                if ((!trigger && this.WasSet) || (visuEvent.Kind == system.Cmpvisuhandler.Fd.akh))
+                if ((!trigger && this.WasSet) || (visuEvent.Kind == system.Cmpvisuhandler.HandlerConstants.akh))
                 {
                     this.Pending = false;
                 }
@@ -272,12 +272,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         public virtual void Commit(IGlobalContext GlobalContext)
         {
             __GlobalContext system = (__GlobalContext)GlobalContext;
-            if ((this.Dirty & system.Visuelembase.Kd.bsr) != 0)
+            if ((this.Dirty & system.Visuelembase.Display.bsr) != 0)
             {
                 // The mask keeps only the low 32 bits of the colour.
                 this.Snapshot.Color = (this.Data.Color & 0xFFFFFFFF);
             }
-            if ((this.Dirty & system.Visuelembase.Kd.bsp) != 0)
+            if ((this.Dirty & system.Visuelembase.Display.bsp) != 0)
             {
                 this.Snapshot.Style = this.Data.Style;
             }
@@ -415,17 +415,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         public virtual void Commit(IGlobalContext GlobalContext)
         {
             __GlobalContext system = (__GlobalContext)GlobalContext;
-            if ((this.Dirty & system.Visuelembase.Kd.bsr) != 0)
+            if ((this.Dirty & system.Visuelembase.Display.bsr) != 0)
             {
                 // Both colours are masked to their low 32 bits before they are stored in the
                 // snapshot.
                 this.Snapshot.FillColor = (this.Data.FillColor & 0xFFFFFFFF);
             }
-            if ((this.Dirty & system.Visuelembase.Kd.bsq) != 0)
+            if ((this.Dirty & system.Visuelembase.Display.bsq) != 0)
             {
                 this.Snapshot.BorderColor = (this.Data.BorderColor & 0xFFFFFFFF);
             }
-            if ((this.Dirty & system.Visuelembase.Kd.bsp) != 0)
+            if ((this.Dirty & system.Visuelembase.Display.bsp) != 0)
             {
                 this.Snapshot.Style = this.Data.Style;
             }

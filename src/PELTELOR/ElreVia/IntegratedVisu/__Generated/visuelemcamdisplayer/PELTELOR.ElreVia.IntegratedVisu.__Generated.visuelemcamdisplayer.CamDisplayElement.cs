@@ -491,7 +491,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             bool changed;
             changed = false;
             if ((this.IsStatic == false)) {
-                if ((__globalContext.Visuelembase.ald(clientIndex, __globalContext.Visuelembase.Ct.bw, GlobalContext) == false)) {
+                if ((__globalContext.Visuelembase.ald(clientIndex, __globalContext.Visuelembase.Clients.Counter, GlobalContext) == false)) {
                     return result;
                 }
                 // The checksum is kept at 32 bits and stored per client. A change, a Label binding
@@ -504,7 +504,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                 }
                 // The Label flag is consumed by resetting it to false after it is read, so each
                 // set requests one redraw.
-                if ((this.Bindings.Label != __globalContext.Visuelembase.E.yd)) {
+                if ((this.Bindings.Label != __globalContext.Visuelembase.Elements.Null)) {
                     changed = (changed || this.Bindings.Label.GetValue(GlobalContext));
                     this.Bindings.Label.SetValue(false, GlobalContext);
                 }
@@ -532,7 +532,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             result = false;
             bool boolVar;
             boolVar = false;
-            if ((this.Bindings.Left != __globalContext.Visuelembase.E.yd)) {
+            if ((this.Bindings.Left != __globalContext.Visuelembase.Elements.Null)) {
                 boolVar = this.Bindings.Left.GetValue(GlobalContext);
             }
             else {
@@ -599,8 +599,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                 __globalContext.Visuelembase.Bi(frame, 1, 1, 1, 1, GlobalContext);
                 painter.DrawImage(frame, 0, tmp_lpStyle, tmp_penProps, this.ClientData, proxy, GlobalContext);
                 // Curves are drawn only when a profile with points is bound.
-                if ((__globalContext.Visuelembase.Ct.zl && (this.Profile != __globalContext.Visuelembase.E.yd))) {
-                    if ((this.Profile.Points != __globalContext.Visuelembase.E.yd)) {
+                if ((__globalContext.Visuelembase.Clients.IsEnabled && (this.Profile != __globalContext.Visuelembase.Elements.Null))) {
+                    if ((this.Profile.Points != __globalContext.Visuelembase.Elements.Null)) {
                         diagramRect.TopLeft = ((VisuPoint)(frame.Entries[0].__getDeepCopy(GlobalContext)));
                         diagramRect.BottomRight = ((VisuPoint)(frame.Entries[2].__getDeepCopy(GlobalContext)));
                         painter.DrawRegion(diagramRect, proxy, GlobalContext);
@@ -810,14 +810,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             result = 0;
             bool matches;
             matches = false;
-            result = (__globalContext.Visuelembase.Cv.aaz & 4294967295);
-            if ((mode == __globalContext.Visuelembase.Cv.aau)) {
+            result = (__globalContext.Visuelembase.InputActions.aaz & 4294967295);
+            if ((mode == __globalContext.Visuelembase.InputActions.aau)) {
                 if ((elementIds[depth] == elementId)) {
                     matches = true;
                 }
             }
             else {
-                if ((mode == __globalContext.Visuelembase.Cv.aav)) {
+                if ((mode == __globalContext.Visuelembase.InputActions.aav)) {
                     if ((((object)(element)) == ((object)(this.Target)))) {
                         if (this.IsBuildReady(GlobalContext)) {
                             matches = true;
@@ -926,10 +926,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             // Slot 0 is filled above from the first knot. Slots 1 through lxl-1 are sampled evenly
             // from the first knot's PosX to the last knot's PosX. lxl must not exceed 101, the
             // size of the point arrays, and the polygons are drawn with lxl points.
-            for (step = 1; (step <= (__globalContext.Visuelemcamdisplayer.aco.lxl - 1)); step++) {
+            for (step = 1; (step <= (__globalContext.Visuelemcamdisplayer.CamDisplayPoint.Scale - 1)); step++) {
                 this.CursorFirst.CurrentX = (startX 
                             + ((step * (endX - startX)) 
-                            / (__globalContext.Visuelemcamdisplayer.aco.lxl - 1)));
+                            / (__globalContext.Visuelemcamdisplayer.CamDisplayPoint.Scale - 1)));
                 this.CursorSecond.CurrentX = this.CursorFirst.CurrentX;
                 this.CursorThird.CurrentX = this.CursorFirst.CurrentX;
                 // This loop only moves forward because step increases X monotonically. The
@@ -991,9 +991,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                 this.PointsThird[step].X = this.CursorThird.OutX;
                 this.PointsThird[step].Y = this.CursorThird.OutY;
             }
-            firstCurve.Flags = __globalContext.Visuelemcamdisplayer.aco.lxl;
-            secondCurve.Flags = __globalContext.Visuelemcamdisplayer.aco.lxl;
-            thirdCurve.Flags = __globalContext.Visuelemcamdisplayer.aco.lxl;
+            firstCurve.Flags = __globalContext.Visuelemcamdisplayer.CamDisplayPoint.Scale;
+            secondCurve.Flags = __globalContext.Visuelemcamdisplayer.CamDisplayPoint.Scale;
+            thirdCurve.Flags = __globalContext.Visuelemcamdisplayer.CamDisplayPoint.Scale;
             proxy = this.ClientData.cb;
             painter = this.ClientData.GlobalData.ahg;
             tmp_lpStyle.Style = this.Readings.Thickness;
@@ -1025,7 +1025,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             __GlobalContext __globalContext = ((__GlobalContext)(GlobalContext));
             bool result;
             result = false;
-            if ((this.Animation != __globalContext.Visuelembase.E.yd)) {
+            if ((this.Animation != __globalContext.Visuelembase.Elements.Null)) {
                 this.Animation.Target = this.AnimationState;
                 this.Animation.Refresh(GlobalContext);
                 this.AnimationState = ((FlagsStruct)(this.Animation.Target.__getDeepCopy(GlobalContext)));
@@ -1052,11 +1052,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             proxy = this.ClientData.cb;
             labelRect = ((VisuRectangle)(area.__getDeepCopy(GlobalContext)));
             labelRect.BottomRight.Y = ((short)((labelRect.TopLeft.Y + this.MarkerHeight)));
-            __globalContext.Visuelemcamdisplayer.lxm(tmp_backColor, labelRect, GlobalContext);
+            __globalContext.Visuelemcamdisplayer.SwapVisuPoints(tmp_backColor, labelRect, GlobalContext);
             this.ClientData.GlobalData.ahg.DrawGlyphs(tmp_backColor, this.TextFont, labelText.value, false, 4, true, this.ClientData, proxy, GlobalContext);
             labelRect = ((VisuRectangle)(area.__getDeepCopy(GlobalContext)));
             labelRect.TopLeft.Y = ((short)((labelRect.BottomRight.Y - this.MarkerHeight)));
-            __globalContext.Visuelemcamdisplayer.lxm(tmp_backColor, labelRect, GlobalContext);
+            __globalContext.Visuelemcamdisplayer.SwapVisuPoints(tmp_backColor, labelRect, GlobalContext);
             this.ClientData.GlobalData.ahg.DrawGlyphs(tmp_backColor, this.TextFont, labelText.value, false, 4, true, this.ClientData, proxy, GlobalContext);
             // Only ranges that straddle zero, where the product is negative, get a middle zero
             // label.
@@ -1073,7 +1073,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                 if ((((area.TopLeft.Y + (this.MarkerHeight / 2)) < labelRect.TopLeft.Y) 
                             && ((area.BottomRight.Y - (this.MarkerHeight / 2)) > labelRect.BottomRight.Y))) {
                     labelText.__MOVE(__GlobalContext.ZeroPointZeroText);
-                    __globalContext.Visuelemcamdisplayer.lxm(tmp_backColor, labelRect, GlobalContext);
+                    __globalContext.Visuelemcamdisplayer.SwapVisuPoints(tmp_backColor, labelRect, GlobalContext);
                     this.ClientData.GlobalData.ahg.DrawGlyphs(tmp_backColor, this.TextFont, labelText.value, false, 4, true, this.ClientData, proxy, GlobalContext);
                 }
             }
@@ -1133,19 +1133,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             LongWrapper tmp_pocLong = new PELTELOR.ElreVia.ConvertedIECCode.LongWrapper();
             tmp_pocLong.value = lookupResult;
             long lineColor;
-            lineColor = __globalContext.Visuelembase.Ct.aqf.GetColor(__globalContext.Visuelemcamdisplayer.Ui.gtu.GetString(), __globalContext.Visuelembase.E.apy, tmp_pocLong, GlobalContext);
+            lineColor = __globalContext.Visuelembase.Clients.Style.GetColor(__globalContext.Visuelemcamdisplayer.CamDisplayUi.FrameColorKey.GetString(), __globalContext.Visuelembase.Elements.ColorGray, tmp_pocLong, GlobalContext);
             lookupResult = tmp_pocLong.value;
             this.LineColor = (lineColor & 4294967295);
             LongWrapper tmp_pocLong2 = new PELTELOR.ElreVia.ConvertedIECCode.LongWrapper();
             tmp_pocLong2.value = lookupResult;
             long gridColor;
-            gridColor = __globalContext.Visuelembase.Ct.aqf.GetColor(__globalContext.Visuelemcamdisplayer.Ui.dtv.GetString(), 4291875071L, tmp_pocLong2, GlobalContext);
+            gridColor = __globalContext.Visuelembase.Clients.Style.GetColor(__globalContext.Visuelemcamdisplayer.CamDisplayUi.BackgroundColorKey.GetString(), 4291875071L, tmp_pocLong2, GlobalContext);
             lookupResult = tmp_pocLong2.value;
             this.GridColor = (gridColor & 4294967295);
             LongWrapper tmp_pocLong3 = new PELTELOR.ElreVia.ConvertedIECCode.LongWrapper();
             tmp_pocLong3.value = lookupResult;
             IVisuStructFont font;
-            font = __globalContext.Visuelembase.Ct.aqf.GetFont(__globalContext.Visuelemcamdisplayer.Ui.epj.GetString(), ((IVisuStructFont)(defaultFont)), tmp_pocLong3, GlobalContext);
+            font = __globalContext.Visuelembase.Clients.Style.GetFont(__globalContext.Visuelemcamdisplayer.CamDisplayUi.FontStandard.GetString(), ((IVisuStructFont)(defaultFont)), tmp_pocLong3, GlobalContext);
             lookupResult = tmp_pocLong3.value;
             this.TextFont = ((FontStruct)(font));
             return result;
@@ -1207,7 +1207,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             // Each sample X is projected onto the position curve with the same quintic used in
             // DrawCurves, so the 2-pixel square sits on the drawn line.
             for (sample = 0; (sample <= (this.Profile.SampleCount - 1)); sample++) {
-                this.CursorFirst.CurrentX = this.Profile.Samples[sample].flc;
+                this.CursorFirst.CurrentX = this.Profile.Samples[sample].Weight;
                 segment = 0;
                 segmentStart = this.Profile.Points[0];
                 nextIndex = 1;
@@ -1315,7 +1315,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             result = false;
             bool boolVar;
             boolVar = false;
-            if ((this.Bindings.Bottom != __globalContext.Visuelembase.E.yd)) {
+            if ((this.Bindings.Bottom != __globalContext.Visuelembase.Elements.Null)) {
                 boolVar = this.Bindings.Bottom.GetValue(GlobalContext);
             }
             else {
@@ -1334,7 +1334,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             result = false;
             bool boolVar;
             boolVar = false;
-            if ((this.Bindings.Top != __globalContext.Visuelembase.E.yd)) {
+            if ((this.Bindings.Top != __globalContext.Visuelembase.Elements.Null)) {
                 boolVar = this.Bindings.Top.GetValue(GlobalContext);
             }
             else {
@@ -1408,7 +1408,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             tick = 0;
             proxy = this.ClientData.cb;
             painter = this.ClientData.GlobalData.ahg;
-            tmp_penProps2.Foreground = (__globalContext.Visuelemcamdisplayer.lxo(this.GridColor, 10, GlobalContext) & 4294967295);
+            tmp_penProps2.Foreground = (__globalContext.Visuelemcamdisplayer.ComputeLeftOffset(this.GridColor, 10, GlobalContext) & 4294967295);
             tmp_lpStyle.Style = 1;
             tmp_wideLandR.Flags = 2;
             if (this.IsFirstCurveEnabled(GlobalContext)) {
@@ -1453,7 +1453,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             }
             // Axis frames for velocity and acceleration extend 10 pixels past the right edge of
             // the plot as label tick marks.
-            tmp_penProps.Foreground = (__globalContext.Visuelemcamdisplayer.lxt(this.Readings.Green, 30, GlobalContext) & 4294967295);
+            tmp_penProps.Foreground = (__globalContext.Visuelemcamdisplayer.ComputeRightOffset(this.Readings.Green, 30, GlobalContext) & 4294967295);
             if (this.IsFourthCurveEnabled(GlobalContext)) {
                 tmp_wideLandR.Items[0].X = this.CursorThird.GetIndexMaxX(GlobalContext);
                 tmp_wideLandR.Items[0].Y = this.CursorThird.GetIndexMinY(GlobalContext);
@@ -1487,7 +1487,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                     painter.DrawPolygon(tmp_wideLandR, 1, tmp_lpStyle, tmp_penProps, this.ClientData, proxy, GlobalContext);
                 }
             }
-            tmp_penProps.Foreground = (__globalContext.Visuelemcamdisplayer.lxt(this.Readings.Blue, 30, GlobalContext) & 4294967295);
+            tmp_penProps.Foreground = (__globalContext.Visuelemcamdisplayer.ComputeRightOffset(this.Readings.Blue, 30, GlobalContext) & 4294967295);
             if (this.IsThirdCurveEnabled(GlobalContext)) {
                 tmp_wideLandR.Items[0].X = ((short)((this.CursorSecond.GetIndexMaxX(GlobalContext) - 1)));
                 tmp_wideLandR.Items[0].Y = this.CursorSecond.GetIndexMinY(GlobalContext);
@@ -1518,7 +1518,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                 tmp_wideLandR.Items[1].Y = tmp_wideLandR.Items[0].Y;
                 painter.DrawPolygon(tmp_wideLandR, 1, tmp_lpStyle, tmp_penProps, this.ClientData, proxy, GlobalContext);
             }
-            tmp_penProps.Foreground = (__globalContext.Visuelemcamdisplayer.lxt(this.Readings.Black, 20, GlobalContext) & 4294967295);
+            tmp_penProps.Foreground = (__globalContext.Visuelemcamdisplayer.ComputeRightOffset(this.Readings.Black, 20, GlobalContext) & 4294967295);
             if (this.IsFirstCurveEnabled(GlobalContext)) {
                 tmp_wideLandR.Items[0].X = this.CursorFirst.GetIndexMinX(GlobalContext);
                 tmp_wideLandR.Items[0].Y = this.CursorFirst.GetIndexMinY(GlobalContext);
@@ -1604,7 +1604,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             result = false;
             bool boolVar;
             boolVar = false;
-            if ((this.Bindings.Right != __globalContext.Visuelembase.E.yd)) {
+            if ((this.Bindings.Right != __globalContext.Visuelembase.Elements.Null)) {
                 boolVar = this.Bindings.Right.GetValue(GlobalContext);
             }
             else {
@@ -1642,7 +1642,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                 labelRect.BottomRight.X = ((short)((labelRect.TopLeft.X + this.MarkerHalfWidth)));
                 labelText.__MOVE(__ConversionFunctions.LREAL_TO_STRING((__ConversionFunctions.LREAL_TO_INT(tickValue) 
                                 * this.CursorFirst.GetStepX(GlobalContext))));
-                __globalContext.Visuelemcamdisplayer.lxm(tmp_backColor, labelRect, GlobalContext);
+                __globalContext.Visuelemcamdisplayer.SwapVisuPoints(tmp_backColor, labelRect, GlobalContext);
                 this.ClientData.GlobalData.ahg.DrawGlyphs(tmp_backColor, this.TextFont, labelText.value, false, 5, true, this.ClientData, proxy, GlobalContext);
                 firstLabelEnd = labelRect.BottomRight.X;
             }
@@ -1657,7 +1657,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                 labelRect.BottomRight.X = ((short)((labelRect.TopLeft.X + this.MarkerHalfWidth)));
                 labelText.__MOVE(__ConversionFunctions.LREAL_TO_STRING((__ConversionFunctions.LREAL_TO_INT(tickValue) 
                                 * this.CursorFirst.GetStepX(GlobalContext))));
-                __globalContext.Visuelemcamdisplayer.lxm(tmp_backColor, labelRect, GlobalContext);
+                __globalContext.Visuelemcamdisplayer.SwapVisuPoints(tmp_backColor, labelRect, GlobalContext);
                 this.ClientData.GlobalData.ahg.DrawGlyphs(tmp_backColor, this.TextFont, labelText.value, false, 5, true, this.ClientData, proxy, GlobalContext);
                 lastLabelStart = labelRect.TopLeft.X;
             }
@@ -1687,7 +1687,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                     if ((labelRect.BottomRight.X < labelRect.TopLeft.X)) {
                         labelRect.BottomRight.X = ((short)((this.CursorFirst.OutX + (this.MarkerHalfWidth / 2))));
                         labelText.__MOVE(__ConversionFunctions.LREAL_TO_STRING(tickValue));
-                        __globalContext.Visuelemcamdisplayer.lxm(tmp_backColor, labelRect, GlobalContext);
+                        __globalContext.Visuelemcamdisplayer.SwapVisuPoints(tmp_backColor, labelRect, GlobalContext);
                         this.ClientData.GlobalData.ahg.DrawGlyphs(tmp_backColor, this.TextFont, labelText.value, false, 5, true, this.ClientData, proxy, GlobalContext);
                     }
                 }
@@ -1719,7 +1719,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                 labelRect.TopLeft.Y = ((short)((labelRect.BottomRight.Y - this.MarkerHeight)));
                 labelText.__MOVE(__ConversionFunctions.LREAL_TO_STRING((__ConversionFunctions.LREAL_TO_INT(tickValue) 
                                 * this.CursorFirst.GetStepY(GlobalContext))));
-                __globalContext.Visuelemcamdisplayer.lxm(tmp_backColor, labelRect, GlobalContext);
+                __globalContext.Visuelemcamdisplayer.SwapVisuPoints(tmp_backColor, labelRect, GlobalContext);
                 this.ClientData.GlobalData.ahg.DrawGlyphs(tmp_backColor, this.TextFont, labelText.value, false, 6, true, this.ClientData, proxy, GlobalContext);
                 firstLabelTop = labelRect.TopLeft.Y;
             }
@@ -1733,7 +1733,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                 labelRect.BottomRight.Y = ((short)((labelRect.TopLeft.Y + this.MarkerHeight)));
                 labelText.__MOVE(__ConversionFunctions.LREAL_TO_STRING((__ConversionFunctions.LREAL_TO_INT(tickValue) 
                                 * this.CursorFirst.GetStepY(GlobalContext))));
-                __globalContext.Visuelemcamdisplayer.lxm(tmp_backColor, labelRect, GlobalContext);
+                __globalContext.Visuelemcamdisplayer.SwapVisuPoints(tmp_backColor, labelRect, GlobalContext);
                 this.ClientData.GlobalData.ahg.DrawGlyphs(tmp_backColor, this.TextFont, labelText.value, false, 6, true, this.ClientData, proxy, GlobalContext);
                 lastLabelBottom = labelRect.BottomRight.Y;
             }
@@ -1762,7 +1762,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                     if ((labelRect.BottomRight.Y < labelRect.TopLeft.Y)) {
                         labelRect.TopLeft.Y = ((short)((this.CursorFirst.OutY - (this.MarkerHeight / 2))));
                         labelText.__MOVE(__ConversionFunctions.LREAL_TO_STRING(tickValue));
-                        __globalContext.Visuelemcamdisplayer.lxm(tmp_backColor, labelRect, GlobalContext);
+                        __globalContext.Visuelemcamdisplayer.SwapVisuPoints(tmp_backColor, labelRect, GlobalContext);
                         this.ClientData.GlobalData.ahg.DrawGlyphs(tmp_backColor, this.TextFont, labelText.value, false, 6, true, this.ClientData, proxy, GlobalContext);
                     }
                 }
@@ -1789,22 +1789,22 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             long result;
             result = 0;
             result = (base.ComputeChecksum(GlobalContext) & 4294967295);
-            if ((this.Bindings.Parent != __globalContext.Visuelembase.E.yd)) {
+            if ((this.Bindings.Parent != __globalContext.Visuelembase.Elements.Null)) {
                 result = (__globalContext.Visuelembase.VisuFctAddChecksum(this.Bindings.Parent.GetChecksum(GlobalContext), result, GlobalContext) & 4294967295);
             }
-            if ((this.Bindings.Right != __globalContext.Visuelembase.E.yd)) {
+            if ((this.Bindings.Right != __globalContext.Visuelembase.Elements.Null)) {
                 result = (__globalContext.Visuelembase.VisuFctAddChecksum(this.Bindings.Right.Checksum(GlobalContext), result, GlobalContext) & 4294967295);
             }
-            if ((this.Bindings.Left != __globalContext.Visuelembase.E.yd)) {
+            if ((this.Bindings.Left != __globalContext.Visuelembase.Elements.Null)) {
                 result = (__globalContext.Visuelembase.VisuFctAddChecksum(this.Bindings.Left.Checksum(GlobalContext), result, GlobalContext) & 4294967295);
             }
-            if ((this.Bindings.Bottom != __globalContext.Visuelembase.E.yd)) {
+            if ((this.Bindings.Bottom != __globalContext.Visuelembase.Elements.Null)) {
                 result = (__globalContext.Visuelembase.VisuFctAddChecksum(this.Bindings.Bottom.Checksum(GlobalContext), result, GlobalContext) & 4294967295);
             }
-            if ((this.Bindings.Top != __globalContext.Visuelembase.E.yd)) {
+            if ((this.Bindings.Top != __globalContext.Visuelembase.Elements.Null)) {
                 result = (__globalContext.Visuelembase.VisuFctAddChecksum(this.Bindings.Top.Checksum(GlobalContext), result, GlobalContext) & 4294967295);
             }
-            if ((this.Animation != __globalContext.Visuelembase.E.yd)) {
+            if ((this.Animation != __globalContext.Visuelembase.Elements.Null)) {
                 result = (__globalContext.Visuelembase.VisuFctAddChecksum(this.Animation.GetChecksum(GlobalContext), result, GlobalContext) & 4294967295);
             }
             // The error code is folded into the checksum, so setting an error state triggers a
@@ -1827,11 +1827,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             knot = 0;
             bool outOfRange;
             outOfRange = false;
-            if ((((((object)(((VisuEvent)(inputEvent)))) != __globalContext.Visuelembase.E.yd) 
-                        && (this.Profile != __globalContext.Visuelembase.E.yd)) 
+            if ((((((object)(((VisuEvent)(inputEvent)))) != __globalContext.Visuelembase.Elements.Null) 
+                        && (this.Profile != __globalContext.Visuelembase.Elements.Null)) 
                         && this.IsEnabled)) {
-                if ((this.Profile.Points != __globalContext.Visuelembase.E.yd)) {
-                    if ((this.IsDragging && (this.Profile.Points != __globalContext.Visuelembase.E.yd))) {
+                if ((this.Profile.Points != __globalContext.Visuelembase.Elements.Null)) {
+                    if ((this.IsDragging && (this.Profile.Points != __globalContext.Visuelembase.Elements.Null))) {
                         // Moves within 500 ms of picking a knot are ignored. This keeps the
                         // initial press from shifting the knot, and the same window decides later
                         // whether the release is reported.
@@ -1884,12 +1884,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                         result = true;
                     }
                     else {
-                        if ((((VisuEvent)(inputEvent)).Kind == __globalContext.Cmpvisuhandler.Fd.akg)) {
+                        if ((((VisuEvent)(inputEvent)).Kind == __globalContext.Cmpvisuhandler.HandlerConstants.akg)) {
                             position = __globalContext.Visuelembase.Bv(((VisuEvent)(inputEvent)), GlobalContext);
                             position = this.ClientData.GlobalData.ahg.TransformPoint(position, GlobalContext);
                             region = ((ElementStateArrayStruct)(this.Region.__getDeepCopy(GlobalContext)));
-                            if ((__globalContext.Visuelembase.Cl(position, region, GlobalContext) && (this.Profile != __globalContext.Visuelembase.E.yd))) {
-                                if ((this.Profile.Points != __globalContext.Visuelembase.E.yd)) {
+                            if ((__globalContext.Visuelembase.Cl(position, region, GlobalContext) && (this.Profile != __globalContext.Visuelembase.Elements.Null))) {
+                                if ((this.Profile.Points != __globalContext.Visuelembase.Elements.Null)) {
                                     // Curves are tried in the order position, velocity,
                                     // acceleration. ActiveCurve is set before each try, so it
                                     // holds the curve of the first hit, or 2 when nothing is hit;
@@ -1921,7 +1921,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                     // The drag ends on a release event or when the pointer leaves the range.
                     // ScaleBinding is set only if more than 500 ms have passed since the knot was
                     // picked, so a quick click does not signal a change.
-                    if ((((((VisuEvent)(inputEvent)).Kind == __globalContext.Cmpvisuhandler.Fd.akh) 
+                    if ((((((VisuEvent)(inputEvent)).Kind == __globalContext.Cmpvisuhandler.HandlerConstants.akh) 
                                 && this.IsDragging) || outOfRange)) {
                         this.IsDragging = false;
                         result = true;

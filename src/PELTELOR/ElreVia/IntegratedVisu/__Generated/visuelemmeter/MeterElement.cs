@@ -72,8 +72,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			TickPen = new ElementLookStruct(GlobalContext);
 			GridPen = new ElementLookStruct(GlobalContext);
 			MarkerPen = new ElementLookStruct(GlobalContext);
-			ScaleFormat = new __IecString(globals.Visuelemmeter.Ya.fec);
-			UnitFormat = new __IecString(globals.Visuelemmeter.Ya.fec);
+			ScaleFormat = new __IecString(globals.Visuelemmeter.MeterNeedle.LowLimit);
+			UnitFormat = new __IecString(globals.Visuelemmeter.MeterNeedle.LowLimit);
 			ScaleLabels = new ElementTextsStruct(GlobalContext);
 			ValueLabels = new ElementTextsStruct(GlobalContext);
 			TickCount = ((System.Int16)0);
@@ -334,27 +334,27 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				variableName = 2798229494L;
 				if(values.ContainsKey(variableName)) { 
 					value = values[variableName];
-					Labels.Range.aha = new __IecString((System.String)value);
+					Labels.Range.FontName = new __IecString((System.String)value);
 				}
 				variableName = 942122628L;
 				if(values.ContainsKey(variableName)) { 
 					value = values[variableName];
-					Labels.Range.ahb = System.Convert.ToInt16(value);
+					Labels.Range.Size = System.Convert.ToInt16(value);
 				}
 				variableName = 3057670479L;
 				if(values.ContainsKey(variableName)) { 
 					value = values[variableName];
-					Labels.Range.agl = System.Convert.ToInt64(value);
+					Labels.Range.Style = System.Convert.ToInt64(value);
 				}
 				variableName = 4249794590L;
 				if(values.ContainsKey(variableName)) { 
 					value = values[variableName];
-					Labels.Range.ahc = System.Convert.ToInt64(value);
+					Labels.Range.Weight = System.Convert.ToInt64(value);
 				}
 				variableName = 3675475996L;
 				if(values.ContainsKey(variableName)) { 
 					value = values[variableName];
-					Labels.Range.ahd = System.Convert.ToInt64(value);
+					Labels.Range.Color = System.Convert.ToInt64(value);
 				}
 				variableName = 1500670465L;
 				if(values.ContainsKey(variableName)) { 
@@ -404,12 +404,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				variableName = 2264771898L;
 				if(values.ContainsKey(variableName)) { 
 					value = values[variableName];
-					Colors.Border.fdy = (MeterScale2[])value;
+					Colors.Border.Items = (MeterScale2[])value;
 				}
 				variableName = 27094815L;
 				if(values.ContainsKey(variableName)) { 
 					value = values[variableName];
-					Colors.Border.fdz = System.Convert.ToInt16(value);
+					Colors.Border.Index = System.Convert.ToInt16(value);
 				}
 			}
 			catch(System.Exception e) {
@@ -469,7 +469,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			BindingSlot slot = null;
 			System.Int64 checksum = 0;
 			__IecString text = new __IecString();
-			if(globals.Visuelembase.ald(slotIndex, globals.Visuelembase.Ct.bw, GlobalContext) == false) { 
+			if(globals.Visuelembase.ald(slotIndex, globals.Visuelembase.Clients.Counter, GlobalContext) == false) { 
 				return __function_result;
 			}
 			// The checksum covers the bound array values and the error code; only a change in
@@ -490,7 +490,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				// If the area moved since the last update, the old area is invalidated too so
 				// stale bars are cleared; the stored copy keeps later edits of SurroundRect from
 				// changing it.
-				if(((object)slot.Handler) != globals.Visuelembase.E.yd) { 
+				if(((object)slot.Handler) != globals.Visuelembase.Elements.Null) { 
 					VisuRectangle previous = slot.Handler;
 					VisuRectangle current = SurroundRect;
 					System.Boolean isSame = globals.Visuelembase.Ca(previous, current, GlobalContext);
@@ -580,19 +580,19 @@ public virtual bool DrawLabel(VisuElementProxy proxy, System.Int16 y, System.Cha
 	bool __function_result = false;
 	VisuRectangle rect = new VisuRectangle(GlobalContext);
 	ElementStateArrayStruct area = new ElementStateArrayStruct(GlobalContext);
-	if(text != globals.Visuelembase.E.yd) { 
+	if(text != globals.Visuelembase.Elements.Null) { 
 		rect.TopLeft.X = 0;
 		rect.TopLeft.Y = (short)(y - Labels.Height / 2);
 		rect.BottomRight.X = LeftMargin;
 		rect.BottomRight.Y = (short)(y + Labels.Height / 2);
 		globals.Visuelembase.Cq(rect.TopLeft, rect.BottomRight, area, GlobalContext);
-		ClientData.GlobalData.ahg.rz(area, Labels.Range, text, globals.Visuelembase.Ct.zm, (System.Int64)6, (System.Boolean)true, ClientData, proxy, GlobalContext);
+		ClientData.GlobalData.ahg.rz(area, Labels.Range, text, globals.Visuelembase.Clients.IsLoaded, (System.Int64)6, (System.Boolean)true, ClientData, proxy, GlobalContext);
 		rect.TopLeft.X = RightEdge;
 		rect.TopLeft.Y = (short)(y - Labels.Height / 2);
 		rect.BottomRight.X = Extent;
 		rect.BottomRight.Y = (short)(y + Labels.Height / 2);
 		globals.Visuelembase.Cq(rect.TopLeft, rect.BottomRight, area, GlobalContext);
-		ClientData.GlobalData.ahg.rz(area, Labels.Range, text, globals.Visuelembase.Ct.zm, (System.Int64)4, (System.Boolean)true, ClientData, proxy, GlobalContext);
+		ClientData.GlobalData.ahg.rz(area, Labels.Range, text, globals.Visuelembase.Clients.IsLoaded, (System.Int64)4, (System.Boolean)true, ClientData, proxy, GlobalContext);
 	}
 	return __function_result;
 }
@@ -712,7 +712,7 @@ public virtual bool Paint(System.Int64 flags, IGlobalContext GlobalContext)
 			if(CurrentValue != Scale.MinValue) { 
 				DrawBaseline(proxy, GlobalContext);
 			}
-			if(globals.Visuelembase.Ct.zl != false) { 
+			if(globals.Visuelembase.Clients.IsEnabled != false) { 
 				DrawBars(proxy, GlobalContext);
 			}
 			DrawTitle(proxy, GlobalContext);
@@ -734,7 +734,7 @@ public virtual bool Paint(System.Int64 flags, IGlobalContext GlobalContext)
 			if(CurrentValue != Scale.MinValue) { 
 				DrawBaseline(proxy, GlobalContext);
 			}
-			if(globals.Visuelembase.Ct.zl != false) { 
+			if(globals.Visuelembase.Clients.IsEnabled != false) { 
 				DrawBars(proxy, GlobalContext);
 			}
 			DrawTitle(proxy, GlobalContext);
@@ -839,7 +839,7 @@ public virtual bool Initialize(IVisualisationIEC visualisation, IGlobalContext G
 	VisuPoint topLeft = new VisuPoint(GlobalContext);
 	System.Int16 padding = 0;
 	System.Int16 margin = 0;
-	if(((object)ComplexCall) != globals.Visuelembase.E.yd) { 
+	if(((object)ComplexCall) != globals.Visuelembase.Elements.Null) { 
 		ComplexCall.ElementCall((IVisualElementIEC)this, visualisation, 0, GlobalContext);
 	}
 	topLeft.X = Placement.Left;
@@ -912,13 +912,13 @@ public virtual bool DrawThresholds(VisuElementProxy proxy, IGlobalContext Global
 	System.Single high = 0;
 	System.Single swap = 0;
 	// Threshold bands are clamped to the scale and normalised so that RangeBegin greater than
-	// RangeEnd still paints; only the first Border.fdz entries of Border.fdy are read.
+	// RangeEnd still paints; only the first Border.Index entries of Border.Items are read.
 	if(Colors.ShowScale != false) { 
-		if(Colors.Border.fdz > 0) { 
+		if(Colors.Border.Index > 0) { 
 			index = 0;
-			while(!(index > Colors.Border.fdz - 1)) {
-				low = Colors.Border.fdy[(System.Int32)((System.Int32)index)].RangeBegin;
-				high = Colors.Border.fdy[(System.Int32)((System.Int32)index)].RangeEnd;
+			while(!(index > Colors.Border.Index - 1)) {
+				low = Colors.Border.Items[(System.Int32)((System.Int32)index)].RangeBegin;
+				high = Colors.Border.Items[(System.Int32)((System.Int32)index)].RangeEnd;
 				if(high < low) { 
 					swap = high;
 					high = low;
@@ -937,8 +937,8 @@ public virtual bool DrawThresholds(VisuElementProxy proxy, IGlobalContext Global
 					rect.BottomRight.Y = (short)(TrackTop - ScaleToPixel((short)(TrackTop - BarHalfHeight), Scale.MinValue, Scale.MaxValue, low, GlobalContext));
 					rect.TopLeft.X = InnerLeft;
 					rect.TopLeft.Y = (short)(TrackTop - ScaleToPixel((short)(TrackTop - BarHalfHeight), Scale.MinValue, Scale.MaxValue, high, GlobalContext));
-					colors.Background = (((Colors.Border.fdy[(System.Int32)((System.Int32)index)].ColorValue & 4294967295L)));
-					colors.Foreground = (((Colors.Border.fdy[(System.Int32)((System.Int32)index)].ColorValue & 4294967295L)));
+					colors.Background = (((Colors.Border.Items[(System.Int32)((System.Int32)index)].ColorValue & 4294967295L)));
+					colors.Foreground = (((Colors.Border.Items[(System.Int32)((System.Int32)index)].ColorValue & 4294967295L)));
 					globals.Visuelembase.Cq(rect.TopLeft, rect.BottomRight, area, GlobalContext);
 					ClientData.GlobalData.ahg.qj(area, 0, TickPen, colors, (System.Boolean)true, ClientData, proxy, GlobalContext);
 				}
@@ -1023,14 +1023,14 @@ public virtual bool DrawScaleMarks(VisuElementProxy proxy, System.Boolean withLa
 			value = valueWrapper.value;
 			// Selects between the unit format and the scale format text for the label; both paths
 			// leave the result in ValueFormatter.TextBuffer.
-			if(globals.Visuelembase.Ct.zm != false) { 
+			if(globals.Visuelembase.Clients.IsLoaded != false) { 
 				ValueFormatter.TextBuffer = UnitFormat.value;
-				ValueFormatter.TextVersion = (((globals.Visuelemmeter.Ya.fed & 4294967295L)));
+				ValueFormatter.TextVersion = (((globals.Visuelemmeter.MeterNeedle.HighLimit & 4294967295L)));
 				ValueFormatter.BufferPrintf(ValueLabels.Text, GlobalContext);
 			}
 			else { 
 				ValueFormatter.TextBuffer = ScaleFormat.value;
-				ValueFormatter.TextVersion = (((globals.Visuelemmeter.Ya.fec & 4294967295L)));
+				ValueFormatter.TextVersion = (((globals.Visuelemmeter.MeterNeedle.LowLimit & 4294967295L)));
 				ValueFormatter.Printf(ValueLabels.Text, GlobalContext);
 			}
 			text = ValueFormatter.TextBuffer;
@@ -1328,8 +1328,8 @@ public virtual System.Int16 ElementInfo(IVisu_StructElementInfo info, IGlobalCon
 	__GlobalContext globals = (__GlobalContext)GlobalContext;
 	System.Int16 __function_result = 0;
 	System.Boolean handled = false;
-	if(globals.Visuelembase.Cs.zd == ((StructElementInfo)info).RequestedInfo) { 
-		__function_result = globals.Visuelembase.Cs.zf;
+	if(globals.Visuelembase.ElementInfo2.zd == ((StructElementInfo)info).RequestedInfo) { 
+		__function_result = globals.Visuelembase.ElementInfo2.zf;
 		return __function_result;
 	}
 	else { 
@@ -1356,14 +1356,14 @@ public virtual bool DrawTitle(VisuElementProxy proxy, IGlobalContext GlobalConte
 	System.Char[] caption;
 	VisuRectangle rect = new VisuRectangle(GlobalContext);
 	ElementStateArrayStruct area = new ElementStateArrayStruct(GlobalContext);
-	if(Labels.Caption.Characters != globals.Visuelembase.E.yd) { 
+	if(Labels.Caption.Characters != globals.Visuelembase.Elements.Null) { 
 		caption = Labels.Caption.Characters;
 		rect.TopLeft.X = (short)(LeftMargin + 2 + InnerLeft - LeftMargin);
 		rect.TopLeft.Y = BarHalfHeight;
 		rect.BottomRight.X = (short)(LeftMargin + 2 + InnerLeft - LeftMargin + Labels.Width);
 		rect.BottomRight.Y = (short)(BarHalfHeight + Labels.Height);
 		globals.Visuelembase.Cq(rect.TopLeft, rect.BottomRight, area, GlobalContext);
-		ClientData.GlobalData.ahg.rz(area, Labels.Range, caption, globals.Visuelembase.Ct.zm, (System.Int64)4, (System.Boolean)true, ClientData, proxy, GlobalContext);
+		ClientData.GlobalData.ahg.rz(area, Labels.Range, caption, globals.Visuelembase.Clients.IsLoaded, (System.Int64)4, (System.Boolean)true, ClientData, proxy, GlobalContext);
 	}
 	return __function_result;
 }

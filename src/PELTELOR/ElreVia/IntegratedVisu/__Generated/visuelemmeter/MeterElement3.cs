@@ -87,8 +87,8 @@ public class MeterElement3: IVisualElementIEC
         this.LineColor = 0;
         this.ShadowColor2 = 0;
         this.LineWidth = 0;
-        this.NormalText = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(__globalcontext.Visuelemmeter.Ya.fec);
-        this.AlternateText = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(__globalcontext.Visuelemmeter.Ya.fec);
+        this.NormalText = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(__globalcontext.Visuelemmeter.MeterNeedle.LowLimit);
+        this.AlternateText = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(__globalcontext.Visuelemmeter.MeterNeedle.LowLimit);
         this.ValueLabel = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct(GlobalContext);
         this.ScaleLabel = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct(GlobalContext);
         this.CurrentValue = 0.0f;
@@ -255,15 +255,15 @@ public class MeterElement3: IVisualElementIEC
         PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct labelShape = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
         
         center = (System.Int16) ((ScaleEndX + ScaleStartX) / 2);
-        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhn)].X = (System.Int16) (center - halfWidth);
-        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhn)].Y = (System.Int16) (position + 1);
-        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhp)].X = (System.Int16) (center + halfWidth);
-        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhp)].Y = (System.Int16) (position + 10 + ElementSettings.Range.ahb);
-        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhq)].X = (System.Int16) (center - halfWidth);
-        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhq)].Y = (System.Int16) (position + 10 + ElementSettings.Range.ahb);
-        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fho)].X = (System.Int16) (center + halfWidth);
-        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fho)].Y = (System.Int16) (position + 1);
-        painter.DrawGlyphs(labelShape, ElementSettings.Range, ValueLabel.Text, __globalcontext.Visuelembase.Ct.zm, (System.Int64) (5), true, ClientData, proxy, GlobalContext);
+        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.ZeroCode)].X = (System.Int16) (center - halfWidth);
+        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.ZeroCode)].Y = (System.Int16) (position + 1);
+        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.TwoCode)].X = (System.Int16) (center + halfWidth);
+        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.TwoCode)].Y = (System.Int16) (position + 10 + ElementSettings.Range.Size);
+        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.ThreeCode)].X = (System.Int16) (center - halfWidth);
+        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.ThreeCode)].Y = (System.Int16) (position + 10 + ElementSettings.Range.Size);
+        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.OneCode)].X = (System.Int16) (center + halfWidth);
+        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.OneCode)].Y = (System.Int16) (position + 1);
+        painter.DrawGlyphs(labelShape, ElementSettings.Range, ValueLabel.Text, __globalcontext.Visuelembase.Clients.IsLoaded, (System.Int64) (5), true, ClientData, proxy, GlobalContext);
         
         return ReturnValue;
     } // DrawTopMarker
@@ -287,7 +287,7 @@ public class MeterElement3: IVisualElementIEC
         ShapeKind = __globalcontext.Visuelembase.Gi(GlobalContext);
         // The value text counts as bound when the caption field differs from the comparison value
         // E.yd. This flag decides whether layouts reserve one label width or two.
-        if (!(ElementSettings.Caption.Characters == __globalcontext.Visuelembase.E.yd))
+        if (!(ElementSettings.Caption.Characters == __globalcontext.Visuelembase.Elements.Null))
         {
             IsValueBound = true;
         } else  
@@ -300,7 +300,7 @@ public class MeterElement3: IVisualElementIEC
         VisuNamespace.__MOVE(__GlobalContext.FalseText);
         PELTELOR.ElreVia.ConvertedIECCode.LongWrapper errorCodeWrapper = (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) (new PELTELOR.ElreVia.ConvertedIECCode.LongWrapper());
         errorCodeWrapper.value = ErrorCode;
-        String propertyValue = __globalcontext.Visuelembase.Ct.aqf.GetString(__globalcontext.Visuelemmeter.Yc.fhr.GetString(), VisuNamespace.GetString(), errorCodeWrapper, GlobalContext);
+        String propertyValue = __globalcontext.Visuelembase.Clients.Style.GetString(__globalcontext.Visuelemmeter.StyleKeys.UseBackgroundColorKey.GetString(), VisuNamespace.GetString(), errorCodeWrapper, GlobalContext);
         ErrorCode = errorCodeWrapper.value;
         ValuePropertyName = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(propertyValue);
         if (ErrorCode == __globalcontext.Cmperrors2interfaces.Rh.dow)
@@ -316,7 +316,7 @@ public class MeterElement3: IVisualElementIEC
         this.RecalculateScale(GlobalContext);
         this.ReadVisualSettings(GlobalContext);
         StatusText.__MOVE(this.CreateEmptyString(GlobalContext));
-        if ((ClientRegistrationId == -1) && (__globalcontext.Visuelembase.Ct.zl))
+        if ((ClientRegistrationId == -1) && (__globalcontext.Visuelembase.Clients.IsEnabled))
         {
             ClientRegistrationId = 0;
             if (ClientRegistrationId == -1)
@@ -352,9 +352,9 @@ public class MeterElement3: IVisualElementIEC
             i = (System.Int16) (0);
             for (; !(i > ZoneData.Segments.Index - 1); i++)
             {
-                if ((ZoneData.Segments.Items[(System.Int32) (i)].fea <= CurrentValue) && (CurrentValue <= ZoneData.Segments.Items[(System.Int32) (i)].feb) && !found)
+                if ((ZoneData.Segments.Items[(System.Int32) (i)].RangeBegin <= CurrentValue) && (CurrentValue <= ZoneData.Segments.Items[(System.Int32) (i)].RangeEnd) && !found)
                 {
-                    color = (System.Int64) (ZoneData.Segments.Items[(System.Int32) (i)].ane) & (System.Int64) (4294967295);
+                    color = (System.Int64) (ZoneData.Segments.Items[(System.Int32) (i)].ColorValue) & (System.Int64) (4294967295);
                     found = true;
                 } // if
             } // for
@@ -376,11 +376,11 @@ public class MeterElement3: IVisualElementIEC
         
         if (!inCopy)
         {
-            if (__globalcontext.Visuelembase.Ct.zl)
+            if (__globalcontext.Visuelembase.Clients.IsEnabled)
             {
                 if (!(ClientRegistrationId == -1))
                 {
-                    __globalcontext.Visuelembase.Ct.aqj.ml(ClientRegistrationId, GlobalContext);
+                    __globalcontext.Visuelembase.Clients.aqj.ml(ClientRegistrationId, GlobalContext);
                     ClientRegistrationId = 0;
                 } // if
             } // if
@@ -475,7 +475,7 @@ public class MeterElement3: IVisualElementIEC
         // With no value source, a preview value is used: Maximum when segment zones are drawn as
         // bars, otherwise the middle of the range. Example: range 0 to 100 gives 50. The layout is
         // refreshed right away in this case only.
-        if (((System.Object) ValueSource == __globalcontext.Visuelembase.E.yd))
+        if (((System.Object) ValueSource == __globalcontext.Visuelembase.Elements.Null))
         {
             if ((ZoneData.Segments.Index > 0) && !(ZoneData.Rounded))
             {
@@ -575,7 +575,7 @@ public class MeterElement3: IVisualElementIEC
         System.Int16 labelOffset = 0;
         
         Outline.Flags = (System.Int32) (2);
-        Outline.Items = __globalcontext.Visuelemmeter.Yd.fif;
+        Outline.Items = __globalcontext.Visuelemmeter.MeterTickTable.Ticks;
         // With a shadow, each tick is drawn first wider in the shadow colour and then again in
         // LineColor on top. The style is restored to shadow after every tick so that the next tick
         // starts the same way.
@@ -626,17 +626,17 @@ public class MeterElement3: IVisualElementIEC
                 point.Y = majorStart;
                 // The points are copied into the shared two-point buffer that Outline.Items refers
                 // to, so it is the buffer contents, not the point object, that DrawCurve reads.
-                __globalcontext.Visuelemmeter.Yd.fif[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
+                __globalcontext.Visuelemmeter.MeterTickTable.Ticks[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
                 point.Y = majorEnd;
-                __globalcontext.Visuelemmeter.Yd.fif[1] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
+                __globalcontext.Visuelemmeter.MeterTickTable.Ticks[1] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
                 painter.DrawCurve(Outline, (System.Int16) (1), look, colors, true, false, ClientData, proxy, GlobalContext);
                 if (HasShadow)
                 {
                     point.X = (System.Int16) (tickPosition);
                     point.Y = majorStart;
-                    __globalcontext.Visuelemmeter.Yd.fif[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
+                    __globalcontext.Visuelemmeter.MeterTickTable.Ticks[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
                     point.Y = majorEnd;
-                    __globalcontext.Visuelemmeter.Yd.fif[1] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
+                    __globalcontext.Visuelemmeter.MeterTickTable.Ticks[1] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
                     look.Style = LineWidth;
                     colors.Background = (System.Int64) (LineColor) & (System.Int64) (4294967295);
                     colors.Foreground = (System.Int64) (LineColor) & (System.Int64) (4294967295);
@@ -656,27 +656,27 @@ public class MeterElement3: IVisualElementIEC
                     tickValue = (System.Single) (valueWrapper.value);
                     // The flag selects which text buffer and version the formatter writes into.
                     // The buffer is then read back as the label.
-                    if (__globalcontext.Visuelembase.Ct.zm)
+                    if (__globalcontext.Visuelembase.Clients.IsLoaded)
                     {
                         ValueFormatter.TextBuffer = AlternateText.value;
-                        ValueFormatter.TextVersion = (System.Int64) (__globalcontext.Visuelemmeter.Ya.fed) & (System.Int64) (4294967295);
+                        ValueFormatter.TextVersion = (System.Int64) (__globalcontext.Visuelemmeter.MeterNeedle.HighLimit) & (System.Int64) (4294967295);
                         ValueFormatter.BufferPrintf(ScaleLabel.Text, GlobalContext);
                     } else  
                     {
                         ValueFormatter.TextBuffer = NormalText.value;
-                        ValueFormatter.TextVersion = (System.Int64) (__globalcontext.Visuelemmeter.Ya.fec) & (System.Int64) (4294967295);
+                        ValueFormatter.TextVersion = (System.Int64) (__globalcontext.Visuelemmeter.MeterNeedle.LowLimit) & (System.Int64) (4294967295);
                         ValueFormatter.Printf(ScaleLabel.Text, GlobalContext);
                     } // if
                     labelText = ValueFormatter.TextBuffer;
-                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhn)].X = (System.Int16) (tickPosition - labelHalfWidth);
-                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhn)].Y = (System.Int16) (majorEnd + labelOffset);
-                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhp)].X = (System.Int16) (tickPosition + labelHalfWidth);
-                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhp)].Y = ScaleEndY;
-                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhq)].X = (System.Int16) (tickPosition - labelHalfWidth);
-                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhq)].Y = ScaleEndY;
-                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fho)].X = (System.Int16) (tickPosition + labelHalfWidth);
-                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fho)].Y = (System.Int16) (majorEnd + labelOffset);
-                    painter.DrawGlyphs(labelShape, ElementSettings.Range, labelText, __globalcontext.Visuelembase.Ct.zm, (System.Int64) (1), true, ClientData, proxy, GlobalContext);
+                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.ZeroCode)].X = (System.Int16) (tickPosition - labelHalfWidth);
+                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.ZeroCode)].Y = (System.Int16) (majorEnd + labelOffset);
+                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.TwoCode)].X = (System.Int16) (tickPosition + labelHalfWidth);
+                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.TwoCode)].Y = ScaleEndY;
+                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.ThreeCode)].X = (System.Int16) (tickPosition - labelHalfWidth);
+                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.ThreeCode)].Y = ScaleEndY;
+                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.OneCode)].X = (System.Int16) (tickPosition + labelHalfWidth);
+                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.OneCode)].Y = (System.Int16) (majorEnd + labelOffset);
+                    painter.DrawGlyphs(labelShape, ElementSettings.Range, labelText, __globalcontext.Visuelembase.Clients.IsLoaded, (System.Int64) (1), true, ClientData, proxy, GlobalContext);
                 } // if
                 // No minor ticks follow the last major tick, so nothing is drawn past the end of
                 // the scale.
@@ -687,17 +687,17 @@ public class MeterElement3: IVisualElementIEC
                     {
                         point.X = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (tickPosition + subTickIndex * subTickStep)));
                         point.Y = minorStart;
-                        __globalcontext.Visuelemmeter.Yd.fif[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
+                        __globalcontext.Visuelemmeter.MeterTickTable.Ticks[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
                         point.Y = minorEnd;
-                        __globalcontext.Visuelemmeter.Yd.fif[1] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
+                        __globalcontext.Visuelemmeter.MeterTickTable.Ticks[1] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
                         painter.DrawCurve(Outline, (System.Int16) (1), look, colors, true, false, ClientData, proxy, GlobalContext);
                         if (HasShadow)
                         {
                             point.X = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (tickPosition + subTickIndex * subTickStep)));
                             point.Y = minorStart;
-                            __globalcontext.Visuelemmeter.Yd.fif[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
+                            __globalcontext.Visuelemmeter.MeterTickTable.Ticks[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
                             point.Y = minorEnd;
-                            __globalcontext.Visuelemmeter.Yd.fif[1] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
+                            __globalcontext.Visuelemmeter.MeterTickTable.Ticks[1] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
                             look.Style = LineWidth;
                             colors.Background = (System.Int64) (LineColor) & (System.Int64) (4294967295);
                             colors.Foreground = (System.Int64) (LineColor) & (System.Int64) (4294967295);
@@ -876,11 +876,11 @@ public class MeterElement3: IVisualElementIEC
             } else  if (ZoneData.LineWidth == 2)
             {
                 scale = (System.Single) ((ValueRange.Maximum - ValueRange.Minimum) / (axisEnd - axisStart));
-                offset = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single) ((ZoneData.Segments.Items[(System.Int32) (zoneIndex)].feb - ValueRange.Minimum) / scale)));
+                offset = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single) ((ZoneData.Segments.Items[(System.Int32) (zoneIndex)].RangeEnd - ValueRange.Minimum) / scale)));
             } else  
             {
                 scale = (System.Single) ((ValueRange.Maximum - ValueRange.Minimum) / (axisEnd - axisStart));
-                offset = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single) ((ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea - ValueRange.Minimum) / scale)));
+                offset = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single) ((ZoneData.Segments.Items[(System.Int32) (zoneIndex)].RangeBegin - ValueRange.Minimum) / scale)));
             } // if
             if (IsReversedLayout(GlobalContext))
             {
@@ -897,7 +897,7 @@ public class MeterElement3: IVisualElementIEC
                     continue;
                 } // if
             } // if
-            colors.Foreground = (System.Int64) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].ane) & (System.Int64) (4294967295);
+            colors.Foreground = (System.Int64) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].ColorValue) & (System.Int64) (4294967295);
             colors.Background = (System.Int64) (colors.Foreground) & (System.Int64) (4294967295);
             points[0].Y = (System.Int16) (position);
             points[0].X = barStart;
@@ -985,28 +985,28 @@ public class MeterElement3: IVisualElementIEC
                 } // if
             } else  if (LayoutMode.Level1 == 0)
             {
-                majorStart.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (ScaleStartX + __globalcontext.Visuelemmeter.Ye.fip * (ScaleEndX - ScaleStartX))));
+                majorStart.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (ScaleStartX + __globalcontext.Visuelemmeter.MeterGeometry.LabelRatio * (ScaleEndX - ScaleStartX))));
                 minorStart.value = (System.Int16) (majorStart.value);
-                majorEnd.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (majorStart.value + (ScaleEndX - ScaleStartX) * __globalcontext.Visuelemmeter.Ye.fin)));
-                minorEnd.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (majorStart.value + (majorEnd.value - majorStart.value) * __globalcontext.Visuelemmeter.Ye.fio)));
+                majorEnd.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (majorStart.value + (ScaleEndX - ScaleStartX) * __globalcontext.Visuelemmeter.MeterGeometry.NeedleLength)));
+                minorEnd.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (majorStart.value + (majorEnd.value - majorStart.value) * __globalcontext.Visuelemmeter.MeterGeometry.HubRatio)));
                 barStart.value = (System.Int16) (ScaleStartX);
                 barEnd.value = (System.Int16) (majorStart.value + 1);
             } else  if (LayoutMode.Level1 == 1)
             {
                 majorStart.value = (System.Int16) (ScaleStartX);
-                majorEnd.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (majorStart.value + (ScaleEndX - ScaleStartX) * __globalcontext.Visuelemmeter.Ye.fin)));
-                minorStart.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (majorStart.value + (1.000000 - __globalcontext.Visuelemmeter.Ye.fio) * (majorEnd.value - majorStart.value) / 2.000000)));
-                minorEnd.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (majorEnd.value - (1.000000 - __globalcontext.Visuelemmeter.Ye.fio) * (majorEnd.value - majorStart.value) / 2.000000)));
+                majorEnd.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (majorStart.value + (ScaleEndX - ScaleStartX) * __globalcontext.Visuelemmeter.MeterGeometry.NeedleLength)));
+                minorStart.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (majorStart.value + (1.000000 - __globalcontext.Visuelemmeter.MeterGeometry.HubRatio) * (majorEnd.value - majorStart.value) / 2.000000)));
+                minorEnd.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (majorEnd.value - (1.000000 - __globalcontext.Visuelemmeter.MeterGeometry.HubRatio) * (majorEnd.value - majorStart.value) / 2.000000)));
                 barStart.value = (System.Int16) (majorStart.value);
                 barEnd.value = (System.Int16) (majorEnd.value + 1);
             } else  if (LayoutMode.Level1 == 2)
             {
                 majorStart.value = (System.Int16) (ScaleStartX);
                 minorStart.value = (System.Int16) (majorStart.value);
-                majorEnd.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (majorStart.value + (ScaleEndX - ScaleStartX) * __globalcontext.Visuelemmeter.Ye.fin)));
-                minorEnd.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (minorStart.value + (majorEnd.value - majorStart.value) * __globalcontext.Visuelemmeter.Ye.fio)));
+                majorEnd.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (majorStart.value + (ScaleEndX - ScaleStartX) * __globalcontext.Visuelemmeter.MeterGeometry.NeedleLength)));
+                minorEnd.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (minorStart.value + (majorEnd.value - majorStart.value) * __globalcontext.Visuelemmeter.MeterGeometry.HubRatio)));
                 barStart.value = (System.Int16) (majorStart.value);
-                barEnd.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (majorStart.value + __globalcontext.Visuelemmeter.Ye.fip * (ScaleEndX - ScaleStartX) + 1.000000)));
+                barEnd.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (majorStart.value + __globalcontext.Visuelemmeter.MeterGeometry.LabelRatio * (ScaleEndX - ScaleStartX) + 1.000000)));
             } // if
         } else  if (LayoutMode.Level1 == 3)
         {
@@ -1299,7 +1299,7 @@ public class MeterElement3: IVisualElementIEC
         // ahb - 10, so a height of 10 or less moves the bottom edge down or leaves it where it is.
         if (ValueRange.ShowUnits && LayoutMode.Level2 == 1)
         {
-            ScaleEndY = (System.Int16) (ScaleEndY - (ScaleMargin + (ElementSettings.Range.ahb - 10)));
+            ScaleEndY = (System.Int16) (ScaleEndY - (ScaleMargin + (ElementSettings.Range.Size - 10)));
         } // if
         // Margins are applied after the ShowUnits inset, so ScaleMargins shifts the already
         // reduced rectangle.
@@ -1568,29 +1568,29 @@ public class MeterElement3: IVisualElementIEC
             {
                 if (IsReversedLayout(GlobalContext))
                 {
-                    zoneEnd = (System.Int16) (axisEnd - ScaleValue((System.Int16) (axisEnd - axisStart), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea), GlobalContext));
-                    if (!((System.Object) ValueSource == __globalcontext.Visuelembase.E.yd) && ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea <= CurrentValue && CurrentValue <= ZoneData.Segments.Items[(System.Int32) (zoneIndex)].feb)
+                    zoneEnd = (System.Int16) (axisEnd - ScaleValue((System.Int16) (axisEnd - axisStart), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].RangeBegin), GlobalContext));
+                    if (!((System.Object) ValueSource == __globalcontext.Visuelembase.Elements.Null) && ZoneData.Segments.Items[(System.Int32) (zoneIndex)].RangeBegin <= CurrentValue && CurrentValue <= ZoneData.Segments.Items[(System.Int32) (zoneIndex)].RangeEnd)
                     {
                         zoneStart = (System.Int16) (axisEnd - ScaleValue((System.Int16) (axisEnd - axisStart), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (CurrentValue), GlobalContext));
                     } else  
                     {
-                        zoneStart = (System.Int16) (axisEnd - ScaleValue((System.Int16) (axisEnd - axisStart), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].feb), GlobalContext));
+                        zoneStart = (System.Int16) (axisEnd - ScaleValue((System.Int16) (axisEnd - axisStart), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].RangeEnd), GlobalContext));
                     } // if
                 } else  
                 {
-                    zoneStart = (System.Int16) (axisStart + ScaleValue((System.Int16) (axisEnd - axisStart), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea), GlobalContext));
-                    if (!((System.Object) ValueSource == __globalcontext.Visuelembase.E.yd) && ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea <= CurrentValue && CurrentValue <= ZoneData.Segments.Items[(System.Int32) (zoneIndex)].feb)
+                    zoneStart = (System.Int16) (axisStart + ScaleValue((System.Int16) (axisEnd - axisStart), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].RangeBegin), GlobalContext));
+                    if (!((System.Object) ValueSource == __globalcontext.Visuelembase.Elements.Null) && ZoneData.Segments.Items[(System.Int32) (zoneIndex)].RangeBegin <= CurrentValue && CurrentValue <= ZoneData.Segments.Items[(System.Int32) (zoneIndex)].RangeEnd)
                     {
                         zoneEnd = (System.Int16) (axisStart + ScaleValue((System.Int16) (axisEnd - axisStart), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (CurrentValue), GlobalContext));
                     } else  
                     {
-                        zoneEnd = (System.Int16) (axisStart + ScaleValue((System.Int16) (axisEnd - axisStart), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].feb), GlobalContext));
+                        zoneEnd = (System.Int16) (axisStart + ScaleValue((System.Int16) (axisEnd - axisStart), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].RangeEnd), GlobalContext));
                     } // if
                     // The end is pulled back by one pixel and DrawQuad gets zoneEnd + 1. The right
                     // edge then matches the value bar, which uses the same convention.
                     zoneEnd--;
                 } // if
-                DrawQuad(painter, proxy, zoneStart, barStart, (System.Int16) (zoneEnd + 1), (System.Int16) (barEnd - 1), ZoneData.Segments.Items[(System.Int32) (zoneIndex)].ane, ZoneData.Segments.Items[(System.Int32) (zoneIndex)].ane, true, GlobalContext);
+                DrawQuad(painter, proxy, zoneStart, barStart, (System.Int16) (zoneEnd + 1), (System.Int16) (barEnd - 1), ZoneData.Segments.Items[(System.Int32) (zoneIndex)].ColorValue, ZoneData.Segments.Items[(System.Int32) (zoneIndex)].ColorValue, true, GlobalContext);
             } // if
         } // for
         
@@ -1698,28 +1698,28 @@ public class MeterElement3: IVisualElementIEC
                 } // if
             } else  if (LayoutMode.Level1 == 0)
             {
-                majorStart.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (ScaleStartY + __globalcontext.Visuelemmeter.Ye.fip * (ScaleEndY - ScaleStartY))));
+                majorStart.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (ScaleStartY + __globalcontext.Visuelemmeter.MeterGeometry.LabelRatio * (ScaleEndY - ScaleStartY))));
                 minorStart.value = (System.Int16) (majorStart.value);
-                majorEnd.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (majorStart.value + (ScaleEndY - ScaleStartY) * __globalcontext.Visuelemmeter.Ye.fin)));
-                minorEnd.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (majorStart.value + (majorEnd.value - majorStart.value) * __globalcontext.Visuelemmeter.Ye.fio)));
+                majorEnd.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (majorStart.value + (ScaleEndY - ScaleStartY) * __globalcontext.Visuelemmeter.MeterGeometry.NeedleLength)));
+                minorEnd.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (majorStart.value + (majorEnd.value - majorStart.value) * __globalcontext.Visuelemmeter.MeterGeometry.HubRatio)));
                 barStart.value = (System.Int16) (ScaleStartY);
                 barEnd.value = (System.Int16) (majorStart.value + 1);
             } else  if (LayoutMode.Level1 == 1)
             {
                 majorStart.value = (System.Int16) (ScaleStartY);
-                majorEnd.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (majorStart.value + (ScaleEndY - ScaleStartY) * __globalcontext.Visuelemmeter.Ye.fin)));
-                minorStart.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (majorStart.value + (1.000000 - __globalcontext.Visuelemmeter.Ye.fio) * (majorEnd.value - majorStart.value) / 2.000000)));
-                minorEnd.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (majorEnd.value - (1.000000 - __globalcontext.Visuelemmeter.Ye.fio) * (majorEnd.value - majorStart.value) / 2.000000)));
+                majorEnd.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (majorStart.value + (ScaleEndY - ScaleStartY) * __globalcontext.Visuelemmeter.MeterGeometry.NeedleLength)));
+                minorStart.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (majorStart.value + (1.000000 - __globalcontext.Visuelemmeter.MeterGeometry.HubRatio) * (majorEnd.value - majorStart.value) / 2.000000)));
+                minorEnd.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (majorEnd.value - (1.000000 - __globalcontext.Visuelemmeter.MeterGeometry.HubRatio) * (majorEnd.value - majorStart.value) / 2.000000)));
                 barStart.value = (System.Int16) (majorStart.value);
                 barEnd.value = (System.Int16) (majorEnd.value + 1);
             } else  if (LayoutMode.Level1 == 2)
             {
                 majorStart.value = (System.Int16) (ScaleStartY);
                 minorStart.value = (System.Int16) (majorStart.value);
-                majorEnd.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (majorStart.value + (ScaleEndY - ScaleStartY) * __globalcontext.Visuelemmeter.Ye.fin)));
-                minorEnd.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (minorStart.value + (majorEnd.value - majorStart.value) * __globalcontext.Visuelemmeter.Ye.fio)));
+                majorEnd.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (majorStart.value + (ScaleEndY - ScaleStartY) * __globalcontext.Visuelemmeter.MeterGeometry.NeedleLength)));
+                minorEnd.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (minorStart.value + (majorEnd.value - majorStart.value) * __globalcontext.Visuelemmeter.MeterGeometry.HubRatio)));
                 barStart.value = (System.Int16) (majorStart.value);
-                barEnd.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (majorStart.value + __globalcontext.Visuelemmeter.Ye.fip * (ScaleEndY - ScaleStartY) + 1.000000)));
+                barEnd.value = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (majorStart.value + __globalcontext.Visuelemmeter.MeterGeometry.LabelRatio * (ScaleEndY - ScaleStartY) + 1.000000)));
             } // if
         } else  
         {
@@ -1887,13 +1887,13 @@ public class MeterElement3: IVisualElementIEC
         System.Boolean visible = true;
         if (visible)
         {
-            visible = ValueRange.Minimum <= ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea && ZoneData.Segments.Items[(System.Int32) (zoneIndex)].feb <= ValueRange.Maximum;
+            visible = ValueRange.Minimum <= ZoneData.Segments.Items[(System.Int32) (zoneIndex)].RangeBegin && ZoneData.Segments.Items[(System.Int32) (zoneIndex)].RangeEnd <= ValueRange.Maximum;
         } // if
         if (visible)
         {
-            if (!((System.Object) ValueSource == __globalcontext.Visuelembase.E.yd))
+            if (!((System.Object) ValueSource == __globalcontext.Visuelembase.Elements.Null))
             {
-                visible = ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea <= CurrentValue;
+                visible = ZoneData.Segments.Items[(System.Int32) (zoneIndex)].RangeBegin <= CurrentValue;
             } // if
         } // if
         ReturnValue = (System.Boolean) (visible);
@@ -1948,11 +1948,11 @@ public class MeterElement3: IVisualElementIEC
             } else  if (ZoneData.LineWidth == 2)
             {
                 scale = (System.Single) ((ValueRange.Maximum - ValueRange.Minimum) / (axisEnd - axisStart));
-                offset = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single) ((ZoneData.Segments.Items[(System.Int32) (zoneIndex)].feb - ValueRange.Minimum) / scale)));
+                offset = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single) ((ZoneData.Segments.Items[(System.Int32) (zoneIndex)].RangeEnd - ValueRange.Minimum) / scale)));
             } else  
             {
                 scale = (System.Single) ((ValueRange.Maximum - ValueRange.Minimum) / (axisEnd - axisStart));
-                offset = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single) ((ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea - ValueRange.Minimum) / scale)));
+                offset = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single) ((ZoneData.Segments.Items[(System.Int32) (zoneIndex)].RangeBegin - ValueRange.Minimum) / scale)));
             } // if
             if (IsReversedLayout(GlobalContext))
             {
@@ -1969,7 +1969,7 @@ public class MeterElement3: IVisualElementIEC
                     continue;
                 } // if
             } // if
-            colors.Foreground = (System.Int64) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].ane) & (System.Int64) (4294967295);
+            colors.Foreground = (System.Int64) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].ColorValue) & (System.Int64) (4294967295);
             colors.Background = (System.Int64) (colors.Foreground) & (System.Int64) (4294967295);
             points[0].X = (System.Int16) (position);
             points[0].Y = barStart;
@@ -2024,7 +2024,7 @@ public class MeterElement3: IVisualElementIEC
         System.Int16 labelOffset = 0;
         
         Outline.Flags = (System.Int32) (2);
-        Outline.Items = __globalcontext.Visuelemmeter.Yd.fif;
+        Outline.Items = __globalcontext.Visuelemmeter.MeterTickTable.Ticks;
         if (HasShadow)
         {
             look.Style = (System.Int16) (LineWidth + 2);
@@ -2066,17 +2066,17 @@ public class MeterElement3: IVisualElementIEC
                 firstVisible = false;
                 point.X = (System.Int16) (majorStart);
                 point.Y = (System.Int16) (tickPosition);
-                __globalcontext.Visuelemmeter.Yd.fif[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
+                __globalcontext.Visuelemmeter.MeterTickTable.Ticks[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
                 point.X = (System.Int16) (majorEnd);
-                __globalcontext.Visuelemmeter.Yd.fif[1] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
+                __globalcontext.Visuelemmeter.MeterTickTable.Ticks[1] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
                 painter.DrawCurve(Outline, (System.Int16) (1), look, colors, true, false, ClientData, proxy, GlobalContext);
                 if (HasShadow)
                 {
                     point.X = (System.Int16) (majorStart);
                     point.Y = (System.Int16) (tickPosition);
-                    __globalcontext.Visuelemmeter.Yd.fif[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
+                    __globalcontext.Visuelemmeter.MeterTickTable.Ticks[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
                     point.X = (System.Int16) (majorEnd);
-                    __globalcontext.Visuelemmeter.Yd.fif[1] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
+                    __globalcontext.Visuelemmeter.MeterTickTable.Ticks[1] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
                     look.Style = LineWidth;
                     colors.Background = (System.Int64) (LineColor) & (System.Int64) (4294967295);
                     colors.Foreground = (System.Int64) (LineColor) & (System.Int64) (4294967295);
@@ -2090,29 +2090,29 @@ public class MeterElement3: IVisualElementIEC
                 valueWrapper.value = (System.Single) (tickValue);
                 ValueFormatter.SetVariable(valueWrapper, GlobalContext);
                 tickValue = (System.Single) (valueWrapper.value);
-                if (__globalcontext.Visuelembase.Ct.zm)
+                if (__globalcontext.Visuelembase.Clients.IsLoaded)
                 {
                     ValueFormatter.TextBuffer = AlternateText.value;
-                    ValueFormatter.TextVersion = (System.Int64) (__globalcontext.Visuelemmeter.Ya.fed) & (System.Int64) (4294967295);
+                    ValueFormatter.TextVersion = (System.Int64) (__globalcontext.Visuelemmeter.MeterNeedle.HighLimit) & (System.Int64) (4294967295);
                     ValueFormatter.BufferPrintf(ScaleLabel.Text, GlobalContext);
                 } else  
                 {
                     ValueFormatter.TextBuffer = NormalText.value;
-                    ValueFormatter.TextVersion = (System.Int64) (__globalcontext.Visuelemmeter.Ya.fec) & (System.Int64) (4294967295);
+                    ValueFormatter.TextVersion = (System.Int64) (__globalcontext.Visuelemmeter.MeterNeedle.LowLimit) & (System.Int64) (4294967295);
                     ValueFormatter.Printf(ScaleLabel.Text, GlobalContext);
                 } // if
                 labelText = ValueFormatter.TextBuffer;
                 if (this.IsSelectionActive(GlobalContext))
                 {
-                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhn)].X = (System.Int16) (majorEnd + labelOffset);
-                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhn)].Y = (System.Int16) (tickPosition - labelHalfHeight);
-                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhp)].X = ScaleEndX;
-                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhp)].Y = (System.Int16) (tickPosition + labelHalfHeight);
-                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhq)].X = (System.Int16) (majorEnd + labelOffset);
-                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhq)].Y = (System.Int16) (tickPosition + labelHalfHeight);
-                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fho)].X = ScaleEndX;
-                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fho)].Y = (System.Int16) (tickPosition - labelHalfHeight);
-                    painter.DrawGlyphs(labelShape, ElementSettings.Range, labelText, __globalcontext.Visuelembase.Ct.zm, (System.Int64) (4), true, ClientData, proxy, GlobalContext);
+                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.ZeroCode)].X = (System.Int16) (majorEnd + labelOffset);
+                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.ZeroCode)].Y = (System.Int16) (tickPosition - labelHalfHeight);
+                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.TwoCode)].X = ScaleEndX;
+                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.TwoCode)].Y = (System.Int16) (tickPosition + labelHalfHeight);
+                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.ThreeCode)].X = (System.Int16) (majorEnd + labelOffset);
+                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.ThreeCode)].Y = (System.Int16) (tickPosition + labelHalfHeight);
+                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.OneCode)].X = ScaleEndX;
+                    labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.OneCode)].Y = (System.Int16) (tickPosition - labelHalfHeight);
+                    painter.DrawGlyphs(labelShape, ElementSettings.Range, labelText, __globalcontext.Visuelembase.Clients.IsLoaded, (System.Int64) (4), true, ClientData, proxy, GlobalContext);
                 } // if
                 if (!(tickIndex == TickCount - 1))
                 {
@@ -2121,17 +2121,17 @@ public class MeterElement3: IVisualElementIEC
                     {
                         point.X = (System.Int16) (minorStart);
                         point.Y = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (tickPosition - subTickIndex * subTickStep)));
-                        __globalcontext.Visuelemmeter.Yd.fif[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
+                        __globalcontext.Visuelemmeter.MeterTickTable.Ticks[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
                         point.X = (System.Int16) (minorEnd);
-                        __globalcontext.Visuelemmeter.Yd.fif[1] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
+                        __globalcontext.Visuelemmeter.MeterTickTable.Ticks[1] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
                         painter.DrawCurve(Outline, (System.Int16) (1), look, colors, true, false, ClientData, proxy, GlobalContext);
                         if (HasShadow)
                         {
                             point.X = (System.Int16) (minorStart);
                             point.Y = (System.Int16) (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT((System.Int32) (tickPosition - subTickIndex * subTickStep)));
-                            __globalcontext.Visuelemmeter.Yd.fif[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
+                            __globalcontext.Visuelemmeter.MeterTickTable.Ticks[0] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
                             point.X = (System.Int16) (minorEnd);
-                            __globalcontext.Visuelemmeter.Yd.fif[1] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
+                            __globalcontext.Visuelemmeter.MeterTickTable.Ticks[1] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext);
                             look.Style = LineWidth;
                             colors.Background = (System.Int64) (LineColor) & (System.Int64) (4294967295);
                             colors.Foreground = (System.Int64) (LineColor) & (System.Int64) (4294967295);
@@ -2166,14 +2166,14 @@ public class MeterElement3: IVisualElementIEC
         PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint center = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
         System.Int16 angle = 0;
         
-        shape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhn)].X = (System.Int16) (left);
-        shape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhn)].Y = (System.Int16) (top);
-        shape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhp)].X = (System.Int16) (right);
-        shape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhp)].Y = (System.Int16) (bottom);
-        shape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhq)].X = (System.Int16) (left);
-        shape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhq)].Y = (System.Int16) (bottom);
-        shape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fho)].X = (System.Int16) (right);
-        shape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fho)].Y = (System.Int16) (top);
+        shape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.ZeroCode)].X = (System.Int16) (left);
+        shape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.ZeroCode)].Y = (System.Int16) (top);
+        shape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.TwoCode)].X = (System.Int16) (right);
+        shape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.TwoCode)].Y = (System.Int16) (bottom);
+        shape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.ThreeCode)].X = (System.Int16) (left);
+        shape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.ThreeCode)].Y = (System.Int16) (bottom);
+        shape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.OneCode)].X = (System.Int16) (right);
+        shape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.OneCode)].Y = (System.Int16) (top);
         colors.Background = (System.Int64) (background) & (System.Int64) (4294967295);
         look.FillColor = (System.Int64) (5);
         if (allowGradient)
@@ -2233,10 +2233,10 @@ public class MeterElement3: IVisualElementIEC
         } // if
         if (ShapeKind == 8)
         {
-            PointerColor = (System.Int64) (__globalcontext.Visuelembase.Ct.aqf.GetColor(__globalcontext.Visuelemmeter.Yc.dtv.GetString(), (System.Int64) (4293322470), (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null, GlobalContext)) & (System.Int64) (4294967295);
+            PointerColor = (System.Int64) (__globalcontext.Visuelembase.Clients.Style.GetColor(__globalcontext.Visuelemmeter.StyleKeys.ColorKey.GetString(), (System.Int64) (4293322470), (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null, GlobalContext)) & (System.Int64) (4294967295);
         } else  
         {
-            PointerColor = (System.Int64) (__globalcontext.Visuelemmeter.Yf.fiq) & (System.Int64) (4294967295);
+            PointerColor = (System.Int64) (__globalcontext.Visuelemmeter.ColorPalette.Black) & (System.Int64) (4294967295);
         } // if
         LineColor = (System.Int64) (ValueRange.Flags) & (System.Int64) (4294967295);
         // The shadow colour is always derived from LineColor, so it changes whenever
@@ -2249,7 +2249,7 @@ public class MeterElement3: IVisualElementIEC
         VisuNamespace.__MOVE(__GlobalContext.FalseText);
         PELTELOR.ElreVia.ConvertedIECCode.LongWrapper errorCodeWrapper = (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) (new PELTELOR.ElreVia.ConvertedIECCode.LongWrapper());
         errorCodeWrapper.value = (System.Int64) (errorCode);
-        String propertyValue = __globalcontext.Visuelembase.Ct.aqf.GetString(__globalcontext.Visuelemmeter.Yc.fht.GetString(), VisuNamespace.GetString(), errorCodeWrapper, GlobalContext);
+        String propertyValue = __globalcontext.Visuelembase.Clients.Style.GetString(__globalcontext.Visuelemmeter.StyleKeys.BarScaleKey.GetString(), VisuNamespace.GetString(), errorCodeWrapper, GlobalContext);
         errorCode = (System.Int64) (errorCodeWrapper.value);
         ValueString = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(propertyValue);
         if (errorCode == __globalcontext.Cmperrors2interfaces.Rh.dow)
@@ -2267,11 +2267,11 @@ public class MeterElement3: IVisualElementIEC
         zoneIndex = (System.Int16) (0);
         for (; !(zoneIndex > ZoneData.Segments.Index - 1); zoneIndex++)
         {
-            if (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea > ZoneData.Segments.Items[(System.Int32) (zoneIndex)].feb)
+            if (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].RangeBegin > ZoneData.Segments.Items[(System.Int32) (zoneIndex)].RangeEnd)
             {
-                swap = (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea);
-                ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea = (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].feb);
-                ZoneData.Segments.Items[(System.Int32) (zoneIndex)].feb = (System.Single) (swap);
+                swap = (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].RangeBegin);
+                ZoneData.Segments.Items[(System.Int32) (zoneIndex)].RangeBegin = (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].RangeEnd);
+                ZoneData.Segments.Items[(System.Int32) (zoneIndex)].RangeEnd = (System.Single) (swap);
             } // if
         } // for
         
@@ -2316,12 +2316,12 @@ public class MeterElement3: IVisualElementIEC
             {
                 if (drawStatusText && !__globalcontext.Stringutils.cfi(StatusText.value, GlobalContext))
                 {
-                    textNamespace = __globalcontext.Visuelemmeter.Yd.fih;
+                    textNamespace = __globalcontext.Visuelemmeter.MeterTickTable.Label;
                     if (!(this.HasCustomCaption(GlobalContext)))
                     {
                         textNamespace = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(HostVisualisation.GetNamespace(GlobalContext));
                     } // if
-                    ClientData.GlobalData.ahg.DrawStringInternal(textNamespace, StatusText, shape, __globalcontext.Visuelembase.E.xy, textLook, (System.Int64) (0), (System.Int64) (0), true, ClientData, proxy, GlobalContext);
+                    ClientData.GlobalData.ahg.DrawStringInternal(textNamespace, StatusText, shape, __globalcontext.Visuelembase.Elements.xy, textLook, (System.Int64) (0), (System.Int64) (0), true, ClientData, proxy, GlobalContext);
                 } // if
                 PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle regionCopy = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
                 regionCopy = region;
@@ -2367,15 +2367,15 @@ public class MeterElement3: IVisualElementIEC
         PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct labelShape = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
         
         center = (System.Int16) ((ScaleEndX + ScaleStartX) / 2);
-        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhn)].X = (System.Int16) (center - halfWidth);
-        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhn)].Y = (System.Int16) (position + ElementSettings.Range.ahb + 1);
-        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhp)].X = (System.Int16) (center + halfWidth);
-        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhp)].Y = (System.Int16) (position + height);
-        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhq)].X = (System.Int16) (center - halfWidth);
-        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fhq)].Y = (System.Int16) (position + height);
-        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fho)].X = (System.Int16) (center + halfWidth);
-        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.Yb.fho)].Y = (System.Int16) (position + ElementSettings.Range.ahb + 1);
-        painter.DrawGlyphs(labelShape, ElementSettings.Range, ValueLabel.Text, __globalcontext.Visuelembase.Ct.zm, (System.Int64) (1), true, ClientData, proxy, GlobalContext);
+        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.ZeroCode)].X = (System.Int16) (center - halfWidth);
+        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.ZeroCode)].Y = (System.Int16) (position + ElementSettings.Range.Size + 1);
+        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.TwoCode)].X = (System.Int16) (center + halfWidth);
+        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.TwoCode)].Y = (System.Int16) (position + height);
+        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.ThreeCode)].X = (System.Int16) (center - halfWidth);
+        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.ThreeCode)].Y = (System.Int16) (position + height);
+        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.OneCode)].X = (System.Int16) (center + halfWidth);
+        labelShape.Entries[(System.Int32) (__globalcontext.Visuelemmeter.MeterModeCodes.OneCode)].Y = (System.Int16) (position + ElementSettings.Range.Size + 1);
+        painter.DrawGlyphs(labelShape, ElementSettings.Range, ValueLabel.Text, __globalcontext.Visuelembase.Clients.IsLoaded, (System.Int64) (1), true, ClientData, proxy, GlobalContext);
         
         return ReturnValue;
     } // DrawTopLabel
@@ -2400,27 +2400,27 @@ public class MeterElement3: IVisualElementIEC
             {
                 if (IsReversedLayout(GlobalContext))
                 {
-                    zoneEnd = (System.Int16) (axisEnd + ScaleValue((System.Int16) (axisStart - axisEnd), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea), GlobalContext));
-                    if (!((System.Object) ValueSource == __globalcontext.Visuelembase.E.yd) && ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea <= CurrentValue && CurrentValue <= ZoneData.Segments.Items[(System.Int32) (zoneIndex)].feb)
+                    zoneEnd = (System.Int16) (axisEnd + ScaleValue((System.Int16) (axisStart - axisEnd), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].RangeBegin), GlobalContext));
+                    if (!((System.Object) ValueSource == __globalcontext.Visuelembase.Elements.Null) && ZoneData.Segments.Items[(System.Int32) (zoneIndex)].RangeBegin <= CurrentValue && CurrentValue <= ZoneData.Segments.Items[(System.Int32) (zoneIndex)].RangeEnd)
                     {
                         zoneStart = (System.Int16) (axisEnd + ScaleValue((System.Int16) (axisStart - axisEnd), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (CurrentValue), GlobalContext));
                     } else  
                     {
-                        zoneStart = (System.Int16) (axisEnd + ScaleValue((System.Int16) (axisStart - axisEnd), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].feb), GlobalContext));
+                        zoneStart = (System.Int16) (axisEnd + ScaleValue((System.Int16) (axisStart - axisEnd), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].RangeEnd), GlobalContext));
                     } // if
                 } else  
                 {
-                    zoneStart = (System.Int16) (axisStart - ScaleValue((System.Int16) (axisStart - axisEnd), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea), GlobalContext) + 1);
-                    if (!((System.Object) ValueSource == __globalcontext.Visuelembase.E.yd) && ZoneData.Segments.Items[(System.Int32) (zoneIndex)].fea <= CurrentValue && CurrentValue <= ZoneData.Segments.Items[(System.Int32) (zoneIndex)].feb)
+                    zoneStart = (System.Int16) (axisStart - ScaleValue((System.Int16) (axisStart - axisEnd), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].RangeBegin), GlobalContext) + 1);
+                    if (!((System.Object) ValueSource == __globalcontext.Visuelembase.Elements.Null) && ZoneData.Segments.Items[(System.Int32) (zoneIndex)].RangeBegin <= CurrentValue && CurrentValue <= ZoneData.Segments.Items[(System.Int32) (zoneIndex)].RangeEnd)
                     {
                         zoneEnd = (System.Int16) (axisStart - ScaleValue((System.Int16) (axisStart - axisEnd), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (CurrentValue), GlobalContext));
                     } else  
                     {
-                        zoneEnd = (System.Int16) (axisStart - ScaleValue((System.Int16) (axisStart - axisEnd), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].feb), GlobalContext));
+                        zoneEnd = (System.Int16) (axisStart - ScaleValue((System.Int16) (axisStart - axisEnd), (System.Single) (ValueRange.Minimum), (System.Single) (ValueRange.Maximum), (System.Single) (ZoneData.Segments.Items[(System.Int32) (zoneIndex)].RangeEnd), GlobalContext));
                     } // if
                     zoneStart--;
                 } // if
-                DrawQuad(painter, proxy, barStart, zoneStart, (System.Int16) (barEnd - 1), zoneEnd, ZoneData.Segments.Items[(System.Int32) (zoneIndex)].ane, ZoneData.Segments.Items[(System.Int32) (zoneIndex)].ane, true, GlobalContext);
+                DrawQuad(painter, proxy, barStart, zoneStart, (System.Int16) (barEnd - 1), zoneEnd, ZoneData.Segments.Items[(System.Int32) (zoneIndex)].ColorValue, ZoneData.Segments.Items[(System.Int32) (zoneIndex)].ColorValue, true, GlobalContext);
             } // if
         } // for
         
@@ -2437,7 +2437,7 @@ public class MeterElement3: IVisualElementIEC
         
         System.Int64 ReturnValue = (System.Int64) (0);
         
-        if (!((System.Object) ValueSource == __globalcontext.Visuelembase.E.yd))
+        if (!((System.Object) ValueSource == __globalcontext.Visuelembase.Elements.Null))
         {
             ReturnValue = (System.Int64) (ValueSource.GetChecksum(GlobalContext)) & (System.Int64) (4294967295);
         } // if
@@ -2468,7 +2468,7 @@ public class MeterElement3: IVisualElementIEC
         System.Int16 newLength = 0;
         PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle previousRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
         
-        if (!(__globalcontext.Visuelembase.ald(clientId, __globalcontext.Visuelembase.Ct.bw, GlobalContext)))
+        if (!(__globalcontext.Visuelembase.ald(clientId, __globalcontext.Visuelembase.Clients.Counter, GlobalContext)))
         {
             return ReturnValue;
         } // if
@@ -2504,7 +2504,7 @@ public class MeterElement3: IVisualElementIEC
         // While SelectionState.IsEnabled is set, the slot is reset to the current rectangle and
         // oldLength becomes 0. The bar then always counts as grown, so the previous extent is
         // ignored.
-        if (!((System.Object) SelectionState == __globalcontext.Visuelembase.E.yd))
+        if (!((System.Object) SelectionState == __globalcontext.Visuelembase.Elements.Null))
         {
             if (SelectionState.IsEnabled)
             {
@@ -2561,11 +2561,11 @@ public class MeterElement3: IVisualElementIEC
         __GlobalContext __globalcontext = (__GlobalContext)GlobalContext;
         
         System.Int16 ReturnValue = (System.Int16) (0);
-        if (__globalcontext.Visuelembase.Cs.zd == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info).RequestedInfo)
+        if (__globalcontext.Visuelembase.ElementInfo2.zd == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info).RequestedInfo)
         {
-            ReturnValue = (System.Int16) (__globalcontext.Visuelembase.Cs.zf);
+            ReturnValue = (System.Int16) (__globalcontext.Visuelembase.ElementInfo2.zf);
             return ReturnValue;
-        } else  if (__globalcontext.Visuelembase.Cs.yy == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info).RequestedInfo)
+        } else  if (__globalcontext.Visuelembase.ElementInfo2.yy == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info).RequestedInfo)
         {
             // This request turns on SelectionState, which makes GetUpdateRects reset the stored
             // rectangle on its next run.

@@ -301,16 +301,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				if(values.ContainsKey(id)) { valueObject = values[id]; this.DimensionsSource.Range.FontName = new global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)valueObject); } else { }
 
 				id = (object)942122628L;
-				if(values.ContainsKey(id)) { valueObject = values[id]; this.DimensionsSource.Range.FontSize = global::System.Convert.ToInt16(valueObject); } else { }
+				if(values.ContainsKey(id)) { valueObject = values[id]; this.DimensionsSource.Range.Size = global::System.Convert.ToInt16(valueObject); } else { }
 
 				id = (object)3057670479L;
-				if(values.ContainsKey(id)) { valueObject = values[id]; this.DimensionsSource.Range.Color = global::System.Convert.ToInt64(valueObject); } else { }
+				if(values.ContainsKey(id)) { valueObject = values[id]; this.DimensionsSource.Range.Style = global::System.Convert.ToInt64(valueObject); } else { }
 
 				id = (object)4249794590L;
-				if(values.ContainsKey(id)) { valueObject = values[id]; this.DimensionsSource.Range.BackColor = global::System.Convert.ToInt64(valueObject); } else { }
+				if(values.ContainsKey(id)) { valueObject = values[id]; this.DimensionsSource.Range.Weight = global::System.Convert.ToInt64(valueObject); } else { }
 
 				id = (object)3675475996L;
-				if(values.ContainsKey(id)) { valueObject = values[id]; this.DimensionsSource.Range.EdgeColor = global::System.Convert.ToInt64(valueObject); } else { }
+				if(values.ContainsKey(id)) { valueObject = values[id]; this.DimensionsSource.Range.Color = global::System.Convert.ToInt64(valueObject); } else { }
 
 				id = (object)1500670465L;
 				if(values.ContainsKey(id)) { valueObject = values[id]; this.DimensionsSource.Unit.Characters = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray((string)valueObject); } else { }
@@ -579,7 +579,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			// even when Config2.Value is 1; other types use Config2.Layout.Radius when
 			// Config2.Value is 1.
 			if
-(this.LabelStyle.Format.Name.Equals(__global.Visuelemmeter.MeterTypes.QuarterMeter))
+(this.LabelStyle.Format.Name.Equals(__global.Visuelemmeter.StyleDefaults.DefaultName))
 			{
 				result = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__global.Visuelembase.StyleGlobals.CurrentStyle.GetDINT("Element-Meter-Meter90-Common-ScaleLength", 30, null, GlobalContext));
 			}
@@ -612,7 +612,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			// The quarter meter always takes the scale movement from the style sheet (default 38);
 			// other types use Config2.Layout.Height when Config2.Value is 1.
 			if
-(this.LabelStyle.Format.Name.Equals(__global.Visuelemmeter.MeterTypes.QuarterMeter))
+(this.LabelStyle.Format.Name.Equals(__global.Visuelemmeter.StyleDefaults.DefaultName))
 			{
 				result = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__global.Visuelembase.StyleGlobals.CurrentStyle.GetDINT("Element-Meter-Meter90-Common-ScaleMovement", 38, null, GlobalContext));
 			}
@@ -656,16 +656,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString typeText = new global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
 		
 			if
-(this.LabelStyle.Format.Name.Equals(__global.Visuelemmeter.MeterTypes.FixedType))
+(this.LabelStyle.Format.Name.Equals(__global.Visuelemmeter.StyleDefaults.EmptyName))
 			{
 				// Fixed type: the label itself is the whole variant text, with no base prefix and
 				// no quadrant suffix.
-				text.__MOVE(__global.Visuelemmeter.MeterTypes.FixedType);
+				text.__MOVE(__global.Visuelemmeter.StyleDefaults.EmptyName);
 			}
 			else
 			{
 				if
-(this.LabelStyle.Format.Name.Equals(__global.Visuelemmeter.MeterTypes.QuarterMeter))
+(this.LabelStyle.Format.Name.Equals(__global.Visuelemmeter.StyleDefaults.DefaultName))
 				{
 					// Quarter meter: the base variant text, then "-", then a quadrant name chosen
 					// by Layout.Step; for Step 2 the result ends in "-BottomLeft". A Step outside
@@ -719,7 +719,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			bool result = false;
 			// The range counts as dynamic only once a Needle instance exists, which is when an
 			// animation value was supplied for it.
-			result = !((object)this.Needle == __global.Visuelembase.Constants.NullElement);
+			result = !((object)this.Needle == __global.Visuelembase.Elements.Null);
 
 			_TMP_ret = result;
 			return _TMP_ret;
@@ -778,7 +778,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			// The quarter meter always derives its offset from geometry and the style sheet and
 			// ignores Config2, even when Config2.Value is 1.
 			if
-(this.LabelStyle.Format.Name.Equals(__global.Visuelemmeter.MeterTypes.QuarterMeter))
+(this.LabelStyle.Format.Name.Equals(__global.Visuelemmeter.StyleDefaults.DefaultName))
 			{
 				// The style-sheet divisor defaults to 20; a box of 200 by 120 then gives
 				// min(200,120)/20 = 6. A divisor of 0 from the style sheet throws

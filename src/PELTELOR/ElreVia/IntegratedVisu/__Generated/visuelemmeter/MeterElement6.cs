@@ -134,11 +134,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             // The style name depends on which of two marker values fiy holds. If it equals fji,
             // that marker string itself is the result. If it equals fjh, a name is built from the
             // label. Any other value is returned unchanged as the style name.
-            if (this.LabelStyle.Format.Name.Equals(((object)(GC.Visuelemmeter.Yk.fji)))) {
-                TmpResult11.__MOVE(GC.Visuelemmeter.Yk.fji);
+            if (this.LabelStyle.Format.Name.Equals(((object)(GC.Visuelemmeter.StyleDefaults.EmptyName)))) {
+                TmpResult11.__MOVE(GC.Visuelemmeter.StyleDefaults.EmptyName);
             }
             else {
-                if (this.LabelStyle.Format.Name.Equals(((object)(GC.Visuelemmeter.Yk.fjh)))) {
+                if (this.LabelStyle.Format.Name.Equals(((object)(GC.Visuelemmeter.StyleDefaults.DefaultName)))) {
                     // Builds a qualified style name from the label, for example Label "Gauge1"
                     // gives "__VisualizationStyle.Gauge1".
                     TmpResult11.__MOVE(__IecString.__CONCAT("__VisualizationStyle.", this.LabelStyle.Label));
@@ -160,7 +160,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             // The fjh marker means the colour comes from the visualization style, not from the
             // label's own fje value. IsTextOverride tests the same condition, so the two methods
             // must stay in step.
-            if (this.LabelStyle.Format.Name.Equals(((object)(GC.Visuelemmeter.Yk.fjh)))) {
+            if (this.LabelStyle.Format.Name.Equals(((object)(GC.Visuelemmeter.StyleDefaults.DefaultName)))) {
                 StyleDef.__MOVE(__GlobalContext.MeterTransparentColorKey);
                 LongWrapper __Write21 = new LongWrapper();
                 __Write21.value = backgroundColor;
@@ -168,7 +168,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 // (0xFF7F7FFF) as the fallback value passed to GetUDINT. backgroundColor is handed
                 // in by reference through a LongWrapper and read back afterwards, but only the
                 // returned value feeds the result.
-                System.Int64 __Read21 = GC.Visuelembase.Ct.aqf.GetUDINT(StyleDef.GetString(), 4286578943L, __Write21, GlobalContext);
+                System.Int64 __Read21 = GC.Visuelembase.Clients.Style.GetUDINT(StyleDef.GetString(), 4286578943L, __Write21, GlobalContext);
                 backgroundColor = __Write21.value;
                 // Masking with 4294967295 (0xFFFFFFFF) keeps the low 32 bits, so the result always
                 // lies between 0 and 4294967295 and is never negative even when the Int64 read is.
@@ -189,7 +189,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             System.Boolean TmpResult8 = ((System.Boolean)(false));
             // Reports true exactly when fiy equals fjh, the same case in which GetFlagBits reads
             // the colour from the style.
-            if (this.LabelStyle.Format.Name.Equals(((object)(GC.Visuelemmeter.Yk.fjh)))) {
+            if (this.LabelStyle.Format.Name.Equals(((object)(GC.Visuelemmeter.StyleDefaults.DefaultName)))) {
                 TmpResult8 = ((System.Boolean)(true));
             }
             else {

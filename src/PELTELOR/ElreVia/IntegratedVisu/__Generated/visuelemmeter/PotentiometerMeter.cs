@@ -364,7 +364,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 tempKey = ((long)(2798229494));
                 if ((values.ContainsKey(tempKey) == true)) {
                     tempValue = values[tempKey];
-                    this.DimensionsSource.Range.Name = new __Generated.__Predefined.__IecString(((string)(tempValue)));
+                    this.DimensionsSource.Range.FontName = new __Generated.__Predefined.__IecString(((string)(tempValue)));
                 }
                 tempKey = ((long)(942122628));
                 if ((values.ContainsKey(tempKey) == true)) {
@@ -374,12 +374,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 tempKey = ((long)(3057670479));
                 if ((values.ContainsKey(tempKey) == true)) {
                     tempValue = values[tempKey];
-                    this.DimensionsSource.Range.Flags = System.Convert.ToInt64(tempValue);
+                    this.DimensionsSource.Range.Style = System.Convert.ToInt64(tempValue);
                 }
                 tempKey = ((long)(4249794590));
                 if ((values.ContainsKey(tempKey) == true)) {
                     tempValue = values[tempKey];
-                    this.DimensionsSource.Range.CharSet = System.Convert.ToInt64(tempValue);
+                    this.DimensionsSource.Range.Weight = System.Convert.ToInt64(tempValue);
                 }
                 tempKey = ((long)(3675475996));
                 if ((values.ContainsKey(tempKey) == true)) {
@@ -553,7 +553,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             long temp5 = default(long);
             global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString temp6 = new global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
             long temp7 = default(long);
-            if (this.LabelConfig.Format.Name.Equals(_globalcontext.Visuelemmeter.StyleConstants.StyleMarker)) {
+            if (this.LabelConfig.Format.Name.Equals(_globalcontext.Visuelemmeter.StyleDefaults.DefaultName)) {
                 temp6.__MOVE(__GlobalContext.PotentiometerTransparentColorKey);
                 ConvertedIECCode.LongWrapper tempParam0 = new ConvertedIECCode.LongWrapper();
                 // The wrapper starts at 0 and receives whatever the style lookup writes back, but
@@ -577,7 +577,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             __GlobalContext _globalcontext = ((__GlobalContext)(GlobalContext));
             int RETVAL = default(int);
             int temp8 = default(int);
-            if (this.LabelConfig.Format.Name.Equals(_globalcontext.Visuelemmeter.StyleConstants.StyleMarker)) {
+            if (this.LabelConfig.Format.Name.Equals(_globalcontext.Visuelemmeter.StyleDefaults.DefaultName)) {
                 temp8 = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_globalcontext.Visuelembase.Styles.Current.GetDINT("Element-Potentiometer-Common-ScaleLength", 15, null, GlobalContext));
             }
             else {
@@ -607,7 +607,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             __GlobalContext _globalcontext = ((__GlobalContext)(GlobalContext));
             bool RETVAL = default(bool);
             bool temp10 = default(bool);
-            if (this.LabelConfig.Format.Name.Equals(_globalcontext.Visuelemmeter.StyleConstants.StyleMarker)) {
+            if (this.LabelConfig.Format.Name.Equals(_globalcontext.Visuelemmeter.StyleDefaults.DefaultName)) {
                 temp10 = true;
             }
             else {
@@ -624,7 +624,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             __GlobalContext _globalcontext = ((__GlobalContext)(GlobalContext));
             short RETVAL = default(short);
             short temp11 = default(short);
-            if (this.LabelConfig.Format.Name.Equals(_globalcontext.Visuelemmeter.StyleConstants.StyleMarker)) {
+            if (this.LabelConfig.Format.Name.Equals(_globalcontext.Visuelemmeter.StyleDefaults.DefaultName)) {
                 temp11 = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_globalcontext.Visuelembase.Styles.Current.GetDINT("Element-Potentiometer-Common-ScaleMovement", 64, null, GlobalContext));
             }
             else {
@@ -647,12 +647,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             __GlobalContext _globalcontext = ((__GlobalContext)(GlobalContext));
             PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString RETVAL = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
             global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString temp13 = new global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
-            if (this.LabelConfig.Format.Name.Equals(_globalcontext.Visuelemmeter.StyleConstants.StyleMarker)) {
+            if (this.LabelConfig.Format.Name.Equals(_globalcontext.Visuelemmeter.StyleDefaults.DefaultName)) {
                 temp13.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__CONCAT("__VisualizationStyle.", this.LabelConfig.Label));
             }
             else {
-                if (this.LabelConfig.Format.Name.Equals(_globalcontext.Visuelemmeter.StyleConstants.NoneMarker)) {
-                    temp13.__MOVE(_globalcontext.Visuelemmeter.StyleConstants.NoneMarker);
+                if (this.LabelConfig.Format.Name.Equals(_globalcontext.Visuelemmeter.StyleDefaults.EmptyName)) {
+                    temp13.__MOVE(_globalcontext.Visuelemmeter.StyleDefaults.EmptyName);
                 }
                 else {
                     temp13.__MOVE(this.LabelConfig.Format.Name);

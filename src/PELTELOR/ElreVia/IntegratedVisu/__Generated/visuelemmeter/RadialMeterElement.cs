@@ -169,7 +169,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             short halfSize;
             halfSize = 0;
             PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points;
-            points = __currGlobContext__.Visuelemmeter.Yd.fif;
+            points = __currGlobContext__.Visuelemmeter.MeterTickTable.Ticks;
             short index = 0;
             short minX = 0;
             short minY = 0;
@@ -273,7 +273,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             __GlobalContext __currGlobContext__ = ((__GlobalContext)(GlobalContext));
             bool result;
             result = false;
-            result = !((object)this.ValueBinding == __currGlobContext__.Visuelembase.E.yd);
+            result = !((object)this.ValueBinding == __currGlobContext__.Visuelembase.Elements.Null);
             return result;
         }
         
@@ -283,7 +283,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             result = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
             PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString hintText;
             hintText = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
-            hintText.__MOVE(__currGlobContext__.Visuelemmeter.Yc.fhv);
+            hintText.__MOVE(__currGlobContext__.Visuelemmeter.StyleKeys.PotentiometerScaleKey);
             result.__MOVE(hintText);
             return result;
         }
@@ -384,7 +384,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             if (!isInside) {
                 result = false;
             }
-            if (result && this.Pointer.Pending && (object)this.ValueBinding != __currGlobContext__.Visuelembase.E.yd) {
+            if (result && this.Pointer.Pending && (object)this.ValueBinding != __currGlobContext__.Visuelembase.Elements.Null) {
                 angle = this.ComputeAngle(point, GlobalContext);
                 // For an arc reaching 360 or beyond, angles just past 0 are moved up by 360 so
                 // they join the start end of the arc. The split sits in the middle of the gap:
@@ -461,7 +461,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 // quadrant below.
                 slope = ((float)(this.Pivot.GetY(GlobalContext) - point.Y)) / (this.Pivot.GetX(GlobalContext) - point.X);
                 radians = ((float)(System.Math.Atan(slope)));
-                degrees = ((float)(radians / __currGlobContext__.Visuelemmeter.Yk.dwy * 180f));
+                degrees = ((float)(radians / __currGlobContext__.Visuelemmeter.StyleDefaults.Pi * 180f));
                 if (point.X > this.Pivot.GetX(GlobalContext) && point.Y <= this.Pivot.GetY(GlobalContext)) {
                     degrees = -degrees;
                 }

@@ -390,35 +390,35 @@ DimensionsSource.Caption.Text = new PELTELOR.ElreVia.IntegratedVisu.__Generated.
 id = 2798229494L; 
 if(values.ContainsKey(id)){
 val = values[id];
-DimensionsSource.Range.aha = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString( (string) val );
+DimensionsSource.Range.FontName = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString( (string) val );
 }
 
 
 id = 942122628L; 
 if(values.ContainsKey(id)){
 val = values[id];
-DimensionsSource.Range.ahb = System.Convert.ToInt16(val);
+DimensionsSource.Range.Size = System.Convert.ToInt16(val);
 }
 
 
 id = 3057670479L; 
 if(values.ContainsKey(id)){
 val = values[id];
-DimensionsSource.Range.agl = System.Convert.ToInt64(val);
+DimensionsSource.Range.Style = System.Convert.ToInt64(val);
 }
 
 
 id = 4249794590L; 
 if(values.ContainsKey(id)){
 val = values[id];
-DimensionsSource.Range.ahc = System.Convert.ToInt64(val);
+DimensionsSource.Range.Weight = System.Convert.ToInt64(val);
 }
 
 
 id = 3675475996L; 
 if(values.ContainsKey(id)){
 val = values[id];
-DimensionsSource.Range.ahd = System.Convert.ToInt64(val);
+DimensionsSource.Range.Color = System.Convert.ToInt64(val);
 }
 
 

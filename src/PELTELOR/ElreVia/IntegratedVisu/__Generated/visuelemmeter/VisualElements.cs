@@ -412,7 +412,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				if (values.ContainsKey(_tmpId))
 				{
 					_tmpValue = values[_tmpId];
-					this.DimensionsSource.Range.Name = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(_tmpValue)));
+					this.DimensionsSource.Range.FontName = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(_tmpValue)));
 				}
 				_tmpId = ((long)(942122628));
 				if (values.ContainsKey(_tmpId))
@@ -424,19 +424,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				if (values.ContainsKey(_tmpId))
 				{
 					_tmpValue = values[_tmpId];
-					this.DimensionsSource.Range.Color = System.Convert.ToInt64(_tmpValue);
+					this.DimensionsSource.Range.Style = System.Convert.ToInt64(_tmpValue);
 				}
 				_tmpId = ((long)(4249794590));
 				if (values.ContainsKey(_tmpId))
 				{
 					_tmpValue = values[_tmpId];
-					this.DimensionsSource.Range.Style = System.Convert.ToInt64(_tmpValue);
+					this.DimensionsSource.Range.Weight = System.Convert.ToInt64(_tmpValue);
 				}
 				_tmpId = ((long)(3675475996));
 				if (values.ContainsKey(_tmpId))
 				{
 					_tmpValue = values[_tmpId];
-					this.DimensionsSource.Range.Charset = System.Convert.ToInt64(_tmpValue);
+					this.DimensionsSource.Range.Color = System.Convert.ToInt64(_tmpValue);
 				}
 				_tmpId = ((long)(1500670465));
 				if (values.ContainsKey(_tmpId))
@@ -729,7 +729,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext vScope = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)(GlobalContext));
 			int result = 0;
 			int value = 0;
-			if (this.LabelStyle.Format.Name.Equals(vScope.Visuelemmeter.MeterStyles.OrientedStyle))
+			if (this.LabelStyle.Format.Name.Equals(vScope.Visuelemmeter.StyleDefaults.DefaultName))
 			{
 				value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(vScope.Visuelembase.VisuSettings.Store.GetDINT("Element-Meter-Meter180-Common-ScaleLength", 30, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)(null)), GlobalContext));
 			}
@@ -757,7 +757,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext vScope = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)(GlobalContext));
 			short result = 0;
 			short value = 0;
-			if (this.LabelStyle.Format.Name.Equals(vScope.Visuelemmeter.MeterStyles.OrientedStyle))
+			if (this.LabelStyle.Format.Name.Equals(vScope.Visuelemmeter.StyleDefaults.DefaultName))
 			{
 				value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(vScope.Visuelembase.VisuSettings.Store.GetDINT("Element-Meter-Meter180-Common-ScaleMovement", 40, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)(null)), GlobalContext));
 			}
@@ -798,13 +798,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString result = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString value = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString text = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
-			if (this.LabelStyle.Format.Name.Equals(vScope.Visuelemmeter.MeterStyles.FixedStyle))
+			if (this.LabelStyle.Format.Name.Equals(vScope.Visuelemmeter.StyleDefaults.EmptyName))
 			{
-				value.__MOVE(vScope.Visuelemmeter.MeterStyles.FixedStyle);
+				value.__MOVE(vScope.Visuelemmeter.StyleDefaults.EmptyName);
 			}
 			else
 			{
-				if (this.LabelStyle.Format.Name.Equals(vScope.Visuelemmeter.MeterStyles.OrientedStyle))
+				if (this.LabelStyle.Format.Name.Equals(vScope.Visuelemmeter.StyleDefaults.DefaultName))
 				{
 					text.__MOVE(base.GetCurrentText(GlobalContext));
 					text.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__CONCAT(text, "-"));
@@ -855,7 +855,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 		{
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext vScope = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)(GlobalContext));
 			bool result = false;
-			result = !((((object)(this.Reading)) == vScope.Visuelembase.Pointers.NullPointer));
+			result = !((((object)(this.Reading)) == vScope.Visuelembase.Elements.Null));
 			return result;
 		}
 		
@@ -909,7 +909,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			short value = 0;
 			short factor = 0;
 			// OrientedStyle always takes the factor from the store, even when OverrideMode is 1.
-			if (this.LabelStyle.Format.Name.Equals(vScope.Visuelemmeter.MeterStyles.OrientedStyle))
+			if (this.LabelStyle.Format.Name.Equals(vScope.Visuelemmeter.StyleDefaults.DefaultName))
 			{
 				// The store value is the divisor in the integer divisions below, so it must not be
 				// zero, or the division throws DivideByZeroException.

@@ -829,7 +829,7 @@ public virtual  void __init(IGlobalContext GlobalContext) {
 __GlobalContext globalContext = (__GlobalContext)GlobalContext;
 // Every SegmentSet starts with the same array taken from the global context; element changes show
 // in all sets until Items is replaced.
-Items=(MeterScale2[])globalContext.Visuelembase.E.yd;
+Items=(MeterScale2[])globalContext.Visuelembase.Elements.Null;
 Index=(short)0;
 }
 public virtual object __getDeepCopy(IGlobalContext GlobalContext){

@@ -464,27 +464,27 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 key = 2798229494L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.ElementSettings.Range.aha = new __Predefined.__IecString(((String)(value)));
+                    this.ElementSettings.Range.FontName = new __Predefined.__IecString(((String)(value)));
                 }
                 key = 942122628L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.ElementSettings.Range.ahb = Convert.ToInt16(value);
+                    this.ElementSettings.Range.Size = Convert.ToInt16(value);
                 }
                 key = 3057670479L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.ElementSettings.Range.agl = Convert.ToInt64(value);
+                    this.ElementSettings.Range.Style = Convert.ToInt64(value);
                 }
                 key = 4249794590L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.ElementSettings.Range.ahc = Convert.ToInt64(value);
+                    this.ElementSettings.Range.Weight = Convert.ToInt64(value);
                 }
                 key = 3675475996L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.ElementSettings.Range.ahd = Convert.ToInt64(value);
+                    this.ElementSettings.Range.Color = Convert.ToInt64(value);
                 }
                 key = 1500670465L;
                 if (values.ContainsKey(key)) {
@@ -642,14 +642,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             // When the colour name equals the default name, the style name is looked up from the
             // style table under the no-background-image key, with the global false text as
             // fallback, so a missing entry behaves like "FALSE".
-            if (Appearance.Color.Name.Equals(__globalContext.Visuelemmeter.Yk.DefaultName)) {
+            if (Appearance.Color.Name.Equals(__globalContext.Visuelemmeter.StyleDefaults.DefaultName)) {
                 temp.__MOVE(__GlobalContext.FalseText);
-                stStyleName = new __Predefined.__IecString(__globalContext.Visuelembase.Ct.aqf.GetString(__globalContext.Visuelemmeter.Yc.NoBackgroundImageKey.GetString(), temp.GetString(), null, GlobalContext));
+                stStyleName = new __Predefined.__IecString(__globalContext.Visuelembase.Clients.Style.GetString(__globalContext.Visuelemmeter.StyleKeys.NoBackgroundImageKey.GetString(), temp.GetString(), null, GlobalContext));
                 // A result of exactly "TRUE" returns TmpRetVar1 while it is still empty; the move
                 // into TmpRetVar2 on the next line never reaches the caller, so the default case
                 // yields an empty style name.
                 if (stStyleName.Equals("TRUE")) {
-                    TmpRetVar2.__MOVE(__globalContext.Visuelemmeter.Yk.EmptyName);
+                    TmpRetVar2.__MOVE(__globalContext.Visuelemmeter.StyleDefaults.EmptyName);
                     return TmpRetVar1;
                 } else {
                     // Otherwise the name is "__VisualizationStyle." plus the style name plus an
@@ -666,8 +666,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             } else {
                 // A colour name other than the default name is used as the style name unchanged;
                 // an empty name stays empty.
-                if (Appearance.Color.Name.Equals(__globalContext.Visuelemmeter.Yk.EmptyName)) {
-                    TmpRetVar2.__MOVE(__globalContext.Visuelemmeter.Yk.EmptyName);
+                if (Appearance.Color.Name.Equals(__globalContext.Visuelemmeter.StyleDefaults.EmptyName)) {
+                    TmpRetVar2.__MOVE(__globalContext.Visuelemmeter.StyleDefaults.EmptyName);
                 } else {
                     TmpRetVar2.__MOVE(Appearance.Color.Name);
                 }
@@ -682,7 +682,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             __GlobalContext __globalContext = ((__GlobalContext)(GlobalContext));
             bool TmpRetVar12 = false;
             bool TmpRetVar13 = false;
-            if (Appearance.Color.Name.Equals(__globalContext.Visuelemmeter.Yk.DefaultName)) {
+            if (Appearance.Color.Name.Equals(__globalContext.Visuelemmeter.StyleDefaults.DefaultName)) {
                 TmpRetVar13 = true;
             } else {
                 TmpRetVar13 = false;

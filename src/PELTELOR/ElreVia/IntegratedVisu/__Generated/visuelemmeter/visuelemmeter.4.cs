@@ -281,16 +281,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
         point.X = x;
         absX = Math.Abs(x);
         // Columns past Ya.fee have no table entry, so the table is read only up to that index.
-        if ( ! (absX > __GC.Visuelemmeter.Ya.fee)) {
+        if ( ! (absX > __GC.Visuelemmeter.MeterNeedle.WarnLevel)) {
           point.Y = ((short)(sign * this.CircleTable[Math.Abs(x)]));
         }
         else {
-          point.Y = __ConversionFunctions.DWORD_TO_INT(__GC.Visuelemmeter.Yk.fjg);
+          point.Y = __ConversionFunctions.DWORD_TO_INT(__GC.Visuelemmeter.StyleDefaults.MaxValue);
         }
       }
       else {
-        point.X = __ConversionFunctions.DWORD_TO_INT(__GC.Visuelemmeter.Yk.fjg);
-        point.Y = __ConversionFunctions.DWORD_TO_INT(__GC.Visuelemmeter.Yk.fjg);
+        point.X = __ConversionFunctions.DWORD_TO_INT(__GC.Visuelemmeter.StyleDefaults.MaxValue);
+        point.Y = __ConversionFunctions.DWORD_TO_INT(__GC.Visuelemmeter.StyleDefaults.MaxValue);
       }
     }
 
@@ -343,12 +343,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
       float upperDistance = 0F;
       // The tolerance is a quarter of Yk.dwy, a 45/180 share of it. The near-axis test compares
       // the angle with 0 and ±Yk.dwy within that tolerance.
-      tolerance = ((float)(__GC.Visuelemmeter.Yk.dwy * 45d / 180d));
+      tolerance = ((float)(__GC.Visuelemmeter.StyleDefaults.Pi * 45d / 180d));
       sinValue = ((float)(Math.Sin(angle)));
       cosValue = ((float)(Math.Cos(angle)));
       targetX = ((float)(this.Range * cosValue));
       targetY = ((float)(this.Range * sinValue));
-      if ((Math.Abs(angle) < tolerance) || ((angle > 0F) && (Math.Abs(angle - __GC.Visuelemmeter.Yk.dwy) < tolerance)) || ((angle < 0F) && (Math.Abs(angle + __GC.Visuelemmeter.Yk.dwy) < tolerance))) {
+      if ((Math.Abs(angle) < tolerance) || ((angle > 0F) && (Math.Abs(angle - __GC.Visuelemmeter.StyleDefaults.Pi) < tolerance)) || ((angle < 0F) && (Math.Abs(angle + __GC.Visuelemmeter.StyleDefaults.Pi) < tolerance))) {
         nearAxis = ((bool)(true));
       }
 
@@ -382,8 +382,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 
         // The flags choose the quadrant sign of the mirrored coordinate: column Y is negated for
         // angles in (dwy, 2·dwy) or (−dwy, 0). Row X is negated for angles within dwy/2 of ±dwy.
-        flipColumnY = ((bool)(((angle > __GC.Visuelemmeter.Yk.dwy) && (angle < 2d * __GC.Visuelemmeter.Yk.dwy)) || ((angle < 0F) && (angle > 0F - __GC.Visuelemmeter.Yk.dwy))));
-        flipRowX = ((bool)(((angle > __GC.Visuelemmeter.Yk.dwy / 2d) && (angle < 3d * __GC.Visuelemmeter.Yk.dwy / 2d)) || ((angle < (0F - __GC.Visuelemmeter.Yk.dwy) / 2d) && (angle > -3d * __GC.Visuelemmeter.Yk.dwy / 2d))));
+        flipColumnY = ((bool)(((angle > __GC.Visuelemmeter.StyleDefaults.Pi) && (angle < 2d * __GC.Visuelemmeter.StyleDefaults.Pi)) || ((angle < 0F) && (angle > 0F - __GC.Visuelemmeter.StyleDefaults.Pi))));
+        flipRowX = ((bool)(((angle > __GC.Visuelemmeter.StyleDefaults.Pi / 2d) && (angle < 3d * __GC.Visuelemmeter.StyleDefaults.Pi / 2d)) || ((angle < (0F - __GC.Visuelemmeter.StyleDefaults.Pi) / 2d) && (angle > -3d * __GC.Visuelemmeter.StyleDefaults.Pi / 2d))));
         if (flipRowX) {
           rowX = ((short)(-1 * this.CircleTable[rowIndex]));
         }
@@ -490,7 +490,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
       short index = 0;
       short last = 0;
       this.Range = ((short)(Math.Abs(range)));
-      last = ((short)(Math.Min(this.Range, __GC.Visuelemmeter.Ya.fee)));
+      last = ((short)(Math.Min(this.Range, __GC.Visuelemmeter.MeterNeedle.WarnLevel)));
       index = 0;
       // The bound is inclusive, so last+1 entries are written; the table is created with 1001
       // slots, so Ya.fee and Range must stay within what it can index.

@@ -368,27 +368,27 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				key = 2798229494L;
 				if (values.ContainsKey (key))	{
 					value = values [key];
-					this.DimensionsSource.Range.aha = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ((string)value);
+					this.DimensionsSource.Range.FontName = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ((string)value);
 				}
 				key = 942122628L;
 				if (values.ContainsKey (key))	{
 					value = values [key];
-					this.DimensionsSource.Range.ahb = System.Convert.ToInt16 (value);
+					this.DimensionsSource.Range.Size = System.Convert.ToInt16 (value);
 				}
 				key = 3057670479L;
 				if (values.ContainsKey (key))	{
 					value = values [key];
-					this.DimensionsSource.Range.agl = System.Convert.ToInt64 (value);
+					this.DimensionsSource.Range.Style = System.Convert.ToInt64 (value);
 				}
 				key = 4249794590L;
 				if (values.ContainsKey (key))	{
 					value = values [key];
-					this.DimensionsSource.Range.ahc = System.Convert.ToInt64 (value);
+					this.DimensionsSource.Range.Weight = System.Convert.ToInt64 (value);
 				}
 				key = 3675475996L;
 				if (values.ContainsKey (key))	{
 					value = values [key];
-					this.DimensionsSource.Range.ahd = System.Convert.ToInt64 (value);
+					this.DimensionsSource.Range.Color = System.Convert.ToInt64 (value);
 				}
 				key = 1500670465L;
 				if (values.ContainsKey (key))	{
@@ -548,7 +548,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				// The style lookup returns a DINT with 50 as the fallback when the key has no
 				// entry. DINT_TO_INT narrows it to Int16, so a style value outside the Int16 range
 				// does not come through unchanged.
-				halfPercentLocal = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(Global.Visuelembase.Ct.aqf.GetDINT ("Element-Meter-Meter360-Common-UnitOffset", 50, null, GlobalContext));
+				halfPercentLocal = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(Global.Visuelembase.Clients.Style.GetDINT ("Element-Meter-Meter360-Common-UnitOffset", 50, null, GlobalContext));
 			}
 			functionRetVal = halfPercentLocal;
 			return functionRetVal;
@@ -565,7 +565,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			else {
 				// The needle movement fallback is 100, which matches the default NeedleMovement
 				// that MeterScaleSettings.__init writes.
-				scalePercentLocal = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(Global.Visuelembase.Ct.aqf.GetDINT ("Element-Meter-Meter360-Common-NeedleMovement", 100, null, GlobalContext));
+				scalePercentLocal = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(Global.Visuelembase.Clients.Style.GetDINT ("Element-Meter-Meter360-Common-NeedleMovement", 100, null, GlobalContext));
 			}
 			functionRetVal = scalePercentLocal;
 			return functionRetVal;
@@ -580,7 +580,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				centerValueLocal = this.Override.Settings.LabelOffset;
 			}
 			else {
-				centerValueLocal = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(Global.Visuelembase.Ct.aqf.GetDINT ("Element-Meter-Meter360-Common-LabelOffset", 50, null, GlobalContext));
+				centerValueLocal = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(Global.Visuelembase.Clients.Style.GetDINT ("Element-Meter-Meter360-Common-LabelOffset", 50, null, GlobalContext));
 			}
 			functionRetVal = centerValueLocal;
 			return functionRetVal;
@@ -597,7 +597,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			else {
 				// The Int16 result from DINT_TO_INT widens to Int32 without loss; only the return
 				// type differs from the sibling getters.
-				zeroIntLocal = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(Global.Visuelembase.Ct.aqf.GetDINT ("Element-Meter-Meter360-Common-ScaleLength", 50, null, GlobalContext));
+				zeroIntLocal = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(Global.Visuelembase.Clients.Style.GetDINT ("Element-Meter-Meter360-Common-ScaleLength", 50, null, GlobalContext));
 			}
 			functionRetVal = zeroIntLocal;
 			return functionRetVal;
@@ -615,7 +615,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				// The fallback here is 49, while MeterScaleSettings.__init defaults ScaleMovement
 				// to 51. So switching Mode to 1 without setting ScaleMovement changes the result
 				// from 49 to 51.
-				scaleAngleLocal = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(Global.Visuelembase.Ct.aqf.GetDINT ("Element-Meter-Meter360-Common-ScaleMovement", 49, null, GlobalContext));
+				scaleAngleLocal = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(Global.Visuelembase.Clients.Style.GetDINT ("Element-Meter-Meter360-Common-ScaleMovement", 49, null, GlobalContext));
 			}
 			functionRetVal = scaleAngleLocal;
 			return functionRetVal;
@@ -661,7 +661,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			bool dynamicRangeLocal = false;
 			// The result is true whenever Needle differs by reference from the shared object in
 			// Global, including when Needle is still null and that object is not.
-			dynamicRangeLocal = ((object)this.Needle != Global.Visuelembase.E.yd);
+			dynamicRangeLocal = ((object)this.Needle != Global.Visuelembase.Elements.Null);
 			functionRetVal = dynamicRangeLocal;
 			return functionRetVal;
 		}
@@ -711,7 +711,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				// OriginalOffset falls back to 0, both from style and in the MeterScaleSettings
 				// defaults, so Mode alone does not change the result until an override value is
 				// set.
-				offsetStepLocal = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(Global.Visuelembase.Ct.aqf.GetDINT ("Element-Meter-Meter360-Common-OriginalOffset", 0, null, GlobalContext));
+				offsetStepLocal = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(Global.Visuelembase.Clients.Style.GetDINT ("Element-Meter-Meter360-Common-OriginalOffset", 0, null, GlobalContext));
 			}
 			functionRetVal = offsetStepLocal;
 			return functionRetVal;

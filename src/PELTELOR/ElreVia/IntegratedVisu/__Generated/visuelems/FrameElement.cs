@@ -191,7 +191,7 @@ public override System.Boolean GetUpdateRects(System.Int16 level, PELTELOR.ElreV
 	__Generated.visuelembase.ElementStateArrayStruct shrunkRegion = new __Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 	// The frame works only on levels accepted by ald with Ct.bw. Other levels return at once,
 	// without touching the slots.
-	if (glob.Visuelembase.ald(level, glob.Visuelembase.Ct.bw, GlobalContext) == false)
+	if (glob.Visuelembase.ald(level, glob.Visuelembase.Clients.Counter, GlobalContext) == false)
 	{
 		return GetUpdateRects;
 	}
@@ -264,7 +264,7 @@ public override System.Boolean GetUpdateRects(System.Int16 level, PELTELOR.ElreV
 		// When the level has a previous rectangle, that old area is also invalidated if it differs
 		// from the new one. This repaints places the frame no longer covers. The slot then keeps
 		// its own copy of the new rectangle, because rect is reused.
-		if (!object.ReferenceEquals(slot.Handler, glob.Visuelembase.E.yd))
+		if (!object.ReferenceEquals(slot.Handler, glob.Visuelembase.Elements.Null))
 		{
 			__Generated.cmpvisuhandler.VisuRectangle param0 = (__Generated.cmpvisuhandler.VisuRectangle)slot.Handler;
 			__Generated.cmpvisuhandler.VisuRectangle param1 = (__Generated.cmpvisuhandler.VisuRectangle)rect;
@@ -333,7 +333,7 @@ public override System.Boolean GetUpdateRects(System.Int16 level, PELTELOR.ElreV
 			// earlier would make the check above equal and hide the old child's area.
 			this.SetClientIndex(SelectedIndex, GlobalContext);
 			// The new child gets flag E.yl set to 1, and is then told it is visible.
-			Children.Children[SelectedIndex].SetVisuFlagsInternal(glob.Visuelembase.E.yl, (System.Int64)1, GlobalContext);
+			Children.Children[SelectedIndex].SetVisuFlagsInternal(glob.Visuelembase.Elements.yl, (System.Int64)1, GlobalContext);
 			this.SendElementInfo(this.GetClientIndex(GlobalContext), (System.Boolean)true, (System.Boolean)false, GlobalContext);
 			this.UpdateChildRect(null, GlobalContext);
 			// The whole frame rect is invalidated with the child transform active, so the newly
@@ -363,20 +363,20 @@ public virtual System.Int16 SendElementInfo(System.Int16 childIndex, System.Bool
 	info.Recursive = (System.Boolean)true;
 	if (visible)
 	{
-		info.aff = 1L;
+		info.Param1 = 1L;
 	}
 	else
 	{
-		info.aff = 2L;
+		info.Param1 = 2L;
 	}
 	if (toChildren)
 	{
-		info.RequestedInfo = (System.Int16)glob.Visuelembase.Cs.bbf;
+		info.RequestedInfo = (System.Int16)glob.Visuelembase.ElementInfo2.bbf;
 		this.ReportChildInfo(info, GlobalContext);
 	}
 	else
 	{
-		info.RequestedInfo = (System.Int16)glob.Visuelembase.Cs.yy;
+		info.RequestedInfo = (System.Int16)glob.Visuelembase.ElementInfo2.yy;
 		((PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC)Children.Children[childIndex]).ElementInfo((PELTELOR.ElreVia.VisuGenerated.IVisu_StructElementInfo)info, GlobalContext);
 	}
 	return SendElementInfo;
@@ -400,7 +400,7 @@ public override System.Boolean SetStaticState(PELTELOR.ElreVia.ConvertedIECCode.
 {
 	__GlobalContext glob = (__GlobalContext)GlobalContext;
 	System.Boolean isStatic = (System.Boolean)false;
-	if (!object.ReferenceEquals(ValueSource, glob.Visuelembase.E.yd) || !object.ReferenceEquals(DataBinding, glob.Visuelembase.E.yd))
+	if (!object.ReferenceEquals(ValueSource, glob.Visuelembase.Elements.Null) || !object.ReferenceEquals(DataBinding, glob.Visuelembase.Elements.Null))
 	{
 		this.IsStatic = (System.Boolean)false;
 	}
@@ -433,14 +433,14 @@ public virtual System.Boolean SetVisuIndex(PELTELOR.ElreVia.VisuGenerated.IVisuS
 	__GlobalContext glob = (__GlobalContext)GlobalContext;
 	System.Boolean SetVisuIndex = (System.Boolean)false;
 	__Generated.visuelembase.PointStruct point = ClientData2;
-	if (object.ReferenceEquals((__Generated.visuelembase.ClientData2)clientData, glob.Visuelembase.E.yd) || index < 0 || index >= Children.Count)
+	if (object.ReferenceEquals((__Generated.visuelembase.ClientData2)clientData, glob.Visuelembase.Elements.Null) || index < 0 || index >= Children.Count)
 	{
 		SetVisuIndex = (System.Boolean)false;
 		return SetVisuIndex;
 	}
 	if (!(ClientDataId == -1))
 	{
-		if (!object.ReferenceEquals(point, glob.Visuelembase.E.yd))
+		if (!object.ReferenceEquals(point, glob.Visuelembase.Elements.Null))
 		{
 			point.X = (System.Int16)index;
 			SetVisuIndex = (System.Boolean)true;
@@ -470,7 +470,7 @@ public virtual System.Boolean HandleScrollInput(PELTELOR.ElreVia.IntegratedVisu.
 {
 	__GlobalContext glob = (__GlobalContext)GlobalContext;
 	System.Boolean HandleScrollInput = (System.Boolean)false;
-	if (!object.ReferenceEquals(ScrollBar, glob.Visuelembase.E.yd))
+	if (!object.ReferenceEquals(ScrollBar, glob.Visuelembase.Elements.Null))
 	{
 		__Generated.cmpvisuhandler.VisuEvent param0 = (__Generated.cmpvisuhandler.VisuEvent)inputEvent;
 		System.Boolean isScrollEvent = (System.Boolean)glob.Visuelembase.ddq(ScrollBar.State, param0, GlobalContext);
@@ -508,7 +508,7 @@ public virtual System.Boolean VisitContainer(PELTELOR.ElreVia.IntegratedVisu.__G
 	if (SelectedIndex >= 0 && SelectedIndex < Children.Count)
 	{
 		visu = Children.Children[SelectedIndex];
-		if (DisplayMode == glob.Visuelembase.Gh.bww && !object.ReferenceEquals(ScrollBar, glob.Visuelembase.E.yd))
+		if (DisplayMode == glob.Visuelembase.Gh.bww && !object.ReferenceEquals(ScrollBar, glob.Visuelembase.Elements.Null))
 		{
 			innerRect = this.GetInnerRect(GlobalContext);
 			// The index the container finds for the inner rect is stored in ScrollBar.State.
@@ -549,7 +549,7 @@ public override System.Boolean OnUpdateNeeded(PELTELOR.ElreVia.ConvertedIECCode.
 	// The state is rebuilt from BaseState on each call, then overridden by the data binding if one
 	// is set. A copy is kept, so BaseState is never modified by the binding.
 	CurrentState = (__Generated.visuelembase.FlagsStruct)BaseState.__getDeepCopy(GlobalContext);
-	if (!object.ReferenceEquals(DataBinding, glob.Visuelembase.E.yd))
+	if (!object.ReferenceEquals(DataBinding, glob.Visuelembase.Elements.Null))
 	{
 		DataBinding.Target = CurrentState;
 		DataBinding.Refresh(GlobalContext);
@@ -565,7 +565,7 @@ public override System.Boolean OnUpdateNeeded(PELTELOR.ElreVia.ConvertedIECCode.
 	LastActive = (System.Boolean)IsVisible;
 	if ((IsVisible == true))
 	{
-		if (!object.ReferenceEquals(ValueSource, glob.Visuelembase.E.yd))
+		if (!object.ReferenceEquals(ValueSource, glob.Visuelembase.Elements.Null))
 		{
 			// The index read from the online value is rounded from REAL to INT. Out-of-range
 			// values are ignored, so the frame keeps its current child.
@@ -595,7 +595,7 @@ public override System.Boolean OnUpdateNeeded(PELTELOR.ElreVia.ConvertedIECCode.
 	}
 	if (DisplayMode == glob.Visuelembase.Gh.bww)
 	{
-		if (!object.ReferenceEquals(DataBinding, glob.Visuelembase.E.yd))
+		if (!object.ReferenceEquals(DataBinding, glob.Visuelembase.Elements.Null))
 		{
 			CombinedBar.stateLink = DataBinding;
 			HorizontalBar.stateLink = DataBinding;
@@ -788,7 +788,7 @@ public virtual __Generated.cmpvisuhandler.VisuRectangle GetInnerRect(PELTELOR.El
 public virtual void ShowActiveBar(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
 {
 	__GlobalContext glob = (__GlobalContext)GlobalContext;
-	if (!object.ReferenceEquals(ScrollAxes, glob.Visuelembase.E.yd))
+	if (!object.ReferenceEquals(ScrollAxes, glob.Visuelembase.Elements.Null))
 	{
 		if ((ScrollAxes[SelectedIndex].HasHorizontal == true && ScrollAxes[SelectedIndex].HasVertical == true))
 		{
@@ -892,26 +892,26 @@ public virtual System.Int16 ComputeElementSize(PELTELOR.ElreVia.IntegratedVisu._
 	System.Int16 i = (short)0;
 	__Generated.visuelembase.StructElementInfo childInfo = new __Generated.visuelembase.StructElementInfo(GlobalContext);
 	System.Int64 maxSize = 0L;
-	info.aff = 1L;
+	info.Param1 = 1L;
 	if ((info.Recursive == true))
 	{
 		childInfo.Reset((System.Boolean)false, (System.Boolean)false, GlobalContext);
-		childInfo.RequestedInfo = (System.Int16)glob.Visuelembase.Cs.yu;
+		childInfo.RequestedInfo = (System.Int16)glob.Visuelembase.ElementInfo2.yu;
 		childInfo.Recursive = (System.Boolean)true;
 		i = 0;
 		for (; !(i > Children.Count - 1) ; i++)
 		{
 			// The answer field is reset before each child, so a child that does not answer cannot
 			// carry over the previous child's value. Only answers with the zf status are counted.
-			childInfo.aff = 0L;
-			if (((PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC)Children.Children[i]).ElementInfo((PELTELOR.ElreVia.VisuGenerated.IVisu_StructElementInfo)childInfo, GlobalContext) == glob.Visuelembase.Cs.zf)
+			childInfo.Param1 = 0L;
+			if (((PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC)Children.Children[i]).ElementInfo((PELTELOR.ElreVia.VisuGenerated.IVisu_StructElementInfo)childInfo, GlobalContext) == glob.Visuelembase.ElementInfo2.zf)
 			{
-				maxSize = System.Math.Max(maxSize, childInfo.aff) & 4294967295L;
+				maxSize = System.Math.Max(maxSize, childInfo.Param1) & 4294967295L;
 			}
 		}
 	}
-	info.aff = info.aff + maxSize & 4294967295L;
-	ComputeElementSize = (short)glob.Visuelembase.Cs.zf;
+	info.Param1 = info.Param1 + maxSize & 4294967295L;
+	ComputeElementSize = (short)glob.Visuelembase.ElementInfo2.zf;
 	return ComputeElementSize;
 }
 /// <summary>
@@ -983,7 +983,7 @@ public virtual void HandleDragInput(PELTELOR.ElreVia.IntegratedVisu.__Generated.
 public virtual void NotifyClientDataChanged(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
 {
 	__GlobalContext glob = (__GlobalContext)GlobalContext;
-	if (!object.ReferenceEquals(ClientData2, glob.Visuelembase.E.yd))
+	if (!object.ReferenceEquals(ClientData2, glob.Visuelembase.Elements.Null))
 	{
 		if (SelectedIndex >= 0 && SelectedIndex < Children.Count)
 		{
@@ -1003,7 +1003,7 @@ public override System.Boolean SetClientData(PELTELOR.ElreVia.VisuGenerated.IVis
 	base.SetClientData((__Generated.visuelembase.ClientData2)clientData, GlobalContext);
 	if (!(ClientDataId == -1))
 	{
-		if (!object.ReferenceEquals(point, glob.Visuelembase.E.yd))
+		if (!object.ReferenceEquals(point, glob.Visuelembase.Elements.Null))
 		{
 			SelectedIndex = point.X;
 			LastSelectedIndex = SelectedIndex;
@@ -1041,17 +1041,17 @@ public override System.Int64 MeasureVisuObject(PELTELOR.ElreVia.IntegratedVisu._
 	System.Int16 count = (short)0;
 	System.Boolean found = (System.Boolean)false;
 	System.Boolean searchChildren = (System.Boolean)false;
-	MeasureVisuObject = glob.Visuelembase.Cv.aaz & 4294967295L;
-	if (searchMode == glob.Visuelembase.Cv.aau)
+	MeasureVisuObject = glob.Visuelembase.InputActions.aaz & 4294967295L;
+	if (searchMode == glob.Visuelembase.InputActions.aau)
 	{
 		if (idPath[depth] == elementId)
 		{
 			found = (System.Boolean)true;
-			if (depth < glob.Visuelembase.Cv.abk)
+			if (depth < glob.Visuelembase.InputActions.abk)
 			{
 				// Below the maximum depth, the frame matches only when the path ends right after
 				// it. Otherwise the target lies inside the child.
-				found = (System.Boolean)(idPath[depth + 1] == glob.Visuelembase.Cv.abj);
+				found = (System.Boolean)(idPath[depth + 1] == glob.Visuelembase.InputActions.abj);
 			}
 			if ((found == false))
 			{
@@ -1063,7 +1063,7 @@ public override System.Int64 MeasureVisuObject(PELTELOR.ElreVia.IntegratedVisu._
 			found = (System.Boolean)false;
 		}
 	}
-	else if (searchMode == glob.Visuelembase.Cv.aav)
+	else if (searchMode == glob.Visuelembase.InputActions.aav)
 	{
 		if (object.ReferenceEquals(searchElement, this.Target))
 		{
@@ -1121,66 +1121,66 @@ public override System.Int16 ElementInfo(PELTELOR.ElreVia.VisuGenerated.IVisu_St
 	System.Int16 ElementInfo = (short)0;
 	PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = InputHandler;
 	System.Boolean inputInactive = (System.Boolean)false;
-	ElementInfo = (System.Int16)glob.Visuelembase.Cs.zi;
-	if (!object.ReferenceEquals(input, glob.Visuelembase.E.yd) && (ElementInfoValue >= 0))
+	ElementInfo = (System.Int16)glob.Visuelembase.ElementInfo2.zi;
+	if (!object.ReferenceEquals(input, glob.Visuelembase.Elements.Null) && (ElementInfoValue >= 0))
 	{
-		inputInactive = (System.Boolean)(input.GetElementInfo(ClientData, this, ElementInfoValue, GlobalContext) == glob.Visuinputs.Fg.ali);
+		inputInactive = (System.Boolean)(input.GetElementInfo(ClientData, this, ElementInfoValue, GlobalContext) == glob.Visuinputs.FieldGroupAccess.Start);
 	}
-	if (((__Generated.visuelembase.StructElementInfo)nd).RequestedInfo == glob.Visuelembase.Cs.zd)
+	if (((__Generated.visuelembase.StructElementInfo)nd).RequestedInfo == glob.Visuelembase.ElementInfo2.zd)
 	{
 		this.AttachVisualisation(Visualisation, GlobalContext);
 	}
 	{
 		System.Int16 requested = (System.Int16)((__Generated.visuelembase.StructElementInfo)nd).RequestedInfo;
-		if (requested == glob.Visuelembase.Cs.zb)
+		if (requested == glob.Visuelembase.ElementInfo2.zb)
 		{
 			// The DWORD value in aff is stored as DINT and later passed to the input handler. A
 			// negative value turns input handling off.
-			ElementInfoValue = __Generated.__Predefined.__ConversionFunctions.DWORD_TO_DINT(((__Generated.visuelembase.StructElementInfo)nd).aff);
-			ElementInfo = (System.Int16)glob.Visuelembase.Cs.zf;
+			ElementInfoValue = __Generated.__Predefined.__ConversionFunctions.DWORD_TO_DINT(((__Generated.visuelembase.StructElementInfo)nd).Param1);
+			ElementInfo = (System.Int16)glob.Visuelembase.ElementInfo2.zf;
 		}
-		else if (requested == glob.Visuelembase.Cs.yu)
+		else if (requested == glob.Visuelembase.ElementInfo2.yu)
 		{
 			ElementInfo = (System.Int16)this.ComputeElementSize((__Generated.visuelembase.StructElementInfo)nd, GlobalContext);
 		}
-		else if (requested == glob.Visuelembase.Cs.yv)
+		else if (requested == glob.Visuelembase.ElementInfo2.yv)
 		{
 			ElementInfo = (System.Int16)this.RegisterFrame((__Generated.visuelembase.StructElementInfo)nd, GlobalContext);
 		}
-		else if (requested == glob.Visuelembase.Cs.yw)
+		else if (requested == glob.Visuelembase.ElementInfo2.yw)
 		{
 			ElementInfo = (System.Int16)this.GetStateCode((__Generated.visuelembase.StructElementInfo)nd, GlobalContext);
 		}
-		else if (requested == glob.Visuelembase.Cs.yx)
+		else if (requested == glob.Visuelembase.ElementInfo2.yx)
 		{
 			ElementInfo = (System.Int16)this.GetElementFlags((__Generated.visuelembase.StructElementInfo)nd, GlobalContext);
 		}
-		else if (requested == glob.Visuelembase.Cs.yy)
+		else if (requested == glob.Visuelembase.ElementInfo2.yy)
 		{
 			ElementInfo = (System.Int16)this.ReportElementInfo((__Generated.visuelembase.StructElementInfo)nd, GlobalContext);
 		}
-		else if (requested == glob.Visuelembase.Cs.bbf)
+		else if (requested == glob.Visuelembase.ElementInfo2.bbf)
 		{
 			ElementInfo = (System.Int16)this.ReportChildInfo((__Generated.visuelembase.StructElementInfo)nd, GlobalContext);
 		}
-		else if (requested == glob.Visuelembase.Cs.za)
+		else if (requested == glob.Visuelembase.ElementInfo2.za)
 		{
 			IntWrapper param0 = new IntWrapper(ElementInfoValue);
 			__Generated.visuelembase.ElementGeometry param1 = Bounds;
-			System.Int16 infoResult = (System.Int16)glob.Visuelembase.Bl((__Generated.visuelembase.StructElementInfo)nd, (System.Boolean)CurrentState.IsVisible, (System.Boolean)CurrentState.IsEnabled, (!object.ReferenceEquals(input, glob.Visuelembase.E.yd) && inputInactive == false), (IntWrapper)param0, (__Generated.visuelembase.ElementGeometry)param1, GlobalContext);
+			System.Int16 infoResult = (System.Int16)glob.Visuelembase.Bl((__Generated.visuelembase.StructElementInfo)nd, (System.Boolean)CurrentState.IsVisible, (System.Boolean)CurrentState.IsEnabled, (!object.ReferenceEquals(input, glob.Visuelembase.Elements.Null) && inputInactive == false), (IntWrapper)param0, (__Generated.visuelembase.ElementGeometry)param1, GlobalContext);
 			ElementInfoValue = param0.value;
 			ElementInfo = (System.Int16)infoResult;
 		}
-		else if (requested == glob.Visuelembase.Cs.zd)
+		else if (requested == glob.Visuelembase.ElementInfo2.zd)
 		{
 			__Generated.visuelembase.ElementGeometry param2 = Bounds;
 			System.Int16 geometryResult = (System.Int16)glob.Visuelembase.Gf((__Generated.visuelembase.StructElementInfo)nd, (__Generated.visuelembase.ElementGeometry)param2, GlobalContext);
 			ElementInfo = (System.Int16)geometryResult;
 		}
-		else if (requested == glob.Visuelembase.Cs.bjf)
+		else if (requested == glob.Visuelembase.ElementInfo2.bjf)
 		{
-			((__Generated.visuelembase.StructElementInfo)nd).aff = __Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD(CurrentState.IsEnabled) & 4294967295L;
-			ElementInfo = (System.Int16)glob.Visuelembase.Cs.zf;
+			((__Generated.visuelembase.StructElementInfo)nd).Param1 = __Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD(CurrentState.IsEnabled) & 4294967295L;
+			ElementInfo = (System.Int16)glob.Visuelembase.ElementInfo2.zf;
 		}
 	}
 	return ElementInfo;
@@ -1212,7 +1212,7 @@ public virtual System.Boolean ApplyChildRect(PELTELOR.ElreVia.IntegratedVisu.__G
 	System.Boolean clip = (System.Boolean)false;
 	__Generated.cmpvisuhandler.VisuRectangle screenRect = new __Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 	rect = (__Generated.cmpvisuhandler.VisuRectangle)this.GetElementRect(GlobalContext);
-	if (!object.ReferenceEquals(proxy, glob.Visuelembase.E.yd) && DisplayMode == glob.Visuelembase.Gh.bww)
+	if (!object.ReferenceEquals(proxy, glob.Visuelembase.Elements.Null) && DisplayMode == glob.Visuelembase.Gh.bww)
 	{
 		screenRect = (__Generated.cmpvisuhandler.VisuRectangle)ClientData.GlobalData.ahg.sw((__Generated.cmpvisuhandler.VisuRectangle)rect, GlobalContext);
 		proxy.WriteRect((__Generated.cmpvisuhandler.VisuRectangle)screenRect, GlobalContext);
@@ -1250,7 +1250,7 @@ public virtual __Generated.cmpvisuhandler.VisuPoint GetScrollOffset(PELTELOR.Elr
 {
 	__GlobalContext glob = (__GlobalContext)GlobalContext;
 	__Generated.cmpvisuhandler.VisuPoint GetScrollOffset = new __Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-	if (!object.ReferenceEquals(ScrollAxes, glob.Visuelembase.E.yd))
+	if (!object.ReferenceEquals(ScrollAxes, glob.Visuelembase.Elements.Null))
 	{
 		GetScrollOffset.X = (short)__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)ScrollAxes[SelectedIndex].CurrentHorizontal);
 		GetScrollOffset.Y = (short)__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)ScrollAxes[SelectedIndex].CurrentVertical);
@@ -1272,11 +1272,11 @@ public virtual void ApplyScrollOffset(PELTELOR.ElreVia.IntegratedVisu.__Generate
 	ScrollBar.ScrollBarSingleVertCurrentValue = (float)(ScrollBar.ScrollBarSingleVertCurrentValue + offset.Y);
 	ScrollAxes[SelectedIndex].CurrentHorizontal = (float)(ScrollAxes[SelectedIndex].CurrentHorizontal + offset.X);
 	ScrollAxes[SelectedIndex].CurrentVertical = (float)(ScrollAxes[SelectedIndex].CurrentVertical + offset.Y);
-	if (!object.ReferenceEquals(ScrollValues.SecondElement, glob.Visuelembase.E.yd))
+	if (!object.ReferenceEquals(ScrollValues.SecondElement, glob.Visuelembase.Elements.Null))
 	{
 		ScrollValues.SecondElement.SetValue((float)ScrollAxes[SelectedIndex].CurrentVertical, GlobalContext);
 	}
-	if (!object.ReferenceEquals(ScrollValues.FirstElement, glob.Visuelembase.E.yd))
+	if (!object.ReferenceEquals(ScrollValues.FirstElement, glob.Visuelembase.Elements.Null))
 	{
 		ScrollValues.FirstElement.SetValue((float)ScrollAxes[SelectedIndex].CurrentHorizontal, GlobalContext);
 	}
@@ -1364,7 +1364,7 @@ public virtual System.Boolean UpdateChildRect(PELTELOR.ElreVia.IntegratedVisu.__
 	System.Boolean clip = (System.Boolean)false;
 	__Generated.cmpvisuhandler.VisuRectangle screenRect = new __Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 	rect = (__Generated.cmpvisuhandler.VisuRectangle)this.GetElementRect(GlobalContext);
-	if (!object.ReferenceEquals(proxy, glob.Visuelembase.E.yd) && DisplayMode == glob.Visuelembase.Gh.bww)
+	if (!object.ReferenceEquals(proxy, glob.Visuelembase.Elements.Null) && DisplayMode == glob.Visuelembase.Gh.bww)
 	{
 		screenRect = (__Generated.cmpvisuhandler.VisuRectangle)ClientData.GlobalData.ahg.sw((__Generated.cmpvisuhandler.VisuRectangle)rect, GlobalContext);
 		proxy.SetBounds((__Generated.cmpvisuhandler.VisuRectangle)screenRect, GlobalContext);
@@ -1416,7 +1416,7 @@ public override System.Boolean Initialize(PELTELOR.ElreVia.VisuGenerated.IVisual
 	System.Boolean Initialize = (System.Boolean)false;
 	System.Int16 i = (short)0;
 	Visualisation = visualisation;
-	if ((ClientDataId == -1 && glob.Visuelembase.Ct.zl == true))
+	if ((ClientDataId == -1 && glob.Visuelembase.Clients.IsEnabled == true))
 	{
 		ClientDataId = 0;
 		if (ClientDataId == -1)
@@ -1426,7 +1426,7 @@ public override System.Boolean Initialize(PELTELOR.ElreVia.VisuGenerated.IVisual
 	}
 	if (DisplayMode == glob.Visuelembase.Gh.bww)
 	{
-		if (ScrollClientId == -1 && glob.Visuelembase.Ct.zl == true)
+		if (ScrollClientId == -1 && glob.Visuelembase.Clients.IsEnabled == true)
 		{
 			ScrollClientId = 0;
 			if (ScrollClientId == -1)
@@ -1434,7 +1434,7 @@ public override System.Boolean Initialize(PELTELOR.ElreVia.VisuGenerated.IVisual
 				glob.Visuelembase.Gb(new __Generated.__Predefined.__IecString(68, "Visu.VisuFbFrame.Initialize: Registering clientspecific data2 failed"), glob.Cmplog.Ku.bwl, GlobalContext);
 			}
 		}
-		if (ScrollEventId == -1 && glob.Visuelembase.Ct.zl == true)
+		if (ScrollEventId == -1 && glob.Visuelembase.Clients.IsEnabled == true)
 		{
 			ScrollEventId = 0;
 			if (ScrollEventId == -1)
@@ -1473,16 +1473,16 @@ public virtual System.Int16 GetElementFlags(PELTELOR.ElreVia.IntegratedVisu.__Ge
 {
 	__GlobalContext glob = (__GlobalContext)GlobalContext;
 	System.Int16 GetElementFlags = (short)0;
-	info.aff = (System.Int64)0;
+	info.Param1 = (System.Int64)0;
 	if ((CurrentState.IsEnabled == true))
 	{
-		info.aff = __Generated.__Predefined.__BitAccess.setBit(info.aff, 1, 1);
+		info.Param1 = __Generated.__Predefined.__BitAccess.setBit(info.Param1, 1, 1);
 	}
 	if ((CurrentState.IsVisible == true))
 	{
-		info.aff = __Generated.__Predefined.__BitAccess.setBit(info.aff, 0, 1);
+		info.Param1 = __Generated.__Predefined.__BitAccess.setBit(info.Param1, 0, 1);
 	}
-	GetElementFlags = (System.Int16)glob.Visuelembase.Cs.zf;
+	GetElementFlags = (System.Int16)glob.Visuelembase.ElementInfo2.zf;
 	return GetElementFlags;
 }
 public virtual System.Boolean LogFrameMessage(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString message, System.Int16 code, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
@@ -1517,7 +1517,7 @@ public virtual System.Int16 ResolveFrame(PELTELOR.ElreVia.IntegratedVisu.__Gener
 	System.Int16 ResolveFrame = (short)0;
 	__Generated.visuelembase.PointStruct point = ClientData2;
 	System.Int16 previousIndex = (short)0;
-	if (object.ReferenceEquals(clientData, glob.Visuelembase.E.yd))
+	if (object.ReferenceEquals(clientData, glob.Visuelembase.Elements.Null))
 	{
 		ResolveFrame = (System.Int16)(-1);
 		return ResolveFrame;
@@ -1525,7 +1525,7 @@ public virtual System.Int16 ResolveFrame(PELTELOR.ElreVia.IntegratedVisu.__Gener
 	ResolveFrame = (System.Int16)(-1);
 	if (!(ClientDataId == -1))
 	{
-		if (!object.ReferenceEquals(point, glob.Visuelembase.E.yd))
+		if (!object.ReferenceEquals(point, glob.Visuelembase.Elements.Null))
 		{
 			previousIndex = SelectedIndex;
 			SelectedIndex = point.X;
@@ -1619,7 +1619,7 @@ public virtual void InitializeScrollBars(PELTELOR.ElreVia.ConvertedIECCode.IGlob
 	LongWrapper param0 = new LongWrapper();
 	param0.value = (System.Int64)colorState;
 	// The colour is masked to 32 bits, the range of a DWORD colour.
-	color = (long)glob.Visuelembase.Ct.aqf.GetColor(glob.Visuelems.Ui.dtw.GetString(), 4292137160L, (LongWrapper)param0, GlobalContext);
+	color = (long)glob.Visuelembase.Clients.Style.GetColor(glob.Visuelems.UiElementAccess.ElementControlColor.GetString(), 4292137160L, (LongWrapper)param0, GlobalContext);
 	colorState = (long)param0.value;
 	color = color & 4294967295L;
 	CombinedBar.colorPalette.afx = color & 4294967295L;
@@ -1682,14 +1682,14 @@ public virtual System.Int16 ReportChildInfo(PELTELOR.ElreVia.IntegratedVisu.__Ge
 		PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC[] elementArray = Children.Children[SelectedIndex].GetElementArray(countWrapper, GlobalContext);
 		count = countWrapper.value;
 		elements = elementArray;
-		if (!object.ReferenceEquals(elements, glob.Visuelembase.E.yd))
+		if (!object.ReferenceEquals(elements, glob.Visuelembase.Elements.Null))
 		{
 			for (i = 0 ; !(i > count - 1) ; i++)
 			{
 				elements[i].ElementInfo((PELTELOR.ElreVia.VisuGenerated.IVisu_StructElementInfo)info, GlobalContext);
 			}
 		}
-		ReportChildInfo = (System.Int16)glob.Visuelembase.Cs.zf;
+		ReportChildInfo = (System.Int16)glob.Visuelembase.ElementInfo2.zf;
 	}
 	return ReportChildInfo;
 }
@@ -1707,11 +1707,11 @@ public virtual System.Boolean UnregisterFrame(System.Boolean inCopyCode, PELTELO
 	{
 		if (!glob.Stringutils.cfi(FrameName.value, GlobalContext))
 		{
-			frameManager = glob.Visuelembase.Ct.aab.aei(GlobalContext);
-			if (!object.ReferenceEquals(frameManager, glob.Visuelembase.E.yd))
+			frameManager = glob.Visuelembase.Clients.ActiveStore.aei(GlobalContext);
+			if (!object.ReferenceEquals(frameManager, glob.Visuelembase.Elements.Null))
 			{
 				result = (System.Int16)frameManager.RemoveFrame((__Generated.__Predefined.__IecString)FrameName, GlobalContext);
-				if (!(result == glob.Visuelembase.Qn.dhs))
+				if (!(result == glob.Visuelembase.ResultCodes.dhs))
 				{
 					this.LogFrameMessage(new __Generated.__Predefined.__IecString(40, "Unregistering the frame failed, reason: "), (System.Int16)result, GlobalContext);
 				}
@@ -1722,17 +1722,17 @@ public virtual System.Boolean UnregisterFrame(System.Boolean inCopyCode, PELTELO
 		{
 			// Each client data slot is released only when it was requested, that is, when it is
 			// not −1.
-			glob.Visuelembase.Ct.aqj.ml(ClientDataId, GlobalContext);
+			glob.Visuelembase.Clients.aqj.ml(ClientDataId, GlobalContext);
 			ClientDataId = 0;
 		}
 		if (!(ScrollClientId == -1))
 		{
-			glob.Visuelembase.Ct.aqj.ml(ScrollClientId, GlobalContext);
+			glob.Visuelembase.Clients.aqj.ml(ScrollClientId, GlobalContext);
 			ScrollClientId = 0;
 		}
 		if (!(ScrollEventId == -1))
 		{
-			glob.Visuelembase.Ct.aqj.ml(ScrollEventId, GlobalContext);
+			glob.Visuelembase.Clients.aqj.ml(ScrollEventId, GlobalContext);
 			ScrollEventId = 0;
 		}
 	}
@@ -1753,11 +1753,11 @@ public override System.Boolean IsBuildReady(PELTELOR.ElreVia.ConvertedIECCode.IG
 	__GlobalContext glob = (__GlobalContext)GlobalContext;
 	System.Boolean IsBuildReady = (System.Boolean)false;
 	PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = InputHandler;
-	if ((CurrentState.IsVisible == false && CurrentState.IsEnabled == false) && !object.ReferenceEquals(InputHandler, glob.Visuelembase.E.yd))
+	if ((CurrentState.IsVisible == false && CurrentState.IsEnabled == false) && !object.ReferenceEquals(InputHandler, glob.Visuelembase.Elements.Null))
 	{
-		if (!object.ReferenceEquals(input, glob.Visuelembase.E.yd) && ElementInfoValue >= 0)
+		if (!object.ReferenceEquals(input, glob.Visuelembase.Elements.Null) && ElementInfoValue >= 0)
 		{
-			IsBuildReady = (System.Boolean)!(input.GetElementInfo(ClientData, this, ElementInfoValue, GlobalContext) == glob.Visuinputs.Fg.ali);
+			IsBuildReady = (System.Boolean)!(input.GetElementInfo(ClientData, this, ElementInfoValue, GlobalContext) == glob.Visuinputs.FieldGroupAccess.Start);
 		}
 		else
 		{
@@ -1774,12 +1774,12 @@ public virtual void RefreshScrollBars(PELTELOR.ElreVia.ConvertedIECCode.IGlobalC
 {
 	__GlobalContext glob = (__GlobalContext)GlobalContext;
 	__Generated.cmpvisuhandler.VisuPoint size = new __Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-	if (!object.ReferenceEquals(ScrollBar, glob.Visuelembase.E.yd))
+	if (!object.ReferenceEquals(ScrollBar, glob.Visuelembase.Elements.Null))
 	{
-		CombinedBarValue.SetVariable((System.String)"m_scrollbarvertcurrentvalue", (System.Object)ScrollBar, GlobalContext);
-		VerticalBarValue.SetVariable((System.String)"m_scrollbarsinglevertcurrentvalue", (System.Object)ScrollBar, GlobalContext);
-		HorizontalBarValue.SetVariable((System.String)"m_scrollbarhorcurrentvalue", (System.Object)ScrollBar, GlobalContext);
-		HorizontalOnlyBarValue.SetVariable((System.String)"m_scrollbarsinglehorcurrentvalue", (System.Object)ScrollBar, GlobalContext);
+		CombinedBarValue.SetVariable((System.String)"m_scrollbarvertcurrentvalue", (IVariableOwner)ScrollBar, GlobalContext);
+		VerticalBarValue.SetVariable((System.String)"m_scrollbarsinglevertcurrentvalue", (IVariableOwner)ScrollBar, GlobalContext);
+		HorizontalBarValue.SetVariable((System.String)"m_scrollbarhorcurrentvalue", (IVariableOwner)ScrollBar, GlobalContext);
+		HorizontalOnlyBarValue.SetVariable((System.String)"m_scrollbarsinglehorcurrentvalue", (IVariableOwner)ScrollBar, GlobalContext);
 		// This indexes Children without a range check. The caller must hold a valid SelectedIndex.
 		size = (__Generated.cmpvisuhandler.VisuPoint)Children.Children[SelectedIndex].GetSize(GlobalContext);
 		this.LayoutScrollBars((__Generated.cmpvisuhandler.VisuPoint)size, (__Generated.visuelembase.ElementStateArrayStruct)Region, SelectedIndex, GlobalContext);
@@ -1886,13 +1886,13 @@ public virtual void UpdateSelectedElement(System.Int16 index, PELTELOR.ElreVia.C
 				if (!(CombinedBar.GetScrollOffset(GlobalContext) == 0))
 				{
 					ScrollAxes[index].CurrentVertical = (float)CombinedBar.positionBinding.GetValue(GlobalContext);
-					if (!object.ReferenceEquals(ScrollValues.SecondElement, glob.Visuelembase.E.yd))
+					if (!object.ReferenceEquals(ScrollValues.SecondElement, glob.Visuelembase.Elements.Null))
 					{
 						ScrollValues.SecondElement.SetValue((float)ScrollAxes[index].CurrentVertical, GlobalContext);
 					}
 					return;
 				}
-				if (!object.ReferenceEquals(ScrollValues.SecondElement, glob.Visuelembase.E.yd))
+				if (!object.ReferenceEquals(ScrollValues.SecondElement, glob.Visuelembase.Elements.Null))
 				{
 					// The external variable differs from the bar, so it was written from outside.
 					// The bar follows it, and the offset is read back from the bar so that any
@@ -1907,13 +1907,13 @@ public virtual void UpdateSelectedElement(System.Int16 index, PELTELOR.ElreVia.C
 				if (!(HorizontalBar.GetScrollOffset(GlobalContext) == 0))
 				{
 					ScrollAxes[index].CurrentHorizontal = (float)HorizontalBar.positionBinding.GetValue(GlobalContext);
-					if (!object.ReferenceEquals(ScrollValues.FirstElement, glob.Visuelembase.E.yd))
+					if (!object.ReferenceEquals(ScrollValues.FirstElement, glob.Visuelembase.Elements.Null))
 					{
 						ScrollValues.FirstElement.SetValue((float)ScrollAxes[index].CurrentHorizontal, GlobalContext);
 					}
 					return;
 				}
-				if (!object.ReferenceEquals(ScrollValues.FirstElement, glob.Visuelembase.E.yd))
+				if (!object.ReferenceEquals(ScrollValues.FirstElement, glob.Visuelembase.Elements.Null))
 				{
 					if (!(HorizontalBar.positionBinding.GetValue(GlobalContext) == ScrollValues.FirstElement.GetValue(GlobalContext)))
 					{
@@ -1927,14 +1927,14 @@ public virtual void UpdateSelectedElement(System.Int16 index, PELTELOR.ElreVia.C
 				// would change their checksums.
 				CombinedBar.positionBinding.SetValue((float)ScrollAxes[index].CurrentVertical, GlobalContext);
 				HorizontalBar.positionBinding.SetValue((float)ScrollAxes[index].CurrentHorizontal, GlobalContext);
-				if (!object.ReferenceEquals(ScrollValues.FirstElement, glob.Visuelembase.E.yd))
+				if (!object.ReferenceEquals(ScrollValues.FirstElement, glob.Visuelembase.Elements.Null))
 				{
 					if (!(ScrollValues.FirstElement.GetValue(GlobalContext) == ScrollAxes[index].CurrentHorizontal))
 					{
 						ScrollValues.FirstElement.SetValue((float)ScrollAxes[index].CurrentHorizontal, GlobalContext);
 					}
 				}
-				if (!object.ReferenceEquals(ScrollValues.SecondElement, glob.Visuelembase.E.yd))
+				if (!object.ReferenceEquals(ScrollValues.SecondElement, glob.Visuelembase.Elements.Null))
 				{
 					if (!(ScrollValues.SecondElement.GetValue(GlobalContext) == ScrollAxes[index].CurrentVertical))
 					{
@@ -1953,13 +1953,13 @@ public virtual void UpdateSelectedElement(System.Int16 index, PELTELOR.ElreVia.C
 					if (!(VerticalBar.GetScrollOffset(GlobalContext) == 0))
 					{
 						ScrollAxes[SelectedIndex].CurrentVertical = (float)VerticalBar.positionBinding.GetValue(GlobalContext);
-						if (!object.ReferenceEquals(ScrollValues.SecondElement, glob.Visuelembase.E.yd))
+						if (!object.ReferenceEquals(ScrollValues.SecondElement, glob.Visuelembase.Elements.Null))
 						{
 							ScrollValues.SecondElement.SetValue((float)ScrollAxes[SelectedIndex].CurrentVertical, GlobalContext);
 						}
 						return;
 					}
-					if (!object.ReferenceEquals(ScrollValues.SecondElement, glob.Visuelembase.E.yd))
+					if (!object.ReferenceEquals(ScrollValues.SecondElement, glob.Visuelembase.Elements.Null))
 					{
 						if (!(VerticalBar.positionBinding.GetValue(GlobalContext) == ScrollValues.SecondElement.GetValue(GlobalContext)))
 						{
@@ -1969,7 +1969,7 @@ public virtual void UpdateSelectedElement(System.Int16 index, PELTELOR.ElreVia.C
 						}
 					}
 					VerticalBar.positionBinding.SetValue((float)ScrollAxes[index].CurrentVertical, GlobalContext);
-					if (!object.ReferenceEquals(ScrollValues.SecondElement, glob.Visuelembase.E.yd))
+					if (!object.ReferenceEquals(ScrollValues.SecondElement, glob.Visuelembase.Elements.Null))
 					{
 						if (!(ScrollValues.SecondElement.GetValue(GlobalContext) == ScrollAxes[index].CurrentVertical))
 						{
@@ -1986,13 +1986,13 @@ public virtual void UpdateSelectedElement(System.Int16 index, PELTELOR.ElreVia.C
 					if (!(HorizontalOnlyBar.GetScrollOffset(GlobalContext) == 0))
 					{
 						ScrollAxes[SelectedIndex].CurrentHorizontal = (float)HorizontalOnlyBar.positionBinding.GetValue(GlobalContext);
-						if (!object.ReferenceEquals(ScrollValues.FirstElement, glob.Visuelembase.E.yd))
+						if (!object.ReferenceEquals(ScrollValues.FirstElement, glob.Visuelembase.Elements.Null))
 						{
 							ScrollValues.FirstElement.SetValue((float)ScrollAxes[SelectedIndex].CurrentHorizontal, GlobalContext);
 						}
 						return;
 					}
-					if (!object.ReferenceEquals(ScrollValues.FirstElement, glob.Visuelembase.E.yd))
+					if (!object.ReferenceEquals(ScrollValues.FirstElement, glob.Visuelembase.Elements.Null))
 					{
 						if (!(HorizontalOnlyBar.positionBinding.GetValue(GlobalContext) == ScrollValues.FirstElement.GetValue(GlobalContext)))
 						{
@@ -2002,7 +2002,7 @@ public virtual void UpdateSelectedElement(System.Int16 index, PELTELOR.ElreVia.C
 						}
 					}
 					HorizontalOnlyBar.positionBinding.SetValue((float)ScrollAxes[index].CurrentHorizontal, GlobalContext);
-					if (!object.ReferenceEquals(ScrollValues.FirstElement, glob.Visuelembase.E.yd))
+					if (!object.ReferenceEquals(ScrollValues.FirstElement, glob.Visuelembase.Elements.Null))
 					{
 						if (!(ScrollValues.FirstElement.GetValue(GlobalContext) == ScrollAxes[index].CurrentHorizontal))
 						{
@@ -2071,7 +2071,7 @@ public override System.Boolean HandleInput(PELTELOR.ElreVia.VisuGenerated.IVisuS
 			HandleInput = (System.Boolean)true;
 			return HandleInput;
 		}
-		if (!object.ReferenceEquals(InputHandler, glob.Visuelembase.E.yd))
+		if (!object.ReferenceEquals(InputHandler, glob.Visuelembase.Elements.Null))
 		{
 			if (!(ElementInfoValue < 0))
 			{
@@ -2125,7 +2125,7 @@ public virtual System.Int16 GetStateCode(PELTELOR.ElreVia.IntegratedVisu.__Gener
 {
 	__GlobalContext glob = (__GlobalContext)GlobalContext;
 	System.Int16 GetStateCode = (short)0;
-	GetStateCode = (System.Int16)glob.Visuelembase.Cs.zf;
+	GetStateCode = (System.Int16)glob.Visuelembase.ElementInfo2.zf;
 	return GetStateCode;
 }
 public virtual System.Int16 GetScrollMargin(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
@@ -2181,16 +2181,16 @@ public virtual System.Int16 RegisterFrame(PELTELOR.ElreVia.IntegratedVisu.__Gene
 	PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC visu = null;
 	__Generated.__Predefined.__IecString visuName = new __Generated.__Predefined.__IecString();
 	System.Int16 instance = (short)0;
-	newName.__MOVE((__Generated.__Predefined.__IecString)info.__aff);
-	if (!(glob.Visuelembase.epz((System.String)newName.value, GlobalContext) > 0))
+	newName.__MOVE((__Generated.__Predefined.__IecString)info.Param1Object);
+	if (!(glob.Visuelembase.epz((System.Char[])newName.value, GlobalContext) > 0))
 	{
-		RegisterFrame = (System.Int16)glob.Visuelembase.Cs.zh;
+		RegisterFrame = (System.Int16)glob.Visuelembase.ElementInfo2.zh;
 		return RegisterFrame;
 	}
-	frameManager = glob.Visuelembase.Ct.aab.aei(GlobalContext);
-	if (object.ReferenceEquals(frameManager, glob.Visuelembase.E.yd))
+	frameManager = glob.Visuelembase.Clients.ActiveStore.aei(GlobalContext);
+	if (object.ReferenceEquals(frameManager, glob.Visuelembase.Elements.Null))
 	{
-		RegisterFrame = (System.Int16)glob.Visuelembase.Cs.zg;
+		RegisterFrame = (System.Int16)glob.Visuelembase.ElementInfo2.zg;
 		return RegisterFrame;
 	}
 	FrameName.__MOVE((__Generated.__Predefined.__IecString)newName);
@@ -2199,12 +2199,12 @@ public virtual System.Int16 RegisterFrame(PELTELOR.ElreVia.IntegratedVisu.__Gene
 	if (Children.Count > 1)
 	{
 		result = (System.Int16)frameManager.SetFrameData((__Generated.__Predefined.__IecString)FrameName, this, GlobalContext);
-		if (!(result == glob.Visuelembase.Qn.dhs))
+		if (!(result == glob.Visuelembase.ResultCodes.dhs))
 		{
 			this.LogFrameMessage(new __Generated.__Predefined.__IecString(40, "Registering a frame failed with result: "), (System.Int16)result, GlobalContext);
 		}
 	}
-	// Each child receives, in info.afg, how many earlier children share its name, starting at 0.
+	// Each child receives, in info.Param2, how many earlier children share its name, starting at 0.
 	// For example, names A, B, A give 0, 0, 1. The map has room for 21 distinct names, and a
 	// failed Add is logged.
 	if ((info.Recursive == true))
@@ -2213,7 +2213,7 @@ public virtual System.Int16 RegisterFrame(PELTELOR.ElreVia.IntegratedVisu.__Gene
 		for (index = 0 ; !(index > Children.Count - 1) ; index++)
 		{
 			visu = Children.Children[index];
-			visuName.__MOVE((__Generated.__Predefined.__IecString)visu.GetName((System.Boolean)false, GlobalContext));
+			visuName.__MOVE((System.String)visu.GetName((System.Boolean)false, GlobalContext));
 			if ((instanceCounts.Contains((__Generated.__Predefined.__IecString)visuName, GlobalContext) == true))
 			{
 				instance = __Generated.__Predefined.__ConversionFunctions.DWORD_TO_INT(instanceCounts.GetValue((__Generated.__Predefined.__IecString)visuName, GlobalContext));
@@ -2222,7 +2222,7 @@ public virtual System.Int16 RegisterFrame(PELTELOR.ElreVia.IntegratedVisu.__Gene
 			{
 				instance = (System.Int16)0;
 			}
-			info.afg = __Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((System.Int16)instance) & 4294967295L;
+			info.Param2 = __Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((System.Int16)instance) & 4294967295L;
 			((PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC)visu).ElementInfo((PELTELOR.ElreVia.VisuGenerated.IVisu_StructElementInfo)info, GlobalContext);
 			if ((instanceCounts.Add((__Generated.__Predefined.__IecString)visuName, __Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((System.Int16)((short)(instance + 1))), GlobalContext) == false))
 			{
@@ -2240,7 +2240,7 @@ public virtual System.Int16 ReportElementInfo(PELTELOR.ElreVia.IntegratedVisu.__
 	{
 		((PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC)Children.Children[SelectedIndex]).ElementInfo((PELTELOR.ElreVia.VisuGenerated.IVisu_StructElementInfo)info, GlobalContext);
 	}
-	ReportElementInfo = (System.Int16)glob.Visuelembase.Cs.zf;
+	ReportElementInfo = (System.Int16)glob.Visuelembase.ElementInfo2.zf;
 	return ReportElementInfo;
 }
 /// <summary>
@@ -2252,7 +2252,7 @@ public override System.Int64 ComputeChecksum(PELTELOR.ElreVia.ConvertedIECCode.I
 	__GlobalContext glob = (__GlobalContext)GlobalContext;
 	System.Int64 ComputeChecksum = 0L;
 	System.Int64 baseChecksum = (long)0;
-	if (!object.ReferenceEquals(DataBinding, glob.Visuelembase.E.yd))
+	if (!object.ReferenceEquals(DataBinding, glob.Visuelembase.Elements.Null))
 	{
 		ComputeChecksum = (glob.Visuelembase.VisuFctAddChecksum(ComputeChecksum, DataBinding.GetChecksum(GlobalContext), GlobalContext) & 4294967295L);
 	}
@@ -2264,11 +2264,11 @@ public override System.Int64 ComputeChecksum(PELTELOR.ElreVia.ConvertedIECCode.I
 		ComputeChecksum = (glob.Visuelembase.VisuFctAddChecksum(ComputeChecksum, HorizontalBar.ComputeChecksum(GlobalContext), GlobalContext) & 4294967295L);
 		ComputeChecksum = (glob.Visuelembase.VisuFctAddChecksum(ComputeChecksum, VerticalBar.ComputeChecksum(GlobalContext), GlobalContext) & 4294967295L);
 		ComputeChecksum = (glob.Visuelembase.VisuFctAddChecksum(ComputeChecksum, HorizontalOnlyBar.ComputeChecksum(GlobalContext), GlobalContext) & 4294967295L);
-		if (!object.ReferenceEquals(ScrollValues.FirstElement, glob.Visuelembase.E.yd))
+		if (!object.ReferenceEquals(ScrollValues.FirstElement, glob.Visuelembase.Elements.Null))
 		{
 			ComputeChecksum = (glob.Visuelembase.VisuFctAddChecksum(ComputeChecksum, ScrollValues.FirstElement.GetChecksum(GlobalContext), GlobalContext) & 4294967295L);
 		}
-		if (!object.ReferenceEquals(ScrollValues.SecondElement, glob.Visuelembase.E.yd))
+		if (!object.ReferenceEquals(ScrollValues.SecondElement, glob.Visuelembase.Elements.Null))
 		{
 			ComputeChecksum = (glob.Visuelembase.VisuFctAddChecksum(ComputeChecksum, ScrollValues.SecondElement.GetChecksum(GlobalContext), GlobalContext) & 4294967295L);
 		}

@@ -263,27 +263,27 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                 key = 3560616238L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    FillAnimation.Transform.ahq.X = System.Convert.ToInt16(value); 
+                    FillAnimation.Transform.Handle.X = System.Convert.ToInt16(value); 
                 }
                 key = 2738717112L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    FillAnimation.Transform.ahq.Y = System.Convert.ToInt16(value); 
+                    FillAnimation.Transform.Handle.Y = System.Convert.ToInt16(value); 
                 }
                 key = 2277200375L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    FillAnimation.Transform.ahr = System.Convert.ToInt16(value); 
+                    FillAnimation.Transform.Index = System.Convert.ToInt16(value); 
                 }
                 key = 1097714728L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    FillAnimation.Transform.ahs = System.Convert.ToInt16(value); 
+                    FillAnimation.Transform.Width = System.Convert.ToInt16(value); 
                 }
                 key = 2858320360L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    FillAnimation.Transform.aht = System.Convert.ToInt16(value); 
+                    FillAnimation.Transform.Depth = System.Convert.ToInt16(value); 
                 }
                 key = 3528305787L;
                 if (values.ContainsKey(key)) {
@@ -928,7 +928,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             // In this branch the width comes from the stored Interaction state rather than from
             // the font. A MinIndex of 2 or less yields a zero-width caption, and anything larger
             // adds a margin of 8.
-            if (ThisGlobalContext.Visuelembase.Ct.zl) {
+            if (ThisGlobalContext.Visuelembase.Clients.IsEnabled) {
                 if(Interaction.MinIndex > 2) {
                     Layout.Width = __ConversionFunctions.DINT_TO_INT(Interaction.MinIndex + 8); 
                 } else {
@@ -954,11 +954,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             bool ret = (bool) false;
             if (!retain) {
                 if(ClientSlotA != -1) {
-                    ThisGlobalContext.Visuelembase.Ct.aqj.ml(ClientSlotA, GlobalContext); 
+                    ThisGlobalContext.Visuelembase.Clients.aqj.ml(ClientSlotA, GlobalContext); 
                     ClientSlotA = 0; 
                 }
                 if(ClientSlotB != -1) {
-                    ThisGlobalContext.Visuelembase.Ct.aqj.ml(ClientSlotB, GlobalContext); 
+                    ThisGlobalContext.Visuelembase.Clients.aqj.ml(ClientSlotB, GlobalContext); 
                     ClientSlotB = 0; 
                 }
             }
@@ -984,7 +984,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                 // After HandleInput raises MinIndex to at least 1, PaintState keeps its last
                 // value.
                 if(Interaction.MinIndex <= 0) {
-                    PaintState = ClientData.GlobalData.ahg.aui(TextStyleCopy.Format, TextElement.Text, ThisGlobalContext.Visuelembase.Ct.zm, proxy, GlobalContext) ; 
+                    PaintState = ClientData.GlobalData.ahg.aui(TextStyleCopy.Format, TextElement.Text, ThisGlobalContext.Visuelembase.Clients.IsLoaded, proxy, GlobalContext) ; 
                 }
             }
             // The toggle is switched on only if it is not already on, and done records that this
@@ -1079,7 +1079,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             // Events of kind awi go to every child and are never consumed. They are skipped when
             // Interaction is the shared sentinel object yd, which is compared by reference, not by
             // value.
-            if ((((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind == ThisGlobalContext.Cmpvisuhandler.Fd.awi) && ((object)Interaction != ThisGlobalContext.Visuelembase.E.yd) && inputEnabled) {
+            if ((((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind == ThisGlobalContext.Cmpvisuhandler.HandlerConstants.awi) && ((object)Interaction != ThisGlobalContext.Visuelembase.Elements.Null) && inputEnabled) {
                 if(ThisGlobalContext.Visuelembase.Gh((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent, PaintState, range, GlobalContext)) {
                     // The range filled in by Gh is deep-copied, so the local range object is not
                     // shared with Interaction.
@@ -1109,12 +1109,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                 if(ThisGlobalContext.Visuelembase.cnu(this, GlobalContext)) {
                     return ret;
                 }
-                if(!((object)InputHandler == ThisGlobalContext.Visuelembase.E.yd)) {
+                if(!((object)InputHandler == ThisGlobalContext.Visuelembase.Elements.Null)) {
                     // The element's own input handler runs only when it is not the sentinel yd,
                     // the element has a non-negative index, and the event kind is akj. A negative
                     // ElementIndex marks the element as having no own handler slot.
                     if(!((int)ElementIndex < (int)0)) {
-                        if(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind == ThisGlobalContext.Cmpvisuhandler.Fd.akj) {
+                        if(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind == ThisGlobalContext.Cmpvisuhandler.HandlerConstants.akj) {
                             ret = input.HandleMouseEvent((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent, ClientData, this, ElementIndex, GlobalContext) ; 
                         }
                     }
@@ -1186,18 +1186,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             base.Initialize(visu, GlobalContext); 
             // The configured color is masked to its low 32 bits (4294967295 = 0xFFFFFFFF). The
             // literal passed to GetColor is the fallback used when the setting is absent.
-            ColorValue = ThisGlobalContext.Visuelembase.Ct.aqf.GetColor(ThisGlobalContext.Visuelems.Ui.epk.GetString(), 4288059030L, (global::PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null, GlobalContext) & 4294967295L; 
+            ColorValue = ThisGlobalContext.Visuelembase.Clients.Style.GetColor(ThisGlobalContext.Visuelems.UiElementAccess.ElementGroupBoxFrameColor.GetString(), 4288059030L, (global::PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null, GlobalContext) & 4294967295L; 
             // The current Depth, 5 unless changed, is passed as the default, so a missing setting
             // keeps it. The result is narrowed back to a short, which changes the caption height
             // computed in Update.
-            Depth = __ConversionFunctions.DINT_TO_INT(ThisGlobalContext.Visuelembase.Ct.aqf.GetDINT(ThisGlobalContext.Visuelems.Ui.eps.GetString(), __ConversionFunctions.INT_TO_DINT(Depth), (global::PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null, GlobalContext));
-            if (ClientSlotA == -1 && ThisGlobalContext.Visuelembase.Ct.zl) {
+            Depth = __ConversionFunctions.DINT_TO_INT(ThisGlobalContext.Visuelembase.Clients.Style.GetDINT(ThisGlobalContext.Visuelems.UiElementAccess.GroupBoxTextFrameBorder.GetString(), __ConversionFunctions.INT_TO_DINT(Depth), (global::PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null, GlobalContext));
+            if (ClientSlotA == -1 && ThisGlobalContext.Visuelembase.Clients.IsEnabled) {
                 ClientSlotA = 0; 
                 if(ClientSlotA == -1) {
                     ThisGlobalContext.Visuelembase.Gb( new __IecString( 70, "Visu.VisuFbGroupBox.Initialize: Registering clientspecific data failed"), ThisGlobalContext.Cmplog.Ku.bwl, GlobalContext); 
                 }
             }
-            if (ClientSlotB == -1 && ThisGlobalContext.Visuelembase.Ct.zl) {
+            if (ClientSlotB == -1 && ThisGlobalContext.Visuelembase.Clients.IsEnabled) {
                 ClientSlotB = 0; 
                 if(ClientSlotB == -1) {
                     ThisGlobalContext.Visuelembase.Gb( new __IecString( 70, "Visu.VisuFbGroupBox.Initialize: Registering clientspecific data failed"), ThisGlobalContext.Cmplog.Ku.bwl, GlobalContext); 
@@ -1343,7 +1343,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             rect.Entries[3].Y = rect.Entries[2].Y; 
             // FontStyle and FontSize are combined with a bitwise OR into a single argument, so
             // their bits must not overlap.
-            ClientData.GlobalData.ahg.aul(rect, TextStyleCopy.Format, text, ThisGlobalContext.Visuelembase.Ct.zm, (TextStyleCopy.FontStyle | TextStyleCopy.FontSize), (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ClientData.GlobalData.ahg.aul(rect, TextStyleCopy.Format, text, ThisGlobalContext.Visuelembase.Clients.IsLoaded, (TextStyleCopy.FontStyle | TextStyleCopy.FontSize), (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             return ret;
         }
 

@@ -93,7 +93,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			this.Visualisation=null;
 			this.RenderData=new LongTriple (GlobalContext);
 			this.ElementIndex=(-1);
-			this.DefaultInputHandler=__globCtx.Visuinputs.Tr.eau;
+			this.DefaultInputHandler=__globCtx.Visuinputs.TriggerAccess.Element;
 			this.IsEnabled=true;
 			this.CustomValue=0;
 			this.SecondaryColor=0;
@@ -119,7 +119,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			// DisplayInfo starts as a reference to a shared object. CreateMultipleUsageInstances
 			// gives the element its own instance before SetValuesGeneric writes into it, so other
 			// elements are not changed with it.
-			this.DisplayInfo=__globCtx.Visuelembase.Ct.zj;
+			this.DisplayInfo=__globCtx.Visuelembase.Clients.Layout;
 			// Animation members stay null until CreateAnimationInstances creates the ones whose
 			// keys are present.
 			this.MoveAnimation=null;
@@ -131,7 +131,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			this.SwitchState=null;
 			this.SelectionState=null;
 			this.CaptionState=null;
-			this.InputHandler=__globCtx.Visuinputs.Tr.eau;
+			this.InputHandler=__globCtx.Visuinputs.TriggerAccess.Element;
 			this.Area=new ElementStateArrayStruct (GlobalContext);
 			this.CachedDisplayInfo=new VisuTextProperties (GlobalContext);
 			this.CurrentValue=0;
@@ -406,27 +406,27 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				_key=(3560616238L);
 				if (values.ContainsKey(_key)) {
 					_value=values[_key];
-					this.MoveAnimation.Transform.ahq.X=System.Convert.ToInt16(_value);
+					this.MoveAnimation.Transform.Handle.X=System.Convert.ToInt16(_value);
 				}
 				_key=(2738717112L);
 				if (values.ContainsKey(_key)) {
 					_value=values[_key];
-					this.MoveAnimation.Transform.ahq.Y=System.Convert.ToInt16(_value);
+					this.MoveAnimation.Transform.Handle.Y=System.Convert.ToInt16(_value);
 				}
 				_key=(2277200375L);
 				if (values.ContainsKey(_key)) {
 					_value=values[_key];
-					this.MoveAnimation.Transform.ahr=System.Convert.ToInt16(_value);
+					this.MoveAnimation.Transform.Index=System.Convert.ToInt16(_value);
 				}
 				_key=(1097714728L);
 				if (values.ContainsKey(_key)) {
 					_value=values[_key];
-					this.MoveAnimation.Transform.ahs=System.Convert.ToInt16(_value);
+					this.MoveAnimation.Transform.Width=System.Convert.ToInt16(_value);
 				}
 				_key=(2858320360L);
 				if (values.ContainsKey(_key)) {
 					_value=values[_key];
-					this.MoveAnimation.Transform.aht=System.Convert.ToInt16(_value);
+					this.MoveAnimation.Transform.Depth=System.Convert.ToInt16(_value);
 				}
 				_key=(3528305787L);
 				if (values.ContainsKey(_key)) {
@@ -908,7 +908,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			bool hasClipRect=false;
 			long checksum=0;
 			// Returns without invalidating anything when ald rejects this client index.
-			if (!__globCtx.Visuelembase.ald(clientIndex, __globCtx.Visuelembase.Ct.bw, GlobalContext)) {
+			if (!__globCtx.Visuelembase.ald(clientIndex, __globCtx.Visuelembase.Clients.Counter, GlobalContext)) {
 				return result;
 			}
 			// The checksum is cut to its low 32 bits because slot.Index is stored with the same
@@ -921,7 +921,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			if (!(((long)(checksum))==((long)(slot.Index)))) {
 				// Area is recomputed for rotation when zl is off, or when there is no move
 				// animation and the base angle is non-zero.
-				if ((!(__globCtx.Visuelembase.Ct.zl))||(((object)this.MoveAnimation)==(__globCtx.Visuelembase.E.yd))&&((int)(this.BaseValues.Angle)!=0)) {
+				if ((!(__globCtx.Visuelembase.Clients.IsEnabled))||(((object)this.MoveAnimation)==(__globCtx.Visuelembase.Elements.Null))&&((int)(this.BaseValues.Angle)!=0)) {
 					__globCtx.Visuelembase.Cn(this.Area, this.BaseValues.Angle, this.ScrollOffset, GlobalContext);
 				}
 				if (this.ClientData.GlobalData.ahg.rt(clipRect, GlobalContext)) {
@@ -971,7 +971,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			bool result=false;
 			// The element counts as static only when every animation member equals E.yd. Any one
 			// of them being present makes Update evaluate animations on each cycle.
-			if ((((((((((((object)this.MoveAnimation)!=(__globCtx.Visuelembase.E.yd))||(((object)this.TimedState)!=(__globCtx.Visuelembase.E.yd)))||(((object)this.ScaleAnimation)!=(__globCtx.Visuelembase.E.yd)))||(((object)this.SwitchState)!=(__globCtx.Visuelembase.E.yd)))||(((object)this.Tooltip)!=(__globCtx.Visuelembase.E.yd)))||(((object)this.TextAnimation)!=(__globCtx.Visuelembase.E.yd)))||(((object)this.CaptionState)!=(__globCtx.Visuelembase.E.yd)))||(((object)this.SelectionState)!=(__globCtx.Visuelembase.E.yd)))||(((object)this.DynamicText)!=(__globCtx.Visuelembase.E.yd)))) {
+			if ((((((((((((object)this.MoveAnimation)!=(__globCtx.Visuelembase.Elements.Null))||(((object)this.TimedState)!=(__globCtx.Visuelembase.Elements.Null)))||(((object)this.ScaleAnimation)!=(__globCtx.Visuelembase.Elements.Null)))||(((object)this.SwitchState)!=(__globCtx.Visuelembase.Elements.Null)))||(((object)this.Tooltip)!=(__globCtx.Visuelembase.Elements.Null)))||(((object)this.TextAnimation)!=(__globCtx.Visuelembase.Elements.Null)))||(((object)this.CaptionState)!=(__globCtx.Visuelembase.Elements.Null)))||(((object)this.SelectionState)!=(__globCtx.Visuelembase.Elements.Null)))||(((object)this.DynamicText)!=(__globCtx.Visuelembase.Elements.Null)))) {
 				this.IsStatic=false;
 			}
 			 else {
@@ -1015,7 +1015,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				// There are two corner conventions: below the version threshold the bottom-right
 				// is inclusive, otherwise it is exclusive. With Left 10 and Width 40 the right
 				// edge is 49 or 50.
-				if ((this.ClientData.GlobalData.aho)<(__globCtx.Cmpvisuhandler.Fd.ala)) {
+				if ((this.ClientData.GlobalData.aho)<(__globCtx.Cmpvisuhandler.HandlerConstants.ala)) {
 					bottomRight.X=((short)(((int)(this.BaseValues.Left))+((int)((int)((int)(this.BaseValues.Width))-(int)(1)))));
 					bottomRight.Y=((short)(((int)(this.BaseValues.Top))+((int)((int)((int)(this.BaseValues.Height))-(int)(1)))));
 				}
@@ -1028,7 +1028,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			}
 			// SelectionState is given the current highlight, commits it and hands back the result,
 			// so it decides the highlight before the client flag is merged.
-			if ((!(((object)this.SelectionState)==(__globCtx.Visuelembase.E.yd)))) {
+			if ((!(((object)this.SelectionState)==(__globCtx.Visuelembase.Elements.Null)))) {
 				this.SelectionState.Committed=(this.IsHighlighted);
 				this.SelectionState.Commit(GlobalContext);
 				this.IsHighlighted=(this.SelectionState.Committed);
@@ -1045,25 +1045,25 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			// were re-pointed at the raw buffers above.
 			translator.GetLanguageText((IVisuStructElementTexts)this.Texts, (IVisuStructDynamicTexts)this.DynamicText, this.Visualisation.GetNamespace(GlobalContext), this.PrimaryText, this.SecondaryText, GlobalContext);
 			if (!((bool)(this.IsStatic))) {
-				if ((!(((object)this.SwitchState)==(__globCtx.Visuelembase.E.yd)))) {
+				if ((!(((object)this.SwitchState)==(__globCtx.Visuelembase.Elements.Null)))) {
 					this.SwitchState.Target=this.CurrentState;
 					this.SwitchState.Refresh(GlobalContext);
 					this.CurrentState=(FlagsStruct)Convert.ChangeType(this.SwitchState.Target.__getDeepCopy(GlobalContext), typeof(FlagsStruct));
 				}
 				if ((!((bool)(this.CurrentState.IsVisible)))) {
-					if ((!(((object)this.CaptionState)==(__globCtx.Visuelembase.E.yd)))) {
+					if ((!(((object)this.CaptionState)==(__globCtx.Visuelembase.Elements.Null)))) {
 						this.CaptionState.cr.__MOVE(this.Caption);
 						this.CaptionState.alb(GlobalContext);
 						this.Caption.__MOVE(this.CaptionState.cr);
 						this.NeedsRedraw=true;
 					}
-					if ((!(((object)this.TextAnimation)==(__globCtx.Visuelembase.E.yd)))) {
+					if ((!(((object)this.TextAnimation)==(__globCtx.Visuelembase.Elements.Null)))) {
 						this.TextAnimation.Target=this.CachedDisplayInfo;
 						this.TextAnimation.Refresh(GlobalContext);
 						this.CachedDisplayInfo=(VisuTextProperties)Convert.ChangeType(this.TextAnimation.Target.__getDeepCopy(GlobalContext), typeof(VisuTextProperties));
 						this.NeedsRedraw=true;
 					}
-					if ((!(((object)this.TimedState)==(__globCtx.Visuelembase.E.yd)))) {
+					if ((!(((object)this.TimedState)==(__globCtx.Visuelembase.Elements.Null)))) {
 						this.TimedState.InputValue=this.Colors.MaskHigh;
 						this.TimedState.OutputValue=this.CurrentValue;
 						this.TimedState.Refresh(GlobalContext);
@@ -1091,19 +1091,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 						}
 						this.NeedsRedraw=true;
 					}
-					if ((!(((object)this.MoveAnimation)==(__globCtx.Visuelembase.E.yd)))) {
+					if ((!(((object)this.MoveAnimation)==(__globCtx.Visuelembase.Elements.Null)))) {
 						// The element's base angle is added to the animation angle just for this
 						// transform and subtracted again afterwards, so the stored aht stays
 						// unchanged between cycles. For example, aht 30 and Angle 15 are applied
 						// as 45, then restored to 30.
-						this.MoveAnimation.Transform.aht=((short)(((int)(this.MoveAnimation.Transform.aht))+(int)(this.BaseValues.Angle)));
+						this.MoveAnimation.Transform.Depth=((short)(((int)(this.MoveAnimation.Transform.Depth))+(int)(this.BaseValues.Angle)));
 						// Four corner points of Area are transformed in place, so this must run
 						// after Cq has rebuilt Area from the base geometry.
 						this.MoveAnimation.ApplyTransform(4, this.Area.Entries, this.ScrollOffset, GlobalContext);
-						this.MoveAnimation.Transform.aht=((short)(((int)(this.MoveAnimation.Transform.aht))-(int)(this.BaseValues.Angle)));
+						this.MoveAnimation.Transform.Depth=((short)(((int)(this.MoveAnimation.Transform.Depth))-(int)(this.BaseValues.Angle)));
 						this.NeedsRedraw=true;
 					}
-					if ((!(((object)this.ScaleAnimation)==(__globCtx.Visuelembase.E.yd)))) {
+					if ((!(((object)this.ScaleAnimation)==(__globCtx.Visuelembase.Elements.Null)))) {
 						this.ScaleAnimation.Points=this.Area;
 						this.ScaleAnimation.ApplyAlignment(GlobalContext);
 						this.Area=(ElementStateArrayStruct)Convert.ChangeType(this.ScaleAnimation.Points.__getDeepCopy(GlobalContext), typeof(ElementStateArrayStruct));
@@ -1157,9 +1157,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				// empty.
 				if (!((look.BorderColor)==(__ConversionFunctions.DINT_TO_DWORD(1)))) {
 					if ((__globCtx.Visuelembase.Bs(this.Texts.Text, GlobalContext))>(0)) {
-						if ((!(((object)this.Tooltip)==(__globCtx.Visuelembase.E.yd)))) {
-							tooltipText=__globCtx.Visuelembase.Ct.zt;
-							tooltipId=(__globCtx.Visuelembase.E.ye)&(long)(4294967295);
+						if ((!(((object)this.Tooltip)==(__globCtx.Visuelembase.Elements.Null)))) {
+							tooltipText=__globCtx.Visuelembase.Clients.ScratchChars;
+							tooltipId=(__globCtx.Visuelembase.Elements.ye)&(long)(4294967295);
 							// The tooltip animation fills Texts and returns the text and id. Texts
 							// is then replaced by a deep copy of its buffer.
 							this.Tooltip.Buffer=this.Texts;
@@ -1172,7 +1172,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 							tooltipText=this.Tooltip.Text;
 							tooltipId=this.Tooltip.Extra;
 						}
-						this.ClientData.GlobalData.ahg.rz(this.Area, this.CachedDisplayInfo.Format, this.Texts.Text, __globCtx.Visuelembase.Ct.zm, (int)(this.CachedDisplayInfo.FontStyle)|(int)(this.CachedDisplayInfo.FontSize), true, this.ClientData, this.ClientData.cb, GlobalContext);
+						this.ClientData.GlobalData.ahg.rz(this.Area, this.CachedDisplayInfo.Format, this.Texts.Text, __globCtx.Visuelembase.Clients.IsLoaded, (int)(this.CachedDisplayInfo.FontStyle)|(int)(this.CachedDisplayInfo.FontSize), true, this.ClientData, this.ClientData.cb, GlobalContext);
 					}
 				}
 			}
@@ -1214,9 +1214,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			VisuFbInput inputHandler=this.InputHandler;
 			// Ready only when both state flags are false and an input handler exists. With a valid
 			// element index, the handler's report must differ from ali.
-			if ((((bool)(this.CurrentState.IsVisible))==(false))&&(((bool)(this.CurrentState.IsEnabled))==(false))&&(!(((object)this.InputHandler)==(__globCtx.Visuelembase.E.yd)))) {
-				if ((!(((object)inputHandler)==(__globCtx.Visuelembase.E.yd)))&&(!((int)(this.ElementIndex)<(0)))) {
-					result=((inputHandler.GetElementInfo(this.ClientData, this, this.ElementIndex, GlobalContext))!=(__globCtx.Visuinputs.Fg.ali));
+			if ((((bool)(this.CurrentState.IsVisible))==(false))&&(((bool)(this.CurrentState.IsEnabled))==(false))&&(!(((object)this.InputHandler)==(__globCtx.Visuelembase.Elements.Null)))) {
+				if ((!(((object)inputHandler)==(__globCtx.Visuelembase.Elements.Null)))&&(!((int)(this.ElementIndex)<(0)))) {
+					result=((inputHandler.GetElementInfo(this.ClientData, this, this.ElementIndex, GlobalContext))!=(__globCtx.Visuinputs.FieldGroupAccess.Start));
 				}
 				 else {
 					result=(true);
@@ -1250,7 +1250,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				if (__globCtx.Visuelembase.Cf(updateRegion, false, GlobalContext)) {
 					// Render data is refreshed during painting only when zl is false; otherwise it
 					// comes from Update or Initialize.
-					if ((!(__globCtx.Visuelembase.Ct.zl))) {
+					if ((!(__globCtx.Visuelembase.Clients.IsEnabled))) {
 						UpdateRenderData(GlobalContext);
 					}
 					proxy=this.ClientData.cb;
@@ -1288,10 +1288,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 								// The dynamic look draws with the colours and line settings copied
 								// from DynamicPlacement in Update, not with the live
 								// DynamicPlacement values.
-								__globCtx.Visuelembase.Ct.aqe.aso(this.Area, this.IsHighlighted, isHorizontal, this.IsEnabled, this.MaxLines, firstColor, secondColor, this.DynamicPosition.LineWidth, lineOffset, this.DynamicPosition.FillPattern, this.DynamicPosition.LineCap, this.DynamicPosition.LineJoin, fillColor, true, this.ClientData, this.ClientData.cb, GlobalContext);
+								__globCtx.Visuelembase.Clients.ElementFactory.aso(this.Area, this.IsHighlighted, isHorizontal, this.IsEnabled, this.MaxLines, firstColor, secondColor, this.DynamicPosition.LineWidth, lineOffset, this.DynamicPosition.FillPattern, this.DynamicPosition.LineCap, this.DynamicPosition.LineJoin, fillColor, true, this.ClientData, this.ClientData.cb, GlobalContext);
 							}
 							 else {
-								__globCtx.Visuelembase.Ct.aqe.amx(this.Area, this.IsHighlighted, isHorizontal, this.IsEnabled, true, this.ClientData, this.RenderData, false, GlobalContext);
+								__globCtx.Visuelembase.Clients.ElementFactory.amx(this.Area, this.IsHighlighted, isHorizontal, this.IsEnabled, true, this.ClientData, this.RenderData, false, GlobalContext);
 							}
 						}
 						 else {
@@ -1309,7 +1309,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 									secondColor=(this.DynamicPosition.ColorMask)&(long)(4294967295);
 									fillColor=(this.DynamicPosition.FillMask)&(long)(4294967295);
 								}
-								__globCtx.Visuelembase.Ct.aqe.aso(this.Area, this.IsHighlighted, isHorizontal, this.IsEnabled, this.MaxLines, firstColor, secondColor, this.DynamicPosition.LineWidth, lineOffset, this.DynamicPosition.FillPattern, this.DynamicPosition.LineCap, this.DynamicPosition.LineJoin, fillColor, true, this.ClientData, this.ClientData.cb, GlobalContext);
+								__globCtx.Visuelembase.Clients.ElementFactory.aso(this.Area, this.IsHighlighted, isHorizontal, this.IsEnabled, this.MaxLines, firstColor, secondColor, this.DynamicPosition.LineWidth, lineOffset, this.DynamicPosition.FillPattern, this.DynamicPosition.LineCap, this.DynamicPosition.LineJoin, fillColor, true, this.ClientData, this.ClientData.cb, GlobalContext);
 							}
 							 else {
 								// Mode 0 and any mode not listed here fall back to Bk.
@@ -1324,7 +1324,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 										// the second colour and the Fq-derived colour as the
 										// first.
 										firstColor=(__globCtx.Visuelembase.Fq(secondColor, 220, GlobalContext))&(long)(4294967295);
-										__globCtx.Visuelembase.Ct.aqe.aso(this.Area, this.IsHighlighted, isHorizontal, this.IsEnabled, this.MaxLines, firstColor, secondColor, 90, lineOffset, gradientType, 0, 0, secondColor, true, this.ClientData, this.ClientData.cb, GlobalContext);
+										__globCtx.Visuelembase.Clients.ElementFactory.aso(this.Area, this.IsHighlighted, isHorizontal, this.IsEnabled, this.MaxLines, firstColor, secondColor, 90, lineOffset, gradientType, 0, 0, secondColor, true, this.ClientData, this.ClientData.cb, GlobalContext);
 									}
 									 else {
 										if ((int)(this.DisplayMode)==(4)) {
@@ -1334,7 +1334,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 											// Mode 4 uses gradient type 2 and passes the two
 											// colours in swapped order compared with mode 2, so
 											// the derived colour is also the fill.
-											__globCtx.Visuelembase.Ct.aqe.aso(this.Area, this.IsHighlighted, isHorizontal, this.IsEnabled, this.MaxLines, secondColor, firstColor, 90, lineOffset, gradientType, 0, 0, firstColor, true, this.ClientData, this.ClientData.cb, GlobalContext);
+											__globCtx.Visuelembase.Clients.ElementFactory.aso(this.Area, this.IsHighlighted, isHorizontal, this.IsEnabled, this.MaxLines, secondColor, firstColor, 90, lineOffset, gradientType, 0, 0, firstColor, true, this.ClientData, this.ClientData.cb, GlobalContext);
 										}
 										 else {
 											__globCtx.Visuelembase.Bk(this.ClientData, proxy, this.CurrentValue, this.MaxLines, this.IsHighlighted, this.Area, GlobalContext);
@@ -1349,46 +1349,46 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 							// afi 0 and 1 select their own flag, and every other value falls
 							// through to xz.
 							if ((int)(this.TextStyle.afi)==(0)) {
-								textFlags=(textFlags|__globCtx.Visuelembase.E.xx)&(long)(4294967295);
+								textFlags=(textFlags|__globCtx.Visuelembase.Elements.xx)&(long)(4294967295);
 							}
 							 else {
 								if ((int)(this.TextStyle.afi)==(1)) {
-									textFlags=(textFlags|__globCtx.Visuelembase.E.xy)&(long)(4294967295);
+									textFlags=(textFlags|__globCtx.Visuelembase.Elements.xy)&(long)(4294967295);
 								}
 								 else {
-									textFlags=(textFlags|__globCtx.Visuelembase.E.xz)&(long)(4294967295);
+									textFlags=(textFlags|__globCtx.Visuelembase.Elements.xz)&(long)(4294967295);
 								}
 							}
 							// yb is always added; yc is added only when bbw is set.
-							textFlags=(textFlags|__globCtx.Visuelembase.E.yb)&(long)(4294967295);
+							textFlags=(textFlags|__globCtx.Visuelembase.Elements.yb)&(long)(4294967295);
 							if ((((bool)(this.TextStyle.bbw)))) {
-								textFlags=(textFlags|__globCtx.Visuelembase.E.yc)&(long)(4294967295);
+								textFlags=(textFlags|__globCtx.Visuelembase.Elements.yc)&(long)(4294967295);
 							}
 							// bby values other than 0, 1 or 2 add no flag for this axis.
 							if ((int)(this.TextStyle.bby)==(0)) {
-								textFlags=(textFlags|__globCtx.Visuelembase.E.baz)&(long)(4294967295);
+								textFlags=(textFlags|__globCtx.Visuelembase.Elements.baz)&(long)(4294967295);
 							}
 							 else {
 								if ((int)(this.TextStyle.bby)==(1)) {
-									textFlags=(textFlags|__globCtx.Visuelembase.E.bba)&(long)(4294967295);
+									textFlags=(textFlags|__globCtx.Visuelembase.Elements.bba)&(long)(4294967295);
 								}
 								 else {
 									if ((int)(this.TextStyle.bby)==(2)) {
-										textFlags=(textFlags|__globCtx.Visuelembase.E.bbb)&(long)(4294967295);
+										textFlags=(textFlags|__globCtx.Visuelembase.Elements.bbb)&(long)(4294967295);
 									}
 								}
 							}
 							// bbz recognises only 0, 4 and 8; other values add no flag.
 							if ((int)(this.TextStyle.bbz)==(0)) {
-								textFlags=(textFlags|__globCtx.Visuelembase.E.bbc)&(long)(4294967295);
+								textFlags=(textFlags|__globCtx.Visuelembase.Elements.bbc)&(long)(4294967295);
 							}
 							 else {
 								if ((int)(this.TextStyle.bbz)==(4)) {
-									textFlags=(textFlags|__globCtx.Visuelembase.E.bbd)&(long)(4294967295);
+									textFlags=(textFlags|__globCtx.Visuelembase.Elements.bbd)&(long)(4294967295);
 								}
 								 else {
 									if ((int)(this.TextStyle.bbz)==(8)) {
-										textFlags=(textFlags|__globCtx.Visuelembase.E.bbe)&(long)(4294967295);
+										textFlags=(textFlags|__globCtx.Visuelembase.Elements.bbe)&(long)(4294967295);
 									}
 								}
 							}
@@ -1463,7 +1463,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 									font.Color=(this.HighlightColor)&(long)(4294967295);
 								}
 							}
-							this.ClientData.GlobalData.ahg.rz(textRect, font, displayText, __globCtx.Visuelembase.Ct.zm, (int)(this.CachedDisplayInfo.FontStyle)|(int)(this.CachedDisplayInfo.FontSize), true, this.ClientData, proxy, GlobalContext);
+							this.ClientData.GlobalData.ahg.rz(textRect, font, displayText, __globCtx.Visuelembase.Clients.IsLoaded, (int)(this.CachedDisplayInfo.FontStyle)|(int)(this.CachedDisplayInfo.FontSize), true, this.ClientData, proxy, GlobalContext);
 						}
 					}
 				}
@@ -1496,21 +1496,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			// Mode 8 reads its secondary and highlight colours from settings, using the given
 			// literal colours when the settings are absent.
 			if ((int)(this.DisplayMode)==(8)) {
-				this.SecondaryColor=(__globCtx.Visuelembase.Ct.aqf.GetColor(__globCtx.Visuelems.Ui.epo.GetString(), (long)(4288059030L), (LongWrapper)null, GlobalContext))&(long)(4294967295);
-				this.HighlightColor=(__globCtx.Visuelembase.Ct.aqf.GetColor(__globCtx.Visuelems.Ui.dtz.GetString(), (long)(4278252543L), (LongWrapper)null, GlobalContext))&(long)(4294967295);
+				this.SecondaryColor=(__globCtx.Visuelembase.Clients.Style.GetColor(__globCtx.Visuelems.UiElementAccess.ElementButtonPressedColor.GetString(), (long)(4288059030L), (LongWrapper)null, GlobalContext))&(long)(4294967295);
+				this.HighlightColor=(__globCtx.Visuelembase.Clients.Style.GetColor(__globCtx.Visuelems.UiElementAccess.ElementButtonPressedFontColor.GetString(), (long)(4278252543L), (LongWrapper)null, GlobalContext))&(long)(4294967295);
 			}
 			UpdateRenderData(GlobalContext);
 			ApplyLineMode(GlobalContext);
 			// Each setting is read with the current field value as the default, so a missing
 			// setting keeps what was configured. The DINT result is narrowed back to INT.
-			this.BorderWidth=(__ConversionFunctions.DINT_TO_INT(__globCtx.Visuelembase.Ct.aqf.GetDINT(__globCtx.Visuelems.Ui.ept.GetString(), __ConversionFunctions.INT_TO_DINT(this.BorderWidth), (LongWrapper)null, GlobalContext)));
-			this.PaddingLeft=(__ConversionFunctions.DINT_TO_INT(__globCtx.Visuelembase.Ct.aqf.GetDINT(__globCtx.Visuelems.Ui.epu.GetString(), __ConversionFunctions.INT_TO_DINT(this.PaddingLeft), (LongWrapper)null, GlobalContext)));
-			this.PaddingTop=(__ConversionFunctions.DINT_TO_INT(__globCtx.Visuelembase.Ct.aqf.GetDINT(__globCtx.Visuelems.Ui.epv.GetString(), __ConversionFunctions.INT_TO_DINT(this.PaddingTop), (LongWrapper)null, GlobalContext)));
-			this.PaddingRight=(__ConversionFunctions.DINT_TO_INT(__globCtx.Visuelembase.Ct.aqf.GetDINT(__globCtx.Visuelems.Ui.epw.GetString(), __ConversionFunctions.INT_TO_DINT(this.PaddingRight), (LongWrapper)null, GlobalContext)));
-			this.PaddingBottom=(__ConversionFunctions.DINT_TO_INT(__globCtx.Visuelembase.Ct.aqf.GetDINT(__globCtx.Visuelems.Ui.epx.GetString(), __ConversionFunctions.INT_TO_DINT(this.PaddingBottom), (LongWrapper)null, GlobalContext)));
+			this.BorderWidth=(__ConversionFunctions.DINT_TO_INT(__globCtx.Visuelembase.Clients.Style.GetDINT(__globCtx.Visuelems.UiElementAccess.ButtonImageFrame.GetString(), __ConversionFunctions.INT_TO_DINT(this.BorderWidth), (LongWrapper)null, GlobalContext)));
+			this.PaddingLeft=(__ConversionFunctions.DINT_TO_INT(__globCtx.Visuelembase.Clients.Style.GetDINT(__globCtx.Visuelems.UiElementAccess.ButtonTextOffsetLeft.GetString(), __ConversionFunctions.INT_TO_DINT(this.PaddingLeft), (LongWrapper)null, GlobalContext)));
+			this.PaddingTop=(__ConversionFunctions.DINT_TO_INT(__globCtx.Visuelembase.Clients.Style.GetDINT(__globCtx.Visuelems.UiElementAccess.ButtonTextOffsetRight.GetString(), __ConversionFunctions.INT_TO_DINT(this.PaddingTop), (LongWrapper)null, GlobalContext)));
+			this.PaddingRight=(__ConversionFunctions.DINT_TO_INT(__globCtx.Visuelembase.Clients.Style.GetDINT(__globCtx.Visuelems.UiElementAccess.ButtonTextOffsetTop.GetString(), __ConversionFunctions.INT_TO_DINT(this.PaddingRight), (LongWrapper)null, GlobalContext)));
+			this.PaddingBottom=(__ConversionFunctions.DINT_TO_INT(__globCtx.Visuelembase.Clients.Style.GetDINT(__globCtx.Visuelems.UiElementAccess.ButtonTextOffsetBottom.GetString(), __ConversionFunctions.INT_TO_DINT(this.PaddingBottom), (LongWrapper)null, GlobalContext)));
 			// A client data id is claimed only if none was set (-1), an input handler exists and
 			// zl is set.
-			if ((((!(((object)this.InputHandler)==(__globCtx.Visuelembase.E.yd)))&&(((int)(this.ClientDataId)==(-1))))&&(__globCtx.Visuelembase.Ct.zl))) {
+			if ((((!(((object)this.InputHandler)==(__globCtx.Visuelembase.Elements.Null)))&&(((int)(this.ClientDataId)==(-1))))&&(__globCtx.Visuelembase.Clients.IsEnabled))) {
 				this.ClientDataId=(0);
 			}
 			return result;
@@ -1554,7 +1554,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				// The client data id is released only outside a copy and only when one was
 				// assigned. Afterwards it is reset to 0, not to -1.
 				if ((int)(this.ClientDataId)!=(-1)) {
-					__globCtx.Visuelembase.Ct.aqj.ml(this.ClientDataId, GlobalContext);
+					__globCtx.Visuelembase.Clients.aqj.ml(this.ClientDataId, GlobalContext);
 					this.ClientDataId=(0);
 				}
 			}
@@ -1584,7 +1584,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			// A local copy of the handler is used for dispatch. The default handler is always
 			// called afterwards, and its result is ignored.
 			if (!this.CurrentState.IsVisible) {
-				if (!(((object)this.InputHandler)==(__globCtx.Visuelembase.E.yd))) {
+				if (!(((object)this.InputHandler)==(__globCtx.Visuelembase.Elements.Null))) {
 					// A negative element index means no index has been assigned, so the specific
 					// handler is skipped.
 					if (!((int)this.ElementIndex < (int)0)) {
@@ -1600,21 +1600,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			short result=0;
 			VisuFbInput inputHandler=this.InputHandler;
 			bool isInactive=false;
-			if ((!(((object)inputHandler)==(__globCtx.Visuelembase.E.yd)))&&(!((int)(this.ElementIndex)<(0)))) {
-				isInactive=((inputHandler.GetElementInfo(this.ClientData, this, this.ElementIndex, GlobalContext))==(__globCtx.Visuinputs.Fg.ali));
+			if ((!(((object)inputHandler)==(__globCtx.Visuelembase.Elements.Null)))&&(!((int)(this.ElementIndex)<(0)))) {
+				isInactive=((inputHandler.GetElementInfo(this.ClientData, this, this.ElementIndex, GlobalContext))==(__globCtx.Visuinputs.FieldGroupAccess.Start));
 			}
 			// For the bjf request only the enabled flag is returned, as 0 or 1. Every other
 			// request goes through Bl.
-			if ((__globCtx.Visuelembase.Cs.bjf)==(((StructElementInfo)info).RequestedInfo)) {
-				((StructElementInfo)info).aff=((long)(__ConversionFunctions.BOOL_TO_DWORD(this.CurrentState.IsEnabled)))&(long)(4294967295);
-				result=(__globCtx.Visuelembase.Cs.zf);
+			if ((__globCtx.Visuelembase.ElementInfo2.bjf)==(((StructElementInfo)info).RequestedInfo)) {
+				((StructElementInfo)info).Param1=((long)(__ConversionFunctions.BOOL_TO_DWORD(this.CurrentState.IsEnabled)))&(long)(4294967295);
+				result=(__globCtx.Visuelembase.ElementInfo2.zf);
 			}
 			 else {
 				// The index is passed through a wrapper so Bl can assign it; the new value is
 				// written back to ElementIndex.
 				IntWrapper indexRef=new IntWrapper(this.ElementIndex);
 				ElementGeometry geometry=this.BaseValues;
-				bool isActive=((!(((object)this.InputHandler)==(__globCtx.Visuelembase.E.yd)))&&(((bool)isInactive)==(false)));
+				bool isActive=((!(((object)this.InputHandler)==(__globCtx.Visuelembase.Elements.Null)))&&(((bool)isInactive)==(false)));
 				short status=__globCtx.Visuelembase.Bl((StructElementInfo)info, (bool)this.CurrentState.IsVisible, (bool)this.CurrentState.IsEnabled, isActive, indexRef, geometry, GlobalContext);
 				this.ElementIndex=indexRef.value;
 				result=(status);
@@ -1626,26 +1626,26 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			long result=0;
 			long partChecksum=0;
 			bool includeClientState=false;
-			if ((!(((object)this.MoveAnimation)==(__globCtx.Visuelembase.E.yd)))) {
+			if ((!(((object)this.MoveAnimation)==(__globCtx.Visuelembase.Elements.Null)))) {
 				partChecksum=(this.MoveAnimation.cs(GlobalContext))&(long)(4294967295);
 				result=(__globCtx.Visuelembase.VisuFctAddChecksum(result, partChecksum, GlobalContext))&(long)(4294967295);
 			}
-			if ((!(((object)this.ScaleAnimation)==(__globCtx.Visuelembase.E.yd)))) {
+			if ((!(((object)this.ScaleAnimation)==(__globCtx.Visuelembase.Elements.Null)))) {
 				result=(__globCtx.Visuelembase.VisuFctAddChecksum(result, this.ScaleAnimation.cs(GlobalContext), GlobalContext))&(long)(4294967295);
 			}
-			if ((!(((object)this.SelectionState)==(__globCtx.Visuelembase.E.yd)))) {
+			if ((!(((object)this.SelectionState)==(__globCtx.Visuelembase.Elements.Null)))) {
 				result=(__globCtx.Visuelembase.VisuFctAddChecksum(result, this.SelectionState.Checksum(GlobalContext), GlobalContext))&(long)(4294967295);
 			}
-			if ((!(((object)this.TimedState)==(__globCtx.Visuelembase.E.yd)))) {
+			if ((!(((object)this.TimedState)==(__globCtx.Visuelembase.Elements.Null)))) {
 				result=(__globCtx.Visuelembase.VisuFctAddChecksum(result, this.TimedState.GetChecksum(GlobalContext), GlobalContext))&(long)(4294967295);
 			}
-			if ((!(((object)this.TextAnimation)==(__globCtx.Visuelembase.E.yd)))) {
+			if ((!(((object)this.TextAnimation)==(__globCtx.Visuelembase.Elements.Null)))) {
 				result=(__globCtx.Visuelembase.VisuFctAddChecksum(result, this.TextAnimation.GetChecksum(GlobalContext), GlobalContext))&(long)(4294967295);
 			}
-			if ((!(((object)this.Tooltip)==(__globCtx.Visuelembase.E.yd)))) {
+			if ((!(((object)this.Tooltip)==(__globCtx.Visuelembase.Elements.Null)))) {
 				result=(__globCtx.Visuelembase.VisuFctAddChecksum(result, this.Tooltip.GetChecksum(GlobalContext), GlobalContext))&(long)(4294967295);
 			}
-			if ((!(((object)this.SwitchState)==(__globCtx.Visuelembase.E.yd)))) {
+			if ((!(((object)this.SwitchState)==(__globCtx.Visuelembase.Elements.Null)))) {
 				result=(__globCtx.Visuelembase.VisuFctAddChecksum(result, this.SwitchState.GetChecksum(GlobalContext), GlobalContext))&(long)(4294967295);
 			}
 			// The text part is always included, even with no DynamicText, so changes to the
@@ -1655,11 +1655,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			includeClientState=true;
 			// The client flag enters the checksum only while an input handler is present, so
 			// toggling IsClientOk redraws only interactive buttons.
-			if ((!(((object)this.InputHandler)==(__globCtx.Visuelembase.E.yd)))&&(((bool)(includeClientState)))) {
+			if ((!(((object)this.InputHandler)==(__globCtx.Visuelembase.Elements.Null)))&&(((bool)(includeClientState)))) {
 				partChecksum=(__ConversionFunctions.BOOL_TO_UDINT(this.IsClientOk))&(long)(4294967295);
 				result=(__globCtx.Visuelembase.VisuFctAddChecksum(result, partChecksum, GlobalContext))&(long)(4294967295);
 			}
-			if ((!(((object)this.CaptionState)==(__globCtx.Visuelembase.E.yd)))) {
+			if ((!(((object)this.CaptionState)==(__globCtx.Visuelembase.Elements.Null)))) {
 				result=(__globCtx.Visuelembase.VisuFctAddChecksum(result, this.CaptionState.cs(GlobalContext), GlobalContext))&(long)(4294967295);
 			}
 			// ErrorCode is folded in last and without the 32-bit mask, so setting or clearing an

@@ -306,7 +306,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.dataserverinterfaces.DataServerNode node                          = null                        ;
 			
 			// Levels this element does not take part in are skipped without touching the slot.
-			if ( ! __gc__.Visuelembase.ald ( level , __gc__.Visuelembase.Ct.bw , GlobalContext ) )
+			if ( ! __gc__.Visuelembase.ald ( level , __gc__.Visuelembase.Clients.Counter , GlobalContext ) )
 				 return GetUpdateRects ;
 			
 			
@@ -342,7 +342,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				
 				// If the element moved, the old rectangle is also invalidated so no stale pixels
 				// stay behind. A deep copy is stored because updateRect is rebuilt on every call.
-				if ( ! ( slot.Handler == __gc__.Visuelembase.E.yd ) ) {PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle previous ; PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle current ; bool same ; previous = slot.Handler;current = updateRect;same = __gc__.Visuelembase.Ca ( previous , current , GlobalContext );if ( ! (same ) ){  ClientData.GlobalData.bx.tf ( slot.Handler , GlobalContext );}; slot.Handler = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(updateRect.__getDeepCopy(GlobalContext))) ; }
+				if ( ! ( slot.Handler == __gc__.Visuelembase.Elements.Null ) ) {PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle previous ; PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle current ; bool same ; previous = slot.Handler;current = updateRect;same = __gc__.Visuelembase.Ca ( previous , current , GlobalContext );if ( ! (same ) ){  ClientData.GlobalData.bx.tf ( slot.Handler , GlobalContext );}; slot.Handler = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(updateRect.__getDeepCopy(GlobalContext))) ; }
 				return GetUpdateRects ;
 				
 			} else {
@@ -357,12 +357,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 					if ( ! ( GetClientIndex (GlobalContext )== SelectedIndex ) ){
 						ClientData.GlobalData.cjp.bkg(GlobalContext);
 						info.Recursive = true;
-						info.aff = 2L;
-						info.RequestedInfo = __gc__.Visuelembase.Cs.yy;
+						info.Param1 = 2L;
+						info.RequestedInfo = __gc__.Visuelembase.ElementInfo2.yy;
 						
 						// The data-server node for the old page is built only when both Ux.exz and
 						// Ux.eye exist.
-						if ( ! ( __gc__.Visuelems.Ux.exz == __gc__.Visuelembase.E.yd ) && ! ( __gc__.Visuelems.Ux.eye == __gc__.Visuelembase.E.yd ) ) {
+						if ( ! ( __gc__.Visuelems.UxElementAccess.ReadLink == __gc__.Visuelembase.Elements.Null ) && ! ( __gc__.Visuelems.UxElementAccess.WriteLink == __gc__.Visuelembase.Elements.Null ) ) {
 							visu = Children.Children [(int)GetClientIndex (GlobalContext ) ];
 							itemName.__MOVE ( visu.GetName ( false , GlobalContext ) );
 							sameNameCount = (short)0;
@@ -391,24 +391,24 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 							itemName.__MOVE ( PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__CONCAT ( "." , itemName ) );
 							
 							fullPath.__MOVE ( PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__CONCAT ( FrameName , itemName ) );
-							info.__afg = __gc__.Visuelems.Ux.exz.eyc ( fullPath , GlobalContext );
+							info.Param2Object = __gc__.Visuelems.UxElementAccess.ReadLink.GetDataServerItem ( fullPath , GlobalContext );
 							
-							node = (PELTELOR.ElreVia.IntegratedVisu.__Generated.dataserverinterfaces.DataServerNode)info.__afg;
+							node = (PELTELOR.ElreVia.IntegratedVisu.__Generated.dataserverinterfaces.DataServerNode)info.Param2Object;
 							// Walks up parent nodes while CheckFrameName accepts the path. A
 							// rejected path sets node to null, which ends the loop.
-							while ( node != __gc__.Visuelembase.E.yd ) {
-								if ( CheckFrameName ( fullPath , GlobalContext ) ) { node.Parent = __gc__.Visuelems.Ux.exz.eyc ( fullPath , GlobalContext ); node = node.Parent; } else { node = null; }
+							while ( node != __gc__.Visuelembase.Elements.Null ) {
+								if ( CheckFrameName ( fullPath , GlobalContext ) ) { node.Parent = __gc__.Visuelems.UxElementAccess.ReadLink.GetDataServerItem ( fullPath , GlobalContext ); node = node.Parent; } else { node = null; }
 							}
 							
-							__gc__.Visuelems.Ux.eye.eyf(true, GlobalContext);
+							__gc__.Visuelems.UxElementAccess.WriteLink.ReadDataServerValue(true, GlobalContext);
 						}
 						// Reread because the block above may have been skipped.
 						visu = Children.Children [(int)GetClientIndex (GlobalContext ) ];
 						
 						((PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC)visu).ElementInfo((PELTELOR.ElreVia.VisuGenerated.IVisu_StructElementInfo)info, GlobalContext )	;
 						
-						if ( ! ( __gc__.Visuelems.Ux.eye == __gc__.Visuelembase.E.yd ) ) {
-							__gc__.Visuelems.Ux.eye.eyi ( GlobalContext );
+						if ( ! ( __gc__.Visuelems.UxElementAccess.WriteLink == __gc__.Visuelembase.Elements.Null ) ) {
+							__gc__.Visuelems.UxElementAccess.WriteLink.GetDataServerMax ( GlobalContext );
 						}
 						// The client index is switched before the new page is fetched, so the page
 						// sees itself as active when it receives its ElementInfo.
@@ -417,13 +417,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 						
 						// Flags the new page through SetVisuFlagsInternal with E.yl before it
 						// receives its ElementInfo.
-						visu.SetVisuFlagsInternal(__gc__.Visuelembase.E.yl, 1L, GlobalContext);
-						info.aff = 1L;
+						visu.SetVisuFlagsInternal(__gc__.Visuelembase.Elements.yl, 1L, GlobalContext);
+						info.Param1 = 1L;
 						
 						((PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC)visu).ElementInfo((PELTELOR.ElreVia.VisuGenerated.IVisu_StructElementInfo)info, GlobalContext );
 						
-						if ( ! ( __gc__.Visuelems.Ux.eye == __gc__.Visuelembase.E.yd ) ) {
-							__gc__.Visuelems.Ux.eye.eyi ( GlobalContext );
+						if ( ! ( __gc__.Visuelems.UxElementAccess.WriteLink == __gc__.Visuelembase.Elements.Null ) ) {
+							__gc__.Visuelems.UxElementAccess.WriteLink.GetDataServerMax ( GlobalContext );
 						}
 						// The whole region is invalidated after a switch because the headers and
 						// the content both change.
@@ -474,18 +474,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			long                   checksum                     = 0                     ;
 			long                   partial                    = 0                   ;
 			
-			if ( ! ( ValueSource == __gc__.Visuelembase.E.yd ) ){
+			if ( ! ( ValueSource == __gc__.Visuelembase.Elements.Null ) ){
 				checksum = ( __gc__.Visuelembase.VisuFctAddChecksum ( checksum , ValueSource.GetChecksum ( GlobalContext ) , GlobalContext ) & 0xFFFFFFFF );
 			}
 			
-			if ( ! ( DataBinding == __gc__.Visuelembase.E.yd ) ){
+			if ( ! ( DataBinding == __gc__.Visuelembase.Elements.Null ) ){
 				checksum = ( __gc__.Visuelembase.VisuFctAddChecksum ( checksum , DataBinding.GetChecksum ( GlobalContext ) , GlobalContext ) & 0xFFFFFFFF );
 			}
 			
 			partial = ( base.ComputeChecksum ( GlobalContext ) & 0xFFFFFFFF );
 			checksum = ( __gc__.Visuelembase.VisuFctAddChecksum ( checksum , partial , GlobalContext ) & 0xFFFFFFFF );
 			
-			if ( ! ( navigationState == __gc__.Visuelembase.E.yd ) ){
+			if ( ! ( navigationState == __gc__.Visuelembase.Elements.Null ) ){
 				// Side effect: this copies the current navigation state so a scroll by the arrows
 				// alone also changes the checksum and triggers a redraw.
 				previousNavigationState.State = (ElementState)((navigationState.State).__getDeepCopy(GlobalContext)) ;
@@ -520,7 +520,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				
 			}
 			// Ct.bbh overrides everything and marks the element dynamic.
-			if ( __gc__.Visuelembase.Ct.bbh ){
+			if ( __gc__.Visuelembase.Clients.IsReady ){
 				IsStatic = false;
 			}
 			
@@ -576,7 +576,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 					return Update ;
 				}
 				
-				if ( ! ( ValueSource == __gc__.Visuelembase.E.yd ) ){
+				if ( ! ( ValueSource == __gc__.Visuelembase.Elements.Null ) ){
 					
 					// The bound value is converted from REAL. Values outside 0..Children.Count-1
 					// are ignored and the current page stays.
@@ -590,7 +590,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			}
 			
 			// Only the shown page is updated, and only when Ct.zl is set.
-			if ( __gc__.Visuelembase.Ct.zl ){
+			if ( __gc__.Visuelembase.Clients.IsEnabled ){
 				if ( SelectedIndex >= (short)0 && SelectedIndex < Children.Count ){
 					
 					((PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC)Children.Children [(int)SelectedIndex ]).Update(GlobalContext);
@@ -616,15 +616,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			halfWidth = (short)((int)((int)(buttonRect.Entries [1].X-buttonRect.Entries [0].X)/(int)2));
 			buttonRect.Entries [1].X = (short)((int)buttonRect.Entries [0].X+(int)halfWidth);
 			buttonRect.Entries [2].X = (short)((int)buttonRect.Entries [0].X+(int)halfWidth);
-			__gc__.Visuelembase.Ct.aqe.amx ( buttonRect , GetScrollLeftEnabled ( GlobalContext ) , true , true , true , ClientData , frame , false , GlobalContext );
+			__gc__.Visuelembase.Clients.ElementFactory.amx ( buttonRect , GetScrollLeftEnabled ( GlobalContext ) , true , true , true , ClientData , frame , false , GlobalContext );
 			if ( GetScrollLeftEnabled ( GlobalContext ) ){
 				
-				__gc__.Visuelembase.Ct.aqe.axf ( buttonRect , GetScrollLeftEnabled ( GlobalContext ) , textBrush , (short)2 , ClientData , GlobalContext );
+				__gc__.Visuelembase.Clients.ElementFactory.axf ( buttonRect , GetScrollLeftEnabled ( GlobalContext ) , textBrush , (short)2 , ClientData , GlobalContext );
 			} else {
 				
 				// A disabled left arrow uses the inactive brush only when the first visible tab is
 				// already 0. Otherwise it uses the active brush.
-				__gc__.Visuelembase.Ct.aqe.axf ( buttonRect , GetScrollLeftEnabled ( GlobalContext ) , ( (GetCurrentTab (GlobalContext ))== (short)0 )  ? inactiveBrush  : activeBrush , (short)2 , ClientData , GlobalContext );
+				__gc__.Visuelembase.Clients.ElementFactory.axf ( buttonRect , GetScrollLeftEnabled ( GlobalContext ) , ( (GetCurrentTab (GlobalContext ))== (short)0 )  ? inactiveBrush  : activeBrush , (short)2 , ClientData , GlobalContext );
 			}
 			// All four corners move by halfWidth. The right arrow keeps the left arrow's width,
 			// even when the original width was odd.
@@ -632,15 +632,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			buttonRect.Entries [1].X = (short)((int)buttonRect.Entries [1].X+(int)halfWidth);
 			buttonRect.Entries [2].X = (short)((int)buttonRect.Entries [2].X+(int)halfWidth);
 			buttonRect.Entries [3].X = (short)((int)buttonRect.Entries [3].X+(int)halfWidth);
-			__gc__.Visuelembase.Ct.aqe.amx ( buttonRect , GetScrollRightEnabled ( GlobalContext ) , true , true , true , ClientData , frame , false , GlobalContext );
+			__gc__.Visuelembase.Clients.ElementFactory.amx ( buttonRect , GetScrollRightEnabled ( GlobalContext ) , true , true , true , ClientData , frame , false , GlobalContext );
 			if ( GetScrollRightEnabled ( GlobalContext ) ){
 				
-				__gc__.Visuelembase.Ct.aqe.axf ( buttonRect , GetScrollRightEnabled ( GlobalContext ) , textBrush , (short)3 , ClientData , GlobalContext );
+				__gc__.Visuelembase.Clients.ElementFactory.axf ( buttonRect , GetScrollRightEnabled ( GlobalContext ) , textBrush , (short)3 , ClientData , GlobalContext );
 			} else {
 				
 				// The right arrow is greyed once no further tab can be scrolled in. For example,
 				// with 6 pages and 3 visible (with buttons), it is greyed at first tab 3 or later.
-				__gc__.Visuelembase.Ct.aqe.axf ( buttonRect , GetScrollRightEnabled ( GlobalContext ) , ( GetCurrentTab (GlobalContext )>= (short)((int)Children.Count-(int)GetVisibleTabCount (true , GlobalContext )) ) ? inactiveBrush : activeBrush , (short)3 , ClientData , GlobalContext );
+				__gc__.Visuelembase.Clients.ElementFactory.axf ( buttonRect , GetScrollRightEnabled ( GlobalContext ) , ( GetCurrentTab (GlobalContext )>= (short)((int)Children.Count-(int)GetVisibleTabCount (true , GlobalContext )) ) ? inactiveBrush : activeBrush , (short)3 , ClientData , GlobalContext );
 			}
 			
 			return result                  ;
@@ -756,16 +756,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			bool        handleSelf                  = (bool)false                 ;
 			bool        forwardToChild                      = (bool)false                 ;
 			
-			result = ( __gc__.Visuelembase.Cv.aaz & 0xFFFFFFFF );
-			if ( mode == __gc__.Visuelembase.Cv.aau ){
+			result = ( __gc__.Visuelembase.InputActions.aaz & 0xFFFFFFFF );
+			if ( mode == __gc__.Visuelembase.InputActions.aau ){
 				// If the id at this depth matches, the element handles the request itself only
 				// when the path ends here (next id is Cv.abj) or depth has reached Cv.abk.
 				// Otherwise the request goes on to the child.
 				if ( idPath [(int)depth ] == elementId ){
 					handleSelf = true;
-					if ( depth < __gc__.Visuelembase.Cv.abk ){
+					if ( depth < __gc__.Visuelembase.InputActions.abk ){
 						
-						handleSelf = ( idPath [(int)((int)depth+(int)1) ] == __gc__.Visuelembase.Cv.abj );
+						handleSelf = ( idPath [(int)((int)depth+(int)1) ] == __gc__.Visuelembase.InputActions.abj );
 					}
 					if ( ! ( handleSelf ) ){
 						
@@ -777,7 +777,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 					handleSelf = false;
 				}
 				
-			} else if ( mode == __gc__.Visuelembase.Cv.aav ){
+			} else if ( mode == __gc__.Visuelembase.InputActions.aav ){
 				if ( target == Target ){
 					handleSelf = true;
 				} else {
@@ -836,9 +836,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				tabFrame.lh = ( textColor & 0xFFFFFFFF );
 				activeBrush.Background = ( tabFrame.tw & 0xFFFFFFFF );
 				activeBrush.Foreground = ( tabFrame.tw & 0xFFFFFFFF );
-				inactiveBrush.Background = ( __gc__.Visuelembase.E.apy & 0xFFFFFFFF );
-				inactiveBrush.Foreground = ( __gc__.Visuelembase.E.apy & 0xFFFFFFFF );
-				textBrush.Background = ( __gc__.Visuelembase.Ct.aqf.GetColor(__gc__.Visuelems.Ui.dtx.GetString(), 0xFF00F3FF, (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext) & 0xFFFFFFFF );
+				inactiveBrush.Background = ( __gc__.Visuelembase.Elements.ColorGray & 0xFFFFFFFF );
+				inactiveBrush.Foreground = ( __gc__.Visuelembase.Elements.ColorGray & 0xFFFFFFFF );
+				textBrush.Background = ( __gc__.Visuelembase.Clients.Style.GetColor(__gc__.Visuelems.UiElementAccess.ElementControlHighlightColor.GetString(), 0xFF00F3FF, (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext) & 0xFFFFFFFF );
 				textBrush.Foreground = ( textBrush.Background & 0xFFFFFFFF );
 			} else {
 				headerFrame.tw = ( fillColor & 0xFFFFFFFF );
@@ -849,10 +849,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				tabFrame.tw = ( __gc__.Visuelembase.Fq ( fillColor , (int)161 , GlobalContext ) & 0xFFFFFFFF );
 				tabFrame.lh = ( __gc__.Visuelembase.Fq ( fillColor , (int)182 , GlobalContext ) & 0xFFFFFFFF );
 				tabFrame.afj = ( __gc__.Visuelembase.Fq ( fillColor , (int)43 , GlobalContext ) & 0xFFFFFFFF );
-				activeBrush.Background = ( __gc__.Visuelembase.E.apv & 0xFFFFFFFF );
-				activeBrush.Foreground = ( __gc__.Visuelembase.E.apv & 0xFFFFFFFF );
-				inactiveBrush.Background = ( __gc__.Visuelembase.E.apy & 0xFFFFFFFF );
-				inactiveBrush.Foreground = ( __gc__.Visuelembase.E.apy & 0xFFFFFFFF );
+				activeBrush.Background = ( __gc__.Visuelembase.Elements.ColorBlack & 0xFFFFFFFF );
+				activeBrush.Foreground = ( __gc__.Visuelembase.Elements.ColorBlack & 0xFFFFFFFF );
+				inactiveBrush.Background = ( __gc__.Visuelembase.Elements.ColorGray & 0xFFFFFFFF );
+				inactiveBrush.Foreground = ( __gc__.Visuelembase.Elements.ColorGray & 0xFFFFFFFF );
 				textBrush.Background = ( activeBrush.Background & 0xFFFFFFFF );
 				textBrush.Foreground = ( activeBrush.Background & 0xFFFFFFFF );
 			}
@@ -1011,7 +1011,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 						paintChild = true;
 						if ( displayMode == (short)0 ){
 							
-							__gc__.Visuelembase.Ct.aqe.amx ( contentRect , false , true , false , true , ClientData , headerFrame , false , GlobalContext );
+							__gc__.Visuelembase.Clients.ElementFactory.amx ( contentRect , false , true , false , true , ClientData , headerFrame , false , GlobalContext );
 						} else if ( displayMode == (short)8 ){
 							colors.Foreground = ( fillColor & 0xFFFFFFFF );
 							ClientData.GlobalData.ahg.qj ( contentRect , 0 , look , colors , true , ClientData , proxy , GlobalContext );
@@ -1065,7 +1065,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 							PaintScrollButtons ( tabRect , headerFrame , GlobalContext );
 						}
 					}
-					if ( __gc__.Visuelembase.Ct.zl ){
+					if ( __gc__.Visuelembase.Clients.IsEnabled ){
 						paintNormal = true;
 						paintBackground = false;
 						if ( paintChild ){
@@ -1190,12 +1190,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			displayMode = ( __gc__.Visuelembase.Gi ( GlobalContext ) );
 			
 			labelFormat.FontStyle = (short)0;
-			labelFormat.Format = ( (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FontStruct)__gc__.Visuelembase.Ct.aqf.GetFont(__gc__.Visuelems.Ui.epj.GetString(), (PELTELOR.ElreVia.VisuGenerated.IVisuStructFont)defaultFont, (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext) );
+			labelFormat.Format = ( (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FontStruct)__gc__.Visuelembase.Clients.Style.GetFont(__gc__.Visuelems.UiElementAccess.FontStandard.GetString(), (PELTELOR.ElreVia.VisuGenerated.IVisuStructFont)defaultFont, (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext) );
 			alignment = textAlignment;
 			// textAlignment is reset to left before the lookup, so the style default is left
 			// alignment.
 			textAlignment.__MOVE ( ( __GlobalContext.LeftAlign ) );
-			alignment = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ( __gc__.Visuelembase.Ct.aqf.GetString ( __gc__.Visuelems.Ui.epp.GetString() , alignment.GetString() , (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext ) );
+			alignment = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ( __gc__.Visuelembase.Clients.Style.GetString ( __gc__.Visuelems.UiElementAccess.TabControlHorizontalAlignment.GetString() , alignment.GetString() , (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext ) );
 			// The alignment maps to FontStyle: "HCENTER" gives 1, "RIGHT" gives 2, and anything
 			// else gives 0 (left).
 			if ( alignment.Equals((object)"HCENTER" ) ){
@@ -1208,23 +1208,23 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				
 				labelFormat.FontStyle = (short)0;
 			}
-			innerMargin = ( PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT ( __gc__.Visuelembase.Ct.aqf.GetDINT ( __gc__.Visuelems.Ui.epq.GetString() , PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DINT ( innerMargin ) , (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext ) ) );
+			innerMargin = ( PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT ( __gc__.Visuelembase.Clients.Style.GetDINT ( __gc__.Visuelems.UiElementAccess.TabControlFrameBorder.GetString() , PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DINT ( innerMargin ) , (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext ) ) );
 			
 			
 			// Non-active tabs start from a copy of the label format. Only in display mode 8 can
 			// they get their own text colour.
 			textFormat = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties)(labelFormat.__getDeepCopy(GlobalContext)));
 			if ( displayMode == (short)8 ){
-				fillColor = ( __gc__.Visuelembase.Ct.aqf.GetColor(__gc__.Visuelems.Ui.epl.GetString(), 0xFFBEBEBE, (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext) & 0xFFFFFFFF );
-				selectedTextColor = ( __gc__.Visuelembase.Ct.aqf.GetColor(__gc__.Visuelems.Ui.epm.GetString(), 0xFF505050, (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext) & 0xFFFFFFFF );
-				{ PELTELOR.ElreVia.ConvertedIECCode.LongWrapper __atype_0 = new PELTELOR.ElreVia.ConvertedIECCode.LongWrapper(); __atype_0.value = colorResult; long __atype_result_ = __gc__.Visuelembase.Ct.aqf.GetColor(__gc__.Visuelems.Ui.epn.GetString(), 0xFFFFFFFF, __atype_0, GlobalContext) ; colorResult = __atype_0.value ; textColor = ( __atype_result_ & 0xFFFFFFFF ); } ;
+				fillColor = ( __gc__.Visuelembase.Clients.Style.GetColor(__gc__.Visuelems.UiElementAccess.ElementControlBrightColor.GetString(), 0xFFBEBEBE, (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext) & 0xFFFFFFFF );
+				selectedTextColor = ( __gc__.Visuelembase.Clients.Style.GetColor(__gc__.Visuelems.UiElementAccess.ElementControlDarkColor.GetString(), 0xFF505050, (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext) & 0xFFFFFFFF );
+				{ PELTELOR.ElreVia.ConvertedIECCode.LongWrapper __atype_0 = new PELTELOR.ElreVia.ConvertedIECCode.LongWrapper(); __atype_0.value = colorResult; long __atype_result_ = __gc__.Visuelembase.Clients.Style.GetColor(__gc__.Visuelems.UiElementAccess.FontDefaultBrightColor.GetString(), 0xFFFFFFFF, __atype_0, GlobalContext) ; colorResult = __atype_0.value ; textColor = ( __atype_result_ & 0xFFFFFFFF ); } ;
 				// The text colour from the style is applied only when GetColor reports the result
 				// Rh.dow. Otherwise tabs keep the label font colour.
 				if ( colorResult == __gc__.Cmperrors2interfaces.Rh.dow ){
 					textFormat.Format.Color = ( textColor & 0xFFFFFFFF );
 				}
 			} else {
-				fillColor = ( __gc__.Visuelembase.Ct.aqf.GetColor(__gc__.Visuelems.Ui.dtw.GetString(), 0xFFD4D0C8, (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext) & 0xFFFFFFFF );
+				fillColor = ( __gc__.Visuelembase.Clients.Style.GetColor(__gc__.Visuelems.UiElementAccess.ElementControlColor.GetString(), 0xFFD4D0C8, (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext) & 0xFFFFFFFF );
 				selectedTextColor = ( fillColor & 0xFFFFFFFF );
 			}
 			// Colours for frames and arrows are derived only after fillColor and the text colours
@@ -1234,13 +1234,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			IsCentered = (bool)false;
 			
 			// Client-specific ids are taken only once (while still -1) and only when Ct.zl is set.
-			if ( ClientDataId == -1 && __gc__.Visuelembase.Ct.zl ){
+			if ( ClientDataId == -1 && __gc__.Visuelembase.Clients.IsEnabled ){
 				
 				ClientDataId = (int)0;
 				if ( ClientDataId == -1 ) {__gc__.Visuelembase.Gb ( new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ( 72 , "Visu.VisuFbTabControl.Initialize: Registering clientspecific data failed" ) , __gc__.Cmplog.Ku.bwl , GlobalContext ) ; }
 			}
 			
-			if ( clientDataHandle == -1 && __gc__.Visuelembase.Ct.zl ){
+			if ( clientDataHandle == -1 && __gc__.Visuelembase.Clients.IsEnabled ){
 				
 				clientDataHandle = (int)0;
 				if ( clientDataHandle == -1 ) {__gc__.Visuelembase.Gb ( new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ( 72 , "Visu.VisuFbTabControl.Initialize: Registering clientspecific data failed" ) , __gc__.Cmplog.Ku.bwl , GlobalContext ) ; }
@@ -1249,13 +1249,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			// The two extra scroll ids are set up only for DisplayMode 3.
 			if ( DisplayMode == (short)3 ){
 				
-				if ( ScrollClientId == -1 && __gc__.Visuelembase.Ct.zl ){
+				if ( ScrollClientId == -1 && __gc__.Visuelembase.Clients.IsEnabled ){
 					
 					ScrollClientId = (int)0;
 					if ( ScrollClientId == -1 ) {__gc__.Visuelembase.Gb ( new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ( 73 , "Visu.VisuFbTabControl.Initialize: Registering clientspecific data2 failed" ) , __gc__.Cmplog.Ku.bwl , GlobalContext ) ; }
 				}
 				
-				if ( ScrollEventId == -1 && __gc__.Visuelembase.Ct.zl ){
+				if ( ScrollEventId == -1 && __gc__.Visuelembase.Clients.IsEnabled ){
 					
 					ScrollEventId = (int)0;
 					if ( ScrollEventId == -1 ) {__gc__.Visuelembase.Gb ( new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ( 73 , "Visu.VisuFbTabControl.Initialize: Registering clientspecific data3 failed" ) , __gc__.Cmplog.Ku.bwl , GlobalContext ) ; }
@@ -1267,7 +1267,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				
 				((PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC)Children.Children [(int)index ]).Initialize(Visualisation , GlobalContext);
 			}
-			tabPadding = ( PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT ( __gc__.Visuelembase.Ct.aqf.GetDINT ( __gc__.Visuelems.Ui.epr.GetString() , PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DINT ( tabPadding ) , (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext ) ) );
+			tabPadding = ( PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT ( __gc__.Visuelembase.Clients.Style.GetDINT ( __gc__.Visuelems.UiElementAccess.TabControlTextFrameBorder.GetString() , PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DINT ( tabPadding ) , (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext ) ) );
 			tabHeaderHeight = (short)((int)labelFormat.Format.Size+(int)((int)tabPadding*(int)2));
 			
 			// Attaches the visualisation to the base only after all fields are set.
@@ -1352,10 +1352,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			
 			if ( ! ( shuttingDown ) ){
 				if ( ! ( __gc__.Stringutils.cfi ( FrameName.value, GlobalContext ) ) ){
-					frameManager = __gc__.Visuelembase.Ct.aab.aei ( GlobalContext );
-					if ( ! ( frameManager == __gc__.Visuelembase.E.yd ) ){
+					frameManager = __gc__.Visuelembase.Clients.ActiveStore.aei ( GlobalContext );
+					if ( ! ( frameManager == __gc__.Visuelembase.Elements.Null ) ){
 						removeResult = frameManager.RemoveFrame ( FrameName , GlobalContext );
-						if ( ! ( removeResult == __gc__.Visuelembase.Qn.dhs ) ){
+						if ( ! ( removeResult == __gc__.Visuelembase.ResultCodes.dhs ) ){
 							
 							LogFrameMessage ( new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ( 40 , "Unregistering the frame failed, reason: " ) , removeResult , GlobalContext ) ;
 						}
@@ -1364,12 +1364,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				}
 				if ( ! ( ClientDataId == -1 ) ) {
 					
-					__gc__.Visuelembase.Ct.aqj.ml ( ClientDataId , GlobalContext ) ;
+					__gc__.Visuelembase.Clients.aqj.ml ( ClientDataId , GlobalContext ) ;
 					ClientDataId = (int)0;
 				}
 				if ( ! ( clientDataHandle == -1 ) ) {
 					
-					__gc__.Visuelembase.Ct.aqj.ml ( clientDataHandle , GlobalContext ) ;
+					__gc__.Visuelembase.Clients.aqj.ml ( clientDataHandle , GlobalContext ) ;
 					clientDataHandle = (int)0;
 				}
 			}
@@ -1481,15 +1481,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			if ( displayMode == (short)8 ){
 				// Display mode 8 draws the frame without the last frame option that other modes
 				// pass.
-				__gc__.Visuelembase.Ct.aqe.amx ( tabRect , false , true , false , false , ClientData , frame , false , GlobalContext );
+				__gc__.Visuelembase.Clients.ElementFactory.amx ( tabRect , false , true , false , false , ClientData , frame , false , GlobalContext );
 			} else {
-				__gc__.Visuelembase.Ct.aqe.amx ( tabRect , false , true , false , true , ClientData , frame , false , GlobalContext );
+				__gc__.Visuelembase.Clients.ElementFactory.amx ( tabRect , false , true , false , true , ClientData , frame , false , GlobalContext );
 			}
 			
 			image = GetTabTitle ( index , GlobalContext );
-			if ( ! ( image == __gc__.Visuelembase.E.yd ) ){
+			if ( ! ( image == __gc__.Visuelembase.Elements.Null ) ){
 				
-				imageFlags = ( __gc__.Visuelembase.E.xx & 0xFFFFFFFF );
+				imageFlags = ( __gc__.Visuelembase.Elements.xx & 0xFFFFFFFF );
 				imageRect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(tabRect.__getDeepCopy(GlobalContext)));
 				// The image area is a square as wide as the tab is high, inset by 2 at the top and
 				// left and 3 at the bottom and right.
@@ -1499,7 +1499,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				
 				ClientData.GlobalData.ahg.ry ( new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ( Visualisation.GetNamespace(GlobalContext) ) , image , imageRect , imageFlags , look , 0 , 0 , true , ClientData , proxy , GlobalContext );
 			}
-			if ( ! ( image == __gc__.Visuelembase.E.yd ) ){
+			if ( ! ( image == __gc__.Visuelembase.Elements.Null ) ){
 				// The text then starts right after the square, so the title does not overlap the
 				// image.
 				tabRect.Entries [0].X = (short)((int)((int)imageRect.Entries [0].X+(int)imageRect.Entries [3].Y)-(int)imageRect.Entries [0].Y);
@@ -1507,11 +1507,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			}
 			
 			text = GetTabText ( index , GlobalContext );
-			if ( ! ( text == __gc__.Visuelembase.E.yd ) ){
+			if ( ! ( text == __gc__.Visuelembase.Elements.Null ) ){
 				
 				__gc__.Visuelembase.Bi ( tabRect , (short)2 , (short)2 , (short)2 , (short)2 , GlobalContext ) ;
 				
-				ClientData.GlobalData.ahg.rz ( tabRect , textProps.Format , text , __gc__.Visuelembase.Ct.zm , (short)(labelFormat.FontStyle|labelFormat.FontSize|(short)__gc__.Visuelembase.E.avn), true , ClientData , proxy , GlobalContext );
+				ClientData.GlobalData.ahg.rz ( tabRect , textProps.Format , text , __gc__.Visuelembase.Clients.IsLoaded , (short)(labelFormat.FontStyle|labelFormat.FontSize|(short)__gc__.Visuelembase.Elements.avn), true , ClientData , proxy , GlobalContext );
 			}
 			
 			return result                  ;
@@ -1597,7 +1597,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			point = ClientData.GlobalData.ahg.sy ( point , GlobalContext ) ;
 			// Only the two event kinds akg and akh are hit-tested. Other events go straight to the
 			// input handler or the page.
-			if ( ( ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind ) == __gc__.Cmpvisuhandler.Fd.akg || ( ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind ) == __gc__.Cmpvisuhandler.Fd.akh ){
+			if ( ( ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind ) == __gc__.Cmpvisuhandler.HandlerConstants.akg || ( ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind ) == __gc__.Cmpvisuhandler.HandlerConstants.akh ){
 				if ( IsScrollEnabled ( GlobalContext ) ){
 					// The check reads CombinedBar twice, so HorizontalBar is tried only together
 					// with CombinedBar.
@@ -1635,7 +1635,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 					if ( __gc__.Visuelembase.Cl ( point , buttonRect , GlobalContext ) ){
 						
 						SetScrollLeftEnabled ( false , GlobalContext ) ;
-						if ( ( ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind ) == __gc__.Cmpvisuhandler.Fd.akg ){
+						if ( ( ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind ) == __gc__.Cmpvisuhandler.HandlerConstants.akg ){
 							if ( GetCurrentTab ( GlobalContext ) != 0 ){
 								
 								SetScrollLeftEnabled ( true , GlobalContext ) ;
@@ -1652,7 +1652,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 					if ( __gc__.Visuelembase.Cl ( point , buttonRect , GlobalContext ) ){
 						
 						SetScrollRightEnabled ( false , GlobalContext ) ;
-						if ( ( ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind ) == __gc__.Cmpvisuhandler.Fd.akg ){
+						if ( ( ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind ) == __gc__.Cmpvisuhandler.HandlerConstants.akg ){
 							if ( GetCurrentTab ( GlobalContext ) < (int)((int)Children.Count-(int)GetVisibleTabCount (true , GlobalContext )) ){
 								
 								SetScrollRightEnabled ( true , GlobalContext ) ;
@@ -1678,7 +1678,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 						
 						SetRectangleBounds ( clipBounds , buttonRect , GlobalContext );
 						if ( __gc__.Visuelembase.Cl ( point , buttonRect , GlobalContext ) && __gc__.Visuelembase.Cl ( point , frameRect , GlobalContext ) ){
-							if ( ! ( ValueSource == __gc__.Visuelembase.E.yd ) ){
+							if ( ! ( ValueSource == __gc__.Visuelembase.Elements.Null ) ){
 								// A click writes the absolute page index (cell plus first visible
 								// tab) to the bound variable. Update then switches the page.
 								ValueSource.SetValue ( (float)((int)tabIndex+(int)GetCurrentTab ( GlobalContext )) , GlobalContext );
@@ -1703,7 +1703,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			// Must be reset because the hit-test loop advances clipBounds.Left, and Paint expects
 			// it at Bounds.Left.
 			clipBounds.Left = Bounds.Left;
-			if ( ! ( InputHandler == __gc__.Visuelembase.E.yd ) && ! ( HandleInput ) ){
+			if ( ! ( InputHandler == __gc__.Visuelembase.Elements.Null ) && ! ( HandleInput ) ){
 				if ( ! ( ElementInfoValue < (int)0 ) ){
 					HandleInput = inputHandler.HandleMouseEvent ( (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent , ClientData , this , ElementInfoValue , GlobalContext );
 				}
@@ -1719,7 +1719,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				ApplyChildRect ( null , GlobalContext ) ;
 			}
 			// The default handler is used only when no input handler is configured at all.
-			if ( ! ( HandleInput ) && ( InputHandler == __gc__.Visuelembase.E.yd ) ){
+			if ( ! ( HandleInput ) && ( InputHandler == __gc__.Visuelembase.Elements.Null ) ){
 				
 				HandleInput = __gc__.Visuelembase.Gv ( (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent , ClientData , Target , GlobalContext );
 			}

@@ -74,7 +74,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			// All three checks must hold before the handler is called; a negative ElementInfoValue
 			// or a handler equal to E.yd means the event is not handled and false is returned.
 			if (IsVisible)
-				if (input != globals.Visuelembase.E.yd)
+				if (input != globals.Visuelembase.Elements.Null)
 					if (ElementInfoValue >= 0)
 						retVal = input.HandleMouseEvent((cmpvisuhandler.VisuEvent)inputEvent, ClientData, Target, ElementInfoValue, GlobalContext);
 			return retVal;
@@ -88,23 +88,23 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = InputHandler;
 			bool minSet = false;
-			if (input != globals.Visuelembase.E.yd)
+			if (input != globals.Visuelembase.Elements.Null)
 				if (ElementInfoValue >= 0)
-					minSet = input.GetElementInfo(ClientData, this, ElementInfoValue, GlobalContext) == globals.Visuinputs.Fg.ali;
+					minSet = input.GetElementInfo(ClientData, this, ElementInfoValue, GlobalContext) == globals.Visuinputs.FieldGroupAccess.Start;
 			PELTELOR.ElreVia.ConvertedIECCode.IntWrapper infoValue = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper(ElementInfoValue);
 			visuelembase.ElementGeometry geometry = Bounds;
 			// Bl may rewrite the info value through the IntWrapper, and the next line writes it
 			// back, so ElementInfo can change ElementInfoValue as a side effect.
-			retVal = globals.Visuelembase.Bl((visuelembase.StructElementInfo)info, !IsVisible, !IsInputEnabled, input != globals.Visuelembase.E.yd && !minSet, infoValue, geometry, GlobalContext);
+			retVal = globals.Visuelembase.Bl((visuelembase.StructElementInfo)info, !IsVisible, !IsInputEnabled, input != globals.Visuelembase.Elements.Null && !minSet, infoValue, geometry, GlobalContext);
 			ElementInfoValue = infoValue.value;
 
-			if (((visuelembase.StructElementInfo)info).RequestedInfo == globals.Visuelembase.Cs.zd)
+			if (((visuelembase.StructElementInfo)info).RequestedInfo == globals.Visuelembase.ElementInfo2.zd)
 				AttachVisualisation(Visualisation, GlobalContext);
 
 			// A status other than Cs.aqd overrides the result from Bl; the AttachVisualisation
 			// step above still runs either way.
 			short status = GetElementStatus((visuelembase.StructElementInfo)info, GlobalContext);
-			if (status != globals.Visuelembase.Cs.aqd)
+			if (status != globals.Visuelembase.ElementInfo2.aqd)
 				retVal = status;
 			return retVal;
 		}
@@ -115,14 +115,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			bool inside = false;
 			// The default result is Cv.aaz masked to its low 32 bits, returned whenever the
 			// element is not hit or not ready.
-			retVal = globals.Visuelembase.Cv.aaz & 0xFFFFFFFF;
-			if (mode == globals.Visuelembase.Cv.aau)
+			retVal = globals.Visuelembase.InputActions.aaz & 0xFFFFFFFF;
+			if (mode == globals.Visuelembase.InputActions.aau)
 			{
 				// depth is used as an index into ids, so it must lie within the array bounds.
 				if (ids[depth] == id)
 					inside = true;
 			}
-			else if (mode == globals.Visuelembase.Cv.aav)
+			else if (mode == globals.Visuelembase.InputActions.aav)
 			{
 				if (element == Target)
 				{
@@ -157,14 +157,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = InputHandler;
 			if (IsVisible && IsInputEnabled)
-				if (InputHandler != globals.Visuelembase.E.yd)
+				if (InputHandler != globals.Visuelembase.Elements.Null)
 				{
 					// Reached only when InputHandler is not E.yd, so this else branch is dead;
 					// with a usable handler, a negative ElementInfoValue counts as ready without
 					// asking the handler.
-					if (input != globals.Visuelembase.E.yd)
+					if (input != globals.Visuelembase.Elements.Null)
 						if (ElementInfoValue >= 0)
-							retVal = !(input.GetElementInfo(ClientData, Target, ElementInfoValue, GlobalContext) == globals.Visuinputs.Fg.ali);
+							retVal = !(input.GetElementInfo(ClientData, Target, ElementInfoValue, GlobalContext) == globals.Visuinputs.FieldGroupAccess.Start);
 						else
 							retVal = true;
 					else

@@ -116,7 +116,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             this.currentBounds = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.DisplayAttributes(GlobalContext);
             this.attributes = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementFlags2(GlobalContext);
             this.textSource = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TextBuffers(GlobalContext);
-            this.textStyle = globals.Visuelembase.Ct.zj;
+            this.textStyle = globals.Visuelembase.Clients.Layout;
             this.primaryAnimation = null;
             this.rangeAnimation = null;
             this.textLookup = null;
@@ -384,27 +384,27 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 id = 3560616238;
                 if (values.ContainsKey(id)) {
                     value = values[id];
-                    this.primaryAnimation.Transform.ahq.X = System.Convert.ToInt16(value);
+                    this.primaryAnimation.Transform.Handle.X = System.Convert.ToInt16(value);
                 }
                 id = 2738717112;
                 if (values.ContainsKey(id)) {
                     value = values[id];
-                    this.primaryAnimation.Transform.ahq.Y = System.Convert.ToInt16(value);
+                    this.primaryAnimation.Transform.Handle.Y = System.Convert.ToInt16(value);
                 }
                 id = 2277200375;
                 if (values.ContainsKey(id)) {
                     value = values[id];
-                    this.primaryAnimation.Transform.ahr = System.Convert.ToInt16(value);
+                    this.primaryAnimation.Transform.Index = System.Convert.ToInt16(value);
                 }
                 id = 1097714728;
                 if (values.ContainsKey(id)) {
                     value = values[id];
-                    this.primaryAnimation.Transform.ahs = System.Convert.ToInt16(value);
+                    this.primaryAnimation.Transform.Width = System.Convert.ToInt16(value);
                 }
                 id = 2858320360;
                 if (values.ContainsKey(id)) {
                     value = values[id];
-                    this.primaryAnimation.Transform.aht = System.Convert.ToInt16(value);
+                    this.primaryAnimation.Transform.Depth = System.Convert.ToInt16(value);
                 }
                 id = 3528305787;
                 if (values.ContainsKey(id)) {
@@ -963,28 +963,28 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             __GlobalContext globals = ((__GlobalContext)(GlobalContext));
             long checksum = 0;
             long partChecksum = 0;
-            if ((this.primaryAnimation != globals.Visuelembase.E.yd)) {
+            if ((this.primaryAnimation != globals.Visuelembase.Elements.Null)) {
                 // Every part is masked to 32 bits before it is combined, so the result fits the
                 // 32-bit Index stored in the binding slot. For example, 0x1_0000_0005 becomes 5.
                 partChecksum = (this.primaryAnimation.cs(GlobalContext) & 4294967295);
                 checksum = (globals.Visuelembase.VisuFctAddChecksum(checksum, partChecksum, GlobalContext) & 4294967295);
             }
-            if ((this.rangeAnimation != globals.Visuelembase.E.yd)) {
+            if ((this.rangeAnimation != globals.Visuelembase.Elements.Null)) {
                 checksum = (globals.Visuelembase.VisuFctAddChecksum(checksum, this.rangeAnimation.cs(GlobalContext), GlobalContext) & 4294967295);
             }
-            if ((this.toggleBinding != globals.Visuelembase.E.yd)) {
+            if ((this.toggleBinding != globals.Visuelembase.Elements.Null)) {
                 checksum = (globals.Visuelembase.VisuFctAddChecksum(checksum, this.toggleBinding.cs(GlobalContext), GlobalContext) & 4294967295);
             }
-            if ((this.valueBinding != globals.Visuelembase.E.yd)) {
+            if ((this.valueBinding != globals.Visuelembase.Elements.Null)) {
                 checksum = (globals.Visuelembase.VisuFctAddChecksum(checksum, this.valueBinding.cs(GlobalContext), GlobalContext) & 4294967295);
             }
-            if ((this.visibilityBinding != globals.Visuelembase.E.yd)) {
+            if ((this.visibilityBinding != globals.Visuelembase.Elements.Null)) {
                 checksum = (globals.Visuelembase.VisuFctAddChecksum(checksum, this.visibilityBinding.GetChecksum(GlobalContext), GlobalContext) & 4294967295);
             }
-            if ((this.styleBinding != globals.Visuelembase.E.yd)) {
+            if ((this.styleBinding != globals.Visuelembase.Elements.Null)) {
                 checksum = (globals.Visuelembase.VisuFctAddChecksum(checksum, this.styleBinding.GetChecksum(GlobalContext), GlobalContext) & 4294967295);
             }
-            if ((this.textLookup != globals.Visuelembase.E.yd)) {
+            if ((this.textLookup != globals.Visuelembase.Elements.Null)) {
                 checksum = (globals.Visuelembase.VisuFctAddChecksum(checksum, this.textLookup.GetChecksum(GlobalContext), GlobalContext) & 4294967295);
             }
             // The texts always contribute to the checksum, even when dynamicTexts is null.
@@ -1007,13 +1007,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput handler = this.inputHandler;
             bool passThrough = false;
             if ((this.currentFlags.IsVisible != true)) {
-                if ((this.inputHandler != globals.Visuelembase.E.yd)) {
+                if ((this.inputHandler != globals.Visuelembase.Elements.Null)) {
                     if ((this.elementIndex >= 0)) {
-                        passThrough = (handler.GetElementInfo(this.clientData, this, this.elementIndex, GlobalContext) == globals.Visuinputs.Fg.ali);
+                        passThrough = (handler.GetElementInfo(this.clientData, this, this.elementIndex, GlobalContext) == globals.Visuinputs.FieldGroupAccess.Start);
                         handled = handler.HandleMouseEvent(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(inputEvent)), this.clientData, this, this.elementIndex, GlobalContext);
                     }
                 }
-                if (((this.inputHandler == globals.Visuelembase.E.yd) 
+                if (((this.inputHandler == globals.Visuelembase.Elements.Null) 
                             || (passThrough == true))) {
                     if ((this.metrics.BorderColor == PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_DWORD(0))) {
                         handled = globals.Visuelembase.Gv(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(inputEvent)), this.clientData, this, GlobalContext);
@@ -1051,7 +1051,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 // exclusive. With Left = 10 and Width = 100, X becomes 109 in the first branch and
                 // 110 in the second. This reads clientData, so SetClientData must have been called
                 // before Update.
-                if ((this.clientData.GlobalData.aho < globals.Cmpvisuhandler.Fd.ala)) {
+                if ((this.clientData.GlobalData.aho < globals.Cmpvisuhandler.HandlerConstants.ala)) {
                     bottomRight.X = ((short)((this.position.Left + (this.position.Width - 1))));
                     bottomRight.Y = ((short)((this.position.Top + (this.position.Height - 1))));
                 }
@@ -1070,25 +1070,25 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             translator = this.visualisation.GetTranslator(GlobalContext);
             translator.GetLanguageText(((PELTELOR.ElreVia.VisuGenerated.IVisuStructElementTexts)(this.texts)), ((PELTELOR.ElreVia.VisuGenerated.IVisuStructDynamicTexts)(this.dynamicTexts)), this.visualisation.GetNamespace(GlobalContext), this.primaryText, this.secondaryText, GlobalContext);
             if ((this.isStatic == false)) {
-                if ((this.visibilityBinding != globals.Visuelembase.E.yd)) {
+                if ((this.visibilityBinding != globals.Visuelembase.Elements.Null)) {
                     this.visibilityBinding.Target = this.currentFlags;
                     this.visibilityBinding.Refresh(GlobalContext);
                     this.currentFlags = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)(this.visibilityBinding.Target.__getDeepCopy(GlobalContext)));
                 }
                 if ((this.currentFlags.IsVisible != true)) {
-                    if ((this.styleBinding != globals.Visuelembase.E.yd)) {
+                    if ((this.styleBinding != globals.Visuelembase.Elements.Null)) {
                         this.styleBinding.Target = this.activeTextStyle;
                         this.styleBinding.Refresh(GlobalContext);
                         this.activeTextStyle = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties)(this.styleBinding.Target.__getDeepCopy(GlobalContext)));
                         this.needsUpdate = true;
                     }
-                    if ((this.valueBinding != globals.Visuelembase.E.yd)) {
+                    if ((this.valueBinding != globals.Visuelembase.Elements.Null)) {
                         this.valueBinding.Snapshot = this.metrics;
                         this.valueBinding.Commit(GlobalContext);
                         this.metrics = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct)(this.valueBinding.Snapshot.__getDeepCopy(GlobalContext)));
                         this.needsUpdate = true;
                     }
-                    if ((this.toggleBinding != globals.Visuelembase.E.yd)) {
+                    if ((this.toggleBinding != globals.Visuelembase.Elements.Null)) {
                         // The border colours are handed over as a copy, while range is passed by
                         // reference and then copied back. This means toggleBinding can change
                         // range but never elementValues.
@@ -1113,18 +1113,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                         }
                         this.needsUpdate = true;
                     }
-                    if ((this.primaryAnimation != globals.Visuelembase.E.yd)) {
+                    if ((this.primaryAnimation != globals.Visuelembase.Elements.Null)) {
                         // The angle is added only for the duration of ApplyTransform and taken off
                         // again afterwards, so the stored transform value stays unchanged across
                         // cycles. Without the subtraction the angle would build up every cycle.
                         // For example, with aht = 10 and Angle = 30 the region is transformed with
                         // 40, and aht is back to 10 afterwards. The short cast wraps on overflow.
-                        this.primaryAnimation.Transform.aht = ((short)((this.primaryAnimation.Transform.aht + this.position.Angle)));
+                        this.primaryAnimation.Transform.Depth = ((short)((this.primaryAnimation.Transform.Depth + this.position.Angle)));
                         this.primaryAnimation.ApplyTransform(4, this.region.Entries, this.origin, GlobalContext);
-                        this.primaryAnimation.Transform.aht = ((short)((this.primaryAnimation.Transform.aht - this.position.Angle)));
+                        this.primaryAnimation.Transform.Depth = ((short)((this.primaryAnimation.Transform.Depth - this.position.Angle)));
                         this.needsUpdate = true;
                     }
-                    if ((this.rangeAnimation != globals.Visuelembase.E.yd)) {
+                    if ((this.rangeAnimation != globals.Visuelembase.Elements.Null)) {
                         this.rangeAnimation.Points = this.region;
                         this.rangeAnimation.ApplyAlignment(GlobalContext);
                         this.region = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(this.rangeAnimation.Points.__getDeepCopy(GlobalContext)));
@@ -1182,15 +1182,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                         // is set it goes through the namespace-aware call; otherwise the text is
                         // converted through textLookup first.
                         if ((globals.Visuelembase.Bs(this.texts.Text, GlobalContext) > 0)) {
-                            if (globals.Visuelembase.Ct.bbh) {
-                                this.clientData.GlobalData.ahg.bcm(this.region, this.activeTextStyle.Format, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(this.visualisation.GetNamespace(GlobalContext)), this.primaryText, this.texts.Text, globals.Visuelembase.Ct.zm, (this.activeTextStyle.FontStyle | this.activeTextStyle.FontSize), this.clientData, Destination, GlobalContext);
+                            if (globals.Visuelembase.Clients.IsReady) {
+                                this.clientData.GlobalData.ahg.bcm(this.region, this.activeTextStyle.Format, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(this.visualisation.GetNamespace(GlobalContext)), this.primaryText, this.texts.Text, globals.Visuelembase.Clients.IsLoaded, (this.activeTextStyle.FontStyle | this.activeTextStyle.FontSize), this.clientData, Destination, GlobalContext);
                             }
                             else {
                                 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct elementTexts = this.texts;
                                 char[] convertedText = globals.Visuelembase.Bo(this.textLookup, elementTexts, GlobalContext);
                                 text = convertedText;
-                                this.clientData.GlobalData.ahg.rz(this.region, this.activeTextStyle.Format, text, globals.Visuelembase.Ct.zm, ((this.activeTextStyle.FontStyle | this.activeTextStyle.FontSize) 
-                                                | globals.Visuelembase.E.biy), true, this.clientData, Destination, GlobalContext);
+                                this.clientData.GlobalData.ahg.rz(this.region, this.activeTextStyle.Format, text, globals.Visuelembase.Clients.IsLoaded, ((this.activeTextStyle.FontStyle | this.activeTextStyle.FontSize) 
+                                                | globals.Visuelembase.Elements.biy), true, this.clientData, Destination, GlobalContext);
                             }
                         }
                     }
@@ -1227,7 +1227,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             long checksum = 0;
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct bounds = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
             if ((this.isStatic == false)) {
-                if ((globals.Visuelembase.ald(slotIndex, globals.Visuelembase.Ct.bw, GlobalContext) == false)) {
+                if ((globals.Visuelembase.ald(slotIndex, globals.Visuelembase.Clients.Counter, GlobalContext) == false)) {
                     return result;
                 }
                 checksum = (this.ComputeChecksum(GlobalContext) & 4294967295);
@@ -1239,8 +1239,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                     // The element is rotated here only when no primaryAnimation is attached and
                     // Angle is non-zero, or when Ct.zl is false. When primaryAnimation is
                     // attached, Update has already applied Angle inside ApplyTransform.
-                    if (((globals.Visuelembase.Ct.zl == false) 
-                                || ((this.primaryAnimation == globals.Visuelembase.E.yd) 
+                    if (((globals.Visuelembase.Clients.IsEnabled == false) 
+                                || ((this.primaryAnimation == globals.Visuelembase.Elements.Null) 
                                 && (this.position.Angle != 0)))) {
                         globals.Visuelembase.Cn(this.region, this.position.Angle, this.origin, GlobalContext);
                     }
@@ -1266,7 +1266,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                     // The checksum is stored only after the rectangle has been reported, so the
                     // next call compares against the state that was actually invalidated.
                     slot.Index = (checksum & 4294967295);
-                    if ((slot.Handler != globals.Visuelembase.E.yd)) {
+                    if ((slot.Handler != globals.Visuelembase.Elements.Null)) {
                         PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle previousRect = slot.Handler;
                         PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle currentRect = updateRect;
                         bool isSame = globals.Visuelembase.Ca(previousRect, currentRect, GlobalContext);
@@ -1308,9 +1308,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                     // attached, its refreshed buffer replaces this.texts.
                     if ((look.BorderColor != PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_DWORD(1))) {
                         if ((globals.Visuelembase.Bs(this.texts.Text, GlobalContext) > 0)) {
-                            if ((this.textLookup != globals.Visuelembase.E.yd)) {
-                                convertedText = globals.Visuelembase.Ct.zt;
-                                textLength = (globals.Visuelembase.E.ye & 4294967295);
+                            if ((this.textLookup != globals.Visuelembase.Elements.Null)) {
+                                convertedText = globals.Visuelembase.Clients.ScratchChars;
+                                textLength = (globals.Visuelembase.Elements.ye & 4294967295);
                                 this.textLookup.Buffer = this.texts;
                                 this.textLookup.Text = convertedText;
                                 this.textLookup.Extra = textLength;
@@ -1321,7 +1321,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                                 convertedText = this.textLookup.Text;
                                 textLength = this.textLookup.Extra;
                             }
-                            this.clientData.GlobalData.ahg.rz(this.region, this.activeTextStyle.Format, this.texts.Text, globals.Visuelembase.Ct.zm, (this.activeTextStyle.FontStyle | this.activeTextStyle.FontSize), true, this.clientData, this.clientData.cb, GlobalContext);
+                            this.clientData.GlobalData.ahg.rz(this.region, this.activeTextStyle.Format, this.texts.Text, globals.Visuelembase.Clients.IsLoaded, (this.activeTextStyle.FontStyle | this.activeTextStyle.FontSize), true, this.clientData, this.clientData.cb, GlobalContext);
                         }
                     }
                 }
@@ -1357,10 +1357,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput handler = this.inputHandler;
             if (((this.currentFlags.IsVisible != true) 
                         && ((this.currentFlags.IsEnabled != true) 
-                        && (this.inputHandler != globals.Visuelembase.E.yd)))) {
-                if (((handler != globals.Visuelembase.E.yd) 
+                        && (this.inputHandler != globals.Visuelembase.Elements.Null)))) {
+                if (((handler != globals.Visuelembase.Elements.Null) 
                             && (this.elementIndex >= 0))) {
-                    ready = (handler.GetElementInfo(this.clientData, this, this.elementIndex, GlobalContext) != globals.Visuinputs.Fg.ali);
+                    ready = (handler.GetElementInfo(this.clientData, this, this.elementIndex, GlobalContext) != globals.Visuinputs.FieldGroupAccess.Start);
                 }
                 else {
                     ready = true;
@@ -1377,35 +1377,35 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
         public virtual bool SetStaticState(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext globals = ((__GlobalContext)(GlobalContext));
             bool result = false;
-            if ((this.primaryAnimation != globals.Visuelembase.E.yd)) {
+            if ((this.primaryAnimation != globals.Visuelembase.Elements.Null)) {
                 this.isStatic = false;
             }
             else {
-                if ((this.toggleBinding != globals.Visuelembase.E.yd)) {
+                if ((this.toggleBinding != globals.Visuelembase.Elements.Null)) {
                     this.isStatic = false;
                 }
                 else {
-                    if ((this.valueBinding != globals.Visuelembase.E.yd)) {
+                    if ((this.valueBinding != globals.Visuelembase.Elements.Null)) {
                         this.isStatic = false;
                     }
                     else {
-                        if ((this.rangeAnimation != globals.Visuelembase.E.yd)) {
+                        if ((this.rangeAnimation != globals.Visuelembase.Elements.Null)) {
                             this.isStatic = false;
                         }
                         else {
-                            if ((this.visibilityBinding != globals.Visuelembase.E.yd)) {
+                            if ((this.visibilityBinding != globals.Visuelembase.Elements.Null)) {
                                 this.isStatic = false;
                             }
                             else {
-                                if ((this.textLookup != globals.Visuelembase.E.yd)) {
+                                if ((this.textLookup != globals.Visuelembase.Elements.Null)) {
                                     this.isStatic = false;
                                 }
                                 else {
-                                    if ((this.styleBinding != globals.Visuelembase.E.yd)) {
+                                    if ((this.styleBinding != globals.Visuelembase.Elements.Null)) {
                                         this.isStatic = false;
                                     }
                                     else {
-                                        if ((this.dynamicTexts != globals.Visuelembase.E.yd)) {
+                                        if ((this.dynamicTexts != globals.Visuelembase.Elements.Null)) {
                                             this.isStatic = false;
                                         }
                                         else {
@@ -1466,19 +1466,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             short result = 0;
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput handler = this.inputHandler;
             bool passThrough = false;
-            if ((this.inputHandler != globals.Visuelembase.E.yd)) {
+            if ((this.inputHandler != globals.Visuelembase.Elements.Null)) {
                 if ((this.elementIndex >= 0)) {
-                    passThrough = (handler.GetElementInfo(this.clientData, this, this.elementIndex, GlobalContext) == globals.Visuinputs.Fg.ali);
+                    passThrough = (handler.GetElementInfo(this.clientData, this, this.elementIndex, GlobalContext) == globals.Visuinputs.FieldGroupAccess.Start);
                 }
             }
-            if ((globals.Visuelembase.Cs.bjf == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)(elementInfo)).RequestedInfo)) {
-                ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)(elementInfo)).aff = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD(this.currentFlags.IsEnabled) & 4294967295);
-                result = globals.Visuelembase.Cs.zf;
+            if ((globals.Visuelembase.ElementInfo2.bjf == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)(elementInfo)).RequestedInfo)) {
+                ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)(elementInfo)).Param1 = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD(this.currentFlags.IsEnabled) & 4294967295);
+                result = globals.Visuelembase.ElementInfo2.zf;
                 return result;
             }
             PELTELOR.ElreVia.ConvertedIECCode.IntWrapper indexWrapper = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper(this.elementIndex);
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry geometry = this.position;
-            short infoResult = globals.Visuelembase.Bl(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)(elementInfo)), this.currentFlags.IsVisible, this.currentFlags.IsEnabled, ((this.inputHandler != globals.Visuelembase.E.yd) 
+            short infoResult = globals.Visuelembase.Bl(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)(elementInfo)), this.currentFlags.IsVisible, this.currentFlags.IsEnabled, ((this.inputHandler != globals.Visuelembase.Elements.Null) 
                             && (passThrough == false)), indexWrapper, geometry, GlobalContext);
             this.elementIndex = indexWrapper.value;
             result = infoResult;

@@ -292,31 +292,31 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 if (values.ContainsKey(key))
                 {
                     value = values[key];
-                    this.Animation.Transform.Offset.X = ((short)(System.Convert.ToInt16(value)));
+                    this.Animation.Transform.Handle.X = ((short)(System.Convert.ToInt16(value)));
                 }
                 key = (long)2738717112;
                 if (values.ContainsKey(key))
                 {
                     value = values[key];
-                    this.Animation.Transform.Offset.Y = ((short)(System.Convert.ToInt16(value)));
+                    this.Animation.Transform.Handle.Y = ((short)(System.Convert.ToInt16(value)));
                 }
                 key = (long)2277200375;
                 if (values.ContainsKey(key))
                 {
                     value = values[key];
-                    this.Animation.Transform.Rotation = ((short)(System.Convert.ToInt16(value)));
+                    this.Animation.Transform.Index = ((short)(System.Convert.ToInt16(value)));
                 }
                 key = (long)1097714728;
                 if (values.ContainsKey(key))
                 {
                     value = values[key];
-                    this.Animation.Transform.Scaling = ((short)(System.Convert.ToInt16(value)));
+                    this.Animation.Transform.Width = ((short)(System.Convert.ToInt16(value)));
                 }
                 key = (long)2858320360;
                 if (values.ContainsKey(key))
                 {
                     value = values[key];
-                    this.Animation.Transform.Angle = ((short)(System.Convert.ToInt16(value)));
+                    this.Animation.Transform.Depth = ((short)(System.Convert.ToInt16(value)));
                 }
                 key = (long)3528305787;
                 if (values.ContainsKey(key))
@@ -1091,33 +1091,33 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             long partial = 0L;
             // Each optional animation contributes only if it has been instantiated. Adding or
             // removing one therefore changes the checksum.
-            if ((this.Animation != context.Visuelembase.NullHolder.Null))
+            if ((this.Animation != context.Visuelembase.Elements.Null))
             {
                 // Every intermediate sum is masked to 32 bits, so the checksum stays in the range
                 // 0 to 4294967295.
                 checksum = (context.Visuelembase.VisuFctAddChecksum(checksum, this.Animation.GetChecksum(GlobalContext), GlobalContext) & 4294967295);
             }
-            if ((this.Movement != context.Visuelembase.NullHolder.Null))
+            if ((this.Movement != context.Visuelembase.Elements.Null))
             {
                 checksum = (context.Visuelembase.VisuFctAddChecksum(checksum, this.Movement.GetChecksum(GlobalContext), GlobalContext) & 4294967295);
             }
-            if ((this.Blinking != context.Visuelembase.NullHolder.Null))
+            if ((this.Blinking != context.Visuelembase.Elements.Null))
             {
                 checksum = (context.Visuelembase.VisuFctAddChecksum(checksum, this.Blinking.GetChecksum(GlobalContext), GlobalContext) & 4294967295);
             }
-            if ((this.ValueAnimation != context.Visuelembase.NullHolder.Null))
+            if ((this.ValueAnimation != context.Visuelembase.Elements.Null))
             {
                 checksum = (context.Visuelembase.VisuFctAddChecksum(checksum, this.ValueAnimation.GetChecksum(GlobalContext), GlobalContext) & 4294967295);
             }
-            if ((this.DataBinding != context.Visuelembase.NullHolder.Null))
+            if ((this.DataBinding != context.Visuelembase.Elements.Null))
             {
                 checksum = (context.Visuelembase.VisuFctAddChecksum(checksum, this.DataBinding.GetChecksum(GlobalContext), GlobalContext) & 4294967295);
             }
-            if ((this.ColorAnimation != context.Visuelembase.NullHolder.Null))
+            if ((this.ColorAnimation != context.Visuelembase.Elements.Null))
             {
                 checksum = (context.Visuelembase.VisuFctAddChecksum(checksum, this.ColorAnimation.GetChecksum(GlobalContext), GlobalContext) & 4294967295);
             }
-            if ((this.DynamicText != context.Visuelembase.NullHolder.Null))
+            if ((this.DynamicText != context.Visuelembase.Elements.Null))
             {
                 checksum = (context.Visuelembase.VisuFctAddChecksum(checksum, this.DynamicText.GetChecksum(GlobalContext), GlobalContext) & 4294967295);
             }
@@ -1493,21 +1493,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             // Colours are kept to their low 32 bits. For example, 0x1_FF00FF00 becomes 0xFF00FF00.
             this.Value.Color = (this.Geometry.Priority & 4294967295);
             this.CurrentValue = (this.ColorSet.MaskLow & 4294967295);
-            if ((this.Animation != context.Visuelembase.NullHolder.Null))
+            if ((this.Animation != context.Visuelembase.Elements.Null))
             {
                 // The element's own Bounds.Angle is added to the animated angle only for the
                 // duration of ApplyTransform and then subtracted again. This keeps
-                // Animation.Transform.Angle holding just the variable-driven part. Dropping the
+                // Animation.Transform.Depth holding just the variable-driven part. Dropping the
                 // subtraction would make the angle grow by Bounds.Angle on every update.
-                this.Animation.Transform.Angle = ((short)((this.Animation.Transform.Angle + this.Bounds.Angle)));
+                this.Animation.Transform.Depth = ((short)((this.Animation.Transform.Depth + this.Bounds.Angle)));
                 this.Animation.ApplyTransform(4, this.Region.Entries, this.Position, GlobalContext);
                 // The subtraction must mirror the addition above exactly. The short casts wrap
                 // identically, so the stored value comes back unchanged even when the sum
                 // overflowed.
-                this.Animation.Transform.Angle = ((short)((this.Animation.Transform.Angle - this.Bounds.Angle)));
+                this.Animation.Transform.Depth = ((short)((this.Animation.Transform.Depth - this.Bounds.Angle)));
                 moved = true;
             }
-            if ((this.Movement != context.Visuelembase.NullHolder.Null))
+            if ((this.Movement != context.Visuelembase.Elements.Null))
             {
                 // Movement works on the current Region object and the result is then deep-copied
                 // back. After this step Region no longer shares storage with Movement.Points.
@@ -1538,7 +1538,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             }
             translator = this.Visualisation.GetTranslator(GlobalContext);
             translator.GetLanguageText(((IVisuStructElementTexts)(this.TextData)), ((IVisuStructDynamicTexts)(this.DynamicTexts)), this.Visualisation.GetNamespace(GlobalContext), this.LabelText, this.AltText, GlobalContext);
-            if ((this.ColorAnimation != context.Visuelembase.NullHolder.Null))
+            if ((this.ColorAnimation != context.Visuelembase.Elements.Null))
             {
                 // ColorAnimation edits ActiveFont in place through Target, and the result is
                 // copied back. ActiveFont therefore never aliases the animation's object after
@@ -1547,7 +1547,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 this.ColorAnimation.Refresh(GlobalContext);
                 this.ActiveFont = ((VisuTextProperties)(this.ColorAnimation.Target.__getDeepCopy(GlobalContext)));
             }
-            if ((this.ValueAnimation != context.Visuelembase.NullHolder.Null))
+            if ((this.ValueAnimation != context.Visuelembase.Elements.Null))
             {
                 this.ValueAnimation.Snapshot = this.Value;
                 this.ValueAnimation.Commit(GlobalContext);
@@ -1556,7 +1556,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             // LineWidth follows the style after ValueAnimation may have changed it. This has to
             // stay below the ValueAnimation block.
             this.LineWidth = this.Value.Style;
-            if ((this.Blinking != context.Visuelembase.NullHolder.Null))
+            if ((this.Blinking != context.Visuelembase.Elements.Null))
             {
                 // The blink toggles between MaskHigh as the alternate colour and the colour
                 // already computed from MaskLow. Its output then becomes the paint colour.
@@ -1585,9 +1585,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             base.Initialize(visualisation, GlobalContext);
             // Any geometry-changing animation or data binding marks the frame as needing layout.
             // Paint then treats the child area as dirty and forces the child flag 8.
-            if (((this.Animation != context.Visuelembase.NullHolder.Null) 
-                        || ((this.Movement != context.Visuelembase.NullHolder.Null) 
-                        || (this.DataBinding != context.Visuelembase.NullHolder.Null))))
+            if (((this.Animation != context.Visuelembase.Elements.Null) 
+                        || ((this.Movement != context.Visuelembase.Elements.Null) 
+                        || (this.DataBinding != context.Visuelembase.Elements.Null))))
             {
                 this.NeedsLayout = true;
             }
@@ -1609,12 +1609,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             // negative ElementInfoValue skips the availability query and counts as ready.
             if ((((this.CurrentState.IsVisible != true) 
                         && (this.CurrentState.IsEnabled != true)) 
-                        && (this.InputHandler != context.Visuelembase.NullHolder.Null)))
+                        && (this.InputHandler != context.Visuelembase.Elements.Null)))
             {
-                if (((input != context.Visuelembase.NullHolder.Null) 
+                if (((input != context.Visuelembase.Elements.Null) 
                             && (this.ElementInfoValue >= 0)))
                 {
-                    result = (input.GetElementInfo(this.ClientData, this, this.ElementInfoValue, GlobalContext) != context.Visuinputs.InfoResults.Unavailable);
+                    result = (input.GetElementInfo(this.ClientData, this, this.ElementInfoValue, GlobalContext) != context.Visuinputs.FieldGroupAccess.Start);
                 }
                 else
                 {
@@ -1631,14 +1631,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             short index = 0;
             // Any instantiated animation or dynamic text makes the element dynamic. Otherwise the
             // base class decides.
-            if (((this.Animation != context.Visuelembase.NullHolder.Null) 
-                        || ((this.Blinking != context.Visuelembase.NullHolder.Null) 
-                        || ((this.ValueAnimation != context.Visuelembase.NullHolder.Null) 
-                        || ((this.Movement != context.Visuelembase.NullHolder.Null) 
-                        || ((this.DataBinding != context.Visuelembase.NullHolder.Null) 
-                        || ((this.DynamicText != context.Visuelembase.NullHolder.Null) 
-                        || ((this.ColorAnimation != context.Visuelembase.NullHolder.Null) 
-                        || (this.DynamicTexts != context.Visuelembase.NullHolder.Null)))))))))
+            if (((this.Animation != context.Visuelembase.Elements.Null) 
+                        || ((this.Blinking != context.Visuelembase.Elements.Null) 
+                        || ((this.ValueAnimation != context.Visuelembase.Elements.Null) 
+                        || ((this.Movement != context.Visuelembase.Elements.Null) 
+                        || ((this.DataBinding != context.Visuelembase.Elements.Null) 
+                        || ((this.DynamicText != context.Visuelembase.Elements.Null) 
+                        || ((this.ColorAnimation != context.Visuelembase.Elements.Null) 
+                        || (this.DynamicTexts != context.Visuelembase.Elements.Null)))))))))
             {
                 this.IsStatic = false;
             }

@@ -104,7 +104,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             // This is a shared reference. Before SetValuesGeneric writes any text-style field,
             // CreateMultipleUsageInstances replaces it with a private instance so the write does
             // not change the object held by the globals.
-            this.TextStyle = globals.Visuelembase.Ct.zj;
+            this.TextStyle = globals.Visuelembase.Clients.Layout;
             this.FillAnimation = null;
             this.PositionAnimation = null;
             this.ActionBinding = null;
@@ -347,31 +347,31 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 if (values.ContainsKey(id))
                 {
                     val = values[id];
-                    this.FillAnimation.Transform.ahq.X = System.Convert.ToInt16(val);
+                    this.FillAnimation.Transform.Handle.X = System.Convert.ToInt16(val);
                 }
                 id = 2738717112L;
                 if (values.ContainsKey(id))
                 {
                     val = values[id];
-                    this.FillAnimation.Transform.ahq.Y = System.Convert.ToInt16(val);
+                    this.FillAnimation.Transform.Handle.Y = System.Convert.ToInt16(val);
                 }
                 id = 2277200375L;
                 if (values.ContainsKey(id))
                 {
                     val = values[id];
-                    this.FillAnimation.Transform.ahr = System.Convert.ToInt16(val);
+                    this.FillAnimation.Transform.Index = System.Convert.ToInt16(val);
                 }
                 id = 1097714728L;
                 if (values.ContainsKey(id))
                 {
                     val = values[id];
-                    this.FillAnimation.Transform.ahs = System.Convert.ToInt16(val);
+                    this.FillAnimation.Transform.Width = System.Convert.ToInt16(val);
                 }
                 id = 2858320360L;
                 if (values.ContainsKey(id))
                 {
                     val = values[id];
-                    this.FillAnimation.Transform.aht = System.Convert.ToInt16(val);
+                    this.FillAnimation.Transform.Depth = System.Convert.ToInt16(val);
                 }
                 id = 3528305787L;
                 if (values.ContainsKey(id))
@@ -1054,7 +1054,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             StructElementInfo nd = new StructElementInfo(GlobalContext);
             // Stops early when ald rejects the slot index, so ClientData.ca.cc is never indexed
             // out of range from here.
-            if (!globals.Visuelembase.ald(wMoreToDo, globals.Visuelembase.Ct.bw, GlobalContext))
+            if (!globals.Visuelembase.ald(wMoreToDo, globals.Visuelembase.Clients.Counter, GlobalContext))
             {
                 return retVal;
             }
@@ -1083,7 +1083,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 // The rectangle invalidated on the previous change is also invalidated again when
                 // it differs from the new one, so the area the element moved away from is redrawn
                 // too. Then a copy of the new rectangle is kept for the next comparison.
-                if ((!object.ReferenceEquals(slot.Handler, globals.Visuelembase.E.yd)))
+                if ((!object.ReferenceEquals(slot.Handler, globals.Visuelembase.Elements.Null)))
                 {
                     VisuRectangle rectPrevious = slot.Handler;
                     VisuRectangle rectNew = rectChanged;
@@ -1100,8 +1100,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             {
                 this.BeginRender(null, GlobalContext);
                 wCopiedCounter = wMoreToDo;
-                nd.arm(false, false, GlobalContext);
-                nd.RequestedInfo = globals.Visuelembase.Cs.yu;
+                nd.Reset(false, false, GlobalContext);
+                nd.RequestedInfo = globals.Visuelembase.ElementInfo2.yu;
                 nd.Recursive = true;
                 wCounter = 0;
                 // Child slot numbers run depth-first. A child gets its own slot, and its subtree
@@ -1112,14 +1112,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 {
                     // Cleared on each pass, because FillElementInfo adds to aff and does not
                     // overwrite it.
-                    nd.aff = 0L;
+                    nd.Param1 = 0L;
                     this.FillElementInfo(nd, wCounter, GlobalContext);
                     this.ChildElements.VisualElements[wCounter].GetUpdateRects(((short)((wCopiedCounter + wCounter) + 1)), GlobalContext);
-                    if ((nd.aff > 1L))
+                    if ((nd.Param1 > 1L))
                     {
                         // The value is only advanced when the count is above 1; a count of 0 or 1
                         // means the child takes just one slot.
-                        wCopiedCounter += __ConversionFunctions.DWORD_TO_INT((nd.aff - 1L));
+                        wCopiedCounter += __ConversionFunctions.DWORD_TO_INT((nd.Param1 - 1L));
                     }
                 }
                 this.EndRender(null, GlobalContext);
@@ -1140,13 +1140,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             nd.Recursive = true;
             if (bSet)
             {
-                nd.aff = 1L;
+                nd.Param1 = 1L;
             }
             else
             {
-                nd.aff = 2L;
+                nd.Param1 = 2L;
             }
-            nd.RequestedInfo = globals.Visuelembase.Cs.bbf;
+            nd.RequestedInfo = globals.Visuelembase.ElementInfo2.bbf;
             jCounter = 0;
             for (; (jCounter <= (this.ChildElements.ElementCount - 1)); jCounter++)
             {
@@ -1187,14 +1187,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             __GlobalContext globals = (__GlobalContext)GlobalContext;
             bool retVal = false;
             short jIndex = 0;
-            if (((((((((!object.ReferenceEquals(this.FillAnimation, globals.Visuelembase.E.yd)) 
-                        || (!object.ReferenceEquals(this.TimeAnimation, globals.Visuelembase.E.yd))) 
-                        || (!object.ReferenceEquals(this.DataAnimation, globals.Visuelembase.E.yd))) 
-                        || (!object.ReferenceEquals(this.PositionAnimation, globals.Visuelembase.E.yd))) 
-                        || (!object.ReferenceEquals(this.StateAnimation, globals.Visuelembase.E.yd))) 
-                        || (!object.ReferenceEquals(this.ActionBinding, globals.Visuelembase.E.yd))) 
-                        || (!object.ReferenceEquals(this.ColorAnimation, globals.Visuelembase.E.yd))) 
-                        || (!object.ReferenceEquals(this.LanguageTexts, globals.Visuelembase.E.yd))))
+            if (((((((((!object.ReferenceEquals(this.FillAnimation, globals.Visuelembase.Elements.Null)) 
+                        || (!object.ReferenceEquals(this.TimeAnimation, globals.Visuelembase.Elements.Null))) 
+                        || (!object.ReferenceEquals(this.DataAnimation, globals.Visuelembase.Elements.Null))) 
+                        || (!object.ReferenceEquals(this.PositionAnimation, globals.Visuelembase.Elements.Null))) 
+                        || (!object.ReferenceEquals(this.StateAnimation, globals.Visuelembase.Elements.Null))) 
+                        || (!object.ReferenceEquals(this.ActionBinding, globals.Visuelembase.Elements.Null))) 
+                        || (!object.ReferenceEquals(this.ColorAnimation, globals.Visuelembase.Elements.Null))) 
+                        || (!object.ReferenceEquals(this.LanguageTexts, globals.Visuelembase.Elements.Null))))
             {
                 this.IsStatic = false;
             }
@@ -1252,7 +1252,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             // Animations are skipped for static elements, but children are still updated.
             if ((!this.IsStatic))
             {
-                if ((!object.ReferenceEquals(this.StateAnimation, globals.Visuelembase.E.yd)))
+                if ((!object.ReferenceEquals(this.StateAnimation, globals.Visuelembase.Elements.Null)))
                 {
                     this.StateAnimation.Target = this.CurrentState;
                     this.StateAnimation.Refresh(GlobalContext);
@@ -1272,19 +1272,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 {
                     return retVal;
                 }
-                if ((!object.ReferenceEquals(this.ColorAnimation, globals.Visuelembase.E.yd)))
+                if ((!object.ReferenceEquals(this.ColorAnimation, globals.Visuelembase.Elements.Null)))
                 {
                     this.ColorAnimation.Target = this.TextStyleCopy;
                     this.ColorAnimation.Refresh(GlobalContext);
                     this.TextStyleCopy = ((VisuTextProperties)(this.ColorAnimation.Target.__getDeepCopy(GlobalContext)));
                 }
-                if ((!object.ReferenceEquals(this.DataAnimation, globals.Visuelembase.E.yd)))
+                if ((!object.ReferenceEquals(this.DataAnimation, globals.Visuelembase.Elements.Null)))
                 {
                     this.DataAnimation.Snapshot = this.ElementDisplay;
                     this.DataAnimation.Commit(GlobalContext);
                     this.ElementDisplay = ((LookStruct)(this.DataAnimation.Snapshot.__getDeepCopy(GlobalContext)));
                 }
-                if ((!object.ReferenceEquals(this.TimeAnimation, globals.Visuelembase.E.yd)))
+                if ((!object.ReferenceEquals(this.TimeAnimation, globals.Visuelembase.Elements.Null)))
                 {
                     this.TimeAnimation.InputValue = this.Colors.MaskHigh;
                     this.TimeAnimation.OutputValue = this.DrawColor;
@@ -1292,17 +1292,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                     this.DrawColor = this.TimeAnimation.OutputValue;
                     this.DrawColor = this.TimeAnimation.OutputValue;
                 }
-                if ((!object.ReferenceEquals(this.FillAnimation, globals.Visuelembase.E.yd)))
+                if ((!object.ReferenceEquals(this.FillAnimation, globals.Visuelembase.Elements.Null)))
                 {
                     // The element angle is added only for the duration of ApplyTransform and
                     // subtracted again right after, so the stored value stays the same. For
                     // example, aht 30 with Angle 15 is applied as 45 and stored back as 30. Both
                     // steps wrap at short range.
-                    this.FillAnimation.Transform.aht = ((short)((this.FillAnimation.Transform.aht + this.PositionOffset.Angle)));
+                    this.FillAnimation.Transform.Depth = ((short)((this.FillAnimation.Transform.Depth + this.PositionOffset.Angle)));
                     this.FillAnimation.ApplyTransform(4, this.BoundingRect.Entries, this.BasePoint, GlobalContext);
-                    this.FillAnimation.Transform.aht = ((short)((this.FillAnimation.Transform.aht - this.PositionOffset.Angle)));
+                    this.FillAnimation.Transform.Depth = ((short)((this.FillAnimation.Transform.Depth - this.PositionOffset.Angle)));
                 }
-                if ((!object.ReferenceEquals(this.PositionAnimation, globals.Visuelembase.E.yd)))
+                if ((!object.ReferenceEquals(this.PositionAnimation, globals.Visuelembase.Elements.Null)))
                 {
                     // The animation reads and writes BoundingRect through Points. A deep copy is
                     // taken afterwards so that later changes to BoundingRect are not seen by the
@@ -1336,7 +1336,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             rectText = ((ElementStateArrayStruct)(this.BoundingRect.__getDeepCopy(GlobalContext)));
             // The text flags passed are the bitwise OR of FontStyle and FontSize, the same
             // combination GetTextProperties reports.
-            this.ClientData.GlobalData.ahg.rz(rectText, this.TextStyleCopy.Format, pucText, globals.Visuelembase.Ct.zm, (this.TextStyleCopy.FontStyle | this.TextStyleCopy.FontSize), true, this.ClientData, proxy, GlobalContext);
+            this.ClientData.GlobalData.ahg.rz(rectText, this.TextStyleCopy.Format, pucText, globals.Visuelembase.Clients.IsLoaded, (this.TextStyleCopy.FontStyle | this.TextStyleCopy.FontSize), true, this.ClientData, proxy, GlobalContext);
             return retVal;
         }
         
@@ -1361,7 +1361,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             // Only a group that has a child array that is not E.yd and at least one child is
             // passed to the container. The region calls around it are made only when IsEnabled is
             // set.
-            if (((!object.ReferenceEquals(this.ChildElements.VisualElements, globals.Visuelembase.E.yd)) 
+            if (((!object.ReferenceEquals(this.ChildElements.VisualElements, globals.Visuelembase.Elements.Null)) 
                         && (this.ChildElements.ElementCount > 0)))
             {
                 if (this.IsEnabled)
@@ -1444,7 +1444,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
         }
         
         /// <summary>
-        /// Adds the counts reported by the children to nd.aff. An awm of -1 means all children and
+        /// Adds the counts reported by the children to nd.Param1. An awm of -1 means all children and
         /// first sets aff to 1 to count this element. Any other awm means only that child, and aff
         /// is kept as passed in, so the caller must reset it first. The result is always the
         /// success code zf.
@@ -1457,28 +1457,28 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             StructElementInfo childInfo = new StructElementInfo(GlobalContext);
             if ((awm == -1))
             {
-                nd.aff = 1L;
+                nd.Param1 = 1L;
             }
             if (nd.Recursive)
             {
-                childInfo.arm(false, false, GlobalContext);
-                childInfo.RequestedInfo = globals.Visuelembase.Cs.yu;
+                childInfo.Reset(false, false, GlobalContext);
+                childInfo.RequestedInfo = globals.Visuelembase.ElementInfo2.yu;
                 childInfo.Recursive = true;
                 jCounter = 0;
                 for (; (jCounter <= (this.ChildElements.ElementCount - 1)); jCounter++)
                 {
                     if (((awm == -1) || (awm == jCounter)))
                     {
-                        if ((this.ChildElements.VisualElements[jCounter].ElementInfo(((IVisu_StructElementInfo)(childInfo)), GlobalContext) == globals.Visuelembase.Cs.zf))
+                        if ((this.ChildElements.VisualElements[jCounter].ElementInfo(((IVisu_StructElementInfo)(childInfo)), GlobalContext) == globals.Visuelembase.ElementInfo2.zf))
                         {
                             // Only children that answer with zf contribute, and the sum is kept to
                             // 32 bits.
-                            nd.aff = ((nd.aff + childInfo.aff) & 4294967295L);
+                            nd.Param1 = ((nd.Param1 + childInfo.Param1) & 4294967295L);
                         }
                     }
                 }
             }
-            retVal = globals.Visuelembase.Cs.zf;
+            retVal = globals.Visuelembase.ElementInfo2.zf;
             return retVal;
         }
         
@@ -1512,17 +1512,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             bool bHit = false;
             bool bDescend = false;
             IVisualElementIEC self = this;
-            retVal = (globals.Visuelembase.Cv.aaz & 4294967295L);
-            if ((dwMode == globals.Visuelembase.Cv.aau))
+            retVal = (globals.Visuelembase.InputActions.aaz & 4294967295L);
+            if ((dwMode == globals.Visuelembase.InputActions.aau))
             {
                 if ((path[wLevel] == wY))
                 {
                     bHit = true;
                     // path[wLevel + 1] is read only below the level limit abk, so the path array
                     // is never indexed past that limit.
-                    if ((wLevel < globals.Visuelembase.Cv.abk))
+                    if ((wLevel < globals.Visuelembase.InputActions.abk))
                     {
-                        bHit = (path[(wLevel + 1)] == globals.Visuelembase.Cv.abj);
+                        bHit = (path[(wLevel + 1)] == globals.Visuelembase.InputActions.abj);
                     }
                     if ((!bHit))
                     {
@@ -1534,7 +1534,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                     bHit = false;
                 }
             }
-            else if ((dwMode == globals.Visuelembase.Cv.aav))
+            else if ((dwMode == globals.Visuelembase.InputActions.aav))
             {
                 if (object.ReferenceEquals(target, self))
                 {
@@ -1576,7 +1576,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             }
             else
             {
-                retVal = (globals.Visuelembase.Cv.aaz & 4294967295L);
+                retVal = (globals.Visuelembase.InputActions.aaz & 4294967295L);
             }
             if ((this.IsBuildReady(GlobalContext) && bHit))
             {
@@ -1698,16 +1698,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
         {
             __GlobalContext globals = (__GlobalContext)GlobalContext;
             short retVal = 0;
-            nd.aff = 0L;
+            nd.Param1 = 0L;
             if (this.CurrentState.IsEnabled)
             {
-                nd.aff = __BitAccess.setBit(nd.aff, 1, 1);
+                nd.Param1 = __BitAccess.setBit(nd.Param1, 1, 1);
             }
             if (this.CurrentState.IsVisible)
             {
-                nd.aff = __BitAccess.setBit(nd.aff, 0, 1);
+                nd.Param1 = __BitAccess.setBit(nd.Param1, 0, 1);
             }
-            retVal = globals.Visuelembase.Cs.zf;
+            retVal = globals.Visuelembase.ElementInfo2.zf;
             return retVal;
         }
         
@@ -1783,13 +1783,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             short jCounter = 0;
             nd.Recursive = true;
             nd.WriteAccess = false;
-            nd.RequestedInfo = globals.Visuelembase.Cs.ze;
+            nd.RequestedInfo = globals.Visuelembase.ElementInfo2.ze;
             jCounter = 0;
             for (; (jCounter <= (this.ChildElements.ElementCount - 1)); jCounter++)
             {
-                if ((this.ChildElements.VisualElements[jCounter].ElementInfo(((IVisu_StructElementInfo)(nd)), GlobalContext) == globals.Visuelembase.Cs.zf))
+                if ((this.ChildElements.VisualElements[jCounter].ElementInfo(((IVisu_StructElementInfo)(nd)), GlobalContext) == globals.Visuelembase.ElementInfo2.zf))
                 {
-                    retVal = ((retVal + ((nd.aff == 0L) ? 1L : (nd.aff + 1L))) & 4294967295L);
+                    retVal = ((retVal + ((nd.Param1 == 0L) ? 1L : (nd.Param1 + 1L))) & 4294967295L);
                 }
                 else
                 {
@@ -1847,12 +1847,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             VisuFbInput input = this.InputHandler;
             if ((((!this.CurrentState.IsVisible) 
                         && (!this.CurrentState.IsEnabled)) 
-                        && (!object.ReferenceEquals(this.InputHandler, globals.Visuelembase.E.yd))))
+                        && (!object.ReferenceEquals(this.InputHandler, globals.Visuelembase.Elements.Null))))
             {
-                if (((!object.ReferenceEquals(input, globals.Visuelembase.E.yd)) 
+                if (((!object.ReferenceEquals(input, globals.Visuelembase.Elements.Null)) 
                             && (this.ElementIndex >= 0)))
                 {
-                    retVal = (input.GetElementInfo(this.ClientData, this, this.ElementIndex, GlobalContext) != globals.Visuinputs.Fg.ali);
+                    retVal = (input.GetElementInfo(this.ClientData, this, this.ElementIndex, GlobalContext) != globals.Visuinputs.FieldGroupAccess.Start);
                 }
                 else
                 {
@@ -1884,7 +1884,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 {
                     return retVal;
                 }
-                if ((!object.ReferenceEquals(this.InputHandler, globals.Visuelembase.E.yd)))
+                if ((!object.ReferenceEquals(this.InputHandler, globals.Visuelembase.Elements.Null)))
                 {
                     if ((this.ElementIndex >= 0))
                     {
@@ -1932,47 +1932,47 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             VisuFbInput input = this.InputHandler;
             bool bInputBlocked = false;
             StructElementInfo info = ((StructElementInfo)(nd));
-            retVal = globals.Visuelembase.Cs.zi;
-            if (((!object.ReferenceEquals(input, globals.Visuelembase.E.yd)) 
+            retVal = globals.Visuelembase.ElementInfo2.zi;
+            if (((!object.ReferenceEquals(input, globals.Visuelembase.Elements.Null)) 
                         && (this.ElementIndex >= 0)))
             {
-                bInputBlocked = (input.GetElementInfo(this.ClientData, this, this.ElementIndex, GlobalContext) == globals.Visuinputs.Fg.ali);
+                bInputBlocked = (input.GetElementInfo(this.ClientData, this, this.ElementIndex, GlobalContext) == globals.Visuinputs.FieldGroupAccess.Start);
             }
-            if ((info.RequestedInfo == globals.Visuelembase.Cs.yu))
+            if ((info.RequestedInfo == globals.Visuelembase.ElementInfo2.yu))
             {
                 retVal = this.FillElementInfo(info, -1, GlobalContext);
             }
-            else if ((info.RequestedInfo == globals.Visuelembase.Cs.ze))
+            else if ((info.RequestedInfo == globals.Visuelembase.ElementInfo2.ze))
             {
-                info.aff = (this.GetElementCount(GlobalContext) & 4294967295L);
-                retVal = globals.Visuelembase.Cs.zf;
+                info.Param1 = (this.GetElementCount(GlobalContext) & 4294967295L);
+                retVal = globals.Visuelembase.ElementInfo2.zf;
             }
-            else if ((((info.RequestedInfo == globals.Visuelembase.Cs.yv) 
-                        || (info.RequestedInfo == globals.Visuelembase.Cs.yy)) 
-                        || (info.RequestedInfo == globals.Visuelembase.Cs.bbf)))
+            else if ((((info.RequestedInfo == globals.Visuelembase.ElementInfo2.yv) 
+                        || (info.RequestedInfo == globals.Visuelembase.ElementInfo2.yy)) 
+                        || (info.RequestedInfo == globals.Visuelembase.ElementInfo2.bbf)))
             {
                 this.FillChildElementInfo(info, GlobalContext);
-                retVal = globals.Visuelembase.Cs.zf;
+                retVal = globals.Visuelembase.ElementInfo2.zf;
             }
-            else if ((info.RequestedInfo == globals.Visuelembase.Cs.bjf))
+            else if ((info.RequestedInfo == globals.Visuelembase.ElementInfo2.bjf))
             {
-                info.aff = (__ConversionFunctions.BOOL_TO_DWORD(this.CurrentState.IsEnabled) & 4294967295L);
-                retVal = globals.Visuelembase.Cs.zf;
+                info.Param1 = (__ConversionFunctions.BOOL_TO_DWORD(this.CurrentState.IsEnabled) & 4294967295L);
+                retVal = globals.Visuelembase.ElementInfo2.zf;
             }
             else
             {
-                if ((info.RequestedInfo == globals.Visuelembase.Cs.zb))
+                if ((info.RequestedInfo == globals.Visuelembase.ElementInfo2.zb))
                 {
                     // Numbers the children starting from the value in aff, then advances aff past
                     // this subtree so that the next sibling continues the numbering after it.
-                    globals.Visuelembase.Visu_FctAssignElemNumbers(this.ChildElements.VisualElements, this.ChildElements.ElementCount, __ConversionFunctions.DWORD_TO_DINT(info.aff), GlobalContext);
-                    info.aff = ((info.aff + this.GetElementCount(GlobalContext)) & 4294967295L);
+                    globals.Visuelembase.Visu_FctAssignElemNumbers(this.ChildElements.VisualElements, this.ChildElements.ElementCount, __ConversionFunctions.DWORD_TO_DINT(info.Param1), GlobalContext);
+                    info.Param1 = ((info.Param1 + this.GetElementCount(GlobalContext)) & 4294967295L);
                 }
                 IntWrapper elementIndex = new IntWrapper(this.ElementIndex);
                 ElementGeometry geometry = this.PositionOffset;
                 // This element is reported as accepting input only when a handler exists and the
                 // handler does not report ali for it.
-                short result = globals.Visuelembase.Bl(info, this.CurrentState.IsVisible, this.CurrentState.IsEnabled, ((!object.ReferenceEquals(this.InputHandler, globals.Visuelembase.E.yd)) && (!bInputBlocked)), elementIndex, geometry, GlobalContext);
+                short result = globals.Visuelembase.Bl(info, this.CurrentState.IsVisible, this.CurrentState.IsEnabled, ((!object.ReferenceEquals(this.InputHandler, globals.Visuelembase.Elements.Null)) && (!bInputBlocked)), elementIndex, geometry, GlobalContext);
                 this.ElementIndex = elementIndex.value;
                 retVal = result;
             }
@@ -1989,31 +1989,31 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             __GlobalContext globals = (__GlobalContext)GlobalContext;
             long retVal = 0L;
             long jChecksum2 = 0L;
-            if ((!object.ReferenceEquals(this.FillAnimation, globals.Visuelembase.E.yd)))
+            if ((!object.ReferenceEquals(this.FillAnimation, globals.Visuelembase.Elements.Null)))
             {
                 retVal = (globals.Visuelembase.VisuFctAddChecksum(retVal, this.FillAnimation.cs(GlobalContext), GlobalContext) & 4294967295L);
             }
-            if ((!object.ReferenceEquals(this.PositionAnimation, globals.Visuelembase.E.yd)))
+            if ((!object.ReferenceEquals(this.PositionAnimation, globals.Visuelembase.Elements.Null)))
             {
                 retVal = (globals.Visuelembase.VisuFctAddChecksum(retVal, this.PositionAnimation.cs(GlobalContext), GlobalContext) & 4294967295L);
             }
-            if ((!object.ReferenceEquals(this.TimeAnimation, globals.Visuelembase.E.yd)))
+            if ((!object.ReferenceEquals(this.TimeAnimation, globals.Visuelembase.Elements.Null)))
             {
                 retVal = (globals.Visuelembase.VisuFctAddChecksum(retVal, this.TimeAnimation.GetChecksum(GlobalContext), GlobalContext) & 4294967295L);
             }
-            if ((!object.ReferenceEquals(this.DataAnimation, globals.Visuelembase.E.yd)))
+            if ((!object.ReferenceEquals(this.DataAnimation, globals.Visuelembase.Elements.Null)))
             {
                 retVal = (globals.Visuelembase.VisuFctAddChecksum(retVal, this.DataAnimation.cs(GlobalContext), GlobalContext) & 4294967295L);
             }
-            if ((!object.ReferenceEquals(this.StateAnimation, globals.Visuelembase.E.yd)))
+            if ((!object.ReferenceEquals(this.StateAnimation, globals.Visuelembase.Elements.Null)))
             {
                 retVal = (globals.Visuelembase.VisuFctAddChecksum(retVal, this.StateAnimation.GetChecksum(GlobalContext), GlobalContext) & 4294967295L);
             }
-            if ((!object.ReferenceEquals(this.ColorAnimation, globals.Visuelembase.E.yd)))
+            if ((!object.ReferenceEquals(this.ColorAnimation, globals.Visuelembase.Elements.Null)))
             {
                 retVal = (globals.Visuelembase.VisuFctAddChecksum(retVal, this.ColorAnimation.GetChecksum(GlobalContext), GlobalContext) & 4294967295L);
             }
-            if ((!object.ReferenceEquals(this.ActionBinding, globals.Visuelembase.E.yd)))
+            if ((!object.ReferenceEquals(this.ActionBinding, globals.Visuelembase.Elements.Null)))
             {
                 retVal = (globals.Visuelembase.VisuFctAddChecksum(retVal, this.ActionBinding.GetChecksum(GlobalContext), GlobalContext) & 4294967295L);
             }

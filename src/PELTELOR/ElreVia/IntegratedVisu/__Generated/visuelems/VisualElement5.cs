@@ -80,7 +80,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			TimeValues = new __Generated.visuelembase.ColorMasks (GlobalContext);
 			FlagValues = new __Generated.visuelembase.ShortPairFlags (GlobalContext);
 			RangeData = new __Generated.visuelembase.TextBuffers (GlobalContext);
-			RenderState = __varGlobal.Visuelembase.Ct.zj;
+			RenderState = __varGlobal.Visuelembase.Clients.Layout;
 			AnimationData = null ;
 			MovementData = null ;
 			ActionData = null ;
@@ -324,31 +324,31 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 				if (values.ContainsKey(id))
 				{
 					val = values[id];
-					AnimationData.Transform.ahq.X = System.Convert.ToInt16 (val);
+					AnimationData.Transform.Handle.X = System.Convert.ToInt16 (val);
 				}
 				id = 2738717112L;
 				if (values.ContainsKey(id))
 				{
 					val = values[id];
-					AnimationData.Transform.ahq.Y = System.Convert.ToInt16 (val);
+					AnimationData.Transform.Handle.Y = System.Convert.ToInt16 (val);
 				}
 				id = 2277200375L;
 				if (values.ContainsKey(id))
 				{
 					val = values[id];
-					AnimationData.Transform.ahr = System.Convert.ToInt16 (val);
+					AnimationData.Transform.Index = System.Convert.ToInt16 (val);
 				}
 				id = 1097714728L;
 				if (values.ContainsKey(id))
 				{
 					val = values[id];
-					AnimationData.Transform.ahs = System.Convert.ToInt16 (val);
+					AnimationData.Transform.Width = System.Convert.ToInt16 (val);
 				}
 				id = 2858320360L;
 				if (values.ContainsKey(id))
 				{
 					val = values[id];
-					AnimationData.Transform.aht = System.Convert.ToInt16 (val);
+					AnimationData.Transform.Depth = System.Convert.ToInt16 (val);
 				}
 				id = 3528305787L;
 				if (values.ContainsKey(id))
@@ -862,7 +862,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			
 			if (!IsStatic)
 			{
-				if (!__varGlobal.Visuelembase.ald (slotIndex, __varGlobal.Visuelembase.Ct.bw, GlobalContext))
+				if (!__varGlobal.Visuelembase.ald (slotIndex, __varGlobal.Visuelembase.Clients.Counter, GlobalContext))
 				{
 					return returnValue;
 				} // End of if
@@ -881,7 +881,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 					// They are also rebuilt when no AnimationData is attached and a non-zero angle
 					// is configured. When AnimationData is attached, the rotation is applied in
 					// Update instead, by adding Placement.Angle to the transform.
-					if (!__varGlobal.Visuelembase.Ct.zl || (AnimationData == __varGlobal.Visuelembase.E.yd && Placement.Angle != (short)(0)))
+					if (!__varGlobal.Visuelembase.Clients.IsEnabled || (AnimationData == __varGlobal.Visuelembase.Elements.Null && Placement.Angle != (short)(0)))
 					{
 						__varGlobal.Visuelembase.Cn (Bounds, Placement.Angle, OriginPoint, GlobalContext);
 					} // End of if
@@ -910,7 +910,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 					// If this slot already holds a rectangle from an earlier pass, that area is
 					// invalidated as well when it differs from the new one. This ensures the spot
 					// the line has moved away from gets redrawn.
-					if (!(slot.Handler == __varGlobal.Visuelembase.E.yd))
+					if (!(slot.Handler == __varGlobal.Visuelembase.Elements.Null))
 					{
 						VisuRectangle oldRect = slot.Handler;
 						VisuRectangle newRect = rect;
@@ -974,7 +974,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			bool returnValue = (bool)false;
 			// The element counts as static only when none of these animation members differs from
 			// E.yd. ToggleData and the two limits are not part of this test.
-			if (AnimationData != __varGlobal.Visuelembase.E.yd || TransitionData != __varGlobal.Visuelembase.E.yd || MovementData != __varGlobal.Visuelembase.E.yd || DragData != __varGlobal.Visuelembase.E.yd || ActionData != __varGlobal.Visuelembase.E.yd || SliderData != __varGlobal.Visuelembase.E.yd || DynamicTexts != __varGlobal.Visuelembase.E.yd)
+			if (AnimationData != __varGlobal.Visuelembase.Elements.Null || TransitionData != __varGlobal.Visuelembase.Elements.Null || MovementData != __varGlobal.Visuelembase.Elements.Null || DragData != __varGlobal.Visuelembase.Elements.Null || ActionData != __varGlobal.Visuelembase.Elements.Null || SliderData != __varGlobal.Visuelembase.Elements.Null || DynamicTexts != __varGlobal.Visuelembase.Elements.Null)
 			{
 				IsStatic = false;
 			}
@@ -1034,7 +1034,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			translator.GetLanguageText ((IVisuStructElementTexts) TextElements, (IVisuStructDynamicTexts) DynamicTexts, Visualisation.GetNamespace (GlobalContext), LabelText, CommentText, GlobalContext);
 			if (!IsStatic)
 			{
-				if (!(DragData == __varGlobal.Visuelembase.E.yd))
+				if (!(DragData == __varGlobal.Visuelembase.Elements.Null))
 				{
 					DragData.Target = CurrentState;
 					DragData.Refresh (GlobalContext);
@@ -1042,14 +1042,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 				} // End of if
 				if (!(CurrentState.IsVisible))
 				{
-					if (!(SliderData == __varGlobal.Visuelembase.E.yd))
+					if (!(SliderData == __varGlobal.Visuelembase.Elements.Null))
 					{
 						SliderData.Target = RenderStateCopy;
 						SliderData.Refresh (GlobalContext);
 						RenderStateCopy = (__Generated.visuelembase.VisuTextProperties) SliderData.Target.__getDeepCopy (GlobalContext);
 						NeedsRefresh = (bool) true;
 					} // End of if
-					if (!(TransitionData == __varGlobal.Visuelembase.E.yd))
+					if (!(TransitionData == __varGlobal.Visuelembase.Elements.Null))
 					{
 						// The transition is fed the second colour value and starts from the
 						// current one. Its output replaces the colour used for painting.
@@ -1060,7 +1060,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 						ElapsedTime = (long) (TransitionData.OutputValue);
 						NeedsRefresh = (bool) true;
 					} // End of if
-					if (!(ToggleData == __varGlobal.Visuelembase.E.yd))
+					if (!(ToggleData == __varGlobal.Visuelembase.Elements.Null))
 					{
 						// The toggle's committed value is seeded with the current flip state, so
 						// the toggle can keep or replace it.
@@ -1070,7 +1070,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 						IsFlipped = (bool) (ToggleData.Committed);
 						NeedsRefresh = (bool) true;
 					} // End of if
-					if (!(FirstLimit == __varGlobal.Visuelembase.E.yd))
+					if (!(FirstLimit == __varGlobal.Visuelembase.Elements.Null))
 					{
 						// The first limit starts from the current line width, and its output
 						// becomes the new width.
@@ -1080,7 +1080,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 						Offset = (short) (FirstLimit.Previous);
 						NeedsRefresh = (bool) true;
 					} // End of if
-					if (!(SecondLimit == __varGlobal.Visuelembase.E.yd))
+					if (!(SecondLimit == __varGlobal.Visuelembase.Elements.Null))
 					{
 						// The second limit always starts from 0 in each call, since limit is a
 						// local variable. Its result is then stored in TimeStamp as a 32-bit
@@ -1092,20 +1092,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 						TimeStamp = (long) ((long) (__ConversionFunctions.INT_TO_DWORD (limit)) & 0xFFFFFFFF);
 						NeedsRefresh = (bool) true;
 					} // End of if
-					if (!(AnimationData == __varGlobal.Visuelembase.E.yd))
+					if (!(AnimationData == __varGlobal.Visuelembase.Elements.Null))
 					{
 						// The configured angle is added to the transform only for the duration of
 						// ApplyTransform and subtracted again right after. This keeps aht at its
 						// configured value from one Update to the next instead of growing each
 						// time.
-						AnimationData.Transform.aht += (short) (Placement.Angle);
+						AnimationData.Transform.Depth += (short) (Placement.Angle);
 						// The transform is applied to all four corners in place around
 						// OriginPoint.
 						AnimationData.ApplyTransform (4, Bounds.Entries, OriginPoint, GlobalContext);
-						AnimationData.Transform.aht -= (short) (Placement.Angle);
+						AnimationData.Transform.Depth -= (short) (Placement.Angle);
 						NeedsRefresh = (bool) true;
 					} // End of if
-					if (!(MovementData == __varGlobal.Visuelembase.E.yd))
+					if (!(MovementData == __varGlobal.Visuelembase.Elements.Null))
 					{
 						// The bounds are handed to MovementData and replaced by a copy of its
 						// result, so Bounds does not share storage with MovementData.SharedHandle.
@@ -1119,7 +1119,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			// The flip state is derived from the corner geometry only when no ToggleData is
 			// attached and PolygonData.Flags equals 2. When ToggleData is present, it decides
 			// IsFlipped in the animation block instead.
-			if (ToggleData == __varGlobal.Visuelembase.E.yd)
+			if (ToggleData == __varGlobal.Visuelembase.Elements.Null)
 			if (PolygonData.Flags == 2)
 			{
 				this.UpdateFlipState (GlobalContext);
@@ -1268,15 +1268,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 						{
 							// Ct.bbh selects between passing the label and namespace for drawing,
 							// and resolving the text through ActionData first.
-							if (__varGlobal.Visuelembase.Ct.bbh)
+							if (__varGlobal.Visuelembase.Clients.IsReady)
 							{
-								ClientData.GlobalData.ahg.bcm (Bounds, RenderStateCopy.Format, new __Predefined.__IecString (Visualisation.GetNamespace (GlobalContext)), LabelText, (char[]) TextElements.Text, __varGlobal.Visuelembase.Ct.zm, (short) (RenderStateCopy.FontStyle | RenderStateCopy.FontSize), ClientData, proxy, GlobalContext);
+								ClientData.GlobalData.ahg.bcm (Bounds, RenderStateCopy.Format, new __Predefined.__IecString (Visualisation.GetNamespace (GlobalContext)), LabelText, (char[]) TextElements.Text, __varGlobal.Visuelembase.Clients.IsLoaded, (short) (RenderStateCopy.FontStyle | RenderStateCopy.FontSize), ClientData, proxy, GlobalContext);
 							}
 							else
 							{
 								__Generated.visuelembase.ElementTextsStruct texts = TextElements;
 								displayText = (char[]) __varGlobal.Visuelembase.Bo (ActionData, texts, GlobalContext);
-								ClientData.GlobalData.ahg.rz (Bounds, RenderStateCopy.Format, (char[]) displayText, __varGlobal.Visuelembase.Ct.zm, (short) (RenderStateCopy.FontStyle | RenderStateCopy.FontSize), (bool) true, ClientData, proxy, GlobalContext);
+								ClientData.GlobalData.ahg.rz (Bounds, RenderStateCopy.Format, (char[]) displayText, __varGlobal.Visuelembase.Clients.IsLoaded, (short) (RenderStateCopy.FontStyle | RenderStateCopy.FontSize), (bool) true, ClientData, proxy, GlobalContext);
 							} // End of if-else
 						} // End of if
 					} // End of if
@@ -1343,7 +1343,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			VisuRectangle rect = new __Generated.cmpvisuhandler.VisuRectangle (GlobalContext);
 			
 			// An area equal to E.yd is returned unchanged.
-			if (area == __varGlobal.Visuelembase.E.yd)
+			if (area == __varGlobal.Visuelembase.Elements.Null)
 			{
 				return returnValue;
 			}
@@ -1394,12 +1394,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			// is attached. Without an ElementIndex it reports ready. With an index, it is ready
 			// unless the handler answers Fg.ali.
 			if (!(CurrentState.IsVisible) && !(CurrentState.IsEnabled))
-			if (!(InputHandler == __varGlobal.Visuelembase.E.yd))
+			if (!(InputHandler == __varGlobal.Visuelembase.Elements.Null))
 			{
-				if (handler != __varGlobal.Visuelembase.E.yd && ElementIndex >= 0)
+				if (handler != __varGlobal.Visuelembase.Elements.Null && ElementIndex >= 0)
 				{
 					// Fg.ali from the handler means it does not serve this element.
-					returnValue = (bool) (handler.GetElementInfo (ClientData, this, ElementIndex, GlobalContext) != __varGlobal.Visuinputs.Fg.ali);
+					returnValue = (bool) (handler.GetElementInfo (ClientData, this, ElementIndex, GlobalContext) != __varGlobal.Visuinputs.FieldGroupAccess.Start);
 				}
 				else
 				{
@@ -1420,7 +1420,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			__Generated.visuinputs.VisuFbInput handler = InputHandler;
 			
 			if (!(CurrentState.IsVisible))
-			if (!(InputHandler == __varGlobal.Visuelembase.E.yd))
+			if (!(InputHandler == __varGlobal.Visuelembase.Elements.Null))
 			{
 				// Events are passed on only when an element index has been assigned; a negative
 				// index drops the event.
@@ -1441,16 +1441,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			
 			// A handler that answers Fg.ali for this element is treated as absent when the element
 			// info below is reported.
-			if (handler != __varGlobal.Visuelembase.E.yd && ElementIndex >= 0)
+			if (handler != __varGlobal.Visuelembase.Elements.Null && ElementIndex >= 0)
 			{
-				noInputHandler = (bool) (handler.GetElementInfo (ClientData, this, ElementIndex, GlobalContext) == __varGlobal.Visuinputs.Fg.ali);
+				noInputHandler = (bool) (handler.GetElementInfo (ClientData, this, ElementIndex, GlobalContext) == __varGlobal.Visuinputs.FieldGroupAccess.Start);
 			} // End of if
 			// A request for bjf is answered here with the enabled state as a 0 or 1 value and
 			// returns zf. Any other request goes to Bl.
-			if (__varGlobal.Visuelembase.Cs.bjf == ((__Generated.visuelembase.StructElementInfo) info).RequestedInfo)
+			if (__varGlobal.Visuelembase.ElementInfo2.bjf == ((__Generated.visuelembase.StructElementInfo) info).RequestedInfo)
 			{
-				((__Generated.visuelembase.StructElementInfo) info).aff = (long) ((long) (__ConversionFunctions.BOOL_TO_DWORD (CurrentState.IsEnabled)) & 0xFFFFFFFF);
-				returnValue = (short) __varGlobal.Visuelembase.Cs.zf;
+				((__Generated.visuelembase.StructElementInfo) info).Param1 = (long) ((long) (__ConversionFunctions.BOOL_TO_DWORD (CurrentState.IsEnabled)) & 0xFFFFFFFF);
+				returnValue = (short) __varGlobal.Visuelembase.ElementInfo2.zf;
 				return returnValue;
 			}
 			else
@@ -1459,7 +1459,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 				// ElementIndex.
 				IntWrapper indexWrapper = new IntWrapper (ElementIndex);
 				__Generated.visuelembase.ElementGeometry placement = Placement;
-				short result = (short) (__varGlobal.Visuelembase.Bl ((__Generated.visuelembase.StructElementInfo) info, (bool) CurrentState.IsVisible, (bool) CurrentState.IsEnabled, (bool) ((handler != __varGlobal.Visuelembase.E.yd) && (!noInputHandler)), indexWrapper, placement, GlobalContext));
+				short result = (short) (__varGlobal.Visuelembase.Bl ((__Generated.visuelembase.StructElementInfo) info, (bool) CurrentState.IsVisible, (bool) CurrentState.IsEnabled, (bool) ((handler != __varGlobal.Visuelembase.Elements.Null) && (!noInputHandler)), indexWrapper, placement, GlobalContext));
 				ElementIndex = indexWrapper.value;
 				returnValue = (short) result;
 				return returnValue;
@@ -1476,40 +1476,40 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			__GlobalContext __varGlobal = (__GlobalContext) GlobalContext;
 			long returnValue = (long)0;
 			long partialSum = (long) 0;
-			if (!(AnimationData == __varGlobal.Visuelembase.E.yd))
+			if (!(AnimationData == __varGlobal.Visuelembase.Elements.Null))
 			{
 				partialSum = (long) ((long) (AnimationData.cs (GlobalContext)) & 0xFFFFFFFF);
 				returnValue = (long) ((long) (__varGlobal.Visuelembase.VisuFctAddChecksum (returnValue, (long) (partialSum), GlobalContext)) & 0xFFFFFFFF);
 			} // End of if
-			if (!(MovementData == __varGlobal.Visuelembase.E.yd))
+			if (!(MovementData == __varGlobal.Visuelembase.Elements.Null))
 			{
 				returnValue = (long) ((long) (__varGlobal.Visuelembase.VisuFctAddChecksum (returnValue, (long) (MovementData.GetChecksum (GlobalContext)), GlobalContext)) & 0xFFFFFFFF);
 			} // End of if
-			if (!(TransitionData == __varGlobal.Visuelembase.E.yd))
+			if (!(TransitionData == __varGlobal.Visuelembase.Elements.Null))
 			{
 				returnValue = (long) ((long) (__varGlobal.Visuelembase.VisuFctAddChecksum (returnValue, (long) (TransitionData.GetChecksum (GlobalContext)), GlobalContext)) & 0xFFFFFFFF);
 			} // End of if
-			if (!(DragData == __varGlobal.Visuelembase.E.yd))
+			if (!(DragData == __varGlobal.Visuelembase.Elements.Null))
 			{
 				returnValue = (long) ((long) (__varGlobal.Visuelembase.VisuFctAddChecksum (returnValue, (long) (DragData.GetChecksum (GlobalContext)), GlobalContext)) & 0xFFFFFFFF);
 			} // End of if
-			if (!(SliderData == __varGlobal.Visuelembase.E.yd))
+			if (!(SliderData == __varGlobal.Visuelembase.Elements.Null))
 			{
 				returnValue = (long) ((long) (__varGlobal.Visuelembase.VisuFctAddChecksum (returnValue, (long) (SliderData.GetChecksum (GlobalContext)), GlobalContext)) & 0xFFFFFFFF);
 			} // End of if
-			if (!(ActionData == __varGlobal.Visuelembase.E.yd))
+			if (!(ActionData == __varGlobal.Visuelembase.Elements.Null))
 			{
 				returnValue = (long) ((long) (__varGlobal.Visuelembase.VisuFctAddChecksum (returnValue, (long) (ActionData.GetChecksum (GlobalContext)), GlobalContext)) & 0xFFFFFFFF);
 			} // End of if
-			if (!(ToggleData == __varGlobal.Visuelembase.E.yd))
+			if (!(ToggleData == __varGlobal.Visuelembase.Elements.Null))
 			{
 				returnValue = (long) ((long) (__varGlobal.Visuelembase.VisuFctAddChecksum (returnValue, (long) (ToggleData.Checksum (GlobalContext)), GlobalContext)) & 0xFFFFFFFF);
 			} // End of if
-			if (!(FirstLimit == __varGlobal.Visuelembase.E.yd))
+			if (!(FirstLimit == __varGlobal.Visuelembase.Elements.Null))
 			{
 				returnValue = (long) ((long) (__varGlobal.Visuelembase.VisuFctAddChecksum (returnValue, (long) (FirstLimit.cs (GlobalContext)), GlobalContext)) & 0xFFFFFFFF);
 			} // End of if
-			if (!(SecondLimit == __varGlobal.Visuelembase.E.yd))
+			if (!(SecondLimit == __varGlobal.Visuelembase.Elements.Null))
 			{
 				returnValue = (long) ((long) (__varGlobal.Visuelembase.VisuFctAddChecksum (returnValue, (long) (SecondLimit.cs (GlobalContext)), GlobalContext)) & 0xFFFFFFFF);
 			} // End of if

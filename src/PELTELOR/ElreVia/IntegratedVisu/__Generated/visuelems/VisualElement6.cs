@@ -121,7 +121,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             this.TextInfo = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TextBuffers(GlobalContext);
             // Rendering starts out shared with the global default and is replaced only when font
             // settings are supplied.
-            this.Rendering = GlobalContext_cast.Visuelembase.Ct.zj;
+            this.Rendering = GlobalContext_cast.Visuelembase.Clients.Layout;
             this.ConfigInfo = null;
             this.ValueAnimation = null;
             this.RangeAnimation = null;
@@ -362,27 +362,27 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                 id = 3560616238L;
                 if (values.ContainsKey(id)) {
                     value = values[id];
-                    this.ValueAnimation.Transform.ahq.X = System.Convert.ToInt16(value);
+                    this.ValueAnimation.Transform.Handle.X = System.Convert.ToInt16(value);
                 }
                 id = 2738717112L;
                 if (values.ContainsKey(id)) {
                     value = values[id];
-                    this.ValueAnimation.Transform.ahq.Y = System.Convert.ToInt16(value);
+                    this.ValueAnimation.Transform.Handle.Y = System.Convert.ToInt16(value);
                 }
                 id = 2277200375L;
                 if (values.ContainsKey(id)) {
                     value = values[id];
-                    this.ValueAnimation.Transform.ahr = System.Convert.ToInt16(value);
+                    this.ValueAnimation.Transform.Index = System.Convert.ToInt16(value);
                 }
                 id = 1097714728L;
                 if (values.ContainsKey(id)) {
                     value = values[id];
-                    this.ValueAnimation.Transform.ahs = System.Convert.ToInt16(value);
+                    this.ValueAnimation.Transform.Width = System.Convert.ToInt16(value);
                 }
                 id = 2858320360L;
                 if (values.ContainsKey(id)) {
                     value = values[id];
-                    this.ValueAnimation.Transform.aht = System.Convert.ToInt16(value);
+                    this.ValueAnimation.Transform.Depth = System.Convert.ToInt16(value);
                 }
                 id = 3528305787L;
                 if (values.ContainsKey(id)) {
@@ -885,32 +885,32 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             // E.yd, so an element with no animations still gets a checksum from the texts and the
             // error code. The order of the additions is part of the result; reordering them
             // changes every stored checksum.
-            if ((this.ValueAnimation != GlobalContext_cast.Visuelembase.E.yd)) {
+            if ((this.ValueAnimation != GlobalContext_cast.Visuelembase.Elements.Null)) {
                 temp = (this.ValueAnimation.cs(GlobalContext) & 0xFFFFFFFF);
                 ComputeChecksum = (GlobalContext_cast.Visuelembase.VisuFctAddChecksum(ComputeChecksum, temp, GlobalContext) & 0xFFFFFFFF);
             }
-            if ((this.RangeAnimation != GlobalContext_cast.Visuelembase.E.yd)) {
+            if ((this.RangeAnimation != GlobalContext_cast.Visuelembase.Elements.Null)) {
                 ComputeChecksum = (GlobalContext_cast.Visuelembase.VisuFctAddChecksum(ComputeChecksum, this.RangeAnimation.cs(GlobalContext), GlobalContext) & 0xFFFFFFFF);
             }
-            if ((this.ToggleAnimation != GlobalContext_cast.Visuelembase.E.yd)) {
+            if ((this.ToggleAnimation != GlobalContext_cast.Visuelembase.Elements.Null)) {
                 ComputeChecksum = (GlobalContext_cast.Visuelembase.VisuFctAddChecksum(ComputeChecksum, this.ToggleAnimation.GetChecksum(GlobalContext), GlobalContext) & 0xFFFFFFFF);
             }
-            if ((this.CountAnimation != GlobalContext_cast.Visuelembase.E.yd)) {
+            if ((this.CountAnimation != GlobalContext_cast.Visuelembase.Elements.Null)) {
                 ComputeChecksum = (GlobalContext_cast.Visuelembase.VisuFctAddChecksum(ComputeChecksum, this.CountAnimation.cs(GlobalContext), GlobalContext) & 0xFFFFFFFF);
             }
-            if ((this.ActionState != GlobalContext_cast.Visuelembase.E.yd)) {
+            if ((this.ActionState != GlobalContext_cast.Visuelembase.Elements.Null)) {
                 ComputeChecksum = (GlobalContext_cast.Visuelembase.VisuFctAddChecksum(ComputeChecksum, this.ActionState.GetChecksum(GlobalContext), GlobalContext) & 0xFFFFFFFF);
             }
-            if ((this.ColorAnimation != GlobalContext_cast.Visuelembase.E.yd)) {
+            if ((this.ColorAnimation != GlobalContext_cast.Visuelembase.Elements.Null)) {
                 ComputeChecksum = (GlobalContext_cast.Visuelembase.VisuFctAddChecksum(ComputeChecksum, this.ColorAnimation.GetChecksum(GlobalContext), GlobalContext) & 0xFFFFFFFF);
             }
-            if ((this.BindingInfo != GlobalContext_cast.Visuelembase.E.yd)) {
+            if ((this.BindingInfo != GlobalContext_cast.Visuelembase.Elements.Null)) {
                 ComputeChecksum = (GlobalContext_cast.Visuelembase.VisuFctAddChecksum(ComputeChecksum, this.BindingInfo.GetChecksum(GlobalContext), GlobalContext) & 0xFFFFFFFF);
             }
             // The text contribution is always added, whether or not DynamicTexts exists.
             temp = (GlobalContext_cast.Visuelembase.Bn(this.DynamicTexts, this.Texts, GlobalContext) & 0xFFFFFFFF);
             ComputeChecksum = (GlobalContext_cast.Visuelembase.VisuFctAddChecksum(ComputeChecksum, temp, GlobalContext) & 0xFFFFFFFF);
-            if ((this.ConfigInfo != GlobalContext_cast.Visuelembase.E.yd)) {
+            if ((this.ConfigInfo != GlobalContext_cast.Visuelembase.Elements.Null)) {
                 ComputeChecksum = (GlobalContext_cast.Visuelembase.VisuFctAddChecksum(ComputeChecksum, this.ConfigInfo.cs(GlobalContext), GlobalContext) & 0xFFFFFFFF);
             }
             // The error code is folded in last and without the 32-bit mask the earlier steps
@@ -930,7 +930,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             // IsVisible == false is the condition under which input is handled here, and Paint,
             // BuildVisuObject and IsBuildReady use the same test before they act.
             if ((this.CurrentState.IsVisible == false)) {
-                if ((this.InputHandler != GlobalContext_cast.Visuelembase.E.yd)) {
+                if ((this.InputHandler != GlobalContext_cast.Visuelembase.Elements.Null)) {
                     // A negative InputIndex (the initial value is -1) means no input slot has been
                     // assigned, so the handler is skipped.
                     if ((this.InputIndex >= 0)) {
@@ -938,11 +938,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                         // element. Only then, or when there is no handler at all, does the general
                         // event routine Gv run after the handler, and its result replaces the
                         // handler's return value.
-                        bValid = (inputElement.GetElementInfo(this.ClientData, this, this.InputIndex, GlobalContext) == GlobalContext_cast.Visuinputs.Fg.ali);
+                        bValid = (inputElement.GetElementInfo(this.ClientData, this, this.InputIndex, GlobalContext) == GlobalContext_cast.Visuinputs.FieldGroupAccess.Start);
                         HandleInput = inputElement.HandleMouseEvent(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(visuEvent)), this.ClientData, this, this.InputIndex, GlobalContext);
                     }
                 }
-                if (((this.InputHandler == GlobalContext_cast.Visuelembase.E.yd) 
+                if (((this.InputHandler == GlobalContext_cast.Visuelembase.Elements.Null) 
                             || bValid)) {
                     HandleInput = GlobalContext_cast.Visuelembase.Gv(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(visuEvent)), this.ClientData, this, GlobalContext);
                 }
@@ -976,7 +976,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                 // The lower-right corner is inclusive (Left+Width-1) for client versions below
                 // Fd.ala and exclusive above them. For example, Left=10 and Width=20 give X=29 in
                 // the first case and X=30 in the second.
-                if ((this.ClientData.GlobalData.aho < GlobalContext_cast.Cmpvisuhandler.Fd.ala)) {
+                if ((this.ClientData.GlobalData.aho < GlobalContext_cast.Cmpvisuhandler.HandlerConstants.ala)) {
                     RoundPoint.X = ((short)((this.Geometry.Left 
                                     + (this.Geometry.Width - 1))));
                     RoundPoint.Y = ((short)((this.Geometry.Top 
@@ -994,7 +994,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             // Static elements skip every animation step; SetStaticState sets IsStatic only when no
             // animation and no dynamic text is attached.
             if ((this.IsStatic == false)) {
-                if ((this.ActionState != GlobalContext_cast.Visuelembase.E.yd)) {
+                if ((this.ActionState != GlobalContext_cast.Visuelembase.Elements.Null)) {
                     // Each animation works on a field it is handed and then writes the result back
                     // as a deep copy, so the element never shares state with the animation object.
                     this.ActionState.Target = this.CurrentState;
@@ -1002,7 +1002,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                     this.CurrentState = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)(this.ActionState.Target.__getDeepCopy(GlobalContext)));
                 }
                 if ((this.CurrentState.IsVisible == false)) {
-                    if ((this.ConfigInfo != GlobalContext_cast.Visuelembase.E.yd)) {
+                    if ((this.ConfigInfo != GlobalContext_cast.Visuelembase.Elements.Null)) {
                         // The label passes through ConfigInfo.cr: it is copied in, processed by
                         // alb, and copied back into PreviousLabel, which Paint then draws.
                         this.ConfigInfo.cr.__MOVE(this.PreviousLabel);
@@ -1010,19 +1010,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                         this.PreviousLabel.__MOVE(this.ConfigInfo.cr);
                         this.NeedsRefresh = true;
                     }
-                    if ((this.ColorAnimation != GlobalContext_cast.Visuelembase.E.yd)) {
+                    if ((this.ColorAnimation != GlobalContext_cast.Visuelembase.Elements.Null)) {
                         this.ColorAnimation.Target = this.RenderState;
                         this.ColorAnimation.Refresh(GlobalContext);
                         this.RenderState = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties)(this.ColorAnimation.Target.__getDeepCopy(GlobalContext)));
                         this.NeedsRefresh = true;
                     }
-                    if ((this.CountAnimation != GlobalContext_cast.Visuelembase.E.yd)) {
+                    if ((this.CountAnimation != GlobalContext_cast.Visuelembase.Elements.Null)) {
                         this.CountAnimation.Snapshot = this.DisplayInfo;
                         this.CountAnimation.Commit(GlobalContext);
                         this.DisplayInfo = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.LookStruct)(this.CountAnimation.Snapshot.__getDeepCopy(GlobalContext)));
                         this.NeedsRefresh = true;
                     }
-                    if ((this.ToggleAnimation != GlobalContext_cast.Visuelembase.E.yd)) {
+                    if ((this.ToggleAnimation != GlobalContext_cast.Visuelembase.Elements.Null)) {
                         // ToggleAnimation is fed MaskHigh as its input and the current ElapsedTime
                         // (taken from MaskLow during refresh) as its output, and it writes the
                         // chosen value back into ElapsedTime.
@@ -1033,19 +1033,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                         this.ElapsedTime = this.ToggleAnimation.OutputValue;
                         this.NeedsRefresh = true;
                     }
-                    if ((this.ValueAnimation != GlobalContext_cast.Visuelembase.E.yd)) {
+                    if ((this.ValueAnimation != GlobalContext_cast.Visuelembase.Elements.Null)) {
                         // The element's own angle is added to the animation's rotation only for
                         // the duration of ApplyTransform and then subtracted, so the stored
                         // animation value is left unchanged. Both steps wrap to short.
-                        this.ValueAnimation.Transform.aht = ((short)((this.ValueAnimation.Transform.aht 
+                        this.ValueAnimation.Transform.Depth = ((short)((this.ValueAnimation.Transform.Depth 
                                         + this.Geometry.Angle)));
                         // The 4 is the number of corner entries in Bounds that are transformed.
                         this.ValueAnimation.ApplyTransform(4, this.Bounds.Entries, this.Origin, GlobalContext);
-                        this.ValueAnimation.Transform.aht = ((short)((this.ValueAnimation.Transform.aht 
+                        this.ValueAnimation.Transform.Depth = ((short)((this.ValueAnimation.Transform.Depth 
                                         - this.Geometry.Angle)));
                         this.NeedsRefresh = true;
                     }
-                    if ((this.RangeAnimation != GlobalContext_cast.Visuelembase.E.yd)) {
+                    if ((this.RangeAnimation != GlobalContext_cast.Visuelembase.Elements.Null)) {
                         this.RangeAnimation.Points = this.Bounds;
                         this.RangeAnimation.ApplyAlignment(GlobalContext);
                         this.Bounds = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(this.RangeAnimation.Points.__getDeepCopy(GlobalContext)));
@@ -1082,14 +1082,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                         if ((GlobalContext_cast.Visuelembase.Bs(this.Texts.Text, GlobalContext) > 0)) {
                             // The Ct.bbh switch chooses between drawing the language text directly
                             // and converting it first through BindingInfo with Bo.
-                            if (GlobalContext_cast.Visuelembase.Ct.bbh) {
-                                this.ClientData.GlobalData.ahg.bcm(this.Bounds, this.RenderState.Format, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(this.Visualisation.GetNamespace(GlobalContext)), this.PrimaryText, this.Texts.Text, GlobalContext_cast.Visuelembase.Ct.zm, (this.RenderState.FontStyle | this.RenderState.FontSize), this.ClientData, pDiagArea, GlobalContext);
+                            if (GlobalContext_cast.Visuelembase.Clients.IsReady) {
+                                this.ClientData.GlobalData.ahg.bcm(this.Bounds, this.RenderState.Format, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(this.Visualisation.GetNamespace(GlobalContext)), this.PrimaryText, this.Texts.Text, GlobalContext_cast.Visuelembase.Clients.IsLoaded, (this.RenderState.FontStyle | this.RenderState.FontSize), this.ClientData, pDiagArea, GlobalContext);
                             }
                             else {
                                 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct elementTexts = this.Texts;
                                 char[] convertedText = GlobalContext_cast.Visuelembase.Bo(this.BindingInfo, elementTexts, GlobalContext);
                                 str = convertedText;
-                                this.ClientData.GlobalData.ahg.rz(this.Bounds, this.RenderState.Format, str, GlobalContext_cast.Visuelembase.Ct.zm, (this.RenderState.FontStyle | (this.RenderState.FontSize | GlobalContext_cast.Visuelembase.E.biy)), true, this.ClientData, pDiagArea, GlobalContext);
+                                this.ClientData.GlobalData.ahg.rz(this.Bounds, this.RenderState.Format, str, GlobalContext_cast.Visuelembase.Clients.IsLoaded, (this.RenderState.FontStyle | (this.RenderState.FontSize | GlobalContext_cast.Visuelembase.Elements.biy)), true, this.ClientData, pDiagArea, GlobalContext);
                             }
                         }
                     }
@@ -1126,7 +1126,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             // Static elements never invalidate their area here; they are drawn once and then left
             // alone.
             if ((this.IsStatic == false)) {
-                if (GlobalContext_cast.Visuelembase.ald(layer, GlobalContext_cast.Visuelembase.Ct.bw, GlobalContext)) {
+                if (GlobalContext_cast.Visuelembase.ald(layer, GlobalContext_cast.Visuelembase.Clients.Counter, GlobalContext)) {
                     csum = (this.ComputeChecksum(GlobalContext) & 0xFFFFFFFF);
                     aLayerCsum = this.ClientData.ca.cc[((int)(layer))];
                     // The area is invalidated only when the checksum differs from the one stored
@@ -1137,8 +1137,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                         // off, or when there is no ValueAnimation and the angle is nonzero. With a
                         // ValueAnimation present, Update applies the angle itself, and doing it
                         // here too would rotate twice.
-                        if ((GlobalContext_cast.Visuelembase.Ct.zl == false) 
-                                    || ((this.ValueAnimation == GlobalContext_cast.Visuelembase.E.yd) 
+                        if ((GlobalContext_cast.Visuelembase.Clients.IsEnabled == false) 
+                                    || ((this.ValueAnimation == GlobalContext_cast.Visuelembase.Elements.Null) 
                                     && (this.Geometry.Angle != ((short)(0))))) {
                             GlobalContext_cast.Visuelembase.Cn(this.Bounds, this.Geometry.Angle, this.Origin, GlobalContext);
                         }
@@ -1160,7 +1160,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                         // When the rectangle has moved or resized, the previous rectangle is
                         // invalidated too, so the old position is also cleared. A deep copy is
                         // stored because newrect is reused on the next call.
-                        if ((aLayerCsum.Handler != GlobalContext_cast.Visuelembase.E.yd)) {
+                        if ((aLayerCsum.Handler != GlobalContext_cast.Visuelembase.Elements.Null)) {
                             PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle previousRect = aLayerCsum.Handler;
                             PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle currentRect = newrect;
                             bool isSameRect = GlobalContext_cast.Visuelembase.Ca(previousRect, currentRect, GlobalContext);
@@ -1232,12 +1232,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput inputElement = this.InputHandler;
             if (((this.CurrentState.IsVisible == false) 
                         && ((this.CurrentState.IsEnabled == false) 
-                        && (this.InputHandler != GlobalContext_cast.Visuelembase.E.yd)))) {
-                if (((inputElement != GlobalContext_cast.Visuelembase.E.yd) 
+                        && (this.InputHandler != GlobalContext_cast.Visuelembase.Elements.Null)))) {
+                if (((inputElement != GlobalContext_cast.Visuelembase.Elements.Null) 
                             && (this.InputIndex >= 0))) {
                     // The element is build-ready when it has a handler and that handler does not
                     // report Fg.ali for it, or when no slot index is assigned yet.
-                    IsBuildReady = !((inputElement.GetElementInfo(this.ClientData, this, this.InputIndex, GlobalContext) == GlobalContext_cast.Visuinputs.Fg.ali));
+                    IsBuildReady = !((inputElement.GetElementInfo(this.ClientData, this, this.InputIndex, GlobalContext) == GlobalContext_cast.Visuinputs.FieldGroupAccess.Start));
                 }
                 else {
                     IsBuildReady = true;
@@ -1250,14 +1250,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
         public virtual bool SetStaticState(IGlobalContext GlobalContext) {
             __GlobalContext GlobalContext_cast = ((__GlobalContext)(GlobalContext));
             bool SetStaticState = false;
-            if (((this.ValueAnimation != GlobalContext_cast.Visuelembase.E.yd) 
-                        || ((this.ToggleAnimation != GlobalContext_cast.Visuelembase.E.yd) 
-                        || ((this.CountAnimation != GlobalContext_cast.Visuelembase.E.yd) 
-                        || ((this.ConfigInfo != GlobalContext_cast.Visuelembase.E.yd) 
-                        || ((this.RangeAnimation != GlobalContext_cast.Visuelembase.E.yd) 
-                        || ((this.ActionState != GlobalContext_cast.Visuelembase.E.yd) 
-                        || ((this.BindingInfo != GlobalContext_cast.Visuelembase.E.yd) 
-                        || ((this.ColorAnimation != GlobalContext_cast.Visuelembase.E.yd) || (this.DynamicTexts != GlobalContext_cast.Visuelembase.E.yd)))))))))) {
+            if (((this.ValueAnimation != GlobalContext_cast.Visuelembase.Elements.Null) 
+                        || ((this.ToggleAnimation != GlobalContext_cast.Visuelembase.Elements.Null) 
+                        || ((this.CountAnimation != GlobalContext_cast.Visuelembase.Elements.Null) 
+                        || ((this.ConfigInfo != GlobalContext_cast.Visuelembase.Elements.Null) 
+                        || ((this.RangeAnimation != GlobalContext_cast.Visuelembase.Elements.Null) 
+                        || ((this.ActionState != GlobalContext_cast.Visuelembase.Elements.Null) 
+                        || ((this.BindingInfo != GlobalContext_cast.Visuelembase.Elements.Null) 
+                        || ((this.ColorAnimation != GlobalContext_cast.Visuelembase.Elements.Null) || (this.DynamicTexts != GlobalContext_cast.Visuelembase.Elements.Null)))))))))) {
                 this.IsStatic = false;
             }
             else {
@@ -1281,40 +1281,40 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             // 1 or 2 and FrameStyle 4 or 8 each add one more flag, and other values add nothing.
             // The result is kept to 32 bits.
             if ((this.FillMode == ((short)(0)))) {
-                GetAccessFlags = (GlobalContext_cast.Visuelembase.E.xx & 0xFFFFFFFF);
+                GetAccessFlags = (GlobalContext_cast.Visuelembase.Elements.xx & 0xFFFFFFFF);
             }
             else {
                 if ((this.FillMode == ((short)(1)))) {
-                    GetAccessFlags = (GlobalContext_cast.Visuelembase.E.xy & 0xFFFFFFFF);
+                    GetAccessFlags = (GlobalContext_cast.Visuelembase.Elements.xy & 0xFFFFFFFF);
                 }
                 else {
-                    GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.E.xz) & 0xFFFFFFFF);
+                    GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.Elements.xz) & 0xFFFFFFFF);
                 }
             }
             if (this.HasFocusFlag) {
-                GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.E.ya) & 0xFFFFFFFF);
+                GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.Elements.ya) & 0xFFFFFFFF);
             }
             if (this.HasEditFlag) {
-                GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.E.yb) & 0xFFFFFFFF);
+                GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.Elements.yb) & 0xFFFFFFFF);
             }
             if (this.HasHiddenFlag) {
-                GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.E.yc) & 0xFFFFFFFF);
+                GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.Elements.yc) & 0xFFFFFFFF);
             }
             if ((this.PressMode == ((short)(1)))) {
-                GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.E.bba) & 0xFFFFFFFF);
+                GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.Elements.bba) & 0xFFFFFFFF);
             }
             else {
                 if ((this.PressMode == ((short)(2)))) {
-                    GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.E.bbb) 
+                    GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.Elements.bbb) 
                                 & 0xFFFFFFFF);
                 }
             }
             if ((this.FrameStyle == ((short)(4)))) {
-                GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.E.bbd) & 0xFFFFFFFF);
+                GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.Elements.bbd) & 0xFFFFFFFF);
             }
             else {
                 if ((this.FrameStyle == ((short)(8)))) {
-                    GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.E.bbe) 
+                    GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.Elements.bbe) 
                                 & 0xFFFFFFFF);
                 }
             }
@@ -1357,15 +1357,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             short ElementInfo = 0;
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput inputElement = this.InputHandler;
             bool InputValid = false;
-            if (((inputElement != GlobalContext_cast.Visuelembase.E.yd) 
+            if (((inputElement != GlobalContext_cast.Visuelembase.Elements.Null) 
                         && (this.InputIndex >= 0))) {
-                InputValid = (inputElement.GetElementInfo(this.ClientData, this, this.InputIndex, GlobalContext) == GlobalContext_cast.Visuinputs.Fg.ali);
+                InputValid = (inputElement.GetElementInfo(this.ClientData, this, this.InputIndex, GlobalContext) == GlobalContext_cast.Visuinputs.FieldGroupAccess.Start);
             }
             // Bl can assign a new input index, so the index is passed through a wrapper and
             // written back to InputIndex afterwards.
             IntWrapper inputIndexRef = new IntWrapper(this.InputIndex);
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry geometry = this.Geometry;
-            short result = GlobalContext_cast.Visuelembase.Bl(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)(info)), this.CurrentState.IsVisible, this.CurrentState.IsEnabled, ((this.InputHandler != GlobalContext_cast.Visuelembase.E.yd) 
+            short result = GlobalContext_cast.Visuelembase.Bl(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)(info)), this.CurrentState.IsVisible, this.CurrentState.IsEnabled, ((this.InputHandler != GlobalContext_cast.Visuelembase.Elements.Null) 
                             && (InputValid == false)), inputIndexRef, geometry, GlobalContext);
             this.InputIndex = inputIndexRef.value;
             ElementInfo = result;

@@ -10,7 +10,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 	/// redrawn. The optional helper objects (AngleAnimation, SweepAnimation, Children, TextBinding,
 	/// DynamicTexts, ValueLimits, Comparator, Scaler, Toggler, InputHandler) stay at the null value
 	/// from __init unless CreateAnimationInstances or SetValuesGeneric supplies them. Code
-	/// throughout compares them against Visuelembase.E.yd before using them.
+	/// throughout compares them against Visuelembase.Elements.Null before using them.
 	/// </summary>
 	public class VisualElement7: PELTELOR.ElreVia.VisuGenerated.IVisualElementStaticIEC, PELTELOR.ElreVia.VisuGenerated.IVisualElementIECGenericAccess, PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC, PELTELOR.ElreVia.VisuGenerated.IGenericAccess 
 	{
@@ -108,11 +108,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 				this.Geometry=new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.DisplayAttributes(GlobalContext);
 				this.Shape=new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementFlags2(GlobalContext);				
 				this.TextSource=new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TextBuffers(GlobalContext);				
-				// FontInfo starts as the shared instance from Visuelembase.Ct.zj.
+				// FontInfo starts as the shared instance from Visuelembase.Clients.Layout.
 				// CreateMultipleUsageInstances replaces it with a private instance before
 				// SetValuesGeneric writes font values, so those writes do not change the shared
 				// object.
-				this.FontInfo=__GlobalContextInstance.Visuelembase.Ct.zj;
+				this.FontInfo=__GlobalContextInstance.Visuelembase.Clients.Layout;
 				this.Children=(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VectorTransform)null;
 				this.TextBinding=(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TextVariableBinding)null;
 				this.DynamicTexts=(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.DynamicTextsStruct)null;
@@ -451,31 +451,31 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 				index = (long)3560616238;
 				if (values.ContainsKey(index)) {
 					val = (object)values[index];
-					this.Children.Transform.ahq.X=(short)System.Convert.ToInt16(val);					
+					this.Children.Transform.Handle.X=(short)System.Convert.ToInt16(val);					
 				}
 				
 				index = (long)2738717112;
 				if (values.ContainsKey(index)) {
 					val = (object)values[index];
-					this.Children.Transform.ahq.Y=(short)System.Convert.ToInt16(val);					
+					this.Children.Transform.Handle.Y=(short)System.Convert.ToInt16(val);					
 				}
 				
 				index = (long)2277200375;
 				if (values.ContainsKey(index)) {
 					val = (object)values[index];
-					this.Children.Transform.ahr=(short)System.Convert.ToInt16(val);					
+					this.Children.Transform.Index=(short)System.Convert.ToInt16(val);					
 				}
 				
 				index = (long)1097714728;
 				if (values.ContainsKey(index)) {
 					val = (object)values[index];
-					this.Children.Transform.ahs=(short)System.Convert.ToInt16(val);					
+					this.Children.Transform.Width=(short)System.Convert.ToInt16(val);					
 				}
 				
 				index = (long)2858320360;
 				if (values.ContainsKey(index)) {
 					val = (object)values[index];
-					this.Children.Transform.aht=(short)System.Convert.ToInt16(val);					
+					this.Children.Transform.Depth=(short)System.Convert.ToInt16(val);					
 				}
 				
 				// Setting a new variable text clears IsRegistered, so the binding registers again
@@ -959,36 +959,36 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			__GlobalContext __GlobalContextInstance = (__GlobalContext)GlobalContext;					
 			long cs = 0;
 			long visuFctAddChecksumRetVal=0;
-			if(!(__GlobalContextInstance.Visuelembase.E.yd == this.Children)){				
+			if(!(__GlobalContextInstance.Visuelembase.Elements.Null == this.Children)){				
 			visuFctAddChecksumRetVal=(long)this.Children.cs(GlobalContext) & 4294967295;
 			cs=(long)__GlobalContextInstance.Visuelembase.VisuFctAddChecksum(cs,visuFctAddChecksumRetVal,GlobalContext) & 4294967295;
 			}
 			
-			if(!(__GlobalContextInstance.Visuelembase.E.yd == this.Comparator)){				
+			if(!(__GlobalContextInstance.Visuelembase.Elements.Null == this.Comparator)){				
 			cs=(long)__GlobalContextInstance.Visuelembase.VisuFctAddChecksum(cs,(long)this.Comparator.cs(GlobalContext),GlobalContext) & 4294967295;
 			}
 			
-			if(!(__GlobalContextInstance.Visuelembase.E.yd == this.Scaler)){				
+			if(!(__GlobalContextInstance.Visuelembase.Elements.Null == this.Scaler)){				
 			cs=(long)__GlobalContextInstance.Visuelembase.VisuFctAddChecksum(cs,(long)this.Scaler.cs(GlobalContext),GlobalContext) & 4294967295;
 			}
 			
-			if(!(__GlobalContextInstance.Visuelembase.E.yd == this.Toggler)){				
+			if(!(__GlobalContextInstance.Visuelembase.Elements.Null == this.Toggler)){				
 			cs=(long)__GlobalContextInstance.Visuelembase.VisuFctAddChecksum(cs,(long)this.Toggler.GetChecksum(GlobalContext),GlobalContext) & 4294967295;
 			}
 			
-			if(!(__GlobalContextInstance.Visuelembase.E.yd == this.ValueLimits)){				
+			if(!(__GlobalContextInstance.Visuelembase.Elements.Null == this.ValueLimits)){				
 			cs=(long)__GlobalContextInstance.Visuelembase.VisuFctAddChecksum(cs,(long)this.ValueLimits.GetChecksum(GlobalContext),GlobalContext) & 4294967295;
 			}
 			
-			if(!(__GlobalContextInstance.Visuelembase.E.yd == this.TextBinding)){				
+			if(!(__GlobalContextInstance.Visuelembase.Elements.Null == this.TextBinding)){				
 			cs=(long)__GlobalContextInstance.Visuelembase.VisuFctAddChecksum(cs,(long)this.TextBinding.GetChecksum(GlobalContext),GlobalContext) & 4294967295;
 			}
 			
-			if(!(__GlobalContextInstance.Visuelembase.E.yd == this.SweepAnimation)){				
+			if(!(__GlobalContextInstance.Visuelembase.Elements.Null == this.SweepAnimation)){				
 			cs=(long)__GlobalContextInstance.Visuelembase.VisuFctAddChecksum(cs,(long)this.SweepAnimation.GetChecksum(GlobalContext),GlobalContext) & 4294967295;
 			}
 			
-			if(!(__GlobalContextInstance.Visuelembase.E.yd == this.AngleAnimation)){				
+			if(!(__GlobalContextInstance.Visuelembase.Elements.Null == this.AngleAnimation)){				
 			cs=(long)__GlobalContextInstance.Visuelembase.VisuFctAddChecksum(cs,(long)this.AngleAnimation.GetChecksum(GlobalContext),GlobalContext) & 4294967295;
 			}
 			
@@ -1010,16 +1010,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			visuinputs.VisuFbInput inputItemHandle=this.InputHandler;
 			bool res_GetElementInfo_Access=false;
 			if(!(this.CurrentState.IsVisible)){
-			if(!(__GlobalContextInstance.Visuelembase.E.yd == this.InputHandler)){
+			if(!(__GlobalContextInstance.Visuelembase.Elements.Null == this.InputHandler)){
 			// A negative ElementIndex means ElementInfo has not assigned an index yet, so the
 			// attached handler is skipped.
 			if(!(this.ElementIndex < 0)){
-			res_GetElementInfo_Access=(__GlobalContextInstance.Visuinputs.Fg.ali == inputItemHandle.GetElementInfo(this.ClientData,this,(int)this.ElementIndex,GlobalContext));
+			res_GetElementInfo_Access=(__GlobalContextInstance.Visuinputs.FieldGroupAccess.Start == inputItemHandle.GetElementInfo(this.ClientData,this,(int)this.ElementIndex,GlobalContext));
 			__HandleInput=inputItemHandle.HandleMouseEvent((cmpvisuhandler.VisuEvent)(object)visuEvent,this.ClientData,this,(int)this.ElementIndex,GlobalContext);
 			}
 			}
 			
-			if((__GlobalContextInstance.Visuelembase.E.yd == this.InputHandler) || res_GetElementInfo_Access){
+			if((__GlobalContextInstance.Visuelembase.Elements.Null == this.InputHandler) || res_GetElementInfo_Access){
 			if(!(this.IsFullRedraw)){
 			__HandleInput=__GlobalContextInstance.Visuelembase.Gv((cmpvisuhandler.VisuEvent)(object)visuEvent,this.ClientData,this,GlobalContext);
 			}
@@ -1069,7 +1069,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			translator=this.Visualisation.GetTranslator(GlobalContext);
 			translator.GetLanguageText(this.ElementTexts,this.DynamicTexts,this.Visualisation.GetNamespace(GlobalContext),this.PrimaryText,this.SecondaryText,GlobalContext);
 			if(!(this.IsStatic)){				
-			if(!(__GlobalContextInstance.Visuelembase.E.yd == this.Toggler)){				
+			if(!(__GlobalContextInstance.Visuelembase.Elements.Null == this.Toggler)){				
 			this.Toggler.Target=this.CurrentState;
 			this.Toggler.Refresh(GlobalContext);
 			this.CurrentState=(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)this.Toggler.Target.__getDeepCopy(GlobalContext);
@@ -1078,21 +1078,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			// The remaining helpers run only when IsVisible is false, the same condition Paint and
 			// HandleInput use.
 			if(!(this.CurrentState.IsVisible)){				
-			if(!(__GlobalContextInstance.Visuelembase.E.yd == this.ValueLimits)){				
+			if(!(__GlobalContextInstance.Visuelembase.Elements.Null == this.ValueLimits)){				
 			this.ValueLimits.Target=this.CurrentFont;
 			this.ValueLimits.Refresh(GlobalContext);
 			this.CurrentFont=(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties)this.ValueLimits.Target.__getDeepCopy(GlobalContext);
 			this.NeedsRefresh=(bool)true;
 			}
 			
-			if(!(__GlobalContextInstance.Visuelembase.E.yd == this.Scaler)){				
+			if(!(__GlobalContextInstance.Visuelembase.Elements.Null == this.Scaler)){				
 			this.Scaler.Snapshot=this.Extent;
 			this.Scaler.Commit(GlobalContext);
 			this.Extent=(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct)this.Scaler.Snapshot.__getDeepCopy(GlobalContext);
 			this.NeedsRefresh=(bool)true;
 			}
 			
-			if(!(__GlobalContextInstance.Visuelembase.E.yd == this.Comparator)){				
+			if(!(__GlobalContextInstance.Visuelembase.Elements.Null == this.Comparator)){				
 			// Comparator gets a copy of the border colours but the live Value object. Its result
 			// is then copied back into Value.
 			this.Comparator.cv=(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)this.Position.Border.__getDeepCopy(GlobalContext);
@@ -1114,14 +1114,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			this.NeedsRefresh=(bool)true;
 			}
 			
-			if(!(__GlobalContextInstance.Visuelembase.E.yd == this.Children)){				
+			if(!(__GlobalContextInstance.Visuelembase.Elements.Null == this.Children)){				
 			// Placement.Angle is added to the transform only for the ApplyTransform call and
 			// subtracted again afterwards, so the stored value does not accumulate across cycles.
-			this.Children.Transform.aht=(short)((short) this.Children.Transform.aht + (short) this.Placement.Angle);			
+			this.Children.Transform.Depth=(short)((short) this.Children.Transform.Depth + (short) this.Placement.Angle);			
 			{
 				this.Children.ApplyTransform((int)4,this.Corners.Entries,this.Offset,GlobalContext);
 			}
-			this.Children.Transform.aht=(short)((short) this.Children.Transform.aht - (short) this.Placement.Angle);
+			this.Children.Transform.Depth=(short)((short) this.Children.Transform.Depth - (short) this.Placement.Angle);
 			this.NeedsRefresh=(bool)true;
 			}
 			
@@ -1258,7 +1258,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			if(!(this.IsStatic)){			
 			// If ald rejects the buffer index, the method returns before ClientData.ca.cc is
 			// indexed.
-			if(!__GlobalContextInstance.Visuelembase.ald(bufferIndex,__GlobalContextInstance.Visuelembase.Ct.bw,GlobalContext)){
+			if(!__GlobalContextInstance.Visuelembase.ald(bufferIndex,__GlobalContextInstance.Visuelembase.Clients.Counter,GlobalContext)){
 			return __GetUpdateRects;
 			}
 			hBufferCurrent=(long) this.GetChecksum(GlobalContext) & 4294967295;
@@ -1266,7 +1266,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			if(!(hBufferCurrent == dataObj.Index)){			
 			// When Children is absent, the Placement rotation is applied to the corners here,
 			// because no transform does it during Update.
-			if((! __GlobalContextInstance.Visuelembase.Ct.zl) || ((__GlobalContextInstance.Visuelembase.E.yd == this.Children) && (this.Placement.Angle != 0))){			
+			if((! __GlobalContextInstance.Visuelembase.Clients.IsEnabled) || ((__GlobalContextInstance.Visuelembase.Elements.Null == this.Children) && (this.Placement.Angle != 0))){			
 			{
 				__GlobalContextInstance.Visuelembase.Cn(this.Corners,this.Placement.Angle,this.Offset,GlobalContext);
 			}
@@ -1323,7 +1323,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			// The new checksum is stored before the old rectangle is compared, so the same state
 			// is not reported twice.
 			dataObj.Index=(long) hBufferCurrent & 4294967295;
-			if(! (__GlobalContextInstance.Visuelembase.E.yd == dataObj.Handler)){			
+			if(! (__GlobalContextInstance.Visuelembase.Elements.Null == dataObj.Handler)){			
 			cmpvisuhandler.VisuRectangle VisuFctMergeRectsRetVal;
 			{				
 				VisuFctMergeRectsRetVal = (cmpvisuhandler.VisuRectangle)dataObj.Handler;
@@ -1378,15 +1378,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			__GlobalContext __GlobalContextInstance = (__GlobalContext)GlobalContext;					
 			bool __SetStaticState=false;
 			if(
-            ( !(__GlobalContextInstance.Visuelembase.E.yd == this.AngleAnimation))
-             || ( !(__GlobalContextInstance.Visuelembase.E.yd == this.SweepAnimation))
-             || ( !(__GlobalContextInstance.Visuelembase.E.yd == this.Children))
-             || ( !(__GlobalContextInstance.Visuelembase.E.yd == this.Comparator))
-             || ( !(__GlobalContextInstance.Visuelembase.E.yd == this.Scaler))
-             || ( !(__GlobalContextInstance.Visuelembase.E.yd == this.Toggler))
-             || ( !(__GlobalContextInstance.Visuelembase.E.yd == this.TextBinding))
-             || ( !(__GlobalContextInstance.Visuelembase.E.yd == this.ValueLimits))
-             || ( !(__GlobalContextInstance.Visuelembase.E.yd == this.DynamicTexts))){
+            ( !(__GlobalContextInstance.Visuelembase.Elements.Null == this.AngleAnimation))
+             || ( !(__GlobalContextInstance.Visuelembase.Elements.Null == this.SweepAnimation))
+             || ( !(__GlobalContextInstance.Visuelembase.Elements.Null == this.Children))
+             || ( !(__GlobalContextInstance.Visuelembase.Elements.Null == this.Comparator))
+             || ( !(__GlobalContextInstance.Visuelembase.Elements.Null == this.Scaler))
+             || ( !(__GlobalContextInstance.Visuelembase.Elements.Null == this.Toggler))
+             || ( !(__GlobalContextInstance.Visuelembase.Elements.Null == this.TextBinding))
+             || ( !(__GlobalContextInstance.Visuelembase.Elements.Null == this.ValueLimits))
+             || ( !(__GlobalContextInstance.Visuelembase.Elements.Null == this.DynamicTexts))){
 			this.IsStatic=(bool)false;
 			} else {//ELSE TO AN IF STATEMENT
 			this.IsStatic=(bool)true;
@@ -1450,20 +1450,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			short __ElementInfo = 0;
 			visuinputs.VisuFbInput inputItemHandle = this.InputHandler;
 			bool res_GetElementInfo_Access = false;
-			if(__GlobalContextInstance.Visuelembase.E.yd != inputItemHandle){
+			if(__GlobalContextInstance.Visuelembase.Elements.Null != inputItemHandle){
 			if(this.ElementIndex >= (int)0){
-			res_GetElementInfo_Access = (__GlobalContextInstance.Visuinputs.Fg.ali == inputItemHandle.GetElementInfo(this.ClientData,this,(int)this.ElementIndex,GlobalContext));
+			res_GetElementInfo_Access = (__GlobalContextInstance.Visuinputs.FieldGroupAccess.Start == inputItemHandle.GetElementInfo(this.ClientData,this,(int)this.ElementIndex,GlobalContext));
 			}
 			}
 			
-			if((__GlobalContextInstance.Visuelembase.Cs.bjf == ((visuelembase.StructElementInfo)(object)elementInfo).RequestedInfo)){			
-			((visuelembase.StructElementInfo)(object)elementInfo).aff=(long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD(this.CurrentState.IsEnabled) & 4294967295;
-			__ElementInfo=__GlobalContextInstance.Visuelembase.Cs.zf;
+			if((__GlobalContextInstance.Visuelembase.ElementInfo2.bjf == ((visuelembase.StructElementInfo)(object)elementInfo).RequestedInfo)){			
+			((visuelembase.StructElementInfo)(object)elementInfo).Param1=(long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD(this.CurrentState.IsEnabled) & 4294967295;
+			__ElementInfo=__GlobalContextInstance.Visuelembase.ElementInfo2.zf;
 			} else {//ELSE TO AN IF STATEMENT
 			PELTELOR.ElreVia.ConvertedIECCode.IntWrapper amp_refTemp= new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper(this.ElementIndex);
 			visuelembase.ElementGeometry visuelem_Eo_RefTemp_IP=this.Placement;
 			{
-				short visuelemInfoRetVal = __GlobalContextInstance.Visuelembase.Bl((visuelembase.StructElementInfo)(object)elementInfo, (bool)(this.CurrentState.IsVisible), (bool)(this.CurrentState.IsEnabled), (bool) !(__GlobalContextInstance.Visuelembase.E.yd == inputItemHandle) && !res_GetElementInfo_Access, amp_refTemp, visuelem_Eo_RefTemp_IP, GlobalContext);
+				short visuelemInfoRetVal = __GlobalContextInstance.Visuelembase.Bl((visuelembase.StructElementInfo)(object)elementInfo, (bool)(this.CurrentState.IsVisible), (bool)(this.CurrentState.IsEnabled), (bool) !(__GlobalContextInstance.Visuelembase.Elements.Null == inputItemHandle) && !res_GetElementInfo_Access, amp_refTemp, visuelem_Eo_RefTemp_IP, GlobalContext);
 				
 				this.ElementIndex = amp_refTemp.value;
 				__ElementInfo = visuelemInfoRetVal;
@@ -1487,7 +1487,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			short oldAngle = (short)0;
 			short oldSweep = (short)0;
 			short remainder = (short)0;		
-			if(!(__GlobalContextInstance.Visuelembase.E.yd == this.AngleAnimation)){			
+			if(!(__GlobalContextInstance.Visuelembase.Elements.Null == this.AngleAnimation)){			
 			// The animation value is rounded to INT and added to the static angle that Update
 			// copied from AngleInput, so the live value acts as an offset rather than a
 			// replacement.
@@ -1509,7 +1509,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			
 			}
 			
-			if(!(__GlobalContextInstance.Visuelembase.E.yd == this.SweepAnimation)){			
+			if(!(__GlobalContextInstance.Visuelembase.Elements.Null == this.SweepAnimation)){			
 			// Uses the same offset and wrap rules as the angle: SweepInput plus the rounded
 			// animation value.
 			this.Sweep=(short) ((short) this.Sweep + (short)  PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)this.SweepAnimation.GetValue(GlobalContext)));

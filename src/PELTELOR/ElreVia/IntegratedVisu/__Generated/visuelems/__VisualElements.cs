@@ -148,7 +148,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             __GlobalContext __global = ((__GlobalContext)(GlobalContext));
             // Elements is set to the array held by the global context, not to a copy, so every
             // ElementList built on the same context shares it.
-            Elements = __global.Visuelembase.E.yd;
+            Elements = (global::PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.ElementTexts[])__global.Visuelembase.Elements.Null;
             Selected = 0;
         }
 

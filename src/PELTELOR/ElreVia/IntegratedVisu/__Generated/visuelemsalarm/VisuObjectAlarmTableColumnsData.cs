@@ -27,7 +27,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 			__GlobalContext __globalcontext = (__GlobalContext) GlobalContext;
 			// Columns starts as the shared value from E.yd, not a fresh array, so it has to be
 			// assigned before use.
-			Columns = (TitledAlarmTableColumn[])__globalcontext.Visuelembase.E.yd;
+			Columns = (TitledAlarmTableColumn[])__globalcontext.Visuelembase.Elements.Null;
 			SelectedIndex = (System.Int16)0;
 		}
 
@@ -119,7 +119,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 			// client-data id.
 			if (!inCopyCode) {
 				if (!(ClientDataId == (System.Int32)(-1))) {
-					__globalcontext.Visuelembase.Ct.aqj.bhu(ClientDataId, (0 < __globalcontext.Visuelembase.Ly.drp), GlobalContext);
+					__globalcontext.Visuelembase.Clients.aqj.bhu(ClientDataId, (0 < __globalcontext.Visuelembase.Layers.drp), GlobalContext);
 					// After release the id becomes 0, not -1, so a second call releases id 0 again
 					// and Initialize will not register it again.
 					ClientDataId = (System.Int32)0;
@@ -161,25 +161,25 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 				overflow.value = true;
 				// If Ct.zl is set, the overflow flag is still raised but the window is not
 				// clamped.
-				if (!__globalcontext.Visuelembase.Ct.zl) {
+				if (!__globalcontext.Visuelembase.Clients.IsEnabled) {
 					RowWindow.LastRow = limit;
 				}
 			}
 			// The result is taken before the x offset is added, so it stays in unshifted
 			// coordinates.
 			result = RowWindow.LastRow;
-			RowWindow.FirstRow = (System.Int16)((int)RowWindow.FirstRow + ((int)bounds.Entries[__globalcontext.Visuelembase.E.apr].vf));
-			RowWindow.LastRow = (System.Int16)((int)RowWindow.LastRow + ((int)bounds.Entries[__globalcontext.Visuelembase.E.apr].vf));
+			RowWindow.FirstRow = (System.Int16)((int)RowWindow.FirstRow + ((int)bounds.Entries[__globalcontext.Visuelembase.Elements.LeftIndex].vf));
+			RowWindow.LastRow = (System.Int16)((int)RowWindow.LastRow + ((int)bounds.Entries[__globalcontext.Visuelembase.Elements.LeftIndex].vf));
 			// The first row starts one unit below the top edge of bounds.
-			top = (System.Int16)((int)bounds.Entries[__globalcontext.Visuelembase.E.apr].vg + 1);
-			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.E.apr].vf = RowWindow.FirstRow;
-			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.E.apu].vf = RowWindow.FirstRow;
-			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.E.aps].vf = RowWindow.LastRow;
-			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.E.apt].vf = RowWindow.LastRow;
-			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.E.apr].vg = top;
-			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.E.aps].vg = top;
-			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.E.apu].vg = (System.Int16)((int)top + rowHeight);
-			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.E.apt].vg = (System.Int16)((int)top + rowHeight);
+			top = (System.Int16)((int)bounds.Entries[__globalcontext.Visuelembase.Elements.LeftIndex].vg + 1);
+			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.LeftIndex].vf = RowWindow.FirstRow;
+			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.BottomIndex].vf = RowWindow.FirstRow;
+			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.RightIndex].vf = RowWindow.LastRow;
+			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.TopIndex].vf = RowWindow.LastRow;
+			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.LeftIndex].vg = top;
+			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.RightIndex].vg = top;
+			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.BottomIndex].vg = (System.Int16)((int)top + rowHeight);
+			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.TopIndex].vg = (System.Int16)((int)top + rowHeight);
 			// With skipFirstRow set, every cached row moves down one row height, which leaves
 			// space for a header row.
 			if (skipFirstRow) {
@@ -188,16 +188,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 			rowIndex = 0;
 			// The bound is inclusive, so indices 0 through Aua.kyq are filled, and Aua.kyq must
 			// stay below the RowCache length of 11.
-			while (!(rowIndex > __globalcontext.Visuelemsalarm.Aua.kyq))
+			while (!(rowIndex > __globalcontext.Visuelemsalarm.AlarmDataTable.MaxRows))
 			{
 				RowWindow.RowCache[rowIndex] = ((__.ElementStateArrayStruct) RowWindow.TemplateRow.__getDeepCopy(GlobalContext));
 				// With top 5, rowHeight 12 and skipFirstRow set, row 2 starts at 5 + (2+1)*12 =
 				// 41.
 				rowTop = (System.Int16)((int)top + (((int)rowIndex + rowOffset) * rowHeight));
-				RowWindow.RowCache[rowIndex].Entries[__globalcontext.Visuelembase.E.apr].vg = rowTop;
-				RowWindow.RowCache[rowIndex].Entries[__globalcontext.Visuelembase.E.aps].vg = rowTop;
-				RowWindow.RowCache[rowIndex].Entries[__globalcontext.Visuelembase.E.apu].vg = (System.Int16)((int)rowTop + rowHeight);
-				RowWindow.RowCache[rowIndex].Entries[__globalcontext.Visuelembase.E.apt].vg = (System.Int16)((int)rowTop + rowHeight);
+				RowWindow.RowCache[rowIndex].Entries[__globalcontext.Visuelembase.Elements.LeftIndex].vg = rowTop;
+				RowWindow.RowCache[rowIndex].Entries[__globalcontext.Visuelembase.Elements.RightIndex].vg = rowTop;
+				RowWindow.RowCache[rowIndex].Entries[__globalcontext.Visuelembase.Elements.BottomIndex].vg = (System.Int16)((int)rowTop + rowHeight);
+				RowWindow.RowCache[rowIndex].Entries[__globalcontext.Visuelembase.Elements.TopIndex].vg = (System.Int16)((int)rowTop + rowHeight);
 				rowIndex++;
 			}
 			return result;
@@ -288,7 +288,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 			System.Int16 height = (System.Int16)0;
 			System.Int16 offset = (System.Int16)0;
 			System.Int16 factor = (System.Int16)0;
-			if (useRowHeights && !(rowHeights == __globalcontext.Visuelembase.E.yd) && rowHeightCount > 0) {
+			if (useRowHeights && !(rowHeights == __globalcontext.Visuelembase.Elements.Null) && rowHeightCount > 0) {
 				CachedRow = (__.ElementStateArrayStruct)RowWindow.TemplateRow.__getDeepCopy(GlobalContext);
 				if (rowIndex > 0) {
 					index = 0;
@@ -318,25 +318,25 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 				}
 				height = (System.Int16)((int)rowHeight * __ConversionFunctions.USINT_TO_INT(factor));
 				// With per-row heights, the first row starts at the bottom edge of the template.
-				rowTop = (System.Int16)((int)RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.E.apu].vg + offset);
-				CachedRow.Entries[__globalcontext.Visuelembase.E.apr].vg = rowTop;
-				CachedRow.Entries[__globalcontext.Visuelembase.E.aps].vg = rowTop;
-				CachedRow.Entries[__globalcontext.Visuelembase.E.apu].vg = (System.Int16)((int)rowTop + height);
-				CachedRow.Entries[__globalcontext.Visuelembase.E.apt].vg = (System.Int16)((int)rowTop + height);
+				rowTop = (System.Int16)((int)RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.BottomIndex].vg + offset);
+				CachedRow.Entries[__globalcontext.Visuelembase.Elements.LeftIndex].vg = rowTop;
+				CachedRow.Entries[__globalcontext.Visuelembase.Elements.RightIndex].vg = rowTop;
+				CachedRow.Entries[__globalcontext.Visuelembase.Elements.BottomIndex].vg = (System.Int16)((int)rowTop + height);
+				CachedRow.Entries[__globalcontext.Visuelembase.Elements.TopIndex].vg = (System.Int16)((int)rowTop + height);
 				result = CachedRow;
 			} else {
-				if (!(rowIndex > __globalcontext.Visuelemsalarm.Aua.kyq)) {
+				if (!(rowIndex > __globalcontext.Visuelemsalarm.AlarmDataTable.MaxRows)) {
 					result = RowWindow.RowCache[rowIndex];
 				} else {
 					CachedRow = (__.ElementStateArrayStruct)RowWindow.TemplateRow.__getDeepCopy(GlobalContext);
 					// Rows past the cache get (rowIndex + 1) row heights below the template top,
 					// the same as skipFirstRow in LayoutRows. The plain offset is not reproduced
 					// here.
-					rowTop = (System.Int16)((int)RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.E.apr].vg + (((int)rowIndex + 1) * rowHeight));
-					CachedRow.Entries[__globalcontext.Visuelembase.E.apr].vg = rowTop;
-					CachedRow.Entries[__globalcontext.Visuelembase.E.aps].vg = rowTop;
-					CachedRow.Entries[__globalcontext.Visuelembase.E.apu].vg = (System.Int16)((int)rowTop + rowHeight);
-					CachedRow.Entries[__globalcontext.Visuelembase.E.apt].vg = (System.Int16)((int)rowTop + rowHeight);
+					rowTop = (System.Int16)((int)RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.LeftIndex].vg + (((int)rowIndex + 1) * rowHeight));
+					CachedRow.Entries[__globalcontext.Visuelembase.Elements.LeftIndex].vg = rowTop;
+					CachedRow.Entries[__globalcontext.Visuelembase.Elements.RightIndex].vg = rowTop;
+					CachedRow.Entries[__globalcontext.Visuelembase.Elements.BottomIndex].vg = (System.Int16)((int)rowTop + rowHeight);
+					CachedRow.Entries[__globalcontext.Visuelembase.Elements.TopIndex].vg = (System.Int16)((int)rowTop + rowHeight);
 					result = CachedRow;
 				}
 			}
@@ -349,7 +349,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 			System.Boolean result = (System.Boolean)false;
 			System.Boolean active = (System.Boolean)false;
 			// RowWindow is compared to the shared E.yd value, not to null.
-			if (!((object)RowWindow == __globalcontext.Visuelembase.E.yd)) {
+			if (!((object)RowWindow == __globalcontext.Visuelembase.Elements.Null)) {
 				active = RowWindow.IsWindowActive;
 			}
 			result = active;

@@ -77,9 +77,9 @@ using PELTELOR.ElreVia.VisuInterfaceExtensions.AlarmTable;
 		/// </summary>
 		public virtual void __init(IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext)GlobalContext;
-			CallType = h.Visuelemsalarm.Amg.ggv;
+			CallType = h.Visuelemsalarm.AlarmTypeTable.StatusOk;
 			AlarmDataBlock = null;
-			DataType = h.Visuelemsalarm.Amg.kui;
+			DataType = h.Visuelemsalarm.AlarmTypeTable.PriorityLow;
 			AlarmMetaObjectStub = null;
 			DisplayOptions = null;
 			AlarmStateTransitionCounter = 0;

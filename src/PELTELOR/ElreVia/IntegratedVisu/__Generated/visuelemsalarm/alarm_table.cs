@@ -758,7 +758,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 		    // Only Mode 8 takes the theme colours for column headers, grid and alternating rows.
 		    // Any other mode derives the border from the element colour through the calculator.
 		    // Mode is stored before this test, so GetCellFill later follows the same branch.
-		    System.Int64 _TMP2  =  Global.Visuelembase.Ct.aqf.GetColor("Element-Table-ColumnHeader-Color", 4283453520, _TMP1, GlobalContext);
+		    System.Int64 _TMP2  =  Global.Visuelembase.Clients.Style.GetColor("Element-Table-ColumnHeader-Color", 4283453520, _TMP1, GlobalContext);
 		    colorState = _TMP1.value;
 		    // The mask keeps only the low 32 bits of the theme value. For example, -1 becomes
 		    // 4294967295, and 0x1_0000_00FF becomes 255.
@@ -768,21 +768,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 		    }
 		    LongWrapper _TMP4  =  new LongWrapper();
 		    _TMP4.value = colorState;
-		    System.Int64 _TMP5  =  Global.Visuelembase.Ct.aqf.GetColor("Element-Table-Grid-Color", Global.Visuelembase.E.apy, _TMP4, GlobalContext);
+		    System.Int64 _TMP5  =  Global.Visuelembase.Clients.Style.GetColor("Element-Table-Grid-Color", Global.Visuelembase.Elements.ColorGray, _TMP4, GlobalContext);
 		    colorState = _TMP4.value;
 		    {
 		      this.Border.lh = _TMP5 & 4294967295;
 		    }
 		    LongWrapper _TMP7  =  new LongWrapper();
 		    _TMP7.value = colorState;
-		    System.Int64 _TMP8  =  Global.Visuelembase.Ct.aqf.GetColor("Element-Table-Rows-FirstColor", 4293322470, _TMP7, GlobalContext);
+		    System.Int64 _TMP8  =  Global.Visuelembase.Clients.Style.GetColor("Element-Table-Rows-FirstColor", 4293322470, _TMP7, GlobalContext);
 		    colorState = _TMP7.value;
 		    // RowColorFirst is assigned here and read again just below for Background. The two
 		    // Background writes must stay after this line, or they pick up the previous value.
 		    this.RowColorFirst = _TMP8 & 4294967295;
 		    LongWrapper _TMP10  =  new LongWrapper();
 		    _TMP10.value = colorState;
-		    System.Int64 _TMP11  =  Global.Visuelembase.Ct.aqf.GetColor("Element-Table-Rows-SecondColor", 4290690750, _TMP10, GlobalContext);
+		    System.Int64 _TMP11  =  Global.Visuelembase.Clients.Style.GetColor("Element-Table-Rows-SecondColor", 4290690750, _TMP10, GlobalContext);
 		    colorState = _TMP10.value;
 		    this.RowColorSecond = _TMP11 & 4294967295;
 		    {
@@ -793,7 +793,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 		    }
 		    LongWrapper _TMP17  =  new LongWrapper();
 		    _TMP17.value = colorState;
-		    System.Int64 _TMP18  =  Global.Visuelembase.Ct.aqf.GetColor("Font-Default-BrightColor", 4294967295, _TMP17, GlobalContext);
+		    System.Int64 _TMP18  =  Global.Visuelembase.Clients.Style.GetColor("Font-Default-BrightColor", 4294967295, _TMP17, GlobalContext);
 		    colorState = _TMP17.value;
 		    {
 		      // Text was replaced with a deep copy of textProperties at the top of the method.
@@ -811,7 +811,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 		  } else {
 		    LongWrapper _TMP23  =  new LongWrapper();
 		    _TMP23.value = colorState;
-		    System.Int64 _TMP24  =  Global.Visuelembase.Ct.aqf.GetColor("Element-Background-Color", 4292137160, _TMP23, GlobalContext);
+		    System.Int64 _TMP24  =  Global.Visuelembase.Clients.Style.GetColor("Element-Background-Color", 4292137160, _TMP23, GlobalContext);
 		    colorState = _TMP23.value;
 		    color = _TMP24 & 4294967295;
 		    {
@@ -819,7 +819,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 		    }
 		    LongWrapper _TMP25  =  new LongWrapper();
 		    _TMP25.value = colorState;
-		    System.Int64 _TMP26  =  Global.Visuelembase.Ct.aqf.GetColor(Global.Visuelems.Ui.dtw.GetString(), 4292137160, _TMP25, GlobalContext);
+		    System.Int64 _TMP26  =  Global.Visuelembase.Clients.Style.GetColor(Global.Visuelems.Ui.dtw.GetString(), 4292137160, _TMP25, GlobalContext);
 		    colorState = _TMP25.value;
 		    color = _TMP26 & 4294967295;
 		    // The calculator turns one colour into an upper and a lower result. These feed three
@@ -847,7 +847,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 		  _TMP30.value = colorState;
 		  // This runs for every mode, after the branch. The header foreground always comes from
 		  // the grid colour, whichever branch ran.
-		  System.Int64 _TMP31  =  Global.Visuelembase.Ct.aqf.GetColor("Element-Table-Grid-Color", Global.Visuelembase.E.apy, _TMP30, GlobalContext);
+		  System.Int64 _TMP31  =  Global.Visuelembase.Clients.Style.GetColor("Element-Table-Grid-Color", Global.Visuelembase.Elements.ColorGray, _TMP30, GlobalContext);
 		  colorState = _TMP30.value;
 		  this.HeaderBackground.Foreground = _TMP31 & 4294967295;
 		  // The row layout gets fixed values here rather than theme colours. It is zero colours
@@ -857,17 +857,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 		  this.RowLayout.Style = 1;
 		  LongWrapper _TMP32  =  new LongWrapper();
 		  _TMP32.value = colorState;
-		  System.Int64 _TMP33  =  Global.Visuelembase.Ct.aqf.GetColor(Global.Visuelems.Ui.dtw.GetString(), Global.Visuelembase.E.apx, _TMP32, GlobalContext);
+		  System.Int64 _TMP33  =  Global.Visuelembase.Clients.Style.GetColor(Global.Visuelems.Ui.dtw.GetString(), Global.Visuelembase.Elements.ColorLightGray, _TMP32, GlobalContext);
 		  colorState = _TMP32.value;
 		  color = _TMP33 & 4294967295;
 		  // BackColor and FrameFill.Background share this one lookup. GetBackColorValue returns
 		  // the same value masked to 32 bits.
 		  this.BackColor = color & 4294967295;
-		  this.FrameFill.Foreground = Global.Visuelembase.E.apw & 4294967295;
+		  this.FrameFill.Foreground = Global.Visuelembase.Elements.ColorWhite & 4294967295;
 		  this.FrameFill.Background = color & 4294967295;
 		  LongWrapper _TMP34  =  new LongWrapper();
 		  _TMP34.value = colorState;
-		  System.Int64 _TMP35  =  Global.Visuelembase.Ct.aqf.GetColor("Element-Frame-Color", Global.Visuelembase.E.apy, _TMP34, GlobalContext);
+		  System.Int64 _TMP35  =  Global.Visuelembase.Clients.Style.GetColor("Element-Frame-Color", Global.Visuelembase.Elements.ColorGray, _TMP34, GlobalContext);
 		  colorState = _TMP34.value;
 		  this.Color = _TMP35 & 4294967295;
 		  // The calculator is reused with a new SourceKey. upper and lower are overwritten here,
@@ -880,7 +880,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 		  // Changing Element-Frame-Color moves all three of Color, Width and LineColor.
 		  this.Width = lower & 4294967295;
 		  this.LineColor = upper & 4294967295;
-		  this.Shade = Global.Visuelembase.E.apw & 4294967295;
+		  this.Shade = Global.Visuelembase.Elements.ColorWhite & 4294967295;
 		}
 
 		/// <summary>
@@ -1074,9 +1074,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 		  // No element call is made for this one data type, and the result stays null.
 		  // CallData.DataType is still written above in every case, so the caller sees the last
 		  // requested type even when nothing was read.
-		  if (!(dataType == Global.Visuelemsalarm.Amg.kui)) {
+		  if (!(dataType == Global.Visuelemsalarm.AlarmTypeTable.PriorityLow)) {
 		    this.CallData.AlarmMetaObjectStub = alarmMetaObject;
-		    this.CallData.CallType = Global.Visuelemsalarm.Amg.kud;
+		    this.CallData.CallType = Global.Visuelemsalarm.AlarmTypeTable.StatusCritical;
 		    // PstData is cleared before the call. If the called element does not set it, null is
 		    // returned rather than text left over from an earlier request.
 		    this.CallData.PstData = null;

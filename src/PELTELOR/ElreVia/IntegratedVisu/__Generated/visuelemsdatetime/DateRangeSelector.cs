@@ -194,17 +194,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
                     value = (object)values[id];
                     formatSettings.IsLocked = (bool) value;// Assign-AnimationBool
                 }
-                id = (long)758368661;// formatSettings.TextData.kkl
+                id = (long)758368661;// formatSettings.TextData.Label
                 if(values.ContainsKey(id)) 
                 {
                     value = (object)values[id];
-                    formatSettings.TextData.kkl = new __IecString((string) value);
+                    formatSettings.TextData.Label = new __IecString((string) value);
                 }
-                id = (long)2423372160;// formatSettings.TextData.kkm
+                id = (long)2423372160;// formatSettings.TextData.Caption
                 if(values.ContainsKey(id)) 
                 {
                     value = (object)values[id];
-                    formatSettings.TextData.kkm = new __IecString((string) value);
+                    formatSettings.TextData.Caption = new __IecString((string) value);
                 }
                 id = (long)1234480705; // textStyle.FontStyle
                 if(values.ContainsKey(id)) 
@@ -346,7 +346,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             __GlobalContext context = (__GlobalContext) GlobalContext;
             if( ! retain) {
                 if( clientDataState != -1) {
-                    context.Visuelembase.Ct.aqj.ml(clientDataState,GlobalContext);
+                    context.Visuelembase.Clients.aqj.ml(clientDataState,GlobalContext);
                     clientDataState = 0;
                 }
             }
@@ -412,18 +412,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             start = (cmpvisuhandler.VisuPoint) start.__getDeepCopy(GlobalContext);
             end = (cmpvisuhandler.VisuPoint) end.__getDeepCopy(GlobalContext);
             ElementStateArrayStruct line = new ElementStateArrayStruct(GlobalContext);
-            line.Entries[(int)context.Visuelembase.E.apr] = (cmpvisuhandler.VisuPoint) start.__getDeepCopy(GlobalContext);
+            line.Entries[(int)context.Visuelembase.Elements.LeftIndex] = (cmpvisuhandler.VisuPoint) start.__getDeepCopy(GlobalContext);
             if(start.X == end.X) {
-                line.Entries[(int)context.Visuelembase.E.aps] = (cmpvisuhandler.VisuPoint) start.__getDeepCopy(GlobalContext);
-                line.Entries[(int)context.Visuelembase.E.apu] = (cmpvisuhandler.VisuPoint) end.__getDeepCopy(GlobalContext);
-                line.Entries[(int)context.Visuelembase.E.apt] = (cmpvisuhandler.VisuPoint) end.__getDeepCopy(GlobalContext);
+                line.Entries[(int)context.Visuelembase.Elements.RightIndex] = (cmpvisuhandler.VisuPoint) start.__getDeepCopy(GlobalContext);
+                line.Entries[(int)context.Visuelembase.Elements.BottomIndex] = (cmpvisuhandler.VisuPoint) end.__getDeepCopy(GlobalContext);
+                line.Entries[(int)context.Visuelembase.Elements.TopIndex] = (cmpvisuhandler.VisuPoint) end.__getDeepCopy(GlobalContext);
             }
             else {
-                line.Entries[(int)context.Visuelembase.E.apu] = (cmpvisuhandler.VisuPoint) start.__getDeepCopy(GlobalContext);
-                line.Entries[(int)context.Visuelembase.E.aps] = (cmpvisuhandler.VisuPoint) end.__getDeepCopy(GlobalContext);
-                line.Entries[(int)context.Visuelembase.E.apt] = (cmpvisuhandler.VisuPoint) end.__getDeepCopy(GlobalContext);
+                line.Entries[(int)context.Visuelembase.Elements.BottomIndex] = (cmpvisuhandler.VisuPoint) start.__getDeepCopy(GlobalContext);
+                line.Entries[(int)context.Visuelembase.Elements.RightIndex] = (cmpvisuhandler.VisuPoint) end.__getDeepCopy(GlobalContext);
+                line.Entries[(int)context.Visuelembase.Elements.TopIndex] = (cmpvisuhandler.VisuPoint) end.__getDeepCopy(GlobalContext);
             }
-            Owner.GlobalData.ahg.DrawImage(line,context.Visuelemsdatetime.Azv.hwb,look,colors,Owner,proxy,GlobalContext);
+            Owner.GlobalData.ahg.DrawImage(line,context.Visuelemsdatetime.DateTimeConfig.Priority,look,colors,Owner,proxy,GlobalContext);
         }
 
         /// <summary>
@@ -443,10 +443,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             axis.IsTimeBased = layout.IsEnabled;
             timeFormatter.SetMicroseconds(layout.IsEnabled,GlobalContext);
             if( layout.IsEnabled) {
-                layout.SeriesData.jap = context.Visufplot.Aju.jnp.jnj(GlobalContext);
+                layout.SeriesData.Ticks = context.Visufplot.PlotAxes.RangeConfig.GetSeries(GlobalContext);
             }
             else {
-                layout.SeriesData.jap = context.Visufplot.Aju.jnb.jnj(GlobalContext);
+                layout.SeriesData.Ticks = context.Visufplot.PlotAxes.ScaleConfig.GetSeries(GlobalContext);
             }
         }
 
@@ -497,7 +497,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             bottom.Y = (short) (bounds.Top + bounds.Height - 1);
             DrawLine(Owner.cb,look,colors,top,bottom,GlobalContext);
             look = elementProvider.GetSeparatorTiming(GlobalContext);
-            if( context.Visuelemsdatetime.mld(flags,GlobalContext)) {
+            if( context.Visuelemsdatetime.HasDateChanged(flags,GlobalContext)) {
                 colors = elementProvider.GetAccentElement(GlobalContext);
             }
             else {
@@ -505,7 +505,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             }
             Owner.GlobalData.ahg.DrawImage(marker,1,look,colors,Owner,Owner.cb,GlobalContext);
             if( displayMode != 8) {
-                if( context.Visuelemsdatetime.mld(flags,GlobalContext)) {
+                if( context.Visuelemsdatetime.HasDateChanged(flags,GlobalContext)) {
                     colors = elementProvider.GetAccentElement(GlobalContext);
                 }
                 else {
@@ -515,7 +515,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
                 // left + 3 and span centreY ± 4.
                 if( layout.MonthValue >= 6) {
                     centerY = (short) (bounds.Top + bounds.Height / 2);
-                    x = (short) (marker.Entries[(int)context.Visuelembase.E.apr].X + layout.MonthValue / 2);
+                    x = (short) (marker.Entries[(int)context.Visuelembase.Elements.LeftIndex].X + layout.MonthValue / 2);
                     top.X = (short) (x - layout.MonthValue / 4);
                     top.Y = (short) (centerY - layout.YearValue / 3);
                     bottom.X = top.X;
@@ -541,10 +541,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             cmpvisuhandler.VisuPoint[] points = new cmpvisuhandler.VisuPoint[4];
             ElementStateListStruct polygon = new ElementStateListStruct(GlobalContext);
             ElementLookStruct look = new ElementLookStruct(GlobalContext);
-            int topLeft = (int)context.Visuelembase.E.apr;
-            int topRight = (int)context.Visuelembase.E.aps;
-            int bottomLeft = (int)context.Visuelembase.E.apu;
-            int bottomRight = (int)context.Visuelembase.E.apt;
+            int topLeft = (int)context.Visuelembase.Elements.LeftIndex;
+            int topRight = (int)context.Visuelembase.Elements.RightIndex;
+            int bottomLeft = (int)context.Visuelembase.Elements.BottomIndex;
+            int bottomRight = (int)context.Visuelembase.Elements.TopIndex;
             short height = (short) (shape.Entries[bottomRight].Y - shape.Entries[topLeft].Y);
             short width = (short) (shape.Entries[bottomRight].X - shape.Entries[topLeft].X);
             short halfHeight = (short) (height / 6);
@@ -591,7 +591,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             start.X = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)from.X);
             start.Y = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)from.Y);
             end.X = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)to.X);
-            end.Y = (short)(start.Y - PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)layout.SeriesData.jaj.jak));
+            end.Y = (short)(start.Y - PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)layout.SeriesData.MinRange.Scale));
             DrawLine(Owner.cb,elementProvider.GetEndTiming(GlobalContext),elementProvider.GetFillElement(GlobalContext),start,end,GlobalContext);
         }
 
@@ -764,9 +764,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             __GlobalContext context = (__GlobalContext) GlobalContext;
             cmpvisuhandler.VisuPoint bottomRight = new cmpvisuhandler.VisuPoint(GlobalContext);
             cmpvisuhandler.VisuPoint topLeft = new cmpvisuhandler.VisuPoint(GlobalContext);
-            int first = (int)context.Visuelembase.E.apr;
-            int second = (int)context.Visuelembase.E.aps;
-            int last = (int)context.Visuelembase.E.apt;
+            int first = (int)context.Visuelembase.Elements.LeftIndex;
+            int second = (int)context.Visuelembase.Elements.RightIndex;
+            int last = (int)context.Visuelembase.Elements.TopIndex;
             short startX = 0;
             short endX = 0;
             short centerY = 0;
@@ -788,7 +788,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             bottomRight.Y = (short) (centerY + layout.YearValue / 2);
             // updateStart and updateEnd limit which handle rectangles are rebuilt. The three area
             // rectangles are always rebuilt.
-            if( (object) dragState != context.Visuelembase.E.yd) {
+            if( (object) dragState != context.Visuelembase.Elements.Null) {
                 if( updateStart) {
                     topLeft.X = (short) (timeRange.StartRange.StartMarker.Entries[first].X - layout.MonthValue / 2);
                     bottomRight.X = (short) (timeRange.StartRange.StartMarker.Entries[first].X + layout.MonthValue / 2);
@@ -833,7 +833,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             // cycle's values.
             dragState.StartRange = (TimeRange) timeRange.StartRange.__getDeepCopy(GlobalContext);
             if( changeDetector.HasStepChanged(GlobalContext)) {
-                DrawElement(layout.mix,elementProvider.CreateEmptyTiming(GlobalContext),false,GlobalContext);
+                DrawElement(layout.YearElement,elementProvider.CreateEmptyTiming(GlobalContext),false,GlobalContext);
             }
             if( changeDetector.HasMarkChanged(GlobalContext)) {
                 DrawElement(layout.DayElement,elementProvider.CreateEmptyTiming(GlobalContext),false,GlobalContext);
@@ -912,7 +912,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
                 start.Y = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)point.Y);
                 end.X = start.X;
                 // Ticks use the minor length, one third of the caption height.
-                end.Y = (short)(start.Y - PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)layout.SeriesData.jan.jak));
+                end.Y = (short)(start.Y - PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)layout.SeriesData.MaxRange.Scale));
                 DrawLine(Owner.cb,elementProvider.GetLastTiming(GlobalContext),elementProvider.GetEdgeColor(GlobalContext),start,end,GlobalContext);
             }
         }
@@ -939,7 +939,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             // The fraction is computed in double before scaling, so long tick values do not
             // overflow. The result is then narrowed to a 16-bit pixel offset.
             short offset = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.LREAL_TO_INT(layout.DayValue * ((double)(ticks - timeRange.StartRange.RangeStart) / (double) range));
-            return (short) (layout.ShadowElement.Entries[(int)context.Visuelembase.E.apr].X + offset);
+            return (short) (layout.ShadowElement.Entries[(int)context.Visuelembase.Elements.LeftIndex].X + offset);
         }
 
         /// <summary>
@@ -1012,9 +1012,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             if( flags.IsDirty) {
                 flags.Offset = dragState.Handler.X;
                 flags.Index = flags.Offset;
-                topLeft.X = timeRange.StartRange.StartMarker.Entries[(int)context.Visuelembase.E.apu].X;
+                topLeft.X = timeRange.StartRange.StartMarker.Entries[(int)context.Visuelembase.Elements.BottomIndex].X;
                 topLeft.Y = bounds.Top;
-                bottomRight.X = timeRange.StartRange.StartMarker.Entries[(int)context.Visuelembase.E.apt].X;
+                bottomRight.X = timeRange.StartRange.StartMarker.Entries[(int)context.Visuelembase.Elements.TopIndex].X;
                 bottomRight.Y = (short) (bounds.Top + bounds.Height);
                 context.Visuelembase.Cq(topLeft,bottomRight,dragState.PrimaryState.HeaderElement,GlobalContext);
             }
@@ -1152,10 +1152,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             __GlobalContext context = (__GlobalContext) GlobalContext;
             visuinterfaces.WordPairHolder area = new visuinterfaces.WordPairHolder(GlobalContext);
             ElementStateArrayStruct marker = timeRange.StartRange.StartMarker;
-            area.vn.X = marker.Entries[(int)context.Visuelembase.E.apr].X;
-            area.vn.Y = marker.Entries[(int)context.Visuelembase.E.apr].Y;
-            area.vo.X = marker.Entries[(int)context.Visuelembase.E.apt].X;
-            area.vo.Y = marker.Entries[(int)context.Visuelembase.E.apt].Y;
+            area.vn.X = marker.Entries[(int)context.Visuelembase.Elements.LeftIndex].X;
+            area.vn.Y = marker.Entries[(int)context.Visuelembase.Elements.LeftIndex].Y;
+            area.vo.X = marker.Entries[(int)context.Visuelembase.Elements.TopIndex].X;
+            area.vo.Y = marker.Entries[(int)context.Visuelembase.Elements.TopIndex].Y;
             return area;
         }
 
@@ -1169,13 +1169,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             __GlobalContext context = (__GlobalContext) GlobalContext;
             cmpvisuhandler.VisuPoint bottomRight = new cmpvisuhandler.VisuPoint(GlobalContext);
             cmpvisuhandler.VisuPoint topLeft = new cmpvisuhandler.VisuPoint(GlobalContext);
-            int first = (int)context.Visuelembase.E.apr;
-            int second = (int)context.Visuelembase.E.aps;
-            int third = (int)context.Visuelembase.E.apu;
+            int first = (int)context.Visuelembase.Elements.LeftIndex;
+            int second = (int)context.Visuelembase.Elements.RightIndex;
+            int third = (int)context.Visuelembase.Elements.BottomIndex;
             // The auto-scroll state is derived from timeScale, which SetValuesGeneric may have
             // changed since the last layout.
             SetAutoScroll(timeScale == 1,GlobalContext);
-            if( (object) linkedPlot == context.Visuelembase.E.yd) {
+            if( (object) linkedPlot == context.Visuelembase.Elements.Null) {
                 BindDataSource(isActive,context.Visuelembase.knd(elementProvider.CloneStartColor(GlobalContext),GlobalContext),context.Visuelembase.kne(elementProvider.CloneLeadingTiming(GlobalContext),GlobalContext),GlobalContext);
             }
             topLeft.X = bounds.Left;
@@ -1198,7 +1198,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
                 topLeft.Y = (short) (top + button);
                 bottomRight.X = (short) (topLeft.X + button);
                 bottomRight.Y = bottom;
-                context.Visuelembase.Cq(topLeft,bottomRight,layout.mix,GlobalContext);
+                context.Visuelembase.Cq(topLeft,bottomRight,layout.YearElement,GlobalContext);
                 topLeft.X += shift;
                 bottomRight.X += shift;
                 context.Visuelembase.Cq(topLeft,bottomRight,layout.MonthElement,GlobalContext);
@@ -1270,26 +1270,26 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             context.Visuelembase.Cq(topLeft,bottomRight,layout.BorderElement,GlobalContext);
 
             // axis configuration
-            layout.SeriesData.jai = 0;
-            layout.SeriesData.jaj.iqe.iqf = elementProvider.GetLowWord(GlobalContext) & (long)0xFFFFFFFF;
-            layout.SeriesData.jaj.iqe.iqg = 0;
-            layout.SeriesData.jaj.jak = layout.ClockElement.Entries[third].Y - layout.ClockElement.Entries[first].Y;
-            layout.SeriesData.jaj.jal = false;
-            layout.SeriesData.jan.iqe.iqf = elementProvider.GetHighWord(GlobalContext) & (long)0xFFFFFFFF;
-            layout.SeriesData.jan.iqe.iqg = 0;
-            layout.SeriesData.jan.jak = (float) (layout.SeriesData.jaj.jak / 3d);
-            layout.SeriesData.jan.jal = false;
-            layout.SeriesData.jao = 1f;
-            layout.SeriesData.jaq = context.Visufplot.Aju.jnt.jnw(GlobalContext);
-            layout.SeriesData.jar = 1f;
-            layout.SeriesData.jas = 1;
-            layout.SeriesData.jat = true;
-            layout.SeriesData.jau = timeFormatter;
-            layout.SeriesData.jav.jaw.__MOVE(textStyle.Format.FontName);
-            layout.SeriesData.jav.jax = (float) textStyle.Format.Size;
-            layout.SeriesData.jav.jay = textStyle.Format.Style & (long)0xFFFFFFFF;
-            layout.SeriesData.jaz = elementProvider.GetFlagWord(GlobalContext) & (long)0xFFFFFFFF;
-            layout.SeriesData.jbc = false;
+            layout.SeriesData.AxisKind = 0;
+            layout.SeriesData.MinRange.Min.Color = elementProvider.GetLowWord(GlobalContext) & (long)0xFFFFFFFF;
+            layout.SeriesData.MinRange.Min.Dashing = 0;
+            layout.SeriesData.MinRange.Scale = layout.ClockElement.Entries[third].Y - layout.ClockElement.Entries[first].Y;
+            layout.SeriesData.MinRange.Enabled = false;
+            layout.SeriesData.MaxRange.Min.Color = elementProvider.GetHighWord(GlobalContext) & (long)0xFFFFFFFF;
+            layout.SeriesData.MaxRange.Min.Dashing = 0;
+            layout.SeriesData.MaxRange.Scale = (float) (layout.SeriesData.MinRange.Scale / 3d);
+            layout.SeriesData.MaxRange.Enabled = false;
+            layout.SeriesData.Step = 1f;
+            layout.SeriesData.Labels = context.Visufplot.PlotAxes.CursorConfig.GetSeries(GlobalContext);
+            layout.SeriesData.Spacing = 1f;
+            layout.SeriesData.Precision = 1;
+            layout.SeriesData.Visible = true;
+            layout.SeriesData.Formatter = timeFormatter;
+            layout.SeriesData.Label.Text.__MOVE(textStyle.Format.FontName);
+            layout.SeriesData.Label.Width = (float) textStyle.Format.Size;
+            layout.SeriesData.Label.Value = textStyle.Format.Style & (long)0xFFFFFFFF;
+            layout.SeriesData.Tag = elementProvider.GetFlagWord(GlobalContext) & (long)0xFFFFFFFF;
+            layout.SeriesData.Flag = false;
 
             // sizes used for dragging and zooming
             layout.YearValue = (short) (bounds.Height / 4);
@@ -1318,8 +1318,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
                 Owner.GlobalData.ahg.DrawImage(elementRect,0,layout.DisplayElement,layout.AnchorElement,Owner,Owner.cb,GlobalContext);
                 return;
             }
-            start.X = timeRange.StartRange.StartMarker.Entries[(int)context.Visuelembase.E.apr].X;
-            end.X = timeRange.StartRange.StartMarker.Entries[(int)context.Visuelembase.E.aps].X;
+            start.X = timeRange.StartRange.StartMarker.Entries[(int)context.Visuelembase.Elements.LeftIndex].X;
+            end.X = timeRange.StartRange.StartMarker.Entries[(int)context.Visuelembase.Elements.RightIndex].X;
             if( layout.InputJoinElement.bkq == 1) {
                 start.Y = (short) (bounds.Top + bounds.Height);
                 end.Y = (short) (bounds.Top + bounds.Height);
@@ -1346,10 +1346,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             cmpvisuhandler.VisuPoint end = new cmpvisuhandler.VisuPoint(GlobalContext);
             ElementStateArrayStruct ellipse = new ElementStateArrayStruct(GlobalContext);
             ElementStateArrayStruct marker = (ElementStateArrayStruct) timeRange.StartRange.StartMarker.__getDeepCopy(GlobalContext);
-            int topLeft = (int)context.Visuelembase.E.apr;
-            int topRight = (int)context.Visuelembase.E.aps;
-            int bottomLeft = (int)context.Visuelembase.E.apu;
-            int bottomRight = (int)context.Visuelembase.E.apt;
+            int topLeft = (int)context.Visuelembase.Elements.LeftIndex;
+            int topRight = (int)context.Visuelembase.Elements.RightIndex;
+            int bottomLeft = (int)context.Visuelembase.Elements.BottomIndex;
+            int bottomRight = (int)context.Visuelembase.Elements.TopIndex;
             int width = marker.Entries[topRight].X - marker.Entries[topLeft].X;
             if( width < 15) {
                 return;
@@ -1375,7 +1375,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
                 painter.DrawEllipse(ellipse,0,look,colors,true,Owner,Owner.cb,GlobalContext);
                 return;
             }
-            long baseColor = context.Visuelembase.E.apy & (long)0xFFFFFFFF;
+            long baseColor = context.Visuelembase.Elements.ColorGray & (long)0xFFFFFFFF;
             long color = 0L;
             painter.NotifyShape(marker,GlobalContext);
             short[] offsets = { -3, 0, 3 };
@@ -1432,14 +1432,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
                 textLeft = (short) (System.Math.Max(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)position.X) - maxWidth / (short) 2,bounds.Left));
                 textRight = (short) (System.Math.Min(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)position.X) + maxWidth / (short) 2,bounds.Left + bounds.Width));
             }
-            textBox.Entries[(int)context.Visuelembase.E.apr].X = textLeft;
-            textBox.Entries[(int)context.Visuelembase.E.apr].Y = bounds.Top;
-            textBox.Entries[(int)context.Visuelembase.E.aps].X = textRight;
-            textBox.Entries[(int)context.Visuelembase.E.aps].Y = bounds.Top;
-            textBox.Entries[(int)context.Visuelembase.E.apu].X = textLeft;
-            textBox.Entries[(int)context.Visuelembase.E.apu].Y = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)position.Y);
-            textBox.Entries[(int)context.Visuelembase.E.apt].X = textRight;
-            textBox.Entries[(int)context.Visuelembase.E.apt].Y = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)position.Y);
+            textBox.Entries[(int)context.Visuelembase.Elements.LeftIndex].X = textLeft;
+            textBox.Entries[(int)context.Visuelembase.Elements.LeftIndex].Y = bounds.Top;
+            textBox.Entries[(int)context.Visuelembase.Elements.RightIndex].X = textRight;
+            textBox.Entries[(int)context.Visuelembase.Elements.RightIndex].Y = bounds.Top;
+            textBox.Entries[(int)context.Visuelembase.Elements.BottomIndex].X = textLeft;
+            textBox.Entries[(int)context.Visuelembase.Elements.BottomIndex].Y = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)position.Y);
+            textBox.Entries[(int)context.Visuelembase.Elements.TopIndex].X = textRight;
+            textBox.Entries[(int)context.Visuelembase.Elements.TopIndex].Y = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)position.Y);
             Owner.GlobalData.ahg.DrawText(textBox,textStyle.Format,text,enabled,textStyle.FontStyle | textStyle.FontSize,Owner,Owner.cb,GlobalContext);
         }
 

@@ -42,7 +42,7 @@ public virtual void WriteBool(bool value, PELTELOR.ElreVia.ConvertedIECCode.IGlo
 {
  __GlobalContext context = ((__GlobalContext)(GlobalContext));
 // Writing with no binding is silently ignored.
-if ((!Object.Equals(Binding, context.Visuelembase.E.yd)))
+if ((!Object.Equals(Binding, context.Visuelembase.Elements.Null)))
 {
 Binding.SetValue(value, GlobalContext);
 }
@@ -51,7 +51,7 @@ public virtual bool HasBinding(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext 
 {
  __GlobalContext context = ((__GlobalContext)(GlobalContext));
 bool result = false;
-result = (!Object.Equals(Binding, context.Visuelembase.E.yd));
+result = (!Object.Equals(Binding, context.Visuelembase.Elements.Null));
 return result;
 }
 public virtual bool ReadBool(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
@@ -59,7 +59,7 @@ public virtual bool ReadBool(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext Gl
  __GlobalContext context = ((__GlobalContext)(GlobalContext));
 bool result = false;
 // With no binding the read yields false.
-if ((!Object.Equals(Binding, context.Visuelembase.E.yd)))
+if ((!Object.Equals(Binding, context.Visuelembase.Elements.Null)))
 {
 result = Binding.GetValue(GlobalContext);
 }
@@ -137,12 +137,12 @@ if ((!Resolved))
 {
 // The path counts as set only when it differs from the shared sentinel and is not empty; either
 // case leaves the element unbound for good, since Resolved is still set below.
-HasVariable = ((!Object.Equals(VariablePath, context.Visuelembase.E.yd)) && (!(VariablePath=="")));
+HasVariable = ((!Object.Equals(VariablePath, context.Visuelembase.Elements.Null)) && (!(VariablePath=="")));
 if (HasVariable)
 {
 // Registration uses VisualElement as it stands at first use, so it must be assigned before the
 // first read, write or connection check.
-OnlineVariable = context.Visuelembase.Kn.bwv.RegisterVariable(VisualElement, VariablePath, GlobalContext);
+OnlineVariable = context.Visuelembase.Runtime.OnlineManager.RegisterVariable(VisualElement, VariablePath, GlobalContext);
 OnlineVariable.Resume(GlobalContext);
 }
 // Set even when no path was found, so registration is tried at most once until Reset clears it; a

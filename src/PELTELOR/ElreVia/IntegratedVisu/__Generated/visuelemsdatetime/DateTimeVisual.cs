@@ -343,7 +343,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
         /// <summary>
         /// Sets every color and look field for the given style. Style 8 takes its colors from the
         /// theme lookups; every other value, including 0, uses the fixed values read from
-        /// globals.Visuelembase.E. Fields a branch does not assign are not cleared here. They keep
+        /// globals.Visuelembase.Elements. Fields a branch does not assign are not cleared here. They keep
         /// the values from __init or from an earlier Initialize call, so call Reset first if stale
         /// values matter.
         /// </summary>
@@ -370,7 +370,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
                 colorFlagWrapper.value = colorFlag;
                 // The numeric argument goes with the key on the same call. Keep each pair together
                 // when editing.
-                long timestampColor = globals.Visuelembase.Ct.aqf.GetColor(globals.Visuelembase.Rn.dub.GetString(), 4290690750L, colorFlagWrapper, GlobalContext);
+                long timestampColor = globals.Visuelembase.Clients.Style.GetColor(globals.Visuelembase.StyleKeys.dub.GetString(), 4290690750L, colorFlagWrapper, GlobalContext);
                 colorFlag = colorFlagWrapper.value;
                 // The mask keeps only the low 32 bits, so a negative long such as -1 is stored as
                 // 4294967295. Every color assignment in this method follows the same 0..4294967295
@@ -378,20 +378,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
                 this.TimestampValue = timestampColor & 4294967295L;
                 PELTELOR.ElreVia.ConvertedIECCode.LongWrapper colorFlagWrapper3=new PELTELOR.ElreVia.ConvertedIECCode.LongWrapper();
                 colorFlagWrapper3.value = colorFlag;
-                long seedColor = globals.Visuelembase.Ct.aqf.GetColor(globals.Visuelembase.Rn.dud.GetString(), 4293322470L, colorFlagWrapper3, GlobalContext);
+                long seedColor = globals.Visuelembase.Clients.Style.GetColor(globals.Visuelembase.StyleKeys.dud.GetString(), 4293322470L, colorFlagWrapper3, GlobalContext);
                 colorFlag = colorFlagWrapper3.value;
                 // ColorSeed must be assigned before MainColor below, because MainColor copies it.
                 this.ColorSeed = seedColor & 4294967295L;
                 PELTELOR.ElreVia.ConvertedIECCode.LongWrapper colorFlagWrapper5=new PELTELOR.ElreVia.ConvertedIECCode.LongWrapper();
                 colorFlagWrapper5.value = colorFlag;
-                long secondsColor = globals.Visuelembase.Ct.aqf.GetColor(globals.Visuelembase.Rn.due.GetString(), 4288059030L, colorFlagWrapper5, GlobalContext);
+                long secondsColor = globals.Visuelembase.Clients.Style.GetColor(globals.Visuelembase.StyleKeys.due.GetString(), 4288059030L, colorFlagWrapper5, GlobalContext);
                 colorFlag = colorFlagWrapper5.value;
                 this.Seconds = secondsColor & 4294967295L;
                 PELTELOR.ElreVia.ConvertedIECCode.LongWrapper colorFlagWrapper7=new PELTELOR.ElreVia.ConvertedIECCode.LongWrapper();
                 colorFlagWrapper7.value = colorFlag;
                 // This is the only lookup keyed by a literal string. The others take their key
-                // from globals.Visuelembase.Rn.
-                long highlightColor = globals.Visuelembase.Ct.aqf.GetColor("Element-Control-HighlightColor", 4278252543L, colorFlagWrapper7, GlobalContext);
+                // from globals.Visuelembase.StyleKeys.
+                long highlightColor = globals.Visuelembase.Clients.Style.GetColor("Element-Control-HighlightColor", 4278252543L, colorFlagWrapper7, GlobalContext);
                 colorFlag = colorFlagWrapper7.value;
                 // Background is written first, because Foreground and both AccentColor channels
                 // copy it afterwards.
@@ -399,7 +399,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
                 this.HighlightColor.Foreground = this.HighlightColor.Background & 4294967295L;
                 PELTELOR.ElreVia.ConvertedIECCode.LongWrapper colorFlagWrapper9=new PELTELOR.ElreVia.ConvertedIECCode.LongWrapper();
                 colorFlagWrapper9.value = colorFlag;
-                long foreColor = globals.Visuelembase.Ct.aqf.GetColor(globals.Visuelembase.Rn.duc.GetString(), 4283453520L, colorFlagWrapper9, GlobalContext);
+                long foreColor = globals.Visuelembase.Clients.Style.GetColor(globals.Visuelembase.StyleKeys.duc.GetString(), 4283453520L, colorFlagWrapper9, GlobalContext);
                 colorFlag = colorFlagWrapper9.value;
                 // ForeColor.Foreground must be set before ForeColor.Background, MarkerColor and,
                 // through MarkerColor, BackgroundColor.Foreground, which all copy it in this
@@ -420,10 +420,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
                 this.AccentColor.Background = this.HighlightColor.Background & 4294967295L;
             } else {
                 // For non-theme styles only one lookup is made; the rest of the colors come from
-                // the calculator and from globals.Visuelembase.E.
+                // the calculator and from globals.Visuelembase.Elements.
                 PELTELOR.ElreVia.ConvertedIECCode.LongWrapper defaultWrapper=new PELTELOR.ElreVia.ConvertedIECCode.LongWrapper();
                 defaultWrapper.value = colorFlag;
-                long defaultColor = globals.Visuelembase.Ct.aqf.GetColor(globals.Visuelembase.Rn.dtv.GetString(), 4292137160L, defaultWrapper, GlobalContext);
+                long defaultColor = globals.Visuelembase.Clients.Style.GetColor(globals.Visuelembase.StyleKeys.dtv.GetString(), 4292137160L, defaultWrapper, GlobalContext);
                 colorFlag = defaultWrapper.value;
                 // Foreground must be stored before it is fed to the calculator as SourceKey.
                 this.ForeColor.Foreground = defaultColor & 4294967295L;
@@ -438,32 +438,32 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
                 this.ForeColor.Background = upperValue & 4294967295L;
                 this.MainColor.Foreground = this.ForeColor.Foreground & 4294967295L;
                 this.MainColor.Background = lowerValue & 4294967295L;
-                this.MarkerColor.Background = globals.Visuelembase.E.apv & 4294967295L;
-                this.MarkerColor.Foreground = globals.Visuelembase.E.apv & 4294967295L;
-                this.BackgroundColor.Foreground = globals.Visuelembase.E.apy & 4294967295L;
-                this.BorderColor.Foreground = globals.Visuelembase.E.apv & 4294967295L;
-                this.BorderColor.Background = globals.Visuelembase.E.apw & 4294967295L;
-                this.AccentColor.Foreground = globals.Visuelembase.E.apv & 4294967295L;
-                this.AccentColor.Background = globals.Visuelembase.E.apx & 4294967295L;
-                this.TrailColor.Foreground = globals.Visuelembase.E.apy & 4294967295L;
+                this.MarkerColor.Background = globals.Visuelembase.Elements.ColorBlack & 4294967295L;
+                this.MarkerColor.Foreground = globals.Visuelembase.Elements.ColorBlack & 4294967295L;
+                this.BackgroundColor.Foreground = globals.Visuelembase.Elements.ColorGray & 4294967295L;
+                this.BorderColor.Foreground = globals.Visuelembase.Elements.ColorBlack & 4294967295L;
+                this.BorderColor.Background = globals.Visuelembase.Elements.ColorWhite & 4294967295L;
+                this.AccentColor.Foreground = globals.Visuelembase.Elements.ColorBlack & 4294967295L;
+                this.AccentColor.Background = globals.Visuelembase.Elements.ColorLightGray & 4294967295L;
+                this.TrailColor.Foreground = globals.Visuelembase.Elements.ColorGray & 4294967295L;
             }
             // Everything from here on runs for every style and overwrites nothing the branches
             // set, except fields both paths leave to this part.
-            this.StartColor.Background = globals.Visuelembase.E.apw & 4294967295L;
-            this.StartColor.Foreground = globals.Visuelembase.E.apv & 4294967295L;
-            this.ShadowColor.Background = globals.Visuelembase.E.apy & 4294967295L;
-            this.ShadowColor.Foreground = globals.Visuelembase.E.apy & 4294967295L;
-            this.HoverColor.Foreground = globals.Visuelembase.E.apx & 4294967295L;
-            this.HoverColor.Background = globals.Visuelembase.E.apw & 4294967295L;
+            this.StartColor.Background = globals.Visuelembase.Elements.ColorWhite & 4294967295L;
+            this.StartColor.Foreground = globals.Visuelembase.Elements.ColorBlack & 4294967295L;
+            this.ShadowColor.Background = globals.Visuelembase.Elements.ColorGray & 4294967295L;
+            this.ShadowColor.Foreground = globals.Visuelembase.Elements.ColorGray & 4294967295L;
+            this.HoverColor.Foreground = globals.Visuelembase.Elements.ColorLightGray & 4294967295L;
+            this.HoverColor.Background = globals.Visuelembase.Elements.ColorWhite & 4294967295L;
             // LowWord, HighWord and FlagWord hold plain copies of the values read from
-            // globals.Visuelembase.E. FillColor and EdgeColor then copy LowWord and HighWord, so
+            // globals.Visuelembase.Elements. FillColor and EdgeColor then copy LowWord and HighWord, so
             // those words must be set first.
-            this.LowWord = globals.Visuelembase.E.apy & 4294967295L;
+            this.LowWord = globals.Visuelembase.Elements.ColorGray & 4294967295L;
             this.FillColor.Foreground = this.LowWord & 4294967295L;
-            this.HighWord = globals.Visuelembase.E.apx & 4294967295L;
+            this.HighWord = globals.Visuelembase.Elements.ColorLightGray & 4294967295L;
             this.EdgeColor.Foreground = this.HighWord & 4294967295L;
-            this.FlagWord = globals.Visuelembase.E.apv & 4294967295L;
-            this.LabelColor.Foreground = globals.Visuelembase.E.apy & 4294967295L;
+            this.FlagWord = globals.Visuelembase.Elements.ColorBlack & 4294967295L;
+            this.LabelColor.Foreground = globals.Visuelembase.Elements.ColorGray & 4294967295L;
             // Every timing look gets Style 1. Only MinuteTiming uses FillColor 2. BorderColor is 1
             // for Minute, Second, Leading, End and Last, and 0 for Break, Separator and Marker.
             // AltTiming is left as __init created it.
@@ -485,8 +485,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             this.MarkerTiming.Style = 1;
             this.MarkerTiming.FillColor = 0;
             this.MarkerTiming.BorderColor = 0;
-            this.SubtitleColor.Foreground = globals.Visuelembase.E.apv & 4294967295L;
-            this.SubtitleColor.Background = globals.Visuelembase.E.apw & 4294967295L;
+            this.SubtitleColor.Foreground = globals.Visuelembase.Elements.ColorBlack & 4294967295L;
+            this.SubtitleColor.Background = globals.Visuelembase.Elements.ColorWhite & 4294967295L;
             this.EndTiming.Style = 1;
             this.EndTiming.FillColor = 0;
             this.EndTiming.BorderColor = 1;

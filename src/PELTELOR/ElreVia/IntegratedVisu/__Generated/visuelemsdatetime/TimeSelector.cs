@@ -266,13 +266,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 				curId = 1219111895L;
 				if (values.ContainsKey(curId)) {
 					curValue = values[curId];
-					Items.Units.Values = (TimeLiteral[]) curValue;
+					Items.Units.Items = (TimeLiteral[]) curValue;
 				}
 				
 				curId = 1481464116L;
 				if (values.ContainsKey(curId)) {
 					curValue = values[curId];
-					Items.Units.Count = Convert.ToInt16(curValue);
+					Items.Units.ItemCount = Convert.ToInt16(curValue);
 				}
 				
 				curId = 2378846979L;
@@ -380,7 +380,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 			}
 			if (Items.Enabled && (States.Start.Time.IsValid != States.End.Time.IsValid)) {
 				// The "all" button sits at index Count, one slot past the last duration button.
-				itemRect = GetItemRect(Items.Units.Count, GlobalContext);
+				itemRect = GetItemRect(Items.Units.ItemCount, GlobalContext);
 				PaintRect(itemRect, Style.GetLimitCopy(GlobalContext), GlobalContext);
 			}
 			if (States.Start.Kind != States.End.Kind) {
@@ -570,20 +570,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 			Client.GlobalData.Renderer.DrawText(Area, Font.Format, Text.Buffer, mod, textFlags, Client, Client.DrawContext, GlobalContext);
 			// The loop bound is computed in short, so a Count of 0 gives -1 and no buttons are
 			// drawn.
-			for (c = 0;((c) <= ((short) (Items.Units.Count-1)));c++) {
+			for (c = 0;((c) <= ((short) (Items.Units.ItemCount-1)));c++) {
 				itemRect = GetItemRect(c, GlobalContext);
 				// A duration button is highlighted when its value equals the selected ticks; when
 				// no value matches, none is highlighted.
-				isSelected = SelectionState.From.Ticks == Items.Units.Values [c].Milliseconds;
+				isSelected = SelectionState.From.Ticks == Items.Units.Items [c].Milliseconds;
 				BoolWrapper _mod = new BoolWrapper(false);
-				char[] _txt = TextDisplay.FormatDuration(Items.Units.Values [c].Milliseconds, _mod, GlobalContext);
+				char[] _txt = TextDisplay.FormatDuration(Items.Units.Items [c].Milliseconds, _mod, GlobalContext);
 				mod = _mod.value;
 				txt = _txt;
 				DrawItem(itemRect, txt, isSelected, mod, GlobalContext);
 			}
 			if (Items.Enabled) {
-				itemRect = GetItemRect(Items.Units.Count, GlobalContext);
-				txt = GG.Visuelembase.GetLocalizedText(GG.Visuelemsdatetime.TextLists.Default, msg, GlobalContext);
+				itemRect = GetItemRect(Items.Units.ItemCount, GlobalContext);
+				txt = GG.Visuelembase.GetLocalizedText(GG.Visuelemsdatetime.DateTimeState.TypeName, msg, GlobalContext);
 				DrawItem(itemRect, txt, SelectionState.From.IsValid, mod, GlobalContext);
 			}
 			// Values with the high bit 0x80000000 set are not drawn as an error overlay here, but
@@ -609,20 +609,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 			ElementStateArrayStruct rect = new ElementStateArrayStruct(GlobalContext);
 			short offset = (short) 5;
 			if (Orientation == 0) {
-				x = (short) ((Area.Entries [GG.Visuelembase.Constants.TopLeft].X + States.Start.Kind) + offset);
+				x = (short) ((Area.Entries [GG.Visuelembase.Elements.LeftIndex].X + States.Start.Kind) + offset);
 				x = (short) (x + ((Options.Mode+1)*index));
 				topLeft.X = x;
-				topLeft.Y = (short) (Area.Entries [GG.Visuelembase.Constants.TopLeft].Y + 1 + Margin);
+				topLeft.Y = (short) (Area.Entries [GG.Visuelembase.Elements.LeftIndex].Y + 1 + Margin);
 				x = (short) (x + Options.Mode);
 				bottomRight.X = x;
-				bottomRight.Y = (short) (Area.Entries [GG.Visuelembase.Constants.BottomRight].Y - 1 - Margin);
+				bottomRight.Y = (short) (Area.Entries [GG.Visuelembase.Elements.TopIndex].Y - 1 - Margin);
 			} else {
-				y = (short) ((Area.Entries [GG.Visuelembase.Constants.TopLeft].Y + States.Start.Kind) + offset);
+				y = (short) ((Area.Entries [GG.Visuelembase.Elements.LeftIndex].Y + States.Start.Kind) + offset);
 				y = (short) (y + ((Options.Mode+1)*index));
-				topLeft.X = (short) (Area.Entries [GG.Visuelembase.Constants.TopLeft].X +1 + Margin);
+				topLeft.X = (short) (Area.Entries [GG.Visuelembase.Elements.LeftIndex].X +1 + Margin);
 				topLeft.Y = y;
 				y = (short) (y + Options.Mode);
-				bottomRight.X = (short) (Area.Entries [GG.Visuelembase.Constants.TopRight].X - 1 - Margin);
+				bottomRight.X = (short) (Area.Entries [GG.Visuelembase.Elements.RightIndex].X - 1 - Margin);
 				bottomRight.Y = y;
 			}
 			GG.Visuelembase.RectFromPoints(topLeft, bottomRight, rect, GlobalContext);
@@ -712,8 +712,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 			
 			found = false;
 			i = 0;
-			while ((i < Items.Units.Count) && ! (found)) {
-				if (Items.Units.Values [i].Milliseconds == time) {
+			while ((i < Items.Units.ItemCount) && ! (found)) {
+				if (Items.Units.Items [i].Milliseconds == time) {
 					found = true;
 				} else {
 					i = (short) (i + 1);
@@ -760,7 +760,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 					k = 0;
 					// The first button hit wins. Only MouseDown inside Area is handled, and
 					// returning true marks the event as consumed.
-					while ((k < Items.Units.Count) && ! bCatched) {
+					while ((k < Items.Units.ItemCount) && ! bCatched) {
 						itemRect = GetItemRect(k, GlobalContext);
 						if (GG.Visuelembase.IsPointInRect(me, itemRect, GlobalContext)) {
 							bCatched = true;
@@ -771,11 +771,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 					if (bCatched) {
 						// Only From is changed; Update sees it differ from To, writes it to the
 						// controller and tells the listener.
-						SelectionState.From.Ticks = Items.Units.Values [k].Milliseconds;
+						SelectionState.From.Ticks = Items.Units.Items [k].Milliseconds;
 						SelectionState.From.IsValid = false;
 						ret = true;
 					} else if (Items.Enabled) {
-						itemRect = GetItemRect(Items.Units.Count, GlobalContext);
+						itemRect = GetItemRect(Items.Units.ItemCount, GlobalContext);
 						if (GG.Visuelembase.IsPointInRect(me, itemRect, GlobalContext)) {
 							SelectionState.From.IsValid = true;
 							SelectionState.From.Ticks = NoSelectionValue;
@@ -830,7 +830,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 			Options.Mode = (short) ((Options.Mode - 2) - (2 * Margin));
 			SetAutoScroll(DisplayMode == 1, GlobalContext);
 			// The marker style is bound only when no listener is attached.
-			if ((object) ValueHandler == GG.Visuelembase.Constants.NullObject) {
+			if ((object) ValueHandler == GG.Visuelembase.Elements.Null) {
 				BindDataSource(ShowMarker, GG.Visuelembase.ToLongPair(Style.GetAnchorCopy(GlobalContext), GlobalContext), GG.Visuelembase.ToMixedRecord(Style.GetOffsetCopy(GlobalContext), GlobalContext), GlobalContext);
 			}
 			ColorMode = GG.Visuelembase.GetColorMode(GlobalContext);
@@ -882,7 +882,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 			__GlobalContext GG = (__GlobalContext) GlobalContext;
 			// The listener is optional; without one, changes still reach the controller through
 			// the bindings.
-			if ((object) ValueHandler != GG.Visuelembase.Constants.NullObject) {
+			if ((object) ValueHandler != GG.Visuelembase.Elements.Null) {
 				ValueHandler.SetTimeFlag(SelectionState.From.Ticks, SelectionState.From.IsValid, GlobalContext);
 			}
 		}

@@ -283,7 +283,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             if (!tmp46)
             {
                 // True when either field differs between SecondaryState and PrimaryState.
-                tmp46 = (Source.SecondaryState.mey != Source.PrimaryState.mey || !(Source.SecondaryState.mez == Source.PrimaryState.mez));
+                tmp46 = (Source.SecondaryState.IsChanged != Source.PrimaryState.IsChanged || !(Source.SecondaryState.IsSelected == Source.PrimaryState.IsSelected));
             }
             if (!tmp46)
             {
@@ -310,7 +310,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             
             if (!tmp47)
             {
-                tmp47 = !(Source.SecondaryState.mev == Source.PrimaryState.mev);
+                tmp47 = !(Source.SecondaryState.IsReadOnly == Source.PrimaryState.IsReadOnly);
             }
             if (!tmp47)
             {
@@ -341,7 +341,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             
             if (!tmp48)
             {
-                tmp48 = !(Source.SecondaryState.met == Source.PrimaryState.met);
+                tmp48 = !(Source.SecondaryState.IsEditing == Source.PrimaryState.IsEditing);
             }
             if (!tmp48)
             {
@@ -359,7 +359,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
         {
             bool result;
             
-            result = !(Source.SecondaryState.mfa == Source.PrimaryState.mfa);
+            result = !(Source.SecondaryState.IsPending == Source.PrimaryState.IsPending);
             
             return result;
         }
@@ -374,7 +374,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             
             if (!tmp49)
             {
-                tmp49 = !(Source.SecondaryState.mes == Source.PrimaryState.mes);
+                tmp49 = !(Source.SecondaryState.IsVisible == Source.PrimaryState.IsVisible);
             }
             if (!tmp49)
             {
@@ -399,11 +399,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             {
                 // mld runs up to three times per call. Its result is assumed to depend only on its
                 // argument, since the calls are not cached.
-                tmp50 = cnt.Visuelemsdatetime.mld(Source.PrimaryState.mfg, GlobalContext);
+                tmp50 = cnt.Visuelemsdatetime.HasDateChanged(Source.PrimaryState.MonthFlags, GlobalContext);
             }
             if (!tmp50)
             {
-                tmp50 = !(cnt.Visuelemsdatetime.mld(Source.SecondaryState.mfg, GlobalContext) == cnt.Visuelemsdatetime.mld(Source.PrimaryState.mfg, GlobalContext));
+                tmp50 = !(cnt.Visuelemsdatetime.HasDateChanged(Source.SecondaryState.MonthFlags, GlobalContext) == cnt.Visuelemsdatetime.HasDateChanged(Source.PrimaryState.MonthFlags, GlobalContext));
             }
             if (!tmp50)
             {
@@ -424,7 +424,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             __GlobalContext cnt = (__GlobalContext)GlobalContext;
             bool result;
             
-            result = (first.Entries[(int)cnt.Visuelembase.E.apr].vf != second.Entries[(int)cnt.Visuelembase.E.apr].vf || !(first.Entries[(int)cnt.Visuelembase.E.aps].vf == second.Entries[(int)cnt.Visuelembase.E.aps].vf));
+            result = (first.Entries[(int)cnt.Visuelembase.Elements.LeftIndex].vf != second.Entries[(int)cnt.Visuelembase.Elements.LeftIndex].vf || !(first.Entries[(int)cnt.Visuelembase.Elements.RightIndex].vf == second.Entries[(int)cnt.Visuelembase.Elements.RightIndex].vf));
             
             return result;
         }
@@ -439,7 +439,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             
             if (!tmp51)
             {
-                tmp51 = !(Source.SecondaryState.meu == Source.PrimaryState.meu);
+                tmp51 = !(Source.SecondaryState.IsFocused == Source.PrimaryState.IsFocused);
             }
             if (!tmp51)
             {
@@ -466,7 +466,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             
             if (!tmp52)
             {
-                tmp52 = !(Source.SecondaryState.mew == Source.PrimaryState.mew);
+                tmp52 = !(Source.SecondaryState.IsValid == Source.PrimaryState.IsValid);
             }
             if (!tmp52)
             {
@@ -487,7 +487,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             
             if (!tmp53)
             {
-                tmp53 = !(Source.SecondaryState.mfa == Source.PrimaryState.mfa);
+                tmp53 = !(Source.SecondaryState.IsPending == Source.PrimaryState.IsPending);
             }
             if (!tmp53)
             {
@@ -509,11 +509,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             
             if (!tmp54)
             {
-                tmp54 = cnt.Visuelemsdatetime.mld(Source.PrimaryState.mfh, GlobalContext);
+                tmp54 = cnt.Visuelemsdatetime.HasDateChanged(Source.PrimaryState.YearFlags, GlobalContext);
             }
             if (!tmp54)
             {
-                tmp54 = !(cnt.Visuelemsdatetime.mld(Source.SecondaryState.mfh, GlobalContext) == cnt.Visuelemsdatetime.mld(Source.PrimaryState.mfh, GlobalContext));
+                tmp54 = !(cnt.Visuelemsdatetime.HasDateChanged(Source.SecondaryState.YearFlags, GlobalContext) == cnt.Visuelemsdatetime.HasDateChanged(Source.PrimaryState.YearFlags, GlobalContext));
             }
             if (!tmp54)
             {
@@ -542,7 +542,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             
             if (!tmp55)
             {
-                tmp55 = !(Source.SecondaryState.mex == Source.PrimaryState.mex);
+                tmp55 = !(Source.SecondaryState.IsPressed == Source.PrimaryState.IsPressed);
             }
             if (!tmp55)
             {
@@ -568,11 +568,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             
             if (!tmp56)
             {
-                tmp56 = cnt.Visuelemsdatetime.mld(Source.PrimaryState.mfb, GlobalContext);
+                tmp56 = cnt.Visuelemsdatetime.HasDateChanged(Source.PrimaryState.DayFlags, GlobalContext);
             }
             if (!tmp56)
             {
-                tmp56 = !(cnt.Visuelemsdatetime.mld(Source.SecondaryState.mfb, GlobalContext) == cnt.Visuelemsdatetime.mld(Source.PrimaryState.mfb, GlobalContext));
+                tmp56 = !(cnt.Visuelemsdatetime.HasDateChanged(Source.SecondaryState.DayFlags, GlobalContext) == cnt.Visuelemsdatetime.HasDateChanged(Source.PrimaryState.DayFlags, GlobalContext));
             }
             if (!tmp56)
             {
@@ -611,7 +611,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             }
             if (!tmp57)
             {
-                tmp57 = !(cnt.Visuelemsdatetime.mld(Source.SecondaryState.mfb, GlobalContext) == cnt.Visuelemsdatetime.mld(Source.PrimaryState.mfb, GlobalContext));
+                tmp57 = !(cnt.Visuelemsdatetime.HasDateChanged(Source.SecondaryState.DayFlags, GlobalContext) == cnt.Visuelemsdatetime.HasDateChanged(Source.PrimaryState.DayFlags, GlobalContext));
             }
             if (!tmp57)
             {

@@ -167,8 +167,8 @@ return G_Caps;
 public virtual void Initialize(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){__GlobalContext globals = (__GlobalContext) GlobalContext;
 // Anchor's colours come from the global context at Initialize time, not at construction. Until
 // Initialize runs they keep the values set by the ColorsStruct constructor.
-this.Anchor.Background = ((uint)globals.Visuelembase.E.apw);
-this.Anchor.Foreground = ((uint)globals.Visuelembase.E.apv);
+this.Anchor.Background = ((uint)globals.Visuelembase.Elements.ColorWhite);
+this.Anchor.Foreground = ((uint)globals.Visuelembase.Elements.ColorBlack);
 // Offset and Limit are given different style numbers, and Offset's border and fill colours are set
 // to 0.
 this.Offset.Style = 1/*SINT*/;
@@ -282,7 +282,7 @@ public virtual char[] FormatTimeOfDay(long time, PELTELOR.ElreVia.ConvertedIECCo
 char[] result = null;
 // The last four flags depend only on the size of time. For example, 90,000 ms gives false for
 // hours and true for minutes, seconds and non-zero. The three leading flags are always false here.
-this.Formatter.khf(false/*BOOL*/, false/*BOOL*/, false/*BOOL*/, (time>=MillisPerHour), (time>=MillisPerMinute), (time>=MillisPerSecond), (time>0), UseMicroseconds, GlobalContext);
+this.Formatter.SetLabelParts(false/*BOOL*/, false/*BOOL*/, false/*BOOL*/, (time>=MillisPerHour), (time>=MillisPerMinute), (time>=MillisPerSecond), (time>0), UseMicroseconds, GlobalContext);
 // This wrapper is passed to the inner formatter and then discarded. The caller's flag is never
 // written by this method.
 PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper ignored = new PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper(false);
@@ -607,7 +607,7 @@ public @TimeUnitList(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalCont
 public virtual void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){__GlobalContext globals = (__GlobalContext) GlobalContext;
 // The list starts from an array taken from the global context, so every instance created this way
 // refers to that same array.
-Items = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime.TimeLiteral[])globals.Visuelembase.E.yd) ;
+Items = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime.TimeLiteral[])globals.Visuelembase.Elements.Null) ;
 ItemCount = 0/*SHORT*/;
 }
 public virtual object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){__GlobalContext globals = (__GlobalContext) GlobalContext;

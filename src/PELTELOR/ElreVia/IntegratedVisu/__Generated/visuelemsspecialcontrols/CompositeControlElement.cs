@@ -377,7 +377,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 			 // When Animation is set, Settings is passed through it and replaced by a deep copy of
 			 // the result. Visibility then follows the refreshed Settings. Without an animation
 			 // the element is always visible.
-			 if (Animation != __Globals.Visuelembase.E.yd)
+			 if (Animation != __Globals.Visuelembase.Elements.Null)
 			 {
 			  Animation.Target = Settings;
 			  Animation.Refresh(GlobalContext);
@@ -596,7 +596,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 			// FrameCounter is folded into the checksum, so every new frame changes the checksum
 			// value. The ErrorState set through SetErrorState is folded in as well.
 			checksum = (long)(uint)(__Globals.Visuelembase.VisuFctAddChecksum(checksum, (long)this.FrameCounter, GlobalContext));
-			if (Animation != __Globals.Visuelembase.E.yd)
+			if (Animation != __Globals.Visuelembase.Elements.Null)
 			{
 			 checksum = (long)(uint)(__Globals.Visuelembase.VisuFctAddChecksum(checksum, Animation.GetChecksum(GlobalContext), GlobalContext));
 			}
@@ -614,7 +614,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct fillparams = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
 			SpecialControlColors colors = new SpecialControlColors(GlobalContext);
 			// The foreground stays the same in all frames; only Background changes per segment.
-			fillparams.Foreground = (long)(uint)(__Globals.Visuelembase.E.apw);
+			fillparams.Foreground = (long)(uint)(__Globals.Visuelembase.Elements.ColorWhite);
 			// Exactly one of the four branches runs, chosen by FrameCounter % 4. The result is
 			// never negative because FrameCounter stays in the uint range. Each branch gives every
 			// one of the eight slots a background colour, and shifting the colours from frame to

@@ -81,7 +81,7 @@ LayoutSource = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TextBuf
 LinkedElement = __visuelemsspecialcontrols__PushButtonAltElement.LinkedElement;
 ElementState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)__visuelemsspecialcontrols__PushButtonAltElement.ElementState.__getDeepCopy(GlobalContext);
 StyleName.__MOVE(__visuelemsspecialcontrols__PushButtonAltElement.StyleName);
-CaptionData = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.CaptionBase)__visuelemsspecialcontrols__PushButtonAltElement.CaptionData.__getDeepCopy(GlobalContext);
+StyleCaption = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.CaptionBase)__visuelemsspecialcontrols__PushButtonAltElement.StyleCaption.__getDeepCopy(GlobalContext);
 // The copy shares the same live binding object as the source.
 TextElement = __visuelemsspecialcontrols__PushButtonAltElement.TextElement;
 Settings = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.SwitchSettings)__visuelemsspecialcontrols__PushButtonAltElement.Settings.__getDeepCopy(GlobalContext);
@@ -113,21 +113,21 @@ IsLatched = __visuelemsspecialcontrols__PushButtonAltElement.IsLatched;
                 if (values.ContainsKey(key))
                 {
                     val = values[key];
-                    Settings.PrimaryText = new __IecString((string) val);
+                    Settings.Text = new __IecString((string) val);
                 }
 
                 key = 0x197C22A5L;
                 if (values.ContainsKey(key))
                 {
                     val = values[key];
-                    Settings.SecondaryText = new __IecString((string) val);
+                    Settings.PictureOn = new __IecString((string) val);
                 }
 
                 key = 0xBBA8F314L;
                 if (values.ContainsKey(key))
                 {
                     val = values[key];
-                    Settings.TertiaryText = new __IecString((string) val);
+                    Settings.PictureDisabled = new __IecString((string) val);
                 }
 
                 key = 0x50E4DE67L;
@@ -136,7 +136,7 @@ IsLatched = __visuelemsspecialcontrols__PushButtonAltElement.IsLatched;
                     val = values[key];
                     // Unboxing needs a real bool. A string or an integer throws
                     // InvalidCastException.
-                    Settings.OptionFlag = (bool)val;
+                    Settings.HasFrame = (bool)val;
                 }
 
                 key = 0x13003BF9L;
@@ -144,7 +144,7 @@ IsLatched = __visuelemsspecialcontrols__PushButtonAltElement.IsLatched;
                 {
                     val = values[key];
                     // Convert.ToInt64 accepts numeric strings and integral types. Null gives 0.
-                    Settings.OptionValue = (Int64) System.Convert.ToInt64(val);
+                    Settings.FrameColor = (Int64) System.Convert.ToInt64(val);
                 }
 
                 key = 0x3A3EA198L;
@@ -153,21 +153,21 @@ IsLatched = __visuelemsspecialcontrols__PushButtonAltElement.IsLatched;
                     val = values[key];
                     // Values outside -32768..32767 throw OverflowException. For example, 40000
                     // aborts the remaining keys.
-                    Settings.FirstParameter = (Int16) System.Convert.ToInt16(val);
+                    Settings.Alignment = (Int16) System.Convert.ToInt16(val);
                 }
 
                 key = 0x588FEA1AL;
                 if (values.ContainsKey(key))
                 {
                     val = values[key];
-                    Settings.SecondParameter = (Int16) System.Convert.ToInt16(val);
+                    Settings.OffsetX = (Int16) System.Convert.ToInt16(val);
                 }
 
                 key = 0x273CAC8FL;
                 if (values.ContainsKey(key))
                 {
                     val = values[key];
-                    Settings.ThirdParameter = (Int16) System.Convert.ToInt16(val);
+                    Settings.OffsetY = (Int16) System.Convert.ToInt16(val);
                 }
 
                 key = 0x73208917L;
@@ -188,7 +188,7 @@ IsLatched = __visuelemsspecialcontrols__PushButtonAltElement.IsLatched;
                 if (values.ContainsKey(key))
                 {
                     val = values[key];
-                    CaptionData.Caption = new __IecString((string) val);
+                    StyleCaption.Caption = new __IecString((string) val);
                 }
 
                 key = 0xCCF2A2B9L;
@@ -448,7 +448,7 @@ TextWhenTrue.__MOVE(__IecString.__CONCAT(CreateEmptyString(GlobalContext), "-On"
 TextWhenFalse.__MOVE(__IecString.__CONCAT(CreateEmptyString(GlobalContext), "-Off"));
 // FalseText is the default, so an absent setting keeps the pushed style off.
 __strOutput.__MOVE(__GlobalContext.FalseText);
-__func____strResult = new __IecString(__globalContext.Visuelembase.SettingsProvider.Settings.GetString(__globalContext.Visuelemsspecialcontrols.SettingKeys.UsePushedStyleSwitchKey.GetString(), __strOutput.GetString(), null, GlobalContext));
+__func____strResult = new __IecString(__globalContext.Visuelembase.SettingsProvider.Settings.GetString(__globalContext.Visuelemsspecialcontrols.SwitchImageSet.PushSwitchLedImage.GetString(), __strOutput.GetString(), null, GlobalContext));
 // Case-sensitive, so "true" does not count.
 if (__func____strResult.Equals("TRUE"))
 {

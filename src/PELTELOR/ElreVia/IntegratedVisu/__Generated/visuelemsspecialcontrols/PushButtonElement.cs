@@ -82,7 +82,7 @@ LayoutSource = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TextBuf
 LinkedElement = __visuelemsspecialcontrols__PushButtonElement.LinkedElement;
 ElementState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)__visuelemsspecialcontrols__PushButtonElement.ElementState.__getDeepCopy(GlobalContext);
 StyleName.__MOVE(__visuelemsspecialcontrols__PushButtonElement.StyleName);
-CaptionData = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.CaptionBase)__visuelemsspecialcontrols__PushButtonElement.CaptionData.__getDeepCopy(GlobalContext);
+StyleCaption = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.CaptionBase)__visuelemsspecialcontrols__PushButtonElement.StyleCaption.__getDeepCopy(GlobalContext);
 // The copy shares the same live binding as the source, so renaming its variable affects both
 // elements.
 TextElement = __visuelemsspecialcontrols__PushButtonElement.TextElement;
@@ -116,21 +116,21 @@ IsLatched = __visuelemsspecialcontrols__PushButtonElement.IsLatched;
                 if (values.ContainsKey(key))
                 {
                     val = values[key];
-                    Settings.PrimaryText = new __IecString((string) val);
+                    Settings.Text = new __IecString((string) val);
                 }
 
                 key = 0x197C22A5L;
                 if (values.ContainsKey(key))
                 {
                     val = values[key];
-                    Settings.SecondaryText = new __IecString((string) val);
+                    Settings.PictureOn = new __IecString((string) val);
                 }
 
                 key = 0xBBA8F314L;
                 if (values.ContainsKey(key))
                 {
                     val = values[key];
-                    Settings.TertiaryText = new __IecString((string) val);
+                    Settings.PictureDisabled = new __IecString((string) val);
                 }
 
                 key = 0x50E4DE67L;
@@ -139,7 +139,7 @@ IsLatched = __visuelemsspecialcontrols__PushButtonElement.IsLatched;
                     val = values[key];
                     // Unboxing requires an actual bool. A string such as "true" or an integer
                     // throws InvalidCastException.
-                    Settings.OptionFlag = (bool)val;
+                    Settings.HasFrame = (bool)val;
                 }
 
                 key = 0x13003BF9L;
@@ -148,7 +148,7 @@ IsLatched = __visuelemsspecialcontrols__PushButtonElement.IsLatched;
                     val = values[key];
                     // Convert.ToInt64 accepts numeric strings and any integral type. Null yields 0
                     // here.
-                    Settings.OptionValue = (Int64) System.Convert.ToInt64(val);
+                    Settings.FrameColor = (Int64) System.Convert.ToInt64(val);
                 }
 
                 key = 0x3A3EA198L;
@@ -157,21 +157,21 @@ IsLatched = __visuelemsspecialcontrols__PushButtonElement.IsLatched;
                     val = values[key];
                     // Convert.ToInt16 throws OverflowException outside -32768..32767, so a value
                     // of 40000 aborts the remaining keys.
-                    Settings.FirstParameter = (Int16) System.Convert.ToInt16(val);
+                    Settings.Alignment = (Int16) System.Convert.ToInt16(val);
                 }
 
                 key = 0x588FEA1AL;
                 if (values.ContainsKey(key))
                 {
                     val = values[key];
-                    Settings.SecondParameter = (Int16) System.Convert.ToInt16(val);
+                    Settings.OffsetX = (Int16) System.Convert.ToInt16(val);
                 }
 
                 key = 0x273CAC8FL;
                 if (values.ContainsKey(key))
                 {
                     val = values[key];
-                    Settings.ThirdParameter = (Int16) System.Convert.ToInt16(val);
+                    Settings.OffsetY = (Int16) System.Convert.ToInt16(val);
                 }
 
                 key = 0x73208917L;
@@ -192,7 +192,7 @@ IsLatched = __visuelemsspecialcontrols__PushButtonElement.IsLatched;
                 if (values.ContainsKey(key))
                 {
                     val = values[key];
-                    CaptionData.Caption = new __IecString((string) val);
+                    StyleCaption.Caption = new __IecString((string) val);
                 }
 
                 key = 0xCCF2A2B9L;
@@ -455,7 +455,7 @@ TextWhenTrue.__MOVE(__IecString.__CONCAT(CreateEmptyString(GlobalContext), "-On"
 TextWhenFalse.__MOVE(__IecString.__CONCAT(CreateEmptyString(GlobalContext), "-Off"));
 // FalseText is the default, so a missing setting leaves the pushed style off.
 __strOutput.__MOVE(__GlobalContext.FalseText);
-__func____strResult = new __IecString(__globalContext.Visuelembase.SettingsProvider.Settings.GetString(__globalContext.Visuelemsspecialcontrols.SettingKeys.UsePushedStyleKey.GetString(), __strOutput.GetString(), null, GlobalContext));
+__func____strResult = new __IecString(__globalContext.Visuelembase.SettingsProvider.Settings.GetString(__globalContext.Visuelemsspecialcontrols.SwitchImageSet.PushSwitchImage.GetString(), __strOutput.GetString(), null, GlobalContext));
 // Exact comparison, so "true" or "True" does not enable the pushed style.
 if (__func____strResult.Equals("TRUE"))
 {

@@ -101,13 +101,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 				id = 296037572L;
 				if (values.ContainsKey(id)) {
 					value = values[id];
-					this.Data.TextWhenTrue = new __Predefined.__IecString(((string)value));
+					this.Data.Text = new __Predefined.__IecString(((string)value));
 				}
 
 				id = 427565733L;
 				if (values.ContainsKey(id)) {
 					value = values[id];
-					this.Data.TextWhenFalse = new __Predefined.__IecString(((string)value));
+					this.Data.PictureOn = new __Predefined.__IecString(((string)value));
 				}
 
 				// Ids above Int32.MaxValue are still written as long literals, so every key in the
@@ -116,13 +116,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 				id = 3148411668L;
 				if (values.ContainsKey(id)) {
 					value = values[id];
-					this.Data.FallbackText = new __Predefined.__IecString(((string)value));
+					this.Data.PictureDisabled = new __Predefined.__IecString(((string)value));
 				}
 
 				id = 1357176423L;
 				if (values.ContainsKey(id)) {
 					value = values[id];
-					this.Data.UseStyleFlag = ((bool)value);
+					this.Data.HasFrame = ((bool)value);
 				}
 
 				id = 318782457L;
@@ -130,7 +130,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 					value = values[id];
 					// Convert.ToInt64 accepts any numeric or numeric string; the upper 32 bits are
 					// cut away later by the 4294967295 mask in GetDefaultFlags.
-					this.Data.DefaultFlags = System.Convert.ToInt64(value);
+					this.Data.FrameColor = System.Convert.ToInt64(value);
 				}
 
 				id = 977183128L;
@@ -138,19 +138,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 					value = values[id];
 					// Convert.ToInt16 throws OverflowException outside -32768..32767, and that
 					// ends the remaining assignments.
-					this.Data.FirstValue = System.Convert.ToInt16(value);
+					this.Data.Alignment = System.Convert.ToInt16(value);
 				}
 
 				id = 1485826586L;
 				if (values.ContainsKey(id)) {
 					value = values[id];
-					this.Data.SecondValue = System.Convert.ToInt16(value);
+					this.Data.OffsetX = System.Convert.ToInt16(value);
 				}
 
 				id = 658287759L;
 				if (values.ContainsKey(id)) {
 					value = values[id];
-					this.Data.ThirdValue = System.Convert.ToInt16(value);
+					this.Data.OffsetY = System.Convert.ToInt16(value);
 				}
 
 				id = 1931512087L;
@@ -323,9 +323,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 		public override bool BuildOnOffTexts(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			bool result = false;
 
-			TextWhenTrue.__MOVE(Data.TextWhenTrue);
-			TextWhenFalse.__MOVE(Data.TextWhenFalse);
-			FallbackText.__MOVE(Data.FallbackText);
+			TextWhenTrue.__MOVE(Data.Text);
+			TextWhenFalse.__MOVE(Data.PictureOn);
+			FallbackText.__MOVE(Data.PictureDisabled);
 
 			return result;
 		}
@@ -334,7 +334,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext __globalcontext = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)GlobalContext);
 			long result = 0L;
 
-			if (Data.UseStyleFlag) {
+			if (Data.HasFrame) {
 				// The result is kept to 32 bits. For example, flags 0x1_0000_0001 with the style
 				// bit 0x10 give 0x11.
 				result = (flags | __globalcontext.Visuelembase.Constants.StyleFlag) & 4294967295L;
@@ -353,7 +353,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 
 			// Only the low 32 bits of the configured value are kept; a negative value such as -1
 			// becomes 4294967295.
-			flags = Data.DefaultFlags & 4294967295L;
+			flags = Data.FrameColor & 4294967295L;
 			result = flags & 4294967295L;
 			return result;
 		}
@@ -386,7 +386,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString result = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString text = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
 
-			text.__MOVE(Data.TextWhenFalse);
+			text.__MOVE(Data.PictureOn);
 			result.__MOVE(text);
 
 			return result;

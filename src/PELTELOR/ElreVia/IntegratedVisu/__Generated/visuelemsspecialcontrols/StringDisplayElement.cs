@@ -103,7 +103,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
           0L;
         // A condition equal to the shared E.yd value is treated as having no condition;
         // CurrentText then keeps whatever it held from the previous paint or from __MOVE.
-        if(!(((object)GetCondition(GlobalContext))==((object)GlobalContextQ.Visuelembase.E.yd)))
+        if(!(((object)GetCondition(GlobalContext))==((object)GlobalContextQ.Visuelembase.Elements.Null)))
         {
           if(GetCondition(GlobalContext).GetValue(GlobalContext))
           {
@@ -136,7 +136,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
         // Yd.fih is the default namespace; it is replaced by the visualisation's own namespace
         // whenever UseNamespaceName returns false, which the base version always does.
         textNamespace=
-          GlobalContextQ.Visuelemsspecialcontrols.Yd.fih;
+          GlobalContextQ.Visuelemsspecialcontrols.EmptyTextHolder.Text;
         if(!UseNamespaceName(GlobalContext))
         {
           textNamespace=
@@ -157,7 +157,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
       __GlobalContext GlobalContextQ = (__GlobalContext)GlobalContext;
       long ret = 0L;
       ret=
-        (long)((long)((long)((long)((long)flags)|((long)((long)GlobalContextQ.Visuelembase.E.yc)))&((long)4294967295L)));
+        (long)((long)((long)((long)((long)flags)|((long)((long)GlobalContextQ.Visuelembase.Elements.yc)))&((long)4294967295L)));
       return ret;
     }
     public virtual long GetDefaultFlags(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
@@ -225,40 +225,40 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
     {
       __GlobalContext GlobalContextQ = (__GlobalContext)GlobalContext;
       long ret = 0L;
-      if(settings.afi==(short)(2))
+      if(settings.Alignment==(short)(2))
       {
         ret=
-          (long)((long)((long)((long)GlobalContextQ.Visuelembase.E.xz)&((long)4294967295L)));
+          (long)((long)((long)((long)GlobalContextQ.Visuelembase.Elements.xz)&((long)4294967295L)));
       }
-      else if(settings.afi==(short)(1))
+      else if(settings.Alignment==(short)(1))
       {
         ret=
-          (long)((long)((long)((long)GlobalContextQ.Visuelembase.E.xy)&((long)4294967295L)));
+          (long)((long)((long)((long)GlobalContextQ.Visuelembase.Elements.xy)&((long)4294967295L)));
       }
       else
       {
         ret=
-          (long)((long)((long)((long)GlobalContextQ.Visuelembase.E.xx)&((long)4294967295L)));
+          (long)((long)((long)((long)GlobalContextQ.Visuelembase.Elements.xx)&((long)4294967295L)));
       }
-      if(settings.bby==(short)(1))
+      if(settings.OffsetX==(short)(1))
       {
         ret=
-          (long)((long)((long)((long)((long)ret)|((long)((long)GlobalContextQ.Visuelembase.E.bba)))&((long)4294967295L)));
+          (long)((long)((long)((long)((long)ret)|((long)((long)GlobalContextQ.Visuelembase.Elements.bba)))&((long)4294967295L)));
       }
-      else if(settings.bby==(short)(2))
+      else if(settings.OffsetX==(short)(2))
       {
         ret=
-          (long)((long)((long)((long)((long)ret)|((long)((long)GlobalContextQ.Visuelembase.E.bbb)))&((long)4294967295L)));
+          (long)((long)((long)((long)((long)ret)|((long)((long)GlobalContextQ.Visuelembase.Elements.bbb)))&((long)4294967295L)));
       }
-      if(settings.bbz==(long)(4L))
+      if(settings.OffsetY==(long)(4L))
       {
         ret=
-          (long)((long)((long)((long)((long)ret)|((long)((long)GlobalContextQ.Visuelembase.E.bbd)))&((long)4294967295L)));
+          (long)((long)((long)((long)((long)ret)|((long)((long)GlobalContextQ.Visuelembase.Elements.bbd)))&((long)4294967295L)));
       }
-      else if(settings.bbz==(long)(8L))
+      else if(settings.OffsetY==(long)(8L))
       {
         ret=
-          (long)((long)((long)((long)((long)ret)|((long)((long)GlobalContextQ.Visuelembase.E.bbe)))&((long)4294967295L)));
+          (long)((long)((long)((long)((long)ret)|((long)((long)GlobalContextQ.Visuelembase.Elements.bbe)))&((long)4294967295L)));
       }
       return ret;
     }

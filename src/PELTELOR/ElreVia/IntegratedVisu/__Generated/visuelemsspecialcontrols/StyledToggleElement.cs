@@ -117,7 +117,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 			// The running CRC starts at 0, and the updated value is read back from the wrapper
 			// after the call.
 			dwCrc.value = UINT_TO_UDINT_res;
-			long Checksum_res = _GlobalContext.Visuelembase.Ct.aqf.GetUDINT(sFullPath.GetString(), 0xFF8000FF, dwCrc, GlobalContext);
+			long Checksum_res = _GlobalContext.Visuelembase.Clients.Style.GetUDINT(sFullPath.GetString(), 0xFF8000FF, dwCrc, GlobalContext);
 			UINT_TO_UDINT_res = dwCrc.value;
 			cs = Checksum_res & 0xFFFFFFFFL;
 			

@@ -146,14 +146,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 			long TotalCS = 0L;
 			int i = 0;
 			
-			if (this.LinkedElement != _GlobalContext.Visuelembase.E.yd)
+			if (this.LinkedElement != _GlobalContext.Visuelembase.Elements.Null)
 			{
 				// The mask keeps each partial sum inside the unsigned 32-bit range, so a long sum
 				// cannot grow past the value stored per client.
 				ComputeChecksum = _GlobalContext.Visuelembase.VisuFctAddChecksum(ComputeChecksum, this.LinkedElement.GetChecksum(GlobalContext), GlobalContext) & 0xFFFFFFFFL;
 			}
 			
-			if (this.GetCondition(GlobalContext) != _GlobalContext.Visuelembase.E.yd)
+			if (this.GetCondition(GlobalContext) != _GlobalContext.Visuelembase.Elements.Null)
 			{
 				ComputeChecksum = _GlobalContext.Visuelembase.VisuFctAddChecksum(ComputeChecksum, this.GetCondition(GlobalContext).cs(GlobalContext), GlobalContext) & 0xFFFFFFFFL;
 			}
@@ -250,10 +250,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 						// Release branch: the bound value is written from IsOn only if a press was
 						// recorded before. IsOn always returns false, so this writes false on
 						// release.
-						if (((cmpvisuhandler.VisuEvent)inputEvent).Kind == _GlobalContext.Cmpvisuhandler.Fd.akh
+						if (((cmpvisuhandler.VisuEvent)inputEvent).Kind == _GlobalContext.Cmpvisuhandler.HandlerConstants.akh
 							&& this.IsToggled == true)
 						{
-							if (this.GetCondition(GlobalContext) != _GlobalContext.Visuelembase.E.yd)
+							if (this.GetCondition(GlobalContext) != _GlobalContext.Visuelembase.Elements.Null)
 							{
 								if (this.IsOn(GlobalContext))
 								{
@@ -271,9 +271,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 						{
 							// Press branch for index 1: IsOn always returns false, so a press
 							// writes true.
-							if (((cmpvisuhandler.VisuEvent)inputEvent).Kind == _GlobalContext.Cmpvisuhandler.Fd.akg)
+							if (((cmpvisuhandler.VisuEvent)inputEvent).Kind == _GlobalContext.Cmpvisuhandler.HandlerConstants.akg)
 							{
-								if (this.GetCondition(GlobalContext) != _GlobalContext.Visuelembase.E.yd)
+								if (this.GetCondition(GlobalContext) != _GlobalContext.Visuelembase.Elements.Null)
 								{
 									if (this.IsOn(GlobalContext))
 									{
@@ -295,11 +295,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 						point = this.ClientData.GlobalData.ahg.sy(point, GlobalContext);
 						this.UpdateBounds(this.Bounds, elementRect, GlobalContext);
 						
-						if (((cmpvisuhandler.VisuEvent)inputEvent).Kind == _GlobalContext.Cmpvisuhandler.Fd.akg)
+						if (((cmpvisuhandler.VisuEvent)inputEvent).Kind == _GlobalContext.Cmpvisuhandler.HandlerConstants.akg)
 						{
 							if (_GlobalContext.Visuelembase.Cl(point, elementRect, GlobalContext))
 							{
-								if (this.GetCondition(GlobalContext) != _GlobalContext.Visuelembase.E.yd)
+								if (this.GetCondition(GlobalContext) != _GlobalContext.Visuelembase.Elements.Null)
 								{
 									// Index 0 branch: a press inside the element inverts the
 									// current value, and the pressed flag is set only when a bound
@@ -312,14 +312,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 						
 						// A release clears the pressed flag wherever the pointer is, so dragging
 						// off the element still releases it.
-						if (((cmpvisuhandler.VisuEvent)inputEvent).Kind == _GlobalContext.Cmpvisuhandler.Fd.akh
+						if (((cmpvisuhandler.VisuEvent)inputEvent).Kind == _GlobalContext.Cmpvisuhandler.HandlerConstants.akh
 							&& this.IsToggled == true)
 						{
 							this.IsToggled = false;
 						}
 					}
 					
-					if (this.InputHandler != _GlobalContext.Visuelembase.E.yd)
+					if (this.InputHandler != _GlobalContext.Visuelembase.Elements.Null)
 					{
 						// A negative ElementInfoValue skips the input handler, and the method then
 						// returns false.
@@ -357,7 +357,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 			
 			// Below the client threshold the bottom-right corner is inclusive. For example, Left
 			// 10 and Width 20 give X 29 instead of 30.
-			if (this.ClientData.GlobalData.aho < _GlobalContext.Cmpvisuhandler.Fd.ala)
+			if (this.ClientData.GlobalData.aho < _GlobalContext.Cmpvisuhandler.HandlerConstants.ala)
 			{
 				// The short casts wrap silently if Left plus Width goes past 32767.
 				bottomRight.X = (short)(this.Bounds.Left + this.Bounds.Width - 1);
@@ -374,7 +374,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 			
 			if (this.IsStatic == false)
 			{
-				if (this.LinkedElement != _GlobalContext.Visuelembase.E.yd)
+				if (this.LinkedElement != _GlobalContext.Visuelembase.Elements.Null)
 				{
 					// The linked element is refreshed through ElementState, and the result is then
 					// deep copied back so that this element keeps its own copy.
@@ -400,14 +400,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 			bool bVSTCompliantCalculation = false;
 			// A negative ElementInfoValue or a missing handler leaves the calculation flag false,
 			// and Bl is then passed true for it.
-			if (Userinput != _GlobalContext.Visuelembase.E.yd && this.ElementInfoValue >= 0)
+			if (Userinput != _GlobalContext.Visuelembase.Elements.Null && this.ElementInfoValue >= 0)
 			{
-				bVSTCompliantCalculation = Userinput.GetElementInfo(this.ClientData, this, this.ElementInfoValue, GlobalContext) == _GlobalContext.Visuinputs.Fg.ali;
+				bVSTCompliantCalculation = Userinput.GetElementInfo(this.ClientData, this, this.ElementInfoValue, GlobalContext) == _GlobalContext.Visuinputs.FieldGroupAccess.Start;
 			}
 			
-			GetElementStatus = _GlobalContext.Visuelembase.Cs.zi;
+			GetElementStatus = _GlobalContext.Visuelembase.ElementInfo2.zi;
 			
-			if (this.GetCondition(GlobalContext) != _GlobalContext.Visuelembase.E.yd)
+			if (this.GetCondition(GlobalContext) != _GlobalContext.Visuelembase.Elements.Null)
 			{
 				IntWrapper elementInfo = new IntWrapper(this.ElementInfoValue);
 				visuelembase.ElementGeometry bounds = this.Bounds;
@@ -473,11 +473,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 			{
 				if (this.ElementState.IsEnabled == false)
 				{
-					if (this.InputHandler != _GlobalContext.Visuelembase.E.yd)
+					if (this.InputHandler != _GlobalContext.Visuelembase.Elements.Null)
 					{
-						if (Userinput != _GlobalContext.Visuelembase.E.yd && this.ElementInfoValue >= 0)
+						if (Userinput != _GlobalContext.Visuelembase.Elements.Null && this.ElementInfoValue >= 0)
 						{
-							IsBuildReady = !(Userinput.GetElementInfo(this.ClientData, this, this.ElementInfoValue, GlobalContext) == _GlobalContext.Visuinputs.Fg.ali);
+							IsBuildReady = !(Userinput.GetElementInfo(this.ClientData, this, this.ElementInfoValue, GlobalContext) == _GlobalContext.Visuinputs.FieldGroupAccess.Start);
 						}
 						else
 						{
@@ -535,7 +535,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 			long un32OwnCS = 0L;
 			
 			// Returns at once, with nothing redrawn, when this client does not pass the ald check.
-			if (_GlobalContext.Visuelembase.ald(clientId, _GlobalContext.Visuelembase.Ct.bw, GlobalContext) == false)
+			if (_GlobalContext.Visuelembase.ald(clientId, _GlobalContext.Visuelembase.Clients.Counter, GlobalContext) == false)
 			{
 				return GetUpdateRects;
 			}
@@ -567,7 +567,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 				// in this block leaves the next call to retry.
 				Info.Index = un32OwnCS & 0xFFFFFFFFL;
 				
-				if (Info.Handler != _GlobalContext.Visuelembase.E.yd)
+				if (Info.Handler != _GlobalContext.Visuelembase.Elements.Null)
 				{
 				 	visuelembase.BindingSlot slot = Info;
 					bool Result1 = _GlobalContext.Visuelembase.Ca(slot.Handler, Newrect, GlobalContext);
@@ -648,9 +648,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 			
 			// Starts with the default result code, which is returned unless an action matches and
 			// the element is ready for building.
-			MeasureVisuObject = (uint)_GlobalContext.Visuelembase.Cv.aaz & 0xFFFFFFFFL;
+			MeasureVisuObject = (uint)_GlobalContext.Visuelembase.InputActions.aaz & 0xFFFFFFFFL;
 			
-			if (actionCode == _GlobalContext.Visuelembase.Cv.aau)
+			if (actionCode == _GlobalContext.Visuelembase.InputActions.aau)
 			{
 				// actionBuffer is indexed by position with no range check, so position must lie
 				// within the buffer.
@@ -659,7 +659,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 					boImplCalculation = true;
 				}
 			}
-			else if (actionCode == _GlobalContext.Visuelembase.Cv.aav)
+			else if (actionCode == _GlobalContext.Visuelembase.InputActions.aav)
 			{
 				if (input == this.Target)
 				{

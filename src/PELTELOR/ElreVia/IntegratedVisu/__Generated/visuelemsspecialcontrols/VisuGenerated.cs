@@ -104,7 +104,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
             this.LinkedElement = op.LinkedElement;
             this.ElementState = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)(op.ElementState.__getDeepCopy(GlobalContext)));
             this.StyleName.__MOVE(op.StyleName);
-            this.fix = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.CaptionBase)(op.fix.__getDeepCopy(GlobalContext)));
+            this.StyleCaption = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.CaptionBase)(op.StyleCaption.__getDeepCopy(GlobalContext)));
             // The online binding is shared by reference, not duplicated.
             this.TextElement = op.TextElement;
             this.Properties = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.SwitchSettings)(op.Properties.__getDeepCopy(GlobalContext)));
@@ -138,48 +138,48 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
                 key = 296037572L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.Properties.fzy = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(value)));
+                    this.Properties.Text = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(value)));
                 }
                 key = 427565733L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.Properties.fzz = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(value)));
+                    this.Properties.PictureOn = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(value)));
                 }
                 key = 3148411668L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.Properties.gaa = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(value)));
+                    this.Properties.PictureDisabled = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(value)));
                 }
                 key = 1357176423L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
                     // An unboxing cast, so the stored value must be exactly a boxed bool. Any
                     // other type throws InvalidCastException.
-                    this.Properties.bbw = ((bool)(value));
+                    this.Properties.HasFrame = ((bool)(value));
                 }
                 key = 318782457L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
                     // Convert accepts any IConvertible. An out-of-range number throws
                     // OverflowException, and a null value gives 0.
-                    this.Properties.bbx = System.Convert.ToInt64(value);
+                    this.Properties.FrameColor = System.Convert.ToInt64(value);
                 }
                 key = 977183128L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
                     // Narrows to short. A value outside -32768 to 32767, such as 40000, throws
                     // OverflowException instead of wrapping.
-                    this.Properties.afi = System.Convert.ToInt16(value);
+                    this.Properties.Alignment = System.Convert.ToInt16(value);
                 }
                 key = 1485826586L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.Properties.bby = System.Convert.ToInt16(value);
+                    this.Properties.OffsetX = System.Convert.ToInt16(value);
                 }
                 key = 658287759L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.Properties.bbz = System.Convert.ToInt16(value);
+                    this.Properties.OffsetY = System.Convert.ToInt16(value);
                 }
                 key = 1931512087L;
                 if (values.ContainsKey(key)) {
@@ -196,7 +196,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
                 key = 4062784938L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.fix.Caption = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(value)));
+                    this.StyleCaption.Caption = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(value)));
                 }
                 key = 3438453433L;
                 if (values.ContainsKey(key)) {
@@ -504,7 +504,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
             this.LinkedElement = op.LinkedElement;
             this.ElementState = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)(op.ElementState.__getDeepCopy(GlobalContext)));
             this.StyleName.__MOVE(op.StyleName);
-            this.fix = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.CaptionBase)(op.fix.__getDeepCopy(GlobalContext)));
+            this.StyleCaption = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.CaptionBase)(op.StyleCaption.__getDeepCopy(GlobalContext)));
             this.TextElement = op.TextElement;
             this.Properties = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.SwitchSettings)(op.Properties.__getDeepCopy(GlobalContext)));
             this.Mode = op.Mode;
@@ -532,42 +532,42 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
                 key = 296037572L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.Properties.fzy = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(value)));
+                    this.Properties.Text = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(value)));
                 }
                 key = 427565733L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.Properties.fzz = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(value)));
+                    this.Properties.PictureOn = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(value)));
                 }
                 key = 3148411668L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.Properties.gaa = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(value)));
+                    this.Properties.PictureDisabled = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(value)));
                 }
                 key = 1357176423L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.Properties.bbw = ((bool)(value));
+                    this.Properties.HasFrame = ((bool)(value));
                 }
                 key = 318782457L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.Properties.bbx = System.Convert.ToInt64(value);
+                    this.Properties.FrameColor = System.Convert.ToInt64(value);
                 }
                 key = 977183128L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.Properties.afi = System.Convert.ToInt16(value);
+                    this.Properties.Alignment = System.Convert.ToInt16(value);
                 }
                 key = 1485826586L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.Properties.bby = System.Convert.ToInt16(value);
+                    this.Properties.OffsetX = System.Convert.ToInt16(value);
                 }
                 key = 658287759L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.Properties.bbz = System.Convert.ToInt16(value);
+                    this.Properties.OffsetY = System.Convert.ToInt16(value);
                 }
                 key = 1931512087L;
                 if (values.ContainsKey(key)) {
@@ -595,7 +595,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
                 key = 4062784938L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.fix.Caption = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(value)));
+                    this.StyleCaption.Caption = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(value)));
                 }
                 key = 3438453433L;
                 if (values.ContainsKey(key)) {

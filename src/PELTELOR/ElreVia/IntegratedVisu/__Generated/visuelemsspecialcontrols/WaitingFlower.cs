@@ -363,8 +363,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
         public override Int64 ComputeChecksum(IGlobalContext GlobalContext)
         {
             __GlobalContext __GlobalContextVar = (__GlobalContext) GlobalContext;
-            Int64 checksum = Int64.Zero;
-            Int64 CRC32TABLE112 = Int64.Zero;
+            Int64 checksum = 0L;
+            Int64 CRC32TABLE112 = 0L;
             FlowerPhase = FlowerPhase + 1;
             // Example: 11 + 1 = 12 fails this test, so the phase becomes 0.
             if(! (FlowerPhase < 12))
@@ -377,8 +377,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
             checksum = __GlobalContextVar.Visuelembase.VisuFctAddChecksum(checksum, ((Int64) CycleCounter), GlobalContext) & 
                 4294967295L;
             // The animation instance adds to the checksum only when it is not the object held in
-            // Visuelembase.E.yd.
-            if(! Object.ReferenceEquals(AnimationInstanceRef, __GlobalContextVar.Visuelembase.E.yd))
+            // Visuelembase.Elements.Null.
+            if(! Object.ReferenceEquals(AnimationInstanceRef, __GlobalContextVar.Visuelembase.Elements.Null))
             {
                 checksum = __GlobalContextVar.Visuelembase.VisuFctAddChecksum(checksum, ((Int64) AnimationInstanceRef.GetChecksum(GlobalContext)), GlobalContext) & 
                     4294967295L;
@@ -419,7 +419,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
             {
                 if(Op.NotEqual(((Int32) RegistrationHandle), ((Int32) (-1))))
                 {
-                    __GlobalContextVar.Visuelembase.Ct.aqj.ml(RegistrationHandle, GlobalContext);
+                    __GlobalContextVar.Visuelembase.Clients.aqj.ml(RegistrationHandle, GlobalContext);
                     RegistrationHandle = 0;
                 }
             }
@@ -477,7 +477,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
             // Both anchor colours come from ColorValue, truncated to 32 bits.
             AnchorPoint.Background = ColorValue & 4294967295L;
             AnchorPoint.Foreground = ColorValue & 4294967295L;
-            if(! Object.ReferenceEquals(AnimationInstanceRef, __GlobalContextVar.Visuelembase.E.yd))
+            if(! Object.ReferenceEquals(AnimationInstanceRef, __GlobalContextVar.Visuelembase.Elements.Null))
             {
                 // The instance refreshes CurrentAnimation, and the result is copied back. After
                 // the copy, this element no longer shares an object with the instance.
@@ -552,9 +552,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
             __GlobalContext __GlobalContextVar = (__GlobalContext) GlobalContext;
             Boolean ReturnValue = false;
             Visualisation = visualisation;
-            // The handle leaves -1 only when Visuelembase.Ct.zl is true. Otherwise it stays -1 and
+            // The handle leaves -1 only when Visuelembase.Clients.IsEnabled is true. Otherwise it stays -1 and
             // no registration happens.
-            if(Op.Equal(((Int32) RegistrationHandle), ((Int32) (-1))) && __GlobalContextVar.Visuelembase.Ct.zl)
+            if(Op.Equal(((Int32) RegistrationHandle), ((Int32) (-1))) && __GlobalContextVar.Visuelembase.Clients.IsEnabled)
             {
                 RegistrationHandle = 0;
                 if(Op.Equal(((Int32) RegistrationHandle), ((Int32) (-1))))
@@ -610,7 +610,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
             color0.Background = Op.LAnd(AnchorPoint.Background, 4294967295L);
             color0.Foreground = Op.LAnd(AnchorPoint.Background, 4294967295L);
             // Without Ct.zl, phase stays 0 and the highlight never moves.
-            if(__GlobalContextVar.Visuelembase.Ct.zl)
+            if(__GlobalContextVar.Visuelembase.Clients.IsEnabled)
             {
                 phase = FlowerPhase;
             } // if(...)

@@ -71,8 +71,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             IsFocused = false;
             Alignment = 40;
             Header = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TextBuffers(GlobalContext);
-            Layout = Globals.Visuelembase.Ct.zj;
-            Label = Globals.Visuelembase.Ct.zk;
+            Layout = Globals.Visuelembase.Clients.Layout;
+            Label = Globals.Visuelembase.Clients.SecondaryLayout;
             Tooltip = null;
             Selection = new OnlineVariableElement(GlobalContext);
             Grid = new TableRowHeader(GlobalContext);
@@ -1105,7 +1105,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
              __GlobalContext Globals = (__GlobalContext)GlobalContext;
              bool result = false;
             // An index outside Elements or Cells throws IndexOutOfRangeException.
-            result = (! ((ColumnSet.Elements[(column)].Cells[(row)].SwitchState == (Globals.Visuelembase.E.yd))));
+            result = (! ((ColumnSet.Elements[(column)].Cells[(row)].SwitchState == (Globals.Visuelembase.Elements.Null))));
             return result;
         }
 
@@ -1225,21 +1225,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             result = false;
             if (ColumnSet.Elements[(column)].UseTemplate)
             {
-                if ((! ((ColumnSet.Elements[(column)].Template.dxg == Globals.Visuelembase.E.yd))))
+                if ((! ((ColumnSet.Elements[(column)].Template.dxg == Globals.Visuelembase.Elements.Null))))
                 {
                     // Masking with 65535 keeps the low 16 bits, e.g. 0x12345 -> 0x2345, so higher
                     // bits never affect the test.
                     flags = (int)((ColumnSet.Elements[(column)].Template.dxg.Dirty & 65535));
-                    result = (((flags & Globals.Visuelembase.Kd.bsr) != 0) || ((flags & Globals.Visuelembase.Kd.bsp) != 0));
+                    result = (((flags & Globals.Visuelembase.Display.bsr) != 0) || ((flags & Globals.Visuelembase.Display.bsp) != 0));
                 }
                 // Each later test runs only while result is still false. The first match wins.
-                if (((! ((ColumnSet.Elements[(column)].Template.TimedState == Globals.Visuelembase.E.yd))) && (! (result))))
+                if (((! ((ColumnSet.Elements[(column)].Template.TimedState == Globals.Visuelembase.Elements.Null))) && (! (result))))
                 {
                     flags = (int)((ColumnSet.Elements[(column)].Template.TimedState.cw & 65535));
-                    result = (((flags & Globals.Visuelembase.Kd.bsm) != 0) || ((flags & Globals.Visuelembase.Kd.bsk) != 0));
+                    result = (((flags & Globals.Visuelembase.Display.bsm) != 0) || ((flags & Globals.Visuelembase.Display.bsk) != 0));
                 }
                 // Reads cell 0 directly. A template column with no cells throws here.
-                if (((! ((ColumnSet.Elements[(column)].Cells[(0)].SwitchState == Globals.Visuelembase.E.yd))) && (! (result))))
+                if (((! ((ColumnSet.Elements[(column)].Cells[(0)].SwitchState == Globals.Visuelembase.Elements.Null))) && (! (result))))
                 {
                     result = (true);
                 }
@@ -1346,7 +1346,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             __GlobalContext Globals = (__GlobalContext)GlobalContext;
             bool result = false;
             bool tmp = false;
-            tmp = (! ((Grid.Items == Globals.Visuelembase.E.yd)));
+            tmp = (! ((Grid.Items == Globals.Visuelembase.Elements.Null)));
             result = tmp;
             return result;
         }
@@ -1585,7 +1585,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         {
             __GlobalContext Globals = (__GlobalContext)GlobalContext;
              bool result = false;
-            result = (! ((ColumnSet.Elements[(column)].Cells == Globals.Visuelembase.E.yd)));
+            result = (! ((ColumnSet.Elements[(column)].Cells == Globals.Visuelembase.Elements.Null)));
             return result;
         }
 
@@ -1655,7 +1655,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
              short index = 0;
              bool hasCallHandler = false;
              short scrollPosition = 0;
-            if ((LeftRenderer != Globals.Visuelembase.E.yd) || (RightRenderer != Globals.Visuelembase.E.yd) || (StateRenderer != Globals.Visuelembase.E.yd) || (LabelElement != Globals.Visuelembase.E.yd) || (Tooltip != Globals.Visuelembase.E.yd) || (Label != Globals.Visuelembase.E.yd))
+            if ((LeftRenderer != Globals.Visuelembase.Elements.Null) || (RightRenderer != Globals.Visuelembase.Elements.Null) || (StateRenderer != Globals.Visuelembase.Elements.Null) || (LabelElement != Globals.Visuelembase.Elements.Null) || (Tooltip != Globals.Visuelembase.Elements.Null) || (Label != Globals.Visuelembase.Elements.Null))
             {
                 HasNoTools = false;
             }
@@ -1666,14 +1666,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             VerticalScrollBar.SetStaticState(GlobalContext);
             // Columns are enabled only when a call handler is configured. Without one, each column
             // gets width RowHeight and CellCount set from ComputeScrollPosition.
-            hasCallHandler = (! ((ElementCallHandler == Globals.Visuelembase.E.yd)));
+            hasCallHandler = (! ((ElementCallHandler == Globals.Visuelembase.Elements.Null)));
             if (! (hasCallHandler))
             {
                 ShortWrapper wrapper = new ShortWrapper(scrollPosition);
                 ComputeScrollPosition(wrapper, GlobalContext);
                 scrollPosition = wrapper.value;
             };
-            if ((! ((ColumnSet.Elements == Globals.Visuelembase.E.yd))))
+            if ((! ((ColumnSet.Elements == Globals.Visuelembase.Elements.Null))))
             {
                 index = 0;
                 // The loop bound is RowCount, not ColumnSet.ItemCount, and runs over indexes
@@ -1787,7 +1787,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             __GlobalContext Globals = (__GlobalContext)GlobalContext;
              bool result = false;
              bool tmp = false;
-            tmp = (! ((ColumnSet.Elements == Globals.Visuelembase.E.yd)));
+            tmp = (! ((ColumnSet.Elements == Globals.Visuelembase.Elements.Null)));
             result = tmp;
             return result;
         }
@@ -1958,13 +1958,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             result = base.HandleInput(((VisuEvent) (inputEvent)), GlobalContext);
             if (! (result))
             {
-                if (((VisuEvent) (inputEvent)).Kind == (Globals.Cmpvisuhandler.Fd.aks))
+                if (((VisuEvent) (inputEvent)).Kind == (Globals.Cmpvisuhandler.HandlerConstants.aks))
                 {
                     clientState = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientVisuState) (((VisuEvent) (inputEvent)).PendingValue));
-                    if ((! ((clientState == Globals.Visuelembase.E.yd))))
+                    if ((! ((clientState == Globals.Visuelembase.Elements.Null))))
                     {
                         target = clientState.Element;
-                        if ((! ((target == Globals.Visuelembase.E.yd))))
+                        if ((! ((target == Globals.Visuelembase.Elements.Null))))
                         {
                             // Searches column by column, then row by row. column and row are
                             // advanced only while nothing is found, so after a match they hold
@@ -1994,10 +1994,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             // handler throws here.
                             if (found)
                             {
-                                ElementCallData.CallType = (Globals.Visuelemswincontrols.Ack.ggy);
+                                ElementCallData.CallType = (Globals.Visuelemswincontrols.AckSettings.ggy);
                                 ElementCallData.Column = column;
                                 ElementCallData.Row = row;
-                                ElementCallData.MethodId = (Globals.Visuelemswincontrols.Ack.ghe);
+                                ElementCallData.MethodId = (Globals.Visuelemswincontrols.AckSettings.ghe);
                                 ElementCallHandler.ElementCall(this, Visualisation, (object) (ElementCallData), GlobalContext);
                             };
                         };

@@ -75,8 +75,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			// Starts CallType at the shared Option1 value (1) and MethodId at Level0 (0), read
 			// from the context's AckSettings instance rather than literals, so changing those
 			// fields changes every fresh parameter set.
-			CallType = context.Visuelemswincontrols.Ack.Option1;
-			MethodId = context.Visuelemswincontrols.Ack.Level0;
+			CallType = context.Visuelemswincontrols.AckSettings.Option1;
+			MethodId = context.Visuelemswincontrols.AckSettings.Level0;
 			Column = 0;
 			Row = 0;
 			// A new point each time, so a reset never shares a cursor with another parameter set.

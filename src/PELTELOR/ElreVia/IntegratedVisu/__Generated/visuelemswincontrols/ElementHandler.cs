@@ -230,9 +230,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 		{
 			__GlobalContext context = (__GlobalContext)GlobalContext;
 			System.Boolean retVal = false;
-			this.MinLimit = context.Visuelemswincontrols.Ack.LimitHigh;
-			this.MaxLimit = context.Visuelemswincontrols.Ack.LimitLow;
-			this.DefaultLimit = context.Visuelemswincontrols.Ack.Level0;
+			this.MinLimit = context.Visuelemswincontrols.AckSettings.LimitHigh;
+			this.MaxLimit = context.Visuelemswincontrols.AckSettings.LimitLow;
+			this.DefaultLimit = context.Visuelemswincontrols.AckSettings.Level0;
 			return retVal;
 		}
 

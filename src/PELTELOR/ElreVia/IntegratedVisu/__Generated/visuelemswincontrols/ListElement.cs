@@ -395,14 +395,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             // increments ChangeCount, which changes the checksum, so GetUpdateRects sees a
             // difference and redraws.
             ComputeChecksum = (__ConversionFunctions.INT_TO_UDINT(this.ChangeCount) & 4294967295L);
-            if ((this.Interaction != h.Visuelembase.E.yd))
+            if ((this.Interaction != h.Visuelembase.Elements.Null))
             {
                 // The interaction and index-variable checksums are folded in only when those
                 // objects exist. Both start as null and are created only when
                 // CreateAnimationInstances sees their ids.
                 ComputeChecksum = (h.Visuelembase.VisuFctAddChecksum(ComputeChecksum, this.Interaction.GetChecksum(GlobalContext), GlobalContext) & 4294967295L);
             }
-            if ((this.IndexVariable != h.Visuelembase.E.yd))
+            if ((this.IndexVariable != h.Visuelembase.Elements.Null))
             {
                 ComputeChecksum = (h.Visuelembase.VisuFctAddChecksum(ComputeChecksum, this.IndexVariable.GetChecksum(GlobalContext), GlobalContext) & 4294967295L);
             }
@@ -440,7 +440,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct visibleRegion = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy = null;
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.LookStruct look = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.LookStruct(GlobalContext);
-            long drawFlags = h.Visuelembase.E.xy;
+            long drawFlags = h.Visuelembase.Elements.xy;
             long dwColor = 0L;
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry itemGeometry = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry(GlobalContext);
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry textGeometry = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry(GlobalContext);
@@ -509,21 +509,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             // The selected item, the one whose index equals the variable's current
                             // value, gets the guy style. Every other item gets the gux style. With
                             // no index variable, StyleName keeps its last value.
-                            if ((this.IndexVariable != h.Visuelembase.E.yd))
+                            if ((this.IndexVariable != h.Visuelembase.Elements.Null))
                             {
                                 if ((this.IndexVariable.GetValue(GlobalContext) == this.ItemIndex))
                                 {
-                                    this.StyleName.__MOVE(__IecString.__CONCAT("__VisualizationStyle.", h.Visuelemswincontrols.Yc.guy));
+                                    this.StyleName.__MOVE(__IecString.__CONCAT("__VisualizationStyle.", h.Visuelemswincontrols.ElementStyleKeys.RadioButtonChecked));
                                 }
                                 else
                                 {
-                                    this.StyleName.__MOVE(__IecString.__CONCAT("__VisualizationStyle.", h.Visuelemswincontrols.Yc.gux));
+                                    this.StyleName.__MOVE(__IecString.__CONCAT("__VisualizationStyle.", h.Visuelemswincontrols.ElementStyleKeys.RadioButtonUnchecked));
                                 }
                             }
                             this.GetElementBounds(itemGeometry, region, GlobalContext);
-                            drawFlags = ((drawFlags | h.Visuelembase.E.yc) & 4294967295L);
+                            drawFlags = ((drawFlags | h.Visuelembase.Elements.yc) & 4294967295L);
                             dwColor = 4278255360L;
-                            painter.DrawStringInternal(h.Visuelembase.Ct.zs, this.StyleName, region, drawFlags, look, 0L, dwColor, true, this.ClientData, proxy, GlobalContext);
+                            painter.DrawStringInternal(h.Visuelembase.Clients.ScratchTextAlt, this.StyleName, region, drawFlags, look, 0L, dwColor, true, this.ClientData, proxy, GlobalContext);
                             // Text is drawn only for items with a non-empty text. It starts just
                             // right of the square marker with a 5-pixel gap. For example, Left 10
                             // and Height 24 give a text Left of 39 and a width reduced by 29.
@@ -535,7 +535,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                                 this.GetElementBounds(textGeometry, region, GlobalContext);
                                 // The alignment argument ORs the horizontal code (0, 1 or 2) with
                                 // the vertical code (0, 4 or 8).
-                                painter.DrawGlyphs(region, this.TextStyle.Format, this.Items.Elements.fdy[this.ItemIndex].GetText(GlobalContext), h.Visuelembase.Ct.zm, (this.TextStyle.FontStyle | this.TextStyle.FontSize), true, this.ClientData, proxy, GlobalContext);
+                                painter.DrawGlyphs(region, this.TextStyle.Format, this.Items.Elements.fdy[this.ItemIndex].GetText(GlobalContext), h.Visuelembase.Clients.IsLoaded, (this.TextStyle.FontStyle | this.TextStyle.FontSize), true, this.ClientData, proxy, GlobalContext);
                             }
                         }
                         this.ItemIndex = ((short)((this.ItemIndex + 1)));
@@ -563,13 +563,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             // This rebuilds the text format from the style on each update. The horizontal result
             // goes in FontStyle and the vertical result in FontSize, and both are ORed together
             // when the glyphs are drawn.
-            this.TextStyle.Format = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FontStruct)((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FontStruct)h.Visuelembase.Ct.aqf.GetFont(h.Visuelemswincontrols.Yc.epj.GetString(), ((PELTELOR.ElreVia.VisuGenerated.IVisuStructFont)(this.Font)), null, GlobalContext)));
+            this.TextStyle.Format = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FontStruct)((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FontStruct)h.Visuelembase.Clients.Style.GetFont(h.Visuelemswincontrols.ElementStyleKeys.FontStandard.GetString(), ((PELTELOR.ElreVia.VisuGenerated.IVisuStructFont)(this.Font)), null, GlobalContext)));
             // alignment refers to the same object as AlignmentName, not to a copy. So after each
             // __MOVE below, alignment.GetString() returns the value that was just moved in, and
             // that value is what the style lookup receives.
             alignment = this.AlignmentName;
             this.AlignmentName.__MOVE(__GlobalContext.HCenterAlign);
-            stFormatPart = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(h.Visuelembase.Ct.aqf.GetString(h.Visuelemswincontrols.Yc.gum.GetString(), alignment.GetString(), null, GlobalContext));
+            stFormatPart = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(h.Visuelembase.Clients.Style.GetString(h.Visuelemswincontrols.ElementStyleKeys.RadioButtonHorizontalAlignment.GetString(), alignment.GetString(), null, GlobalContext));
             // The horizontal codes are 0 for left, 1 for HCENTER and 2 for RIGHT. Any unrecognised
             // text falls back to 0.
             if (stFormatPart.Equals("HCENTER"))
@@ -588,7 +588,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 }
             }
             this.AlignmentName.__MOVE(__GlobalContext.VCenterAlign);
-            stFormatPart = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(h.Visuelembase.Ct.aqf.GetString(h.Visuelemswincontrols.Yc.gun.GetString(), alignment.GetString(), null, GlobalContext));
+            stFormatPart = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(h.Visuelembase.Clients.Style.GetString(h.Visuelemswincontrols.ElementStyleKeys.RadioButtonVerticalAlignment.GetString(), alignment.GetString(), null, GlobalContext));
             // The vertical codes are 0 for TOP, 8 for BOTTOM and 4 for any other value, such as a
             // centre setting. The two sets of codes do not overlap, so they combine. For example,
             // HCENTER with BOTTOM gives 1 | 8 = 9.
@@ -621,7 +621,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             // Depending on how aho compares with ala, the bottom-right corner is either inclusive
             // (minus one) or exclusive. The region stored in Region therefore differs by one pixel
             // between the two cases.
-            if ((this.ClientData.GlobalData.aho < h.Cmpvisuhandler.Fd.ala))
+            if ((this.ClientData.GlobalData.aho < h.Cmpvisuhandler.HandlerConstants.ala))
             {
                 bottomRight.X = ((short)(((this.Bounds.Left + this.Bounds.Width) - 1)));
                 bottomRight.Y = ((short)(((this.Bounds.Top + this.Bounds.Height) - 1)));
@@ -650,7 +650,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 // The interaction flags are refreshed into InteractionData through Interaction. A
                 // copy is then stored back, so later reads of InteractionData do not alias the
                 // object held by Interaction.
-                if ((this.Interaction != h.Visuelembase.E.yd))
+                if ((this.Interaction != h.Visuelembase.Elements.Null))
                 {
                     this.Interaction.Target = this.InteractionData;
                     this.Interaction.Refresh(GlobalContext);
@@ -676,11 +676,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         {
             __GlobalContext h = ((__GlobalContext)(GlobalContext));
             short GetElementStatus = 0;
-            GetElementStatus = h.Visuelembase.Cs.zi;
-            if ((h.Visuelembase.Cs.bjf == nd.RequestedInfo))
+            GetElementStatus = h.Visuelembase.ElementInfo2.zi;
+            if ((h.Visuelembase.ElementInfo2.bjf == nd.RequestedInfo))
             {
                 nd.aff = (__ConversionFunctions.BOOL_TO_DWORD(this.InteractionData.IsEnabled) & 4294967295L);
-                GetElementStatus = h.Visuelembase.Cs.zf;
+                GetElementStatus = h.Visuelembase.ElementInfo2.zf;
                 return GetElementStatus;
             }
             return GetElementStatus;
@@ -715,19 +715,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         this.FocusedIndex = hFoundLineNo;
                         // aay is returned after both the whole element and the focused line have
                         // been registered with Bq.
-                        HandleSelectionStep = (h.Visuelembase.Cv.aay & 4294967295L);
+                        HandleSelectionStep = (h.Visuelembase.InputActions.aay & 4294967295L);
                         this.HasFocus = true;
                     }
                 }
                 else
                 {
-                    HandleSelectionStep = (h.Visuelembase.Cv.aaz & 4294967295L);
+                    HandleSelectionStep = (h.Visuelembase.InputActions.aaz & 4294967295L);
                     this.HasFocus = false;
                 }
             }
             else
             {
-                HandleSelectionStep = (h.Visuelembase.Cv.aaz & 4294967295L);
+                HandleSelectionStep = (h.Visuelembase.InputActions.aaz & 4294967295L);
                 this.HasFocus = false;
             }
             return HandleSelectionStep;
@@ -753,11 +753,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     // For an event of kind akg, a hit on an item, or on the whole region when
                     // animated, records IsPressed and ends handling. The value itself is written
                     // on the akh event.
-                    if ((((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(vk)).Kind == h.Cmpvisuhandler.Fd.akg))
+                    if ((((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(vk)).Kind == h.Cmpvisuhandler.HandlerConstants.akg))
                     {
                         if ((this.Items.Elements.fdz > 0))
                         {
-                            if ((this.IndexVariable != h.Visuelembase.E.yd))
+                            if ((this.IndexVariable != h.Visuelembase.Elements.Null))
                             {
                                 if ((!this.IsAnimated))
                                 {
@@ -789,11 +789,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     // For an event of kind akh, the index variable is written only if IsPressed
                     // was set and the point is over an item. IsPressed and FocusedIndex are then
                     // reset.
-                    if ((((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(vk)).Kind == h.Cmpvisuhandler.Fd.akh))
+                    if ((((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(vk)).Kind == h.Cmpvisuhandler.HandlerConstants.akh))
                     {
                         if ((this.Items.Elements.fdz > 0))
                         {
-                            if ((this.IndexVariable != h.Visuelembase.E.yd))
+                            if ((this.IndexVariable != h.Visuelembase.Elements.Null))
                             {
                                 this.ItemIndex = 0;
                                 while ((this.ItemIndex <= (this.Items.Elements.fdz - 1)))
@@ -828,7 +828,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     // This is passed to the toggle input only when ElementInfoValue is not
                     // negative. When the item under the point changes, SelectedIndex moves and the
                     // client input state is reset before the event is forwarded.
-                    if ((this.Input != h.Visuelembase.E.yd))
+                    if ((this.Input != h.Visuelembase.Elements.Null))
                     {
                         if ((!(this.ElementInfoValue < 0)))
                         {
@@ -877,9 +877,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = this.Input;
             if (((!this.InteractionData.IsVisible 
                             && (!this.InteractionData.IsEnabled 
-                            && (this.Input != h.Visuelembase.E.yd)))))
+                            && (this.Input != h.Visuelembase.Elements.Null)))))
             {
-                if (((input != h.Visuelembase.E.yd) 
+                if (((input != h.Visuelembase.Elements.Null) 
                             && (this.ElementInfoValue >= 0)))
                 {
                     IsBuildReady = (input.GetElementInfo(this.ClientData, this, this.ElementInfoValue, GlobalContext) 
@@ -916,7 +916,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             && (this.Bounds.Width != 0)))))
             {
                 this.Visualisation = adv;
-                this.StyleName.__MOVE(__IecString.__CONCAT("__VisualizationStyle.", h.Visuelemswincontrols.Yc.gux));
+                this.StyleName.__MOVE(__IecString.__CONCAT("__VisualizationStyle.", h.Visuelemswincontrols.ElementStyleKeys.RadioButtonUnchecked));
                 useFormat = true;
                 if (this.IsAnimated)
                 {
@@ -930,10 +930,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 // StateCode 1 has already copied a complete layout into TextStyle, so that copied
                 // layout is not overwritten.
                 if (useFormat) {
-                    this.TextStyle.Format = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FontStruct)((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FontStruct)h.Visuelembase.Ct.aqf.GetFont(h.Visuelemswincontrols.Yc.epj.GetString(), ((PELTELOR.ElreVia.VisuGenerated.IVisuStructFont)(this.Font)), null, GlobalContext)));
+                    this.TextStyle.Format = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FontStruct)((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FontStruct)h.Visuelembase.Clients.Style.GetFont(h.Visuelemswincontrols.ElementStyleKeys.FontStandard.GetString(), ((PELTELOR.ElreVia.VisuGenerated.IVisuStructFont)(this.Font)), null, GlobalContext)));
                     alignment = this.AlignmentName;
                     this.AlignmentName.__MOVE(__GlobalContext.HCenterAlign);
-                    stFormatPart = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(h.Visuelembase.Ct.aqf.GetString(h.Visuelemswincontrols.Yc.gum.GetString(), alignment.GetString(), null, GlobalContext));
+                    stFormatPart = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(h.Visuelembase.Clients.Style.GetString(h.Visuelemswincontrols.ElementStyleKeys.RadioButtonHorizontalAlignment.GetString(), alignment.GetString(), null, GlobalContext));
                     if (stFormatPart.Equals("HCENTER"))
                     {
                         this.TextStyle.FontStyle = ((short)(1));
@@ -950,7 +950,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         }
                     }
                     this.AlignmentName.__MOVE(__GlobalContext.VCenterAlign);
-                    stFormatPart = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(h.Visuelembase.Ct.aqf.GetString(h.Visuelemswincontrols.Yc.gun.GetString(), alignment.GetString(), null, GlobalContext));
+                    stFormatPart = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(h.Visuelembase.Clients.Style.GetString(h.Visuelemswincontrols.ElementStyleKeys.RadioButtonVerticalAlignment.GetString(), alignment.GetString(), null, GlobalContext));
                     if (stFormatPart.Equals("TOP"))
                     {
                         this.TextStyle.FontSize = ((short)(0));
@@ -979,7 +979,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     if ((this.WidthOverride == -1))
                     {
                         hekFontHeight = ((long)(30));
-                        this.ItemWidth = __ConversionFunctions.UDINT_TO_INT(h.Visuelembase.Ct.aqf.GetUDINT(h.Visuelemswincontrols.Yc.gup.GetString(), hekFontHeight, null, GlobalContext));
+                        this.ItemWidth = __ConversionFunctions.UDINT_TO_INT(h.Visuelembase.Clients.Style.GetUDINT(h.Visuelemswincontrols.ElementStyleKeys.RadioButtonRowHeight.GetString(), hekFontHeight, null, GlobalContext));
                     }
                     else
                     {
@@ -998,7 +998,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     if ((this.BorderOverride == -1))
                     {
                         hekFontHeight = ((long)(2));
-                        this.Margin = __ConversionFunctions.UDINT_TO_INT(h.Visuelembase.Ct.aqf.GetUDINT(h.Visuelemswincontrols.Yc.guo.GetString(), hekFontHeight, null, GlobalContext));
+                        this.Margin = __ConversionFunctions.UDINT_TO_INT(h.Visuelembase.Clients.Style.GetUDINT(h.Visuelemswincontrols.ElementStyleKeys.RadioButtonFrameSize.GetString(), hekFontHeight, null, GlobalContext));
                     }
                     else
                     {
@@ -1195,7 +1195,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             long checksum = 0L;
             // Update rectangles are produced only when ald accepts slot acb. For any other slot,
             // nothing is invalidated.
-            if ((!h.Visuelembase.ald(acb, h.Visuelembase.Ct.bw, GlobalContext)))
+            if ((!h.Visuelembase.ald(acb, h.Visuelembase.Clients.Counter, GlobalContext)))
             {
                 return ry;
             }
@@ -1222,7 +1222,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 // The new checksum is stored only after the rectangle has been reported. This way,
                 // an unchanged state on the next call reports nothing.
                 slot.Index = (checksum & 4294967295L);
-                if ((slot.Handler != h.Visuelembase.E.yd))
+                if ((slot.Handler != h.Visuelembase.Elements.Null))
                 {
                     PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle previousRect = slot.Handler;
                     PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle currentRect = updateRect;
@@ -1272,14 +1272,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             short hFoundLineNo = ((short)(0));
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct lineRegion = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
             PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle lineRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
-            long hekLocalRetVal = h.Visuelembase.Cv.aay;
+            long hekLocalRetVal = h.Visuelembase.InputActions.aay;
             if (this.IsBuildReady(GlobalContext))
             {
                 // If Bp fails there is no current line, so focus starts at line 0.
                 if (h.Visuelembase.Bp(ux, uy, ada, adb, adc, GlobalContext))
                 {
                     hFoundLineNo = ux.ValuesB[(adc + 1)];
-                    if ((acf == h.Visuelembase.Cv.aam))
+                    if ((acf == h.Visuelembase.InputActions.aam))
                     {
                         // Scroll down
                         if (((hFoundLineNo >= 0) 
@@ -1290,14 +1290,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             // line moves down by one and abd is returned.
                             if ((hFoundLineNo == (this.Items.Elements.fdz - 1)))
                             {
-                                hekLocalRetVal = (h.Visuelembase.Cv.aaz & 4294967295L);
+                                hekLocalRetVal = (h.Visuelembase.InputActions.aaz & 4294967295L);
                                 this.ChangeCount = ((short)((this.ChangeCount + 1)));
                                 this.HasFocus = false;
                             }
                             else
                             {
                                 hFoundLineNo = ((short)((hFoundLineNo + 1)));
-                                hekLocalRetVal = (h.Visuelembase.Cv.abd & 4294967295L);
+                                hekLocalRetVal = (h.Visuelembase.InputActions.abd & 4294967295L);
                                 this.ChangeCount = ((short)((this.ChangeCount + 1)));
                                 this.HasFocus = true;
                             }
@@ -1305,7 +1305,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     }
                     else
                     {
-                        if ((acf == h.Visuelembase.Cv.aan))
+                        if ((acf == h.Visuelembase.InputActions.aan))
                         {
                             // Scroll up
                             if (((hFoundLineNo >= 0) 
@@ -1315,14 +1315,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                                 // line moves up by one.
                                 if ((hFoundLineNo == 0))
                                 {
-                                    hekLocalRetVal = (h.Visuelembase.Cv.aaz & 4294967295L);
+                                    hekLocalRetVal = (h.Visuelembase.InputActions.aaz & 4294967295L);
                                     this.ChangeCount = ((short)((this.ChangeCount + 1)));
                                     this.HasFocus = false;
                                 }
                                 else
                                 {
                                     hFoundLineNo = ((short)((hFoundLineNo - 1)));
-                                    hekLocalRetVal = (h.Visuelembase.Cv.abd & 4294967295L);
+                                    hekLocalRetVal = (h.Visuelembase.InputActions.abd & 4294967295L);
                                     this.ChangeCount = ((short)((this.ChangeCount + 1)));
                                     this.HasFocus = true;
                                 }
@@ -1340,13 +1340,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             }
             else
             {
-                hekLocalRetVal = (h.Visuelembase.Cv.aaz & 4294967295L);
+                hekLocalRetVal = (h.Visuelembase.InputActions.aaz & 4294967295L);
                 this.HasFocus = false;
             }
             // Only the aay and abd results register the element and the line with Bq and record
             // FocusedIndex. Every other result resets FocusedIndex to -1.
-            if (((hekLocalRetVal == h.Visuelembase.Cv.aay) 
-                        || (hekLocalRetVal == h.Visuelembase.Cv.abd)))
+            if (((hekLocalRetVal == h.Visuelembase.InputActions.aay) 
+                        || (hekLocalRetVal == h.Visuelembase.InputActions.abd)))
             {
                 h.Visuelembase.Bq(this.ClientData, uy, ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(this.GetSurroundingRect(GlobalContext))), ada, adb, adc, GlobalContext);
                 uy.afq = this;
@@ -1391,14 +1391,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         {
             __GlobalContext h = ((__GlobalContext)(GlobalContext));
             long MeasureVisuObject = 0L;
-            MeasureVisuObject = (h.Visuelembase.Cv.aaz & 4294967295L);
-            if ((acf == h.Visuelembase.Cv.aau))
+            MeasureVisuObject = (h.Visuelembase.InputActions.aaz & 4294967295L);
+            if ((acf == h.Visuelembase.InputActions.aau))
             {
                 MeasureVisuObject = (this.HandleSelectionStep(qo, ux, uy, ach, ada, adb, adc, GlobalContext) & 4294967295L);
             }
             else
             {
-                if ((acf != h.Visuelembase.Cv.aav))
+                if ((acf != h.Visuelembase.InputActions.aav))
                 {
                     MeasureVisuObject = (this.MoveSelection(qo, ux, uy, acf, acg, ada, adb, adc, GlobalContext) & 4294967295L);
                 }

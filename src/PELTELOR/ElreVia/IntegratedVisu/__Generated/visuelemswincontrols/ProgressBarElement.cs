@@ -435,11 +435,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         	// Starts from the seed masked to 32 bits. Every later step is also kept within 32 bits
         	// except the last one.
         	result = (__ConversionFunctions.INT_TO_UDINT(ChecksumSeed) & 0xffffffff);
-        	if((object) AnimationHost != __globalContext.Visuelembase.E.yd)
+        	if((object) AnimationHost != __globalContext.Visuelembase.Elements.Null)
         	{
         		result = (__globalContext.Visuelembase.VisuFctAddChecksum((result), AnimationHost.GetChecksum(GlobalContext), GlobalContext) & 0xffffffff);
         	}
-        	if((object) ValueBinding != __globalContext.Visuelembase.E.yd)
+        	if((object) ValueBinding != __globalContext.Visuelembase.Elements.Null)
         	{
         		result = (__globalContext.Visuelembase.VisuFctAddChecksum((result), ValueBinding.GetChecksum(GlobalContext), GlobalContext) & 0xffffffff);
         	}
@@ -466,7 +466,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         	q.Y = Bounds.Top;
         	// Depending on this comparison, the lower-right corner is either inclusive (minus 1)
         	// or exclusive.
-        	if(ClientData.GlobalData.aho < __globalContext.Cmpvisuhandler.Fd.ala)
+        	if(ClientData.GlobalData.aho < __globalContext.Cmpvisuhandler.HandlerConstants.ala)
         	{
         		p.X = (short) (Bounds.Left + Bounds.Width - 1);
         		p.Y = (short) (Bounds.Top + Bounds.Height - 1);
@@ -480,7 +480,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         	// Static elements skip the animation refresh, so CachedState keeps its last value.
         	if(!IsStatic)
         	{
-        		if((object) AnimationHost != __globalContext.Visuelembase.E.yd)
+        		if((object) AnimationHost != __globalContext.Visuelembase.Elements.Null)
         		{
         			AnimationHost.Target = CachedState;
         			AnimationHost.Refresh(GlobalContext);
@@ -509,7 +509,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         				BarSlot = (short) ((Bounds.Width - 6) / (BarCount + 2));
         				if(BarSlot > 0)
         				{
-        					if((object) ValueBinding != __globalContext.Visuelembase.E.yd)
+        					if((object) ValueBinding != __globalContext.Visuelembase.Elements.Null)
         					FilledBars = __ConversionFunctions.REAL_TO_INT((float) ((ValueBinding.GetValue(GlobalContext) - MinValue) / ((float) u / (float) BarSlot)));
         					else
         					FilledBars = (short) (BarSlot / 2);
@@ -526,7 +526,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         		}
         		else if(BarOrientation == 1)
         		{
-        			if((object) ValueBinding != __globalContext.Visuelembase.E.yd)
+        			if((object) ValueBinding != __globalContext.Visuelembase.Elements.Null)
         				FilledSegments = __ConversionFunctions.REAL_TO_INT((float) ((ValueBinding.GetValue(GlobalContext) - MinValue) / ((float) u / (float) (Bounds.Width - 3))));
         			else
         				FilledSegments = (short) ((Bounds.Width - 3) / 2);
@@ -644,7 +644,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         				{
         					bbi = (ElementGeometry) Bounds.__getDeepCopy(GlobalContext);
         					__globalContext.Visuelembase.Hj(bbi, aaa, GlobalContext);
-        					bg.DrawGlyphs(aaa, TextFormat.Format, TextContent.Buffer, __globalContext.Visuelembase.Ct.zm, TextFormat.FontStyle | TextFormat.FontSize, true, ClientData, bg_zgraphicssettings, GlobalContext);
+        					bg.DrawGlyphs(aaa, TextFormat.Format, TextContent.Buffer, __globalContext.Visuelembase.Clients.IsLoaded, TextFormat.FontStyle | TextFormat.FontSize, true, ClientData, bg_zgraphicssettings, GlobalContext);
         				}
         			}
         		}
@@ -685,7 +685,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         	bool zerrordisplayPresent = false;
         	long zuniquevalue = 0;
         	// Leaves the method without marking anything when this check on acb fails.
-        	if(!__globalContext.Visuelembase.ald(acb, __globalContext.Visuelembase.Ct.bw, GlobalContext))
+        	if(!__globalContext.Visuelembase.ald(acb, __globalContext.Visuelembase.Clients.Counter, GlobalContext))
         	return result;
         	zuniquevalue = (ComputeChecksum(GlobalContext) & 0xffffffff);
         	bu = ClientData.ca.cc[System.Convert.ToInt32((acb))];
@@ -708,7 +708,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         		ClientData.GlobalData.bx.tf(zupdaterect, GlobalContext);
         		// Storing the new checksum stops the same state from being invalidated again.
         		bu.Index = zuniquevalue & 0xffffffff;
-        		if((object) bu.Handler != __globalContext.Visuelembase.E.yd)
+        		if((object) bu.Handler != __globalContext.Visuelembase.Elements.Null)
         		{
         			VisuRectangle zold = (VisuRectangle) bu.Handler;
         			VisuRectangle znew = (VisuRectangle) zupdaterect;
@@ -753,25 +753,25 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         	ElementStyle = (short) __globalContext.Visuelembase.Gi(GlobalContext);
         	// The label text refers to the same buffer as TextContent.Buffer.
         	TextData.Text = TextContent.Buffer;
-        	TextFormat.Format = (FontStruct) __globalContext.Visuelembase.Ct.aqf.GetFont(__globalContext.Visuelemswincontrols.Yc.epj.GetString(), FontInfo, default(LongWrapper), GlobalContext);
+        	TextFormat.Format = (FontStruct) __globalContext.Visuelembase.Clients.Style.GetFont(__globalContext.Visuelemswincontrols.ElementStyleKeys.FontStandard.GetString(), FontInfo, default(LongWrapper), GlobalContext);
         	TextFormat.FontStyle = (short) 1;
         	TextFormat.FontSize = (short) 4;
         	if(ElementStyle == 8)
         	{
-        		FillBrush.Background = (long) ((long) __globalContext.Visuelembase.Ct.aqf.GetColor(__globalContext.Visuelemswincontrols.Yc.gtx.GetString(), dwq, default(LongWrapper), GlobalContext) & 0xffffffff);
+        		FillBrush.Background = (long) ((long) __globalContext.Visuelembase.Clients.Style.GetColor(__globalContext.Visuelemswincontrols.ElementStyleKeys.ProgressbarColor.GetString(), dwq, default(LongWrapper), GlobalContext) & 0xffffffff);
         		FillBrush.Foreground = (FillBrush.Background & 0xffffffff);
         		dwq = 4285032552;
-        		OutlineBrush.Background = (long) ((long) __globalContext.Visuelembase.Ct.aqf.GetColor(__globalContext.Visuelemswincontrols.Yc.gty.GetString(), dwq, default(LongWrapper), GlobalContext) & 0xffffffff);
+        		OutlineBrush.Background = (long) ((long) __globalContext.Visuelembase.Clients.Style.GetColor(__globalContext.Visuelemswincontrols.ElementStyleKeys.ProgressbarFrameColor.GetString(), dwq, default(LongWrapper), GlobalContext) & 0xffffffff);
         		// In style 8, FillBrush.Foreground ends up with the outline colour and the value
         		// set just before it is overwritten.
         		FillBrush.Foreground = (OutlineBrush.Background & 0xffffffff);
         	}
         	else
         	{
-        		FillBrush.Background = (long) ((long) __globalContext.Visuelembase.Ct.aqf.GetColor(__globalContext.Visuelemswincontrols.Yc.gtx.GetString(), dwq, default(LongWrapper), GlobalContext) & 0xffffffff);
+        		FillBrush.Background = (long) ((long) __globalContext.Visuelembase.Clients.Style.GetColor(__globalContext.Visuelemswincontrols.ElementStyleKeys.ProgressbarColor.GetString(), dwq, default(LongWrapper), GlobalContext) & 0xffffffff);
         		FillBrush.Foreground = ((__globalContext.Visuelembase.Fq((FillBrush.Background), 192, GlobalContext)) & 0xffffffff);
         		dwq = 4285032552;
-        		OutlineBrush.Foreground = (long) ((long) __globalContext.Visuelembase.Ct.aqf.GetColor(__globalContext.Visuelemswincontrols.Yc.gty.GetString(), dwq, default(LongWrapper), GlobalContext) & 0xffffffff);
+        		OutlineBrush.Foreground = (long) ((long) __globalContext.Visuelembase.Clients.Style.GetColor(__globalContext.Visuelemswincontrols.ElementStyleKeys.ProgressbarFrameColor.GetString(), dwq, default(LongWrapper), GlobalContext) & 0xffffffff);
         	}
         	// A 1x1 size is replaced by a default of 150x30.
         	if(Bounds.Height == 1  && Bounds.Width == 1 )
@@ -807,7 +807,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         	bool result = false;
         	// Without an animation host nothing can change at runtime, so the element is treated
         	// as static.
-        	if((object) AnimationHost != __globalContext.Visuelembase.E.yd)
+        	if((object) AnimationHost != __globalContext.Visuelembase.Elements.Null)
         	{
         		IsStatic = false;
         	}
@@ -853,9 +853,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         	short result = (short) 0;
         	bool zallPropertiesInitialized = false;
         	// For this one requested info kind the method returns a fixed result and skips Bl.
-        	if(__globalContext.Visuelembase.Cs.zd == ((StructElementInfo) nd).RequestedInfo)
+        	if(__globalContext.Visuelembase.ElementInfo2.zd == ((StructElementInfo) nd).RequestedInfo)
         	{
-        		result = __globalContext.Visuelembase.Cs.zf;
+        		result = __globalContext.Visuelembase.ElementInfo2.zf;
         		return result;
         	}
         	ConvertedIECCode.IntWrapper elementVariantWrapper = new IntWrapper(ElementInfoIndex);

@@ -477,7 +477,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             bool usesOldRect = false;
             long visuElementHashOld = 0L;
 
-            if (!(_globalcontext.Visuelembase.ald(clientIndex, _globalcontext.Visuelembase.Ct.bw, GlobalContext)))
+            if (!(_globalcontext.Visuelembase.ald(clientIndex, _globalcontext.Visuelembase.Clients.Counter, GlobalContext)))
                 return retValue;
 
             // The checksum is reduced to 32 bits to match the stored Index. The update area is
@@ -511,7 +511,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 
                 // If a previous area was stored and differs from the new one, the old area is
                 // invalidated too, so a moved thumb leaves no trace.
-                if (!(cloneElement.Handler == _globalcontext.Visuelembase.E.yd))
+                if (!(cloneElement.Handler == _globalcontext.Visuelembase.Elements.Null))
                 {
                     VisuRectangle __obj1 = cloneElement.Handler;
                     VisuRectangle __obj2 = newSurroundRect;
@@ -565,7 +565,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 rect.Entries[2] = ClientData.GlobalData.ahg.TransformPoint(rect.Entries[2], GlobalContext);
                 rect.Entries[3] = ClientData.GlobalData.ahg.TransformPoint(rect.Entries[3], GlobalContext);
                 rect = (ElementStateArrayStruct)ClientData.GlobalData.ahg.CloneShape(rect, GlobalContext);
-                _globalcontext.Visuelembase.Ct.aqe.amx(rect, (this.IsDragging || this.PointerOverThumb), (Options.RowOffset == 0), true, true, ClientData, ColorScheme, true, GlobalContext);
+                _globalcontext.Visuelembase.Clients.ElementFactory.amx(rect, (this.IsDragging || this.PointerOverThumb), (Options.RowOffset == 0), true, true, ClientData, ColorScheme, true, GlobalContext);
             }
             else
             {
@@ -578,7 +578,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         // ColorScheme itself is kept.
                         scheme.tw = (ColorScheme.lh & 4294967295U);
                     }
-                    _globalcontext.Visuelembase.Ct.aqe.amx(rect, (this.IsDragging || this.PointerOverThumb), (Options.RowOffset == 0), false, true, ClientData, scheme, false, GlobalContext);
+                    _globalcontext.Visuelembase.Clients.ElementFactory.amx(rect, (this.IsDragging || this.PointerOverThumb), (Options.RowOffset == 0), false, true, ClientData, scheme, false, GlobalContext);
                 }
                 else
                 {
@@ -602,7 +602,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     }
                     else
                     {
-                        _globalcontext.Visuelembase.Ct.aqe.amx(rect, (this.IsDragging || this.PointerOverThumb), (Options.RowOffset == 0), false, true, ClientData, scheme, true, GlobalContext);
+                        _globalcontext.Visuelembase.Clients.ElementFactory.amx(rect, (this.IsDragging || this.PointerOverThumb), (Options.RowOffset == 0), false, true, ClientData, scheme, true, GlobalContext);
                     }
                 }
             }
@@ -653,7 +653,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             short hx2 = 0;
 
             ScaleMarkDraw.Flags = 2;
-            ScaleMarkDraw.Items = _globalcontext.Visuelemswincontrols.Aet.fif;
+            ScaleMarkDraw.Items = _globalcontext.Visuelemswincontrols.HandlerTable.Handlers;
             if (SkinStyle == 8)
             {
                 // In skin 8 the marks sit 6..14 px beyond the track. Other skins leave a further
@@ -674,9 +674,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 sx = __ConversionFunctions.DINT_TO_INT((int)((ScaleTop + ((posi * PixelsPerTick) + 0.5f))));
                 sp.Y = sx;
                 sp.X = SideMarkStart;
-                _globalcontext.Visuelemswincontrols.Aet.fif[0] = (VisuPoint)sp.__getDeepCopy(GlobalContext);
+                _globalcontext.Visuelemswincontrols.HandlerTable.Handlers[0] = (VisuPoint)sp.__getDeepCopy(GlobalContext);
                 sp.X = SideMarkEnd;
-                _globalcontext.Visuelemswincontrols.Aet.fif[1] = (VisuPoint)sp.__getDeepCopy(GlobalContext);
+                _globalcontext.Visuelemswincontrols.HandlerTable.Handlers[1] = (VisuPoint)sp.__getDeepCopy(GlobalContext);
                 painter.DrawCurve(ScaleMarkDraw, 1, Viewport, DrawStyle, true, false, ClientData, proxy, GlobalContext);
                 if ((SubTickCount > 0))
                 {
@@ -692,10 +692,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         for (hx2 = (System.Int16)1; hx2 <= (SubTickCount - 1); hx2++)
                         {
                             vx = ((float)((vx + vz)));
-                            _globalcontext.Visuelemswincontrols.Aet.fif[0].Y = __ConversionFunctions.REAL_TO_INT(((float)(vx)));
-                            _globalcontext.Visuelemswincontrols.Aet.fif[0].X = hx1;
-                            _globalcontext.Visuelemswincontrols.Aet.fif[1].Y = __ConversionFunctions.REAL_TO_INT(((float)(vx)));
-                            _globalcontext.Visuelemswincontrols.Aet.fif[1].X = ((short)((hx1 + (((SideMarkEnd - SideMarkStart)) / 2))));
+                            _globalcontext.Visuelemswincontrols.HandlerTable.Handlers[0].Y = __ConversionFunctions.REAL_TO_INT(((float)(vx)));
+                            _globalcontext.Visuelemswincontrols.HandlerTable.Handlers[0].X = hx1;
+                            _globalcontext.Visuelemswincontrols.HandlerTable.Handlers[1].Y = __ConversionFunctions.REAL_TO_INT(((float)(vx)));
+                            _globalcontext.Visuelemswincontrols.HandlerTable.Handlers[1].X = ((short)((hx1 + (((SideMarkEnd - SideMarkStart)) / 2))));
                             painter.DrawCurve(ScaleMarkDraw, 1, Viewport, DrawStyle, true, false, ClientData, proxy, GlobalContext);
                         }
                     }
@@ -717,30 +717,30 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 
                 // The translated or plain buffer is chosen by the same flag that is passed to the
                 // glyph drawing, so formatting and drawing agree.
-                if (_globalcontext.Visuelembase.Ct.zm)
+                if (_globalcontext.Visuelembase.Clients.IsLoaded)
                 {
                     ValueFormatter.TextBuffer = TranslatedText.value;
-                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.Ack.fed & 4294967295U);
+                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.AckSettings.fed & 4294967295U);
                     ValueFormatter.BufferPrintf(ValueText.Text, GlobalContext);
                 }
                 else
                 {
                     ValueFormatter.TextBuffer = PlainText.value;
-                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.Ack.fec & 4294967295U);
+                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.AckSettings.fec & 4294967295U);
                     ValueFormatter.Printf(ValueText.Text, GlobalContext);
                 }
                 label = ValueFormatter.TextBuffer;
                 // The label box is 100 px tall, centred on the tick, and runs from just beyond the
                 // marks to two pixels inside the right edge.
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.apr)].Y = (short)((sx - mrk));
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.apt)].Y = (short)((sx + mrk));
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.apu)].Y = (short)((sx + mrk));
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.aps)].Y = (short)((sx - mrk));
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.apr)].X = (System.Int16)(SideMarkEnd + 2);
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.apt)].X = (System.Int16)(Bounds.Width - 2);
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.apu)].X = (System.Int16)(SideMarkEnd + 2);
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.aps)].X = (System.Int16)(Bounds.Width - 2);
-                painter.DrawGlyphs(scalePoints, TextFormat.Format, label, _globalcontext.Visuelembase.Ct.zm, 4, true, ClientData, proxy, GlobalContext);
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].Y = (short)((sx - mrk));
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].Y = (short)((sx + mrk));
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].Y = (short)((sx + mrk));
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].Y = (short)((sx - mrk));
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].X = (System.Int16)(SideMarkEnd + 2);
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].X = (System.Int16)(Bounds.Width - 2);
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].X = (System.Int16)(SideMarkEnd + 2);
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].X = (System.Int16)(Bounds.Width - 2);
+                painter.DrawGlyphs(scalePoints, TextFormat.Format, label, _globalcontext.Visuelembase.Clients.IsLoaded, 4, true, ClientData, proxy, GlobalContext);
             }
 
             return retValue;
@@ -884,7 +884,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 // draw text
                 if (_globalcontext.Visuelembase.Bs(LabelText.Text, GlobalContext) > 0)
                 {
-                    heapStack.DrawGlyphs(cloneNewSurroundRect, TextFormat.Format, LabelText.Text, _globalcontext.Visuelembase.Ct.zm, (TextFormat.FontStyle | TextFormat.FontSize), true, ClientData, proxy, GlobalContext);
+                    heapStack.DrawGlyphs(cloneNewSurroundRect, TextFormat.Format, LabelText.Text, _globalcontext.Visuelembase.Clients.IsLoaded, (TextFormat.FontStyle | TextFormat.FontSize), true, ClientData, proxy, GlobalContext);
                 }
             }
 
@@ -978,16 +978,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             ElementStateArrayStruct rect = new ElementStateArrayStruct(GlobalContext);
             long result = 0;
 
-            retValue = _globalcontext.Visuelembase.Cv.aaz & 4294967295U;
+            retValue = _globalcontext.Visuelembase.InputActions.aaz & 4294967295U;
 
-            if ((callbackKind == _globalcontext.Visuelembase.Cv.aau))
+            if ((callbackKind == _globalcontext.Visuelembase.InputActions.aau))
             {
                 if ((cellIds[(int)cellIndex] == cellId))
                 {
                     handled = true;
                 }
             }
-            else if ((callbackKind == _globalcontext.Visuelembase.Cv.aav))
+            else if ((callbackKind == _globalcontext.Visuelembase.InputActions.aav))
             {
                 if ((element == Target))
                 {
@@ -997,7 +997,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     }
                 }
             }
-            else if ((callbackKind == _globalcontext.Visuelembase.Cv.aam) || (callbackKind == _globalcontext.Visuelembase.Cv.aan))
+            else if ((callbackKind == _globalcontext.Visuelembase.InputActions.aam) || (callbackKind == _globalcontext.Visuelembase.InputActions.aan))
             {
                 if ((!(_globalcontext.Visuelembase.Bp(oldState, newState, row, cellId, cellIndex, GlobalContext))))
                 {
@@ -1011,10 +1011,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     // A key press whose state check fails counts into HitCount, wrapping at 32
                     // bits. HitCount is part of the checksum, so each such press forces a redraw.
                     HitCount = ((HitCount + 1) & 4294967295U);
-                    result = _globalcontext.Visuelembase.Cv.aaz & 4294967295U;
+                    result = _globalcontext.Visuelembase.InputActions.aaz & 4294967295U;
                 }
             }
-            else if ((callbackKind == _globalcontext.Visuelembase.Cv.aaq))
+            else if ((callbackKind == _globalcontext.Visuelembase.InputActions.aaq))
             {
                 if ((Options.RowOffset == 0))
                 {
@@ -1029,41 +1029,41 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                                 // handled.
                                 if (((PrimaryBinding.GetValue(GlobalContext) > Settings.Minimum)))
                                 {
-                                    if (((PrimaryBinding) == _globalcontext.Visuelembase.E.yd) == false)
+                                    if (((PrimaryBinding) == _globalcontext.Visuelembase.Elements.Null) == false)
                                     {
                                         PrimaryBinding.SetValue(((float)((PrimaryBinding.GetValue(GlobalContext) - 1))), GlobalContext);
                                         handled = true;
-                                        result = _globalcontext.Visuelembase.Cv.abd & 4294967295U;
+                                        result = _globalcontext.Visuelembase.InputActions.abd & 4294967295U;
                                     }
                                 }
                                 else
                                 {
                                     handled = false;
-                                    result = _globalcontext.Visuelembase.Cv.aaz & 4294967295U;
+                                    result = _globalcontext.Visuelembase.InputActions.aaz & 4294967295U;
                                 }
                             }
                             else
                             {
                                 if (((PrimaryBinding.GetValue(GlobalContext) < Settings.Maximum)))
                                 {
-                                    if (((PrimaryBinding) == _globalcontext.Visuelembase.E.yd) == false)
+                                    if (((PrimaryBinding) == _globalcontext.Visuelembase.Elements.Null) == false)
                                     {
                                         PrimaryBinding.SetValue(((float)((PrimaryBinding.GetValue(GlobalContext) + 1))), GlobalContext);
                                         handled = true;
-                                        result = _globalcontext.Visuelembase.Cv.abd & 4294967295U;
+                                        result = _globalcontext.Visuelembase.InputActions.abd & 4294967295U;
                                     }
                                 }
                                 else
                                 {
                                     handled = false;
-                                    result = _globalcontext.Visuelembase.Cv.aaz & 4294967295U;
+                                    result = _globalcontext.Visuelembase.InputActions.aaz & 4294967295U;
                                 }
                             }
                         }
                     }
                 }
             }
-            else if ((callbackKind == _globalcontext.Visuelembase.Cv.aas))
+            else if ((callbackKind == _globalcontext.Visuelembase.InputActions.aas))
             {
                 if ((Options.RowOffset == 0))
                 {
@@ -1075,41 +1075,41 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             {
                                 if (((PrimaryBinding.GetValue(GlobalContext) < Settings.Maximum)))
                                 {
-                                    if (((PrimaryBinding) == _globalcontext.Visuelembase.E.yd) == false)
+                                    if (((PrimaryBinding) == _globalcontext.Visuelembase.Elements.Null) == false)
                                     {
                                         PrimaryBinding.SetValue(((float)((PrimaryBinding.GetValue(GlobalContext) + 1))), GlobalContext);
                                         handled = true;
-                                        result = _globalcontext.Visuelembase.Cv.abd & 4294967295U;
+                                        result = _globalcontext.Visuelembase.InputActions.abd & 4294967295U;
                                     }
                                 }
                                 else
                                 {
                                     handled = false;
-                                    result = _globalcontext.Visuelembase.Cv.aaz & 4294967295U;
+                                    result = _globalcontext.Visuelembase.InputActions.aaz & 4294967295U;
                                 }
                             }
                             else
                             {
                                 if (((PrimaryBinding.GetValue(GlobalContext) > Settings.Minimum)))
                                 {
-                                    if (((PrimaryBinding) == _globalcontext.Visuelembase.E.yd) == false)
+                                    if (((PrimaryBinding) == _globalcontext.Visuelembase.Elements.Null) == false)
                                     {
                                         PrimaryBinding.SetValue(((float)((PrimaryBinding.GetValue(GlobalContext) - 1))), GlobalContext);
                                         handled = true;
-                                        result = _globalcontext.Visuelembase.Cv.abd & 4294967295U;
+                                        result = _globalcontext.Visuelembase.InputActions.abd & 4294967295U;
                                     }
                                 }
                                 else
                                 {
                                     handled = false;
-                                    result = _globalcontext.Visuelembase.Cv.aaz & 4294967295U;
+                                    result = _globalcontext.Visuelembase.InputActions.aaz & 4294967295U;
                                 }
                             }
                         }
                     }
                 }
             }
-            else if ((callbackKind == _globalcontext.Visuelembase.Cv.aar))
+            else if ((callbackKind == _globalcontext.Visuelembase.InputActions.aar))
             {
                 // The up/down key kinds act only on vertical sliders and the left/right kinds only
                 // on horizontal ones. The direction is flipped by Span or ColumnOffset to match
@@ -1124,41 +1124,41 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             {
                                 if (((PrimaryBinding.GetValue(GlobalContext) > Settings.Minimum)))
                                 {
-                                    if (((PrimaryBinding) == _globalcontext.Visuelembase.E.yd) == false)
+                                    if (((PrimaryBinding) == _globalcontext.Visuelembase.Elements.Null) == false)
                                     {
                                         PrimaryBinding.SetValue(((float)((PrimaryBinding.GetValue(GlobalContext) - 1))), GlobalContext);
                                         handled = true;
-                                        result = _globalcontext.Visuelembase.Cv.abd & 4294967295U;
+                                        result = _globalcontext.Visuelembase.InputActions.abd & 4294967295U;
                                     }
                                 }
                                 else
                                 {
                                     handled = false;
-                                    result = _globalcontext.Visuelembase.Cv.aaz & 4294967295U;
+                                    result = _globalcontext.Visuelembase.InputActions.aaz & 4294967295U;
                                 }
                             }
                             else
                             {
                                 if (((PrimaryBinding.GetValue(GlobalContext) < Settings.Maximum)))
                                 {
-                                    if (((PrimaryBinding) == _globalcontext.Visuelembase.E.yd) == false)
+                                    if (((PrimaryBinding) == _globalcontext.Visuelembase.Elements.Null) == false)
                                     {
                                         PrimaryBinding.SetValue(((float)((PrimaryBinding.GetValue(GlobalContext) + 1))), GlobalContext);
                                         handled = true;
-                                        result = _globalcontext.Visuelembase.Cv.abd & 4294967295U;
+                                        result = _globalcontext.Visuelembase.InputActions.abd & 4294967295U;
                                     }
                                 }
                                 else
                                 {
                                     handled = false;
-                                    result = _globalcontext.Visuelembase.Cv.aaz & 4294967295U;
+                                    result = _globalcontext.Visuelembase.InputActions.aaz & 4294967295U;
                                 }
                             }
                         }
                     }
                 }
             }
-            else if ((callbackKind == _globalcontext.Visuelembase.Cv.aat))
+            else if ((callbackKind == _globalcontext.Visuelembase.InputActions.aat))
             {
                 if ((Options.RowOffset == 1))
                 {
@@ -1170,34 +1170,34 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             {
                                 if (((PrimaryBinding.GetValue(GlobalContext) < Settings.Maximum)))
                                 {
-                                    if (((PrimaryBinding) == _globalcontext.Visuelembase.E.yd) == false)
+                                    if (((PrimaryBinding) == _globalcontext.Visuelembase.Elements.Null) == false)
                                     {
                                         PrimaryBinding.SetValue(((float)((PrimaryBinding.GetValue(GlobalContext) + 1))), GlobalContext);
                                         handled = true;
-                                        result = _globalcontext.Visuelembase.Cv.abd & 4294967295U;
+                                        result = _globalcontext.Visuelembase.InputActions.abd & 4294967295U;
                                     }
                                 }
                                 else
                                 {
                                     handled = false;
-                                    result = _globalcontext.Visuelembase.Cv.aaz & 4294967295U;
+                                    result = _globalcontext.Visuelembase.InputActions.aaz & 4294967295U;
                                 }
                             }
                             else
                             {
                                 if (((PrimaryBinding.GetValue(GlobalContext) > Settings.Minimum)))
                                 {
-                                    if (((PrimaryBinding) == _globalcontext.Visuelembase.E.yd) == false)
+                                    if (((PrimaryBinding) == _globalcontext.Visuelembase.Elements.Null) == false)
                                     {
                                         PrimaryBinding.SetValue(((float)((PrimaryBinding.GetValue(GlobalContext) - 1))), GlobalContext);
                                         handled = true;
-                                        result = _globalcontext.Visuelembase.Cv.abd & 4294967295U;
+                                        result = _globalcontext.Visuelembase.InputActions.abd & 4294967295U;
                                     }
                                 }
                                 else
                                 {
                                     handled = false;
-                                    result = _globalcontext.Visuelembase.Cv.aaz & 4294967295U;
+                                    result = _globalcontext.Visuelembase.InputActions.aaz & 4294967295U;
                                 }
                             }
                         }
@@ -1207,7 +1207,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             else
             {
                 handled = false;
-                result = _globalcontext.Visuelembase.Cv.aaz & 4294967295U;
+                result = _globalcontext.Visuelembase.InputActions.aaz & 4294967295U;
             }
 
             // For handled callbacks the new state is bound to this element and to the last drawn
@@ -1241,58 +1241,58 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     // directions.
                     if ((Options.ColumnOffset == 0))
                     {
-                        if ((LastPointerPoint.X < thumb.Entries[(int)(_globalcontext.Visuelembase.E.apr)].X))
+                        if ((LastPointerPoint.X < thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].X))
                         {
                             DecreaseFlag = true;
-                            FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.aps)].X = thumb.Entries[(int)(_globalcontext.Visuelembase.E.apr)].X;
-                            FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apt)].X = thumb.Entries[(int)(_globalcontext.Visuelembase.E.apr)].X;
+                            FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].X = thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].X;
+                            FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].X = thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].X;
                             // In skin 8 the flash area reaches half a thumb further, so it meets
                             // the round thumb's centre instead of its edge.
                             if ((SkinStyle == 8))
                             {
-                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.aps)].X = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.aps)].X + MarkHalfSize));
-                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apt)].X = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apt)].X + MarkHalfSize));
+                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].X = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].X + MarkHalfSize));
+                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].X = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].X + MarkHalfSize));
                             }
                         }
                         else
                         {
-                            if ((thumb.Entries[(int)(_globalcontext.Visuelembase.E.aps)].X < LastPointerPoint.X))
+                            if ((thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].X < LastPointerPoint.X))
                             {
                                 IncreaseFlag = true;
-                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apr)].X = thumb.Entries[(int)(_globalcontext.Visuelembase.E.aps)].X;
-                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apu)].X = thumb.Entries[(int)(_globalcontext.Visuelembase.E.aps)].X;
+                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].X = thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].X;
+                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].X = thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].X;
                                 if ((SkinStyle == 8))
                                 {
-                                    FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apr)].X = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apr)].X - MarkHalfSize));
-                                    FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apu)].X = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apu)].X - MarkHalfSize));
+                                    FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].X = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].X - MarkHalfSize));
+                                    FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].X = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].X - MarkHalfSize));
                                 }
                             }
                         }
                     }
                     else
                     {
-                        if ((LastPointerPoint.X < thumb.Entries[(int)(_globalcontext.Visuelembase.E.apr)].X))
+                        if ((LastPointerPoint.X < thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].X))
                         {
                             IncreaseFlag = true;
-                            FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.aps)].X = thumb.Entries[(int)(_globalcontext.Visuelembase.E.apr)].X;
-                            FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apt)].X = thumb.Entries[(int)(_globalcontext.Visuelembase.E.apr)].X;
+                            FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].X = thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].X;
+                            FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].X = thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].X;
                             if ((SkinStyle == 8))
                             {
-                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.aps)].X = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.aps)].X + MarkHalfSize));
-                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apt)].X = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apt)].X + MarkHalfSize));
+                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].X = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].X + MarkHalfSize));
+                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].X = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].X + MarkHalfSize));
                             }
                         }
                         else
                         {
-                            if ((thumb.Entries[(int)(_globalcontext.Visuelembase.E.aps)].X < LastPointerPoint.X))
+                            if ((thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].X < LastPointerPoint.X))
                             {
                                 DecreaseFlag = true;
-                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apr)].X = thumb.Entries[(int)(_globalcontext.Visuelembase.E.aps)].X;
-                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apu)].X = thumb.Entries[(int)(_globalcontext.Visuelembase.E.aps)].X;
+                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].X = thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].X;
+                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].X = thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].X;
                                 if ((SkinStyle == 8))
                                 {
-                                    FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apr)].X = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apr)].X - MarkHalfSize));
-                                    FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apu)].X = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apu)].X - MarkHalfSize));
+                                    FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].X = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].X - MarkHalfSize));
+                                    FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].X = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].X - MarkHalfSize));
                                 }
                             }
                         }
@@ -1304,56 +1304,56 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     // thumb decreases. Span 0 swaps this.
                     if ((Options.Span == 1))
                     {
-                        if ((LastPointerPoint.Y < thumb.Entries[(int)(_globalcontext.Visuelembase.E.apr)].Y))
+                        if ((LastPointerPoint.Y < thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].Y))
                         {
                             DecreaseFlag = true;
-                            FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apu)].Y = thumb.Entries[(int)(_globalcontext.Visuelembase.E.apr)].Y;
-                            FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apt)].Y = thumb.Entries[(int)(_globalcontext.Visuelembase.E.apr)].Y;
+                            FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].Y = thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].Y;
+                            FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].Y = thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].Y;
                             if ((SkinStyle == 8))
                             {
-                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apu)].Y = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apu)].Y + MarkHalfSize));
-                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apt)].Y = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apt)].Y + MarkHalfSize));
+                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].Y = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].Y + MarkHalfSize));
+                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].Y = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].Y + MarkHalfSize));
                             }
                         }
                         else
                         {
-                            if ((thumb.Entries[(int)(_globalcontext.Visuelembase.E.apu)].Y < LastPointerPoint.Y))
+                            if ((thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].Y < LastPointerPoint.Y))
                             {
                                 IncreaseFlag = true;
-                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apr)].Y = thumb.Entries[(int)(_globalcontext.Visuelembase.E.apu)].Y;
-                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.aps)].Y = thumb.Entries[(int)(_globalcontext.Visuelembase.E.apu)].Y;
+                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].Y = thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].Y;
+                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].Y = thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].Y;
                                 if ((SkinStyle == 8))
                                 {
-                                    FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apr)].Y = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apr)].Y - MarkHalfSize));
-                                    FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.aps)].Y = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.aps)].Y - MarkHalfSize));
+                                    FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].Y = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].Y - MarkHalfSize));
+                                    FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].Y = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].Y - MarkHalfSize));
                                 }
                             }
                         }
                     }
                     else
                     {
-                        if ((LastPointerPoint.Y < thumb.Entries[(int)(_globalcontext.Visuelembase.E.apr)].Y))
+                        if ((LastPointerPoint.Y < thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].Y))
                         {
                             IncreaseFlag = true;
-                            FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apu)].Y = thumb.Entries[(int)(_globalcontext.Visuelembase.E.apr)].Y;
-                            FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apt)].Y = thumb.Entries[(int)(_globalcontext.Visuelembase.E.apr)].Y;
+                            FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].Y = thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].Y;
+                            FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].Y = thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].Y;
                             if ((SkinStyle == 8))
                             {
-                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apu)].Y = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apu)].Y + MarkHalfSize));
-                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apt)].Y = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apt)].Y + MarkHalfSize));
+                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].Y = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].Y + MarkHalfSize));
+                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].Y = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].Y + MarkHalfSize));
                             }
                         }
                         else
                         {
-                            if ((thumb.Entries[(int)(_globalcontext.Visuelembase.E.apu)].Y < LastPointerPoint.Y))
+                            if ((thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].Y < LastPointerPoint.Y))
                             {
                                 DecreaseFlag = true;
-                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apr)].Y = thumb.Entries[(int)(_globalcontext.Visuelembase.E.apu)].Y;
-                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.aps)].Y = thumb.Entries[(int)(_globalcontext.Visuelembase.E.apu)].Y;
+                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].Y = thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].Y;
+                                FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].Y = thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].Y;
                                 if ((SkinStyle == 8))
                                 {
-                                    FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apr)].Y = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.apr)].Y - MarkHalfSize));
-                                    FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.aps)].Y = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.E.aps)].Y - MarkHalfSize));
+                                    FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].Y = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].Y - MarkHalfSize));
+                                    FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].Y = (System.Int16)((FlashRect.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].Y - MarkHalfSize));
                                 }
                             }
                         }
@@ -1382,7 +1382,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             short hx2 = 0;
 
             ScaleMarkDraw.Flags = 2;
-            ScaleMarkDraw.Items = _globalcontext.Visuelemswincontrols.Aet.fif;
+            ScaleMarkDraw.Items = _globalcontext.Visuelemswincontrols.HandlerTable.Handlers;
             if (SkinStyle == 8)
             {
                 SideMarkStart = (short)((ScaleLeft - 14));
@@ -1399,9 +1399,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 sy = __ConversionFunctions.DINT_TO_INT((int)((ScaleTop + ((posi * PixelsPerTick) + 0.5f))));
                 sp.Y = sy;
                 sp.X = SideMarkStart;
-                _globalcontext.Visuelemswincontrols.Aet.fif[0] = (VisuPoint)sp.__getDeepCopy(GlobalContext);
+                _globalcontext.Visuelemswincontrols.HandlerTable.Handlers[0] = (VisuPoint)sp.__getDeepCopy(GlobalContext);
                 sp.X = SideMarkEnd;
-                _globalcontext.Visuelemswincontrols.Aet.fif[1] = (VisuPoint)sp.__getDeepCopy(GlobalContext);
+                _globalcontext.Visuelemswincontrols.HandlerTable.Handlers[1] = (VisuPoint)sp.__getDeepCopy(GlobalContext);
                 painter.DrawCurve(ScaleMarkDraw, 1, Viewport, DrawStyle, true, false, ClientData, proxy, GlobalContext);
                 if ((SubTickCount > 0))
                 {
@@ -1414,10 +1414,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         for (hx2 = (System.Int16)1; hx2 <= (SubTickCount - 1); hx2++)
                         {
                             vx = ((float)((vx + vz)));
-                            _globalcontext.Visuelemswincontrols.Aet.fif[0].Y = __ConversionFunctions.REAL_TO_INT(((float)(vx)));
-                            _globalcontext.Visuelemswincontrols.Aet.fif[0].X = hx1;
-                            _globalcontext.Visuelemswincontrols.Aet.fif[1].Y = __ConversionFunctions.REAL_TO_INT(((float)(vx)));
-                            _globalcontext.Visuelemswincontrols.Aet.fif[1].X = ((short)((hx1 - (((SideMarkEnd - SideMarkStart)) / 2))));
+                            _globalcontext.Visuelemswincontrols.HandlerTable.Handlers[0].Y = __ConversionFunctions.REAL_TO_INT(((float)(vx)));
+                            _globalcontext.Visuelemswincontrols.HandlerTable.Handlers[0].X = hx1;
+                            _globalcontext.Visuelemswincontrols.HandlerTable.Handlers[1].Y = __ConversionFunctions.REAL_TO_INT(((float)(vx)));
+                            _globalcontext.Visuelemswincontrols.HandlerTable.Handlers[1].X = ((short)((hx1 - (((SideMarkEnd - SideMarkStart)) / 2))));
                             painter.DrawCurve(ScaleMarkDraw, 1, Viewport, DrawStyle, true, false, ClientData, proxy, GlobalContext);
                         }
                     }
@@ -1435,30 +1435,30 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 ValueFormatter.SetVariable(__obj1, GlobalContext);
                 text = (float)__obj1.value;
 
-                if (_globalcontext.Visuelembase.Ct.zm)
+                if (_globalcontext.Visuelembase.Clients.IsLoaded)
                 {
                     ValueFormatter.TextBuffer = TranslatedText.value;
-                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.Ack.fed & 4294967295U);
+                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.AckSettings.fed & 4294967295U);
                     ValueFormatter.BufferPrintf(ValueText.Text, GlobalContext);
                 }
                 else
                 {
                     ValueFormatter.TextBuffer = PlainText.value;
-                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.Ack.fec & 4294967295U);
+                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.AckSettings.fec & 4294967295U);
                     ValueFormatter.Printf(ValueText.Text, GlobalContext);
                 }
                 label = ValueFormatter.TextBuffer;
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.apr)].Y = (short)((sy - mrk));
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.apt)].Y = (short)((sy + mrk));
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.apu)].Y = (short)((sy + mrk));
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.aps)].Y = (short)((sy - mrk));
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.apr)].X = (System.Int16)2;
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].Y = (short)((sy - mrk));
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].Y = (short)((sy + mrk));
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].Y = (short)((sy + mrk));
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].Y = (short)((sy - mrk));
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].X = (System.Int16)2;
                 // Left labels run from two pixels inside the left edge to just short of the marks.
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.apt)].X = (System.Int16)(SideMarkStart - 2);
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.apu)].X = (System.Int16)2;
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.aps)].X = (System.Int16)(SideMarkStart - 2);
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].X = (System.Int16)(SideMarkStart - 2);
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].X = (System.Int16)2;
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].X = (System.Int16)(SideMarkStart - 2);
 
-                painter.DrawGlyphs(scalePoints, TextFormat.Format, label, _globalcontext.Visuelembase.Ct.zm, 6, true, ClientData, proxy, GlobalContext);
+                painter.DrawGlyphs(scalePoints, TextFormat.Format, label, _globalcontext.Visuelembase.Clients.IsLoaded, 6, true, ClientData, proxy, GlobalContext);
             }
 
             return retValue;
@@ -1492,7 +1492,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             short hx2 = 0;
 
             ScaleMarkDraw.Flags = 2;
-            ScaleMarkDraw.Items = _globalcontext.Visuelemswincontrols.Aet.fif;
+            ScaleMarkDraw.Items = _globalcontext.Visuelemswincontrols.HandlerTable.Handlers;
             if (SkinStyle == 8)
             {
                 AxisMarkStart = (short)((ScaleBottom + 6));
@@ -1509,9 +1509,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 sx = __ConversionFunctions.DINT_TO_INT((int)((ScaleLeft + ((posi * PixelsPerTick) + 0.5f))));
                 sp.X = sx;
                 sp.Y = AxisMarkStart;
-                _globalcontext.Visuelemswincontrols.Aet.fif[0] = (VisuPoint)sp.__getDeepCopy(GlobalContext);
+                _globalcontext.Visuelemswincontrols.HandlerTable.Handlers[0] = (VisuPoint)sp.__getDeepCopy(GlobalContext);
                 sp.Y = AxisMarkEnd;
-                _globalcontext.Visuelemswincontrols.Aet.fif[1] = (VisuPoint)sp.__getDeepCopy(GlobalContext);
+                _globalcontext.Visuelemswincontrols.HandlerTable.Handlers[1] = (VisuPoint)sp.__getDeepCopy(GlobalContext);
                 painter.DrawCurve(ScaleMarkDraw, 1, Viewport, DrawStyle, true, false, ClientData, proxy, GlobalContext);
                 if ((SubTickCount > 0))
                 {
@@ -1524,10 +1524,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         for (hx2 = (System.Int16)1; hx2 <= (SubTickCount - 1); hx2++)
                         {
                             vx = ((float)((vx + vz)));
-                            _globalcontext.Visuelemswincontrols.Aet.fif[0].X = __ConversionFunctions.REAL_TO_INT(((float)(vx)));
-                            _globalcontext.Visuelemswincontrols.Aet.fif[0].Y = hx1;
-                            _globalcontext.Visuelemswincontrols.Aet.fif[1].X = __ConversionFunctions.REAL_TO_INT(((float)(vx)));
-                            _globalcontext.Visuelemswincontrols.Aet.fif[1].Y = ((short)((hx1 + (((AxisMarkEnd - AxisMarkStart)) / 2))));
+                            _globalcontext.Visuelemswincontrols.HandlerTable.Handlers[0].X = __ConversionFunctions.REAL_TO_INT(((float)(vx)));
+                            _globalcontext.Visuelemswincontrols.HandlerTable.Handlers[0].Y = hx1;
+                            _globalcontext.Visuelemswincontrols.HandlerTable.Handlers[1].X = __ConversionFunctions.REAL_TO_INT(((float)(vx)));
+                            _globalcontext.Visuelemswincontrols.HandlerTable.Handlers[1].Y = ((short)((hx1 + (((AxisMarkEnd - AxisMarkStart)) / 2))));
                             painter.DrawCurve(ScaleMarkDraw, 1, Viewport, DrawStyle, true, false, ClientData, proxy, GlobalContext);
                         }
                     }
@@ -1547,31 +1547,31 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 ValueFormatter.SetVariable(__obj1, GlobalContext);
                 text = (float)__obj1.value;
 
-                if (_globalcontext.Visuelembase.Ct.zm)
+                if (_globalcontext.Visuelembase.Clients.IsLoaded)
                 {
                     ValueFormatter.TextBuffer = TranslatedText.value;
-                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.Ack.fed & 4294967295U);
+                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.AckSettings.fed & 4294967295U);
                     ValueFormatter.BufferPrintf(ValueText.Text, GlobalContext);
                 }
                 else
                 {
                     ValueFormatter.TextBuffer = PlainText.value;
-                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.Ack.fec & 4294967295U);
+                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.AckSettings.fec & 4294967295U);
                     ValueFormatter.Printf(ValueText.Text, GlobalContext);
                 }
                 label = ValueFormatter.TextBuffer;
                 // Horizontal labels get a 200 px wide box centred on the tick, so neighbouring
                 // labels may overlap and are left to the text drawing.
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.apr)].X = (short)((sx - mrk));
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.apt)].X = (short)((sx + mrk));
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.apu)].X = (short)((sx - mrk));
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.aps)].X = (short)((sx + mrk));
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.apr)].Y = (System.Int16)(AxisMarkEnd + 2);
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.apt)].Y = (System.Int16)(Bounds.Height - 2);
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.apu)].Y = (System.Int16)(Bounds.Height - 2);
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.aps)].Y = (System.Int16)(AxisMarkEnd + 2);
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].X = (short)((sx - mrk));
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].X = (short)((sx + mrk));
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].X = (short)((sx - mrk));
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].X = (short)((sx + mrk));
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].Y = (System.Int16)(AxisMarkEnd + 2);
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].Y = (System.Int16)(Bounds.Height - 2);
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].Y = (System.Int16)(Bounds.Height - 2);
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].Y = (System.Int16)(AxisMarkEnd + 2);
 
-                painter.DrawGlyphs(scalePoints, TextFormat.Format, label, _globalcontext.Visuelembase.Ct.zm, 1, true, ClientData, proxy, GlobalContext);
+                painter.DrawGlyphs(scalePoints, TextFormat.Format, label, _globalcontext.Visuelembase.Clients.IsLoaded, 1, true, ClientData, proxy, GlobalContext);
             }
 
             return retValue;
@@ -1597,7 +1597,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             short hx2 = 0;
 
             ScaleMarkDraw.Flags = 2;
-            ScaleMarkDraw.Items = _globalcontext.Visuelemswincontrols.Aet.fif;
+            ScaleMarkDraw.Items = _globalcontext.Visuelemswincontrols.HandlerTable.Handlers;
             if (SkinStyle == 8)
             {
                 AxisMarkStart = (short)((ScaleTop - 14));
@@ -1614,9 +1614,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 sx = __ConversionFunctions.DINT_TO_INT((int)((ScaleLeft + ((posi * PixelsPerTick) + 0.5f))));
                 sp.X = sx;
                 sp.Y = AxisMarkStart;
-                _globalcontext.Visuelemswincontrols.Aet.fif[0] = (VisuPoint)sp.__getDeepCopy(GlobalContext);
+                _globalcontext.Visuelemswincontrols.HandlerTable.Handlers[0] = (VisuPoint)sp.__getDeepCopy(GlobalContext);
                 sp.Y = AxisMarkEnd;
-                _globalcontext.Visuelemswincontrols.Aet.fif[1] = (VisuPoint)sp.__getDeepCopy(GlobalContext);
+                _globalcontext.Visuelemswincontrols.HandlerTable.Handlers[1] = (VisuPoint)sp.__getDeepCopy(GlobalContext);
                 painter.DrawCurve(ScaleMarkDraw, 1, Viewport, DrawStyle, true, false, ClientData, proxy, GlobalContext);
                 if ((SubTickCount > 0))
                 {
@@ -1629,10 +1629,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         for (hx2 = (System.Int16)1; hx2 <= (SubTickCount - 1); hx2++)
                         {
                             vx = ((float)((vx + vz)));
-                            _globalcontext.Visuelemswincontrols.Aet.fif[0].X = __ConversionFunctions.REAL_TO_INT(((float)(vx)));
-                            _globalcontext.Visuelemswincontrols.Aet.fif[0].Y = hx1;
-                            _globalcontext.Visuelemswincontrols.Aet.fif[1].X = __ConversionFunctions.REAL_TO_INT(((float)(vx)));
-                            _globalcontext.Visuelemswincontrols.Aet.fif[1].Y = ((short)((hx1 - (((AxisMarkEnd - AxisMarkStart)) / 2))));
+                            _globalcontext.Visuelemswincontrols.HandlerTable.Handlers[0].X = __ConversionFunctions.REAL_TO_INT(((float)(vx)));
+                            _globalcontext.Visuelemswincontrols.HandlerTable.Handlers[0].Y = hx1;
+                            _globalcontext.Visuelemswincontrols.HandlerTable.Handlers[1].X = __ConversionFunctions.REAL_TO_INT(((float)(vx)));
+                            _globalcontext.Visuelemswincontrols.HandlerTable.Handlers[1].Y = ((short)((hx1 - (((AxisMarkEnd - AxisMarkStart)) / 2))));
                             painter.DrawCurve(ScaleMarkDraw, 1, Viewport, DrawStyle, true, false, ClientData, proxy, GlobalContext);
                         }
                     }
@@ -1650,30 +1650,30 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 ValueFormatter.SetVariable(__obj1, GlobalContext);
                 text = (float)__obj1.value;
 
-                if (_globalcontext.Visuelembase.Ct.zm)
+                if (_globalcontext.Visuelembase.Clients.IsLoaded)
                 {
                     ValueFormatter.TextBuffer = TranslatedText.value;
-                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.Ack.fed & 4294967295U);
+                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.AckSettings.fed & 4294967295U);
                     ValueFormatter.BufferPrintf(ValueText.Text, GlobalContext);
                 }
                 else
                 {
                     ValueFormatter.TextBuffer = PlainText.value;
-                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.Ack.fec & 4294967295U);
+                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.AckSettings.fec & 4294967295U);
                     ValueFormatter.Printf(ValueText.Text, GlobalContext);
                 }
                 label = ValueFormatter.TextBuffer;
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.apr)].X = (short)((sx - mrk));
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.apt)].X = (short)((sx + mrk));
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.apu)].X = (short)((sx - mrk));
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.aps)].X = (short)((sx + mrk));
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].X = (short)((sx - mrk));
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].X = (short)((sx + mrk));
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].X = (short)((sx - mrk));
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].X = (short)((sx + mrk));
                 // Top labels fill from two pixels below the element's top to just above the marks.
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.apr)].Y = (System.Int16)2;
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.apt)].Y = (System.Int16)(AxisMarkStart - 2);
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.apu)].Y = (System.Int16)(AxisMarkStart - 2);
-                scalePoints.Entries[(int)(_globalcontext.Visuelembase.E.aps)].Y = (System.Int16)2;
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].Y = (System.Int16)2;
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].Y = (System.Int16)(AxisMarkStart - 2);
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].Y = (System.Int16)(AxisMarkStart - 2);
+                scalePoints.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].Y = (System.Int16)2;
 
-                painter.DrawGlyphs(scalePoints, TextFormat.Format, label, _globalcontext.Visuelembase.Ct.zm, 9, true, ClientData, proxy, GlobalContext);
+                painter.DrawGlyphs(scalePoints, TextFormat.Format, label, _globalcontext.Visuelembase.Clients.IsLoaded, 9, true, ClientData, proxy, GlobalContext);
             }
 
             return retValue;
@@ -1854,11 +1854,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             __GlobalContext _globalcontext = (__GlobalContext)GlobalContext;
             short retValue = 0;
 
-            retValue = _globalcontext.Visuelembase.Cs.zi;
-            if ((_globalcontext.Visuelembase.Cs.bjf == info.RequestedInfo))
+            retValue = _globalcontext.Visuelembase.ElementInfo2.zi;
+            if ((_globalcontext.Visuelembase.ElementInfo2.bjf == info.RequestedInfo))
             {
                 info.aff = (__ConversionFunctions.BOOL_TO_DWORD(ElementState.IsEnabled) & 4294967295U);
-                retValue = _globalcontext.Visuelembase.Cs.zf;
+                retValue = _globalcontext.Visuelembase.ElementInfo2.zf;
                 return retValue;
             }
 
@@ -1892,9 +1892,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 
             // The element is ready only when both state flags are clear and an input source is
             // set. With an element info index it also defers to the input's element info.
-            if (((ElementState.IsVisible == false) && (ElementState.IsEnabled == false) && !((InputSource == _globalcontext.Visuelembase.E.yd))))
+            if (((ElementState.IsVisible == false) && (ElementState.IsEnabled == false) && !((InputSource == _globalcontext.Visuelembase.Elements.Null))))
             {
-                if (((!((input == _globalcontext.Visuelembase.E.yd))) && (ElementInfoValue >= 0)))
+                if (((!((input == _globalcontext.Visuelembase.Elements.Null))) && (ElementInfoValue >= 0)))
                 {
                     ready = ((input.GetElementInfo(ClientData, this, ElementInfoValue, GlobalContext) == _globalcontext.Visuinputs.Fg.ali) == false);
                 }
@@ -1989,19 +1989,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 // MarkHalfSize, which is 10 px.
                 rr1 = (System.Int16)((ScaleLeft + (n2 - MarkHalfSize)));
                 rr2 = (System.Int16)(((ScaleLeft + n2) + MarkHalfSize + 1));
-                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.E.apr)].X = (short)((rr1));
-                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.E.aps)].X = (short)((rr2));
-                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.E.apu)].X = (short)((rr1));
-                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.E.apt)].X = (short)((rr2));
+                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].X = (short)((rr1));
+                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].X = (short)((rr2));
+                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].X = (short)((rr1));
+                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].X = (short)((rr2));
             }
             else
             {
                 zz1 = (System.Int16)((ScaleTop + (n2 - MarkHalfSize)));
                 zz2 = (System.Int16)(((ScaleTop + n2) + MarkHalfSize));
-                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.E.apr)].Y = (short)((zz1));
-                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.E.aps)].Y = (short)((zz1));
-                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.E.apu)].Y = (short)((zz2));
-                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.E.apt)].Y = (short)((zz2));
+                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].Y = (short)((zz1));
+                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].Y = (short)((zz1));
+                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].Y = (short)((zz2));
+                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].Y = (short)((zz2));
             }
         }
 
@@ -2019,26 +2019,26 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             {
                 if ((Options.ColumnOffset == 0))
                 {
-                    MarkRect.Entries[(int)(_globalcontext.Visuelembase.E.aps)].X = (System.Int16)((thumb.Entries[(int)(_globalcontext.Visuelembase.E.apr)].X + MarkHalfSize));
-                    MarkRect.Entries[(int)(_globalcontext.Visuelembase.E.apt)].X = (System.Int16)((thumb.Entries[(int)(_globalcontext.Visuelembase.E.apr)].X + MarkHalfSize));
+                    MarkRect.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].X = (System.Int16)((thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].X + MarkHalfSize));
+                    MarkRect.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].X = (System.Int16)((thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].X + MarkHalfSize));
                 }
                 else
                 {
-                    MarkRect.Entries[(int)(_globalcontext.Visuelembase.E.apr)].X = (System.Int16)((thumb.Entries[(int)(_globalcontext.Visuelembase.E.aps)].X - MarkHalfSize));
-                    MarkRect.Entries[(int)(_globalcontext.Visuelembase.E.apu)].X = (System.Int16)((thumb.Entries[(int)(_globalcontext.Visuelembase.E.aps)].X - MarkHalfSize));
+                    MarkRect.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].X = (System.Int16)((thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].X - MarkHalfSize));
+                    MarkRect.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].X = (System.Int16)((thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].X - MarkHalfSize));
                 }
             }
             else
             {
                 if ((Options.Span == 1))
                 {
-                    MarkRect.Entries[(int)(_globalcontext.Visuelembase.E.apu)].Y = (System.Int16)((thumb.Entries[(int)(_globalcontext.Visuelembase.E.apr)].Y + MarkHalfSize));
-                    MarkRect.Entries[(int)(_globalcontext.Visuelembase.E.apt)].Y = (System.Int16)((thumb.Entries[(int)(_globalcontext.Visuelembase.E.apr)].Y + MarkHalfSize));
+                    MarkRect.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].Y = (System.Int16)((thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].Y + MarkHalfSize));
+                    MarkRect.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].Y = (System.Int16)((thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].Y + MarkHalfSize));
                 }
                 else
                 {
-                    MarkRect.Entries[(int)(_globalcontext.Visuelembase.E.apr)].Y = (System.Int16)((thumb.Entries[(int)(_globalcontext.Visuelembase.E.apu)].Y - MarkHalfSize));
-                    MarkRect.Entries[(int)(_globalcontext.Visuelembase.E.aps)].Y = (System.Int16)((thumb.Entries[(int)(_globalcontext.Visuelembase.E.apu)].Y - MarkHalfSize));
+                    MarkRect.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].Y = (System.Int16)((thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].Y - MarkHalfSize));
+                    MarkRect.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].Y = (System.Int16)((thumb.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].Y - MarkHalfSize));
                 }
             }
 
@@ -2059,13 +2059,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             // IsBuildReady, and only with a bound variable.
             if ((!ElementState.IsEnabled && !ElementState.IsVisible))
             {
-                if (!((PrimaryBinding == _globalcontext.Visuelembase.E.yd)))
+                if (!((PrimaryBinding == _globalcontext.Visuelembase.Elements.Null)))
                 {
                     // Time and duration are read only for these two event kinds. For other events
                     // they stay 0.
-                    if ((((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.Fd.akn) || (((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.Fd.akm))
+                    if ((((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.HandlerConstants.akn) || (((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.HandlerConstants.akm))
                     {
-                        perf = (((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.Fd.akn);
+                        perf = (((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.HandlerConstants.akn);
                         key = ((VisuEvent)visuEvent).Time & 4294967295U;
                         key2 = ((VisuEvent)visuEvent).Duration & 4294967295U;
                     }
@@ -2082,7 +2082,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         // On press the direction flags are reset first, so an earlier click cannot
                         // add a second direction. A press off the thumb arms a click-step that is
                         // applied on release.
-                        if ((((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.Fd.akg))
+                        if ((((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.HandlerConstants.akg))
                         {
                             ClearDirectionFlags(GlobalContext);
                             PointerOverThumb = _globalcontext.Visuelembase.Cl(LastPointerPoint, ThumbRect, GlobalContext);
@@ -2095,7 +2095,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             VisuEvent __stp1 = (VisuEvent)visuEvent;
                             ClientData.InputData.bnh.blv(__gp0, __stp1, GlobalContext);
                         }
-                        else if ((((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.Fd.akh))
+                        else if ((((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.HandlerConstants.akh))
                         {
                             VisuEvent __stp2 = (VisuEvent)visuEvent;
                             bool cond2 = ClientData.InputData.bnh.blt(this, __stp2, GlobalContext);
@@ -2113,14 +2113,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                                 }
                             }
                         }
-                        else if (((((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.Fd.akj) && PointerOverThumb))
+                        else if (((((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.HandlerConstants.akj) && PointerOverThumb))
                         {
                             IsDragging = true;
                         }
                     }
                     else
                     {
-                        if ((((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.Fd.akh))
+                        if ((((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.HandlerConstants.akh))
                         {
                             VisuEvent __stp3 = (VisuEvent)visuEvent;
                             bool cond3 = ClientData.InputData.bnh.blt(this, __stp3, GlobalContext);
@@ -2167,7 +2167,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 
             // Below this client level the region uses inclusive corners, like FillBoundingRect.
             // Otherwise it reaches one pixel further to the right and bottom.
-            if ((ClientData.GlobalData.aho < _globalcontext.Cmpvisuhandler.Fd.ala))
+            if ((ClientData.GlobalData.aho < _globalcontext.Cmpvisuhandler.HandlerConstants.ala))
             {
                 point.X = (short)(Bounds.Left + Bounds.Width - 1);
                 point.Y = (short)(Bounds.Top + Bounds.Height - 1);
@@ -2181,7 +2181,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             _globalcontext.Visuelembase.Cq(point1, point, Region, GlobalContext);
 
             // handle member-styleobject
-            if (((NestedElement) == _globalcontext.Visuelembase.E.yd) == false)
+            if (((NestedElement) == _globalcontext.Visuelembase.Elements.Null) == false)
             {
                 // The nested element works on the current flags and its result replaces
                 // ElementState. It must run before the visibility line below reads those flags.
@@ -2202,7 +2202,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             translator.GetLanguageText((IVisuStructElementTexts)ValueText, (IVisuStructDynamicTexts)null, Visualisation.GetNamespace(GlobalContext), Settings.Caption.ewu.value, (char[])null, GlobalContext);
 
             // animation attribute handling
-            if (((SecondaryBinding) == _globalcontext.Visuelembase.E.yd) == false)
+            if (((SecondaryBinding) == _globalcontext.Visuelembase.Elements.Null) == false)
             {
                 AnimationStep = ((float)(SecondaryBinding.GetValue(GlobalContext)));
                 // The step from SecondaryBinding is capped at the range plus one. A single click
@@ -2215,7 +2215,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             }
 
             // Reference value animation handling
-            if (((PrimaryBinding == _globalcontext.Visuelembase.E.yd)))
+            if (((PrimaryBinding == _globalcontext.Visuelembase.Elements.Null)))
             {
                 // Without a bound variable the thumb is parked at the middle of the range.
                 CurrentValue = ((float)(((Settings.Maximum + Settings.Minimum) / 2)));
@@ -2281,19 +2281,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             {
                 zs1 = (System.Int16)((ScaleLeft + (markerOffset - MarkHalfSize)));
                 zs2 = (System.Int16)(((ScaleLeft + markerOffset) + MarkHalfSize + 1));
-                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.E.apr)].X = (short)((zs1));
-                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.E.aps)].X = (short)((zs2));
-                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.E.apu)].X = (short)((zs1));
-                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.E.apt)].X = (short)((zs2));
+                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].X = (short)((zs1));
+                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].X = (short)((zs2));
+                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].X = (short)((zs1));
+                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].X = (short)((zs2));
             }
             else
             {
                 zs3 = (System.Int16)((ScaleTop + (markerOffset - MarkHalfSize)));
                 zs4 = (System.Int16)(((ScaleTop + markerOffset) + MarkHalfSize));
-                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.E.apr)].Y = (short)((zs3));
-                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.E.aps)].Y = (short)((zs3));
-                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.E.apu)].Y = (short)((zs4));
-                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.E.apt)].Y = (short)((zs4));
+                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].Y = (short)((zs3));
+                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].Y = (short)((zs3));
+                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].Y = (short)((zs4));
+                ThumbRect.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].Y = (short)((zs4));
             }
 
             // Only skin 8 draws the filled part of the track up to the thumb, so MarkRect is only
@@ -2329,26 +2329,26 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             if ((((this.NeedsLayout) && (Bounds.Height != 0)) && (Bounds.Width != 0)))
             {
                 SkinStyle = _globalcontext.Visuelembase.Gi(GlobalContext);
-                TextFormat.Format = (FontStruct)_globalcontext.Visuelembase.Ct.aqf.GetFont(_globalcontext.Visuelemswincontrols.Yc.epj.GetString(), cloneFont, (LongWrapper)null, GlobalContext);
+                TextFormat.Format = (FontStruct)_globalcontext.Visuelembase.Clients.Style.GetFont(_globalcontext.Visuelemswincontrols.ElementStyleKeys.FontStandard.GetString(), cloneFont, (LongWrapper)null, GlobalContext);
                 if ((SkinStyle == 8))
                 {
                     colorSurface = 4290690750U;
-                    ColorScheme.tw = (_globalcontext.Visuelembase.Ct.aqf.GetColor(_globalcontext.Visuelemswincontrols.Yc.epl.GetString(), colorSurface, (LongWrapper)null, GlobalContext) & 4294967295U);
+                    ColorScheme.tw = (_globalcontext.Visuelembase.Clients.Style.GetColor(_globalcontext.Visuelemswincontrols.ElementStyleKeys.ElementControlBrightColor.GetString(), colorSurface, (LongWrapper)null, GlobalContext) & 4294967295U);
                     colorSurface = 4283453520U;
-                    ColorScheme.afj = (_globalcontext.Visuelembase.Ct.aqf.GetColor(_globalcontext.Visuelemswincontrols.Yc.epm.GetString(), colorSurface, (LongWrapper)null, GlobalContext) & 4294967295U);
+                    ColorScheme.afj = (_globalcontext.Visuelembase.Clients.Style.GetColor(_globalcontext.Visuelemswincontrols.ElementStyleKeys.ElementControlDarkColor.GetString(), colorSurface, (LongWrapper)null, GlobalContext) & 4294967295U);
                     colorSurface = 4278252543U;
-                    ColorScheme.lh = (_globalcontext.Visuelembase.Ct.aqf.GetColor(_globalcontext.Visuelemswincontrols.Yc.dtx.GetString(), colorSurface, (LongWrapper)null, GlobalContext) & 4294967295U);
+                    ColorScheme.lh = (_globalcontext.Visuelembase.Clients.Style.GetColor(_globalcontext.Visuelemswincontrols.ElementStyleKeys.ElementControlHighlightColor.GetString(), colorSurface, (LongWrapper)null, GlobalContext) & 4294967295U);
                     colorSurface = 4288059030U;
-                    DrawStyle.Background = (_globalcontext.Visuelembase.Ct.aqf.GetColor(_globalcontext.Visuelemswincontrols.Yc.gts.GetString(), colorSurface, (LongWrapper)null, GlobalContext) & 4294967295U);
+                    DrawStyle.Background = (_globalcontext.Visuelembase.Clients.Style.GetColor(_globalcontext.Visuelemswincontrols.ElementStyleKeys.ElementSliderScaleColor.GetString(), colorSurface, (LongWrapper)null, GlobalContext) & 4294967295U);
                     DrawStyle.Foreground = (DrawStyle.Background & 4294967295U);
                 }
                 else
                 {
                     colorSurface = 4292137160U;
-                    ColorScheme.tw = (_globalcontext.Visuelembase.Ct.aqf.GetColor(_globalcontext.Visuelemswincontrols.Yc.dtw.GetString(), colorSurface, (LongWrapper)null, GlobalContext) & 4294967295U);
+                    ColorScheme.tw = (_globalcontext.Visuelembase.Clients.Style.GetColor(_globalcontext.Visuelemswincontrols.ElementStyleKeys.ElementControlColor.GetString(), colorSurface, (LongWrapper)null, GlobalContext) & 4294967295U);
                     ColorScheme.afj = (_globalcontext.Visuelembase.Fq(ColorScheme.tw, 80, GlobalContext) & 4294967295U);
                     ColorScheme.lh = (_globalcontext.Visuelembase.Fq(ColorScheme.tw, 180, GlobalContext) & 4294967295U);
-                    DrawStyle.Background = (_globalcontext.Visuelembase.Ct.aqf.GetColor(_globalcontext.Visuelemswincontrols.Yc.gtu.GetString(), colorSurface, (LongWrapper)null, GlobalContext) & 4294967295U);
+                    DrawStyle.Background = (_globalcontext.Visuelembase.Clients.Style.GetColor(_globalcontext.Visuelemswincontrols.ElementStyleKeys.ElementFrameColor.GetString(), colorSurface, (LongWrapper)null, GlobalContext) & 4294967295U);
                     DrawStyle.Foreground = (DrawStyle.Background & 4294967295U);
                 }
                 // get scalecount
@@ -2424,18 +2424,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         // Other skins use a fixed half-size of 5 px regardless of track thickness.
                         MarkHalfSize = (System.Int16)5;
                     }
-                    ThumbRect.Entries[(int)(_globalcontext.Visuelembase.E.apr)].Y = (short)((scalexend));
-                    ThumbRect.Entries[(int)(_globalcontext.Visuelembase.E.aps)].Y = (short)((scalexend));
-                    ThumbRect.Entries[(int)(_globalcontext.Visuelembase.E.apu)].Y = (short)((scaleyend));
-                    ThumbRect.Entries[(int)(_globalcontext.Visuelembase.E.apt)].Y = (short)((scaleyend));
+                    ThumbRect.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].Y = (short)((scalexend));
+                    ThumbRect.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].Y = (short)((scalexend));
+                    ThumbRect.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].Y = (short)((scaleyend));
+                    ThumbRect.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].Y = (short)((scaleyend));
                     // The hit area starts as the thumb's band across the track and is then
                     // stretched along the whole scale, plus a thumb half-size at each end. This
                     // lets a thumb sitting at a limit still be grabbed.
                     HitArea = (ElementStateArrayStruct)ThumbRect.__getDeepCopy(GlobalContext);
-                    HitArea.Entries[(int)(_globalcontext.Visuelembase.E.apr)].X = (System.Int16)((ScaleLeft - MarkHalfSize));
-                    HitArea.Entries[(int)(_globalcontext.Visuelembase.E.apu)].X = (System.Int16)((ScaleLeft - MarkHalfSize));
-                    HitArea.Entries[(int)(_globalcontext.Visuelembase.E.aps)].X = (System.Int16)((ScaleRight + MarkHalfSize));
-                    HitArea.Entries[(int)(_globalcontext.Visuelembase.E.apt)].X = (System.Int16)((ScaleRight + MarkHalfSize));
+                    HitArea.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].X = (System.Int16)((ScaleLeft - MarkHalfSize));
+                    HitArea.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].X = (System.Int16)((ScaleLeft - MarkHalfSize));
+                    HitArea.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].X = (System.Int16)((ScaleRight + MarkHalfSize));
+                    HitArea.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].X = (System.Int16)((ScaleRight + MarkHalfSize));
                 }
                 else
                 {
@@ -2492,24 +2492,24 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     {
                         MarkHalfSize = (System.Int16)5;
                     }
-                    ThumbRect.Entries[(int)(_globalcontext.Visuelembase.E.apr)].X = (short)((scalexend));
-                    ThumbRect.Entries[(int)(_globalcontext.Visuelembase.E.aps)].X = (short)((scaleyend));
-                    ThumbRect.Entries[(int)(_globalcontext.Visuelembase.E.apu)].X = (short)((scalexend));
-                    ThumbRect.Entries[(int)(_globalcontext.Visuelembase.E.apt)].X = (short)((scaleyend));
+                    ThumbRect.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].X = (short)((scalexend));
+                    ThumbRect.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].X = (short)((scaleyend));
+                    ThumbRect.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].X = (short)((scalexend));
+                    ThumbRect.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].X = (short)((scaleyend));
                     HitArea = (ElementStateArrayStruct)ThumbRect.__getDeepCopy(GlobalContext);
-                    HitArea.Entries[(int)(_globalcontext.Visuelembase.E.apr)].Y = (System.Int16)((ScaleTop - MarkHalfSize));
-                    HitArea.Entries[(int)(_globalcontext.Visuelembase.E.apu)].Y = (System.Int16)((ScaleBottom + MarkHalfSize));
-                    HitArea.Entries[(int)(_globalcontext.Visuelembase.E.aps)].Y = (System.Int16)((ScaleTop - MarkHalfSize));
-                    HitArea.Entries[(int)(_globalcontext.Visuelembase.E.apt)].Y = (System.Int16)((ScaleBottom + MarkHalfSize));
+                    HitArea.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].Y = (System.Int16)((ScaleTop - MarkHalfSize));
+                    HitArea.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].Y = (System.Int16)((ScaleBottom + MarkHalfSize));
+                    HitArea.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].Y = (System.Int16)((ScaleTop - MarkHalfSize));
+                    HitArea.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].Y = (System.Int16)((ScaleBottom + MarkHalfSize));
                 }
-                ScaleRect.Entries[(int)(_globalcontext.Visuelembase.E.apr)].X = (System.Int16)ScaleLeft;
-                ScaleRect.Entries[(int)(_globalcontext.Visuelembase.E.apr)].Y = (System.Int16)ScaleTop;
-                ScaleRect.Entries[(int)(_globalcontext.Visuelembase.E.aps)].X = (System.Int16)ScaleRight;
-                ScaleRect.Entries[(int)(_globalcontext.Visuelembase.E.aps)].Y = (System.Int16)ScaleTop;
-                ScaleRect.Entries[(int)(_globalcontext.Visuelembase.E.apu)].X = (System.Int16)ScaleLeft;
-                ScaleRect.Entries[(int)(_globalcontext.Visuelembase.E.apu)].Y = (System.Int16)ScaleBottom;
-                ScaleRect.Entries[(int)(_globalcontext.Visuelembase.E.apt)].X = (System.Int16)ScaleRight;
-                ScaleRect.Entries[(int)(_globalcontext.Visuelembase.E.apt)].Y = (System.Int16)ScaleBottom;
+                ScaleRect.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].X = (System.Int16)ScaleLeft;
+                ScaleRect.Entries[(int)(_globalcontext.Visuelembase.Elements.LeftIndex)].Y = (System.Int16)ScaleTop;
+                ScaleRect.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].X = (System.Int16)ScaleRight;
+                ScaleRect.Entries[(int)(_globalcontext.Visuelembase.Elements.RightIndex)].Y = (System.Int16)ScaleTop;
+                ScaleRect.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].X = (System.Int16)ScaleLeft;
+                ScaleRect.Entries[(int)(_globalcontext.Visuelembase.Elements.BottomIndex)].Y = (System.Int16)ScaleBottom;
+                ScaleRect.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].X = (System.Int16)ScaleRight;
+                ScaleRect.Entries[(int)(_globalcontext.Visuelembase.Elements.TopIndex)].Y = (System.Int16)ScaleBottom;
                 // With Tolerance 0 the sub-tick count is left unchanged, which is 0 after __init.
                 if (((Settings.Tolerance) == 0f) == false)
                 {
@@ -2545,11 +2545,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             nResult = (_globalcontext.Visuelembase.VisuFctAddChecksum(nResult, __ConversionFunctions.BOOL_TO_UDINT(PointerOverThumb), GlobalContext) & 4294967295U);
             nResult = (_globalcontext.Visuelembase.VisuFctAddChecksum(nResult, __ConversionFunctions.BOOL_TO_UDINT(IsDragging), GlobalContext) & 4294967295U);
             nResult = (_globalcontext.Visuelembase.VisuFctAddChecksum(nResult, __ConversionFunctions.BOOL_TO_UDINT(PendingDrag), GlobalContext) & 4294967295U);
-            if (((NestedElement) == _globalcontext.Visuelembase.E.yd) == false)
+            if (((NestedElement) == _globalcontext.Visuelembase.Elements.Null) == false)
             {
                 nResult = (_globalcontext.Visuelembase.VisuFctAddChecksum(nResult, NestedElement.GetChecksum(GlobalContext), GlobalContext) & 4294967295U);
             }
-            if (((PrimaryBinding) == _globalcontext.Visuelembase.E.yd) == false)
+            if (((PrimaryBinding) == _globalcontext.Visuelembase.Elements.Null) == false)
             {
                 nResult = (_globalcontext.Visuelembase.VisuFctAddChecksum(nResult, PrimaryBinding.GetChecksum(GlobalContext), GlobalContext) & 4294967295U);
             }

@@ -73,7 +73,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			Variable = null; //VAR_INPUT
 			StepVariable = null; //VAR_INPUT
 			Range=new  VisualRefPair(GlobalContext); //VAR_CONFIG
-			DefaultTextFormat = h.Visuelembase.Ct.zj; //VAR_CONFIG
+			DefaultTextFormat = h.Visuelembase.Clients.Layout; //VAR_CONFIG
 			StyleConfig=new  ElementStateRecord(GlobalContext); //VAR_CONFIG
 			ActionBinding = null; //VAR_CONFIG
 			StateBinding = null; //VAR_CONFIG
@@ -518,22 +518,22 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 		long result = 0;
 			// Every attached binding adds its own checksum, so a change in any of them changes the
 			// total. Unattached ones are skipped, and their absence then contributes nothing.
-			if (StateBinding !=  h.Visuelembase.E.yd) {
+			if (StateBinding !=  h.Visuelembase.Elements.Null) {
 				checksum = h.Visuelembase.VisuFctAddChecksum(checksum, StateBinding.GetChecksum(GlobalContext), GlobalContext) & 0xFFFFFFFF;
 			}
-			if (Variable !=  h.Visuelembase.E.yd) {
+			if (Variable !=  h.Visuelembase.Elements.Null) {
 				checksum = h.Visuelembase.VisuFctAddChecksum(checksum, Variable.GetChecksum(GlobalContext), GlobalContext) & 0xFFFFFFFF;
 			}
-			if (StepVariable !=  h.Visuelembase.E.yd) {
+			if (StepVariable !=  h.Visuelembase.Elements.Null) {
 				checksum = h.Visuelembase.VisuFctAddChecksum(checksum, StepVariable.GetChecksum(GlobalContext), GlobalContext) & 0xFFFFFFFF;
 			}
-			if (Range.SecondRef !=  h.Visuelembase.E.yd) {
+			if (Range.SecondRef !=  h.Visuelembase.Elements.Null) {
 				checksum = h.Visuelembase.VisuFctAddChecksum(checksum, Range.SecondRef.GetChecksum(GlobalContext), GlobalContext) & 0xFFFFFFFF;
 			}
-			if (Range.FirstRef !=  h.Visuelembase.E.yd) {
+			if (Range.FirstRef !=  h.Visuelembase.Elements.Null) {
 				checksum = h.Visuelembase.VisuFctAddChecksum(checksum, Range.FirstRef.GetChecksum(GlobalContext), GlobalContext) & 0xFFFFFFFF;
 			}
-			if (ActionBinding !=  h.Visuelembase.E.yd) {
+			if (ActionBinding !=  h.Visuelembase.Elements.Null) {
 				checksum = h.Visuelembase.VisuFctAddChecksum(checksum, ActionBinding.cs(GlobalContext), GlobalContext) & 0xFFFFFFFF;
 			}
 			// Adding ClickCount makes every button click change the checksum, which triggers a
@@ -570,43 +570,43 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			painter = ClientData.GlobalData.ahg;
 			//provide clean rectangle for all elements (remove multiple rectangle transformations for all elements)
 			ComputeSegmentRect(Parts[3], segmentRect, GlobalContext);
-			h.Visuelembase.Ct.aqe.apj(segmentRect, true, ClientData, NormalBrush, false, GlobalContext);
+			h.Visuelembase.Clients.ElementFactory.apj(segmentRect, true, ClientData, NormalBrush, false, GlobalContext);
 			//draw increment button
 			ComputeSegmentRect(Parts[1], segmentRect, GlobalContext);
 			// In style 8 the button frame is drawn flat and never sunken. The other styles draw it
 			// sunken while the button is held.
 			if (VisuState ==  8) {
-				h.Visuelembase.Ct.aqe.amx(segmentRect, false, true, false, true, ClientData, FrameStyle, false, GlobalContext);
+				h.Visuelembase.Clients.ElementFactory.amx(segmentRect, false, true, false, true, ClientData, FrameStyle, false, GlobalContext);
 			} else {
-				h.Visuelembase.Ct.aqe.amx(segmentRect, Increments.FlagOne, true, true, true, ClientData, FrameStyle, false, GlobalContext);
+				h.Visuelembase.Clients.ElementFactory.amx(segmentRect, Increments.FlagOne, true, true, true, ClientData, FrameStyle, false, GlobalContext);
 			}
 			// The button symbol is filled with the pressed color while held and with the disabled
 			// color otherwise. The index selects the symbol: 0 for increment, 1 for decrement.
 			if (Increments.FlagOne) {
-				h.Visuelembase.Ct.aqe.axf(segmentRect, true, PressedBrush, 0, ClientData, GlobalContext);
+				h.Visuelembase.Clients.ElementFactory.axf(segmentRect, true, PressedBrush, 0, ClientData, GlobalContext);
 			} else {
-				h.Visuelembase.Ct.aqe.axf(segmentRect, false, DisabledBrush, 0, ClientData, GlobalContext);
+				h.Visuelembase.Clients.ElementFactory.axf(segmentRect, false, DisabledBrush, 0, ClientData, GlobalContext);
 			}
 			//draw decrement button
 			ComputeSegmentRect(Parts[2], segmentRect, GlobalContext);
 			if (VisuState ==  8) {
-				h.Visuelembase.Ct.aqe.amx(segmentRect, false, true, false, true, ClientData, FrameStyle, false, GlobalContext);
+				h.Visuelembase.Clients.ElementFactory.amx(segmentRect, false, true, false, true, ClientData, FrameStyle, false, GlobalContext);
 			} else {
-				h.Visuelembase.Ct.aqe.amx(segmentRect, Increments.FlagTwo, true, true, true, ClientData, FrameStyle, false, GlobalContext);
+				h.Visuelembase.Clients.ElementFactory.amx(segmentRect, Increments.FlagTwo, true, true, true, ClientData, FrameStyle, false, GlobalContext);
 			}
 			if (Increments.FlagTwo) {
-				h.Visuelembase.Ct.aqe.axf(segmentRect, true, PressedBrush, 1, ClientData, GlobalContext);
+				h.Visuelembase.Clients.ElementFactory.axf(segmentRect, true, PressedBrush, 1, ClientData, GlobalContext);
 			} else {
-				h.Visuelembase.Ct.aqe.axf(segmentRect, false, DisabledBrush, 1, ClientData, GlobalContext);
+				h.Visuelembase.Clients.ElementFactory.axf(segmentRect, false, DisabledBrush, 1, ClientData, GlobalContext);
 			}
 			//draw index or data-element
-			if (Variable !=  h.Visuelembase.E.yd) {
+			if (Variable !=  h.Visuelembase.Elements.Null) {
 				ComputeSegmentRect(Parts[0], valueRect, GlobalContext);
 				// A value outside the limits is shown as "--" instead of its number.
 				if (IsValueInRange(GlobalContext)) { // value in range ?
 					// When no format is given, the default percent-s format is stored in
 					// FallbackText and kept as the format from then on.
-					if (ValueChars ==  h.Visuelembase.E.yd) {
+					if (ValueChars ==  h.Visuelembase.Elements.Null) {
 						FallbackText.__MOVE( __GlobalContext.PercentSFormat);
 						ValueChars = FallbackText.value;
 					}
@@ -618,7 +618,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 				}
 				// The text alignment is passed as the OR of the horizontal and vertical codes, for
 				// example center 1 and bottom 8 give 9.
-				painter.DrawGlyphs(valueRect, TextFormat.Format, valueText, h.Visuelembase.Ct.zm, (short)(TextFormat.FontStyle | TextFormat.FontSize), true, ClientData, proxy, GlobalContext);
+				painter.DrawGlyphs(valueRect, TextFormat.Format, valueText, h.Visuelembase.Clients.IsLoaded, (short)(TextFormat.FontStyle | TextFormat.FontSize), true, ClientData, proxy, GlobalContext);
 			}
 			return @_rt763_ret;
 		}
@@ -643,15 +643,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 					mousePos = ClientData.GlobalData.ahg.TransformPoint(mousePos, GlobalContext); // get position wrt to local page
 					// A press on a button changes the value at once. The release only clears the
 					// pressed flag and counts a click.
-					if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent).Kind ==  h.Cmpvisuhandler.Fd.akg) { // mouse pressed
+					if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent).Kind ==  h.Cmpvisuhandler.HandlerConstants.akg) { // mouse pressed
 						ComputeSegmentRect(Parts[1], incrementRect, GlobalContext);
 						ComputeSegmentRect(Parts[2], decrementRect, GlobalContext);
 						if (h.Visuelembase.Cl(mousePos, incrementRect, GlobalContext)) { // in increment-area
 							Increments.FlagOne = true;
 							// Without a bound value or a step variable the button is drawn
 							// pressed, but the event is left to the other handlers.
-							if (Variable !=  h.Visuelembase.E.yd) { // value attached ?
-								if (StepVariable !=  h.Visuelembase.E.yd) { // increment attached ?
+							if (Variable !=  h.Visuelembase.Elements.Null) { // value attached ?
+								if (StepVariable !=  h.Visuelembase.Elements.Null) { // increment attached ?
 									// The step is added to the current value as a float. A result
 									// outside the range is dropped without a write, yet the event
 									// still counts as handled so the value field does not receive
@@ -667,8 +667,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 						} else {
 							if (h.Visuelembase.Cl(mousePos, decrementRect, GlobalContext)) { // in decrement-area
 								Increments.FlagTwo = true;
-								if (Variable !=  h.Visuelembase.E.yd) { // value attached ?
-									if (StepVariable !=  h.Visuelembase.E.yd) { // increment attached ?
+								if (Variable !=  h.Visuelembase.Elements.Null) { // value attached ?
+									if (StepVariable !=  h.Visuelembase.Elements.Null) { // increment attached ?
 										newValue = (float)(Variable.GetValue(GlobalContext) - StepVariable.GetValue(GlobalContext));
 										if (IsFloatInRange(newValue, GlobalContext)) {
 											Variable.SetValue(newValue, GlobalContext);
@@ -678,7 +678,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 								}
 							}
 						}
-					} else if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent).Kind ==  h.Cmpvisuhandler.Fd.akh) { // mouse released
+					} else if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent).Kind ==  h.Cmpvisuhandler.HandlerConstants.akh) { // mouse released
 						ComputeSegmentRect(Parts[1], incrementRect, GlobalContext);
 						ComputeSegmentRect(Parts[2], decrementRect, GlobalContext);
 						// A release outside both buttons leaves the pressed flags set. Only a
@@ -702,9 +702,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 					// events qualify only inside the value field. Other events, such as keys, are
 					// passed on wherever they occur.
 					if (!@_rt847_ret) { // no button hit
-						if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent).Kind ==  h.Cmpvisuhandler.Fd.akg || ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent).Kind ==  h.Cmpvisuhandler.Fd.akh) {
+						if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent).Kind ==  h.Cmpvisuhandler.HandlerConstants.akg || ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent).Kind ==  h.Cmpvisuhandler.HandlerConstants.akh) {
 							if (h.Visuelembase.Cl(mousePos, valueRect, GlobalContext)) {
-								if (InputTarget !=  h.Visuelembase.E.yd) {
+								if (InputTarget !=  h.Visuelembase.Elements.Null) {
 									// A negative element index means there is no input slot, so
 									// nothing is passed on.
 									if (ElementInfoValue >= ((short)0)) {
@@ -713,7 +713,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 								}
 							}
 						} else {
-							if (InputTarget !=  h.Visuelembase.E.yd) {
+							if (InputTarget !=  h.Visuelembase.Elements.Null) {
 								if (ElementInfoValue >= ((short)0)) {
 									@_rt847_ret = input.HandleMouseEvent((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent, ClientData, this, ElementInfoValue, GlobalContext);
 								}
@@ -736,7 +736,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			__GlobalContext h = (__GlobalContext)GlobalContext;
 		bool @_rt763_ret = false;
 			if (!IsStatic) {
-				if (StateBinding !=  h.Visuelembase.E.yd) {
+				if (StateBinding !=  h.Visuelembase.Elements.Null) {
 					// The binding updates Status in place, and the result is copied back so that
 					// Status does not stay shared with the binding.
 					StateBinding.Target = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct) Status;
@@ -746,7 +746,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 				// Colors are recomputed only while the flag is clear, so when it is set the last
 				// colors are kept.
 				if (!Status.IsVisible) {
-					if (ActionBinding !=  h.Visuelembase.E.yd) {
+					if (ActionBinding !=  h.Visuelembase.Elements.Null) {
 						// NormalBrush is reset from BaseBrush before the binding runs, so the
 						// binding output always starts from the theme colors.
 						NormalBrush = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct) BaseBrush.__getDeepCopy(GlobalContext); // initialize the output as the deactivated input
@@ -785,12 +785,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 		public override short GetElementStatus(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo info, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext)GlobalContext;
 		short @_rt763_ret = 0;
-			@_rt763_ret =  h.Visuelembase.Cs.zi;
-			if (h.Visuelembase.Cs.bjf ==info.RequestedInfo) {
+			@_rt763_ret =  h.Visuelembase.ElementInfo2.zi;
+			if (h.Visuelembase.ElementInfo2.bjf ==info.RequestedInfo) {
 				// Only this request is answered, with the enabled flag as a 0/1 value. Other
 				// requests get the default status and leave info unchanged.
 				info.aff = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD(Status.IsEnabled) & 0xFFFFFFFF;
-				@_rt763_ret =  h.Visuelembase.Cs.zf;
+				@_rt763_ret =  h.Visuelembase.ElementInfo2.zf;
 				return @_rt763_ret;
 			}
 			return @_rt763_ret;
@@ -807,44 +807,44 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			if (VisuState ==  8) {
 				// colors for style 8
 				origcolor = 0xFF505050;
-				NormalBrush.Background = (long)(h.Visuelembase.Ct.aqf.GetColor( h.Visuelemswincontrols.Yc.epm.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF);
+				NormalBrush.Background = (long)(h.Visuelembase.Clients.Style.GetColor( h.Visuelemswincontrols.ElementStyleKeys.ElementControlDarkColor.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF);
 				NormalBrush.Foreground = NormalBrush.Background;
 				origcolor = 0xFFF5A8B5;
-				SecondaryBrush.Background = (long)(h.Visuelembase.Ct.aqf.GetColor( h.Visuelemswincontrols.Yc.gtw.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF);
+				SecondaryBrush.Background = (long)(h.Visuelembase.Clients.Style.GetColor( h.Visuelemswincontrols.ElementStyleKeys.ElementAlarmFillColor.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF);
 				SecondaryBrush.Foreground = SecondaryBrush.Background;
 				origcolor = 0xFFBEBEBE;
-				FrameStyle.tw = h.Visuelembase.Ct.aqf.GetColor( h.Visuelemswincontrols.Yc.epl.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF;
+				FrameStyle.tw = h.Visuelembase.Clients.Style.GetColor( h.Visuelemswincontrols.ElementStyleKeys.ElementControlBrightColor.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF;
 				// The frame dark shade is derived from the frame color with factor 69. Only tw and
 				// lh are set in this style, so afj keeps its earlier value.
 				FrameStyle.lh = h.Visuelembase.Fq(FrameStyle.tw, 69, GlobalContext) & 0xFFFFFFFF;
 				DisabledBrush.Background = NormalBrush.Background;
 				DisabledBrush.Foreground = NormalBrush.Background;
 				origcolor = 0xFF00F3FF;
-				PressedBrush.Background = (long)(h.Visuelembase.Ct.aqf.GetColor( h.Visuelemswincontrols.Yc.dtx.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF);
+				PressedBrush.Background = (long)(h.Visuelembase.Clients.Style.GetColor( h.Visuelemswincontrols.ElementStyleKeys.ElementControlHighlightColor.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF);
 				PressedBrush.Foreground = PressedBrush.Background;
 				// The focus color is a copy of the pressed color, taken after the pressed color is
 				// loaded. Moving this line above that load would copy the old value.
 				FocusBrush = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct) PressedBrush.__getDeepCopy(GlobalContext);
 				origcolor = 0xFFE62545;
-				HoverBrush.Background = (long)(h.Visuelembase.Ct.aqf.GetColor( h.Visuelemswincontrols.Yc.gtv.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF);
+				HoverBrush.Background = (long)(h.Visuelembase.Clients.Style.GetColor( h.Visuelemswincontrols.ElementStyleKeys.ElementAlarmFrameColor.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF);
 				HoverBrush.Foreground = HoverBrush.Background;
 			} else {
 				// colors for all other styles
 				origcolor = 0xFFFFFFFF;
-				NormalBrush.Background = (long)(h.Visuelembase.Ct.aqf.GetColor( h.Visuelemswincontrols.Yc.gtt.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF);
+				NormalBrush.Background = (long)(h.Visuelembase.Clients.Style.GetColor( h.Visuelemswincontrols.ElementStyleKeys.ElementFillColor.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF);
 				origcolor = 0xFFD4D0C8;
-				NormalBrush.Foreground = h.Visuelembase.Ct.aqf.GetColor( h.Visuelemswincontrols.Yc.gtu.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF;
-				FrameStyle.tw = h.Visuelembase.Ct.aqf.GetColor( h.Visuelemswincontrols.Yc.dtw.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF;
+				NormalBrush.Foreground = h.Visuelembase.Clients.Style.GetColor( h.Visuelemswincontrols.ElementStyleKeys.ElementFrameColor.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF;
+				FrameStyle.tw = h.Visuelembase.Clients.Style.GetColor( h.Visuelemswincontrols.ElementStyleKeys.ElementControlColor.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF;
 				// Two shades of the frame color are derived with factors 80 and 180 and used as
 				// the frame's shaded edges.
 				FrameStyle.afj = h.Visuelembase.Fq(FrameStyle.tw, 80, GlobalContext) & 0xFFFFFFFF;
 				FrameStyle.lh = h.Visuelembase.Fq(FrameStyle.tw, 180, GlobalContext) & 0xFFFFFFFF;
 				origcolor = 0xFFD4D0C8;
-				SecondaryBrush.Foreground = h.Visuelembase.Ct.aqf.GetColor( h.Visuelemswincontrols.Yc.gtu.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF;
+				SecondaryBrush.Foreground = h.Visuelembase.Clients.Style.GetColor( h.Visuelemswincontrols.ElementStyleKeys.ElementFrameColor.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF;
 				origcolor = 0xFFFFFFFF;
-				SecondaryBrush.Background = (long)(h.Visuelembase.Ct.aqf.GetColor( h.Visuelemswincontrols.Yc.gtw.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF);
-				DisabledBrush.Background = h.Visuelembase.E.apv & 0xFFFFFFFF;
-				DisabledBrush.Foreground = h.Visuelembase.E.apv & 0xFFFFFFFF;
+				SecondaryBrush.Background = (long)(h.Visuelembase.Clients.Style.GetColor( h.Visuelemswincontrols.ElementStyleKeys.ElementAlarmFillColor.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF);
+				DisabledBrush.Background = h.Visuelembase.Elements.ColorBlack & 0xFFFFFFFF;
+				DisabledBrush.Foreground = h.Visuelembase.Elements.ColorBlack & 0xFFFFFFFF;
 				// In the non-8 styles the pressed fill equals the disabled fill, so a pressed
 				// button is shown only through its frame.
 				PressedBrush = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct) DisabledBrush.__getDeepCopy(GlobalContext);
@@ -865,9 +865,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			// the element index is negative, the control still counts as ready without asking the
 			// target.
 			if (!Status.IsVisible && !Status.IsEnabled  // enable input available
-					 && (InputTarget !=  h.Visuelembase.E.yd)) { // input enabled ?
+					 && (InputTarget !=  h.Visuelembase.Elements.Null)) { // input enabled ?
 				// query input access
-				if (input !=  h.Visuelembase.E.yd && ElementInfoValue >= ((short)0)) {
+				if (input !=  h.Visuelembase.Elements.Null && ElementInfoValue >= ((short)0)) {
 					@_rt847_ret = input.GetElementInfo(ClientData, this, ElementInfoValue, GlobalContext) !=  h.Visuinputs.Fg.ali;
 				} else {
 					@_rt847_ret = true;
@@ -940,11 +940,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 				}
 				if (font_success) {
 					// font
-					TextFormat.Format = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FontStruct) h.Visuelembase.Ct.aqf.GetFont( h.Visuelemswincontrols.Yc.epj.GetString(), rg_font, null, GlobalContext);
+					TextFormat.Format = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FontStruct) h.Visuelembase.Clients.Style.GetFont( h.Visuelemswincontrols.ElementStyleKeys.FontStandard.GetString(), rg_font, null, GlobalContext);
 					if (VisuState ==  8) {
 						PELTELOR.ElreVia.ConvertedIECCode.LongWrapper colorResult = new PELTELOR.ElreVia.ConvertedIECCode.LongWrapper();
 						colorResult.value = font_defcolor;
-						font_color_long = h.Visuelembase.Ct.aqf.GetColor( h.Visuelemswincontrols.Yc.gtr.GetString(), 0xFFFFFFFF, colorResult, GlobalContext);
+						font_color_long = h.Visuelembase.Clients.Style.GetColor( h.Visuelemswincontrols.ElementStyleKeys.FontDefaultBrightColor.GetString(), 0xFFFFFFFF, colorResult, GlobalContext);
 						font_defcolor = colorResult.value;
 						font_color_dword = (long)(font_color_long & 0xFFFFFFFF);
 						// The theme color replaces the font color only when the lookup reports
@@ -958,7 +958,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 					// call.
 					font_vali = defaultAlign;
 					defaultAlign.__MOVE( __GlobalContext.HCenterAlign);
-					font_align = new  PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(h.Visuelembase.Ct.aqf.GetString(h.Visuelemswincontrols.Yc.guv.GetString(), font_vali.GetString(), null, GlobalContext));
+					font_align = new  PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(h.Visuelembase.Clients.Style.GetString(h.Visuelemswincontrols.ElementStyleKeys.SpinControlHorizontalAlignment.GetString(), font_vali.GetString(), null, GlobalContext));
 					// Horizontal alignment is kept in FontStyle as 0, 1 or 2 for left, center or
 					// right. Any other string, including a missing entry, falls back to center.
 					if (font_align.Equals((object)"LEFT")) {
@@ -969,7 +969,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 						TextFormat.FontStyle = 1;
 					}
 					defaultAlign.__MOVE( __GlobalContext.VCenterAlign);
-					font_align = new  PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(h.Visuelembase.Ct.aqf.GetString(h.Visuelemswincontrols.Yc.guw.GetString(), font_vali.GetString(), null, GlobalContext));
+					font_align = new  PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(h.Visuelembase.Clients.Style.GetString(h.Visuelemswincontrols.ElementStyleKeys.SpinControlVerticalAlignment.GetString(), font_vali.GetString(), null, GlobalContext));
 					// Vertical alignment is kept in FontSize as 0, 4 or 8 for top, center or
 					// bottom. These fields are ORed with FontStyle when drawing, so both sets of
 					// values must stay in separate bits.
@@ -992,7 +992,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 				// When this flag is set, an index of -1 is replaced by 0, which records that the
 				// control needs no extra client data. This matches GetAdditionalClientDataSize,
 				// which always returns 0.
-				if ((ClientDataIndex == -1) && h.Visuelembase.Ct.zl) {
+				if ((ClientDataIndex == -1) && h.Visuelembase.Clients.IsEnabled) {
 					ClientDataIndex = ((int)0); // client_data size is zero
 				}
 			}
@@ -1014,7 +1014,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 		bool _RetVal = false;
 			_RetVal = true;
 			// This requires Variable to be set. OnPaint calls it only after checking that.
-			if (Range.FirstRef !=  h.Visuelembase.E.yd) {
+			if (Range.FirstRef !=  h.Visuelembase.Elements.Null) {
 				// The lower limit is inclusive: a value equal to it counts as in range. With no
 				// limit attached, there is no bound on that side.
 				if (Variable.GetValue(GlobalContext) < Range.FirstRef.GetValue(GlobalContext)) {
@@ -1022,7 +1022,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 					return _RetVal;
 				}
 			}
-			if (Range.SecondRef !=  h.Visuelembase.E.yd) {
+			if (Range.SecondRef !=  h.Visuelembase.Elements.Null) {
 				if (Variable.GetValue(GlobalContext) > Range.SecondRef.GetValue(GlobalContext)) {
 					_RetVal = false;
 					return _RetVal;
@@ -1060,7 +1060,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 		bool result = false;
 		long checksum = 0;
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle clipRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
-			if (!h.Visuelembase.ald(clientIndex, h.Visuelembase.Ct.bw, GlobalContext)) { // no cleaning necessary, because last object was not on window
+			if (!h.Visuelembase.ald(clientIndex, h.Visuelembase.Clients.Counter, GlobalContext)) { // no cleaning necessary, because last object was not on window
 				return _RetVal;
 			}
 			checksum = ComputeChecksum(GlobalContext) & 0xFFFFFFFF;
@@ -1085,7 +1085,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 				ClientData.GlobalData.bx.tf(updateRect, GlobalContext);
 				// store new region element area
 				slot.Index = (long)(checksum & 0xFFFFFFFF);
-				if (slot.Handler !=  h.Visuelembase.E.yd) { // clipping region exists
+				if (slot.Handler !=  h.Visuelembase.Elements.Null) { // clipping region exists
 					// The previous rectangle is invalidated only if it differs from the new one.
 					// This way the area the element used to occupy is cleared as well.
 					if (h.Visuelembase.Ca(slot.Handler, updateRect,GlobalContext)) { // clipping region has not changed
@@ -1108,7 +1108,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			__GlobalContext h = (__GlobalContext)GlobalContext;
 		bool _RetVal = false;
 			_RetVal = true;
-			if (Range.FirstRef !=  h.Visuelembase.E.yd) {
+			if (Range.FirstRef !=  h.Visuelembase.Elements.Null) {
 				// This applies the same inclusive limits as IsValueInRange, but to a value that
 				// has not been written yet.
 				if (value < Range.FirstRef.GetValue(GlobalContext)) {
@@ -1116,7 +1116,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 					return _RetVal;
 				}
 			}
-			if (Range.SecondRef !=  h.Visuelembase.E.yd) {
+			if (Range.SecondRef !=  h.Visuelembase.Elements.Null) {
 				if (value > Range.SecondRef.GetValue(GlobalContext)) {
 					_RetVal = false;
 					return _RetVal;
@@ -1162,7 +1162,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			__GlobalContext h = (__GlobalContext)GlobalContext;
 		long @_rt527_ret = 0;
 		short vmenu_n = 0;
-		long __cs = h.Visuelembase.Cv.aay;
+		long __cs = h.Visuelembase.InputActions.aay;
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct segmentRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 		short max_n = 3;
 			if (IsBuildReady(GlobalContext)) { // provides access
@@ -1175,24 +1175,24 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 					vmenu_n++;
 					RepeatIndex = vmenu_n;
 				}
-				if (command ==  h.Visuelembase.Cv.aam) {
+				if (command ==  h.Visuelembase.InputActions.aam) {
 					// Moving forward past position 3 ends this element's navigation and clears the
 					// active segment, so focus can move on.
 					if (vmenu_n ==max_n) {
-						__cs =  h.Visuelembase.Cv.aaz & 0xFFFFFFFF;
+						__cs =  h.Visuelembase.InputActions.aaz & 0xFFFFFFFF;
 						IsRepeating = false;
 						RepeatIndex = 0;
 						ActiveSegment = ((short)-1);
 					} else {
 						vmenu_n++;
-						__cs =  h.Visuelembase.Cv.abd & 0xFFFFFFFF;
+						__cs =  h.Visuelembase.InputActions.abd & 0xFFFFFFFF;
 					}
 				} else {
-					if (command ==  h.Visuelembase.Cv.aan) {
+					if (command ==  h.Visuelembase.InputActions.aan) {
 						// Moving backward ends navigation only at position -1. RepeatIndex is
 						// otherwise set to two below vmenu_n.
 						if (vmenu_n == (short)-1) {
-							__cs =  h.Visuelembase.Cv.aaz & 0xFFFFFFFF;
+							__cs =  h.Visuelembase.InputActions.aaz & 0xFFFFFFFF;
 							IsRepeating = false;
 							RepeatIndex = 0;
 							ActiveSegment = ((short)-1);
@@ -1200,16 +1200,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 							vmenu_n--;
 							RepeatIndex = vmenu_n;
 							RepeatIndex--;
-							__cs =  h.Visuelembase.Cv.abd & 0xFFFFFFFF;
+							__cs =  h.Visuelembase.InputActions.abd & 0xFFFFFFFF;
 						}
 					} else {
 					}
 				}
 			} else {
 				// When input is not available, navigation skips this element.
-				__cs =  h.Visuelembase.Cv.aaz & 0xFFFFFFFF;
+				__cs =  h.Visuelembase.InputActions.aaz & 0xFFFFFFFF;
 			}
-			if (__cs ==  h.Visuelembase.Cv.aay || __cs ==  h.Visuelembase.Cv.abd) {
+			if (__cs ==  h.Visuelembase.InputActions.aay || __cs ==  h.Visuelembase.InputActions.abd) {
 				// Focus is placed on the part at RepeatIndex, which also becomes the active
 				// segment for BuildVisuObject. It must stay within 0 to 3, because Parts has only
 				// four entries.

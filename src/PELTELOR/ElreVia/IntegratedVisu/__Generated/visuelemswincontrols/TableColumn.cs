@@ -317,7 +317,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 		_2_rect = _0_GlobalContext.Visuelembase.Cg(this.ami.GlobalData.ahg.re(this.gww, GlobalContext), GlobalContext);
 		// Cells[0] is read only when CellCount is positive. An empty column never touches the
 		// array.
-		if ((this.Cells != _0_GlobalContext.Visuelembase.E.yd)  &&  (this.CellCount > 0)) {
+		if ((this.Cells != _0_GlobalContext.Visuelembase.Elements.Null)  &&  (this.CellCount > 0)) {
 			_0_GlobalContext.Visuelembase.Bu(_2_rect, this.Cells[0].metrics.vi, GlobalContext);
 		}
 		if (_4_ret == false) {
@@ -338,7 +338,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 		if ((((short)(0)) <= cellIndex)  &&  (cellIndex < this.CellCount)) {
 			// The text lookup part is added only when the cell has a lookup. The cell's own
 			// checksum is always added for an index in range.
-			if ((this.Cells != _0_GlobalContext.Visuelembase.E.yd)  &&  (this.Cells[cellIndex].textLookup != _0_GlobalContext.Visuelembase.E.yd)) {
+			if ((this.Cells != _0_GlobalContext.Visuelembase.Elements.Null)  &&  (this.Cells[cellIndex].textLookup != _0_GlobalContext.Visuelembase.Elements.Null)) {
 				_result = _0_GlobalContext.Visuelembase.VisuFctAddChecksum(_result, this.Cells[cellIndex].textLookup.GetChecksum(GlobalContext), GlobalContext) & 4294967295L;
 			}
 			_result = _0_GlobalContext.Visuelembase.VisuFctAddChecksum(_result, this.Cells[cellIndex].ComputeChecksum(GlobalContext), GlobalContext) & 4294967295L;
@@ -365,7 +365,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 		var _0_GlobalContext = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)GlobalContext;
 		bool _result = false;
 		short _1_iValueIdx = ((short)(0));
-		long _2_dwDrawFormat = _0_GlobalContext.Visuelembase.E.yb;
+		long _2_dwDrawFormat = _0_GlobalContext.Visuelembase.Elements.yb;
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.LookStruct _3_tDispFormat = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.LookStruct(GlobalContext);
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct _4_rect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 		short _5_iCenter = ((short)(0));
@@ -382,18 +382,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 		// For bitmap columns the draw format, colour and text state are prepared before the cell
 		// is painted. This lets the overlay below reuse them.
 		if (this.IsBitmapColumn) {
-			_7_pszCellText = _0_GlobalContext.Visuelembase.Ct.zt;
-			_8_dwTitleTextState = (long)((_0_GlobalContext.Visuelembase.E.ye & 4294967295L));
+			_7_pszCellText = _0_GlobalContext.Visuelembase.Clients.ScratchChars;
+			_8_dwTitleTextState = (long)((_0_GlobalContext.Visuelembase.Elements.ye & 4294967295L));
 			_3_tDispFormat.Color = 5L;
 			if (this.BitmapConfig.IsCaptured) {
-				_2_dwDrawFormat = (long)(((_2_dwDrawFormat | _0_GlobalContext.Visuelembase.E.yc) & 4294967295L));
+				_2_dwDrawFormat = (long)(((_2_dwDrawFormat | _0_GlobalContext.Visuelembase.Elements.yc) & 4294967295L));
 			}
 		}
 		// Only the upper bound is checked here. The slot also has to be non-negative and within
 		// the Cells array.
-		if ((_1_iValueIdx < this.CellCount)  &&  (this.Cells != _0_GlobalContext.Visuelembase.E.yd)) {
+		if ((_1_iValueIdx < this.CellCount)  &&  (this.Cells != _0_GlobalContext.Visuelembase.Elements.Null)) {
 			this.Cells[_1_iValueIdx].Paint(paintContext, GlobalContext);
-			if (this.IsBitmapColumn != false  &&  (this.Cells[_1_iValueIdx].textLookup != _0_GlobalContext.Visuelembase.E.yd)) {
+			if (this.IsBitmapColumn != false  &&  (this.Cells[_1_iValueIdx].textLookup != _0_GlobalContext.Visuelembase.Elements.Null)) {
 				_4_rect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)this.Cells[_1_iValueIdx].region.__getDeepCopy(GlobalContext);
 				// The cell's region is copied first, so shrinking it for the bitmap does not
 				// change the cell's stored region.
@@ -403,19 +403,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 				// centre of 60. The new left is max(60-20, 10) = 40 and the new right is
 				// min(60+20, 110) = 80.
 				if (this.BitmapConfig.Priority == 1) {
-					_6_iTmp = ((short)((_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apr)].vf + (_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.aps)].vf - _4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apr)].vf) / 2)));
+					_6_iTmp = ((short)((_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vf + (_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vf - _4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vf) / 2)));
 					// Both corners that share the left edge are moved together, so the rectangle
 					// stays rectangular.
-					_5_iCenter = ((System.Math.Max((short)(_6_iTmp - this.gwv / 2), (short)_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apr)].vf)));
-					_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apr)].vf = ((short)(_5_iCenter));
-					_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apu)].vf = ((short)(_5_iCenter));
-					_5_iCenter = ((System.Math.Min((short)(_6_iTmp + this.gwv / 2), (short)_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.aps)].vf)));
-					_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.aps)].vf = ((short)(_5_iCenter));
-					_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apt)].vf = ((short)(_5_iCenter));
-					_2_dwDrawFormat = (long)(((_2_dwDrawFormat | _0_GlobalContext.Visuelembase.E.xx) & 4294967295L));
+					_5_iCenter = ((System.Math.Max((short)(_6_iTmp - this.gwv / 2), (short)_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vf)));
+					_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vf = ((short)(_5_iCenter));
+					_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].vf = ((short)(_5_iCenter));
+					_5_iCenter = ((System.Math.Min((short)(_6_iTmp + this.gwv / 2), (short)_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vf)));
+					_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vf = ((short)(_5_iCenter));
+					_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.TopIndex)].vf = ((short)(_5_iCenter));
+					_2_dwDrawFormat = (long)(((_2_dwDrawFormat | _0_GlobalContext.Visuelembase.Elements.xx) & 4294967295L));
 				}
 				else {
-					_2_dwDrawFormat = (long)(((_2_dwDrawFormat | _0_GlobalContext.Visuelembase.E.xy) & 4294967295L));
+					_2_dwDrawFormat = (long)(((_2_dwDrawFormat | _0_GlobalContext.Visuelembase.Elements.xy) & 4294967295L));
 				}
 				// The lookup's buffer, text and extra state are filled in, refreshed, and then
 				// read back. The bitmap name drawn below is the text the lookup resolved, not the
@@ -462,20 +462,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 		// When gwx is set, the first row starts one row height (gwv) lower, leaving room for gwz,
 		// which is painted after the rows.
 		if (this.gwx == true) {
-			_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apr)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apr)].vg + this.gwv));
-			_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.aps)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.aps)].vg + this.gwv));
+			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vg + this.gwv));
+			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vg + this.gwv));
 		}
 		_1_i = ((short)(1));
 		// Counts rows from 1 to CellCount. Zero cells draw no rows.
 		while ((_1_i <= this.CellCount)) {
-			_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apu)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apr)].vg + this.gwv));
-			_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apt)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.aps)].vg + this.gwv));
+			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vg + this.gwv));
+			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.TopIndex)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vg + this.gwv));
 			
 			// A row that would reach past the bottom of gww is cut off at that bottom, so the last
 			// row can be shorter than gwv.
-			if (_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apu)].vg > this.gww.Entries[(_0_GlobalContext.Visuelembase.E.apu)].vg) {
-				_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apu)].vg = ((short)(this.gww.Entries[(_0_GlobalContext.Visuelembase.E.apu)].vg));
-				_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apt)].vg = ((short)(this.gww.Entries[(_0_GlobalContext.Visuelembase.E.apu)].vg));
+			if (_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].vg > this.gww.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].vg) {
+				_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].vg = ((short)(this.gww.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].vg));
+				_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.TopIndex)].vg = ((short)(this.gww.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].vg));
 			}
 			// Alternating colours are used only when gxl is set. Otherwise the colours keep their
 			// default values.
@@ -493,8 +493,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			}
 			this.ami.GlobalData.ahg.qj(_4_rect, ((short)(0)), _2_tBorderFormatToUse, _3_tColorsToUse, true, this.ami, this.ami.cb, GlobalContext);
 			// Steps down one row height for the next iteration.
-			_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apr)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.apr)].vg + this.gwv));
-			_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.aps)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.E.aps)].vg + this.gwv));
+			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vg + this.gwv));
+			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vg + this.gwv));
 			_1_i++;
 		}
 		if (this.gwx == true) {
@@ -513,7 +513,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 		bool _result = false;
 		short _1_iValueIdx = ((short)(0));
 		// Nothing happens when amk is not set or there are no cells.
-		if ((this.amk != true)  ||  (this.Cells == _0_GlobalContext.Visuelembase.E.yd)) {
+		if ((this.amk != true)  ||  (this.Cells == _0_GlobalContext.Visuelembase.Elements.Null)) {
 			return _result;
 		}
 		_1_iValueIdx = ((short)(valueIndex - firstValueIndex));
@@ -522,13 +522,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 		// corner.
 		this.Cells[_1_iValueIdx].position.vf = ((short)(0));
 		this.Cells[_1_iValueIdx].position.vg = ((short)(0));
-		this.Cells[_1_iValueIdx].position.uc = ((short)(cellRect.Entries[(_0_GlobalContext.Visuelembase.E.aps)].vf - cellRect.Entries[(_0_GlobalContext.Visuelembase.E.apr)].vf));
-		this.Cells[_1_iValueIdx].position.ud = ((short)(cellRect.Entries[(_0_GlobalContext.Visuelembase.E.apu)].vg - cellRect.Entries[(_0_GlobalContext.Visuelembase.E.apr)].vg));
+		this.Cells[_1_iValueIdx].position.uc = ((short)(cellRect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vf - cellRect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vf));
+		this.Cells[_1_iValueIdx].position.ud = ((short)(cellRect.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].vg - cellRect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vg));
 		// CellPosition is one shared transform for all cells. It is attached only for the Update
 		// call and detached afterwards, so a cell never keeps another row's offset.
 		this.Cells[_1_iValueIdx].primaryAnimation = this.CellPosition;
-		this.CellPosition.Transform.ahq.vf = ((short)(cellRect.Entries[(_0_GlobalContext.Visuelembase.E.apr)].vf));
-		this.CellPosition.Transform.ahq.vg = ((short)(cellRect.Entries[(_0_GlobalContext.Visuelembase.E.apr)].vg));
+		this.CellPosition.Transform.ahq.vf = ((short)(cellRect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vf));
+		this.CellPosition.Transform.ahq.vg = ((short)(cellRect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vg));
 		// With a template, the look, flags, bounds and text come from copies of the template. The
 		// highlight below can still override the background and the enabled state.
 		if (this.UseTemplate == true) {
@@ -542,7 +542,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			if (IsCellActive(valueIndex, GlobalContext) == true) {
 				this.Cells[_1_iValueIdx].elementValues.Color.Background = (long)(((this.gxg.gea & 4294967295L)));
 				if (this.gxg.gec == true) {
-					this.Cells[_1_iValueIdx].attributes.Enabled = _0_GlobalContext.Visuelemswincontrols.Ack.ghn;
+					this.Cells[_1_iValueIdx].attributes.Enabled = _0_GlobalContext.Visuelemswincontrols.AckSettings.ghn;
 				}
 				else {
 					this.Cells[_1_iValueIdx].attributes.Enabled = this.Template.attributes.Enabled;
@@ -565,7 +565,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			if (IsCellActive(valueIndex, GlobalContext) == true) {
 				this.Cells[_1_iValueIdx].elementValues.Color.Background = (long)(((this.gxg.gea & 4294967295L)));
 				if (this.gxg.gec == true) {
-					this.Cells[_1_iValueIdx].attributes.Enabled = _0_GlobalContext.Visuelemswincontrols.Ack.ghn;
+					this.Cells[_1_iValueIdx].attributes.Enabled = _0_GlobalContext.Visuelemswincontrols.AckSettings.ghn;
 				}
 			}
 			else {
@@ -584,7 +584,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			}
 			this.Cells[_1_iValueIdx].textStyle = this.gxd;
 			// Chooses between the two format strings using the Ct.zm flag.
-			if (_0_GlobalContext.Visuelembase.Ct.zm == true) {
+			if (_0_GlobalContext.Visuelembase.Clients.IsLoaded == true) {
 				this.Cells[_1_iValueIdx].textSource.Buffer = this.TextFormatAlt.value;
 			}
 			else {
@@ -632,7 +632,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 		bool _result = false;
 		short _1_i = ((short)(0));
 		base.Initialize(visualisation, value1, value2, value3, value4, flag, GlobalContext);
-		if (this.Cells != _0_GlobalContext.Visuelembase.E.yd) {
+		if (this.Cells != _0_GlobalContext.Visuelembase.Elements.Null) {
 			_1_i = ((short)(0));
 			while ((_1_i <= this.CellCount - 1)) {
 				this.Cells[_1_i].Initialize(visualisation, GlobalContext);
@@ -651,7 +651,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 		var _0_GlobalContext = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)GlobalContext;
 		short _result = ((short)(0));
 		if ((this.UseTemplate == true)  &&  (this.UseTextAlignmentInTitle == true)) {
-			if (this.Template.textStyle == _0_GlobalContext.Visuelembase.E.yd) {
+			if (this.Template.textStyle == _0_GlobalContext.Visuelembase.Elements.Null) {
 				_result = ((short)(1));
 			}
 			else {
@@ -675,7 +675,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 		bool _1_ret = false;
 		bool _2_retRow = false;
 		bool _3_retCol = false;
-		if (this.gxg != _0_GlobalContext.Visuelembase.E.yd) {
+		if (this.gxg != _0_GlobalContext.Visuelembase.Elements.Null) {
 			_2_retRow = (valueIndex == this.gxg.ges(GlobalContext))  &&  this.gxg.geh(GlobalContext);
 			_3_retCol = (this.gxh == this.gxg.ger(GlobalContext))  &&  this.gxg.gej(GlobalContext);
 			if ((short)(this.gxg.geb) == 1) {
@@ -715,7 +715,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 		bool _result = false;
 		short _1_i = ((short)(0));
 		base.SetClientData(clientData, GlobalContext);
-		if (this.Cells != _0_GlobalContext.Visuelembase.E.yd) {
+		if (this.Cells != _0_GlobalContext.Visuelembase.Elements.Null) {
 			_1_i = ((short)(0));
 			while ((_1_i <= this.CellCount - 1)) {
 				this.Cells[_1_i].SetClientData(clientData, GlobalContext);

@@ -408,27 +408,27 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    			// Each PendingRect point is pulled in by ScrollBarWidth plus 2, or by 1, from the
    			// copied ClientArea points. With width 20 the square is therefore about 20 by 20 next
    			// to the bars.
-   			this.PendingRect.Entries[((System.Int32) context.Visuelembase.E.apr)].X = ((System.Int16) (this.PendingRect.Entries[((System.Int32) context.Visuelembase.E.aps)].X - this.ScrollBarWidth - 2));
-   			this.PendingRect.Entries[((System.Int32) context.Visuelembase.E.apr)].Y = ((System.Int16) (this.PendingRect.Entries[((System.Int32) context.Visuelembase.E.apu)].Y - this.ScrollBarWidth - 2));
-   			this.PendingRect.Entries[((System.Int32) context.Visuelembase.E.apu)].X = this.PendingRect.Entries[((System.Int32) context.Visuelembase.E.apr)].X;
-   			this.PendingRect.Entries[((System.Int32) context.Visuelembase.E.apu)].Y = ((System.Int16) (this.PendingRect.Entries[((System.Int32) context.Visuelembase.E.apu)].Y - 1));
-   			this.PendingRect.Entries[((System.Int32) context.Visuelembase.E.aps)].X = ((System.Int16) (this.PendingRect.Entries[((System.Int32) context.Visuelembase.E.aps)].X - 1));
-   			this.PendingRect.Entries[((System.Int32) context.Visuelembase.E.aps)].Y = this.PendingRect.Entries[((System.Int32) context.Visuelembase.E.apr)].Y;
-   			this.PendingRect.Entries[((System.Int32) context.Visuelembase.E.apt)].X = ((System.Int16) (this.PendingRect.Entries[((System.Int32) context.Visuelembase.E.apt)].X - 1));
-   			this.PendingRect.Entries[((System.Int32) context.Visuelembase.E.apt)].Y = ((System.Int16) (this.PendingRect.Entries[((System.Int32) context.Visuelembase.E.apt)].Y - 1));
+   			this.PendingRect.Entries[((System.Int32) context.Visuelembase.Elements.LeftIndex)].X = ((System.Int16) (this.PendingRect.Entries[((System.Int32) context.Visuelembase.Elements.RightIndex)].X - this.ScrollBarWidth - 2));
+   			this.PendingRect.Entries[((System.Int32) context.Visuelembase.Elements.LeftIndex)].Y = ((System.Int16) (this.PendingRect.Entries[((System.Int32) context.Visuelembase.Elements.BottomIndex)].Y - this.ScrollBarWidth - 2));
+   			this.PendingRect.Entries[((System.Int32) context.Visuelembase.Elements.BottomIndex)].X = this.PendingRect.Entries[((System.Int32) context.Visuelembase.Elements.LeftIndex)].X;
+   			this.PendingRect.Entries[((System.Int32) context.Visuelembase.Elements.BottomIndex)].Y = ((System.Int16) (this.PendingRect.Entries[((System.Int32) context.Visuelembase.Elements.BottomIndex)].Y - 1));
+   			this.PendingRect.Entries[((System.Int32) context.Visuelembase.Elements.RightIndex)].X = ((System.Int16) (this.PendingRect.Entries[((System.Int32) context.Visuelembase.Elements.RightIndex)].X - 1));
+   			this.PendingRect.Entries[((System.Int32) context.Visuelembase.Elements.RightIndex)].Y = this.PendingRect.Entries[((System.Int32) context.Visuelembase.Elements.LeftIndex)].Y;
+   			this.PendingRect.Entries[((System.Int32) context.Visuelembase.Elements.TopIndex)].X = ((System.Int16) (this.PendingRect.Entries[((System.Int32) context.Visuelembase.Elements.TopIndex)].X - 1));
+   			this.PendingRect.Entries[((System.Int32) context.Visuelembase.Elements.TopIndex)].Y = ((System.Int16) (this.PendingRect.Entries[((System.Int32) context.Visuelembase.Elements.TopIndex)].Y - 1));
    		}
    		if (VerticalScrollVisible) {
    			// DisplayMode 8 places the bar flush with the area. Other modes inset it by 1 pixel
    			// and shorten it by 3 instead of 2, leaving room for the frame lines PaintGrid draws
    			// only outside mode 8.
    			if (this.DisplayMode == ((System.Int16) 8)) {
-   				this.VerticalScrollBar.bounds.Top = this.ClientArea.Entries[((System.Int32) context.Visuelembase.E.aps)].Y;
-   				this.VerticalScrollBar.bounds.Height = ((System.Int16) (this.ClientArea.Entries[((System.Int32) context.Visuelembase.E.apu)].Y - this.ClientArea.Entries[((System.Int32) context.Visuelembase.E.apr)].Y - 2));
+   				this.VerticalScrollBar.bounds.Top = this.ClientArea.Entries[((System.Int32) context.Visuelembase.Elements.RightIndex)].Y;
+   				this.VerticalScrollBar.bounds.Height = ((System.Int16) (this.ClientArea.Entries[((System.Int32) context.Visuelembase.Elements.BottomIndex)].Y - this.ClientArea.Entries[((System.Int32) context.Visuelembase.Elements.LeftIndex)].Y - 2));
    			} else {
-   				this.VerticalScrollBar.bounds.Top = ((System.Int16) (this.ClientArea.Entries[((System.Int32) context.Visuelembase.E.aps)].Y + 1));
-   				this.VerticalScrollBar.bounds.Height = ((System.Int16) (this.ClientArea.Entries[((System.Int32) context.Visuelembase.E.apu)].Y - this.ClientArea.Entries[((System.Int32) context.Visuelembase.E.apr)].Y - 3));
+   				this.VerticalScrollBar.bounds.Top = ((System.Int16) (this.ClientArea.Entries[((System.Int32) context.Visuelembase.Elements.RightIndex)].Y + 1));
+   				this.VerticalScrollBar.bounds.Height = ((System.Int16) (this.ClientArea.Entries[((System.Int32) context.Visuelembase.Elements.BottomIndex)].Y - this.ClientArea.Entries[((System.Int32) context.Visuelembase.Elements.LeftIndex)].Y - 3));
    			}
-   			this.VerticalScrollBar.bounds.Left = ((System.Int16) (this.ClientArea.Entries[((System.Int32) context.Visuelembase.E.aps)].X - this.ScrollBarWidth - 1));
+   			this.VerticalScrollBar.bounds.Left = ((System.Int16) (this.ClientArea.Entries[((System.Int32) context.Visuelembase.Elements.RightIndex)].X - this.ScrollBarWidth - 1));
    			// When the other bar is shown, the length is cut by ScrollBarWidth so the two bars do
    			// not overlap in the corner.
    			if (HorizontalScrollVisible) {
@@ -442,13 +442,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		}
    		if (HorizontalScrollVisible) {
    			if (this.DisplayMode == ((System.Int16) 8)) {
-   				this.HorizontalScrollBar.bounds.Left = this.ClientArea.Entries[((System.Int32) context.Visuelembase.E.apu)].X;
-   				this.HorizontalScrollBar.bounds.Width = ((System.Int16) (this.ClientArea.Entries[((System.Int32) context.Visuelembase.E.apt)].X - this.ClientArea.Entries[((System.Int32) context.Visuelembase.E.apu)].X - 2));
+   				this.HorizontalScrollBar.bounds.Left = this.ClientArea.Entries[((System.Int32) context.Visuelembase.Elements.BottomIndex)].X;
+   				this.HorizontalScrollBar.bounds.Width = ((System.Int16) (this.ClientArea.Entries[((System.Int32) context.Visuelembase.Elements.TopIndex)].X - this.ClientArea.Entries[((System.Int32) context.Visuelembase.Elements.BottomIndex)].X - 2));
    			} else {
-   				this.HorizontalScrollBar.bounds.Left = ((System.Int16) (this.ClientArea.Entries[((System.Int32) context.Visuelembase.E.apu)].X + 1));
-   				this.HorizontalScrollBar.bounds.Width = ((System.Int16) (this.ClientArea.Entries[((System.Int32) context.Visuelembase.E.apt)].X - this.ClientArea.Entries[((System.Int32) context.Visuelembase.E.apu)].X - 3));
+   				this.HorizontalScrollBar.bounds.Left = ((System.Int16) (this.ClientArea.Entries[((System.Int32) context.Visuelembase.Elements.BottomIndex)].X + 1));
+   				this.HorizontalScrollBar.bounds.Width = ((System.Int16) (this.ClientArea.Entries[((System.Int32) context.Visuelembase.Elements.TopIndex)].X - this.ClientArea.Entries[((System.Int32) context.Visuelembase.Elements.BottomIndex)].X - 3));
    			}
-   			this.HorizontalScrollBar.bounds.Top = ((System.Int16) (this.ClientArea.Entries[((System.Int32) context.Visuelembase.E.apu)].Y - this.ScrollBarWidth - 1));
+   			this.HorizontalScrollBar.bounds.Top = ((System.Int16) (this.ClientArea.Entries[((System.Int32) context.Visuelembase.Elements.BottomIndex)].Y - this.ScrollBarWidth - 1));
    			this.HorizontalScrollBar.bounds.Height = this.ScrollBarWidth;
    			if (VerticalScrollVisible) {
    				this.HorizontalScrollBar.bounds.Width = ((System.Int16) (this.HorizontalScrollBar.bounds.Width - this.ScrollBarWidth));
@@ -490,12 +490,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    			// skipped and never built.
    			if (((System.Int16) 0) <= row && ((System.Int16) 0) <= column) {
    				element = (PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC) this.GetElementAt (((System.Int16) (this.ViewPosition.FirstVisibleColumn + column)), row, GlobalContext);
-   				if (element != ((Object) context.Visuelembase.E.yd)) {
+   				if (element != ((Object) context.Visuelembase.Elements.Null)) {
    					if ((builder = element as PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuObjectBuilder) != null) {
    						cellArea = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.ahg.CloneShape (this.ContentArea, GlobalContext);
    						
-   						clipRect.BottomRight = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) cellArea.Entries[((System.Int32) context.Visuelembase.E.apt)].__getDeepCopy(GlobalContext);
-   						clipRect.TopLeft = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) cellArea.Entries[((System.Int32) context.Visuelembase.E.apr)].__getDeepCopy(GlobalContext);
+   						clipRect.BottomRight = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) cellArea.Entries[((System.Int32) context.Visuelembase.Elements.TopIndex)].__getDeepCopy(GlobalContext);
+   						clipRect.TopLeft = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) cellArea.Entries[((System.Int32) context.Visuelembase.Elements.LeftIndex)].__getDeepCopy(GlobalContext);
    						// The clip rectangle is widened by 1 on both axes so the last pixel row
    						// and column of the content area stay inside it.
    						clipRect.BottomRight.X = ((System.Int16) (clipRect.BottomRight.X + 1));
@@ -531,16 +531,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext context = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)GlobalContext;
    		System.Int16 result = ((System.Int16) 0);
    		System.Int16 state = ((System.Int16) 0);
-   		if (eventKind == ((System.Int64) context.Cmpvisuhandler.Fd.akg)) {
-   			state = ((System.Int16) context.Visuelemswincontrols.Ack.ghg);
-   		} else {if (eventKind == ((System.Int64) context.Cmpvisuhandler.Fd.akh)) {
-   			state = ((System.Int16) context.Visuelemswincontrols.Ack.ghk);
-   		} else {if (eventKind == ((System.Int64) context.Cmpvisuhandler.Fd.aks)) {
-   			state = ((System.Int16) context.Visuelemswincontrols.Ack.ghe);
-   		} else {if (eventKind == ((System.Int64) context.Cmpvisuhandler.Fd.akj)) {
-   			state = ((System.Int16) context.Visuelemswincontrols.Ack.ghj);
+   		if (eventKind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akg)) {
+   			state = ((System.Int16) context.Visuelemswincontrols.AckSettings.ghg);
+   		} else {if (eventKind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akh)) {
+   			state = ((System.Int16) context.Visuelemswincontrols.AckSettings.ghk);
+   		} else {if (eventKind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.aks)) {
+   			state = ((System.Int16) context.Visuelemswincontrols.AckSettings.ghe);
+   		} else {if (eventKind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akj)) {
+   			state = ((System.Int16) context.Visuelemswincontrols.AckSettings.ghj);
    		} else {
-   			state = ((System.Int16) context.Visuelemswincontrols.Ack.ghd);
+   			state = ((System.Int16) context.Visuelemswincontrols.AckSettings.ghd);
    		}}}}
    		result = ((System.Int16) state);
    		return result;
@@ -557,7 +557,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementCalculator calculator = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementCalculator(GlobalContext);
    		System.Int64 upper = ((System.Int64) 0);
    		System.Int64 lower = ((System.Int64) 0);
-   		this.FrameStyle.Background = ((System.Int64) context.Visuelembase.Ct.aqf.GetColor(context.Visuelemswincontrols.Yc.dtv.GetString(), 4292137160L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
+   		this.FrameStyle.Background = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementBackgroundColor.GetString(), 4292137160L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
    		// SelectionStyle starts as a copy of the current display style. Only its colour is
    		// replaced afterwards, and only in mode 8.
    		this.SelectionStyle = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties) this.CurrentDisplayStyle.__getDeepCopy(GlobalContext);
@@ -565,35 +565,35 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    			// GetSortOrder returns 0 in this class, so this branch is only taken when a subclass
    			// returns 1.
    			if (this.GetSortOrder(GlobalContext) == 1) {
-   				this.BackColor = ((System.Int64) context.Visuelembase.Ct.aqf.GetColor(context.Visuelemswincontrols.Yc.guh.GetString(), 4283453520L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
-   				this.VerticalScrollBar.colorPalette.afx = ((System.Int64) context.Visuelembase.Ct.aqf.GetColor(context.Visuelemswincontrols.Yc.dtw.GetString(), 4283453520L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
+   				this.BackColor = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementComboArrayBoxColor.GetString(), 4283453520L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
+   				this.VerticalScrollBar.colorPalette.afx = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementControlColor.GetString(), 4283453520L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
    				// The horizontal bar always takes the vertical bar's value so both bars look
    				// alike.
    				this.HorizontalScrollBar.colorPalette.afx = this.VerticalScrollBar.colorPalette.afx & 4294967295L;
-   				this.SelectedColor = ((System.Int64) context.Visuelembase.Ct.aqf.GetColor(context.Visuelemswincontrols.Yc.gui.GetString(), 4293322470L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
-   				this.FocusColor = ((System.Int64) context.Visuelembase.Ct.aqf.GetColor(context.Visuelemswincontrols.Yc.guj.GetString(), 4290690750L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
-   				this.TextColor = ((System.Int64) context.Visuelembase.Ct.aqf.GetColor(context.Visuelemswincontrols.Yc.gul.GetString(), 4294967295L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
+   				this.SelectedColor = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementComboArrayListFirstColor.GetString(), 4293322470L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
+   				this.FocusColor = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementComboArrayListSecondColor.GetString(), 4290690750L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
+   				this.TextColor = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementComboArrayGridColor.GetString(), 4294967295L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
    				this.FrameStyle.Foreground = this.FrameStyle.Background & 4294967295L;
    			} else {
-   				this.BackColor = ((System.Int64) context.Visuelembase.Ct.aqf.GetColor(context.Visuelemswincontrols.Yc.gud.GetString(), 4283453520L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
-   				this.VerticalScrollBar.colorPalette.afx = ((System.Int64) context.Visuelembase.Ct.aqf.GetColor(context.Visuelemswincontrols.Yc.dtw.GetString(), 4283453520L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
+   				this.BackColor = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementTableColumnHeaderColor.GetString(), 4283453520L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
+   				this.VerticalScrollBar.colorPalette.afx = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementControlColor.GetString(), 4283453520L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
    				this.HorizontalScrollBar.colorPalette.afx = this.VerticalScrollBar.colorPalette.afx & 4294967295L;
-   				this.SelectedColor = ((System.Int64) context.Visuelembase.Ct.aqf.GetColor(context.Visuelemswincontrols.Yc.gue.GetString(), 4293322470L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
-   				this.FocusColor = ((System.Int64) context.Visuelembase.Ct.aqf.GetColor(context.Visuelemswincontrols.Yc.guf.GetString(), 4290690750L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
-   				this.TextColor = ((System.Int64) context.Visuelembase.Ct.aqf.GetColor(context.Visuelemswincontrols.Yc.gug.GetString(), 4294967295L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
+   				this.SelectedColor = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementTableRowsFirstColor.GetString(), 4293322470L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
+   				this.FocusColor = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementTableRowsSecondColor.GetString(), 4290690750L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
+   				this.TextColor = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementTableGridColor.GetString(), 4294967295L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
    				this.FrameStyle.Foreground = this.TextColor & 4294967295L;
    			}
-   			this.SelectionStyle.Format.Color = ((System.Int64) context.Visuelembase.Ct.aqf.GetColor(context.Visuelemswincontrols.Yc.gtr.GetString(), 4294967295L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
+   			this.SelectionStyle.Format.Color = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.FontDefaultBrightColor.GetString(), 4294967295L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
    		}
    		 else {
    			// Outside mode 8 only the background is read, and both scroll bars reuse it. Selected,
    			// focus and text colours keep their previous values.
-   			this.BackColor = ((System.Int64) context.Visuelembase.Ct.aqf.GetColor(context.Visuelemswincontrols.Yc.dtw.GetString(), 4292137160L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
+   			this.BackColor = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementControlColor.GetString(), 4292137160L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
    			this.VerticalScrollBar.colorPalette.afx = this.BackColor & 4294967295L;
    			this.HorizontalScrollBar.colorPalette.afx = this.BackColor & 4294967295L;
    		}
-   		this.CornerColor = ((System.Int64) context.Visuelembase.Ct.aqf.GetColor(context.Visuelemswincontrols.Yc.dtv.GetString(), context.Visuelembase.E.apx, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
-   		this.FrameColor = ((System.Int64) context.Visuelembase.Ct.aqf.GetColor(context.Visuelemswincontrols.Yc.gtu.GetString(), context.Visuelembase.E.apy, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
+   		this.CornerColor = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementBackgroundColor.GetString(), context.Visuelembase.Elements.ColorLightGray, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
+   		this.FrameColor = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementFrameColor.GetString(), context.Visuelembase.Elements.ColorGray, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
    		
    		// The two shadow colours are derived from FrameColor by the calculator. They must be
    		// recomputed whenever FrameColor changes, or the 3D frame drawn by PaintGrid goes out of
@@ -604,8 +604,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		lower = calculator.LowerResult;
    		this.ShadowDarkColor = ((System.Int64) lower) & 4294967295L;
    		this.ShadowLightColor = ((System.Int64) upper) & 4294967295L;
-   		this.LineColor = ((System.Int64) context.Visuelembase.E.apw) & 4294967295L;
-   		this.GridColor = ((System.Int64) context.Visuelembase.Ct.aqf.GetColor(context.Visuelemswincontrols.Yc.gtt.GetString(), context.Visuelembase.E.apw, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
+   		this.LineColor = ((System.Int64) context.Visuelembase.Elements.ColorWhite) & 4294967295L;
+   		this.GridColor = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementFillColor.GetString(), context.Visuelembase.Elements.ColorWhite, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
    	}
    	
    	/// <summary>
@@ -769,7 +769,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		// Available width is the ClientArea span minus any row header frame, minus the vertical
    		// bar if one is shown. GetPagedRowCount and GetRowsFromFirst use the same rule, so the
    		// three stay consistent.
-   		availableWidth = ((System.Int16) (this.ClientArea.Entries[((System.Int32) context.Visuelembase.E.aps)].X - this.ClientArea.Entries[((System.Int32) context.Visuelembase.E.apr)].X));
+   		availableWidth = ((System.Int16) (this.ClientArea.Entries[((System.Int32) context.Visuelembase.Elements.RightIndex)].X - this.ClientArea.Entries[((System.Int32) context.Visuelembase.Elements.LeftIndex)].X));
    		if (this.HasRowHeader (GlobalContext) != false) {
    			if (this.HasPageFrame (GlobalContext) != false) {
    				availableWidth = ((System.Int16) (availableWidth - this.GetFrameWidth (GlobalContext)));
@@ -826,13 +826,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		System.Int16 right = ((System.Int16) 0);
    		// Only the event kind handled as a press here triggers header selection. The other kinds
    		// return false.
-   		if (this.HasRowHeader (GlobalContext) != false && eventKind == ((System.Int64) context.Cmpvisuhandler.Fd.akg)) {
+   		if (this.HasRowHeader (GlobalContext) != false && eventKind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akg)) {
    			if (this.HasPageFrame (GlobalContext) != false) {
    				header = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.VisuFbElemButton) this.CreateSnapshot (GlobalContext);
    			}
    			headerArea = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) header.Area.__getDeepCopy(GlobalContext);
-   			left = ((System.Int16) headerArea.Entries[((System.Int32) context.Visuelembase.E.apr)].X);
-   			right = ((System.Int16) headerArea.Entries[((System.Int32) context.Visuelembase.E.aps)].X);
+   			left = ((System.Int16) headerArea.Entries[((System.Int32) context.Visuelembase.Elements.LeftIndex)].X);
+   			right = ((System.Int16) headerArea.Entries[((System.Int32) context.Visuelembase.Elements.RightIndex)].X);
    			// The hit test uses the transformed X against the header's horizontal extent.
    			if (left <= transformedPoint.X && transformedPoint.X <= right) {
    				found = false;
@@ -843,7 +843,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    							found = true;
    							this.ViewPosition.ColumnCount = ((System.Int16) index);
    							this.SelectCellByRow (true, ((System.Int16) index), GlobalContext);
-   							this.SelectRow (false, ((System.Int16) context.Visuelemswincontrols.Ack.ghm), GlobalContext);
+   							this.SelectRow (false, ((System.Int16) context.Visuelemswincontrols.AckSettings.ghm), GlobalContext);
    						} else {
    							index = ((System.Int16) (index + 1));
    						}
@@ -913,13 +913,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		System.Int16 visibleRows = ((System.Int16) 0);
    		// HasNoTools is true only when the right renderer, state renderer and label are all
    		// absent. Update and GetUpdateRects skip all dynamic work in that case.
-   		if (this.RightRenderer != ((Object) context.Visuelembase.E.yd) || this.StateRenderer != ((Object) context.Visuelembase.E.yd) || this.LabelElement != ((Object) context.Visuelembase.E.yd)) {
+   		if (this.RightRenderer != ((Object) context.Visuelembase.Elements.Null) || this.StateRenderer != ((Object) context.Visuelembase.Elements.Null) || this.LabelElement != ((Object) context.Visuelembase.Elements.Null)) {
    			this.HasNoTools = false;
    		} else {
    			this.HasNoTools = true;
    		}
    		this.VerticalScrollBar.SetStaticState (GlobalContext);
-   		hasCallHandler = !(this.ElementCallHandler == ((Object) context.Visuelembase.E.yd));
+   		hasCallHandler = !(this.ElementCallHandler == ((Object) context.Visuelembase.Elements.Null));
    		if (!hasCallHandler) {
    			PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper visibleRowsWrapper = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper(((System.Int16) 0));
    			this.ComputeScrollPosition (visibleRowsWrapper, GlobalContext);
@@ -1006,13 +1006,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    					}
    					element = (PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC) this.GetElementAt (((System.Int16) (this.ViewPosition.FirstVisibleColumn + column)), row, GlobalContext);
    					context.Visuelembase.Bq(this.ClientData, targetState, (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) element.GetSurroundingRect(GlobalContext), cellIndex, cellIndex, ((System.Int16) (level + 1)), GlobalContext);
-   					result = ((System.Int64) context.Visuelembase.Cv.aay) & 4294967295L;
+   					result = ((System.Int64) context.Visuelembase.InputActions.aay) & 4294967295L;
    				}
    			} else {
-   				result = ((System.Int64) context.Visuelembase.Cv.aaz) & 4294967295L;
+   				result = ((System.Int64) context.Visuelembase.InputActions.aaz) & 4294967295L;
    			}
    		} else {
-   			result = ((System.Int64) context.Visuelembase.Cv.aaz) & 4294967295L;
+   			result = ((System.Int64) context.Visuelembase.InputActions.aaz) & 4294967295L;
    		}
    		return result;
    	}
@@ -1035,17 +1035,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		context.Visuelembase.Cq (topLeft, bottomRight, this.ClientArea, GlobalContext);
    		// ContentArea starts as a copy, so adjusting it never moves ClientArea.
    		this.ContentArea = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientArea.__getDeepCopy(GlobalContext);
-   		this.ContentArea.Entries[((System.Int32) context.Visuelembase.E.apr)].X = ((System.Int16) (this.ContentArea.Entries[((System.Int32) context.Visuelembase.E.apr)].X + 1));
-   		this.ContentArea.Entries[((System.Int32) context.Visuelembase.E.apr)].Y = ((System.Int16) (this.ContentArea.Entries[((System.Int32) context.Visuelembase.E.apr)].Y + 1));
-   		this.ContentArea.Entries[((System.Int32) context.Visuelembase.E.aps)].X = ((System.Int16) (this.ContentArea.Entries[((System.Int32) context.Visuelembase.E.aps)].X - 2));
-   		this.ContentArea.Entries[((System.Int32) context.Visuelembase.E.aps)].Y = ((System.Int16) (this.ContentArea.Entries[((System.Int32) context.Visuelembase.E.aps)].Y + 1));
-   		this.ContentArea.Entries[((System.Int32) context.Visuelembase.E.apt)].X = ((System.Int16) (this.ContentArea.Entries[((System.Int32) context.Visuelembase.E.apt)].X - 2));
-   		this.ContentArea.Entries[((System.Int32) context.Visuelembase.E.apt)].Y = ((System.Int16) (this.ContentArea.Entries[((System.Int32) context.Visuelembase.E.apt)].Y - 2));
-   		this.ContentArea.Entries[((System.Int32) context.Visuelembase.E.apu)].X = ((System.Int16) (this.ContentArea.Entries[((System.Int32) context.Visuelembase.E.apu)].X + 1));
-   		this.ContentArea.Entries[((System.Int32) context.Visuelembase.E.apu)].Y = ((System.Int16) (this.ContentArea.Entries[((System.Int32) context.Visuelembase.E.apu)].Y - 2));
+   		this.ContentArea.Entries[((System.Int32) context.Visuelembase.Elements.LeftIndex)].X = ((System.Int16) (this.ContentArea.Entries[((System.Int32) context.Visuelembase.Elements.LeftIndex)].X + 1));
+   		this.ContentArea.Entries[((System.Int32) context.Visuelembase.Elements.LeftIndex)].Y = ((System.Int16) (this.ContentArea.Entries[((System.Int32) context.Visuelembase.Elements.LeftIndex)].Y + 1));
+   		this.ContentArea.Entries[((System.Int32) context.Visuelembase.Elements.RightIndex)].X = ((System.Int16) (this.ContentArea.Entries[((System.Int32) context.Visuelembase.Elements.RightIndex)].X - 2));
+   		this.ContentArea.Entries[((System.Int32) context.Visuelembase.Elements.RightIndex)].Y = ((System.Int16) (this.ContentArea.Entries[((System.Int32) context.Visuelembase.Elements.RightIndex)].Y + 1));
+   		this.ContentArea.Entries[((System.Int32) context.Visuelembase.Elements.TopIndex)].X = ((System.Int16) (this.ContentArea.Entries[((System.Int32) context.Visuelembase.Elements.TopIndex)].X - 2));
+   		this.ContentArea.Entries[((System.Int32) context.Visuelembase.Elements.TopIndex)].Y = ((System.Int16) (this.ContentArea.Entries[((System.Int32) context.Visuelembase.Elements.TopIndex)].Y - 2));
+   		this.ContentArea.Entries[((System.Int32) context.Visuelembase.Elements.BottomIndex)].X = ((System.Int16) (this.ContentArea.Entries[((System.Int32) context.Visuelembase.Elements.BottomIndex)].X + 1));
+   		this.ContentArea.Entries[((System.Int32) context.Visuelembase.Elements.BottomIndex)].Y = ((System.Int16) (this.ContentArea.Entries[((System.Int32) context.Visuelembase.Elements.BottomIndex)].Y - 2));
    		this.RowArea = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientArea.__getDeepCopy(GlobalContext);
-   		this.RowArea.Entries[((System.Int32) context.Visuelembase.E.apt)].Y = ((System.Int16) (this.RowArea.Entries[((System.Int32) context.Visuelembase.E.apt)].Y + 1));
-   		this.RowArea.Entries[((System.Int32) context.Visuelembase.E.apu)].Y = ((System.Int16) (this.RowArea.Entries[((System.Int32) context.Visuelembase.E.apu)].Y + 1));
+   		this.RowArea.Entries[((System.Int32) context.Visuelembase.Elements.TopIndex)].Y = ((System.Int16) (this.RowArea.Entries[((System.Int32) context.Visuelembase.Elements.TopIndex)].Y + 1));
+   		this.RowArea.Entries[((System.Int32) context.Visuelembase.Elements.BottomIndex)].Y = ((System.Int16) (this.RowArea.Entries[((System.Int32) context.Visuelembase.Elements.BottomIndex)].Y + 1));
    		// RefreshAll must run before RecalculatePageSize, because the page size reads
    		// VerticalScrollVisible, which RefreshAll sets.
    		this.RefreshAll (GlobalContext);
@@ -1053,11 +1053,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		// Set when a scroll bar is shown but two bar widths do not fit the element. Example: width
    		// 20 and height 35 gives 40 > 35. Paint then only fills the content area and returns.
    		this.HasPendingDraw = (((this.HorizontalScrollVisible || this.VerticalScrollVisible)) && ((2 * this.ScrollBarWidth > this.Bounds.Height || 2 * this.ScrollBarWidth > this.Bounds.Width)));
-   		if (context.Visuelembase.Ct.zl && this.IsEnabled (GlobalContext)) {
+   		if (context.Visuelembase.Clients.IsEnabled && this.IsEnabled (GlobalContext)) {
    			// Asks the call handler for data up to the last row implied by RowOffset and the
    			// column count.
    			this.ElementCallData.Row = ((System.Int16) (this.RowOffset + this.GetColumnCount (((System.Int16) 0), GlobalContext) - 1));
-   			this.ElementCallData.CallType = ((System.Int16) context.Visuelemswincontrols.Ack.ghb);
+   			this.ElementCallData.CallType = ((System.Int16) context.Visuelemswincontrols.AckSettings.ghb);
    			this.ElementCallHandler.ElementCall ((PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC) this, this.Visualisation, (System.Object) this.ElementCallData, GlobalContext);
    		}
    	}
@@ -1075,7 +1075,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		System.Int64 unusedValue = ((System.Int64) 0);
    		System.Int16 providedValue = ((System.Int16) 0);
    		this.PrepareUpdate (GlobalContext);
-   		if (this.ValueProvider != ((Object) context.Visuelembase.E.yd) && this.IsEnabled (GlobalContext)) {
+   		if (this.ValueProvider != ((Object) context.Visuelembase.Elements.Null) && this.IsEnabled (GlobalContext)) {
    			providedValue = ((System.Int16) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT ((System.Single) this.ValueProvider.GetValue(GlobalContext)));
    			// Limit = min(MaxColumnCount, provided - RowOffset + 1). Example: provided 12, offset
    			// 3, max 20 gives 10.
@@ -1107,7 +1107,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		this.FrameState.BorderColor = ((System.Int64) this.ClientStyle.Mode) & 4294967295L;
    		this.FrameState.FillColor = ((System.Int64) this.ClientStyle.Priority) & 4294967295L;
    		if (this.HasNoTools == false) {
-   			if (this.StateRenderer != ((Object) context.Visuelembase.E.yd)) {
+   			if (this.StateRenderer != ((Object) context.Visuelembase.Elements.Null)) {
    				// The renderer works on a shared reference and the result is copied back, so
    				// CurrentState never aliases the renderer's target after this point.
    				this.StateRenderer.Target = this.CurrentState;
@@ -1115,21 +1115,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    				this.CurrentState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct) this.StateRenderer.Target.__getDeepCopy(GlobalContext);
    			}
    			if (this.CurrentState.IsVisible == false) {
-   				if (this.ElementCallHandler != ((Object) context.Visuelembase.E.yd)) {
-   					if (this.ViewPosition != ((Object) context.Visuelembase.E.yd)) {
+   				if (this.ElementCallHandler != ((Object) context.Visuelembase.Elements.Null)) {
+   					if (this.ViewPosition != ((Object) context.Visuelembase.Elements.Null)) {
    						// Saves the first visible row before the handler call so the handler can
    						// read it through this field.
    						this.FirstColumnSaved = ((System.Int16) this.ViewPosition.FirstVisibleRow);
    					}
-   					this.ElementCallData.CallType = ((System.Int16) context.Visuelemswincontrols.Ack.ggv);
+   					this.ElementCallData.CallType = ((System.Int16) context.Visuelemswincontrols.AckSettings.ggv);
    					this.ElementCallHandler.ElementCall ((PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC) this, this.Visualisation, (System.Object) this.ElementCallData, GlobalContext);
    				}
-   				if (this.RightRenderer != ((Object) context.Visuelembase.E.yd)) {
+   				if (this.RightRenderer != ((Object) context.Visuelembase.Elements.Null)) {
    					this.RightRenderer.Snapshot = this.FrameState;
    					this.RightRenderer.Commit (GlobalContext);
    					this.FrameState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct) this.RightRenderer.Snapshot.__getDeepCopy(GlobalContext);
    				}
-   				if (this.LeftRenderer != ((Object) context.Visuelembase.E.yd)) {
+   				if (this.LeftRenderer != ((Object) context.Visuelembase.Elements.Null)) {
    					this.LeftRenderer.cv = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct) this.ColorStyle.Border.__getDeepCopy(GlobalContext);
    					this.LeftRenderer.cx = this.FrameStyle;
    					this.LeftRenderer.alb (GlobalContext);
@@ -1222,7 +1222,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		System.Int16 index = ((System.Int16) 0);
    		System.Int16 count = ((System.Int16) 0);
    		System.Int16 visibleCount = ((System.Int16) 0);
-   		availableWidth = ((System.Int16) (this.ClientArea.Entries[((System.Int32) context.Visuelembase.E.aps)].X - this.ClientArea.Entries[((System.Int32) context.Visuelembase.E.apr)].X));
+   		availableWidth = ((System.Int16) (this.ClientArea.Entries[((System.Int32) context.Visuelembase.Elements.RightIndex)].X - this.ClientArea.Entries[((System.Int32) context.Visuelembase.Elements.LeftIndex)].X));
    		if (this.HasRowHeader (GlobalContext) != false) {
    			if (this.HasPageFrame (GlobalContext) != false) {
    				availableWidth = ((System.Int16) (availableWidth - this.GetFrameWidth (GlobalContext)));
@@ -1278,7 +1278,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		System.Int16 index = ((System.Int16) 0);
    		System.Int16 count = ((System.Int16) 0);
    		System.Int16 visibleCount = ((System.Int16) 0);
-   		availableWidth = ((System.Int16) (this.ClientArea.Entries[((System.Int32) context.Visuelembase.E.aps)].X - this.ClientArea.Entries[((System.Int32) context.Visuelembase.E.apr)].X));
+   		availableWidth = ((System.Int16) (this.ClientArea.Entries[((System.Int32) context.Visuelembase.Elements.RightIndex)].X - this.ClientArea.Entries[((System.Int32) context.Visuelembase.Elements.LeftIndex)].X));
    		if (this.HasRowHeader (GlobalContext) != false) {
    			if (this.HasPageFrame (GlobalContext) != false) {
    				availableWidth = ((System.Int16) (availableWidth - this.GetFrameWidth (GlobalContext)));
@@ -1427,13 +1427,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		System.Int64 verticalChecksum = ((System.Int64) 0);
    		if (this.HasNoTools == false) {
    			// Clients that the shared check rejects get no update here.
-   			if (context.Visuelembase.ald (clientId, context.Visuelembase.Ct.bw, GlobalContext) == false) {
+   			if (context.Visuelembase.ald (clientId, context.Visuelembase.Clients.Counter, GlobalContext) == false) {
    				return result;
    			}
    			if (this.ClientData.GlobalData.ahg.ClipToRegion (clipRect, GlobalContext) != false) {
    				clipped = true;
    			}
-   			if (this.ElementCallHandler != ((Object) context.Visuelembase.E.yd) && this.GetRowCount (GlobalContext) > ((System.Int16) 0) && context.Visuelembase.Ct.zl != false) {
+   			if (this.ElementCallHandler != ((Object) context.Visuelembase.Elements.Null) && this.GetRowCount (GlobalContext) > ((System.Int16) 0) && context.Visuelembase.Clients.IsEnabled != false) {
    				horizontalChecksum = ((System.Int64) this.HorizontalScrollBar.ComputeChecksum (GlobalContext)) & 4294967295L;
    				verticalChecksum = ((System.Int64) this.VerticalScrollBar.ComputeChecksum (GlobalContext)) & 4294967295L;
    				// A change in the horizontal checksum or the first visible column clears
@@ -1532,22 +1532,22 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		System.Int16 result = ((System.Int16) 0);
    		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = this.InputElement;
    		System.Boolean inputHandled = false;
-   		if (input != ((Object) context.Visuelembase.E.yd) && this.ElementIndex >= ((System.Int32) 0)) {
+   		if (input != ((Object) context.Visuelembase.Elements.Null) && this.ElementIndex >= ((System.Int32) 0)) {
    			inputHandled = (input.GetElementInfo (this.ClientData, (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuObjectBuilder) this, this.ElementIndex, GlobalContext) == ((System.Int16) context.Visuinputs.Fg.ali));
    		}
-   		if (context.Visuelembase.Cs.bjf == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info).RequestedInfo) {
+   		if (context.Visuelembase.ElementInfo2.bjf == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info).RequestedInfo) {
    			((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info).aff = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD (this.CurrentState.IsEnabled) & 4294967295L;
-   			result = ((System.Int16) context.Visuelembase.Cs.zf);
+   			result = ((System.Int16) context.Visuelembase.ElementInfo2.zf);
    			return result;
    		} else {
    			PELTELOR.ElreVia.ConvertedIECCode.IntWrapper elementIndexWrapper = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper(this.ElementIndex);
    			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry geometry = this.Bounds;
-   			System.Int16 infoResult = ((System.Int16) context.Visuelembase.Bl ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info, this.CurrentState.IsVisible, this.CurrentState.IsEnabled, (this.InputElement != ((Object) context.Visuelembase.E.yd)) && inputHandled == (false), elementIndexWrapper, geometry, GlobalContext));
+   			System.Int16 infoResult = ((System.Int16) context.Visuelembase.Bl ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info, this.CurrentState.IsVisible, this.CurrentState.IsEnabled, (this.InputElement != ((Object) context.Visuelembase.Elements.Null)) && inputHandled == (false), elementIndexWrapper, geometry, GlobalContext));
    			this.ElementIndex = ((System.Int32) elementIndexWrapper.value);
    			result = ((System.Int16) infoResult);
    			// Runs after ElementIndex has been written back, so RecalculateLayout sees the new
    			// geometry.
-   			if (context.Visuelembase.Cs.zd == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info).RequestedInfo) {
+   			if (context.Visuelembase.ElementInfo2.zd == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info).RequestedInfo) {
    				this.RecalculateLayout (GlobalContext);
    			}
    			return result;
@@ -1593,7 +1593,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		// With no sortable columns the two sentinels differ (32767 and -32768), so the page size
    		// keeps its previous value.
    		if (minimumSize == maximumSize) {
-   			availableWidth = ((System.Int16) (this.ClientArea.Entries[((System.Int32) context.Visuelembase.E.aps)].X - this.ClientArea.Entries[((System.Int32) context.Visuelembase.E.apr)].X));
+   			availableWidth = ((System.Int16) (this.ClientArea.Entries[((System.Int32) context.Visuelembase.Elements.RightIndex)].X - this.ClientArea.Entries[((System.Int32) context.Visuelembase.Elements.LeftIndex)].X));
    			if (this.VerticalScrollVisible != false) {
    				availableWidth = ((System.Int16) (availableWidth - this.ScrollBarWidth));
    			}
@@ -1637,9 +1637,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		System.Int16 unloadStart = ((System.Int16) 0);
    		System.Int16 unloadEnd = ((System.Int16) 0);
    		if (!(this.LastState.FirstVisibleRow == this.ViewPosition.FirstVisibleRow)) {
-   			if (this.ElementCallHandler != ((Object) context.Visuelembase.E.yd)) {
+   			if (this.ElementCallHandler != ((Object) context.Visuelembase.Elements.Null)) {
    				this.ElementCallData.StartRow = ((System.Int16) this.ViewPosition.FirstVisibleRow);
-   				this.ElementCallData.CallType = ((System.Int16) context.Visuelemswincontrols.Ack.gha);
+   				this.ElementCallData.CallType = ((System.Int16) context.Visuelemswincontrols.AckSettings.gha);
    				this.ElementCallHandler.ElementCall ((PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC) this, this.Visualisation, (System.Object) this.ElementCallData, GlobalContext);
    			}
    			if (this.GetRowCount (GlobalContext) > ((System.Int16) 0) && this.IsEnabled (GlobalContext) != false) {
@@ -1668,8 +1668,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    				loadStart = ((System.Int16) this.ViewPosition.FirstVisibleRow);
    				loadEnd = ((System.Int16) ((System.Int16) (this.LastState.FirstVisibleRow - 1)));
    			}}}
-   			if (this.ElementCallHandler != ((Object) context.Visuelembase.E.yd)) {
-   				this.ElementCallData.CallType = ((System.Int16) context.Visuelemswincontrols.Ack.ggz);
+   			if (this.ElementCallHandler != ((Object) context.Visuelembase.Elements.Null)) {
+   				this.ElementCallData.CallType = ((System.Int16) context.Visuelemswincontrols.AckSettings.ggz);
    				// The unload call is skipped on the first load, because there is no earlier
    				// window.
    				if (!(this.LastState.FirstVisibleRow < ((System.Int16) 0))) {
@@ -1702,29 +1702,29 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct area = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
    		PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC verticalBar = null;
    		PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC horizontalBar = null;
-   		if (inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.Fd.akg) || false) {
+   		if (inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akg) || false) {
    			this.LastState.ItemCount = ((System.Int16) point.X);
    			this.LastState.SelectedIndex = ((System.Int16) point.Y);
    		}
    		 else {
-   			if (inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.Fd.akj) || false) {
+   			if (inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akj) || false) {
    				// The stored press position is cleared unless the last state code and position
    				// match the current point.
-   				if (!(this.LastState.DefaultLimit == ((System.Int16) context.Visuelemswincontrols.Ack.ghg) && this.LastState.ItemCount == ((System.Int16) point.X) && this.LastState.SelectedIndex == ((System.Int16) point.Y))) {
+   				if (!(this.LastState.DefaultLimit == ((System.Int16) context.Visuelemswincontrols.AckSettings.ghg) && this.LastState.ItemCount == ((System.Int16) point.X) && this.LastState.SelectedIndex == ((System.Int16) point.Y))) {
    					this.LastState.ItemCount = ((System.Int16) 0);
    					this.LastState.SelectedIndex = ((System.Int16) 0);
    				}
    			}
    		}
-   		if (inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.Fd.akl) || false) {
+   		if (inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akl) || false) {
    			point.X = ((System.Int16) this.LastState.ItemCount);
    			point.Y = ((System.Int16) this.LastState.SelectedIndex);
    			transformedPoint.__MOVE (this.ClientData.GlobalData.ahg.TransformPoint (point, GlobalContext), GlobalContext);
    			// This event kind is replayed at the stored press position and then handled as a
    			// different kind by all later code in this call.
-   			inputEvent.Kind = ((System.UInt32) context.Cmpvisuhandler.Fd.akh) & 4294967295L;
+   			inputEvent.Kind = ((System.UInt32) context.Cmpvisuhandler.HandlerConstants.akh) & 4294967295L;
    		}
-   		if (inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.Fd.akj) || false) {
+   		if (inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akj) || false) {
    			this.LastState.HeaderHeight = ((System.Int16) point.X);
    			this.LastState.RowHeight = ((System.Int16) point.Y);
    		}
@@ -1735,7 +1735,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    			return result;
    		}
    		// Capture starts for events inside the area of any kind other than a press.
-   		if (context.Visuelembase.Cl (point, area, GlobalContext) && inputEvent.Kind != ((System.Int64) context.Cmpvisuhandler.Fd.akg) || false) {
+   		if (context.Visuelembase.Cl (point, area, GlobalContext) && inputEvent.Kind != ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akg) || false) {
    			this.ClientData.InputData.bnh.blv (this, (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) inputEvent, GlobalContext);
    			this.ClientData.InputData.bni.bme (this, (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) inputEvent, GlobalContext);
    			this.InputCaptured = true;
@@ -1822,11 +1822,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct headerArea = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
    		System.Int16 top = ((System.Int16) 0);
    		System.Int16 bottom = ((System.Int16) 0);
-   		if (this.HasHeaderRow (GlobalContext) != false && eventKind == ((System.Int64) context.Cmpvisuhandler.Fd.akg)) {
+   		if (this.HasHeaderRow (GlobalContext) != false && eventKind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akg)) {
    			header = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.VisuFbElemButton) this.GetColumnBounds (this.ViewPosition.FirstVisibleColumn, GlobalContext);
    			headerArea = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) header.Area.__getDeepCopy(GlobalContext);
-   			top = ((System.Int16) headerArea.Entries[((System.Int32) context.Visuelembase.E.apr)].Y);
-   			bottom = ((System.Int16) headerArea.Entries[((System.Int32) context.Visuelembase.E.apu)].Y);
+   			top = ((System.Int16) headerArea.Entries[((System.Int32) context.Visuelembase.Elements.LeftIndex)].Y);
+   			bottom = ((System.Int16) headerArea.Entries[((System.Int32) context.Visuelembase.Elements.BottomIndex)].Y);
    			if (top <= transformedPoint.Y && transformedPoint.Y <= bottom) {
    				index = ((System.Int16) this.ViewPosition.FirstVisibleColumn);
    				limit = ((System.Int16) this.GetVisibleRowCount (GlobalContext));
@@ -1835,7 +1835,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    						found = true;
    						this.ViewPosition.RowCount = ((System.Int16) index);
    						this.SelectRow (true, ((System.Int16) index), GlobalContext);
-   						this.SelectCellByRow (false, ((System.Int16) context.Visuelemswincontrols.Ack.ghl), GlobalContext);
+   						this.SelectCellByRow (false, ((System.Int16) context.Visuelemswincontrols.AckSettings.ghl), GlobalContext);
    					} else {
    						index = ((System.Int16) (index + 1));
    					}
@@ -1915,16 +1915,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		System.Boolean sendEvent = true;
    		// Requires CurrentState.IsEnabled == false, following the inverted flag convention used
    		// throughout this class.
-   		if (this.ElementCallHandler != ((Object) context.Visuelembase.E.yd) && column != ((System.Int16) context.Visuelemswincontrols.Ack.ghm) && row != ((System.Int16) context.Visuelemswincontrols.Ack.ghl) && this.CurrentState.IsEnabled == false) {
+   		if (this.ElementCallHandler != ((Object) context.Visuelembase.Elements.Null) && column != ((System.Int16) context.Visuelemswincontrols.AckSettings.ghm) && row != ((System.Int16) context.Visuelemswincontrols.AckSettings.ghl) && this.CurrentState.IsEnabled == false) {
    			if (this.HasCellValue (column, row, GlobalContext)) {
    				sendEvent = !(this.IsCellSelected (column, row, GlobalContext));
    			}
    			if (sendEvent != false) {
-   				this.ElementCallData.CallType = ((System.Int16) context.Visuelemswincontrols.Ack.ggy);
+   				this.ElementCallData.CallType = ((System.Int16) context.Visuelemswincontrols.AckSettings.ggy);
    				this.ElementCallData.Column = ((System.Int16) column);
    				this.ElementCallData.Row = ((System.Int16) row);
    				this.ElementCallData.MethodId = ((System.Int16) methodId);
-   				if (this.ViewPosition != ((Object) context.Visuelembase.E.yd)) {
+   				if (this.ViewPosition != ((Object) context.Visuelembase.Elements.Null)) {
    					this.FirstColumnSaved = ((System.Int16) this.ViewPosition.FirstVisibleRow);
    				}
    				this.ElementCallHandler.ElementCall ((PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC) this, this.Visualisation, (System.Object) this.ElementCallData, GlobalContext);
@@ -1995,7 +1995,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		if (found) {
    			result = this.GetCellTooltipText (column, row, GlobalContext);
    			// A cell with no tooltip falls back to the alt text.
-   			found = !(result == ((Object) context.Visuelembase.E.yd));
+   			found = !(result == ((Object) context.Visuelembase.Elements.Null));
    		}
    		if (!(found)) {
    			result = context.Visuelembase.Bm(this.LabelElement, this.TextInfo.AltText, GlobalContext);
@@ -2056,18 +2056,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    				if (this.ClientData.GlobalData.ahg.DrawShape (this.RowArea, this.ClientData, GlobalContext)) {
    					if (this.HasPendingDraw != false) {
    						area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.ahg.CloneShape (this.ContentArea, GlobalContext);
-   						colors.Background = ((System.UInt32) context.Visuelembase.E.apx) & 4294967295L;
-   						colors.Foreground = ((System.UInt32) context.Visuelembase.E.apw) & 4294967295L;
+   						colors.Background = ((System.UInt32) context.Visuelembase.Elements.ColorLightGray) & 4294967295L;
+   						colors.Foreground = ((System.UInt32) context.Visuelembase.Elements.ColorWhite) & 4294967295L;
    						this.ClientData.GlobalData.ahg.DrawEllipse (area, ((System.Int16) 0), look, colors, true, this.ClientData, proxy, GlobalContext);
    						return result;
    					}
    					// Background pass of the grid first, so the columns are drawn on top of it.
    					this.PaintGrid (false, GlobalContext);
-   					if (this.ElementCallHandler != ((Object) context.Visuelembase.E.yd)) {
+   					if (this.ElementCallHandler != ((Object) context.Visuelembase.Elements.Null)) {
    						area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.ahg.CloneShape (this.ContentArea, GlobalContext);
    						
-   						clipRect.BottomRight = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) area.Entries[((System.Int32) context.Visuelembase.E.apt)].__getDeepCopy(GlobalContext);
-   						clipRect.TopLeft = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) area.Entries[((System.Int32) context.Visuelembase.E.apr)].__getDeepCopy(GlobalContext);
+   						clipRect.BottomRight = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) area.Entries[((System.Int32) context.Visuelembase.Elements.TopIndex)].__getDeepCopy(GlobalContext);
+   						clipRect.TopLeft = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) area.Entries[((System.Int32) context.Visuelembase.Elements.LeftIndex)].__getDeepCopy(GlobalContext);
    						clipRect.BottomRight.X = ((System.Int16) (clipRect.BottomRight.X + 1));
    						clipRect.BottomRight.Y = ((System.Int16) (clipRect.BottomRight.Y + 1));
    						// The clip is set only when there is a call handler, and it is written
@@ -2089,7 +2089,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    							if (this.IsSortable (column, GlobalContext)) {
    								this.PaintColumn (column, paintFlags, GlobalContext);
    							} else {
-   								if (this.ElementCallHandler != ((Object) context.Visuelembase.E.yd)) {
+   								if (this.ElementCallHandler != ((Object) context.Visuelembase.Elements.Null)) {
    									visibleCount = ((System.Int16) (visibleCount + 1));
    								}
    							}
@@ -2099,9 +2099,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    					// The label is drawn only for non-empty text. The label element can rewrite
    					// both text and flags before drawing.
    					if (context.Visuelembase.Bs (this.TextInfo.Text, GlobalContext) > ((System.UInt32) 0)) {
-   						if (this.LabelElement != ((Object) context.Visuelembase.E.yd)) {
-   							text = (System.Char[]) context.Visuelembase.Ct.zt;
-   							textFlags = ((System.Int64) context.Visuelembase.E.ye) & 4294967295L;
+   						if (this.LabelElement != ((Object) context.Visuelembase.Elements.Null)) {
+   							text = (System.Char[]) context.Visuelembase.Clients.ScratchChars;
+   							textFlags = ((System.Int64) context.Visuelembase.Elements.ye) & 4294967295L;
    							this.LabelElement.Buffer = this.TextInfo;
    							this.LabelElement.Text = (System.Char[]) text;
    							this.LabelElement.Extra = ((System.Int64) textFlags) & 4294967295L;
@@ -2112,10 +2112,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    							text = (System.Char[]) this.LabelElement.Text;
    							textFlags = ((System.Int64) this.LabelElement.Extra) & 4294967295L;
    						}
-   						this.ClientData.GlobalData.ahg.DrawGlyphs (this.ClientArea, this.GetCurrentDisplayStyle (GlobalContext).Format, this.TextInfo.Text, context.Visuelembase.Ct.zm, this.GetCurrentDisplayStyle (GlobalContext).FontStyle | this.GetCurrentDisplayStyle (GlobalContext).FontSize, true, this.ClientData, proxy, GlobalContext);
+   						this.ClientData.GlobalData.ahg.DrawGlyphs (this.ClientArea, this.GetCurrentDisplayStyle (GlobalContext).Format, this.TextInfo.Text, context.Visuelembase.Clients.IsLoaded, this.GetCurrentDisplayStyle (GlobalContext).FontStyle | this.GetCurrentDisplayStyle (GlobalContext).FontSize, true, this.ClientData, proxy, GlobalContext);
    					}
    					this.PaintSelection (paintFlags, GlobalContext);
-   					if (this.ElementCallHandler != ((Object) context.Visuelembase.E.yd)) {
+   					if (this.ElementCallHandler != ((Object) context.Visuelembase.Elements.Null)) {
    						proxy.WriteRect (clipRect, GlobalContext);
    					}
    					// Foreground frame lines last, so they stay on top of the cells and scroll
@@ -2179,11 +2179,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		// and the new one drawn.
    		if (!(this.LastState.Left == this.AnchorColumn) || !(this.LastState.Top == this.AnchorRow)) {
    			cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.GetCell (((System.Int16) (this.LastState.Left + this.LastState.Level)), this.LastState.Top, GlobalContext);
-   			context.Visuelembase.Bu (cellRect, context.Visuelemswincontrols.Ack.gho, GlobalContext);
+   			context.Visuelembase.Bu (cellRect, context.Visuelemswincontrols.AckSettings.gho, GlobalContext);
    			cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.ClientData.GlobalData.ahg.CloneRegion (cellRect, GlobalContext);
    			this.InvalidateCell (cellRect, ((System.Int16) (this.LastState.Left + this.ViewPosition.FirstVisibleColumn)), this.LastState.Top, GlobalContext);
    			cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.GetCell (((System.Int16) (this.AnchorColumn + this.ViewPosition.FirstVisibleColumn)), this.AnchorRow, GlobalContext);
-   			context.Visuelembase.Bu (cellRect, context.Visuelemswincontrols.Ack.gho, GlobalContext);
+   			context.Visuelembase.Bu (cellRect, context.Visuelemswincontrols.AckSettings.gho, GlobalContext);
    			cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.ClientData.GlobalData.ahg.CloneRegion (cellRect, GlobalContext);
    			this.InvalidateCell (cellRect, ((System.Int16) (this.AnchorColumn + this.ViewPosition.FirstVisibleColumn)), this.AnchorRow, GlobalContext);
    		}
@@ -2195,7 +2195,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle cellRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
    		cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.CreateCell (((System.Int16) (column + this.ViewPosition.FirstVisibleColumn)), GlobalContext);
    		if (this.HasSelectedCell (GlobalContext)) {
-   			context.Visuelembase.Bu (cellRect, context.Visuelemswincontrols.Ack.ghn, GlobalContext);
+   			context.Visuelembase.Bu (cellRect, context.Visuelemswincontrols.AckSettings.ghn, GlobalContext);
    		}
    		this.ScrollRowRight (cellRect, column, GlobalContext);
    	}
@@ -2256,7 +2256,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle cellRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
    		cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.GetCell (((System.Int16) (column + this.ViewPosition.FirstVisibleColumn)), row, GlobalContext);
    		if (this.HasSelectedCell (GlobalContext)) {
-   			context.Visuelembase.Bu (cellRect, context.Visuelemswincontrols.Ack.ghn, GlobalContext);
+   			context.Visuelembase.Bu (cellRect, context.Visuelemswincontrols.AckSettings.ghn, GlobalContext);
    		}
    		cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.ClientData.GlobalData.ahg.CloneRegion (cellRect, GlobalContext);
    		this.InvalidateCell (cellRect, column, row, GlobalContext);
@@ -2417,7 +2417,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    			if (context.Visuelembase.Cl (pointerPosition, area, GlobalContext) != false && this.IsEnabled (GlobalContext) != false && handledByScrollBar == (false)) {
    				transformedPosition = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) this.ClientData.GlobalData.ahg.TransformPoint (pointerPosition, GlobalContext);
    				this.IsPrinting = true;
-   				if (inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.Fd.akg) || false) {
+   				if (inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akg) || false) {
    					PELTELOR.ElreVia.ConvertedIECCode.IntWrapper counterWrapper = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper();
    					counterWrapper.value = ((System.Int16) counter);
    					this.ClientData.cb.SetValueAndExecute (counterWrapper, GlobalContext);
@@ -2437,12 +2437,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    					cellState = ((System.Int16) this.MapSelectionState (inputEvent.Kind, GlobalContext));
    					// Repeating the same event on the same cell as the last state returns early,
    					// so no duplicate events are sent.
-   					if (this.LastState.DefaultLimit == ((System.Int16) context.Visuelemswincontrols.Ack.ghg) && inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.Fd.akj) && column == this.LastState.MinLimit && row == this.LastState.MaxLimit) {
+   					if (this.LastState.DefaultLimit == ((System.Int16) context.Visuelemswincontrols.AckSettings.ghg) && inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akj) && column == this.LastState.MinLimit && row == this.LastState.MaxLimit) {
    						return result;
    					}
-   					if (inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.Fd.akj) || false) {
+   					if (inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akj) || false) {
    						cellClientData = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) cell.GetClientData (GlobalContext);
-   						if (!((Object) cellClientData == context.Visuelembase.E.yd)) {
+   						if (!((Object) cellClientData == context.Visuelembase.Elements.Null)) {
    							PELTELOR.ElreVia.ConvertedIECCode.IntWrapper clientCounterWrapper = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper();
    							clientCounterWrapper.value = ((System.Int16) (((System.Int16) cellClientData.InputData.afa)));
    							this.ClientData.cb.SetValueAndExecute (clientCounterWrapper, GlobalContext);
@@ -2453,14 +2453,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    					// event for the new cell.
    					if (this.LastState.MaxLimit != row || this.LastState.MinLimit != column) {
    						if (!(internalCall)) {
-   							this.SendCellEvent (this.LastState.MaxLimit, this.LastState.MinLimit, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.Ack.ghi))), GlobalContext);
-   							this.SendCellEvent (row, column, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.Ack.ghh))), GlobalContext);
+   							this.SendCellEvent (this.LastState.MaxLimit, this.LastState.MinLimit, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.ghi))), GlobalContext);
+   							this.SendCellEvent (row, column, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.ghh))), GlobalContext);
    							result = ((System.Boolean) true);
    						}
    					} else {
    						// The same cell again: the scroll bar areas are checked once more, so a
    						// release over a bar sends no cell events.
-   						if (this.LastState.DefaultLimit == ((System.Int16) (((System.Int32) context.Visuelemswincontrols.Ack.ghg))) && inputEvent.Kind == ((System.Int64) (((System.Int32) context.Cmpvisuhandler.Fd.akh))) || false) {
+   						if (this.LastState.DefaultLimit == ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.ghg))) && inputEvent.Kind == ((System.Int64) (((System.Int32) context.Cmpvisuhandler.HandlerConstants.akh))) || false) {
    							if (!(handledByScrollBar)) {
    								if (this.VerticalScrollBar.effectiveState.IsVisible != true) {
    									area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.ahg.CloneShape (this.VerticalScrollBar.elementBounds, GlobalContext);
@@ -2479,8 +2479,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    							}
    							if (!(handledByScrollBar)) {
    								if (false == internalCall) {
-   									this.SendCellEvent (row, column, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.Ack.ghk))), GlobalContext);
-   									this.SendCellEvent (row, column, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.Ack.ghf))), GlobalContext);
+   									this.SendCellEvent (row, column, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.ghk))), GlobalContext);
+   									this.SendCellEvent (row, column, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.ghf))), GlobalContext);
    									result = ((System.Boolean) true);
    								}
    							}
@@ -2492,7 +2492,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    						}
    					}
    					// Selects the cell on a press that no scroll bar handled.
-   					if (!(handledByScrollBar) && inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.Fd.akg) || false) {
+   					if (!(handledByScrollBar) && inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akg) || false) {
    						this.SelectRow (true, column, GlobalContext);
    						this.SelectCellByRow (true, row, GlobalContext);
    					}
@@ -2509,12 +2509,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    						if (!cellFound) {
    							cellFound = (bool) this.SelectRowAtPoint (inputEvent.Kind, pointerPosition, transformedPosition, GlobalContext);
    						}
-   						if (!cellFound && inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.Fd.akg) || false) {
+   						if (!cellFound && inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akg) || false) {
    							this.SelectRow (true, column, GlobalContext);
    							this.SelectCellByRow (true, row, GlobalContext);
    						}
    					}
-   					if (inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.Fd.akj) || false) {
+   					if (inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akj) || false) {
    						PELTELOR.ElreVia.ConvertedIECCode.IntWrapper releaseWrapper = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper();
    						releaseWrapper.value = ((System.Int16) counter);
    						this.ClientData.cb.SetValueAndExecute (releaseWrapper, GlobalContext);
@@ -2522,21 +2522,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    					}
    				}
    				if (!(cellFound)) {
-   					if (!(handledByScrollBar) && inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.Fd.akg) || false) {
+   					if (!(handledByScrollBar) && inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akg) || false) {
    						area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.ahg.CloneShape (this.ClientArea, GlobalContext);
    						if (context.Visuelembase.Cl (pointerPosition, area, GlobalContext)) {
-   							this.SelectRow (false, ((System.Int16) context.Visuelemswincontrols.Ack.ghm), GlobalContext);
-   							this.SelectCellByRow (false, ((System.Int16) context.Visuelemswincontrols.Ack.ghl), GlobalContext);
+   							this.SelectRow (false, ((System.Int16) context.Visuelemswincontrols.AckSettings.ghm), GlobalContext);
+   							this.SelectCellByRow (false, ((System.Int16) context.Visuelemswincontrols.AckSettings.ghl), GlobalContext);
    						}
    					}
    					if (!(internalCall)) {
-   						this.SendCellEvent (this.LastState.MaxLimit, this.LastState.MinLimit, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.Ack.ghi))), GlobalContext);
+   						this.SendCellEvent (this.LastState.MaxLimit, this.LastState.MinLimit, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.ghi))), GlobalContext);
    					}
    					// Resets the last cell to the "no cell" markers so that the next cell entered
    					// produces an enter event.
-   					this.LastState.MinLimit = ((System.Int16) ((System.Int16) (((System.Int32) context.Visuelemswincontrols.Ack.ghm))));
-   					this.LastState.MaxLimit = ((System.Int16) ((System.Int16) (((System.Int32) context.Visuelemswincontrols.Ack.ghl))));
-   					this.LastState.DefaultLimit = ((System.Int16) ((System.Int16) (((System.Int32) context.Visuelemswincontrols.Ack.ghd))));
+   					this.LastState.MinLimit = ((System.Int16) ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.ghm))));
+   					this.LastState.MaxLimit = ((System.Int16) ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.ghl))));
+   					this.LastState.DefaultLimit = ((System.Int16) ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.ghd))));
    				}
    			}
    			// Only unhandled events reach the parent.
@@ -2595,11 +2595,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext context = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)GlobalContext;
    		System.Int64 result = ((System.Int64) 0);
    		System.Boolean unusedFlag = false;
-   		result = ((System.Int64) context.Visuelembase.Cv.aaz) & 4294967295L;
-   		if (command == ((System.Int64) context.Visuelembase.Cv.aau) || false) {
+   		result = ((System.Int64) context.Visuelembase.InputActions.aaz) & 4294967295L;
+   		if (command == ((System.Int64) context.Visuelembase.InputActions.aau) || false) {
    			result = ((System.Int64) this.NavigateWithinTable (clientData, state, targetState, path, first, index, level, GlobalContext)) & 4294967295L;
    		}
-    else {if (command == ((System.Int64) context.Visuelembase.Cv.aav) || false) {
+    else {if (command == ((System.Int64) context.Visuelembase.InputActions.aav) || false) {
    		}
     else {
    			result = ((System.Int64) this.HandleNavigationCommand (clientData, state, targetState, command, argument, first, index, level, GlobalContext)) & 4294967295L;
@@ -2622,7 +2622,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		IVisualElementIEC element = null;
    		short columnTotal = 0;
    		short visibleCount = 0;
-   		long status = context.Visuelembase.Cv.aay;
+   		long status = context.Visuelembase.InputActions.aay;
    		short rowsFromFirst = 0;
    		if (this.IsBuildReady(GlobalContext)) {
    			if (context.Visuelembase.Bp(state, targetState, first, index, level, GlobalContext)) {
@@ -2644,13 +2644,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    					columnTotal = this.GetColumnCount(0, GlobalContext);
    				}
    				rowsFromFirst = this.GetRowsFromFirst(GlobalContext);
-   				if (command == context.Visuelembase.Cv.aam) {
+   				if (command == context.Visuelembase.InputActions.aam) {
    					// At the last column, movement wraps to column 0 of the next row, or scrolls
    					// down when the cursor is on the last visible row. At the very last cell the
    					// status is "not handled".
    					if (this.ViewPosition.FirstVisibleColumn + column == visibleCount - 1) {
    						if (this.ViewPosition.FirstVisibleRow + row == columnTotal - 1) {
-   							status = context.Visuelembase.Cv.aaz & 4294967295L;
+   							status = context.Visuelembase.InputActions.aaz & 4294967295L;
    						} else {
    							if (row == this.VisibleRowCount - 1) {
    								this.ViewPosition.FirstVisibleRow = (short)(this.ViewPosition.FirstVisibleRow + 1);
@@ -2668,19 +2668,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    						if (!(column < rowsFromFirst - 1)) {
    							this.ViewPosition.FirstVisibleColumn = (short)(this.ViewPosition.FirstVisibleColumn + 1);
    							column = (short)(rowsFromFirst - 1);
-   							status = context.Visuelembase.Cv.abd & 4294967295L;
+   							status = context.Visuelembase.InputActions.abd & 4294967295L;
    						} else {
    							if (column < rowsFromFirst) {
    								column++;
    							}
    						}
    					}
-   				} else if (command == context.Visuelembase.Cv.aan) {
+   				} else if (command == context.Visuelembase.InputActions.aan) {
    					// At column 0 with no horizontal offset, movement wraps to the end of the
    					// previous row. At the very first cell the status is "not handled".
    					if (column == 0 && this.ViewPosition.FirstVisibleColumn == 0) {
    						if (row == 0 && this.ViewPosition.FirstVisibleRow == 0) {
-   							status = context.Visuelembase.Cv.aaz & 4294967295L;
+   							status = context.Visuelembase.InputActions.aaz & 4294967295L;
    						} else {
    							if (row == 0 && this.ViewPosition.FirstVisibleRow > 0) {
    								this.ViewPosition.FirstVisibleRow = (short)(this.ViewPosition.FirstVisibleRow - 1);
@@ -2695,68 +2695,68 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    					} else {
    						if (column == 0 && this.ViewPosition.FirstVisibleColumn > 0) {
    							this.ViewPosition.FirstVisibleColumn = (short)(this.ViewPosition.FirstVisibleColumn - 1);
-   							status = context.Visuelembase.Cv.abd & 4294967295L;
+   							status = context.Visuelembase.InputActions.abd & 4294967295L;
    						} else {
    							if (column > 0) {
    								column--;
    							}
    						}
    					}
-   				} else if (command == context.Visuelembase.Cv.aao) {
+   				} else if (command == context.Visuelembase.InputActions.aao) {
    					this.ViewPosition.FirstVisibleColumn = 0;
    					this.ViewPosition.FirstVisibleRow = 0;
    					row = 0;
    					column = 0;
-   				} else if (command == context.Visuelembase.Cv.aap) {
-   				} else if (command == context.Visuelembase.Cv.aaq) {
+   				} else if (command == context.Visuelembase.InputActions.aap) {
+   				} else if (command == context.Visuelembase.InputActions.aaq) {
    					if (column == 0 && this.ViewPosition.FirstVisibleColumn == 0) {
-   						status = context.Visuelembase.Cv.aaz & 4294967295L;
+   						status = context.Visuelembase.InputActions.aaz & 4294967295L;
    					} else {
    						if (column == 0 && this.ViewPosition.FirstVisibleColumn > 0) {
    							this.ViewPosition.FirstVisibleColumn = (short)(this.ViewPosition.FirstVisibleColumn - 1);
-   							status = context.Visuelembase.Cv.abd & 4294967295L;
+   							status = context.Visuelembase.InputActions.abd & 4294967295L;
    						} else {
    							if (column > 0) {
    								column--;
-   								status = context.Visuelembase.Cv.abd & 4294967295L;
+   								status = context.Visuelembase.InputActions.abd & 4294967295L;
    							}
    						}
    					}
-   				} else if (command == context.Visuelembase.Cv.aas) {
+   				} else if (command == context.Visuelembase.InputActions.aas) {
    					if (this.ViewPosition.FirstVisibleColumn + column == visibleCount - 1) {
-   						status = context.Visuelembase.Cv.aaz & 4294967295L;
+   						status = context.Visuelembase.InputActions.aaz & 4294967295L;
    					} else {
    						if (!(column < rowsFromFirst - 1)) {
    							this.ViewPosition.FirstVisibleColumn = (short)(this.ViewPosition.FirstVisibleColumn + 1);
    							column = (short)(rowsFromFirst - 1);
-   							status = context.Visuelembase.Cv.abd & 4294967295L;
+   							status = context.Visuelembase.InputActions.abd & 4294967295L;
    						} else {
    							if (column < rowsFromFirst) {
    								column++;
-   								status = context.Visuelembase.Cv.abd & 4294967295L;
+   								status = context.Visuelembase.InputActions.abd & 4294967295L;
    							}
    						}
    					}
-   				} else if (command == context.Visuelembase.Cv.aar) {
+   				} else if (command == context.Visuelembase.InputActions.aar) {
    					if (row == 0 && this.ViewPosition.FirstVisibleRow == 0) {
-   						status = context.Visuelembase.Cv.aaz & 4294967295L;
+   						status = context.Visuelembase.InputActions.aaz & 4294967295L;
    					} else {
    						if (row == 0 && this.ViewPosition.FirstVisibleRow > 0) {
    							this.ViewPosition.FirstVisibleRow = (short)(this.ViewPosition.FirstVisibleRow - 1);
-   							status = context.Visuelembase.Cv.abd & 4294967295L;
+   							status = context.Visuelembase.InputActions.abd & 4294967295L;
    						} else {
    							if (row > 0) {
    								row--;
    							}
    						}
    					}
-   				} else if (command == context.Visuelembase.Cv.aat) {
+   				} else if (command == context.Visuelembase.InputActions.aat) {
    					if (this.ViewPosition.FirstVisibleRow + row == columnTotal - 1) {
-   						status = context.Visuelembase.Cv.aaz & 4294967295L;
+   						status = context.Visuelembase.InputActions.aaz & 4294967295L;
    					} else {
    						if (row == this.VisibleRowCount - 1) {
    							this.ViewPosition.FirstVisibleRow = (short)(this.ViewPosition.FirstVisibleRow + 1);
-   							status = context.Visuelembase.Cv.abd & 4294967295L;
+   							status = context.Visuelembase.InputActions.abd & 4294967295L;
    						} else {
    							row++;
    						}
@@ -2775,15 +2775,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    				}
    			}
    		} else {
-   			status = context.Visuelembase.Cv.aaz & 4294967295L;
+   			status = context.Visuelembase.InputActions.aaz & 4294967295L;
    		}
    		// Both success statuses commit. The cell must exist, otherwise the status becomes "not
    		// handled".
-   		if (status == context.Visuelembase.Cv.aay || status == context.Visuelembase.Cv.abd) {
+   		if (status == context.Visuelembase.InputActions.aay || status == context.Visuelembase.InputActions.abd) {
    			context.Visuelembase.Bq(this.ClientData, targetState, (VisuRectangle)this.GetSurroundingRect(GlobalContext), first, index, level, GlobalContext);
    			cellIndex = this.ComputeCellIndex(column, row, GlobalContext);
    			element = this.GetElementAt((short)(this.ViewPosition.FirstVisibleColumn + column), row, GlobalContext);
-   			if (!((object)element == context.Visuelembase.E.yd)) {
+   			if (!((object)element == context.Visuelembase.Elements.Null)) {
    				targetState.afq = this;
    				context.Visuelembase.Bq(this.ClientData, targetState, (VisuRectangle)element.GetSurroundingRect(GlobalContext), cellIndex, cellIndex, (short)(level + 1), GlobalContext);
    				this.AnchorColumn = column;
@@ -2797,7 +2797,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    				this.SelectCellByRow(true, row, GlobalContext);
    				this.SelectRow(true, column, GlobalContext);
    			} else {
-   				status = context.Visuelembase.Cv.aaz & 4294967295L;
+   				status = context.Visuelembase.InputActions.aaz & 4294967295L;
    			}
    		}
    		result = status & 4294967295L;
@@ -2851,7 +2851,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    				totalWidth += this.GetFrameWidth(GlobalContext);
    			}
    		}
-   		availableWidth = (short)(this.ClientArea.Entries[(int)context.Visuelembase.E.aps].X - this.ClientArea.Entries[(int)context.Visuelembase.E.apr].X);
+   		availableWidth = (short)(this.ClientArea.Entries[(int)context.Visuelembase.Elements.RightIndex].X - this.ClientArea.Entries[(int)context.Visuelembase.Elements.LeftIndex].X);
    		if (this.VerticalScrollVisible) {
    			availableWidth -= this.ScrollBarWidth;
    		}
@@ -2932,17 +2932,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		short visibleCount = 0;
    		ColorsStruct gridColors = new ColorsStruct(GlobalContext);
    		columnArea = (ElementStateArrayStruct)this.ContentArea.__getDeepCopy(GlobalContext);
-   		left = columnArea.Entries[(int)context.Visuelembase.E.apr].X;
-   		contentRight = this.ContentArea.Entries[(int)context.Visuelembase.E.apt].X;
-   		contentBottom = this.ContentArea.Entries[(int)context.Visuelembase.E.apt].Y;
+   		left = columnArea.Entries[(int)context.Visuelembase.Elements.LeftIndex].X;
+   		contentRight = this.ContentArea.Entries[(int)context.Visuelembase.Elements.TopIndex].X;
+   		contentBottom = this.ContentArea.Entries[(int)context.Visuelembase.Elements.TopIndex].Y;
    		if (this.HasRowHeader(GlobalContext)) {
-   			columnArea.Entries[(int)context.Visuelembase.E.apr].X = left;
-   			columnArea.Entries[(int)context.Visuelembase.E.apu].X = left;
+   			columnArea.Entries[(int)context.Visuelembase.Elements.LeftIndex].X = left;
+   			columnArea.Entries[(int)context.Visuelembase.Elements.BottomIndex].X = left;
    			if (this.HasPageFrame(GlobalContext)) {
    				left += this.GetFrameWidth(GlobalContext);
    			}
-   			columnArea.Entries[(int)context.Visuelembase.E.aps].X = left;
-   			columnArea.Entries[(int)context.Visuelembase.E.apt].X = left;
+   			columnArea.Entries[(int)context.Visuelembase.Elements.RightIndex].X = left;
+   			columnArea.Entries[(int)context.Visuelembase.Elements.TopIndex].X = left;
    			if (this.HasPageFrame(GlobalContext)) {
    				this.SetFrameArea(columnArea, GlobalContext);
    				this.SetFrameHeaderRow(this.HasHeaderRow(GlobalContext), GlobalContext);
@@ -2966,23 +2966,23 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    			// Columns past it are still iterated, so they get hidden.
    			columnVisible = left < contentRight;
    			this.SetColumnVisible(column, columnVisible, GlobalContext);
-   			columnArea.Entries[(int)context.Visuelembase.E.apr].X = left;
-   			columnArea.Entries[(int)context.Visuelembase.E.apu].X = left;
+   			columnArea.Entries[(int)context.Visuelembase.Elements.LeftIndex].X = left;
+   			columnArea.Entries[(int)context.Visuelembase.Elements.BottomIndex].X = left;
    			if (this.IsSortable(column, GlobalContext)) {
    				columnWidth = this.GetRowSize(column, GlobalContext);
    				left += columnWidth;
    				// Without the cache mode flag, left edges are clamped to the content area so the
    				// last column never extends past it.
-   				if (left > this.ContentArea.Entries[(int)context.Visuelembase.E.aps].X && !context.Visuelembase.Ct.zl) {
-   					left = this.ContentArea.Entries[(int)context.Visuelembase.E.aps].X;
+   				if (left > this.ContentArea.Entries[(int)context.Visuelembase.Elements.RightIndex].X && !context.Visuelembase.Clients.IsEnabled) {
+   					left = this.ContentArea.Entries[(int)context.Visuelembase.Elements.RightIndex].X;
    				}
    			} else {
-   				if (!((object)this.ElementCallHandler == context.Visuelembase.E.yd)) {
+   				if (!((object)this.ElementCallHandler == context.Visuelembase.Elements.Null)) {
    					visibleCount++;
    				}
    			}
-   			columnArea.Entries[(int)context.Visuelembase.E.aps].X = left;
-   			columnArea.Entries[(int)context.Visuelembase.E.apt].X = left;
+   			columnArea.Entries[(int)context.Visuelembase.Elements.RightIndex].X = left;
+   			columnArea.Entries[(int)context.Visuelembase.Elements.TopIndex].X = left;
    			if (columnVisible) {
    				this.ApplyColumnStyle(column, columnArea, GlobalContext);
    				this.SetColumnEnabled(column, this.HasHeaderRow(GlobalContext), GlobalContext);
@@ -3130,21 +3130,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    			if (this.DisplayMode == 8) {
    				return result;
    			}
-   			lineDrawer.DrawVerticalBar(painter, this.ClientData, this.ClientArea.Entries[(int)context.Visuelembase.E.aps].X, this.ClientArea.Entries[(int)context.Visuelembase.E.aps].Y, this.ClientArea.Entries[(int)context.Visuelembase.E.apt].Y, this.ShadowDarkColor, GlobalContext);
-   			lineDrawer.DrawHorizontalBar(painter, this.ClientData, this.ClientArea.Entries[(int)context.Visuelembase.E.apu].Y, this.ClientArea.Entries[(int)context.Visuelembase.E.apu].X, this.ClientArea.Entries[(int)context.Visuelembase.E.apt].X, this.ShadowDarkColor, GlobalContext);
-   			lineDrawer.DrawVerticalBar(painter, this.ClientData, (short)(this.ClientArea.Entries[(int)context.Visuelembase.E.aps].X - 1), (short)(this.ClientArea.Entries[(int)context.Visuelembase.E.aps].Y + 1), (short)(this.ClientArea.Entries[(int)context.Visuelembase.E.apt].Y - 1), this.FrameColor, GlobalContext);
-   			lineDrawer.DrawHorizontalBar(painter, this.ClientData, (short)(this.ClientArea.Entries[(int)context.Visuelembase.E.apu].Y - 1), (short)(this.ClientArea.Entries[(int)context.Visuelembase.E.apu].X + 1), this.ClientArea.Entries[(int)context.Visuelembase.E.apt].X, this.FrameColor, GlobalContext);
+   			lineDrawer.DrawVerticalBar(painter, this.ClientData, this.ClientArea.Entries[(int)context.Visuelembase.Elements.RightIndex].X, this.ClientArea.Entries[(int)context.Visuelembase.Elements.RightIndex].Y, this.ClientArea.Entries[(int)context.Visuelembase.Elements.TopIndex].Y, this.ShadowDarkColor, GlobalContext);
+   			lineDrawer.DrawHorizontalBar(painter, this.ClientData, this.ClientArea.Entries[(int)context.Visuelembase.Elements.BottomIndex].Y, this.ClientArea.Entries[(int)context.Visuelembase.Elements.BottomIndex].X, this.ClientArea.Entries[(int)context.Visuelembase.Elements.TopIndex].X, this.ShadowDarkColor, GlobalContext);
+   			lineDrawer.DrawVerticalBar(painter, this.ClientData, (short)(this.ClientArea.Entries[(int)context.Visuelembase.Elements.RightIndex].X - 1), (short)(this.ClientArea.Entries[(int)context.Visuelembase.Elements.RightIndex].Y + 1), (short)(this.ClientArea.Entries[(int)context.Visuelembase.Elements.TopIndex].Y - 1), this.FrameColor, GlobalContext);
+   			lineDrawer.DrawHorizontalBar(painter, this.ClientData, (short)(this.ClientArea.Entries[(int)context.Visuelembase.Elements.BottomIndex].Y - 1), (short)(this.ClientArea.Entries[(int)context.Visuelembase.Elements.BottomIndex].X + 1), this.ClientArea.Entries[(int)context.Visuelembase.Elements.TopIndex].X, this.FrameColor, GlobalContext);
    		} else {
    			painter.DrawEllipse(this.ClientArea, 0, this.FrameState, this.FrameStyle, true, this.ClientData, this.ClientData.cb, GlobalContext);
    			if (this.DisplayMode == 8) {
    				return result;
    			}
-   			lineDrawer.DrawHorizontalBar(painter, this.ClientData, this.ClientArea.Entries[(int)context.Visuelembase.E.apr].Y, this.ClientArea.Entries[(int)context.Visuelembase.E.apr].X, this.ClientArea.Entries[(int)context.Visuelembase.E.aps].X, this.ShadowLightColor, GlobalContext);
-   			lineDrawer.DrawVerticalBar(painter, this.ClientData, this.ClientArea.Entries[(int)context.Visuelembase.E.apr].X, this.ClientArea.Entries[(int)context.Visuelembase.E.apr].Y, this.ClientArea.Entries[(int)context.Visuelembase.E.apu].Y, this.ShadowLightColor, GlobalContext);
+   			lineDrawer.DrawHorizontalBar(painter, this.ClientData, this.ClientArea.Entries[(int)context.Visuelembase.Elements.LeftIndex].Y, this.ClientArea.Entries[(int)context.Visuelembase.Elements.LeftIndex].X, this.ClientArea.Entries[(int)context.Visuelembase.Elements.RightIndex].X, this.ShadowLightColor, GlobalContext);
+   			lineDrawer.DrawVerticalBar(painter, this.ClientData, this.ClientArea.Entries[(int)context.Visuelembase.Elements.LeftIndex].X, this.ClientArea.Entries[(int)context.Visuelembase.Elements.LeftIndex].Y, this.ClientArea.Entries[(int)context.Visuelembase.Elements.BottomIndex].Y, this.ShadowLightColor, GlobalContext);
    		}
    		// The inner line is drawn in both passes.
-   		lineDrawer.DrawHorizontalBar(painter, this.ClientData, (short)(this.ClientArea.Entries[(int)context.Visuelembase.E.apr].Y + 1), (short)(this.ClientArea.Entries[(int)context.Visuelembase.E.apr].X + 1), (short)(this.ClientArea.Entries[(int)context.Visuelembase.E.aps].X - 1), this.LineColor, GlobalContext);
-   		lineDrawer.DrawVerticalBar(painter, this.ClientData, (short)(this.ClientArea.Entries[(int)context.Visuelembase.E.apr].X + 1), (short)(this.ClientArea.Entries[(int)context.Visuelembase.E.apr].Y + 1), (short)(this.ClientArea.Entries[(int)context.Visuelembase.E.apu].Y - 1), this.LineColor, GlobalContext);
+   		lineDrawer.DrawHorizontalBar(painter, this.ClientData, (short)(this.ClientArea.Entries[(int)context.Visuelembase.Elements.LeftIndex].Y + 1), (short)(this.ClientArea.Entries[(int)context.Visuelembase.Elements.LeftIndex].X + 1), (short)(this.ClientArea.Entries[(int)context.Visuelembase.Elements.RightIndex].X - 1), this.LineColor, GlobalContext);
+   		lineDrawer.DrawVerticalBar(painter, this.ClientData, (short)(this.ClientArea.Entries[(int)context.Visuelembase.Elements.LeftIndex].X + 1), (short)(this.ClientArea.Entries[(int)context.Visuelembase.Elements.LeftIndex].Y + 1), (short)(this.ClientArea.Entries[(int)context.Visuelembase.Elements.BottomIndex].Y - 1), this.LineColor, GlobalContext);
    		return result;
    	}
    	
@@ -3184,8 +3184,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		if (this.VerticalScrollVisible) {
    			this.VerticalScrollBar.Paint(paintFlags, GlobalContext);
    			colors.Foreground = this.LineColor & 4294967295L;
-   			start = (VisuPoint)this.ClientArea.Entries[(int)context.Visuelembase.E.aps].__getDeepCopy(GlobalContext);
-   			end = (VisuPoint)this.ClientArea.Entries[(int)context.Visuelembase.E.aps].__getDeepCopy(GlobalContext);
+   			start = (VisuPoint)this.ClientArea.Entries[(int)context.Visuelembase.Elements.RightIndex].__getDeepCopy(GlobalContext);
+   			end = (VisuPoint)this.ClientArea.Entries[(int)context.Visuelembase.Elements.RightIndex].__getDeepCopy(GlobalContext);
    			start.X = (short)(start.X - this.ScrollBarWidth);
    			start.Y = (short)(start.Y + 1);
    			end.Y = (short)(end.Y + 1);
@@ -3194,8 +3194,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		if (this.HorizontalScrollVisible) {
    			this.HorizontalScrollBar.Paint(paintFlags, GlobalContext);
    			colors.Foreground = this.LineColor & 4294967295L;
-   			start = (VisuPoint)this.ClientArea.Entries[(int)context.Visuelembase.E.apu].__getDeepCopy(GlobalContext);
-   			end = (VisuPoint)this.ClientArea.Entries[(int)context.Visuelembase.E.apu].__getDeepCopy(GlobalContext);
+   			start = (VisuPoint)this.ClientArea.Entries[(int)context.Visuelembase.Elements.BottomIndex].__getDeepCopy(GlobalContext);
+   			end = (VisuPoint)this.ClientArea.Entries[(int)context.Visuelembase.Elements.BottomIndex].__getDeepCopy(GlobalContext);
    			end.Y = (short)(end.Y - this.ScrollBarWidth);
    			start.X = (short)(start.X + 1);
    			end.X = (short)(end.X + 1);
@@ -3225,7 +3225,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		this.LastState.TryHandleInput(force, GlobalContext);
    		this.FocusIndex = -1;
    		if (!(this.ClientDataIndex == -1)) {
-   			context.Visuelembase.Ct.aqj.ml(this.ClientDataIndex, GlobalContext);
+   			context.Visuelembase.Clients.aqj.ml(this.ClientDataIndex, GlobalContext);
    			this.ClientDataIndex = 0;
    		}
    		return result;
@@ -3250,7 +3250,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		if (this.HasHeaderRow(GlobalContext)) {
    			rows++;
    		}
-   		availableHeight = (short)(this.ClientArea.Entries[(int)context.Visuelembase.E.apu].Y - this.ClientArea.Entries[(int)context.Visuelembase.E.apr].Y);
+   		availableHeight = (short)(this.ClientArea.Entries[(int)context.Visuelembase.Elements.BottomIndex].Y - this.ClientArea.Entries[(int)context.Visuelembase.Elements.LeftIndex].Y);
    		if (this.HorizontalScrollVisible) {
    			availableHeight -= this.ScrollBarWidth;
    		}
@@ -3316,16 +3316,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		long unusedValue = 0L;
    		short unusedRow = 0;
    		short unusedColumn = 0;
-   		if (!((object)this.LeftRenderer == context.Visuelembase.E.yd)) {
+   		if (!((object)this.LeftRenderer == context.Visuelembase.Elements.Null)) {
    			checksum = context.Visuelembase.VisuFctAddChecksum(checksum, this.LeftRenderer.cs(GlobalContext), GlobalContext) & 4294967295L;
    		}
-   		if (!((object)this.RightRenderer == context.Visuelembase.E.yd)) {
+   		if (!((object)this.RightRenderer == context.Visuelembase.Elements.Null)) {
    			checksum = context.Visuelembase.VisuFctAddChecksum(checksum, this.RightRenderer.cs(GlobalContext), GlobalContext) & 4294967295L;
    		}
-   		if (!((object)this.StateRenderer == context.Visuelembase.E.yd)) {
+   		if (!((object)this.StateRenderer == context.Visuelembase.Elements.Null)) {
    			checksum = context.Visuelembase.VisuFctAddChecksum(checksum, this.StateRenderer.GetChecksum(GlobalContext), GlobalContext) & 4294967295L;
    		}
-   		if (!((object)this.LabelElement == context.Visuelembase.E.yd)) {
+   		if (!((object)this.LabelElement == context.Visuelembase.Elements.Null)) {
    			checksum = context.Visuelembase.VisuFctAddChecksum(checksum, this.LabelElement.GetChecksum(GlobalContext), GlobalContext) & 4294967295L;
    		}
    		if (!this.VerticalScrollBar.effectiveState.IsVisible) {
@@ -3357,7 +3357,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		rowRect = this.GetCell(this.LastRowIndex, row, GlobalContext);
    		rowRect.TopLeft.X = left;
    		if (this.HasSelectedCell(GlobalContext)) {
-   			context.Visuelembase.Bu(rowRect, context.Visuelemswincontrols.Ack.ghn, GlobalContext);
+   			context.Visuelembase.Bu(rowRect, context.Visuelemswincontrols.AckSettings.ghn, GlobalContext);
    		}
    		rowRect = this.ClientData.GlobalData.ahg.CloneRegion(rowRect, GlobalContext);
    		this.InvalidateRow(rowRect, row, GlobalContext);
@@ -3437,11 +3437,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    	{
    		__GlobalContext context = (__GlobalContext)GlobalContext;
    		char[] result = null;
-   		if (!((object)this.ElementCallHandler == context.Visuelembase.E.yd)) {
+   		if (!((object)this.ElementCallHandler == context.Visuelembase.Elements.Null)) {
    			this.ElementCallData.SelectedRow = row;
    			this.ElementCallData.Column = column;
    			this.ElementCallData.SelectedText = text;
-   			this.ElementCallData.CallType = context.Visuelemswincontrols.Ack.ghc;
+   			this.ElementCallData.CallType = context.Visuelemswincontrols.AckSettings.ghc;
    			this.ElementCallHandler.ElementCall((IVisualElementIEC)this, this.Visualisation, (object)this.ElementCallData, GlobalContext);
    			result = this.ElementCallData.SelectedText;
    		}
@@ -3540,7 +3540,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		if (this.RowHeight == 0) {
    			this.RowHeight = 1;
    		}
-   		availableHeight = (short)(this.ClientArea.Entries[(int)context.Visuelembase.E.apu].Y - this.ClientArea.Entries[(int)context.Visuelembase.E.apr].Y);
+   		availableHeight = (short)(this.ClientArea.Entries[(int)context.Visuelembase.Elements.BottomIndex].Y - this.ClientArea.Entries[(int)context.Visuelembase.Elements.LeftIndex].Y);
    		if (this.HasHeaderRow(GlobalContext)) {
    			availableHeight -= this.RowHeight;
    		}
@@ -3652,13 +3652,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		}
    		this.RowCount = this.GetRowCount(GlobalContext);
    		// Without a call handler, the row count limit defaults to the row count the first time.
-   		if ((object)this.ElementCallHandler == context.Visuelembase.E.yd && this.RowCountLimit == 0) {
+   		if ((object)this.ElementCallHandler == context.Visuelembase.Elements.Null && this.RowCountLimit == 0) {
    			this.RowCountLimit = this.RowCount;
    		}
    		this.ApplyRowCount(this.RowCountLimit, GlobalContext);
    		this.BackgroundFill.Background = this.BackColor & 4294967295L;
-   		if (!((object)this.ElementCallHandler == context.Visuelembase.E.yd)) {
-   			this.ElementCallData.CallType = context.Visuelemswincontrols.Ack.ggx;
+   		if (!((object)this.ElementCallHandler == context.Visuelembase.Elements.Null)) {
+   			this.ElementCallData.CallType = context.Visuelemswincontrols.AckSettings.ggx;
    			this.ElementCallHandler.ElementCall((IVisualElementIEC)this, this.Visualisation, (object)this.ElementCallData, GlobalContext);
    			if (this.GetRowCount(GlobalContext) > 0) {
    				this.MaxColumnCount = this.GetColumnCount(0, GlobalContext);
@@ -3669,7 +3669,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    			if (this.HasPageFrame(GlobalContext)) {
    				this.ApplyFocusLayout(true, GlobalContext);
    			}
-   			if (context.Visuelembase.Ct.zl) {
+   			if (context.Visuelembase.Clients.IsEnabled) {
    				this.LastState.Initialize(GlobalContext);
    			}
    		}
@@ -3816,20 +3816,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
     else {
    		}}}
    		cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.GetCell (((System.Int16) (this.AnchorColumn + this.ViewPosition.FirstVisibleColumn)), ((System.Int16) (this.AnchorRow - this.LastState.Depth)), GlobalContext);
-   		context.Visuelembase.Bu (cellRect, context.Visuelemswincontrols.Ack.gho, GlobalContext);
+   		context.Visuelembase.Bu (cellRect, context.Visuelemswincontrols.AckSettings.gho, GlobalContext);
    		cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.ClientData.GlobalData.ahg.CloneRegion (cellRect, GlobalContext);
    		this.InvalidateCell (cellRect, ((System.Int16) (this.AnchorColumn + this.ViewPosition.FirstVisibleColumn)), ((System.Int16) (this.AnchorRow - this.LastState.Depth)), GlobalContext);
    		cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.GetCell (((System.Int16) (this.AnchorColumn + this.ViewPosition.FirstVisibleColumn)), ((System.Int16) (this.AnchorRow - this.ViewPosition.FirstVisibleRow)), GlobalContext);
-   		context.Visuelembase.Bu (cellRect, context.Visuelemswincontrols.Ack.gho, GlobalContext);
+   		context.Visuelembase.Bu (cellRect, context.Visuelemswincontrols.AckSettings.gho, GlobalContext);
    		cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.ClientData.GlobalData.ahg.CloneRegion (cellRect, GlobalContext);
    		this.InvalidateCell (cellRect, ((System.Int16) (this.AnchorColumn + this.ViewPosition.FirstVisibleColumn)), ((System.Int16) (this.AnchorRow - this.ViewPosition.FirstVisibleRow)), GlobalContext);
    		cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.VerticalScrollBar.GetSurroundingRect (GlobalContext);
    		cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.ClientData.GlobalData.ahg.CloneRegion (cellRect, GlobalContext);
-   		this.InvalidateRect (cellRect, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.Ack.ghp))), GlobalContext);
+   		this.InvalidateRect (cellRect, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.ghp))), GlobalContext);
    		if (this.HasPageFrame (GlobalContext) != false) {
    			cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.GetFrameRect (GlobalContext);
    		}
-   		this.InvalidateRect (cellRect, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.Ack.ghq))), GlobalContext);
+   		this.InvalidateRect (cellRect, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.ghq))), GlobalContext);
    		if (this.HasPartialRow != false) {
    			columnTotal = ((System.Int16) this.GetColumnCount (((System.Int16) 0), GlobalContext));
    			// True when exactly one of the old and new views ends at the last data row. Only then
@@ -3837,10 +3837,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    			if (this.ViewPosition.FirstVisibleRow + this.VisibleRowCount == columnTotal && this.LastState.Depth + this.VisibleRowCount != columnTotal || this.ViewPosition.FirstVisibleRow + this.VisibleRowCount != columnTotal && this.LastState.Depth + this.VisibleRowCount == columnTotal) {
    				cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.GetCell (((System.Int16) 0), ((System.Int16) (this.VisibleRowCount - 1)), GlobalContext);
    				cellRect.TopLeft.Y = ((System.Int16) cellRect.BottomRight.Y);
-   				cellRect.BottomRight.X = ((System.Int16) this.ClientArea.Entries[((System.Int32) context.Visuelembase.E.apt)].X);
-   				cellRect.BottomRight.Y = ((System.Int16) this.ClientArea.Entries[((System.Int32) context.Visuelembase.E.apt)].Y);
+   				cellRect.BottomRight.X = ((System.Int16) this.ClientArea.Entries[((System.Int32) context.Visuelembase.Elements.TopIndex)].X);
+   				cellRect.BottomRight.Y = ((System.Int16) this.ClientArea.Entries[((System.Int32) context.Visuelembase.Elements.TopIndex)].Y);
    				cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.ClientData.GlobalData.ahg.CloneRegion (cellRect, GlobalContext);
-   				this.InvalidateRect (cellRect, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.Ack.ghr))), GlobalContext);
+   				this.InvalidateRect (cellRect, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.ghr))), GlobalContext);
    			}
    		}
    	}

@@ -129,17 +129,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			// Row cells are updated only when amk is set, Items exists, and the label array for
 			// the active mode exists. AltLabels counts only while Ct.zm is set, and Labels alone
 			// is enough otherwise.
-			if (amk && Items != ctx.Visuelembase.E.yd && (Labels != ctx.Visuelembase.E.yd || AltLabels != ctx.Visuelembase.E.yd && ctx.Visuelembase.Ct.zm))
+			if (amk && Items != ctx.Visuelembase.Elements.Null && (Labels != ctx.Visuelembase.Elements.Null || AltLabels != ctx.Visuelembase.Elements.Null && ctx.Visuelembase.Clients.IsLoaded))
 			{
 				// Index is relative to the first visible row. For example, with firstRow 10 and
 				// row 13 it uses Items[3]; nothing here checks it against ItemCount.
 				index = (short)(row - firstRow);
-				Items[index].BaseValues.vf = cellState.Entries[(int)ctx.Visuelembase.E.apr].vf;
-				Items[index].BaseValues.vg = cellState.Entries[(int)ctx.Visuelembase.E.apr].vg;
+				Items[index].BaseValues.vf = cellState.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vf;
+				Items[index].BaseValues.vg = cellState.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg;
 				// Width is the right edge minus the left edge of the cell state, and height on the
 				// next line is the bottom minus the top, both cast to short.
-				Items[index].BaseValues.uc = (short)(cellState.Entries[(int)ctx.Visuelembase.E.aps].vf - cellState.Entries[(int)ctx.Visuelembase.E.apr].vf);
-				Items[index].BaseValues.ud = (short)(cellState.Entries[(int)ctx.Visuelembase.E.apu].vg - cellState.Entries[(int)ctx.Visuelembase.E.apr].vg);
+				Items[index].BaseValues.uc = (short)(cellState.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vf - cellState.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vf);
+				Items[index].BaseValues.ud = (short)(cellState.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg - cellState.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg);
 				Items[index].DisplayInfo = gxd;
 				Items[index].SetEnabled(false, GlobalContext);
 				if (gxl)
@@ -155,7 +155,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 						Items[index].SetRenderValue(gxj, GlobalContext);
 					}
 				}
-				if (ctx.Visuelembase.Ct.zm)
+				if (ctx.Visuelembase.Clients.IsLoaded)
 				{
 					// The label is StartNumber plus the absolute row, so StartNumber 1 and row 0
 					// show "1". The sum is truncated to short.
@@ -178,7 +178,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			short index = (short)(row - firstRow);
 			// Rows outside 0..ItemCount-1 relative to firstRow, or a missing Items array, paint
 			// nothing.
-			if (index < ItemCount && index >= 0 && Items != ctx.Visuelembase.E.yd)
+			if (index < ItemCount && index >= 0 && Items != ctx.Visuelembase.Elements.Null)
 			{
 				Items[index].Paint(paintHandle, GlobalContext);
 			}
@@ -200,17 +200,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 				ElementStateArrayStruct area = (ElementStateArrayStruct)gww.__getDeepCopy(GlobalContext);
 				// The area starts with zero height, with its top and bottom edges at the same y,
 				// and the loop then steps it down by gwv per row.
-				area.Entries[(int)ctx.Visuelembase.E.aps].vg = area.Entries[(int)ctx.Visuelembase.E.apr].vg;
+				area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vg = area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg;
 				if (gwx)
 				{
-					area.Entries[(int)ctx.Visuelembase.E.apr].vg = (short)(area.Entries[(int)ctx.Visuelembase.E.apr].vg + gwv);
-					area.Entries[(int)ctx.Visuelembase.E.aps].vg = (short)(area.Entries[(int)ctx.Visuelembase.E.aps].vg + gwv);
+					area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg = (short)(area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg + gwv);
+					area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vg = (short)(area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vg + gwv);
 				}
 				else
 				{
 					// Without gwx the first cell starts one pixel above the element's top edge.
-					area.Entries[(int)ctx.Visuelembase.E.apr].vg = (short)(area.Entries[(int)ctx.Visuelembase.E.apr].vg - 1);
-					area.Entries[(int)ctx.Visuelembase.E.aps].vg = area.Entries[(int)ctx.Visuelembase.E.apr].vg;
+					area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg = (short)(area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg - 1);
+					area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vg = area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg;
 				}
 				if (gwx && 0 < ItemCount)
 				{
@@ -220,14 +220,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 				// StartNumber 5 the first cell reads "5".
 				for (short row = 1; row <= ItemCount; row++)
 				{
-					area.Entries[(int)ctx.Visuelembase.E.apu].vg = (short)(area.Entries[(int)ctx.Visuelembase.E.apr].vg + gwv);
-					area.Entries[(int)ctx.Visuelembase.E.apt].vg = (short)(area.Entries[(int)ctx.Visuelembase.E.aps].vg + gwv);
+					area.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg = (short)(area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg + gwv);
+					area.Entries[(int)ctx.Visuelembase.Elements.TopIndex].vg = (short)(area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vg + gwv);
 					// The cell's bottom edge is clamped to one pixel below the element's bottom
 					// edge, so the last row is cut off instead of overflowing.
-					if (area.Entries[(int)ctx.Visuelembase.E.apu].vg > gww.Entries[(int)ctx.Visuelembase.E.apu].vg + 1)
+					if (area.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg > gww.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg + 1)
 					{
-						area.Entries[(int)ctx.Visuelembase.E.apu].vg = (short)(gww.Entries[(int)ctx.Visuelembase.E.apu].vg + 1);
-						area.Entries[(int)ctx.Visuelembase.E.apt].vg = (short)(gww.Entries[(int)ctx.Visuelembase.E.apu].vg + 1);
+						area.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg = (short)(gww.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg + 1);
+						area.Entries[(int)ctx.Visuelembase.Elements.TopIndex].vg = (short)(gww.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg + 1);
 					}
 					LabelText.__MOVE(__ConversionFunctions.INT_TO_STRING((short)(StartNumber + row - 1)));
 					ItemTemplate.TextBuffers.np = LabelText.value;
@@ -235,10 +235,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 					// which Initialize sets as its MoveAnimation.
 					ItemTemplate.BaseValues.vf = 0;
 					ItemTemplate.BaseValues.vg = 0;
-					ItemTemplate.BaseValues.uc = (short)(area.Entries[(int)ctx.Visuelembase.E.aps].vf - area.Entries[(int)ctx.Visuelembase.E.apr].vf);
-					ItemTemplate.BaseValues.ud = (short)(area.Entries[(int)ctx.Visuelembase.E.apu].vg - area.Entries[(int)ctx.Visuelembase.E.apr].vg);
-					ItemBinding.Transform.ahq.vf = area.Entries[(int)ctx.Visuelembase.E.apr].vf;
-					ItemBinding.Transform.ahq.vg = area.Entries[(int)ctx.Visuelembase.E.apr].vg;
+					ItemTemplate.BaseValues.uc = (short)(area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vf - area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vf);
+					ItemTemplate.BaseValues.ud = (short)(area.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg - area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg);
+					ItemBinding.Transform.ahq.vf = area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vf;
+					ItemBinding.Transform.ahq.vg = area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg;
 					if (gxl)
 					{
 						if (row % 2 == 0)
@@ -255,8 +255,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 					ItemTemplate.Paint(paintHandle, GlobalContext);
 					// Both edges move down one row height, so the next cell starts where this one
 					// ended.
-					area.Entries[(int)ctx.Visuelembase.E.apr].vg = (short)(area.Entries[(int)ctx.Visuelembase.E.apr].vg + gwv);
-					area.Entries[(int)ctx.Visuelembase.E.aps].vg = (short)(area.Entries[(int)ctx.Visuelembase.E.aps].vg + gwv);
+					area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg = (short)(area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg + gwv);
+					area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vg = (short)(area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vg + gwv);
 				}
 			}
 			return result;
@@ -302,7 +302,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			ItemTemplate.SetEnabled(false, GlobalContext);
 			ItemTemplate.SetCustomValue(customValue, GlobalContext);
 			ItemTemplate.MoveAnimation = ItemBinding;
-			if (Items != ctx.Visuelembase.E.yd)
+			if (Items != ctx.Visuelembase.Elements.Null)
 			{
 				// In alternate mode existing items only get the custom value; otherwise they get
 				// the plain fill colour. Each item is then re-initialised.
@@ -338,7 +338,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			base.SetClientData(clientData, GlobalContext);
 			// The template and every existing item get the same client data as the control.
 			ItemTemplate.SetClientData(clientData, GlobalContext);
-			if (Items != ctx.Visuelembase.E.yd)
+			if (Items != ctx.Visuelembase.Elements.Null)
 			{
 				for (short index = 0; index <= ItemCount - 1; index++)
 				{

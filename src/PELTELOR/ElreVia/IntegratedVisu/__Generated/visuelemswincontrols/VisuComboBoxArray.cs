@@ -142,8 +142,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             pendingDrawRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct(GlobalContext);
             pendingDrawPen = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
             variableBinding = null;
-            textBinding = __context.Visuelembase.Ct.zk;
-            stringBinding = __context.Visuelembase.Ct.bbg;
+            textBinding = __context.Visuelembase.Clients.SecondaryLayout;
+            stringBinding = __context.Visuelembase.Clients.RenderState;
             MaxIndex = 20;
             comboBoxSettings = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.GridControlState(GlobalContext);
             textPair = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TextBuffers(GlobalContext);
@@ -676,7 +676,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle Intersection = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
             bool IntersectionBool = false;
             long newsum = 0;
-            if (false == __context.Visuelembase.ald(clientId, __context.Visuelembase.Ct.bw, GlobalContext))
+            if (false == __context.Visuelembase.ald(clientId, __context.Visuelembase.Clients.Counter, GlobalContext))
             {
                 return RETVAL;
             }
@@ -703,7 +703,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 psAreaStruct.Index = newsum & 4294967295;
                 // When the old and new areas differ, the old one is also invalidated. Otherwise a
                 // shrinking drop-down leaves stale pixels behind.
-                if (false == (psAreaStruct.Handler == __context.Visuelembase.E.yd))
+                if (false == (psAreaStruct.Handler == __context.Visuelembase.Elements.Null))
                 {
                     PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle oldRect = psAreaStruct.Handler;
                     PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle newRect = Rect;
@@ -726,11 +726,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             long RETVAL = 0;
             long nCheckSum = 0;
             // Each bound input feeds the checksum, so a change of value forces a repaint.
-            if (!(variableBinding == __context.Visuelembase.E.yd))
+            if (!(variableBinding == __context.Visuelembase.Elements.Null))
             {
                 RETVAL = __context.Visuelembase.VisuFctAddChecksum(RETVAL, variableBinding.GetChecksum(GlobalContext), GlobalContext) & 4294967295;
             }
-            if (!(inputBinding == __context.Visuelembase.E.yd))
+            if (!(inputBinding == __context.Visuelembase.Elements.Null))
             {
                 RETVAL = __context.Visuelembase.VisuFctAddChecksum(RETVAL, inputBinding.GetChecksum(GlobalContext), GlobalContext) & 4294967295;
             }
@@ -760,7 +760,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             bool RETVAL = false;
             // The element counts as static only when none of the three bindings exists. Static
             // elements skip the dynamic evaluation in OnUpdateNeeded.
-            if ((!(variableBinding == __context.Visuelembase.E.yd)) || (!(textBinding == __context.Visuelembase.E.yd)) || (!(inputBinding == __context.Visuelembase.E.yd)))
+            if ((!(variableBinding == __context.Visuelembase.Elements.Null)) || (!(textBinding == __context.Visuelembase.Elements.Null)) || (!(inputBinding == __context.Visuelembase.Elements.Null)))
             {
                 IsStatic = false;
             }
@@ -806,7 +806,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             {
                 hitState = ClientData.GlobalData.ahg.rw(GlobalContext);
                 __context.Visuelembase.Hj(baseRect, area, GlobalContext);
-                flags = (flags | __context.Visuelembase.E.xy) & 4294967295;
+                flags = (flags | __context.Visuelembase.Elements.xy) & 4294967295;
                 buttonRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)baseRect.__getDeepCopy(GlobalContext);
                 // The drop-down button is a square on the right end of the header, with a side
                 // equal to the header height. Example: width 120 and height 30 at Left 10 put the
@@ -825,7 +825,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 }
                 else
                 {
-                    __context.Visuelembase.Ct.aqe.amx(area, IsSelected, true, true, true, ClientData, fillStyle, false, GlobalContext);
+                    __context.Visuelembase.Clients.ElementFactory.amx(area, IsSelected, true, true, true, ClientData, fillStyle, false, GlobalContext);
                 }
                 DrawArrowButtons(buttonRect, GlobalContext);
                 imageRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)baseRect.__getDeepCopy(GlobalContext);
@@ -851,7 +851,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     textRect.Width = (short)(textRect.Width - buttonRect.Width - LeftPadding - 4);
                 }
                 txt = elementTexts.Text;
-                if ((!(variableBinding == __context.Visuelembase.E.yd)) && __context.Visuelembase.Ct.zl)
+                if ((!(variableBinding == __context.Visuelembase.Elements.Null)) && __context.Visuelembase.Clients.IsEnabled)
                 {
                     // Only values inside FirstIndex..LastIndex are shown. Anything else shows the
                     // empty placeholder and no image.
@@ -859,15 +859,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     {
                         // Outside range mode, a missing translated text falls back to the number
                         // itself.
-                        if ((txt == __context.Visuelembase.E.yd) && (false == rangeSettings.IsActive))
+                        if ((txt == __context.Visuelembase.Elements.Null) && (false == rangeSettings.IsActive))
                         {
-                            if ((!(variableBinding == __context.Visuelembase.E.yd)) && __context.Visuelembase.Ct.zl)
+                            if ((!(variableBinding == __context.Visuelembase.Elements.Null)) && __context.Visuelembase.Clients.IsEnabled)
                             {
                                 temp.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_STRING(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)variableBinding.GetValue(GlobalContext))));
                                 txt = temp.value;
                             }
                         }
-                        else if ((txt == __context.Visuelembase.E.yd) && rangeSettings.IsActive)
+                        else if ((txt == __context.Visuelembase.Elements.Null) && rangeSettings.IsActive)
                         {
                             temp.__MOVE(__GlobalContext.EmptyPlaceholder);
                             txt = temp.value;
@@ -881,7 +881,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         drawImage = false;
                     }
                     __context.Visuelembase.Hj(textRect, area, GlobalContext);
-                    ClientData.GlobalData.ahg.rz(area, styleCopy.Format, txt, __context.Visuelembase.Ct.zm, styleState.FontStyle | styleState.FontSize, true, ClientData, psCA, GlobalContext);
+                    ClientData.GlobalData.ahg.rz(area, styleCopy.Format, txt, __context.Visuelembase.Clients.IsLoaded, styleState.FontStyle | styleState.FontSize, true, ClientData, psCA, GlobalContext);
                     if (drawImage)
                     {
                         if ((__context.Visuelembase.Bs(Caption.value, GlobalContext) > 0) && ShowsImage)
@@ -895,7 +895,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 // RequestRedraw.
                 if (IsSelected)
                 {
-                    __context.Visuelembase.Ct.aqh.bbp(this, ClientData, GlobalContext);
+                    __context.Visuelembase.Clients.ActiveHandler.bbp(this, ClientData, GlobalContext);
                 }
             }
             return RETVAL;
@@ -929,7 +929,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             }
             // Older handler versions treat the end point as inclusive, so 1 is subtracted. Either
             // way, 1 more is added afterwards.
-            if (ClientData.GlobalData.aho < __context.Cmpvisuhandler.Fd.ala)
+            if (ClientData.GlobalData.aho < __context.Cmpvisuhandler.HandlerConstants.ala)
             {
                 endPoint.X = (short)((Frame.Left + Frame.Width) - 1);
                 endPoint.Y = (short)((Frame.Top + Frame.Height) - 1);
@@ -945,7 +945,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             // innerRect always covers the fully opened size, whatever the open state. Clicks use
             // it to tell whether they fall inside the list.
             Frame.Height = (short)(baseRect.Height + (VisibleRows * RowHeight) + 8);
-            if (ClientData.GlobalData.aho < __context.Cmpvisuhandler.Fd.ala)
+            if (ClientData.GlobalData.aho < __context.Cmpvisuhandler.HandlerConstants.ala)
             {
                 endPoint.X = (short)((Frame.Left + Frame.Width) - 1);
                 endPoint.Y = (short)((Frame.Top + Frame.Height) - 1);
@@ -960,15 +960,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             __context.Visuelembase.Cq(startPoint, endPoint, innerRect, GlobalContext);
             if (false == IsStatic)
             {
-                if (!(inputBinding == __context.Visuelembase.E.yd))
+                if (!(inputBinding == __context.Visuelembase.Elements.Null))
                 {
                     inputBinding.Target = dynamicStateCopy;
                     inputBinding.Refresh(GlobalContext);
                     dynamicStateCopy = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)inputBinding.Target.__getDeepCopy(GlobalContext);
                 }
-                if (__context.Visuelembase.Ct.zl)
+                if (__context.Visuelembase.Clients.IsEnabled)
                 {
-                    if (!(variableBinding == __context.Visuelembase.E.yd))
+                    if (!(variableBinding == __context.Visuelembase.Elements.Null))
                     {
                         // Puts the current value into the second text slot, which the translator
                         // uses to select the entry text for the header.
@@ -1051,7 +1051,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             short nIndex = 0;
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct area = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
             PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle Rect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
-            long result = __context.Visuelembase.Cv.aay;
+            long result = __context.Visuelembase.InputActions.aay;
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry Position = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry(GlobalContext);
             if (IsBuildReady(GlobalContext))
             {
@@ -1061,7 +1061,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     // Step down. Inside the page the focus moves one row. The first step while
                     // open reads HoverCount from the scroll position so that it starts where the
                     // list is scrolled.
-                    if (command == __context.Visuelembase.Cv.aam)
+                    if (command == __context.Visuelembase.InputActions.aam)
                     {
                         if (nIndex >= 0 && nIndex < VisibleRows)
                         {
@@ -1079,7 +1079,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             }
                             else
                             {
-                                result = __context.Visuelembase.Cv.aaz & 4294967295;
+                                result = __context.Visuelembase.InputActions.aaz & 4294967295;
                                 nIndex = 0;
                                 HoverCount = 0;
                             }
@@ -1088,13 +1088,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         {
                             if (false == IsSelected)
                             {
-                                result = __context.Visuelembase.Cv.aaz & 4294967295;
+                                result = __context.Visuelembase.InputActions.aaz & 4294967295;
                                 nIndex = 0;
                                 HoverCount = 0;
                             }
                             if (HoverCount > MaxIndex)
                             {
-                                result = __context.Visuelembase.Cv.aaz & 4294967295;
+                                result = __context.Visuelembase.InputActions.aaz & 4294967295;
                                 HoverCount = 0;
                             }
                             else if (IsSelected)
@@ -1107,7 +1107,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             }
                         }
                     }
-                    else if (command == __context.Visuelembase.Cv.aan)
+                    else if (command == __context.Visuelembase.InputActions.aan)
                     {
                         if (nIndex >= 0 && nIndex <= VisibleRows)
                         {
@@ -1143,13 +1143,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                                 }
                                 else if (nIndex == 0)
                                 {
-                                    result = __context.Visuelembase.Cv.aaz & 4294967295;
+                                    result = __context.Visuelembase.InputActions.aaz & 4294967295;
                                     HoverCount = 0;
                                 }
                             }
                             else
                             {
-                                result = __context.Visuelembase.Cv.aaz & 4294967295;
+                                result = __context.Visuelembase.InputActions.aaz & 4294967295;
                                 HoverCount = 0;
                             }
                         }
@@ -1167,12 +1167,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             }
             else
             {
-                result = __context.Visuelembase.Cv.aaz & 4294967295;
+                result = __context.Visuelembase.InputActions.aaz & 4294967295;
             }
             // When the step is handled, the focus rectangle is registered for the focused row (or
             // the header), one level below the element. Otherwise the negative index records that
             // the step was declined.
-            if (result == __context.Visuelembase.Cv.aay || result == __context.Visuelembase.Cv.abd)
+            if (result == __context.Visuelembase.InputActions.aay || result == __context.Visuelembase.InputActions.abd)
             {
                 if (nIndex > 0)
                 {
@@ -1246,14 +1246,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         {
             __GlobalContext __context = (__GlobalContext)GlobalContext;
             long RETVAL = 0;
-            RETVAL = __context.Visuelembase.Cv.aaz & 4294967295;
+            RETVAL = __context.Visuelembase.InputActions.aaz & 4294967295;
             // Routes events: aau is an array path event, aav is ignored, anything else is treated
             // as a step command.
-            if (command == __context.Visuelembase.Cv.aau)
+            if (command == __context.Visuelembase.InputActions.aau)
             {
                 RETVAL = HandleArrayEvent(clientData, oldState, newState, path, startIndex, endIndex, level, GlobalContext) & 4294967295;
             }
-            else if (command == __context.Visuelembase.Cv.aav)
+            else if (command == __context.Visuelembase.InputActions.aav)
             {
             }
             else
@@ -1288,7 +1288,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             IndexMap = __context.Visuelembase.hic(rawText, GlobalContext);
             // With no index table there is nothing to map, and every derived field (ItemCount,
             // FirstVisibleRow, the scroll bar) keeps its previous value.
-            if (IndexMap == __context.Visuelembase.E.yd)
+            if (IndexMap == __context.Visuelembase.Elements.Null)
             {
                 return;
             }
@@ -1540,7 +1540,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 fontColor = pLogFont.Color & 4294967295;
                 psCA = ClientData.cb;
                 Position = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)baseRect.__getDeepCopy(GlobalContext);
-                ix = (ix | __context.Visuelembase.E.xy) & 4294967295;
+                ix = (ix | __context.Visuelembase.Elements.xy) & 4294967295;
                 // Style 8 draws no outer frame. Other styles fill the list background once here
                 // and draw the frame lines after the rows.
                 if (false == (Style == 8))
@@ -1597,7 +1597,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 for (i = FirstVisibleRow; !(i > LastVisibleRow); i++)
                 {
                     iIndex = i;
-                    if (rangeSettings.IsActive && (!(IndexMap == __context.Visuelembase.E.yd)))
+                    if (rangeSettings.IsActive && (!(IndexMap == __context.Visuelembase.Elements.Null)))
                     {
                         iIndex = IndexMap[i];
                     }
@@ -1619,7 +1619,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         __context.Visuelembase.Hj(RowRect, area, GlobalContext);
                         ClientData.GlobalData.ahg.qj(area, 0, ePaint, PAStruct, false, ClientData, psCA, GlobalContext);
                     }
-                    if (!(variableBinding == __context.Visuelembase.E.yd))
+                    if (!(variableBinding == __context.Visuelembase.Elements.Null))
                     {
                         // The row that matches the bound value is highlighted. Style 8 marks it
                         // with a 5 pixel bar and coloured text; other styles fill its rectangle.
@@ -1660,16 +1660,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     txt = arrStructTexts.Text;
                     // Outside range mode an untranslated row shows its number. In range mode it is
                     // skipped, and the next row takes its place.
-                    if ((txt == __context.Visuelembase.E.yd) && (false == rangeSettings.IsActive))
+                    if ((txt == __context.Visuelembase.Elements.Null) && (false == rangeSettings.IsActive))
                     {
                         numberText.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_STRING(iIndex));
                         txt = numberText.value;
                     }
-                    else if ((txt == __context.Visuelembase.E.yd) && rangeSettings.IsActive)
+                    else if ((txt == __context.Visuelembase.Elements.Null) && rangeSettings.IsActive)
                     {
                         txt = null;
                     }
-                    if (!(txt == __context.Visuelembase.E.yd))
+                    if (!(txt == __context.Visuelembase.Elements.Null))
                     {
                         if (ShowsImage)
                         {
@@ -1683,7 +1683,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         {
                             pLogFont.Color = activeColor & 4294967295;
                         }
-                        ClientData.GlobalData.ahg.rz(area, pLogFont, txt, __context.Visuelembase.Ct.zm, styleState.FontStyle | styleState.FontSize, true, ClientData, psCA, GlobalContext);
+                        ClientData.GlobalData.ahg.rz(area, pLogFont, txt, __context.Visuelembase.Clients.IsLoaded, styleState.FontStyle | styleState.FontSize, true, ClientData, psCA, GlobalContext);
                         if (highlightText)
                         {
                             pLogFont.Color = fontColor & 4294967295;
@@ -1766,11 +1766,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         {
             __GlobalContext __context = (__GlobalContext)GlobalContext;
             short RETVAL = 0;
-            RETVAL = __context.Visuelembase.Cs.zi;
-            if (__context.Visuelembase.Cs.bjf == info.RequestedInfo)
+            RETVAL = __context.Visuelembase.ElementInfo2.zi;
+            if (__context.Visuelembase.ElementInfo2.bjf == info.RequestedInfo)
             {
                 info.aff = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD(dynamicStateCopy.IsEnabled) & 4294967295;
-                RETVAL = __context.Visuelembase.Cs.zf;
+                RETVAL = __context.Visuelembase.ElementInfo2.zf;
             }
             return RETVAL;
         }
@@ -1800,7 +1800,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             Rect = __context.Visuelembase.Cg(area, GlobalContext);
                             __context.Visuelembase.Bq(ClientData, newState, Rect, nIndex, nIndex, (short)(level + 1), GlobalContext);
                             HoverIndex = nIndex;
-                            RETVAL = __context.Visuelembase.Cv.aay & 4294967295;
+                            RETVAL = __context.Visuelembase.InputActions.aay & 4294967295;
                         }
                         else if (nIndex > 0 && IsSelected)
                         {
@@ -1813,7 +1813,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             // HandleInput, so that a later key release selects the focused row.
                             PendingIndex = nIndex;
                             PendingIndex--;
-                            RETVAL = __context.Visuelembase.Cv.aay & 4294967295;
+                            RETVAL = __context.Visuelembase.InputActions.aay & 4294967295;
                         }
                     }
                     else if (nIndex > 0 && nIndex <= MaxIndex)
@@ -1825,17 +1825,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         HoverIndex = nIndex;
                         PendingIndex = nIndex;
                         PendingIndex--;
-                        RETVAL = __context.Visuelembase.Cv.aay & 4294967295;
+                        RETVAL = __context.Visuelembase.InputActions.aay & 4294967295;
                     }
                 }
                 else
                 {
-                    RETVAL = __context.Visuelembase.Cv.aaz & 4294967295;
+                    RETVAL = __context.Visuelembase.InputActions.aaz & 4294967295;
                 }
             }
             else
             {
-                RETVAL = __context.Visuelembase.Cv.aaz & 4294967295;
+                RETVAL = __context.Visuelembase.InputActions.aaz & 4294967295;
             }
             return RETVAL;
         }
@@ -1848,12 +1848,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             // handle that was never assigned.
             if (!(ClientRegHandleA == -1))
             {
-                __context.Visuelembase.Ct.aqj.ml(ClientRegHandleA, GlobalContext);
+                __context.Visuelembase.Clients.aqj.ml(ClientRegHandleA, GlobalContext);
                 ClientRegHandleA = 0;
             }
             if (!(ClientRegHandleB == -1))
             {
-                __context.Visuelembase.Ct.aqj.ml(ClientRegHandleB, GlobalContext);
+                __context.Visuelembase.Clients.aqj.ml(ClientRegHandleB, GlobalContext);
                 ClientRegHandleB = 0;
             }
             return RETVAL;
@@ -1868,11 +1868,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct area = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct cursorPPStruct = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
             long hotColor = 4292137160;
-            cursorPPStruct.Foreground = __context.Visuelembase.Ct.aqf.GetColor(__context.Visuelemswincontrols.Yc.gtu.GetString(), hotColor, null, GlobalContext) & 4294967295;
-            cursorPPStruct.Background = __context.Visuelembase.E.apw & 4294967295;
-            __context.Visuelembase.Ct.aqe.apj(clientArea, true, ClientData, cursorPPStruct, false, GlobalContext);
+            cursorPPStruct.Foreground = __context.Visuelembase.Clients.Style.GetColor(__context.Visuelemswincontrols.ElementStyleKeys.ElementFrameColor.GetString(), hotColor, null, GlobalContext) & 4294967295;
+            cursorPPStruct.Background = __context.Visuelembase.Elements.ColorWhite & 4294967295;
+            __context.Visuelembase.Clients.ElementFactory.apj(clientArea, true, ClientData, cursorPPStruct, false, GlobalContext);
             __context.Visuelembase.Hj(buttonRect, area, GlobalContext);
-            __context.Visuelembase.Ct.aqe.amx(area, IsSelected, true, false, true, ClientData, fillStyle, false, GlobalContext);
+            __context.Visuelembase.Clients.ElementFactory.amx(area, IsSelected, true, false, true, ClientData, fillStyle, false, GlobalContext);
             return RETVAL;
         }
 
@@ -1881,9 +1881,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             __GlobalContext __context = (__GlobalContext)GlobalContext;
             bool RETVAL = false;
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput io = null;
-            if ((!(dynamicStateCopy.IsVisible)) && (!(dynamicStateCopy.IsEnabled)) && (!(inputHandler == __context.Visuelembase.E.yd)))
+            if ((!(dynamicStateCopy.IsVisible)) && (!(dynamicStateCopy.IsEnabled)) && (!(inputHandler == __context.Visuelembase.Elements.Null)))
             {
-                if ((!(io == __context.Visuelembase.E.yd)) && (ElementInfoValue >= 0))
+                if ((!(io == __context.Visuelembase.Elements.Null)) && (ElementInfoValue >= 0))
                 {
                     RETVAL = false == (io.GetElementInfo(ClientData, this, ElementInfoValue, GlobalContext) == __context.Visuinputs.Fg.ali);
                 }
@@ -1980,7 +1980,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         return RETVAL;
                     }
                 }
-                if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind == __context.Cmpvisuhandler.Fd.akg)
+                if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind == __context.Cmpvisuhandler.HandlerConstants.akg)
                 {
                     oldCookie = ClientData.GlobalData.ahg.rw(GlobalContext);
                     if (false == oldCookie.HasTransform(GlobalContext))
@@ -2026,7 +2026,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             RETVAL = true;
                             SelectionChanged = true;
                         }
-                        else if ((!(variableBinding == __context.Visuelembase.E.yd)) && ((false == ScrollBarVisible) || (false == __context.Visuelembase.Cl(p, scrollBar.elementBounds, GlobalContext))))
+                        else if ((!(variableBinding == __context.Visuelembase.Elements.Null)) && ((false == ScrollBarVisible) || (false == __context.Visuelembase.Cl(p, scrollBar.elementBounds, GlobalContext))))
                         {
                             ItemPos = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)baseRect.__getDeepCopy(GlobalContext);
                             ItemPos.Top = (short)((ItemPos.Top + ItemPos.Height) + 2);
@@ -2041,7 +2041,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             {
                                 __context.Visuelembase.Hj(ItemPos, area, GlobalContext);
                                 itemValue = i;
-                                if ((rangeSettings.IsActive) && (!(IndexMap == __context.Visuelembase.E.yd)))
+                                if ((rangeSettings.IsActive) && (!(IndexMap == __context.Visuelembase.Elements.Null)))
                                 {
                                     itemValue = IndexMap[i];
                                 }
@@ -2066,7 +2066,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         }
                     }
                 }
-                else if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind == __context.Cmpvisuhandler.Fd.akh)
+                else if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind == __context.Cmpvisuhandler.HandlerConstants.akh)
                 {
                     // The release reports the earlier change once, so the host redraws after the
                     // click.
@@ -2077,7 +2077,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     }
                     if (false == IsSelected)
                     {
-                        __context.Visuelembase.Ct.aqh.bbn(ClientData, GlobalContext);
+                        __context.Visuelembase.Clients.ActiveHandler.bbn(ClientData, GlobalContext);
                     }
                 }
                 // Clicks not used by the list go to the open scroll bar, mapped with the same zoom
@@ -2102,7 +2102,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 __context.Visuelembase.Hj(baseRect, area, GlobalContext);
                 if (__context.Visuelembase.Cl(p, area, GlobalContext))
                 {
-                    if (false == (io == __context.Visuelembase.E.yd))
+                    if (false == (io == __context.Visuelembase.Elements.Null))
                     {
                         if (false == (ElementInfoValue < 0))
                         {
@@ -2171,14 +2171,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 Visualisation = visualisation;
                 strTextName = dataText;
                 Style = __context.Visuelembase.Gi(GlobalContext);
-                fillColor = __context.Visuelembase.Ct.aqf.GetColor(__context.Visuelemswincontrols.Yc.dtw.GetString(), hotColor, null, GlobalContext) & 4294967295;
+                fillColor = __context.Visuelembase.Clients.Style.GetColor(__context.Visuelemswincontrols.ElementStyleKeys.ElementControlColor.GetString(), hotColor, null, GlobalContext) & 4294967295;
                 if (Style == 8)
                 {
-                    selectedColor = __context.Visuelembase.Ct.aqf.GetColor(__context.Visuelemswincontrols.Yc.gtz.GetString(), (System.Int64)(4283453520), null, GlobalContext) & 4294967295;
+                    selectedColor = __context.Visuelembase.Clients.Style.GetColor(__context.Visuelemswincontrols.ElementStyleKeys.ElementComboBoxIntegerBoxColor.GetString(), (System.Int64)(4283453520), null, GlobalContext) & 4294967295;
                     fillStyle.tw = selectedColor & 4294967295;
-                    focusColor = __context.Visuelembase.Ct.aqf.GetColor(__context.Visuelemswincontrols.Yc.gua.GetString(), (System.Int64)(4293322470), null, GlobalContext) & 4294967295;
-                    hoverColor = __context.Visuelembase.Ct.aqf.GetColor(__context.Visuelemswincontrols.Yc.gub.GetString(), (System.Int64)(4290690750), null, GlobalContext) & 4294967295;
-                    activeColor = __context.Visuelembase.Ct.aqf.GetColor(__context.Visuelemswincontrols.Yc.guc.GetString(), (System.Int64)(4278252543), null, GlobalContext) & 4294967295;
+                    focusColor = __context.Visuelembase.Clients.Style.GetColor(__context.Visuelemswincontrols.ElementStyleKeys.ElementComboBoxIntegerListFirstColor.GetString(), (System.Int64)(4293322470), null, GlobalContext) & 4294967295;
+                    hoverColor = __context.Visuelembase.Clients.Style.GetColor(__context.Visuelemswincontrols.ElementStyleKeys.ElementComboBoxIntegerListSecondColor.GetString(), (System.Int64)(4290690750), null, GlobalContext) & 4294967295;
+                    activeColor = __context.Visuelembase.Clients.Style.GetColor(__context.Visuelemswincontrols.ElementStyleKeys.ElementComboBoxIntegerSelectionColor.GetString(), (System.Int64)(4278252543), null, GlobalContext) & 4294967295;
                 }
                 else
                 {
@@ -2197,12 +2197,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 }
                 if (useDefaultFont)
                 {
-                    styleState.Format = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FontStruct)__context.Visuelembase.Ct.aqf.GetFont(__context.Visuelemswincontrols.Yc.epj.GetString(), (PELTELOR.ElreVia.VisuGenerated.IVisuStructFont)fontSettings, null, GlobalContext);
+                    styleState.Format = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FontStruct)__context.Visuelembase.Clients.Style.GetFont(__context.Visuelemswincontrols.ElementStyleKeys.FontStandard.GetString(), (PELTELOR.ElreVia.VisuGenerated.IVisuStructFont)fontSettings, null, GlobalContext);
                     strTextName = dataText;
                     // dataText is set to each lookup key in turn. strTextName refers to the same
                     // object, so the lookups read the new key.
                     dataText.__MOVE(__GlobalContext.LeftAlign);
-                    iecStrData = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(__context.Visuelembase.Ct.aqf.GetString(__context.Visuelemswincontrols.Yc.gut.GetString(), strTextName.GetString(), null, GlobalContext));
+                    iecStrData = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(__context.Visuelembase.Clients.Style.GetString(__context.Visuelemswincontrols.ElementStyleKeys.ComboBoxIntegerHorizontalAlignment.GetString(), strTextName.GetString(), null, GlobalContext));
                     if (iecStrData.Equals("LEFT"))
                     {
                         styleState.FontStyle = 0;
@@ -2216,7 +2216,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         styleState.FontStyle = 1;
                     }
                     dataText.__MOVE(__GlobalContext.VCenterAlign);
-                    iecStrData = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(__context.Visuelembase.Ct.aqf.GetString(__context.Visuelemswincontrols.Yc.guu.GetString(), strTextName.GetString(), null, GlobalContext));
+                    iecStrData = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(__context.Visuelembase.Clients.Style.GetString(__context.Visuelemswincontrols.ElementStyleKeys.ComboBoxIntegerVerticalAlignment.GetString(), strTextName.GetString(), null, GlobalContext));
                     if (iecStrData.Equals("TOP"))
                     {
                         styleState.FontSize = 0;
@@ -2233,21 +2233,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 styleCopy = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties)styleState.__getDeepCopy(GlobalContext);
                 if (Style == 8)
                 {
-                    styleCopy.Format.Color = __context.Visuelembase.Ct.aqf.GetColor(__context.Visuelemswincontrols.Yc.gtr.GetString(), (System.Int64)(4294967295), null, GlobalContext) & 4294967295;
+                    styleCopy.Format.Color = __context.Visuelembase.Clients.Style.GetColor(__context.Visuelemswincontrols.ElementStyleKeys.FontDefaultBrightColor.GetString(), (System.Int64)(4294967295), null, GlobalContext) & 4294967295;
                 }
-                rowColor.Background = __context.Visuelembase.Ct.aqf.GetColor(__context.Visuelemswincontrols.Yc.gtu.GetString(), hotColor, null, GlobalContext) & 4294967295;
+                rowColor.Background = __context.Visuelembase.Clients.Style.GetColor(__context.Visuelemswincontrols.ElementStyleKeys.ElementFrameColor.GetString(), hotColor, null, GlobalContext) & 4294967295;
                 rowColor.Foreground = rowColor.Background & 4294967295;
                 // Without the state block, sizes come from the theme. With it, -1 in a setting
                 // means "use the theme".
                 if (false == UseStateBlock)
                 {
-                    VisibleRows = (short)PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__context.Visuelembase.Ct.aqf.GetDINT(__context.Visuelemswincontrols.Yc.gvf.GetString(), (System.Int32)(10), null, GlobalContext));
+                    VisibleRows = (short)PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__context.Visuelembase.Clients.Style.GetDINT(__context.Visuelemswincontrols.ElementStyleKeys.ComboBoxIntegerVisibleRows.GetString(), (System.Int32)(10), null, GlobalContext));
                 }
                 else
                 {
                     if (comboBoxSettings.SecondIndex == -1)
                     {
-                        VisibleRows = (short)PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__context.Visuelembase.Ct.aqf.GetDINT(__context.Visuelemswincontrols.Yc.gvf.GetString(), (System.Int32)(10), null, GlobalContext));
+                        VisibleRows = (short)PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__context.Visuelembase.Clients.Style.GetDINT(__context.Visuelemswincontrols.ElementStyleKeys.ComboBoxIntegerVisibleRows.GetString(), (System.Int32)(10), null, GlobalContext));
                     }
                     else
                     {
@@ -2280,13 +2280,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 {
                     // Theme sizes are increased by 1. Example: the default of 30 gives a RowHeight
                     // of 31.
-                    RowHeight = (short)(1 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__context.Visuelembase.Ct.aqf.GetDINT(__context.Visuelemswincontrols.Yc.gve.GetString(), (System.Int32)(30), null, GlobalContext)));
+                    RowHeight = (short)(1 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__context.Visuelembase.Clients.Style.GetDINT(__context.Visuelemswincontrols.ElementStyleKeys.ComboBoxIntegerHeightRows.GetString(), (System.Int32)(30), null, GlobalContext)));
                 }
                 else
                 {
                     if (comboBoxSettings.FirstIndex == -1)
                     {
-                        RowHeight = (short)(1 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__context.Visuelembase.Ct.aqf.GetDINT(__context.Visuelemswincontrols.Yc.gve.GetString(), (System.Int32)(30), null, GlobalContext)));
+                        RowHeight = (short)(1 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__context.Visuelembase.Clients.Style.GetDINT(__context.Visuelemswincontrols.ElementStyleKeys.ComboBoxIntegerHeightRows.GetString(), (System.Int32)(30), null, GlobalContext)));
                     }
                     else
                     {
@@ -2295,13 +2295,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 }
                 if (false == UseStateBlock)
                 {
-                    ItemWidth = (short)(1 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__context.Visuelembase.Ct.aqf.GetDINT(__context.Visuelemswincontrols.Yc.gvc.GetString(), (System.Int32)(30), null, GlobalContext)));
+                    ItemWidth = (short)(1 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__context.Visuelembase.Clients.Style.GetDINT(__context.Visuelemswincontrols.ElementStyleKeys.ComboBoxIntegerImageWidth.GetString(), (System.Int32)(30), null, GlobalContext)));
                 }
                 else
                 {
                     if (comboBoxSettings.FourthIndex == -1)
                     {
-                        ItemWidth = (short)(1 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__context.Visuelembase.Ct.aqf.GetDINT(__context.Visuelemswincontrols.Yc.gvc.GetString(), (System.Int32)(30), null, GlobalContext)));
+                        ItemWidth = (short)(1 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__context.Visuelembase.Clients.Style.GetDINT(__context.Visuelemswincontrols.ElementStyleKeys.ComboBoxIntegerImageWidth.GetString(), (System.Int32)(30), null, GlobalContext)));
                     }
                     else
                     {
@@ -2310,13 +2310,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 }
                 if (false == UseStateBlock)
                 {
-                    TopMargin = (short)(1 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__context.Visuelembase.Ct.aqf.GetDINT(__context.Visuelemswincontrols.Yc.gvb.GetString(), (System.Int32)(30), null, GlobalContext)));
+                    TopMargin = (short)(1 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__context.Visuelembase.Clients.Style.GetDINT(__context.Visuelemswincontrols.ElementStyleKeys.ComboBoxIntegerImageHeight.GetString(), (System.Int32)(30), null, GlobalContext)));
                 }
                 else
                 {
                     if (comboBoxSettings.ThirdIndex == -1)
                     {
-                        TopMargin = (short)(1 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__context.Visuelembase.Ct.aqf.GetDINT(__context.Visuelemswincontrols.Yc.gvb.GetString(), (System.Int32)(30), null, GlobalContext)));
+                        TopMargin = (short)(1 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__context.Visuelembase.Clients.Style.GetDINT(__context.Visuelemswincontrols.ElementStyleKeys.ComboBoxIntegerImageHeight.GetString(), (System.Int32)(30), null, GlobalContext)));
                     }
                     else
                     {
@@ -2325,13 +2325,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 }
                 if (false == UseStateBlock)
                 {
-                    LeftPadding = (short)PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__context.Visuelembase.Ct.aqf.GetDINT(__context.Visuelemswincontrols.Yc.gvd.GetString(), (System.Int32)(10), null, GlobalContext));
+                    LeftPadding = (short)PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__context.Visuelembase.Clients.Style.GetDINT(__context.Visuelemswincontrols.ElementStyleKeys.ComboBoxIntegerImageOffset.GetString(), (System.Int32)(10), null, GlobalContext));
                 }
                 else
                 {
                     if (comboBoxSettings.FifthIndex == -1)
                     {
-                        LeftPadding = (short)PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__context.Visuelembase.Ct.aqf.GetDINT(__context.Visuelemswincontrols.Yc.gvd.GetString(), (System.Int32)(10), null, GlobalContext));
+                        LeftPadding = (short)PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__context.Visuelembase.Clients.Style.GetDINT(__context.Visuelemswincontrols.ElementStyleKeys.ComboBoxIntegerImageOffset.GetString(), (System.Int32)(10), null, GlobalContext));
                     }
                     else
                     {
@@ -2362,19 +2362,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     scrollBar.Initialize(visualisation, GlobalContext);
                 }
                 dataText.__MOVE(__GlobalContext.TrueText);
-                iecStrData = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(__context.Visuelembase.Ct.aqf.GetString(__context.Visuelemswincontrols.Yc.gvg.GetString(), strTextName.GetString(), null, GlobalContext));
+                iecStrData = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(__context.Visuelembase.Clients.Style.GetString(__context.Visuelemswincontrols.ElementStyleKeys.ComboBoxIntegerGrayBackground.GetString(), strTextName.GetString(), null, GlobalContext));
                 // The header takes the element bounds, with the height replaced by the theme row
                 // height plus 1 unless the state block is used.
                 baseRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)Bounds.__getDeepCopy(GlobalContext);
                 if (false == UseStateBlock)
                 {
-                    baseRect.Height = (short)(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__context.Visuelembase.Ct.aqf.GetDINT(__context.Visuelemswincontrols.Yc.gve.GetString(), (System.Int32)(30), null, GlobalContext)) + 1);
+                    baseRect.Height = (short)(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__context.Visuelembase.Clients.Style.GetDINT(__context.Visuelemswincontrols.ElementStyleKeys.ComboBoxIntegerHeightRows.GetString(), (System.Int32)(30), null, GlobalContext)) + 1);
                 }
-                if ((ClientRegHandleA == -1) && __context.Visuelembase.Ct.zl)
+                if ((ClientRegHandleA == -1) && __context.Visuelembase.Clients.IsEnabled)
                 {
                     ClientRegHandleA = 0;
                 }
-                if ((ClientRegHandleB == -1) && __context.Visuelembase.Ct.zl)
+                if ((ClientRegHandleB == -1) && __context.Visuelembase.Clients.IsEnabled)
                 {
                     ClientRegHandleB = 0;
                 }

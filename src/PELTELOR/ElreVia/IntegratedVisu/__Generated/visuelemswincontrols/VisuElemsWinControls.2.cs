@@ -249,7 +249,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 
             // A cell counts as having a value when its StateRenderer is not the null reference
             // constant; the column and row indices are not range-checked.
-            _retVal = !(Columns.Columns[(int) columnIndex].Cells[(int) rowIndex].StateRenderer == _4IGNORE_.Visuelembase.Constants.NullRef);
+            _retVal = !(Columns.Columns[(int) columnIndex].Cells[(int) rowIndex].StateRenderer == _4IGNORE_.Visuelembase.Elements.Null);
             return _retVal;
         }
 
@@ -734,7 +734,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 
 
             // A column has a style when its Cells array is not the null reference constant.
-            _retVal = !(Columns.Columns[(int) columnIndex].Cells == _4IGNORE_.Visuelembase.Constants.NullRef);
+            _retVal = !(Columns.Columns[(int) columnIndex].Cells == _4IGNORE_.Visuelembase.Elements.Null);
             return _retVal;
         }
 
@@ -814,9 +814,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             // HasNoTools is true only when all five of LeftRenderer, DataSource, RightRenderer,
             // StateRenderer and LabelElement equal the null reference constant; any single one
             // being set clears it.
-            if (((!((LeftRenderer) == _4IGNORE_.Visuelembase.Constants.NullRef)) || (!((DataSource) == _4IGNORE_.Visuelembase.Constants.NullRef))) ||
-                ((!((RightRenderer) == _4IGNORE_.Visuelembase.Constants.NullRef)) || (!((StateRenderer) == _4IGNORE_.Visuelembase.Constants.NullRef))) ||
-                (!((LabelElement) == _4IGNORE_.Visuelembase.Constants.NullRef)))
+            if (((!((LeftRenderer) == _4IGNORE_.Visuelembase.Elements.Null)) || (!((DataSource) == _4IGNORE_.Visuelembase.Elements.Null))) ||
+                ((!((RightRenderer) == _4IGNORE_.Visuelembase.Elements.Null)) || (!((StateRenderer) == _4IGNORE_.Visuelembase.Elements.Null))) ||
+                (!((LabelElement) == _4IGNORE_.Visuelembase.Elements.Null)))
             {
                 HasNoTools = false;
             }
@@ -829,7 +829,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 
             // Scrolling counts as enabled whenever ElementCallHandler is set; only without a
             // handler is the first index computed locally and pushed into every column.
-            _1bScrollIsEnabled = !(ElementCallHandler == _4IGNORE_.Visuelembase.Constants.NullRef);
+            _1bScrollIsEnabled = !(ElementCallHandler == _4IGNORE_.Visuelembase.Elements.Null);
             if (false == (_1bScrollIsEnabled))
             {
                 // The wrapper starts at 0, so if ComputeScrollPosition leaves it untouched every
@@ -840,7 +840,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 _1nDataBaseIndex = _1nFirstIndex.value;
             }
             ;
-            if (!(Columns.Columns == _4IGNORE_.Visuelembase.Constants.NullRef))
+            if (!(Columns.Columns == _4IGNORE_.Visuelembase.Elements.Null))
             {
                 _1nInt = (short) 0;
                 // The loop bound is RowCount, not Columns.ColumnCount, so RowCount must not exceed
@@ -979,7 +979,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 
             // The element reports itself enabled as soon as Columns.Columns exists, even when it
             // holds no entries.
-            _2VISU_DefaultRetVal = !(Columns.Columns == _4IGNORE_.Visuelembase.Constants.NullRef);
+            _2VISU_DefaultRetVal = !(Columns.Columns == _4IGNORE_.Visuelembase.Elements.Null);
             _retVal = _2VISU_DefaultRetVal;
             return _retVal;
         }

@@ -79,10 +79,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols{
 		public virtual void __init(IGlobalContext GlobalContext)
 		{
 			__GlobalContext Context = (__GlobalContext) GlobalContext;
-			// Items starts out as the array held by Context.Visuelembase.E.yd, cast to
+			// Items starts out as the array held by Context.Visuelembase.Elements.Null, cast to
 			// VisualElement2[], so every new collection points at that same array and not at a
 			// fresh one. The cast throws InvalidCastException if the array is of another type.
-			Items = (VisualElement2[]) Context.Visuelembase.E.yd;
+			Items = (VisualElement2[]) Context.Visuelembase.Elements.Null;
 			Count = 0;
 		}
 

@@ -605,7 +605,7 @@ bool newRed = false;
 long __dwChecksum = 0;
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct __ER = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 
-if (!GLOBAL.Visuelembase.ald(clientIndex, GLOBAL.Visuelembase.Ct.bw, GlobalContext)) {
+if (!GLOBAL.Visuelembase.ald(clientIndex, GLOBAL.Visuelembase.Clients.Counter, GlobalContext)) {
 return GetUpdateRects;
 }
 
@@ -653,7 +653,7 @@ __S.Index = __dwChecksum & 4294967295;
 
 // The rectangle reported last time is also invalidated unless Ca says the new area covers it.
 // Afterwards it is replaced by a copy of the new area, for the next comparison.
-if (!(__S.Handler == GLOBAL.Visuelembase.E.yd)) {
+if (!(__S.Handler == GLOBAL.Visuelembase.Elements.Null)) {
 PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle sur = __S.Handler;
 PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle red = __RED_FIELD;
 bool isSurr = GLOBAL.Visuelembase.Ca(sur, red, GlobalContext);
@@ -677,19 +677,19 @@ long cs1 = 0;
 
 // Each optional binding adds to the checksum only when it exists. These three members stay null
 // unless CreateAnimationInstances created them.
-if (!(this.ValueElement == GLOBAL.Visuelembase.E.yd))
+if (!(this.ValueElement == GLOBAL.Visuelembase.Elements.Null))
 cs = GLOBAL.Visuelembase.VisuFctAddChecksum(cs, this.ValueElement.
 GetChecksum(GlobalContext), GlobalContext) & 4294967295;
 
-if (!(this.IndexBinding == GLOBAL.Visuelembase.E.yd))
+if (!(this.IndexBinding == GLOBAL.Visuelembase.Elements.Null))
 cs = GLOBAL.Visuelembase.VisuFctAddChecksum(cs, this.IndexBinding.
 GetChecksum(GlobalContext), GlobalContext) & 4294967295;
 
-if (!(this.SelectionElement == GLOBAL.Visuelembase.E.yd))
+if (!(this.SelectionElement == GLOBAL.Visuelembase.Elements.Null))
 cs = GLOBAL.Visuelembase.VisuFctAddChecksum(cs, this.SelectionElement.
 GetChecksum(GlobalContext), GlobalContext) & 4294967295;
 
-if (!(this.ComboBoxCore.ElementCallHandler == GLOBAL.Visuelembase.E.yd) && this.IsActive)
+if (!(this.ComboBoxCore.ElementCallHandler == GLOBAL.Visuelembase.Elements.Null) && this.IsActive)
 {
 cs1 = this.ComboBoxCore.ComputeChecksum(GlobalContext) & 4294967295;
 // A zero checksum from the table is counted as 1, so an open list always changes the total
@@ -716,7 +716,7 @@ bool retValue = false;
 
 // The element is static only when it has neither a value binding nor an index binding. Either one
 // means its look can change at run time.
-if (!(this.ValueElement == GLOBAL.Visuelembase.E.yd) || !(this.IndexBinding == GLOBAL.Visuelembase.E.yd))
+if (!(this.ValueElement == GLOBAL.Visuelembase.Elements.Null) || !(this.IndexBinding == GLOBAL.Visuelembase.Elements.Null))
 IsStatic = false;
 else
 IsStatic = true;
@@ -766,7 +766,7 @@ PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString __noSelecDe
 PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString __noSelecValue = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString("No selection");
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct __mxScanValue = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct(GlobalContext);
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TimeValue __clientData = null;
-long __paintittx = GLOBAL.Visuelembase.E.yb;
+long __paintittx = GLOBAL.Visuelembase.Elements.yb;
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.LookStruct __rectFE = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.LookStruct(GlobalContext);
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct __rect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 short __iStartRow = 0;
@@ -786,7 +786,7 @@ if (ClientData.GlobalData.ahg.rb(__rectTotal, ClientData, GlobalContext)) {
 this.ClipArea = ClientData.GlobalData.ahg.rw(GlobalContext);
 GLOBAL.Visuelembase.Hj(this.ElementBounds, __rectTotal, GlobalContext);
 
-__paintittx = (__paintittx | GLOBAL.Visuelembase.E.xy) & 4294967295;
+__paintittx = (__paintittx | GLOBAL.Visuelembase.Elements.xy) & 4294967295;
 
 __rektField = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)this.ElementBounds.
 __getDeepCopy(GlobalContext);
@@ -803,7 +803,7 @@ else if (this.RenderMode == 8) {
 	this.DrawSelection(__rectTotal, __rektField, GlobalContext);
 }
 else {
-	GLOBAL.Visuelembase.Ct.aqe.amx(__rectTotal, this.IsActive, 
+	GLOBAL.Visuelembase.Clients.ElementFactory.amx(__rectTotal, this.IsActive, 
 		true, true, true, ClientData, this.ColorStyleValues, 
 		false, GlobalContext);
 }
@@ -816,7 +816,7 @@ __getDeepCopy(GlobalContext);
 
 // The list text is painted only when a value variable is bound and zl is set. Without zl, the
 // placeholder branch further down is used.
-if ((!(this.ValueElement == GLOBAL.Visuelembase.E.yd)) && (GLOBAL.Visuelembase.Ct.zl)) {
+if ((!(this.ValueElement == GLOBAL.Visuelembase.Elements.Null)) && (GLOBAL.Visuelembase.Clients.IsEnabled)) {
 SyncSelectionFromValue(GlobalContext);
 
 // While the table reports no scrolling activity, the header shows the fixed "No selection" text
@@ -828,7 +828,7 @@ GLOBAL.Visuelembase.Hj(this.ElementBounds, __rectTotal, GlobalContext);
 
 __mxScanValue.Text = __noSelecValue.value;
 ClientData.GlobalData.ahg.rz(__rectTotal, this.DisplayStyleValues.Format, __mxScanValue.Text, 
-			GLOBAL.Visuelembase.Ct.zm, (__fontSettingsLocal.FontStyle | this.ActiveStyle.FontSize), true, ClientData, 
+			GLOBAL.Visuelembase.Clients.IsLoaded, (__fontSettingsLocal.FontStyle | this.ActiveStyle.FontSize), true, ClientData, 
 				  __srf, GlobalContext);
 }
 
@@ -840,7 +840,7 @@ __TextOffsetX_h = __iStartRow;
 
 // Unless the value means no row, it is shifted by RowOffset. Both branches subtract, so any
 // non-zero offset is removed.
-if (!(__iStartRow == GLOBAL.Visuelemswincontrols.Ack.ghl)) {
+if (!(__iStartRow == GLOBAL.Visuelemswincontrols.AckSettings.ghl)) {
 if (this.ComboBoxCore.RowOffset > 0)
 	__TextOffsetX_h = (short)(__TextOffsetX_h - this.ComboBoxCore.RowOffset);
 if (this.ComboBoxCore.RowOffset < 0)
@@ -877,7 +877,7 @@ GLOBAL.Visuelembase.Hj(__redField, __rectTotal, GlobalContext);
 __mxScanValue.Text = __mxKey_2.value;
 
 __mxScanValue.Text = this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].GetText(GlobalContext);
-if (!(__mxScanValue.Text == GLOBAL.Visuelembase.E.yd))
+if (!(__mxScanValue.Text == GLOBAL.Visuelembase.Elements.Null))
 {
 // Text is drawn only when it is non-empty.
 if (GLOBAL.Visuelembase.Bs(__mxScanValue.Text, GlobalContext) > 0)
@@ -888,20 +888,20 @@ __mxValue = __formatted;
 __mxValue = this.ComboBoxCore.GetCellTextFromClient(__iStartRow, __iDist, __mxValue, GlobalContext);
 
 ClientData.GlobalData.ahg.rz(__rectTotal, this.DisplayStyleValues.Format, __mxValue, 
-			GLOBAL.Visuelembase.Ct.zm, (__fontSettingsLocal.FontStyle | this.ActiveStyle.FontSize), true, ClientData, 
+			GLOBAL.Visuelembase.Clients.IsLoaded, (__fontSettingsLocal.FontStyle | this.ActiveStyle.FontSize), true, ClientData, 
 				  __srf, GlobalContext);
 } }
 
 if (this.ComboBoxCore.Columns.Columns[__iDist].IsBitmapColumn)
 {
-if (!(this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].dxc == GLOBAL.Visuelembase.E.yd))
+if (!(this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].dxc == GLOBAL.Visuelembase.Elements.Null))
 {
-__mxValue = GLOBAL.Visuelembase.Ct.zt;
-__value_checksum = GLOBAL.Visuelembase.E.ye & 4294967295;
+__mxValue = GLOBAL.Visuelembase.Clients.ScratchChars;
+__value_checksum = GLOBAL.Visuelembase.Elements.ye & 4294967295;
 __rectFE.Color = 5L;
 
 if (this.ComboBoxCore.Columns.Columns[__iDist].BitmapConfig.bbw)
-__paintittx = (__paintittx | GLOBAL.Visuelembase.E.yc) & 4294967295;
+__paintittx = (__paintittx | GLOBAL.Visuelembase.Elements.yc) & 4294967295;
 
 __rect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)__rectTotal.
 __getDeepCopy(GlobalContext);
@@ -909,23 +909,23 @@ __getDeepCopy(GlobalContext);
 // Mode 1 centres the bitmap in a square of RowHeight pixels, clamped to the cell. For example, a
 // cell from 100 to 160 with RowHeight 20 gives 120 to 140.
 if (this.ComboBoxCore.Columns.Columns[__iDist].BitmapConfig.gwa == 1) {
-__iOffset = ((short)(__rect.Entries[GLOBAL.Visuelembase.E.apr].X + 
-((__rect.Entries[GLOBAL.Visuelembase.E.aps].X - 
-__rect.Entries[GLOBAL.Visuelembase.E.apr].X) / 2)));
+__iOffset = ((short)(__rect.Entries[GLOBAL.Visuelembase.Elements.LeftIndex].X + 
+((__rect.Entries[GLOBAL.Visuelembase.Elements.RightIndex].X - 
+__rect.Entries[GLOBAL.Visuelembase.Elements.LeftIndex].X) / 2)));
 __iOffset1 = System.Math.Max((short)(__iOffset - 
-this.RowHeight / 2), __rect.Entries[GLOBAL.Visuelembase.E.apr].X);
-__rect.Entries[GLOBAL.Visuelembase.E.apr].X = (__iOffset1);
-__rect.Entries[GLOBAL.Visuelembase.E.apu].X = (__iOffset1);
+this.RowHeight / 2), __rect.Entries[GLOBAL.Visuelembase.Elements.LeftIndex].X);
+__rect.Entries[GLOBAL.Visuelembase.Elements.LeftIndex].X = (__iOffset1);
+__rect.Entries[GLOBAL.Visuelembase.Elements.BottomIndex].X = (__iOffset1);
 
 __iOffset1 = System.Math.Min((short)(__iOffset + 
-this.RowHeight / 2), __rect.Entries[GLOBAL.Visuelembase.E.aps].X);
-__rect.Entries[GLOBAL.Visuelembase.E.aps].X = (__iOffset1);
-__rect.Entries[GLOBAL.Visuelembase.E.apt].X = (__iOffset1);
+this.RowHeight / 2), __rect.Entries[GLOBAL.Visuelembase.Elements.RightIndex].X);
+__rect.Entries[GLOBAL.Visuelembase.Elements.RightIndex].X = (__iOffset1);
+__rect.Entries[GLOBAL.Visuelembase.Elements.TopIndex].X = (__iOffset1);
 
-__paintittx = (__paintittx | GLOBAL.Visuelembase.E.xx) & 4294967295;
+__paintittx = (__paintittx | GLOBAL.Visuelembase.Elements.xx) & 4294967295;
 }
 else
-__paintittx = (__paintittx | GLOBAL.Visuelembase.E.xy) & 4294967295;
+__paintittx = (__paintittx | GLOBAL.Visuelembase.Elements.xy) & 4294967295;
 
 __mxKey_h.Text = __mxKey_2.value;
 
@@ -961,7 +961,7 @@ ClientData.GlobalData.ahg.ry(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__P
 }
 // An open list also lets bbp paint on top.
 if (this.IsActive) {
-GLOBAL.Visuelembase.Ct.aqh.bbp(this, ClientData, GlobalContext);
+GLOBAL.Visuelembase.Clients.ActiveHandler.bbp(this, ClientData, GlobalContext);
 }
 
 }
@@ -970,7 +970,7 @@ GLOBAL.Visuelembase.Ct.aqh.bbp(this, ClientData, GlobalContext);
 // rows above.
 if (!this.IsActive)
 {
-if (!(GLOBAL.Visuelembase.Ct.zl))
+if (!(GLOBAL.Visuelembase.Clients.IsEnabled))
 {
 if (this.ComboBoxCore.Columns.ColumnCount > 0)
 {
@@ -999,7 +999,7 @@ GLOBAL.Visuelembase.Hj(__redField, __rectTotal, GlobalContext);
 
 __mxScanValue.Text = __columnDefaultString.value;
 ClientData.GlobalData.ahg.rz(__rectTotal, this.DisplayStyleValues.Format, __mxScanValue.Text, 
-			GLOBAL.Visuelembase.Ct.zm, (__fontSettingsLocal.FontStyle | this.ActiveStyle.FontSize), true, ClientData, 
+			GLOBAL.Visuelembase.Clients.IsLoaded, (__fontSettingsLocal.FontStyle | this.ActiveStyle.FontSize), true, ClientData, 
 				  __srf, GlobalContext);
 }
 }
@@ -1049,7 +1049,7 @@ this.ActiveStyle = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.Vis
 __getDeepCopy(GlobalContext);
 }
 else {
-this.ActiveStyle.Format = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FontStruct)GLOBAL.Visuelembase.Ct.aqf.GetFont(GLOBAL.Visuelemswincontrols.Yc.epj.GetString(), 
+this.ActiveStyle.Format = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FontStruct)GLOBAL.Visuelembase.Clients.Style.GetFont(GLOBAL.Visuelemswincontrols.ElementStyleKeys.FontStandard.GetString(), 
 													(PELTELOR.ElreVia.VisuGenerated.IVisuStructFont)this.FontStyle, null, GlobalContext);
 }
 
@@ -1057,7 +1057,7 @@ this.ActiveStyle.Format = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemb
 // other value is taken as configured.
 if (this.ConfiguredVisibleRows == -1) {
 __anon0 = 5;
-this.VisibleRowCount = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(GLOBAL.Visuelembase.Ct.aqf.GetDINT(GLOBAL.Visuelemswincontrols.Yc.gvf.
+this.VisibleRowCount = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(GLOBAL.Visuelembase.Clients.Style.GetDINT(GLOBAL.Visuelemswincontrols.ElementStyleKeys.ComboBoxIntegerVisibleRows.
 GetString(), __anon0, null, GlobalContext));
 }
 else {
@@ -1067,7 +1067,7 @@ this.VisibleRowCount = this.ConfiguredVisibleRows;
 
 // The corner point depends on the client version. For Left 10 and Width 100, older clients get X
 // 109 and newer ones get X 110. The step below then adds 1 to either value.
-if (ClientData.GlobalData.aho < GLOBAL.Cmpvisuhandler.Fd.ala) {
+if (ClientData.GlobalData.aho < GLOBAL.Cmpvisuhandler.HandlerConstants.ala) {
 __realRect.X = (short)(__rect.Left + __rect.Width - 1);
 __realRect.Y = (short)(__rect.Top + __rect.Height - 1);
 }
@@ -1082,7 +1082,7 @@ GLOBAL.Visuelembase.Cq(__simpleRect, __realRect, this.Region,
 GlobalContext);
 
 if (!(this.IsStatic)) {
-if (!(this.IndexBinding == GLOBAL.Visuelembase.E.yd)) {
+if (!(this.IndexBinding == GLOBAL.Visuelembase.Elements.Null)) {
 this.IndexBinding.Target = this.ActiveState;
 
 this.IndexBinding.Refresh(GlobalContext);
@@ -1124,7 +1124,7 @@ long HandleScrollInput = 0;
 short __col = 0;
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct __er = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle __rg = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
-long __szPaintLock = GLOBAL.Visuelembase.Cv.aay;
+long __szPaintLock = GLOBAL.Visuelembase.InputActions.aay;
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry __rek = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry(GlobalContext);
 short __tg_y = 0;
 short __row = 0;
@@ -1134,8 +1134,8 @@ if (GLOBAL.Visuelembase.Bp(state, hitState, parentId, elementId, depth, GlobalCo
 // InteractionState tracks keyboard focus. 0 is the header and 1 to 2 are inside the list. 3 marks
 // that focus leaves the element, and negative values store a state that was not handled.
 __col = this.InteractionState;
-if ((eventType == GLOBAL.Visuelembase.Cv.aam) || 
-(eventType == GLOBAL.Visuelembase.Cv.aat))
+if ((eventType == GLOBAL.Visuelembase.InputActions.aam) || 
+(eventType == GLOBAL.Visuelembase.InputActions.aat))
 {
 // Only states 0 to 2 react to a move forward. Any other state is left as is.
 if (__col >= 0 && __col <= 2)
@@ -1150,7 +1150,7 @@ __row = this.ItemOffset;
 // When the row at the cursor is the last row of the first column, focus leaves the element (state
 // 3) and the cursor row resets to 0. __tg_y is always 0 here, so the first column decides.
 if ((__row + this.ComboBoxCore.FirstColumnSaved) == (this.ComboBoxCore.Columns.Columns[__tg_y].RowCount - 1)) {
-__szPaintLock = GLOBAL.Visuelembase.Cv.aaz;
+__szPaintLock = GLOBAL.Visuelembase.InputActions.aaz;
 __col = 3;
 this.ItemOffset = 0;
 }
@@ -1160,12 +1160,12 @@ else
 // goes up and ItemOffset stays.
 if (__row == (this.ComboBoxCore.GetVisibleColumnCount(GlobalContext) - 1)) {
 this.FirstVisibleRow = (short)((this.FirstVisibleRow + 1));
-__szPaintLock = GLOBAL.Visuelembase.Cv.abd;
+__szPaintLock = GLOBAL.Visuelembase.InputActions.abd;
 }
 else
 {
 __row = (short)((__row + 1));
-__szPaintLock = GLOBAL.Visuelembase.Cv.abd;
+__szPaintLock = GLOBAL.Visuelembase.InputActions.abd;
 }
 }
 }
@@ -1175,13 +1175,13 @@ __row = (short)((__row + 1));
 else
 {
 // A forward move on a closed list hands focus on (state 3) instead of entering the list.
-__szPaintLock = GLOBAL.Visuelembase.Cv.aaz;
+__szPaintLock = GLOBAL.Visuelembase.InputActions.aaz;
 __col = 3;
 }
 }
 }
-else if ((eventType == GLOBAL.Visuelembase.Cv.aan) || 
-(eventType == GLOBAL.Visuelembase.Cv.aar))
+else if ((eventType == GLOBAL.Visuelembase.InputActions.aan) || 
+(eventType == GLOBAL.Visuelembase.InputActions.aar))
 {
 if (__col >= 0 && __col <= 2)
 {
@@ -1198,7 +1198,7 @@ __row = this.ItemOffset;
 // cursor.
 if (__row == 0 && this.ComboBoxCore.FirstColumnSaved > 0) {
 this.FirstVisibleRow = ((short)(this.FirstVisibleRow - 1));
-__szPaintLock = GLOBAL.Visuelembase.Cv.abd;
+__szPaintLock = GLOBAL.Visuelembase.InputActions.abd;
 }
 else if (__row == 0 && this.ComboBoxCore.FirstColumnSaved == 0) {
 // On the top row with nothing scrolled away, focus returns to the header (state 0), and the header
@@ -1222,13 +1222,13 @@ else
 if (__col == 0) {
 this.InteractionState = -1; 
 __col = 3;
-__szPaintLock = GLOBAL.Visuelembase.Cv.aaz;
+__szPaintLock = GLOBAL.Visuelembase.InputActions.aaz;
 }
 }
 }
 else
 {
-__szPaintLock = GLOBAL.Visuelembase.Cv.aaz;
+__szPaintLock = GLOBAL.Visuelembase.InputActions.aaz;
 __col = 3;
 }
 }
@@ -1246,28 +1246,28 @@ __rg = GLOBAL.Visuelembase.Cg(__er, GlobalContext);
 }
 else
 {
-__szPaintLock = GLOBAL.Visuelembase.Cv.aaz;
+__szPaintLock = GLOBAL.Visuelembase.InputActions.aaz;
 __col = 3;
 }
 
 // The table only sees the move, and the cursor rectangle is only rebuilt, while the result is
 // still the default aay, or is abd with focus inside the list. When focus is leaving, this step is
 // skipped.
-if ((__szPaintLock == GLOBAL.Visuelembase.Cv.aay) || 
-(__szPaintLock == GLOBAL.Visuelembase.Cv.abd && 
+if ((__szPaintLock == GLOBAL.Visuelembase.InputActions.aay) || 
+(__szPaintLock == GLOBAL.Visuelembase.InputActions.abd && 
 __col > 0)) {
 if (__col > 1) {
-if ((eventType == GLOBAL.Visuelembase.Cv.aam) || 
-(eventType == GLOBAL.Visuelembase.Cv.aat)) {
+if ((eventType == GLOBAL.Visuelembase.InputActions.aam) || 
+(eventType == GLOBAL.Visuelembase.InputActions.aat)) {
 // Forward moves are passed on as aat and backward moves as aar. Both key and non-key variants of
 // each direction map to one event.
-this.ComboBoxCore.ads(clientData, state, hitState, GLOBAL.Visuelembase.Cv.aat, 
+this.ComboBoxCore.ads(clientData, state, hitState, GLOBAL.Visuelembase.InputActions.aat, 
 eventParam, parentId, elementId, depth, GlobalContext);
 }
 else {
-if ((eventType == GLOBAL.Visuelembase.Cv.aan) || 
-(eventType == GLOBAL.Visuelembase.Cv.aar)) {
-this.ComboBoxCore.ads(clientData, state, hitState, GLOBAL.Visuelembase.Cv.aar, 
+if ((eventType == GLOBAL.Visuelembase.InputActions.aan) || 
+(eventType == GLOBAL.Visuelembase.InputActions.aar)) {
+this.ComboBoxCore.ads(clientData, state, hitState, GLOBAL.Visuelembase.InputActions.aar, 
 eventParam, parentId, elementId, depth, GlobalContext);
 }
 }
@@ -1384,13 +1384,13 @@ long MeasureVisuObject = 0;
 bool bSelectionFound = false;
 
 // Unless overwritten, the result is aaz.
-MeasureVisuObject = GLOBAL.Visuelembase.Cv.aaz & 4294967295;
+MeasureVisuObject = GLOBAL.Visuelembase.InputActions.aaz & 4294967295;
 
-if (eventType == GLOBAL.Visuelembase.Cv.aau)
+if (eventType == GLOBAL.Visuelembase.InputActions.aau)
 {
 MeasureVisuObject = this.HandleColumnEvent(clientData, state, hitState, path, parentId, elementId, depth, GlobalContext) & 4294967295;
 }
-else if (eventType == GLOBAL.Visuelembase.Cv.aav) 
+else if (eventType == GLOBAL.Visuelembase.InputActions.aav) 
 {
 return MeasureVisuObject;
 }
@@ -1519,7 +1519,7 @@ __fRowSelected = this.ClipArea.HasTransform(GlobalContext);
 if (__fRowSelected)
 	ClientData.GlobalData.ahg.ss(this.ClipArea, GlobalContext);
 
-if (!(this.ValueElement == GLOBAL.Visuelembase.E.yd)) {
+if (!(this.ValueElement == GLOBAL.Visuelembase.Elements.Null)) {
 // The table is told the current value and whether the list was just opened. The request is then
 // cleared, so the rebuild happens once per opening.
 this.ComboBoxCore.NotifyColumnChanged(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)this.ValueElement.GetValue(GlobalContext)), GlobalContext);
@@ -1611,14 +1611,14 @@ return GetAdditionalClientDataSize;
 __GlobalContext __GLOBAL = (__GlobalContext)GlobalContext;
 short retVal = 0;
 
-retVal = __GLOBAL.Visuelembase.Cs.zi;
+retVal = __GLOBAL.Visuelembase.ElementInfo2.zi;
 
-if (__GLOBAL.Visuelembase.Cs.bjf == info.RequestedInfo) {
+if (__GLOBAL.Visuelembase.ElementInfo2.bjf == info.RequestedInfo) {
 // Only one info request is answered: the enabled flag as a 32-bit value, with result zf. Any other
 // request gets zi.
 info.aff = (__Predefined.__ConversionFunctions.BOOL_TO_DWORD
 (this.ActiveState.IsEnabled)) & 4294967295;
-retVal = __GLOBAL.Visuelembase.Cs.zf;
+retVal = __GLOBAL.Visuelembase.ElementInfo2.zf;
 			return retVal;
 }
 
@@ -1663,7 +1663,7 @@ GLOBAL.Visuelembase.Bq(ClientData, hitState, __rg, __col, __col,
 
 this.InteractionState = __col;
 
-HandleColumnEvent = GLOBAL.Visuelembase.Cv.aay & 4294967295;
+HandleColumnEvent = GLOBAL.Visuelembase.InputActions.aay & 4294967295;
 }
 else if (__col > 0 && this.IsActive) {
 this.ComboBoxCore.NavigateWithinTable(clientData, state, hitState, path, parentId, elementId, 
@@ -1679,7 +1679,7 @@ GLOBAL.Visuelembase.Bq(ClientData, hitState, __rg, __col, __col,
 
 this.InteractionState = __col;
 
-HandleColumnEvent = GLOBAL.Visuelembase.Cv.aay & 4294967295;
+HandleColumnEvent = GLOBAL.Visuelembase.InputActions.aay & 4294967295;
 }
 }
 else
@@ -1700,15 +1700,15 @@ GLOBAL.Visuelembase.Bq(ClientData, hitState, __rg, __col, __col,
 
 this.InteractionState = __col;
 
-HandleColumnEvent = GLOBAL.Visuelembase.Cv.aay & 4294967295;
+HandleColumnEvent = GLOBAL.Visuelembase.InputActions.aay & 4294967295;
 } 
 }
 }
 else
-HandleColumnEvent = GLOBAL.Visuelembase.Cv.aaz & 4294967295;
+HandleColumnEvent = GLOBAL.Visuelembase.InputActions.aaz & 4294967295;
 }
 else
-HandleColumnEvent = GLOBAL.Visuelembase.Cv.aaz & 4294967295;
+HandleColumnEvent = GLOBAL.Visuelembase.InputActions.aaz & 4294967295;
 
 return HandleColumnEvent;
 }
@@ -1720,12 +1720,12 @@ bool ReleaseClientData = false;
 
 // Handles go to 0 after release, not -1.
 if (!(this.StaticHandle == -1)) {
-GLOBAL.Visuelembase.Ct.aqj.ml(this.StaticHandle, GlobalContext);
+GLOBAL.Visuelembase.Clients.aqj.ml(this.StaticHandle, GlobalContext);
 this.StaticHandle = 0;
 }
 
 if (!(this.SecondaryHandle == -1)) {
-GLOBAL.Visuelembase.Ct.aqj.ml(this.SecondaryHandle, GlobalContext);
+GLOBAL.Visuelembase.Clients.aqj.ml(this.SecondaryHandle, GlobalContext);
 this.SecondaryHandle = 0;
 }
 
@@ -1748,11 +1748,11 @@ PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct __ra = new
 long __backColor = 4292137160;
 
 // The border colour comes from a style setting, with a fixed default.
-__ra.Foreground = GLOBAL.Visuelembase.Ct.aqf.GetColor(GLOBAL.Visuelemswincontrols.Yc.gtu.GetString(), __backColor, null, GlobalContext) & 4294967295;
-__ra.Background = GLOBAL.Visuelembase.E.apw & 4294967295;
-GLOBAL.Visuelembase.Ct.aqe.apj(rectTotal, true, ClientData, __ra, false, GlobalContext);
+__ra.Foreground = GLOBAL.Visuelembase.Clients.Style.GetColor(GLOBAL.Visuelemswincontrols.ElementStyleKeys.ElementFrameColor.GetString(), __backColor, null, GlobalContext) & 4294967295;
+__ra.Background = GLOBAL.Visuelembase.Elements.ColorWhite & 4294967295;
+GLOBAL.Visuelembase.Clients.ElementFactory.apj(rectTotal, true, ClientData, __ra, false, GlobalContext);
 GLOBAL.Visuelembase.Hj(buttonField, __er_i, GlobalContext);
-GLOBAL.Visuelembase.Ct.aqe.amx(__er_i, this.IsActive, true, false, true, ClientData, this.ColorStyleValues, 
+GLOBAL.Visuelembase.Clients.ElementFactory.amx(__er_i, this.IsActive, true, false, true, ClientData, this.ColorStyleValues, 
 false, GlobalContext);
 
 return DrawBorder;
@@ -1767,8 +1767,8 @@ PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput __i = null;
 // Input is accepted only when the element is neither hidden nor disabled and an input binder
 // exists.
 if (!(this.ActiveState.IsVisible) && !(this.ActiveState.IsEnabled) && 
-(!(this.InputBinder == GLOBAL.Visuelembase.E.yd))) {
-if ((!(__i == GLOBAL.Visuelembase.E.yd)) && this.ElementInfoValue >= 0) {
+(!(this.InputBinder == GLOBAL.Visuelembase.Elements.Null))) {
+if ((!(__i == GLOBAL.Visuelembase.Elements.Null)) && this.ElementInfoValue >= 0) {
 IsBuildReady = !(__i.GetElementInfo(ClientData, this, this.ElementInfoValue, 
 GlobalContext) == GLOBAL.Visuinputs.Fg.ali);
 }
@@ -1865,7 +1865,7 @@ return HandleInput;
 
 // akg events open, close or pick. akh events are passed straight to the table. All other events
 // are only passed on while the list is open and scrollable.
-if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent).Kind == GLOBAL.Cmpvisuhandler.Fd.akg) {
+if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent).Kind == GLOBAL.Cmpvisuhandler.HandlerConstants.akg) {
 __srfSave = ClientData.GlobalData.ahg.rw(GlobalContext);
 
 // The element's own transform is applied only if none is active already, so a transform set by an
@@ -1917,7 +1917,7 @@ this.StateChanged = true;
 else
 {
 // A press inside the open list is only acted on when a value variable is bound.
-if (!(this.ValueElement == GLOBAL.Visuelembase.E.yd)) {
+if (!(this.ValueElement == GLOBAL.Visuelembase.Elements.Null)) {
 if (__goDef) {
 ClientData.GlobalData.ahg.ss(this.ClipArea, GlobalContext);
 }
@@ -1941,7 +1941,7 @@ __len = this.ComboBoxCore.GetLastRowIndex(GlobalContext);
 
 // ghl means no row was picked. Only a real row is written to the variable, and only a real row
 // closes the list.
-if (!(__len == GLOBAL.Visuelemswincontrols.Ack.ghl)) {
+if (!(__len == GLOBAL.Visuelemswincontrols.AckSettings.ghl)) {
 this.ValueElement.SetValue(__len, GlobalContext);
 this.IsActive = false;
 this.SelectedIndex = __len;
@@ -1964,7 +1964,7 @@ HandleInput = true;
 }
 }
 }
-else if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent).Kind == GLOBAL.Cmpvisuhandler.Fd.akh) {
+else if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent).Kind == GLOBAL.Cmpvisuhandler.HandlerConstants.akh) {
 this.ComboBoxCore.HandleInput((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent, GlobalContext);
 // StateChanged is reported once and then cleared, so one open or close gives one true result.
 if (this.StateChanged) {
@@ -1974,12 +1974,12 @@ this.StateChanged = false;
 }
 
 if (!(this.IsActive)) {
-GLOBAL.Visuelembase.Ct.aqh.bbn(ClientData, GlobalContext);
+GLOBAL.Visuelembase.Clients.ActiveHandler.bbn(ClientData, GlobalContext);
 }
 }
 else
 {
-if (((this.IsActive) && (!(this.ValueElement == GLOBAL.Visuelembase.E.yd))) && (this.ComboBoxCore.HasVerticalScrollBar(GlobalContext) && (!(HandleInput)))) {
+if (((this.IsActive) && (!(this.ValueElement == GLOBAL.Visuelembase.Elements.Null))) && (this.ComboBoxCore.HasVerticalScrollBar(GlobalContext) && (!(HandleInput)))) {
 __srfSave = ClientData.GlobalData.ahg.rw(GlobalContext);
 
 if (!(__srfSave.HasTransform(GlobalContext))) {
@@ -2005,7 +2005,7 @@ ClientData.GlobalData.ahg.ss(__srfDev, GlobalContext);
 GLOBAL.Visuelembase.Hj(this.ElementBounds, __rHdl, GlobalContext);
 
 if (GLOBAL.Visuelembase.Cl(__pos, __rHdl, GlobalContext)) {
-if (!(this.InputBinder == GLOBAL.Visuelembase.E.yd)) {
+if (!(this.InputBinder == GLOBAL.Visuelembase.Elements.Null)) {
 if (!(this.ElementInfoValue < 0)) {
 __i.HandleMouseEvent((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent, ClientData, this, this.ElementInfoValue, 
 GlobalContext);
@@ -2105,13 +2105,13 @@ this.RenderMode = GLOBAL.Visuelembase.Gi(GlobalContext);
 if (this.RenderMode == 8) {
 // In RenderMode 8, both colours come from style settings and the highlight colour feeds
 // ColorStyleValues.tw. In other modes, the normal colour and two shades derived by Fq are used.
-this.NormalColor = GLOBAL.Visuelembase.Ct.aqf.GetColor(GLOBAL.Visuelemswincontrols.Yc.dtx.GetString(), 4278252543, null, GlobalContext) & 4294967295;
-this.HighlightColor = GLOBAL.Visuelembase.Ct.aqf.GetColor(GLOBAL.Visuelemswincontrols.Yc.guh.GetString(), 4283453520, null, GlobalContext) & 4294967295;
+this.NormalColor = GLOBAL.Visuelembase.Clients.Style.GetColor(GLOBAL.Visuelemswincontrols.ElementStyleKeys.ElementControlHighlightColor.GetString(), 4278252543, null, GlobalContext) & 4294967295;
+this.HighlightColor = GLOBAL.Visuelembase.Clients.Style.GetColor(GLOBAL.Visuelemswincontrols.ElementStyleKeys.ElementComboArrayBoxColor.GetString(), 4283453520, null, GlobalContext) & 4294967295;
 this.ColorStyleValues.tw = this.HighlightColor & 4294967295;
 }
 else
 {
-this.NormalColor = GLOBAL.Visuelembase.Ct.aqf.GetColor(GLOBAL.Visuelemswincontrols.Yc.dtw.GetString(), __backColor, null, GlobalContext) & 4294967295;
+this.NormalColor = GLOBAL.Visuelembase.Clients.Style.GetColor(GLOBAL.Visuelemswincontrols.ElementStyleKeys.ElementControlColor.GetString(), __backColor, null, GlobalContext) & 4294967295;
 this.ColorStyleValues.tw = this.NormalColor & 4294967295; 
 this.ColorStyleValues.lh = GLOBAL.Visuelembase.Fq(this.NormalColor, 158, GlobalContext) & 4294967295; 
 this.ColorStyleValues.afj = GLOBAL.Visuelembase.Fq(this.NormalColor, 98, GlobalContext) & 4294967295; 
@@ -2123,21 +2123,21 @@ this.ActiveStyle = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.Vis
 __getDeepCopy(GlobalContext);
 }
 else {
-this.ActiveStyle.Format = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FontStruct)GLOBAL.Visuelembase.Ct.aqf.GetFont(GLOBAL.Visuelemswincontrols.Yc.epj.GetString(), (PELTELOR.ElreVia.VisuGenerated.IVisuStructFont)this.FontStyle, null, GlobalContext);
+this.ActiveStyle.Format = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FontStruct)GLOBAL.Visuelembase.Clients.Style.GetFont(GLOBAL.Visuelemswincontrols.ElementStyleKeys.FontStandard.GetString(), (PELTELOR.ElreVia.VisuGenerated.IVisuStructFont)this.FontStyle, null, GlobalContext);
 }
 // DisplayStyleValues starts as a copy of ActiveStyle. In RenderMode 8 only its text colour is
 // replaced.
 this.DisplayStyleValues = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties)this.ActiveStyle.
 __getDeepCopy(GlobalContext);
 if (this.RenderMode == 8) {
-this.DisplayStyleValues.Format.Color = GLOBAL.Visuelembase.Ct.aqf.GetColor(GLOBAL.Visuelemswincontrols.Yc.gtr.GetString(), 4294967295, null, GlobalContext) & 4294967295;
+this.DisplayStyleValues.Format.Color = GLOBAL.Visuelembase.Clients.Style.GetColor(GLOBAL.Visuelemswincontrols.ElementStyleKeys.FontDefaultBrightColor.GetString(), 4294967295, null, GlobalContext) & 4294967295;
 }
 
 
-this.BackgroundStyle.Background = GLOBAL.Visuelembase.Ct.aqf.GetColor(GLOBAL.Visuelemswincontrols.Yc.gtu.GetString(), __backColor, null, GlobalContext) & 4294967295;
+this.BackgroundStyle.Background = GLOBAL.Visuelembase.Clients.Style.GetColor(GLOBAL.Visuelemswincontrols.ElementStyleKeys.ElementFrameColor.GetString(), __backColor, null, GlobalContext) & 4294967295;
 this.BackgroundStyle.Foreground = this.BackgroundStyle.Background & 4294967295;
 this.EmptyText.__MOVE(__GlobalContext.TrueText);
-__paintpara1__selectionValue = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(GLOBAL.Visuelembase.Ct.aqf.GetString(GLOBAL.Visuelemswincontrols.Yc.gvg.GetString(), __paintpara1__value.GetString(), null, GlobalContext));
+__paintpara1__selectionValue = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(GLOBAL.Visuelembase.Clients.Style.GetString(GLOBAL.Visuelemswincontrols.ElementStyleKeys.ComboBoxIntegerGrayBackground.GetString(), __paintpara1__value.GetString(), null, GlobalContext));
 
 // RowHeight is copied from DefaultRowHeight here only. Changes to DefaultRowHeight made after
 // setup do not reach RowHeight.
@@ -2146,7 +2146,7 @@ this.RowHeight = this.DefaultRowHeight;
 if (this.UseHeader) {
 if (this.ConfiguredVisibleRows == -1) {
 __paintpara1___anon0 = 5;
-this.VisibleRowCount = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(GLOBAL.Visuelembase.Ct.aqf.GetDINT(GLOBAL.Visuelemswincontrols.Yc.gvf.
+this.VisibleRowCount = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(GLOBAL.Visuelembase.Clients.Style.GetDINT(GLOBAL.Visuelemswincontrols.ElementStyleKeys.ComboBoxIntegerVisibleRows.
 GetString(), __paintpara1___anon0, null, GlobalContext));
 }
 else {
@@ -2159,7 +2159,7 @@ __getDeepCopy(GlobalContext);
 
 if (!(this.UseHeader)) {
 // Without a header, the header height comes from the style setting (default 30) plus 1 pixel.
-this.ElementBounds.Height = (short)((PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(GLOBAL.Visuelembase.Ct.aqf.GetDINT(GLOBAL.Visuelemswincontrols.Yc.gvi.GetString(), 30, null, GlobalContext))) + 1);
+this.ElementBounds.Height = (short)((PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(GLOBAL.Visuelembase.Clients.Style.GetDINT(GLOBAL.Visuelemswincontrols.ElementStyleKeys.ElementComboArrayHeightBox.GetString(), 30, null, GlobalContext))) + 1);
 }
 
 this.ComboBoxCore.SetOwner(this.Target, GlobalContext);
@@ -2229,7 +2229,7 @@ this.ComboBoxCore.Columns.ColumnCount = (short)(__paintpara1__len);
 
 this.ComboBoxCore.Initialize(visualisation, GlobalContext);
 
-if ((this.StaticHandle == -1) && (GLOBAL.Visuelembase.Ct.zl)) {
+if ((this.StaticHandle == -1) && (GLOBAL.Visuelembase.Clients.IsEnabled)) {
 this.StaticHandle = 0;
 if (this.StaticHandle == -1)
 {
@@ -2238,7 +2238,7 @@ GLOBAL.Visuelembase.Gb(new __Predefined.__IecString(75,
 GLOBAL.Cmplog.Ku.bwl, GlobalContext); 
 }
 }
-if ((this.SecondaryHandle == -1) && (GLOBAL.Visuelembase.Ct.zl)) {
+if ((this.SecondaryHandle == -1) && (GLOBAL.Visuelembase.Clients.IsEnabled)) {
 this.SecondaryHandle = 0;
 if (this.SecondaryHandle == -1)
 {
@@ -2254,7 +2254,7 @@ this.NeedsInit = false;
 
 // On every call in this mode the table is initialised again and the selection flag and index are
 // re-read, even when setup above was skipped.
-if (GLOBAL.Visuelembase.Ct.zl) {
+if (GLOBAL.Visuelembase.Clients.IsEnabled) {
 this.ComboBoxCore.Initialize(visualisation, GlobalContext);
 			PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper newBoolWrapper1 = new PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper();
 			newBoolWrapper1.value = this.HasSelection;

@@ -156,22 +156,22 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			{
 				// Row layout starts at the top edge of the area; the header, if any, takes the
 				// first LineHeight pixels, so rows begin one line lower.
-				short y = Area.Entries[globals.Visuelembase.E.apr].vg;
+				short y = Area.Entries[globals.Visuelembase.Elements.LeftIndex].vg;
 				// Rows are laid out on a working copy so that moving the row edges never changes
 				// Area itself, which Paint and TrySetZOrder still read.
 				ElementStateArrayStruct area = (ElementStateArrayStruct)Area.__getDeepCopy(GlobalContext);
 				if (HasHeader)
 				{
-					HeaderTransform.Transform.ahq.vf = area.Entries[globals.Visuelembase.E.apr].vf;
-					HeaderTransform.Transform.ahq.vg = area.Entries[globals.Visuelembase.E.apr].vg;
-					HeaderSize.EndPoint.vf = (short)(area.Entries[globals.Visuelembase.E.apt].vf - area.Entries[globals.Visuelembase.E.apr].vf);
+					HeaderTransform.Transform.ahq.vf = area.Entries[globals.Visuelembase.Elements.LeftIndex].vf;
+					HeaderTransform.Transform.ahq.vg = area.Entries[globals.Visuelembase.Elements.LeftIndex].vg;
+					HeaderSize.EndPoint.vf = (short)(area.Entries[globals.Visuelembase.Elements.TopIndex].vf - area.Entries[globals.Visuelembase.Elements.LeftIndex].vf);
 					HeaderSize.EndPoint.vg = LineHeight;
 					// When unfocused with a left offset or a border, the header is shifted right
 					// by one pixel and made one pixel narrower so it keeps inside the frame.
 					// Example: area x 10..110 gives header x 11, width 99.
 					if (!IsFocused(GlobalContext) && (LeftOffset != 0 || HasBorder))
 					{
-						HeaderTransform.Transform.ahq.vf = (short)(area.Entries[globals.Visuelembase.E.apr].vf + 1);
+						HeaderTransform.Transform.ahq.vf = (short)(area.Entries[globals.Visuelembase.Elements.LeftIndex].vf + 1);
 						HeaderSize.EndPoint.vf = (short)(HeaderSize.EndPoint.vf - 1);
 					}
 					Header.DisplayInfo = DefaultTextProperties;
@@ -181,7 +181,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 					VisuTextProperties bounds = GetBounds(GlobalContext);
 					// GetBounds returns null in this class; any other object it returns overrides
 					// the default text properties for the header.
-					if (!ReferenceEquals(bounds, globals.Visuelembase.E.yd))
+					if (!ReferenceEquals(bounds, globals.Visuelembase.Elements.Null))
 					{
 						Header.DisplayInfo = bounds;
 					}
@@ -205,11 +205,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 				// is still laid out, so the last row may be cut off.
 				while (!done && index < count)
 				{
-					area.Entries[globals.Visuelembase.E.apr].vg = y;
-					area.Entries[globals.Visuelembase.E.aps].vg = y;
+					area.Entries[globals.Visuelembase.Elements.LeftIndex].vg = y;
+					area.Entries[globals.Visuelembase.Elements.RightIndex].vg = y;
 					y += LineHeight;
-					area.Entries[globals.Visuelembase.E.apu].vg = y;
-					area.Entries[globals.Visuelembase.E.apt].vg = y;
+					area.Entries[globals.Visuelembase.Elements.BottomIndex].vg = y;
+					area.Entries[globals.Visuelembase.Elements.TopIndex].vg = y;
 					UpdateCell(area, index, FirstVisibleIndex, GlobalContext);
 					// Example: y starts at 20, LineHeight 10, BottomLimit 45: rows end at 30, 40
 					// and 50, so three rows are laid out and the loop stops after the third.
@@ -419,7 +419,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			var globals = (__GlobalContext)GlobalContext;
 			// True when x lies between the left edges of the apr and aps entries, inclusive at
 			// both ends.
-			return Area.Entries[globals.Visuelembase.E.apr].vf <= x && x <= Area.Entries[globals.Visuelembase.E.aps].vf;
+			return Area.Entries[globals.Visuelembase.Elements.LeftIndex].vf <= x && x <= Area.Entries[globals.Visuelembase.Elements.RightIndex].vf;
 		}
 
 		public virtual bool SetDirtyFlag(bool hasHeader, IGlobalContext GlobalContext)

@@ -321,7 +321,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 // The host leaves AnimationInstanceRef null unless one of the three animation keys
                 // was supplied to CreateAnimationInstances, so this check is what keeps a
                 // static-free element without animation from dereferencing null.
-                if ((object)AnimationInstanceRef != _globalcontext.Visuelembase.Constants.NullPointer)
+                if ((object)AnimationInstanceRef != _globalcontext.Visuelembase.Elements.Null)
                 { /* <> 0 */
                     // The order matters: the current state is handed in as the target, Refresh
                     // updates it, and the result is deep-copied back so CurrentState never aliases
@@ -345,7 +345,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             // HandleInput always returns false and the event is not passed on.
             if (!CurrentState.IsEnabled)
             { /* Not */
-                if ((object)InputSource != _globalcontext.Visuelembase.Constants.NullPointer)
+                if ((object)InputSource != _globalcontext.Visuelembase.Elements.Null)
                 { /* <> 0 */
                     // A negative ElementInfoValue blocks forwarding; zero and positive values are
                     // passed through unchanged to HandleMouseEvent.

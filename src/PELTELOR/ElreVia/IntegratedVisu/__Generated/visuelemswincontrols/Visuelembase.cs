@@ -33,7 +33,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			this.StateCode = 0;
 			// Layout points at the shared Ct.zj instance rather than a copy, so changing its
 			// fields changes every holder of that reference.
-			this.Layout = __currentGlobalContext.Visuelembase.Ct.zj;
+			this.Layout = __currentGlobalContext.Visuelembase.Clients.Layout;
 			return;
 		}
 
@@ -141,7 +141,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			// Starts on the shared default Ct.zj, not a private copy. CreateMultipleUsageInstances
 			// swaps in a private instance before SetValuesGeneric writes font fields, so those
 			// writes never reach the shared default.
-			this.ElementAppearance = __currentGlobalContext.Visuelembase.Ct.zj;
+			this.ElementAppearance = __currentGlobalContext.Visuelembase.Clients.Layout;
 			this.Animation = null;
 			this.ElementRegion = new ElementStateArrayStruct(GlobalContext);
 			this.RenderAppearance = new VisuTextProperties(GlobalContext);
@@ -442,7 +442,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			__GlobalContext __currentGlobalContext = (__GlobalContext) GlobalContext;
 			long currentReturnValue = (System.Int32)0;
 			
-			if (((object)this.Animation != __currentGlobalContext.Visuelembase.E.yd))
+			if (((object)this.Animation != __currentGlobalContext.Visuelembase.Elements.Null))
 			{
 				// Masked to 32 bits so it compares equal to the masked value stored in the
 				// client's slot.
@@ -473,7 +473,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			// Depending on this comparison, the bottom-right corner is either the last covered
 			// pixel or one past it. Example: Left 10, Width 20 gives X 29 in the first branch and
 			// 30 in the second.
-			if (this.ClientData.GlobalData.aho < __currentGlobalContext.Cmpvisuhandler.Fd.ala)
+			if (this.ClientData.GlobalData.aho < __currentGlobalContext.Cmpvisuhandler.HandlerConstants.ala)
 			{
                 // Cast to short: the sum wraps if Left plus Width exceeds 32767.
                 rightBottom.X = (short)(this.ElementBounds.Left + this.ElementBounds.Width - 1);
@@ -485,7 +485,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 rightBottom.Y = (short)(this.ElementBounds.Top + this.ElementBounds.Height);
 			}
             __currentGlobalContext.Visuelembase.Cq(leftTop, rightBottom, this.ElementRegion, GlobalContext);
-			if (((object)this.Animation != __currentGlobalContext.Visuelembase.E.yd))
+			if (((object)this.Animation != __currentGlobalContext.Visuelembase.Elements.Null))
 			{
 				// The animation works on CurrentState and its result is copied back, so
 				// CurrentState does not stay tied to Animation.Target.
@@ -538,14 +538,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 						{
 							// Ct.bbh selects between passing the namespace and text ids to bcm and
 							// drawing a text already resolved by Bo.
-							if (__currentGlobalContext.Visuelembase.Ct.bbh)
+							if (__currentGlobalContext.Visuelembase.Clients.IsReady)
 							{
-								this.ClientData.GlobalData.ahg.bcm(this.ElementRegion, this.RenderAppearance.Format, new __IecString(this.Visualisation.GetNamespace(GlobalContext)), this.TextChars, this.TextData.Text, __currentGlobalContext.Visuelembase.Ct.zm, this.RenderAppearance.FontStyle | this.RenderAppearance.FontSize, this.ClientData, proxy, GlobalContext);
+								this.ClientData.GlobalData.ahg.bcm(this.ElementRegion, this.RenderAppearance.Format, new __IecString(this.Visualisation.GetNamespace(GlobalContext)), this.TextChars, this.TextData.Text, __currentGlobalContext.Visuelembase.Clients.IsLoaded, this.RenderAppearance.FontStyle | this.RenderAppearance.FontSize, this.ClientData, proxy, GlobalContext);
 							}
 							else
 							{
 								text = __currentGlobalContext.Visuelembase.Bo(null, this.TextData, GlobalContext);
-								this.ClientData.GlobalData.ahg.rz(this.ElementRegion, this.RenderAppearance.Format, text, __currentGlobalContext.Visuelembase.Ct.zm, this.RenderAppearance.FontStyle | this.RenderAppearance.FontSize, true, this.ClientData, proxy, GlobalContext);
+								this.ClientData.GlobalData.ahg.rz(this.ElementRegion, this.RenderAppearance.Format, text, __currentGlobalContext.Visuelembase.Clients.IsLoaded, this.RenderAppearance.FontStyle | this.RenderAppearance.FontSize, true, this.ClientData, proxy, GlobalContext);
 							}
 						}
 					}
@@ -584,7 +584,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			if (!(this.IsStatic))
 			{
 				// Returns before touching the slot when ald rejects this client.
-				if (!(__currentGlobalContext.Visuelembase.ald(clientIndex, __currentGlobalContext.Visuelembase.Ct.bw, GlobalContext)))
+				if (!(__currentGlobalContext.Visuelembase.ald(clientIndex, __currentGlobalContext.Visuelembase.Clients.Counter, GlobalContext)))
 				{
 					return currentReturnValue;
 				}
@@ -609,7 +609,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 					// Once a rectangle has been stored, the old area is also marked when it
 					// differs from the new one, so a moved element's previous area is cleared.
 					// Then a copy is stored so later edits to updateRect do not change the slot.
-					if (!(((object)slot.Handler == __currentGlobalContext.Visuelembase.E.yd)))
+					if (!(((object)slot.Handler == __currentGlobalContext.Visuelembase.Elements.Null)))
 					{
 						VisuRectangle previousRect = slot.Handler;
 						VisuRectangle currentRect = updateRect;
@@ -664,7 +664,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			__GlobalContext __currentGlobalContext = (__GlobalContext) GlobalContext;
 			bool currentReturnValue = (System.Boolean)false;
 			
-			if (((object)this.Animation != __currentGlobalContext.Visuelembase.E.yd))
+			if (((object)this.Animation != __currentGlobalContext.Visuelembase.Elements.Null))
 			{
 				this.IsStatic = (System.Boolean)false;
 			}
@@ -712,7 +712,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			short currentReturnValue = (System.Int16)0;
 			VisuFbInput input = null;
 			bool isActive = (System.Boolean)false;
-			if ((((object)input != __currentGlobalContext.Visuelembase.E.yd) && (this.ElementIndex >= (int)0)))
+			if ((((object)input != __currentGlobalContext.Visuelembase.Elements.Null) && (this.ElementIndex >= (int)0)))
 			{
 				isActive = (input.GetElementInfo(this.ClientData, this, this.ElementIndex, GlobalContext) == __currentGlobalContext.Visuinputs.Fg.ali);
 			}

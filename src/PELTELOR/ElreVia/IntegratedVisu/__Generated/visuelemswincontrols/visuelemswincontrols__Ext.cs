@@ -204,29 +204,29 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 this.HasPrimaryBinding = this.HasPrimaryVariable(GlobalContext);
                 this.HasSecondaryBinding = this.HasSecondaryVariable(GlobalContext);
                 // A binding exists only when the name is neither the reference held in
-                // Visuelembase.E.yd nor empty.
-                this.HasTertiaryBinding = (object)this.TertiaryVarName != __GlobalContextIEC.Visuelembase.E.yd && !this.TertiaryVarName.Equals("");
-                this.HasQuaternaryBinding = (object)this.QuaternaryVarName != __GlobalContextIEC.Visuelembase.E.yd && !this.QuaternaryVarName.Equals("");
+                // Visuelembase.Elements.Null nor empty.
+                this.HasTertiaryBinding = (object)this.TertiaryVarName != __GlobalContextIEC.Visuelembase.Elements.Null && !this.TertiaryVarName.Equals("");
+                this.HasQuaternaryBinding = (object)this.QuaternaryVarName != __GlobalContextIEC.Visuelembase.Elements.Null && !this.QuaternaryVarName.Equals("");
                 if (this.HasPrimaryBinding)
                 {
                     // Each registered variable is resumed right after registration so it starts
                     // updating before it is first read.
-                    this.PrimaryOnlineVar = __GlobalContextIEC.Visuelembase.Kn.bwv.RegisterVariable(this.Element, this.PrimaryVarName, GlobalContext);
+                    this.PrimaryOnlineVar = __GlobalContextIEC.Visuelembase.Runtime.OnlineManager.RegisterVariable(this.Element, this.PrimaryVarName, GlobalContext);
                     this.PrimaryOnlineVar.Resume(GlobalContext);
                 }
                 if (this.HasSecondaryBinding)
                 {
-                    this.SecondaryOnlineVar = __GlobalContextIEC.Visuelembase.Kn.bwv.RegisterVariable(this.Element, this.SecondaryVarName, GlobalContext);
+                    this.SecondaryOnlineVar = __GlobalContextIEC.Visuelembase.Runtime.OnlineManager.RegisterVariable(this.Element, this.SecondaryVarName, GlobalContext);
                     this.SecondaryOnlineVar.Resume(GlobalContext);
                 }
                 if (this.HasTertiaryBinding)
                 {
-                    this.TertiaryOnlineVar = __GlobalContextIEC.Visuelembase.Kn.bwv.RegisterVariable(this.Element, this.TertiaryVarName, GlobalContext);
+                    this.TertiaryOnlineVar = __GlobalContextIEC.Visuelembase.Runtime.OnlineManager.RegisterVariable(this.Element, this.TertiaryVarName, GlobalContext);
                     this.TertiaryOnlineVar.Resume(GlobalContext);
                 }
                 if (this.HasQuaternaryBinding)
                 {
-                    this.QuaternaryOnlineVar = __GlobalContextIEC.Visuelembase.Kn.bwv.RegisterVariable(this.Element, this.QuaternaryVarName, GlobalContext);
+                    this.QuaternaryOnlineVar = __GlobalContextIEC.Visuelembase.Runtime.OnlineManager.RegisterVariable(this.Element, this.QuaternaryVarName, GlobalContext);
                     this.QuaternaryOnlineVar.Resume(GlobalContext);
                 }
                 // This is set even when no name was bound, so an element with no names never scans
@@ -238,9 +238,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         {
             __GlobalContext __GlobalContextIEC = (__GlobalContext)GlobalContext;
             bool hasPrimaryVariableRetVal = false;
-            // The reference comparison against Visuelembase.E.yd comes first so Equals is not
+            // The reference comparison against Visuelembase.Elements.Null comes first so Equals is not
             // reached for that value.
-            hasPrimaryVariableRetVal = (object)this.PrimaryVarName != __GlobalContextIEC.Visuelembase.E.yd && !this.PrimaryVarName.Equals("");
+            hasPrimaryVariableRetVal = (object)this.PrimaryVarName != __GlobalContextIEC.Visuelembase.Elements.Null && !this.PrimaryVarName.Equals("");
             return hasPrimaryVariableRetVal;
         }
         public override void SetLocked(bool locked, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
@@ -317,7 +317,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         {
             __GlobalContext __GlobalContextIEC = (__GlobalContext)GlobalContext;
             bool hasSecondaryVariableRetVal = false;
-            hasSecondaryVariableRetVal = (object)this.SecondaryVarName != __GlobalContextIEC.Visuelembase.E.yd && !this.SecondaryVarName.Equals("");
+            hasSecondaryVariableRetVal = (object)this.SecondaryVarName != __GlobalContextIEC.Visuelembase.Elements.Null && !this.SecondaryVarName.Equals("");
             return hasSecondaryVariableRetVal;
         }
     }

@@ -852,14 +852,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                 // with ComputeKey and then put back. They must stay paired.
                 nindex = (int)(TextLayout.ComputeKey(text, State.SelectionEndColumn, GlobalContext) & 65535);
                 TextLayout.ApplyText(text, 0, __Predefined.__ConversionFunctions.INT_TO_UDINT(State.SelectionEndColumn), GlobalContext);
-                ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.E.avo, ClientData, ClientData.cb, GlobalContext);
+                ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.avo, ClientData, ClientData.cb, GlobalContext);
                 TextLayout.PasteText(text, nindex, __Predefined.__ConversionFunctions.INT_TO_UDINT(State.SelectionEndColumn), GlobalContext);
                 DrawCaret(GlobalContext);
                 text = TrimLeadingText(text, State.SelectionEndColumn, GlobalContext);
-                ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.E.avp, ClientData, ClientData.cb, GlobalContext);
+                ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.avp, ClientData, ClientData.cb, GlobalContext);
             }
             else {
-                ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.E.avo, ClientData, ClientData.cb, GlobalContext);
+                ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.avo, ClientData, ClientData.cb, GlobalContext);
             }
             if (btestlast == true) {
                 ClientData.GlobalData.ahg.rv(State.CaretPosition, 0, look, colors, ClientData, ClientData.cb, GlobalContext);
@@ -881,8 +881,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
             bool result = false;
 
-            result = (bool)((__globalcontext.Cmpvisuhandler.Fd.akm == keyEvent) && (((__globalcontext.Visuelembase.E.yh == modifiers) &&
-                ((CopyKeyCode == keyCode) || (CutKeyCode == keyCode))) || ((__globalcontext.Visuelembase.E.yf == modifiers) && (46L == keyCode))));
+            result = (bool)((__globalcontext.Cmpvisuhandler.HandlerConstants.akm == keyEvent) && (((__globalcontext.Visuelembase.Elements.yh == modifiers) &&
+                ((CopyKeyCode == keyCode) || (CutKeyCode == keyCode))) || ((__globalcontext.Visuelembase.Elements.yf == modifiers) && (46L == keyCode))));
             return result;
         }
 
@@ -893,7 +893,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
 
             ClientData4.ClientDestroyed((ClientData2)(object)clientData, GlobalContext);
-            __globalcontext.Visuelembase.Ct.aae.FreeMemoryForClient(clientData, GlobalContext);
+            __globalcontext.Visuelembase.Clients.ClientManager.FreeMemoryForClient(clientData, GlobalContext);
         }
 	
         /// <summary>
@@ -1064,7 +1064,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             VisuBindingsValues.Mouse.hpo((int)(off), GlobalContext);
             // The primary view flag is written only when it is bound. Its value is false while
             // read-only mode applies.
-            if (!((object)(VisuBindingsValues.PrimaryView) == (object)(__globalcontext.Visuelembase.E.yd))) {
+            if (!((object)(VisuBindingsValues.PrimaryView) == (object)(__globalcontext.Visuelembase.Elements.Null))) {
                 if (IsReadOnlyMode(GlobalContext) == false) {
                     __Local_btestnewlength = (bool)((State.TextBuffer.hxv == true) || (0 < State.TextBuffer.hxu));
                 }
@@ -1106,7 +1106,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
         /// </summary>
         public virtual void UpdateMaxLines(IGlobalContext GlobalContext) {
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
-            if (__globalcontext.Visuelembase.Ct.zl && 0 != Bounds.Height) {
+            if (__globalcontext.Visuelembase.Clients.IsEnabled && 0 != Bounds.Height) {
                 State.MaxVisibleColumns = __Predefined.__ConversionFunctions.DINT_TO_INT((int)((Bounds.Height - RightSlider.bounds.Height) / State.ScrollY));
             }
         }
@@ -1162,11 +1162,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             IntWrapper infoValue = new IntWrapper(ElementInfoValue);
             result = __globalcontext.Visuelembase.Bl(elementInfo, flags.IsVisible, flags.IsEnabled, false, infoValue, Bounds, GlobalContext);
             ElementInfoValue = infoValue.value;
-            if (elementInfo.RequestedInfo == __globalcontext.Visuelembase.Cs.zb) {
+            if (elementInfo.RequestedInfo == __globalcontext.Visuelembase.ElementInfo2.zb) {
                 ElementInfoValue = __Predefined.__ConversionFunctions.DWORD_TO_DINT(elementInfo.aff);
-                result = __globalcontext.Visuelembase.Cs.zf;
+                result = __globalcontext.Visuelembase.ElementInfo2.zf;
             }
-            else if (elementInfo.RequestedInfo == __globalcontext.Visuelembase.Cs.zd) {
+            else if (elementInfo.RequestedInfo == __globalcontext.Visuelembase.ElementInfo2.zd) {
                 result = __globalcontext.Visuelembase.Gf(elementInfo, Bounds, GlobalContext);
                 LayoutChildElements(GlobalContext);
             }
@@ -1238,8 +1238,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
         /// </summary>
         public virtual void UpdateScrollLayout(IGlobalContext GlobalContext) {
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
-            int topLeft = (int)__globalcontext.Visuelembase.E.apr;
-            int topRight = (int)__globalcontext.Visuelembase.E.aps;
+            int topLeft = (int)__globalcontext.Visuelembase.Elements.LeftIndex;
+            int topRight = (int)__globalcontext.Visuelembase.Elements.RightIndex;
             if (State.ScrollX > 0.001f) {
                 ElementStateArrayStruct region = ClientData.GlobalData.ahg.re(Region, GlobalContext);
                 ElementStateArrayStruct sliderRegion = ClientData.GlobalData.ahg.re(LeftSlider.elementBounds, GlobalContext);
@@ -1260,12 +1260,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
             if (!keepRegistration) {
                 if (ClientHandle != -1) {
-                    __globalcontext.Visuelembase.Ct.aqj.ml(ClientHandle, GlobalContext);
+                    __globalcontext.Visuelembase.Clients.aqj.ml(ClientHandle, GlobalContext);
                     ClientHandle = 0;
                 }
             }
-            __globalcontext.Visuelembase.Ct.aae.RemoveClientManagerListener(ClientListener, GlobalContext);
-            __globalcontext.Visuelembase.Ct.aae.FreeMemoryForVisualElement(SelfElement, GlobalContext);
+            __globalcontext.Visuelembase.Clients.ClientManager.RemoveClientManagerListener(ClientListener, GlobalContext);
+            __globalcontext.Visuelembase.Clients.ClientManager.FreeMemoryForVisualElement(SelfElement, GlobalContext);
         }
 
         /// <summary>
@@ -1292,7 +1292,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             checksum = __globalcontext.Visuelembase.VisuFctAddChecksum(checksum, __Predefined.__ConversionFunctions.BOOL_TO_UDINT(State.IsReadOnly), GlobalContext) & 4294967295L;
             // The secondary view binding is folded in only when it is bound. An unbound binding is
             // the shared sentinel object and must not be read.
-            if (!(__globalcontext.Visuelembase.E.yd == (object)VisuBindingsValues.SecondaryView)) {
+            if (!(__globalcontext.Visuelembase.Elements.Null == (object)VisuBindingsValues.SecondaryView)) {
                 checksum = __globalcontext.Visuelembase.VisuFctAddChecksum(checksum, __Predefined.__ConversionFunctions.BOOL_TO_UDINT(VisuBindingsValues.SecondaryView.GetValue(GlobalContext)), GlobalContext) & 4294967295L;
             }
             checksum = __globalcontext.Visuelembase.VisuFctAddChecksum(checksum, __Predefined.__ConversionFunctions.BOOL_TO_UDINT(HasText(GlobalContext)), GlobalContext) & 4294967295L;
@@ -1343,8 +1343,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
         /// </summary>
         public virtual void DrawCaretHighlight(IGlobalContext GlobalContext) {
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
-            int topLeft = (int)__globalcontext.Visuelembase.E.apr;
-            int bottomRight = (int)__globalcontext.Visuelembase.E.apt;
+            int topLeft = (int)__globalcontext.Visuelembase.Elements.LeftIndex;
+            int bottomRight = (int)__globalcontext.Visuelembase.Elements.TopIndex;
             ElementStateArrayStruct caret = (ElementStateArrayStruct)State.CaretPosition.__getDeepCopy(GlobalContext);
             VisuRectangle rect = new VisuRectangle(GlobalContext);
             VisuPoint first = (VisuPoint)caret.Entries[topLeft].__getDeepCopy(GlobalContext);
@@ -1390,7 +1390,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             bool result = false;
             // The same test as IsShortcutKey, but for cut and Delete only, applied to the stored
             // key state.
-            result = (__globalcontext.Visuelembase.E.yh == State.CharWidth && CutKeyCode == State.LineHeight) || (__globalcontext.Visuelembase.E.yf == State.CharWidth && 46L == State.LineHeight);
+            result = (__globalcontext.Visuelembase.Elements.yh == State.CharWidth && CutKeyCode == State.LineHeight) || (__globalcontext.Visuelembase.Elements.yf == State.CharWidth && 46L == State.LineHeight);
             return result;
         }
 
@@ -1455,7 +1455,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             long checksum = 0L;
             // Returns without any work when this client index is not accepted for updates, so
             // neither the checksum nor the snapshot is touched for it.
-            if (!__globalcontext.Visuelembase.ald(clientIndex, __globalcontext.Visuelembase.Ct.bw, GlobalContext)) {
+            if (!__globalcontext.Visuelembase.ald(clientIndex, __globalcontext.Visuelembase.Clients.Counter, GlobalContext)) {
                 return result;
             }
             HasPendingInput(GlobalContext);
@@ -1521,9 +1521,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
             ElementLookStruct look = new ElementLookStruct(GlobalContext);
             ColorsStruct colors = new ColorsStruct(GlobalContext);
-            colors.Background = __globalcontext.Visuelembase.E.apv & 4294967295L;
-            colors.Foreground = __globalcontext.Visuelembase.E.apv & 4294967295L;
-            ClientData.GlobalData.ahg.aud(CharSpacing, __Predefined.__ConversionFunctions.REAL_TO_INT((float)State.ScrollY), 0, ItemPadding, 0, __globalcontext.Visuelembase.E.avq, look, colors, ClientData, ClientData.cb, GlobalContext);
+            colors.Background = __globalcontext.Visuelembase.Elements.ColorBlack & 4294967295L;
+            colors.Foreground = __globalcontext.Visuelembase.Elements.ColorBlack & 4294967295L;
+            ClientData.GlobalData.ahg.aud(CharSpacing, __Predefined.__ConversionFunctions.REAL_TO_INT((float)State.ScrollY), 0, ItemPadding, 0, __globalcontext.Visuelembase.Elements.avq, look, colors, ClientData, ClientData.cb, GlobalContext);
         }
 
         public virtual PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC[] GetElementsByCount(ShortWrapper Count, IGlobalContext GlobalContext) {
@@ -1565,8 +1565,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
         /// </summary>
         public virtual bool HandleClickAt(VisuEvent evt, IGlobalContext GlobalContext) {
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
-            int topLeft = (int)__globalcontext.Visuelembase.E.apr;
-            int topRight = (int)__globalcontext.Visuelembase.E.aps;
+            int topLeft = (int)__globalcontext.Visuelembase.Elements.LeftIndex;
+            int topRight = (int)__globalcontext.Visuelembase.Elements.RightIndex;
             bool handled = false;
             short bottom = 0;
             VisuPoint position = __globalcontext.Visuelembase.Bv(evt, GlobalContext);
@@ -1579,10 +1579,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                 SetCursorFromPointer(evt, localPosition.Y, GlobalContext);
                 handled = true;
             }
-            else if (evt.Kind == __globalcontext.Cmpvisuhandler.Fd.akg) {
+            else if (evt.Kind == __globalcontext.Cmpvisuhandler.HandlerConstants.akg) {
                 SetFocusState(false, GlobalContext);
             }
-            else if (evt.Kind == __globalcontext.Cmpvisuhandler.Fd.akj) {
+            else if (evt.Kind == __globalcontext.Cmpvisuhandler.HandlerConstants.akj) {
                 if (screenArea.Entries[topLeft].X <= position.X && position.X <= screenArea.Entries[topRight].X) {
                     if (position.Y > bottom) {
                         short y = (short)(bottom - __Predefined.__ConversionFunctions.REAL_TO_INT((float)(State.ScrollY / 2d)));
@@ -1625,7 +1625,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             RightSlider.colorPalette.afx = ColorProvider.GetTextColor(GlobalContext) & 4294967295L;
             LeftSlider.SetHighlighted(true, GlobalContext);
             RightSlider.SetHighlighted(true, GlobalContext);
-            __globalcontext.Visuelembase.Ct.aae.AddClientManagerListener(ClientListener, GlobalContext);
+            __globalcontext.Visuelembase.Clients.ClientManager.AddClientManagerListener(ClientListener, GlobalContext);
             ClientData4.Initialize(10, GlobalContext);
             // Child order is fixed: index 0 is RightSlider and index 1 is LeftSlider.
             // GetElementsByCount reports 2 to match.
@@ -1768,10 +1768,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
         /// </summary>
         public virtual void UpdateLayoutRegions(IGlobalContext GlobalContext) {
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
-            int topLeft = (int)__globalcontext.Visuelembase.E.apr;
-            int topRight = (int)__globalcontext.Visuelembase.E.aps;
-            int bottomLeft = (int)__globalcontext.Visuelembase.E.apu;
-            int bottomRight = (int)__globalcontext.Visuelembase.E.apt;
+            int topLeft = (int)__globalcontext.Visuelembase.Elements.LeftIndex;
+            int topRight = (int)__globalcontext.Visuelembase.Elements.RightIndex;
+            int bottomLeft = (int)__globalcontext.Visuelembase.Elements.BottomIndex;
+            int bottomRight = (int)__globalcontext.Visuelembase.Elements.TopIndex;
             ElementStateArrayStruct region = null;
             ElementStateArrayStruct screen = new ElementStateArrayStruct(GlobalContext);
             short textWidth = 0;
@@ -1811,8 +1811,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
         /// </summary>
         public virtual void RedrawSelection(ElementStateArrayStruct area, IGlobalContext GlobalContext) {
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
-            int topLeft = (int)__globalcontext.Visuelembase.E.apr;
-            int bottomRight = (int)__globalcontext.Visuelembase.E.apt;
+            int topLeft = (int)__globalcontext.Visuelembase.Elements.LeftIndex;
+            int bottomRight = (int)__globalcontext.Visuelembase.Elements.TopIndex;
             area = (ElementStateArrayStruct)area.__getDeepCopy(GlobalContext);
             VisuRectangle rect = new VisuRectangle(GlobalContext);
             VisuPoint first = (VisuPoint)area.Entries[topLeft].__getDeepCopy(GlobalContext);
@@ -1867,10 +1867,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
         /// </summary>
         public virtual ElementStateArrayStruct BuildCaretBounds(ShortWrapper bottom, IGlobalContext GlobalContext) {
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
-            int topLeft = (int)__globalcontext.Visuelembase.E.apr;
-            int topRight = (int)__globalcontext.Visuelembase.E.aps;
-            int bottomLeft = (int)__globalcontext.Visuelembase.E.apu;
-            int bottomRight = (int)__globalcontext.Visuelembase.E.apt;
+            int topLeft = (int)__globalcontext.Visuelembase.Elements.LeftIndex;
+            int topRight = (int)__globalcontext.Visuelembase.Elements.RightIndex;
+            int bottomLeft = (int)__globalcontext.Visuelembase.Elements.BottomIndex;
+            int bottomRight = (int)__globalcontext.Visuelembase.Elements.TopIndex;
             ElementStateArrayStruct area = (ElementStateArrayStruct)Region.__getDeepCopy(GlobalContext);
             short height = 0;
             if (!LeftSlider.effectiveState.IsVisible) {
@@ -1892,16 +1892,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
             long result = 0L;
             bool hit = false;
-            result = __globalcontext.Visuelembase.Cv.aaz & 4294967295L;
+            result = __globalcontext.Visuelembase.InputActions.aaz & 4294967295L;
             if (IsBuildReady(GlobalContext)) {
-                if (mode == __globalcontext.Visuelembase.Cv.aau) {
+                if (mode == __globalcontext.Visuelembase.InputActions.aau) {
                     // slot must be a valid index into indices.
                     hit = indices[(int)slot] == key;
                 }
-                else if (mode == __globalcontext.Visuelembase.Cv.aav) {
+                else if (mode == __globalcontext.Visuelembase.InputActions.aav) {
                     hit = (object)element == (object)Target;
                 }
-                else if (mode == __globalcontext.Visuelembase.Cv.aam || mode == __globalcontext.Visuelembase.Cv.aan) {
+                else if (mode == __globalcontext.Visuelembase.InputActions.aam || mode == __globalcontext.Visuelembase.InputActions.aan) {
                     hit = !__globalcontext.Visuelembase.Bp(current, target, position, key, slot, GlobalContext);
                 }
                 if (hit) {
@@ -1931,7 +1931,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
             // With no client data there is no input target to update, so focus changes are
             // ignored.
-            if (!((object)ClientData == __globalcontext.Visuelembase.E.yd)) {
+            if (!((object)ClientData == __globalcontext.Visuelembase.Elements.Null)) {
                 if (focused) {
                     // Taking focus overwrites the shared slot and the client's input target, which
                     // takes focus away from any other editor.
@@ -2045,10 +2045,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
         /// </summary>
         public virtual void LayoutChildElements(IGlobalContext GlobalContext) {
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
-            int topLeft = (int)__globalcontext.Visuelembase.E.apr;
-            int topRight = (int)__globalcontext.Visuelembase.E.aps;
-            int bottomLeft = (int)__globalcontext.Visuelembase.E.apu;
-            int bottomRight = (int)__globalcontext.Visuelembase.E.apt;
+            int topLeft = (int)__globalcontext.Visuelembase.Elements.LeftIndex;
+            int topRight = (int)__globalcontext.Visuelembase.Elements.RightIndex;
+            int bottomLeft = (int)__globalcontext.Visuelembase.Elements.BottomIndex;
+            int bottomRight = (int)__globalcontext.Visuelembase.Elements.TopIndex;
             VisuPoint lowerRight = new VisuPoint(GlobalContext);
             VisuPoint upperLeft = new VisuPoint(GlobalContext);
             if (0 != Bounds.Height) {
@@ -2230,7 +2230,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                 State.TopMargin = ComputeCursorOffset(true, GlobalContext) & 4294967295L;
                 // The bound secondary view flag drives ModeFlag: true gives 0 and false gives 1.
                 // Without a binding, ModeFlag keeps its configured value.
-                if (!(__globalcontext.Visuelembase.E.yd == (object)VisuBindingsValues.SecondaryView)) {
+                if (!(__globalcontext.Visuelembase.Elements.Null == (object)VisuBindingsValues.SecondaryView)) {
                     if (VisuBindingsValues.SecondaryView.GetValue(GlobalContext)) {
                         ModeFlag = 0;
                     }
@@ -2287,8 +2287,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
         /// </summary>
         public virtual void RedrawRange(long start, long end, IGlobalContext GlobalContext) {
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
-            int topLeft = (int)__globalcontext.Visuelembase.E.apr;
-            int bottomRight = (int)__globalcontext.Visuelembase.E.apt;
+            int topLeft = (int)__globalcontext.Visuelembase.Elements.LeftIndex;
+            int bottomRight = (int)__globalcontext.Visuelembase.Elements.TopIndex;
             short firstLine = 0;
             short lastLine = 0;
             short offset = 0;
@@ -2403,10 +2403,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
         /// </summary>
         public virtual void DrawTextRange(VisuElementProxy proxy, ElementLookStruct look, ColorsStruct colors, VisuPoint from, VisuPoint to, IGlobalContext GlobalContext) {
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
-            int topLeft = (int)__globalcontext.Visuelembase.E.apr;
-            int topRight = (int)__globalcontext.Visuelembase.E.aps;
-            int bottomLeft = (int)__globalcontext.Visuelembase.E.apu;
-            int bottomRight = (int)__globalcontext.Visuelembase.E.apt;
+            int topLeft = (int)__globalcontext.Visuelembase.Elements.LeftIndex;
+            int topRight = (int)__globalcontext.Visuelembase.Elements.RightIndex;
+            int bottomLeft = (int)__globalcontext.Visuelembase.Elements.BottomIndex;
+            int bottomRight = (int)__globalcontext.Visuelembase.Elements.TopIndex;
             from = (VisuPoint)from.__getDeepCopy(GlobalContext);
             to = (VisuPoint)to.__getDeepCopy(GlobalContext);
             ElementStateArrayStruct line = new ElementStateArrayStruct(GlobalContext);
@@ -2432,7 +2432,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
         /// </summary>
         public virtual void SetCursorFromPointer(VisuEvent evt, short y, IGlobalContext GlobalContext) {
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
-            int topLeft = (int)__globalcontext.Visuelembase.E.apr;
+            int topLeft = (int)__globalcontext.Visuelembase.Elements.LeftIndex;
             short cursorIndex = 0;
             VisuPoint position = __globalcontext.Visuelembase.Bv(evt, GlobalContext);
             ElementStateArrayStruct area = ClientData.GlobalData.ahg.re(Region, GlobalContext);
@@ -2452,7 +2452,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             State.TopMargin = ComputeCursorOffset(true, GlobalContext) & 4294967295L;
             // Only the event kind checked here sets the selection anchor (BottomMargin), so other
             // pointer events extend the selection from the existing anchor.
-            if (__globalcontext.Cmpvisuhandler.Fd.akg == evt.Kind) {
+            if (__globalcontext.Cmpvisuhandler.HandlerConstants.akg == evt.Kind) {
                 State.BottomMargin = State.TopMargin & 4294967295L;
                 State.IsFocused = true;
                 VisuBindingsValues.ErrorHandling.hqx(__globalcontext.Visuelemtexteditor.Agu.ilh, GlobalContext);
@@ -2513,7 +2513,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             key = TextLayout.ComputeKey(text, split, GlobalContext) & 65535;
             TextLayout.ApplyText(text, 0, __Predefined.__ConversionFunctions.INT_TO_UDINT(split), GlobalContext);
             TextStyle.Color = ColorProvider.GetSelectionFontColor(GlobalContext) & 4294967295L;
-            ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.E.avo, ClientData, ClientData.cb, GlobalContext);
+            ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.avo, ClientData, ClientData.cb, GlobalContext);
             TextLayout.PasteText(text, key, __Predefined.__ConversionFunctions.INT_TO_UDINT(split), GlobalContext);
             caretMode = 0;
             if (IsCaretVisible(GlobalContext) && line == State.SelectionStartColumn) {
@@ -2523,7 +2523,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             DrawCaretBox(area, false, false, caretMode, GlobalContext);
             text = TrimLeadingText(text, split, GlobalContext);
             TextStyle.Color = textColor & 4294967295L;
-            ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.E.avp, ClientData, ClientData.cb, GlobalContext);
+            ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.avp, ClientData, ClientData.cb, GlobalContext);
             return result;
         }
 
@@ -2571,10 +2571,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
         /// </summary>
         public virtual void LayoutCaretRegions(IGlobalContext GlobalContext) {
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
-            int topLeft = (int)__globalcontext.Visuelembase.E.apr;
-            int topRight = (int)__globalcontext.Visuelembase.E.aps;
-            int bottomLeft = (int)__globalcontext.Visuelembase.E.apu;
-            int bottomRight = (int)__globalcontext.Visuelembase.E.apt;
+            int topLeft = (int)__globalcontext.Visuelembase.Elements.LeftIndex;
+            int topRight = (int)__globalcontext.Visuelembase.Elements.RightIndex;
+            int bottomLeft = (int)__globalcontext.Visuelembase.Elements.BottomIndex;
+            int bottomRight = (int)__globalcontext.Visuelembase.Elements.TopIndex;
             VisuElementProxy proxy = null;
             ElementLookStruct look = new ElementLookStruct(GlobalContext);
             ColorsStruct colors = new ColorsStruct(GlobalContext);
@@ -2645,9 +2645,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
         /// </summary>
         public virtual void DrawCaretBox(ElementStateArrayStruct area, bool selected, bool fill, short caretMode, IGlobalContext GlobalContext) {
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
-            int topLeft = (int)__globalcontext.Visuelembase.E.apr;
-            int topRight = (int)__globalcontext.Visuelembase.E.aps;
-            int bottomLeft = (int)__globalcontext.Visuelembase.E.apu;
+            int topLeft = (int)__globalcontext.Visuelembase.Elements.LeftIndex;
+            int topRight = (int)__globalcontext.Visuelembase.Elements.RightIndex;
+            int bottomLeft = (int)__globalcontext.Visuelembase.Elements.BottomIndex;
             area = (ElementStateArrayStruct)area.__getDeepCopy(GlobalContext);
             ColorsStruct colors = new ColorsStruct(GlobalContext);
             ElementLookStruct look = new ElementLookStruct(GlobalContext);
@@ -2665,7 +2665,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                 ClientData.GlobalData.ahg.rv(area, 0, look, colors, ClientData, ClientData.cb, GlobalContext);
             }
             else {
-                ClientData.GlobalData.ahg.aud((short)(area.Entries[topRight].X - area.Entries[topLeft].X), (short)(area.Entries[bottomLeft].Y - area.Entries[topLeft].Y), caretMode, 0, 0, __globalcontext.Visuelembase.E.avq, look, colors, ClientData, ClientData.cb, GlobalContext);
+                ClientData.GlobalData.ahg.aud((short)(area.Entries[topRight].X - area.Entries[topLeft].X), (short)(area.Entries[bottomLeft].Y - area.Entries[topLeft].Y), caretMode, 0, 0, __globalcontext.Visuelembase.Elements.avq, look, colors, ClientData, ClientData.cb, GlobalContext);
             }
         }
 
@@ -2703,7 +2703,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             TextStyle.Color = textColor & 4294967295L;
             key = TextLayout.ComputeKey(text, selectionStart, GlobalContext) & 65535;
             TextLayout.ApplyText(text, 0, __Predefined.__ConversionFunctions.INT_TO_UDINT(selectionStart), GlobalContext);
-            ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.E.avo, ClientData, ClientData.cb, GlobalContext);
+            ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.avo, ClientData, ClientData.cb, GlobalContext);
             TextLayout.PasteText(text, key, __Predefined.__ConversionFunctions.INT_TO_UDINT(selectionStart), GlobalContext);
             caretMode = 0;
             if (IsCaretVisible(GlobalContext) && selectionStart == State.SelectionEndColumn) {
@@ -2715,7 +2715,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             key = TextLayout.ComputeKey(text, (short)(selectionEnd - selectionStart), GlobalContext) & 65535;
             TextLayout.ApplyText(text, 0, __Predefined.__ConversionFunctions.INT_TO_UDINT((short)(selectionEnd - selectionStart)), GlobalContext);
             TextStyle.Color = ColorProvider.GetSelectionFontColor(GlobalContext) & 4294967295L;
-            ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.E.avp | __globalcontext.Visuelembase.E.avo, ClientData, ClientData.cb, GlobalContext);
+            ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.avp | __globalcontext.Visuelembase.Elements.avo, ClientData, ClientData.cb, GlobalContext);
             TextLayout.PasteText(text, key, __Predefined.__ConversionFunctions.INT_TO_UDINT((short)(selectionEnd - selectionStart)), GlobalContext);
             caretMode = 0;
             if (IsCaretVisible(GlobalContext) && selectionEnd == State.SelectionEndColumn) {
@@ -2725,7 +2725,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             DrawCaretBox(area, false, false, caretMode, GlobalContext);
             text = TrimLeadingText(text, (short)(selectionEnd - selectionStart), GlobalContext);
             TextStyle.Color = textColor & 4294967295L;
-            ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.E.avp, ClientData, ClientData.cb, GlobalContext);
+            ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.avp, ClientData, ClientData.cb, GlobalContext);
             return result;
         }
 
@@ -2786,7 +2786,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             TextStyle.Color = textColor & 4294967295L;
             key = TextLayout.ComputeKey(text, selectionStart, GlobalContext) & 65535;
             TextLayout.ApplyText(text, 0, __Predefined.__ConversionFunctions.INT_TO_UDINT(selectionStart), GlobalContext);
-            ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.E.avo, ClientData, ClientData.cb, GlobalContext);
+            ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.avo, ClientData, ClientData.cb, GlobalContext);
             TextLayout.PasteText(text, key, __Predefined.__ConversionFunctions.INT_TO_UDINT(selectionStart), GlobalContext);
             caretMode = 0;
             if (IsCaretVisible(GlobalContext) && line == State.SelectionStartColumn) {
@@ -2796,7 +2796,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             DrawCaretBox(area, true, false, caretMode, GlobalContext);
             text = TrimLeadingText(text, selectionStart, GlobalContext);
             TextStyle.Color = ColorProvider.GetSelectionFontColor(GlobalContext) & 4294967295L;
-            ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.E.avp, ClientData, ClientData.cb, GlobalContext);
+            ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.avp, ClientData, ClientData.cb, GlobalContext);
         }
 
         /// <summary>
@@ -2821,7 +2821,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
         /// </summary>
         public virtual void StoreViewState(IGlobalContext GlobalContext) {
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
-            if (!((object)State == __globalcontext.Visuelembase.E.yd)) {
+            if (!((object)State == __globalcontext.Visuelembase.Elements.Null)) {
                 State.CursorColumn = State.FirstVisibleRow;
                 State.CursorRow = State.FirstVisibleColumn;
             }

@@ -246,21 +246,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
       // the calls if that chaining matters.
       textColorResult.value = methodResult;
       colorResult = (long) (
-              futureRemoveCast.Visuelembase.Ct.aqf.GetColor(futureRemoveCast.Visuelems.Ui.dtw.GetString(), 4292137160L,
+              futureRemoveCast.Visuelembase.Clients.Style.GetColor(futureRemoveCast.Visuelems.Ui.dtw.GetString(), 4292137160L,
                   textColorResult, GlobalContext));
       methodResult = textColorResult.value;
       this.TextColor = (long) (
               colorResult & (long) 4294967295L);
       fillColorResult.value = methodResult;
       colorResult = (long) (
-              futureRemoveCast.Visuelembase.Ct.aqf.GetColor("Element-Fill-Color",
+              futureRemoveCast.Visuelembase.Clients.Style.GetColor("Element-Fill-Color",
                   4294967295L, fillColorResult, GlobalContext));
       methodResult = fillColorResult.value;
       this.FillColor = (long) (
               colorResult & (long) 4294967295L);
       backgroundColorResult.value = methodResult;
       colorResult = (long) (
-              futureRemoveCast.Visuelembase.Ct.aqf.GetColor(
+              futureRemoveCast.Visuelembase.Clients.Style.GetColor(
                   "Element-Background-Color", 4292137160L, backgroundColorResult,
                   GlobalContext));
       methodResult = backgroundColorResult.value;
@@ -272,14 +272,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
               backgroundColor & (long) 4294967295L);
       selectionBackColorResult.value = methodResult;
       colorResult = (long) (
-              futureRemoveCast.Visuelembase.Ct.aqf.GetColor("Element-Selection-Background-Color",
+              futureRemoveCast.Visuelembase.Clients.Style.GetColor("Element-Selection-Background-Color",
                   4278854762L, selectionBackColorResult, GlobalContext));
       methodResult = selectionBackColorResult.value;
       this.SelectionBackColor = (long) (
               colorResult & (long) 4294967295L);
       selectionFontColorResult.value = methodResult;
       colorResult = (long) (
-              futureRemoveCast.Visuelembase.Ct.aqf.GetColor("Element-Selection-Font-Color",
+              futureRemoveCast.Visuelembase.Clients.Style.GetColor("Element-Selection-Font-Color",
                   4294967295L, selectionFontColorResult, GlobalContext));
       methodResult = selectionFontColorResult.value;
       this.SelectionFontColor = (long) (
@@ -288,11 +288,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
       this.BackgroundColor = 4292137160L;
       this.SecondaryColor = 4286611584L;
       this.PrimaryValue = (long) (
-              futureRemoveCast.Visuelembase.E.apv & (long) 4294967295L);
+              futureRemoveCast.Visuelembase.Elements.ColorBlack & (long) 4294967295L);
       frameColorResult.value = methodResult;
       colorResult = (long) (
-              futureRemoveCast.Visuelembase.Ct.aqf.GetColor("Element-Frame-Color",
-                  futureRemoveCast.Visuelembase.E.apy, frameColorResult, GlobalContext));
+              futureRemoveCast.Visuelembase.Clients.Style.GetColor("Element-Frame-Color",
+                  futureRemoveCast.Visuelembase.Elements.ColorGray, frameColorResult, GlobalContext));
       methodResult = frameColorResult.value;
       this.FrameColor = (long) (
               colorResult & (long) 4294967295L);
@@ -310,7 +310,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
       this.LayoutHeight = (long) (
               upperResult & (long) 4294967295L);
       this.SecondaryValue = (long) (
-              futureRemoveCast.Visuelembase.E.apw & (long) 4294967295L);
+              futureRemoveCast.Visuelembase.Elements.ColorWhite & (long) 4294967295L);
     }
 
 

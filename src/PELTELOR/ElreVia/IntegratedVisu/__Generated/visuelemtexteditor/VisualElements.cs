@@ -56,7 +56,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
             bool @_f = false;
             // Reads only when the binding differs from the E.yd reference held on the context;
             // with no binding the result stays false.
-            if ((this.OutputBinding != @_l.Visuelembase.E.yd)) {
+            if ((this.OutputBinding != @_l.Visuelembase.Elements.Null)) {
                 _f = this.OutputBinding.GetValue(GlobalContext);
             }
             return @_f;
@@ -74,7 +74,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
             @__GlobalContext @_l = ((@__GlobalContext)(GlobalContext));
             bool @_f = false;
             // With no bound input, nothing is written and the call still returns false.
-            if ((this.InputBinding != @_l.Visuelembase.E.yd)) {
+            if ((this.InputBinding != @_l.Visuelembase.Elements.Null)) {
                 // Clearing means writing false to the bound input.
                 this.InputBinding.SetValue(false, GlobalContext);
             }
@@ -84,7 +84,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
         public virtual bool ReadInput(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             @__GlobalContext @_l = ((@__GlobalContext)(GlobalContext));
             bool @_f = false;
-            if ((this.InputBinding != @_l.Visuelembase.E.yd)) {
+            if ((this.InputBinding != @_l.Visuelembase.Elements.Null)) {
                 _f = this.InputBinding.GetValue(GlobalContext);
             }
             return @_f;

@@ -432,7 +432,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
     
     /// <summary>
     /// Pairs names with client objects in two parallel arrays indexed alike. Slot i is in use
-    /// unless both Names[i] and Elements[i] equal __ctx.Visuelembase.E.yd. FirstFreeIndex is kept
+    /// unless both Names[i] and Elements[i] equal __ctx.Visuelembase.Elements.Null. FirstFreeIndex is kept
     /// as the lowest such free slot, or Count when none is free below Count.
     /// </summary>
     public class ClientRegistry {
@@ -518,8 +518,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
             this.Elements[index] = client;
             // Clearing a slot below the current hint just lowers the hint; no scan is needed,
             // because everything below the old hint was in use.
-            if ((((__ctx.Visuelembase.E.yd == name) 
-                        && (__ctx.Visuelembase.E.yd == client)) 
+            if ((((__ctx.Visuelembase.Elements.Null == name) 
+                        && (__ctx.Visuelembase.Elements.Null == client)) 
                         && (index < this.FirstFreeIndex))) {
                 this.FirstFreeIndex = index;
             }
@@ -530,8 +530,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
                 i = this.FirstFreeIndex;
                 for (; ((i <= (this.Count - 1)) 
                             == true); i = ((short)((i + 1)))) {
-                    if (((__ctx.Visuelembase.E.yd == this.Names[i]) 
-                                && (__ctx.Visuelembase.E.yd == this.Elements[i]))) {
+                    if (((__ctx.Visuelembase.Elements.Null == this.Names[i]) 
+                                && (__ctx.Visuelembase.Elements.Null == this.Elements[i]))) {
                         break;
                     }
                 }
@@ -566,7 +566,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
         }
         
         /// <summary>
-        /// Linear search for a name. Slots whose stored name equals __ctx.Visuelembase.E.yd are
+        /// Linear search for a name. Slots whose stored name equals __ctx.Visuelembase.Elements.Null are
         /// skipped, and a name equal to that value never matches. -1 means not found.
         /// </summary>
         public virtual short IndexOfName(__IecString name, IGlobalContext GlobalContext) {
@@ -575,8 +575,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
             short i = 0;
             i = 0;
             for (; ((i <= (this.Count - 1)) == true); i = ((short)((i + 1)))) {
-                if (((__ctx.Visuelembase.E.yd != name) 
-                            && (__ctx.Visuelembase.E.yd != this.Names[i]))) {
+                if (((__ctx.Visuelembase.Elements.Null != name) 
+                            && (__ctx.Visuelembase.Elements.Null != this.Names[i]))) {
                     // Uses the Equals of the stored name, so the comparison follows that type's
                     // equality rather than reference identity.
                     if ((this.Names[i].Equals(name) == true)) {
@@ -637,7 +637,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
         
         /// <summary>
         /// Returns true only when the name is already registered to a different element whose entry
-        /// does not equal __ctx.Visuelembase.E.yd. An unregistered name gives false, and so does
+        /// does not equal __ctx.Visuelembase.Elements.Null. An unregistered name gives false, and so does
         /// the name held by this very element.
         /// </summary>
         public virtual bool IsNameAvailable(ClientData2 element, __IecString name, IGlobalContext GlobalContext) {
@@ -651,7 +651,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
             }
             else {
                 found = this.GetElement(index, GlobalContext);
-                retval = ((__ctx.Visuelembase.E.yd != found) 
+                retval = ((__ctx.Visuelembase.Elements.Null != found) 
                             && ((found == element) != true));
             }
             return retval;

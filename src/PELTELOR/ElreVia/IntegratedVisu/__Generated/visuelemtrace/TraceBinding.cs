@@ -44,27 +44,27 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace {
         }
         
         /// <summary>
-        /// Only acts when Target differs from __ctx.Visuelembase.E.yd, and then always writes
+        /// Only acts when Target differs from __ctx.Visuelembase.Elements.Null, and then always writes
         /// false. The return value is false in every case, so callers cannot tell whether a write
         /// happened.
         /// </summary>
         public virtual bool PushValue(IGlobalContext GlobalContext) {
             __GlobalContext __ctx = ((__GlobalContext)(GlobalContext));
             bool retval = false;
-            if ((this.Target != __ctx.Visuelembase.E.yd)) {
+            if ((this.Target != __ctx.Visuelembase.Elements.Null)) {
                 this.Target.SetValue(false, GlobalContext);
             }
             return retval;
         }
         
         /// <summary>
-        /// When Target equals __ctx.Visuelembase.E.yd, this returns false, the same as a variable
+        /// When Target equals __ctx.Visuelembase.Elements.Null, this returns false, the same as a variable
         /// that really reads false.
         /// </summary>
         public virtual bool PullValue(IGlobalContext GlobalContext) {
             __GlobalContext __ctx = ((__GlobalContext)(GlobalContext));
             bool retval = false;
-            if ((this.Target != __ctx.Visuelembase.E.yd)) {
+            if ((this.Target != __ctx.Visuelembase.Elements.Null)) {
                 retval = this.Target.GetValue(GlobalContext);
             }
             return retval;

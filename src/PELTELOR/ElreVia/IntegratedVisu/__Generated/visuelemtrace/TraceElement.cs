@@ -221,8 +221,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 					if (values.ContainsKey(key)){
 						value = values[key];
 						{
-							Texts.PrimaryBlock.iny.VariableName = (System.String)value;
-							Texts.PrimaryBlock.iny.OwningElement = this;
+							Texts.PrimaryBlock.Target.VariableName = (System.String)value;
+							Texts.PrimaryBlock.Target.OwningElement = this;
 						}
 					}
 				}
@@ -232,8 +232,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 					if (values.ContainsKey(key)){
 						value = values[key];
 						{
-							Texts.PrimaryBlock.ioe = (System.String)value;
-							Texts.PrimaryBlock.ea = this;
+							Texts.PrimaryBlock.VariableName = (System.String)value;
+							Texts.PrimaryBlock.VisualElement = this;
 						}
 					}
 				}
@@ -243,8 +243,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 					if (values.ContainsKey(key)){
 						value = values[key];
 						{
-							Texts.SecondaryBlock.iog.VariableName = (System.String)value;
-							Texts.SecondaryBlock.iog.OwningElement = this;
+							Texts.SecondaryBlock.BoolVariable.VariableName = (System.String)value;
+							Texts.SecondaryBlock.BoolVariable.OwningElement = this;
 						}
 					}
 				}
@@ -254,8 +254,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 					if (values.ContainsKey(key)){
 						value = values[key];
 						{
-							Texts.SecondaryBlock.iom = (System.String)value;
-							Texts.SecondaryBlock.ea = this;
+							Texts.SecondaryBlock.VariableName = (System.String)value;
+							Texts.SecondaryBlock.VisualElement = this;
 						}
 					}
 				}
@@ -384,36 +384,36 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 				{
 					key = 2132035699L;
 					if (values.ContainsKey(key))
-						if (null == Texts.PrimaryBlock.iny)
+						if (null == Texts.PrimaryBlock.Target)
 						{
-							Texts.PrimaryBlock.iny = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineVariableBinding(GlobalContext);
+							Texts.PrimaryBlock.Target = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineVariableBinding(GlobalContext);
 						}
 				}
 				;
 				{
 					key = 1973644771L;
 					if (values.ContainsKey(key))
-						if (null == Texts.PrimaryBlock.iny)
+						if (null == Texts.PrimaryBlock.Target)
 						{
-							Texts.PrimaryBlock.iny = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineVariableBinding(GlobalContext);
+							Texts.PrimaryBlock.Target = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineVariableBinding(GlobalContext);
 						}
 				}
 				;
 				{
 					key = 2217859334L;
 					if (values.ContainsKey(key))
-						if (null == Texts.SecondaryBlock.iog)
+						if (null == Texts.SecondaryBlock.BoolVariable)
 						{
-							Texts.SecondaryBlock.iog = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineVariableBinding(GlobalContext);
+							Texts.SecondaryBlock.BoolVariable = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineVariableBinding(GlobalContext);
 						}
 				}
 				;
 				{
 					key = 2391211158L;
 					if (values.ContainsKey(key))
-						if (null == Texts.SecondaryBlock.iog)
+						if (null == Texts.SecondaryBlock.BoolVariable)
 						{
-							Texts.SecondaryBlock.iog = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineVariableBinding(GlobalContext);
+							Texts.SecondaryBlock.BoolVariable = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineVariableBinding(GlobalContext);
 						}
 				}
 				;
@@ -581,13 +581,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 			// This lets GetUpdateRects force one full redraw after a save.
 			FileCreated = false;
 			PlotVisible = (bool)(true);
-			if ((!((this.Trace) == (__src.Visuelembase.E.yd))))
+			if ((!((this.Trace) == (__src.Visuelembase.Elements.Null))))
 			{
-				if ((Texts.SecondaryBlock.ioj(GlobalContext))) {
-					Settings.FileName = (Texts.SecondaryBlock.hqc(GlobalContext)).GetString();
+				if ((Texts.SecondaryBlock.ReadValue(GlobalContext))) {
+					Settings.FileName = (Texts.SecondaryBlock.GetStringValue(GlobalContext)).GetString();
 					AppendTraceExtension(GlobalContext);
-					CallTraceElement(__src.Visuelemtrace.Amg.juy, GlobalContext);
-					Texts.SecondaryBlock.ioi(GlobalContext);
+					CallTraceElement(__src.Visuelemtrace.CallTypes.CallTypeEight, GlobalContext);
+					Texts.SecondaryBlock.ClearValue(GlobalContext);
 					FileCreated = true;
 					Settings.StatusCode = (short)(8);
 				}
@@ -598,12 +598,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 					CursorValue = (0);
 				}
 				Settings.Timestamp = (CursorValue & (4294967295L)); // DWORD
-				CallTraceElement(__src.Visuelemtrace.Amg.ggv, GlobalContext);
+				CallTraceElement(__src.Visuelemtrace.CallTypes.CallTypeZero, GlobalContext);
 				// StartTime takes the trigger timestamp returned by the previous call, masked to
 				// 32 bits.
 				CurrentState.StartTime = (Settings.Timestamp & (4294967295L)); // DWORD
 				bTimeAxisX = ((Settings.TriggerState) == (__src.Cmptracemgr.Amt.jyz));
-				CallTraceElement(__src.Visuelemtrace.Amg.jvc, GlobalContext);
+				CallTraceElement(__src.Visuelemtrace.CallTypes.CallTypeTwelve, GlobalContext);
 				CurrentState.ElapsedTime = (Settings.MinTimestamp & (4294967295L)); // DWORD
 				CurrentState.LastTime = (Settings.MaxTimestamp & (4294967295L)); // DWORD
 				// IsSet is true when the minimum or maximum timestamp moved since the last
@@ -613,21 +613,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 				// Each signal that is set issues its call and records its status code. If several
 				// are set in one cycle, the last code wins.
 				if ((Texts.GetSignalA(GlobalContext))) {
-					CallTraceElement(__src.Visuelemtrace.Amg.juu, GlobalContext);
+					CallTraceElement(__src.Visuelemtrace.CallTypes.CallTypeFour, GlobalContext);
 					Settings.StatusCode = (short)(9);
 				}
 				if ((Texts.GetSignalB(GlobalContext))) {
-					CallTraceElement(__src.Visuelemtrace.Amg.juv, GlobalContext);
+					CallTraceElement(__src.Visuelemtrace.CallTypes.CallTypeFive, GlobalContext);
 					Settings.StatusCode = (short)(5);
 				}
 				if ((Texts.GetSignalC(GlobalContext))) {
-					CallTraceElement(__src.Visuelemtrace.Amg.juw, GlobalContext);
+					CallTraceElement(__src.Visuelemtrace.CallTypes.CallTypeSix, GlobalContext);
 					Settings.StatusCode = (short)(6);
 				}
-				if ((Texts.PrimaryBlock.iob(GlobalContext))) {
-					Settings.FileName = (Texts.PrimaryBlock.hqc(GlobalContext)).GetString();
+				if ((Texts.PrimaryBlock.PullValue(GlobalContext))) {
+					Settings.FileName = (Texts.PrimaryBlock.CreateText(GlobalContext)).GetString();
 					AppendTraceExtension(GlobalContext);
-					CallTraceElement(__src.Visuelemtrace.Amg.jux, GlobalContext);
+					CallTraceElement(__src.Visuelemtrace.CallTypes.CallTypeSeven, GlobalContext);
 					Settings.StatusCode = (short)(7);
 				}
 			}
@@ -758,10 +758,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 		{
 		__GlobalContext __src = (__GlobalContext)GlobalContext;
 		bool result = false;
-			if ((!((this.Trace) == (__src.Visuelembase.E.yd))))
+			if ((!((this.Trace) == (__src.Visuelembase.Elements.Null))))
 			{
 				Settings.VariableIndex = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD(index)) & (4294967295L); // DWORD
-				if ((this.CallTraceElement(__src.Visuelemtrace.Amg.jve, GlobalContext))) {
+				if ((this.CallTraceElement(__src.Visuelemtrace.CallTypes.CallTypeFourteen, GlobalContext))) {
 					result = (Settings.VariableVisible);
 				}
 			}
@@ -776,10 +776,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 		__GlobalContext __src = (__GlobalContext)GlobalContext;
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString result = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(255);
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString pszItem = null;
-			if ((!((this.Trace) == (__src.Visuelembase.E.yd))))
+			if ((!((this.Trace) == (__src.Visuelembase.Elements.Null))))
 			{
 				Settings.VariableIndex = index & (4294967295L); // DWORD
-				if ((CallTraceElement(__src.Visuelemtrace.Amg.jtm, GlobalContext))) {
+				if ((CallTraceElement(__src.Visuelemtrace.CallTypes.CallTypeTwo, GlobalContext))) {
 					pszItem = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(Settings.Value);
 					result.__MOVE(pszItem);
 				}
@@ -792,7 +792,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 		__GlobalContext __src = (__GlobalContext)GlobalContext;
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString result = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString pszItem = null;
-			if ((!((this.Trace) == (__src.Visuelembase.E.yd))))
+			if ((!((this.Trace) == (__src.Visuelembase.Elements.Null))))
 			{
 				Settings.VariableIndex = index & (4294967295L); // DWORD
 				// The trigger flag selects which time the call reads. A trigger reads StartTime,
@@ -804,7 +804,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 				else {
 					Settings.Timestamp = (CursorValue) & (4294967295L); // DWORD
 				}
-				if ((CallTraceElement(__src.Visuelemtrace.Amg.jtn, GlobalContext))) {
+				if ((CallTraceElement(__src.Visuelemtrace.CallTypes.CallTypeThree, GlobalContext))) {
 					pszItem = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(Settings.Value);
 					result.__MOVE(pszItem);
 				}
@@ -832,8 +832,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 			if ((Texts.GetSignalC(GlobalContext))) {
 				Texts.ClearSignalC(GlobalContext);
 			}
-			if ((Texts.PrimaryBlock.iob(GlobalContext))) {
-				Texts.PrimaryBlock.ioa(GlobalContext);
+			if ((Texts.PrimaryBlock.PullValue(GlobalContext))) {
+				Texts.PrimaryBlock.PushValue(GlobalContext);
 			}
 			// An error is painted only when ErrorState is non-zero and bit 0x80000000 is clear.
 			// For example, 5 is painted, but 0x80000005 is not.
@@ -888,7 +888,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 		{
 		__GlobalContext __src = (__GlobalContext)GlobalContext;
 		bool result = false;
-			if ((!((this.Trace) == (__src.Visuelembase.E.yd))))
+			if ((!((this.Trace) == (__src.Visuelembase.Elements.Null))))
 			{
 				Settings.CallType = callType;
 				result = this.Trace.ElementCall((IVisualElementIEC)this, this.Visualisation, (System.Object)Settings, GlobalContext);
@@ -908,16 +908,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 		__GlobalContext __src = (__GlobalContext)GlobalContext;
 		bool result = false;
 			base.Initialize(visualisation, GlobalContext);
-			if ((!((this.Trace) == (__src.Visuelembase.E.yd))))
+			if ((!((this.Trace) == (__src.Visuelembase.Elements.Null))))
 			{
 				// The configuration helper and online flag are set before the first call, because
 				// that call receives them through Settings.
 				Settings.FbConfigurationHelper = Layout;
-				Settings.VisualizationOnline = __src.Visuelembase.Ct.zl;
-				CallTraceElement(__src.Visuelemtrace.Amg.ggx, GlobalContext);
+				Settings.VisualizationOnline = __src.Visuelembase.Clients.IsEnabled;
+				CallTraceElement(__src.Visuelemtrace.CallTypes.CallTypeOne, GlobalContext);
 				// ErrorContainer is read after the first call, which fills it.
 				ErrorContainer = Settings.ErrorContainer;
-				CallTraceElement(__src.Visuelemtrace.Amg.juz, GlobalContext);
+				CallTraceElement(__src.Visuelemtrace.CallTypes.CallTypeNine, GlobalContext);
 			}
 			base.RegisterSecondaryData(GlobalContext);
 			return result;
@@ -989,10 +989,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 		__GlobalContext __src = (__GlobalContext)GlobalContext;
 		System.Int16 result = ((short)(0));
 			result=base.ElementInfo((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info, GlobalContext);
-			if ((((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).RequestedInfo) == (__src.Visuelembase.Cs.yy)) {
+			if ((((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).RequestedInfo) == (__src.Visuelembase.ElementInfo2.yy)) {
 				// IsActive is true only when aff is 1 or 3.
 				Settings.IsActive = (((((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).aff) == (1L))) || (((((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).aff) == (3L)));
-				CallTraceElement(__src.Visuelemtrace.Amg.jvf, GlobalContext);
+				CallTraceElement(__src.Visuelemtrace.CallTypes.CallTypeFifteen, GlobalContext);
 			}
 			return result;
 		}

@@ -49,7 +49,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 			// This PlotAxisConfig is discarded straight away, because the next line replaces it
 			// with the result of jvp.
 			PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPlotAxisConfig ret = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotAxisConfig(GlobalContext);
-			ret = __globalContext.Visuelemtrace.jvp( aitfaxissettings, evisuelemtraceaxistype, ixvisible, GlobalContext);
+			ret = __globalContext.Visuelemtrace.CreateAxisPlot( aitfaxissettings, evisuelemtraceaxistype, ixvisible, GlobalContext);
 			((PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotAxisConfig)ret).Formatter = aitfaxisvalueformatter;
 			return ret;
 		}

@@ -371,24 +371,24 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             end = (VisuPoint) end.__getDeepCopy(GlobalContext);
             ElementStateArrayStruct points = new ElementStateArrayStruct(GlobalContext);
 
-            points.Entries[(int) __globalContext.Visuelembase.E.apr] = (VisuPoint) start.__getDeepCopy(GlobalContext);
+            points.Entries[(int) __globalContext.Visuelembase.Elements.LeftIndex] = (VisuPoint) start.__getDeepCopy(GlobalContext);
 
             // In a vertical segment the slope would be 0/0, so start and end fill the slots in a
             // different order than in the normal case.
             if (start.X == end.X) /* y side with infinity slope (0 /0) */
             {
-                points.Entries[(int) __globalContext.Visuelembase.E.aps] = (VisuPoint) start.__getDeepCopy(GlobalContext);
-                points.Entries[(int) __globalContext.Visuelembase.E.apu] = (VisuPoint) end.__getDeepCopy(GlobalContext);
-                points.Entries[(int) __globalContext.Visuelembase.E.apt] = (VisuPoint) end.__getDeepCopy(GlobalContext);
+                points.Entries[(int) __globalContext.Visuelembase.Elements.RightIndex] = (VisuPoint) start.__getDeepCopy(GlobalContext);
+                points.Entries[(int) __globalContext.Visuelembase.Elements.BottomIndex] = (VisuPoint) end.__getDeepCopy(GlobalContext);
+                points.Entries[(int) __globalContext.Visuelembase.Elements.TopIndex] = (VisuPoint) end.__getDeepCopy(GlobalContext);
             }
             else
             {
-                points.Entries[(int) __globalContext.Visuelembase.E.apu] = (VisuPoint) start.__getDeepCopy(GlobalContext);
-                points.Entries[(int) __globalContext.Visuelembase.E.aps] = (VisuPoint) end.__getDeepCopy(GlobalContext);
-                points.Entries[(int) __globalContext.Visuelembase.E.apt] = (VisuPoint) end.__getDeepCopy(GlobalContext);
+                points.Entries[(int) __globalContext.Visuelembase.Elements.BottomIndex] = (VisuPoint) start.__getDeepCopy(GlobalContext);
+                points.Entries[(int) __globalContext.Visuelembase.Elements.RightIndex] = (VisuPoint) end.__getDeepCopy(GlobalContext);
+                points.Entries[(int) __globalContext.Visuelembase.Elements.TopIndex] = (VisuPoint) end.__getDeepCopy(GlobalContext);
             }
 
-            ClientData.GlobalData.ahg.rv(points, __globalContext.Visuelemtrace.Alq.hwb, look, colors, ClientData, proxy, GlobalContext);
+            ClientData.GlobalData.ahg.rv(points, __globalContext.Visuelemtrace.DefaultSettings.DefaultCount, look, colors, ClientData, proxy, GlobalContext);
         }
 
         #endregion  // DrawTriangleMarker
@@ -522,9 +522,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             // Fixed palette of 25 entries, used only when no trace channel data is available.
             Local_adwColors = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__CREATE_25(new int[1] {25},
                 GlobalContext);
-            Local_adwColors[0] = (long) (__globalContext.Visuelembase.E.aqa);
-            Local_adwColors[1] = (long) (__globalContext.Visuelembase.E.aqb);
-            Local_adwColors[2] = (long) (__globalContext.Visuelembase.E.aqc);
+            Local_adwColors[0] = (long) (__globalContext.Visuelembase.Elements.ColorRed);
+            Local_adwColors[1] = (long) (__globalContext.Visuelembase.Elements.ColorBlue);
+            Local_adwColors[2] = (long) (__globalContext.Visuelembase.Elements.ColorGreen);
             Local_adwColors[(int) (3)] = ((long) 4294967040L);
             Local_adwColors[(int) (4)] = ((long) 4294902015L);
             Local_adwColors[(int) (5)] = ((long) 4290822144L);
@@ -599,7 +599,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 
             // With channel data, only the configured channels are listed. Without it, all 25
             // palette entries are shown.
-            if (__globalContext.Visuelembase.Ct.zl)
+            if (__globalContext.Visuelembase.Clients.IsEnabled)
             {
                 Local_iVisibleColors = Trace.Mode;
             }
@@ -627,7 +627,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                         // stay empty.
                         if (Local_iCount < Local_iVisibleColors)
                         {
-                            if (__globalContext.Visuelembase.Ct.zl)
+                            if (__globalContext.Visuelembase.Clients.IsEnabled)
                             {
                                 // A channel whose flag is false still takes up its cell, because
                                 // the counter advances anyway, so positions stay tied to channel
@@ -649,7 +649,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                                 Local_ptLowerRight.Y = (System.Int16) ((Local_ptUpperLeft.Y + Local_iHeight));
                                 __globalContext.Visuelembase.Cq(Local_ptUpperLeft, Local_ptLowerRight, Local_rect,
                                     GlobalContext);
-                                if (__globalContext.Visuelembase.Ct.zl)
+                                if (__globalContext.Visuelembase.Clients.IsEnabled)
                                 {
                                     Local_iTraceVar = Trace.Variables[Local_iCount] as ITraceMgrVariable2;
                                     if (Local_iTraceVar != null)
@@ -667,12 +667,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                                     // The value is appended only when a sample array is set,
                                     // sampling is enabled and the check below accepts the value.
                                     // Otherwise only the name is shown.
-                                    if (Trace.Samples != __globalContext.Visuelembase.E.yd)
+                                    if (Trace.Samples != __globalContext.Visuelembase.Elements.Null)
                                     {
                                         if (Trace.Enabled)
                                         {
                                             if (
-                                                !(__globalContext.Visufplot.Ahr.ith.ite((float) Trace.Samples[Local_iCount],
+                                                !(__globalContext.Visufplot.PlotLayers.Cursor.IsNullValue((float) Trace.Samples[Local_iCount],
                                                     GlobalContext)))
                                             {
                                                 Local_sText.__MOVE(
@@ -1006,7 +1006,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             System.Int16 Local_iCount = 0;
 
             // Without a sample array the loop is skipped, so only the error code counts.
-            if (Trace.Samples != __globalContext.Visuelembase.E.yd)
+            if (Trace.Samples != __globalContext.Visuelembase.Elements.Null)
             {
                 Local_iCount = 0;
                 for (; Local_iCount <= Trace.Mode - 1; Local_iCount += 1)
@@ -1059,7 +1059,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             ElementLookStruct Local_rgbInfo = new ElementLookStruct(GlobalContext);
 
             // An element that fails this check is skipped with no work.
-            if (!(__globalContext.Visuelembase.ald(elementIndex, __globalContext.Visuelembase.Ct.bw, GlobalContext)))
+            if (!(__globalContext.Visuelembase.ald(elementIndex, __globalContext.Visuelembase.Clients.Counter, GlobalContext)))
             {
                 return Local_bRet;
             }

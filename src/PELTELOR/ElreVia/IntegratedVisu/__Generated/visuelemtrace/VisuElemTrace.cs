@@ -326,7 +326,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 			__GlobalContext __globalcontext = (__GlobalContext) GlobalContext;
 
 			// Passes the range and targets on unchanged to kig.
-			__globalcontext.Visuelemtrace.kig(rangeStart, rangeEnd,axisSettings, plot,GlobalContext);
+			__globalcontext.Visuelemtrace.ApplyAxisRange(rangeStart, rangeEnd,axisSettings, plot,GlobalContext);
 
 			return;
 		}
@@ -339,7 +339,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 
 			// Returns the null value taken from ith on the plot context's Ahr, narrowed to single
 			// precision.
-			TraceFbOnlineHelperGetNullValue =  (System.Single) __globalcontext.Visufplot.Ahr.ith.GetNullValue(GlobalContext);
+			TraceFbOnlineHelperGetNullValue =  (System.Single) __globalcontext.Visufplot.PlotLayers.Cursor.GetNullValue(GlobalContext);
 
 			return(TraceFbOnlineHelperGetNullValue);
 		}

@@ -69,8 +69,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 			__GlobalContext __o = (__GlobalContext)GlobalContext;
 			// The mask keeps only the low 32 bits of the colour value. A value with higher bits
 			// set is reduced to its lower 32 bits.
-			Header.Background = __o.Visuelembase.E.apw & 0xFFFFFFFF;
-			Header.Foreground = __o.Visuelembase.E.apv & 0xFFFFFFFF;
+			Header.Background = __o.Visuelembase.Elements.ColorWhite & 0xFFFFFFFF;
+			Header.Foreground = __o.Visuelembase.Elements.ColorBlack & 0xFFFFFFFF;
 			// Start and End both begin with Style 1 and zero border and fill colours.
 			Start.Style = 1;
 			Start.BorderColor = 0;

@@ -262,13 +262,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                 if (values.ContainsKey(key))
                 {
                     value = values[key];
-                    TimeSettings.Labels.kkl = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(value)));
+                    TimeSettings.Labels.FirstText = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(value)));
                 }
                 key = 2423372160;
                 if (values.ContainsKey(key))
                 {
                     value = values[key];
-                    TimeSettings.Labels.kkm = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(value)));
+                    TimeSettings.Labels.SecondText = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(value)));
                 }
                 key = 2059293862;
                 if (values.ContainsKey(key))
@@ -401,7 +401,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
         {
             __GlobalContext __global = ((__GlobalContext)(GlobalContext));
             bool ExecuteTraceCall = false;
-            if ((Trace != __global.Visuelembase.E.yd))
+            if ((Trace != __global.Visuelembase.Elements.Null))
             {
                 TraceData.CallType = callType;
                 ExecuteTraceCall = Trace.ElementCall(this, Visualisation, TraceData, GlobalContext);
@@ -453,19 +453,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPlotAxis3 LOCAL_CTRLREAD_Axis3 = null;
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotPoint LOCAL_CTRLREAD_TimeAsVec = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotPoint(GlobalContext);
             PlotVisible = true;
-            if ((Trace != __global.Visuelembase.E.yd))
+            if ((Trace != __global.Visuelembase.Elements.Null))
             {
                 if ((TraceData.ComplexCallState == 0))
                 {
                     // The first load lays out the child elements again before the trace is
                     // queried.
                     ResetTraceElements(GlobalContext);
-                    __global.Visuelemtrace.kmw(TraceData, 1, GlobalContext);
-                    ExecuteTraceCall(__global.Visuelemtrace.Amg.jvc, GlobalContext);
+                    __global.Visuelemtrace.SetStyleIndex(TraceData, 1, GlobalContext);
+                    ExecuteTraceCall(__global.Visuelemtrace.CallTypes.CallTypeTwelve, GlobalContext);
                 }
                 if ((TraceData.ComplexCallState == 1))
                 {
-                    ExecuteTraceCall(__global.Visuelemtrace.Amg.jvc, GlobalContext);
+                    ExecuteTraceCall(__global.Visuelemtrace.CallTypes.CallTypeTwelve, GlobalContext);
                 }
                 if ((TraceData.ComplexCallState == 2))
                 {
@@ -478,7 +478,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                 }
                 if ((TraceData.ComplexCallState == 3))
                 {
-                    ExecuteTraceCall(__global.Visuelemtrace.Amg.ggv, GlobalContext);
+                    ExecuteTraceCall(__global.Visuelemtrace.CallTypes.CallTypeZero, GlobalContext);
                 }
                 if ((TraceData.ComplexCallState == 4))
                 {
@@ -512,8 +512,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                         if (((CurrentRange.PrimaryTicks == PreviousRange.PrimaryTicks) 
                                     && (CurrentRange.SecondaryTicks == PreviousRange.SecondaryTicks)))
                         {
-                            __global.Visuelemtrace.kmw(TraceData, 5, GlobalContext);
-                            ExecuteTraceCall(__global.Visuelemtrace.Amg.jvc, GlobalContext);
+                            __global.Visuelemtrace.SetStyleIndex(TraceData, 5, GlobalContext);
+                            ExecuteTraceCall(__global.Visuelemtrace.CallTypes.CallTypeTwelve, GlobalContext);
                         }
                         else
                         {
@@ -523,11 +523,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                 }
                 if ((TraceData.ComplexCallState == 7))
                 {
-                    ExecuteTraceCall(__global.Visuelemtrace.Amg.ggv, GlobalContext);
+                    ExecuteTraceCall(__global.Visuelemtrace.CallTypes.CallTypeZero, GlobalContext);
                 }
                 if ((TraceData.ComplexCallState == 5))
                 {
-                    ExecuteTraceCall(__global.Visuelemtrace.Amg.jvc, GlobalContext);
+                    ExecuteTraceCall(__global.Visuelemtrace.CallTypes.CallTypeTwelve, GlobalContext);
                 }
                 if ((TraceData.ComplexCallState == 8))
                 {
@@ -595,8 +595,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                                 || (TraceData.ComplexCallState == 4)) 
                                 || (TraceData.ComplexCallState == 9)) == true)))
             {
-                ExecuteTraceCall(__global.Visuelemtrace.Amg.jvb, GlobalContext);
-                if ((ChildElements.DateTimeSource != __global.Visuelembase.E.yd))
+                ExecuteTraceCall(__global.Visuelemtrace.CallTypes.CallTypeEleven, GlobalContext);
+                if ((ChildElements.DateTimeSource != __global.Visuelembase.Elements.Null))
                 {
                     ChildElements.DateTimeSource.SetChannels(TraceData.TraceVariables, TraceData.RelevantVariables, TraceData.VariableCount, GlobalContext);
                     RefreshCursor(GlobalContext);
@@ -617,7 +617,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                     RefreshCursor(GlobalContext);
                 }
             }
-            if ((ChildElements.StartDateTime != __global.Visuelembase.E.yd))
+            if ((ChildElements.StartDateTime != __global.Visuelembase.Elements.Null))
             {
                 // Local time is switched on only when there are more than 10 data points.
                 ChildElements.StartDateTime.SetUseLocalTime((10 < TraceData.DataPointCount), GlobalContext);
@@ -686,7 +686,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             short Entity_Day=5;
             short Entity_Week=6;
             short Entity_MicroAndBigger=7;
-            if ((TraceData.TracePacket != __global.Visuelembase.E.yd))
+            if ((TraceData.TracePacket != __global.Visuelembase.Elements.Null))
             {
                 LOCAL_CTRL_dwPacketFlags = TraceData.TracePacket.GetPacketFlags(GlobalContext);
                 // Fractional-second output is only possible when bit 5 (value 32) is set in the
@@ -756,7 +756,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                 LOCAL_CTRL_itoIndex -= 1;
             }
             // Fractions are turned off when one pixel covers at most MicroUnit ticks.
-            TimeFormatter.khf(ito_HelpArray[Entity_Micro], ito_HelpArray[Entity_Milli], ito_HelpArray[Entity_Sec], ito_HelpArray[Entity_Min], ito_HelpArray[Entity_Hour], ito_HelpArray[Entity_Day], ito_HelpArray[Entity_Week], ((LOCAL_CTRL_microTimestampAccu_15 <= MicroUnit) ? false : LOCAL_CTRL_bFractions), GlobalContext);
+            TimeFormatter.SetLabelParts(ito_HelpArray[Entity_Micro], ito_HelpArray[Entity_Milli], ito_HelpArray[Entity_Sec], ito_HelpArray[Entity_Min], ito_HelpArray[Entity_Hour], ito_HelpArray[Entity_Day], ito_HelpArray[Entity_Week], ((LOCAL_CTRL_microTimestampAccu_15 <= MicroUnit) ? false : LOCAL_CTRL_bFractions), GlobalContext);
             BoolWrapper LOCAL_CTRL_bIsWString = new BoolWrapper(LOCAL_CTRL_bIsWstring);
             char[] LOCAL_CTRL_ATMP1 = TimeFormatter.TValueToStr2(timestamp, 1.0, 0, LOCAL_CTRL_bIsWString, GlobalContext);
             LOCAL_CTRL_bIsWstring = LOCAL_CTRL_bIsWString.value;
@@ -811,11 +811,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
         {
             __GlobalContext __global = ((__GlobalContext)(GlobalContext));
             PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString cug = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
-            if (((TraceData.ParValues != __global.Visuelembase.E.yd) 
+            if (((TraceData.ParValues != __global.Visuelembase.Elements.Null) 
                         && (index < LineCount)))
             {
                 cug.__MOVE(__ConversionFunctions.REAL_TO_STRING(((float)(TraceData.ParValues[((int)(index))]))));
-                isInvalid.value = __global.Visufplot.Ahr.ith.ite(((float)(TraceData.ParValues[((int)(index))])), GlobalContext);
+                isInvalid.value = __global.Visufplot.PlotLayers.Cursor.IsNullValue(((float)(TraceData.ParValues[((int)(index))])), GlobalContext);
             }
             else
             {
@@ -893,12 +893,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             {
                 TraceData.TimestampFrom = CurrentRange.PrimaryTicks;
                 TraceData.TimestampTo = CurrentRange.SecondaryTicks;
-                __global.Visuelemtrace.kmw(TraceData, nextState, GlobalContext);
-                ExecuteTraceCall(__global.Visuelemtrace.Amg.ggv, GlobalContext);
-                if ((ChildElements.EndDateTime != __global.Visuelembase.E.yd))
+                __global.Visuelemtrace.SetStyleIndex(TraceData, nextState, GlobalContext);
+                ExecuteTraceCall(__global.Visuelemtrace.CallTypes.CallTypeZero, GlobalContext);
+                if ((ChildElements.EndDateTime != __global.Visuelembase.Elements.Null))
                 {
                     LOCAL_CTRL_IsZoomed = false;
-                    if ((ChildElements.StartDateTime != __global.Visuelembase.E.yd))
+                    if ((ChildElements.StartDateTime != __global.Visuelembase.Elements.Null))
                     {
                         LOCAL_CTRL_TLeft = ChildElements.StartDateTime.GetTimeOffset(GlobalContext);
                         LOCAL_CTRL_TRight = ChildElements.StartDateTime.GetTimeStamp(GlobalContext);
@@ -914,13 +914,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             {
                 if ((nextState == 3))
                 {
-                    __global.Visuelemtrace.kmw(TraceData, 4, GlobalContext);
+                    __global.Visuelemtrace.SetStyleIndex(TraceData, 4, GlobalContext);
                 }
                 else
                 {
                     if ((nextState == 7))
                     {
-                        __global.Visuelemtrace.kmw(TraceData, 8, GlobalContext);
+                        __global.Visuelemtrace.SetStyleIndex(TraceData, 8, GlobalContext);
                     }
                 }
             }
@@ -978,7 +978,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             bool LOCAL_CTRL_ShouldBeShiftable = false;
             if ((((int)30435) == __ConversionFunctions.UDINT_TO_INT(TraceData.Error.jtr)))
             {
-                __global.Visuelemtrace.kmw(TraceData, errorState, GlobalContext);
+                __global.Visuelemtrace.SetStyleIndex(TraceData, errorState, GlobalContext);
                 return ProcessTraceStep;
             }
             CurrentRange.QuaternaryTicks = TraceData.TimestampFrom;
@@ -1007,7 +1007,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                 {
                     CurrentRange.SecondaryTicks = CurrentRange.QuinaryTicks;
                     CurrentRange.PrimaryTicks = (CurrentRange.SecondaryTicks - defaultWindowTicks);
-                    if ((ChildElements.EndDateTime != __global.Visuelembase.E.yd))
+                    if ((ChildElements.EndDateTime != __global.Visuelembase.Elements.Null))
                     {
                         ChildElements.EndDateTime.SetTimeFlagRange((CurrentRange.SecondaryTicks - CurrentRange.PrimaryTicks), false, GlobalContext);
                     }
@@ -1029,7 +1029,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                         LOCAL_CTRL_ShiftApplies = true;
                     }
                 }
-                if ((ChildElements.StartDateTime != __global.Visuelembase.E.yd))
+                if ((ChildElements.StartDateTime != __global.Visuelembase.Elements.Null))
                 {
                     // Set around the child callbacks, so that range changes they report back can
                     // be told apart from operator input.
@@ -1042,7 +1042,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                     isRangeUpdating = false;
                 }
             }
-            __global.Visuelemtrace.kmw(TraceData, successState, GlobalContext);
+            __global.Visuelemtrace.SetStyleIndex(TraceData, successState, GlobalContext);
             ProcessTraceStep = (0L == TraceData.Error.jtr);
             return ProcessTraceStep;
         }
@@ -1064,18 +1064,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             {
                 registrationId = 0;
             }
-            if ((Trace != __global.Visuelembase.E.yd))
+            if ((Trace != __global.Visuelembase.Elements.Null))
             {
                 TraceData.FbConfigurationHelper = ElementData;
-                TraceData.VisualizationOnline = __global.Visuelembase.Ct.zl;
-                ExecuteTraceCall(__global.Visuelemtrace.Amg.ggx, GlobalContext);
+                TraceData.VisualizationOnline = __global.Visuelembase.Clients.IsEnabled;
+                ExecuteTraceCall(__global.Visuelemtrace.CallTypes.CallTypeOne, GlobalContext);
                 ErrorContainer = TraceData.ErrorContainer;
-                ExecuteTraceCall(__global.Visuelemtrace.Amg.juz, GlobalContext);
+                ExecuteTraceCall(__global.Visuelemtrace.CallTypes.CallTypeNine, GlobalContext);
                 TimeFormatter.SetAbsoluteTimestamps((TimeSettings.Mode == 1), GlobalContext);
-                TimeFormatter.SetDateTimeFormattingOptions(false, TimeSettings.IsLocked, TimeSettings.Labels.kkl.GetString(), TimeSettings.Labels.kkm.GetString(), GlobalContext);
+                TimeFormatter.SetDateTimeFormattingOptions(false, TimeSettings.IsLocked, TimeSettings.Labels.FirstText.GetString(), TimeSettings.Labels.SecondText.GetString(), GlobalContext);
             }
             if (((Enabled == true) 
-                        && (__global.Visuelembase.Ct.zl == false)))
+                        && (__global.Visuelembase.Clients.IsEnabled == false)))
             {
                 Plot.AddCursor(Frame, Bounds.Left, GlobalContext);
                 LOCAL_CTRL_AxisX = Plot.GetAxisX(GlobalContext);
@@ -1088,14 +1088,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                 Frame.MoveCursor(LastPoint.X, GlobalContext);
             }
             base.RegisterSecondaryData(GlobalContext);
-            if ((ChildElements.StartDateTime != __global.Visuelembase.E.yd))
+            if ((ChildElements.StartDateTime != __global.Visuelembase.Elements.Null))
             {
                 ChildElements.StartDateTime.AttachSetter(TimeAxisSource, GlobalContext);
                 ChildElements.StartDateTime.SetAutoScroll(true, GlobalContext);
                 ChildElements.StartDateTime.SetAbsoluteTimestamps((TimeSettings.Mode == 1), GlobalContext);
                 ChildElements.StartDateTime.BindDataSource(ShouldPaintSeries, __global.Visuelembase.knd(PlotLayout.GetTimestampCopy(GlobalContext), GlobalContext), __global.Visuelembase.kne(PlotLayout.GetCounterCopy(GlobalContext), GlobalContext), GlobalContext);
             }
-            if ((ChildElements.EndDateTime != __global.Visuelembase.E.yd))
+            if ((ChildElements.EndDateTime != __global.Visuelembase.Elements.Null))
             {
                 ChildElements.EndDateTime.AttachFlagSetter(TimeCursorSource, GlobalContext);
                 ChildElements.EndDateTime.SetAutoScroll(true, GlobalContext);
@@ -1121,11 +1121,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
         public virtual void CompleteTraceAction(IGlobalContext GlobalContext)
         {
             __GlobalContext __global = ((__GlobalContext)(GlobalContext));
-            if ((ClientData != __global.Visuelembase.E.yd))
+            if ((ClientData != __global.Visuelembase.Elements.Null))
             {
                 __global.Visufplot.MeasureText(Plot, TraceData.StringApproxMeasurer, GetRepresentativeCharacters(GlobalContext), ClientData, GlobalContext);
             }
-            __global.Visuelemtrace.kmw(TraceData, 9, GlobalContext);
+            __global.Visuelemtrace.SetStyleIndex(TraceData, 9, GlobalContext);
         }
         
         public override IComplexElementCall GetComplexCall(IGlobalContext GlobalContext)
@@ -1192,7 +1192,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
         {
             __GlobalContext __global = ((__GlobalContext)(GlobalContext));
             bool ShouldShowError = false;
-            if ((TraceData.RelevantVariables != __global.Visuelembase.E.yd))
+            if ((TraceData.RelevantVariables != __global.Visuelembase.Elements.Null))
             {
                 ShouldShowError = TraceData.RelevantVariables[((int)(index))];
             }
@@ -1207,17 +1207,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
         {
             __GlobalContext __global = ((__GlobalContext)(GlobalContext));
             TraceData.Timestamp2 = CurrentRange.TertiaryTicks;
-            ExecuteTraceCall(__global.Visuelemtrace.Amg.jva, GlobalContext);
+            ExecuteTraceCall(__global.Visuelemtrace.CallTypes.CallTypeTen, GlobalContext);
             if ((ShowCursor 
                         && (CurrentRange.IsActive == true)))
             {
-                if ((ClientData != __global.Visuelembase.E.yd))
+                if ((ClientData != __global.Visuelembase.Elements.Null))
                 {
                     ClientData.InputData.aey.Reset(ClientData.InputData, GlobalContext);
                 }
                 Tooltip.AltText = GetCursorTextChars(CurrentRange.TertiaryTicks, Enabled, GlobalContext);
             }
-            if (((ChildElements.DateTimeSource != __global.Visuelembase.E.yd) 
+            if (((ChildElements.DateTimeSource != __global.Visuelembase.Elements.Null) 
                         && (Enabled == true)))
             {
                 ChildElements.DateTimeSource.SetSamples(TraceData.ParValues, __ConversionFunctions.UINT_TO_INT(LineCount), CurrentRange.IsActive, GlobalContext);
@@ -1230,11 +1230,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString GetErrorHeader = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((int)(255)));
             PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString LOCAL_CTRLREAD__g10__stSymExpr=null;
 
-            if ((Trace != __global.Visuelembase.E.yd))
+            if ((Trace != __global.Visuelembase.Elements.Null))
             {
                 // Only the low 32 bits of the index are passed on.
                 TraceData.VariableIndex = (index & 4294967295);
-                if (ExecuteTraceCall(__global.Visuelemtrace.Amg.jtm, GlobalContext))
+                if (ExecuteTraceCall(__global.Visuelemtrace.CallTypes.CallTypeTwo, GlobalContext))
                 {
                     LOCAL_CTRLREAD__g10__stSymExpr = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(TraceData.Value);
                     GetErrorHeader.__MOVE(LOCAL_CTRLREAD__g10__stSymExpr);
@@ -1255,7 +1255,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             {
                 if ((registrationId != -1))
                 {
-                    __global.Visuelembase.Ct.aqj.ml(registrationId, GlobalContext);
+                    __global.Visuelembase.Clients.aqj.ml(registrationId, GlobalContext);
                     registrationId = 0;
                 }
             }
@@ -1432,7 +1432,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             long LOCAL_CTRL_TimeMaxGlobal = 0;
             if (absolute)
             {
-                if ((ChildElements.StartDateTime != __global.Visuelembase.E.yd))
+                if ((ChildElements.StartDateTime != __global.Visuelembase.Elements.Null))
                 {
                     LOCAL_CTRL_TimeMinGlobal = ChildElements.StartDateTime.GetTimeOffset(GlobalContext);
                     LOCAL_CTRL_TimeMaxGlobal = ChildElements.StartDateTime.GetTimeStamp(GlobalContext);
@@ -1445,7 +1445,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             else
             {
                 CurrentRange.PrimaryTicks = (CurrentRange.SecondaryTicks - amount);
-                if ((ChildElements.StartDateTime != __global.Visuelembase.E.yd))
+                if ((ChildElements.StartDateTime != __global.Visuelembase.Elements.Null))
                 {
                     ChildElements.StartDateTime.SetVisibleRange(CurrentRange.PrimaryTicks, CurrentRange.SecondaryTicks, false, GlobalContext);
                 }

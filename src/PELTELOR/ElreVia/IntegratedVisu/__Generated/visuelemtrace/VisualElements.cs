@@ -90,11 +90,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
       __GlobalContext __globalcontext = (__GlobalContext)GlobalContext;
       if (!IsResolved)
       {
-        HasVariable = (object)VariableName != __globalcontext.Visuelembase.E.yd && !VariableName.Equals("");
+        HasVariable = (object)VariableName != __globalcontext.Visuelembase.Elements.Null && !VariableName.Equals("");
         if (HasVariable)
         {
           // Resume is called immediately, so values start arriving before the first read.
-          OnlineVariable = __globalcontext.Visuelembase.Kn.bwv.RegisterVariable(VisualElement, VariableName, GlobalContext);
+          OnlineVariable = __globalcontext.Visuelembase.Runtime.OnlineManager.RegisterVariable(VisualElement, VariableName, GlobalContext);
           OnlineVariable.Resume(GlobalContext);
         }
         IsResolved = true;
@@ -175,7 +175,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
     {
       __GlobalContext __globalcontext = (__GlobalContext)GlobalContext;
       __DERIVED_FROM_BOOL __functionresult = false;
-      if (!((object)BoolVariable == __globalcontext.Visuelembase.E.yd))
+      if (!((object)BoolVariable == __globalcontext.Visuelembase.Elements.Null))
       {
         BoolVariable.SetValue(false, GlobalContext);
       }
@@ -189,7 +189,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
     {
       __GlobalContext __globalcontext = (__GlobalContext)GlobalContext;
       __DERIVED_FROM_BOOL __functionresult = false;
-      if (!((object)BoolVariable == __globalcontext.Visuelembase.E.yd))
+      if (!((object)BoolVariable == __globalcontext.Visuelembase.Elements.Null))
       {
         __functionresult = BoolVariable.GetValue(GlobalContext);
       }
@@ -273,10 +273,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
       __GlobalContext __globalcontext = (__GlobalContext)GlobalContext;
       if (!IsResolved)
       {
-        HasVariable = (object)VariableName != __globalcontext.Visuelembase.E.yd && !VariableName.Equals("");
+        HasVariable = (object)VariableName != __globalcontext.Visuelembase.Elements.Null && !VariableName.Equals("");
         if (HasVariable)
         {
-          OnlineVariable = __globalcontext.Visuelembase.Kn.bwv.RegisterVariable(VisualElement, VariableName, GlobalContext);
+          OnlineVariable = __globalcontext.Visuelembase.Runtime.OnlineManager.RegisterVariable(VisualElement, VariableName, GlobalContext);
           OnlineVariable.Resume(GlobalContext);
         }
         IsResolved = true;

@@ -176,7 +176,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 			PELTELOR.ElreVia.VisuInterfaceExtensions.Trace.IErrorContainer2 container2 = (PELTELOR.ElreVia.VisuInterfaceExtensions.Trace.IErrorContainer2) null;
 			
 			
-			if ((object)this.ErrorContainer != __DataContext.Visuelembase.E.yd)
+			if ((object)this.ErrorContainer != __DataContext.Visuelembase.Elements.Null)
 			{
 
 				line = (short) 0;
@@ -240,7 +240,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 			
 			// Returns the alt text only when it is set and CanShowTooltip allows it. Otherwise it
 			// returns null.
-			if ((object)this.Tooltip.AltText != __DataContext.Visuelembase.E.yd)
+			if ((object)this.Tooltip.AltText != __DataContext.Visuelembase.Elements.Null)
 			{
 				if (this.CanShowTooltip(GlobalContext))
 				{
@@ -385,22 +385,22 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 			if (!"".Equals(text))
 			{
 				
-				font.Color = (long)__DataContext.Visuelembase.E.aqa & 0xFFFFFFFF;
+				font.Color = (long)__DataContext.Visuelembase.Elements.ColorRed & 0xFFFFFFFF;
 				
 				// Works on a deep copy so that moving the corners for one line leaves RenderRect
 				// unchanged for later lines and later paints.
 				absrct =(__Generated.visuelembase.ElementStateArrayStruct) this.RenderRect.__getDeepCopy(GlobalContext);
-				height = (short)(absrct.Entries[(int)__DataContext.Visuelembase.E.apu].Y - absrct.Entries[(int)__DataContext.Visuelembase.E.apr].Y);
+				height = (short)(absrct.Entries[(int)__DataContext.Visuelembase.Elements.BottomIndex].Y - absrct.Entries[(int)__DataContext.Visuelembase.Elements.LeftIndex].Y);
 				// Centres the block of lines vertically: the first line sits half of the leftover
 				// height below the rectangle's top edge. Example: height 100, lineCount 3,
 				// lineHeight 20 gives (100 - 2*20) / 2 = 30, so lines land at top+30, top+50 and
 				// top+70.
-				top = (short)( absrct.Entries[(int)__DataContext.Visuelembase.E.apr].Y + ((height - (lineCount - 1) * lineHeight) / 2));
+				top = (short)( absrct.Entries[(int)__DataContext.Visuelembase.Elements.LeftIndex].Y + ((height - (lineCount - 1) * lineHeight) / 2));
 				
 				// Each line is shifted down by lineIndex * lineHeight from the centred start. Both
 				// corner entries get the same Y so the text is laid out on a single row.
-				absrct.Entries[(int)__DataContext.Visuelembase.E.apr].Y =(short)( top + (lineIndex * lineHeight));
-				absrct.Entries[(int)__DataContext.Visuelembase.E.aps].Y = absrct.Entries[(int)__DataContext.Visuelembase.E.apr].Y;
+				absrct.Entries[(int)__DataContext.Visuelembase.Elements.LeftIndex].Y =(short)( top + (lineIndex * lineHeight));
+				absrct.Entries[(int)__DataContext.Visuelembase.Elements.RightIndex].Y = absrct.Entries[(int)__DataContext.Visuelembase.Elements.LeftIndex].Y;
 				
 				this.ClientData.GlobalData.ahg.DrawText( absrct, font, text.value, (bool) false, 1L, this.ClientData, this.ClientData.cb, GlobalContext);
 				
@@ -527,13 +527,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 			{
 		      if (this.ClientDataHandle != -1)
 		      {
-				  __DataContext.Visuelembase.Ct.aqj.ml((int)this.ClientDataHandle, GlobalContext);
+				  __DataContext.Visuelembase.Clients.aqj.ml((int)this.ClientDataHandle, GlobalContext);
 				  this.ClientDataHandle = (int)0;
 			  }
 	  
 			  if ((int)this.SecondaryHandle != -1)
 			  {
-				__DataContext.Visuelembase.Ct.aqj.ml((int)this.SecondaryHandle, GlobalContext);
+				__DataContext.Visuelembase.Clients.aqj.ml((int)this.SecondaryHandle, GlobalContext);
 				this.SecondaryHandle = (int) 0;
 			 }
 			}
@@ -587,7 +587,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 		
 			// The representative characters are measured only once. FlagB is set after the first
 			// request, and while FlagA or FlagB is set, later paints skip this step.
-			if ((flags & 4L) != 0 && (object)measurer != __DataContext.Visuelembase.E.yd)
+			if ((flags & 4L) != 0 && (object)measurer != __DataContext.Visuelembase.Elements.Null)
 			{
 				if (!this.Measure.FlagA && !this.Measure.FlagB)
 				{
@@ -612,7 +612,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 					
 					complexCall = this.GetComplexCall( GlobalContext);
 					
-					if ((object)complexCall != __DataContext.Visuelembase.E.yd)
+					if ((object)complexCall != __DataContext.Visuelembase.Elements.Null)
 					{
 						// The layer bounds are set before the plot paints and the rect is written
 						// after it, so the plot output goes between the two calls. Both calls
@@ -634,7 +634,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 					}
 			
 			
-					if ((object)complexCall != __DataContext.Visuelembase.E.yd)
+					if ((object)complexCall != __DataContext.Visuelembase.Elements.Null)
 					{
 						pLayer.WriteRect(rct, GlobalContext);
 					}
@@ -670,7 +670,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 			
 				measurer = this.GetStringMeasurer( GlobalContext);
 			
-				if (! ( (object)measurer == __DataContext.Visuelembase.E.yd ))
+				if (! ( (object)measurer == __DataContext.Visuelembase.Elements.Null ))
 				{
 					measurer.FinishMeasureRepresentativeCharacters( this.GetRepresentativeCharacters(GlobalContext),
 						(PELTELOR.ElreVia.VisuGenerated.IVisuStructEvent) ((__Generated.cmpvisuhandler.VisuEvent)evnt),
@@ -678,7 +678,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 				}
 			
 			
-				if (!( (object)this.Input == __DataContext.Visuelembase.E.yd ))
+				if (!( (object)this.Input == __DataContext.Visuelembase.Elements.Null ))
 				{
 					// An ElementIndex below zero means no index has been assigned, so the input
 					// handler is not called. The point check below still runs.
@@ -690,7 +690,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 							this.ClientData, parent, this.ElementIndex, GlobalContext);
 					}
     
-					if (((__Generated.cmpvisuhandler.VisuEvent)evnt).Kind == __DataContext.Cmpvisuhandler.Fd.akj)
+					if (((__Generated.cmpvisuhandler.VisuEvent)evnt).Kind == __DataContext.Cmpvisuhandler.HandlerConstants.akj)
 					{
 						eventPoint = __DataContext.Visuelembase.Bv( ((__Generated.cmpvisuhandler.VisuEvent)evnt), GlobalContext);
 						p = (__Generated.cmpvisuhandler.VisuPoint)eventPoint.__getDeepCopy( GlobalContext);

@@ -269,7 +269,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
         public virtual void UpdatePlotScales(PELTELOR.ElreVia.VisuInterfaceExtensions.Trace.IAxisSettings xAxisSettings, PELTELOR.ElreVia.VisuInterfaceExtensions.Trace.IAxisSettings yAxisSettings, long timeSpan, PELTELOR.ElreVia.VisuInterfaceExtensions.Trace.IVisuTracePlotData[] plotData, short plotCount, PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuFbFPlot plot, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             __GlobalContext __g = (__GlobalContext)GlobalContext;
-            __g.Visuelemtrace.iyp(xAxisSettings, yAxisSettings, timeSpan, plotData, plotCount, plot, GlobalContext);
+            __g.Visuelemtrace.UpdateAxisScale(xAxisSettings, yAxisSettings, timeSpan, plotData, plotCount, plot, GlobalContext);
         }
     }
 }

@@ -63,7 +63,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 		/// </summary>
 		public virtual void Initialize(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
-			TimestampState.Foreground = __globalContext.Visuelembase.E.apv & 0x0FFFFFFFFL ;
+			TimestampState.Foreground = __globalContext.Visuelembase.Elements.ColorBlack & 0x0FFFFFFFFL ;
 			CounterState.Style = 1 ;
 			CounterState.BorderColor = 1 ;
 			CounterState.FillColor = 0 ;

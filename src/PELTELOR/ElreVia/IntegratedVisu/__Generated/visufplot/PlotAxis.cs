@@ -554,14 +554,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             __GlobalContext __context = (__GlobalContext)GlobalContext;
         #region User AQš FB See(AH:2A63--AG:?L) 6671
         #region User AQš FB See(AH:2A63--AG:?L) 6671
-        MyGC.Visufplot.Aju.jhi.jgw = drawContext;
-        MyGC.Visufplot.Aju.jhi.jag = this;
-        MyGC.Visufplot.Aju.jhi.jgx = diagrams;
-        MyGC.Visufplot.Aju.jhi.jgy = drawScale;
+        MyGC.Visufplot.PlotAxes.TickConfig.Canvas = drawContext;
+        MyGC.Visufplot.PlotAxes.TickConfig.Axis = this;
+        MyGC.Visufplot.PlotAxes.TickConfig.Diagrams = diagrams;
+        MyGC.Visufplot.PlotAxes.TickConfig.Rotation = drawScale;
         // This flag is set just before each pass, so a change to gridEnabled takes effect on the
         // next draw with no other call.
         tickMarkDrawer.IsTimeBased = gridEnabled;
-        tickMarkDrawer.DrawAxis(configProvider, MyGC.Visufplot.Aju.jhi, GlobalContext);
+        tickMarkDrawer.DrawAxis(configProvider, MyGC.Visufplot.PlotAxes.TickConfig, GlobalContext);
         #endregion
         #endregion
         #region End return
@@ -763,14 +763,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
         this.minValue = 0;
         this.maxValue = 0;
         // Only the low 32 bits of the colour are kept.
-        ShIn.Color = MyGC.Visuelembase.E.apv & 0xFFFFFFFF;
+        ShIn.Color = MyGC.Visuelembase.Elements.ColorBlack & 0xFFFFFFFF;
         ShIn.Dashing = 0;
         this.axisPen.ApplyConfig((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPenConfig)ShIn, GlobalContext);
         this.majorTickMarkPen.ApplyConfig((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPenConfig)ShIn, GlobalContext);
         this.majorTickMarkGridPen.ApplyConfig((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPenConfig)ShIn, GlobalContext);
         this.minorTickMarkPen.ApplyConfig((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPenConfig)ShIn, GlobalContext);
         this.minorTickMarkGridPen.ApplyConfig((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPenConfig)ShIn, GlobalContext);
-        this.labelBrush.SetColor(MyGC.Visuelembase.E.apv, GlobalContext);
+        this.labelBrush.SetColor(MyGC.Visuelembase.Elements.ColorBlack, GlobalContext);
         this.useTickMarkFixedDistance = false;
         SetConfig((PlotAxisConfig)config, GlobalContext);
         #endregion
@@ -890,7 +890,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 
         axisBeg = (PlotPoint)GetPos(GlobalContext);
         axisEnd = (PlotPoint)GetDelta(GlobalContext);
-        DrawAxisLine(drawContext, axisPen, (PlotPoint)axisBeg, MyGC.Visufplot.AddVectors((PlotPoint)axisBeg, (PlotPoint)axisEnd, GlobalContext), (float)10, (float)(MyGC.Visufplot.Aic.dwy / (double)7), GlobalContext);
+        DrawAxisLine(drawContext, axisPen, (PlotPoint)axisBeg, MyGC.Visufplot.AddVectors((PlotPoint)axisBeg, (PlotPoint)axisEnd, GlobalContext), (float)10, (float)(MyGC.Visufplot.PlotSettings.Pi / (double)7), GlobalContext);
         #endregion
         #endregion
         #region End return
@@ -936,14 +936,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
         // The plain title is drawn if it is non-empty and the buffer equals the shared reference
         // value, or whenever the context lacks DrawText2, even with an empty title. The && binds
         // before ||.
-        if (!configuration.Title.Equals((object)"") && configuration.Buffer == MyGC.Visuelembase.E.yd || !isIDrawContext2) {
+        if (!configuration.Title.Equals((object)"") && configuration.Buffer == MyGC.Visuelembase.Elements.Null || !isIDrawContext2) {
         drawContext.DrawText(configuration.Title.GetString(), (PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)axisBeg, labelFont, labelBrush, (short)0, (short)0, GlobalContext);
         }
         else {
         // The buffer path needs an empty title, a buffer that differs from the reference value,
         // and DrawText2. If the title is non-empty and the buffer differs while DrawText2 exists,
         // neither branch runs and no title is drawn.
-        if (configuration.Title.Equals((object)"") && !(configuration.Buffer == MyGC.Visuelembase.E.yd) && isIDrawContext2) {
+        if (configuration.Title.Equals((object)"") && !(configuration.Buffer == MyGC.Visuelembase.Elements.Null) && isIDrawContext2) {
         realDescription = true;
         idc2.DrawText2(configuration.Buffer, realDescription, (PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)axisBeg, labelFont, labelBrush, (short)0, (short)0, GlobalContext);
         }
@@ -1053,16 +1053,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
         this.labelBrush.SetColor(this.configuration.Tag, GlobalContext);
         // The major tick and grid pens read their settings from MinRange, and the minor tick and
         // grid pens from MaxRange, as written here.
-        this.majorTickMarkPen.ApplyConfig((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPenConfig)this.configuration.MinRange.iqe, GlobalContext);
-        this.majorTickMarkGridPen.ApplyConfig((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPenConfig)this.configuration.MinRange.jam, GlobalContext);
-        this.minorTickMarkPen.ApplyConfig((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPenConfig)this.configuration.MaxRange.iqe, GlobalContext);
-        this.minorTickMarkGridPen.ApplyConfig((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPenConfig)this.configuration.MaxRange.jam, GlobalContext);
+        this.majorTickMarkPen.ApplyConfig((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPenConfig)this.configuration.MinRange.Min, GlobalContext);
+        this.majorTickMarkGridPen.ApplyConfig((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPenConfig)this.configuration.MinRange.Max, GlobalContext);
+        this.minorTickMarkPen.ApplyConfig((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPenConfig)this.configuration.MaxRange.Min, GlobalContext);
+        this.minorTickMarkGridPen.ApplyConfig((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPenConfig)this.configuration.MaxRange.Max, GlobalContext);
         // Written through labelFontConfig. This reaches labelFont only while labelFont still
         // refers to the same object, as __init sets it up.
-        this.labelFontConfig.Name.__MOVE(this.configuration.Label.jaw);
-        this.labelFontConfig.Size = (float)this.configuration.Label.jax;
+        this.labelFontConfig.Name.__MOVE(this.configuration.Label.Text);
+        this.labelFontConfig.Size = (float)this.configuration.Label.Width;
         // Only the low 32 bits of the font flags are kept.
-        this.labelFontConfig.Flags = this.configuration.Label.jay & 0xFFFFFFFF;
+        this.labelFontConfig.Flags = this.configuration.Label.Value & 0xFFFFFFFF;
         }
         else {
         // The message length (44) must match the text.

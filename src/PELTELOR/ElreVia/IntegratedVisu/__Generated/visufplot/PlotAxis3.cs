@@ -249,17 +249,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
         {
             __GlobalContext ptc = ((__GlobalContext)(GlobalContext));
             short MeasureAxisLabels = ((short)(0));
-            ptc.Visufplot.Aju.jft.jgf = measurer;
-            ptc.Visufplot.Aju.jft.jgg = sizes;
-            ptc.Visufplot.Aju.jft.jgh = ((float)(extent));
-            ptc.Visufplot.Aju.jft.jgj = this.config.Label.jaw.GetString();
-            ptc.Visufplot.Aju.jft.jgk = __ConversionFunctions.REAL_TO_INT(((float)(this.config.Label.jax)));
+            ptc.Visufplot.PlotAxes.AxisConfig.ApproxMeasurer = measurer;
+            ptc.Visufplot.PlotAxes.AxisConfig.LabelCodes = sizes;
+            ptc.Visufplot.PlotAxes.AxisConfig.Scale = ((float)(extent));
+            ptc.Visufplot.PlotAxes.AxisConfig.LabelText = this.config.Label.Text.GetString();
+            ptc.Visufplot.PlotAxes.AxisConfig.Precision = __ConversionFunctions.REAL_TO_INT(((float)(this.config.Label.Width)));
             // The flags are masked to 32 bits so they act as an unsigned value.
-            ptc.Visufplot.Aju.jft.jgl = ((long)(this.config.Label.jay)) & 4294967295L;
-            this.PaintTicks(ptc.Visufplot.Aju.jft, GlobalContext);
+            ptc.Visufplot.PlotAxes.AxisConfig.Offset = ((long)(this.config.Label.Value)) & 4294967295L;
+            this.PaintTicks(ptc.Visufplot.PlotAxes.AxisConfig, GlobalContext);
             // The result is whatever the measuring painter left after the walk; it is narrowed to
             // a short.
-            MeasureAxisLabels = ((short)(ptc.Visufplot.Aju.jft.jgi));
+            MeasureAxisLabels = ((short)(ptc.Visufplot.PlotAxes.AxisConfig.TotalExtent));
             return MeasureAxisLabels;
         }
         
@@ -293,10 +293,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
         public virtual void DrawTickMarksAndGrid(PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IDrawContext drawContext, PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPlotDiagramEnumerable diagrams, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             __GlobalContext ptc = ((__GlobalContext)(GlobalContext));
-            ptc.Visufplot.Aju.jgv.jgw = drawContext;
-            ptc.Visufplot.Aju.jgv.jag = this;
-            ptc.Visufplot.Aju.jgv.jgx = diagrams;
-            this.PaintTicks(ptc.Visufplot.Aju.jgv, GlobalContext);
+            ptc.Visufplot.PlotAxes.GridConfig.Canvas = drawContext;
+            ptc.Visufplot.PlotAxes.GridConfig.Axis = this;
+            ptc.Visufplot.PlotAxes.GridConfig.Diagrams = diagrams;
+            this.PaintTicks(ptc.Visufplot.PlotAxes.GridConfig, GlobalContext);
         }
         
         public virtual PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector AxisToGlobal(float value, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
@@ -400,14 +400,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             this.displayDriver = driver;
             this.minValue = 0f;
             this.maxValue = 0f;
-            defaultPen.Color = ((long)(ptc.Visuelembase.E.apv)) & 4294967295L;
+            defaultPen.Color = ((long)(ptc.Visuelembase.Elements.ColorBlack)) & 4294967295L;
             defaultPen.Dashing = 0;
             this.axisPen.ApplyConfig(((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPenConfig)(defaultPen)), GlobalContext);
             this.majorTickPen.ApplyConfig(((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPenConfig)(defaultPen)), GlobalContext);
             this.majorGridPen.ApplyConfig(((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPenConfig)(defaultPen)), GlobalContext);
             this.minorTickPen.ApplyConfig(((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPenConfig)(defaultPen)), GlobalContext);
             this.minorGridPen.ApplyConfig(((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPenConfig)(defaultPen)), GlobalContext);
-            this.labelBrush.SetColor(ptc.Visuelembase.E.apv, GlobalContext);
+            this.labelBrush.SetColor(ptc.Visuelembase.Elements.ColorBlack, GlobalContext);
             this.useFixedTickDistance = false;
             // SetConfig only accepts a config whose kind matches the current one; since config was
             // just set to axisConfig, the check passes here.
@@ -479,7 +479,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             // Nothing is painted when the axis has no length, an empty or inverted range, a
             // non-positive step, or no major tick settings; this also keeps the divisions below
             // from running on zero.
-            if (((((0f) == (this.GetLength(GlobalContext))) || ((range <= 0f))) || ((this.config.Step <= 0f))) || (((object)majorTicks == ptc.Visuelembase.E.yd)))
+            if (((((0f) == (this.GetLength(GlobalContext))) || ((range <= 0f))) || ((this.config.Step <= 0f))) || (((object)majorTicks == ptc.Visuelembase.Elements.Null)))
             {
                 return ;
             }
@@ -487,7 +487,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             // Example: length 200 and range 50 give 4 pixels per unit along the axis direction.
             unitVector = ((PlotPoint)(ptc.Visufplot.DivideVector(((PlotPoint)(this.GetDelta(GlobalContext))), range, GlobalContext)));
             minorPerMajor = ((long)(__ConversionFunctions.DINT_TO_UDINT(this.config.Precision)) & 4294967295L);
-            majorDistance = ((float)(this.config.jar));
+            majorDistance = ((float)(this.config.Spacing));
             if (!(this.useFixedTickDistance))
             {
                 PELTELOR.ElreVia.ConvertedIECCode.LongWrapper divisorCount = new PELTELOR.ElreVia.ConvertedIECCode.LongWrapper(0L);
@@ -528,7 +528,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             // BeginPaint and EndPaint enclose every painter call, so one painter can either
             // measure labels or draw ticks and grid with the same sequence.
             painter.BeginPaint(GlobalContext);
-            if (!((object)minorTicks == ptc.Visuelembase.E.yd))
+            if (!((object)minorTicks == ptc.Visuelembase.Elements.Null))
             {
                 // Leading minor ticks fill the gap between minValue and the first major tick and
                 // are drawn backwards with a negative step. Example: gap 3 and minor distance 1
@@ -555,7 +555,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
                 painter.DrawRect(((PlotPoint)(tickPoint)), ((PlotPoint)(ptc.Visufplot.AddVectors(tickPoint, ptc.Visufplot.ScaleVectorByFactor(((float)(majorTicks.Scale)), normal, GlobalContext), GlobalContext))), GlobalContext);
                 // Minor ticks between majors are skipped after the last major tick; the trailing
                 // block below covers that stretch up to maxValue.
-                if ((((object)minorTicks != ptc.Visuelembase.E.yd) && ((tickIndex != (majorCount - 1)))))
+                if ((((object)minorTicks != ptc.Visuelembase.Elements.Null) && ((tickIndex != (majorCount - 1)))))
                 {
                     // One fewer minor tick than minorPerMajor is drawn, because the next major
                     // tick covers the final slot.
@@ -572,7 +572,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
                 }
                 tickIndex = ((int)((tickIndex + 1)));
             }
-            if (!((object)minorTicks == ptc.Visuelembase.E.yd))
+            if (!((object)minorTicks == ptc.Visuelembase.Elements.Null))
             {
                 // tickPos still holds the last major tick position here, since the loop leaves it
                 // unchanged after its final pass.
@@ -594,7 +594,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             start = ((PlotPoint)(this.GetPos(GlobalContext)));
             delta = ((PlotPoint)(this.GetDelta(GlobalContext)));
             // The head is 10 pixels long and its width is a seventh of a global value.
-            this.DrawArrow(drawContext, axisPen, start, ptc.Visufplot.AddVectors(start, delta, GlobalContext), 10f, ((float)((ptc.Visufplot.Aic.dwy / 7d))), GlobalContext);
+            this.DrawArrow(drawContext, axisPen, start, ptc.Visufplot.AddVectors(start, delta, GlobalContext), 10f, ((float)((ptc.Visufplot.PlotSettings.Pi / 7d))), GlobalContext);
         }
         
         public virtual void DrawDescription(PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IDrawContext drawContext, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
@@ -634,13 +634,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
                 // The plain title text is drawn when no buffer is set, or when the context cannot
                 // draw from a buffer; otherwise, with a non-empty title, the buffer is passed by
                 // reference to DrawText2.
-                if ((((!(config.Title.Equals((object)""))) && (config.Buffer == ptc.Visuelembase.E.yd)) || (!(hasDrawContext2))))
+                if ((((!(config.Title.Equals((object)""))) && (config.Buffer == ptc.Visuelembase.Elements.Null)) || (!(hasDrawContext2))))
                 {
                     drawContext.DrawText(config.Title.GetString(), ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(textPos)), titleFont, labelBrush, ((short)(0)), ((short)(0)), GlobalContext);
                 }
                 else
                 {
-                    if ((((!(config.Title.Equals((object)""))) && (config.Buffer != ptc.Visuelembase.E.yd)) && (hasDrawContext2)))
+                    if ((((!(config.Title.Equals((object)""))) && (config.Buffer != ptc.Visuelembase.Elements.Null)) && (hasDrawContext2)))
                     {
                         isReference = true;
                         drawContext2.DrawText2(config.Buffer, ((bool)(isReference)), ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(textPos)), titleFont, labelBrush, ((short)(0)), ((short)(0)), GlobalContext);
@@ -769,9 +769,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
                 majorGridPen.ApplyConfig(((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPenConfig)(config.MinRange.Max)), GlobalContext);
                 minorTickPen.ApplyConfig(((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPenConfig)(config.MaxRange.Min)), GlobalContext);
                 minorGridPen.ApplyConfig(((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPenConfig)(config.MaxRange.Max)), GlobalContext);
-                this.titleFontInstance.Name.__MOVE(this.config.Label.jaw);
-                this.titleFontInstance.Size = ((float)(this.config.Label.jax));
-                this.titleFontInstance.Flags = ((long)(this.config.Label.jay)) & 4294967295L;
+                this.titleFontInstance.Name.__MOVE(this.config.Label.Text);
+                this.titleFontInstance.Size = ((float)(this.config.Label.Width));
+                this.titleFontInstance.Flags = ((long)(this.config.Label.Value)) & 4294967295L;
             }
             else
             {

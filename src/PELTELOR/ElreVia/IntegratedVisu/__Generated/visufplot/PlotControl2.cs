@@ -307,7 +307,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
             axisConfig.Labels = ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IUDINTEnumerable)(SeriesTwoView));
             axisConfig.Visible = ((bool)(object)(false));
             axisConfig.Formatter = null;
-            axisConfig.Tag = globals.Visuelembase.E.apv & 4294967295L;
+            axisConfig.Tag = globals.Visuelembase.Elements.ColorBlack & 4294967295L;
             axisConfig.Title.__MOVE(__GlobalContext.EmptyString);
             axisConfig.Flag = ((bool)(object)(false));
             point.X = ((float)(0));
@@ -317,7 +317,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
             // X axis must be initialized first.
             axisConfig.AxisKind = 1;
             YAxisModel.Initialize(((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPlotAxisConfig)(axisConfig)), ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(point)), 1f, DisplayDriver, GlobalContext);
-            diagramConfig.BackgroundColor = globals.Visuelembase.E.apw & 4294967295L;
+            diagramConfig.BackgroundColor = globals.Visuelembase.Elements.ColorWhite & 4294967295L;
             diagramConfig.SelectedBackgroundColor = ((long)(4294309340));
             DiagramModel.Initialize(((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPlotDiagramConfig)(diagramConfig)), AxisX, AxisY, DisplayDriver, GlobalContext);
             // The shared diagram and both shared axes are registered in the group, which is the
@@ -325,7 +325,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
             DiagramGroup.AddDiagram(Diagram, GlobalContext);
             DiagramGroup.AddAxis(AxisX, GlobalContext);
             DiagramGroup.AddAxis(AxisY, GlobalContext);
-            penConfig.Color = globals.Visuelembase.E.apv & 4294967295L;
+            penConfig.Color = globals.Visuelembase.Elements.ColorBlack & 4294967295L;
             penConfig.Dashing = 0;
             Pen.ApplyConfig(((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPenConfig)(penConfig)), GlobalContext);
             MultiChannel = ((bool)(object)(false));
@@ -343,8 +343,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
             AxisX.SetConfig(((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPlotAxisConfig)(((PlotAxisConfig)(config)))), GlobalContext);
             // Both paddings are taken from the X axis config and feed bottomSpace in LayoutAxes.
             // They take effect on the next layout.
-            XAxisPadding = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)((PlotAxisConfig)(object)config).Label.jax);
-            YAxisPadding = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)((PlotAxisConfig)(object)config).MinRange.jak);
+            XAxisPadding = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)((PlotAxisConfig)(object)config).Label.Width);
+            YAxisPadding = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)((PlotAxisConfig)(object)config).MinRange.Scale);
         }
         public virtual void LayoutDiagrams(PELTELOR.ElreVia.VisuGenerated.IStringApproxMeasurer approxMeasurer, short[] text, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             short axisOffset = 0;
@@ -413,7 +413,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
             axisConfig.Labels = ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IUDINTEnumerable)(SeriesTwoView));
             axisConfig.Visible = ((bool)(object)(false));
             axisConfig.Formatter = null;
-            axisConfig.Tag = globals.Visuelembase.E.apv & 4294967295L;
+            axisConfig.Tag = globals.Visuelembase.Elements.ColorBlack & 4294967295L;
             axisConfig.Title.__MOVE(__GlobalContext.EmptyString);
             axisConfig.Flag = ((bool)(object)(false));
             origin.X = ((float)(0));

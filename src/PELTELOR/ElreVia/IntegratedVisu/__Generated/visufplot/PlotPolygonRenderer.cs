@@ -121,7 +121,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
                     p1 = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotPoint)(__transform__0.ApplyToPoint2(((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructLINT_REAL_Vector)(TmpVar2)), 
                                 GlobalContext)));
                     // The first point is always marked, even if no segment follows it.
-                    this.Element.iqq(drawContext, p1, arg, GlobalContext);
+                    this.Element.DrawPlotItem(drawContext, p1, arg, GlobalContext);
                     i = 1;
                     for (; (i <= (j - 1)); i = (i + 1))
                     {
@@ -131,7 +131,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
                         // Points that have not yet moved far enough from p1 are skipped and p1
                         // stays put, so close points merge into one step. The last point always
                         // passes this check, so the series never ends on a skipped point.
-                        if (((__CONTEXTVAR.Visufplot.GetVectorLength(__CONTEXTVAR.Visufplot.SubtractVectors(p2, p1, GlobalContext), GlobalContext) >= __CONTEXTVAR.Visufplot.Aic.isq) 
+                        if (((__CONTEXTVAR.Visufplot.GetVectorLength(__CONTEXTVAR.Visufplot.SubtractVectors(p2, p1, GlobalContext), GlobalContext) >= __CONTEXTVAR.Visufplot.PlotSettings.Threshold) 
                                     || ((i + 1) >= j)))
                         {
                             // The corner takes the new X and the old Y, which turns each segment
@@ -140,9 +140,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
                             TmpVar0.Y = ((float)(p1.Y));
                             // The triangle and the marker are left out when either end's data Y
                             // fails this check; this is how gaps are skipped.
-                            if (((false == __CONTEXTVAR.Visufplot.Ahr.ith.ite(((float)(TmpVar1.Y)), 
+                            if (((false == __CONTEXTVAR.Visufplot.PlotLayers.Cursor.IsNullValue(((float)(TmpVar1.Y)), 
                                             GlobalContext)) 
-                                        && (false == __CONTEXTVAR.Visufplot.Ahr.ith.ite(((float)(TmpVar2.Y)), 
+                                        && (false == __CONTEXTVAR.Visufplot.PlotLayers.Cursor.IsNullValue(((float)(TmpVar2.Y)), 
                                             GlobalContext))))
                             {
                                 // Deep copies keep the buffer entries separate from p1, p2 and
@@ -152,7 +152,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
                                 this.Points[2] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotPoint)(p2.__getDeepCopy(GlobalContext)));
                                 drawContext.DrawPolygon(this.Pen, ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector[])(this.Points)), 
                                         this.PointCount, GlobalContext);
-                                this.Element.iqq(drawContext, p2, arg, GlobalContext);
+                                this.Element.DrawPlotItem(drawContext, p2, arg, GlobalContext);
                             }
                             // The anchor moves forward even after a gap, so the next step starts
                             // from this point and not from the last point that was drawn.

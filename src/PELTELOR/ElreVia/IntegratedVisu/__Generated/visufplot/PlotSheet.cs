@@ -179,7 +179,7 @@ public class PlotSheet : IPlotTextMeasurer, IPlotDiagramBase {
         // With no diagrams, or none using a background colour, the surface is not cleared at all.
         if(LocalBOOL) {
             drawContext.Clear(
-                __GlobalContext.Visuelembase.E.apw,
+                __GlobalContext.Visuelembase.Elements.ColorWhite,
                 GlobalContext
             );
             LocalINT = diagrams.GetCount(GlobalContext);
@@ -342,7 +342,7 @@ public class PlotSheet : IPlotTextMeasurer, IPlotDiagramBase {
         var __GlobalContext = (__GlobalContext) GlobalContext;
 
         // A null axis is logged and not added, so the axes list never holds it.
-        if((System.Object) axis == __GlobalContext.Visuelembase.E.yd) {
+        if((System.Object) axis == __GlobalContext.Visuelembase.Elements.Null) {
             __GlobalContext.Visuelembase.Gb(
                 new __IecString(
                     42,
@@ -372,7 +372,7 @@ public class PlotSheet : IPlotTextMeasurer, IPlotDiagramBase {
 
         // The null scaler and the non-positive size are only logged: the values are stored anyway,
         // and a null scaler then makes ScaleAxes fail.
-        if((System.Object) scaler == __GlobalContext.Visuelembase.E.yd) {
+        if((System.Object) scaler == __GlobalContext.Visuelembase.Elements.Null) {
             __GlobalContext.Visuelembase.Gb(
                 new __IecString(
                     47,
@@ -407,7 +407,7 @@ public class PlotSheet : IPlotTextMeasurer, IPlotDiagramBase {
         var __GlobalContext = (__GlobalContext) GlobalContext;
 
         // Logged only; a null scaler is still stored.
-        if((System.Object) scaler == __GlobalContext.Visuelembase.E.yd) {
+        if((System.Object) scaler == __GlobalContext.Visuelembase.Elements.Null) {
             __GlobalContext.Visuelembase.Gb(
                 new __IecString(
                     49,
@@ -490,7 +490,7 @@ public class PlotSheet : IPlotTextMeasurer, IPlotDiagramBase {
     ) {
         var __GlobalContext = (__GlobalContext) GlobalContext;
 
-        if((System.Object) diagram == __GlobalContext.Visuelembase.E.yd) {
+        if((System.Object) diagram == __GlobalContext.Visuelembase.Elements.Null) {
             __GlobalContext.Visuelembase.Gb(
                 new __IecString(
                     48,

@@ -60,7 +60,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
       __GlobalContext Global = ((__GlobalContext)(GlobalContext));
       point = ((__Generated.visufplot.DataPoint)(((__Generated.visufplot.DataPoint)(point)).__getDeepCopy(GlobalContext)));
       IVisuStructVector result = new PlotPoint(GlobalContext);
-      if (Global.Visufplot.Ahr.ith.ite(((__Generated.visufplot.DataPoint)(point)).Y, GlobalContext)) {
+      if (Global.Visufplot.PlotLayers.Cursor.IsNullValue(((__Generated.visufplot.DataPoint)(point)).Y, GlobalContext)) {
         ((PlotPoint)(result)).Y = ((__Generated.visufplot.DataPoint)(point)).Y;
       }
       else {
@@ -135,7 +135,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
         x = __Generated.__Predefined.__ConversionFunctions.REAL_TO_LINT((float)(((__Generated.visufplot.PlotPoint)(dataPoint)).X));
         y = (float)(((__Generated.visufplot.PlotPoint)(dataPoint)).Y);
       }
-      if (Global.Visufplot.Ahr.ith.ite(y, GlobalContext)) {
+      if (Global.Visufplot.PlotLayers.Cursor.IsNullValue(y, GlobalContext)) {
         ((PlotPoint)(result)).Y = (float)(y);
       }
       else {

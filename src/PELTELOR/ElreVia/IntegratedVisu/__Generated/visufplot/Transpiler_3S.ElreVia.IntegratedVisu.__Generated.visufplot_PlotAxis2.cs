@@ -203,7 +203,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             maxRange = config.MaxRange;
             // Nothing is drawn for a zero length, a zero range, a step that is not positive, or a
             // missing MinRange; the loop below reads minRange for every tick.
-            if ((((0 == provider.GetLength(GlobalContext)) || (range == 0)) || (config.Step <= 0)) || ((object)(minRange) == __Global.Visuelembase.E.yd))
+            if ((((0 == provider.GetLength(GlobalContext)) || (range == 0)) || (config.Step <= 0)) || ((object)(minRange) == __Global.Visuelembase.Elements.Null))
             {
                 return;
             }
@@ -213,7 +213,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             if (provider.IsTickMarkFixedDistance(GlobalContext))
             {
                 subTicks = (__Predefined.__ConversionFunctions.DINT_TO_UDINT(config.Precision) & 4294967295);
-                tickStep = __Predefined.__ConversionFunctions.REAL_TO_LINT(((float)(config.jar)));
+                tickStep = __Predefined.__ConversionFunctions.REAL_TO_LINT(((float)(config.Spacing)));
             }
             else
             {
@@ -242,7 +242,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             layout.Initialize(provider.GetMinVal2(GlobalContext), provider.GetMaxVal2(GlobalContext), tickStep, subTicks, GlobalContext);
             // Tick mark distances are only passed on when the formatter supports the extended
             // interface and the layout reports its layout range.
-            if (((object)(formatter) != __Global.Visuelembase.E.yd) 
+            if (((object)(formatter) != __Global.Visuelembase.Elements.Null) 
                         && ((layoutExtended = (layout as IPlotLayoutExtended)) != null))
             {
                 layoutMax = layoutExtended.GetLayoutMax(GlobalContext);
@@ -261,7 +261,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
                 direction.Y = 0;
             }
             renderer.DrawCursor(layoutMax, tickStep, range, this.IsTimeBased, GlobalContext);
-            if ((object)(maxRange) != __Global.Visuelembase.E.yd)
+            if ((object)(maxRange) != __Global.Visuelembase.Elements.Null)
             {
                 renderer.DrawLabel(layout, delta, direction, GlobalContext);
             }
@@ -279,7 +279,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
                     renderer.DrawMarker(tickPos, GlobalContext);
                 }
                 renderer.DrawRect(tickPos, __Global.Visufplot.AddVectors(tickPos, __Global.Visufplot.ScaleVectorByFactor(((float)(minRange.Scale)), direction, GlobalContext), GlobalContext), GlobalContext);
-                if (((object)(maxRange) != __Global.Visuelembase.E.yd) 
+                if (((object)(maxRange) != __Global.Visuelembase.Elements.Null) 
                             && ((index + 1) != tickCount))
                 {
                     renderer.DrawTick(index, layout, delta, direction, GlobalContext);
@@ -305,7 +305,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
                     renderer.DrawText(text, textFlag, tickPos, direction, __Global.Visufplot.NormalizeVector(delta, GlobalContext), GlobalContext);
                 }
             }
-            if ((object)(maxRange) != __Global.Visuelembase.E.yd)
+            if ((object)(maxRange) != __Global.Visuelembase.Elements.Null)
             {
                 renderer.DrawGridLine(layout, delta, direction, GlobalContext);
             }

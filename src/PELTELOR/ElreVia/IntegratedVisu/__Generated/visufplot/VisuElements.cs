@@ -158,16 +158,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             look = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct(GlobalContext);
             // Entry apr receives the minimum corner and apt the far corner found by adding Size;
             // for MinCorner (10,20) and Size (30,40) these are (10,20) and (40,60).
-            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.apr))].X = ((System.Int16)(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT(((System.Single)(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotRect)(rect)).MinCorner.X)))));
-            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.apr))].Y = ((System.Int16)(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT(((System.Single)(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotRect)(rect)).MinCorner.Y)))));
-            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.apt))].X = ((System.Int16)(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT(((System.Single)(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotRect)(rect)).MinCorner.X + ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotRect)(rect)).Size.X)))));
-            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.apt))].Y = ((System.Int16)(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT(((System.Single)(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotRect)(rect)).MinCorner.Y + ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotRect)(rect)).Size.Y)))));
+            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.LeftIndex))].X = ((System.Int16)(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT(((System.Single)(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotRect)(rect)).MinCorner.X)))));
+            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.LeftIndex))].Y = ((System.Int16)(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT(((System.Single)(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotRect)(rect)).MinCorner.Y)))));
+            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.TopIndex))].X = ((System.Int16)(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT(((System.Single)(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotRect)(rect)).MinCorner.X + ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotRect)(rect)).Size.X)))));
+            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.TopIndex))].Y = ((System.Int16)(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT(((System.Single)(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotRect)(rect)).MinCorner.Y + ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotRect)(rect)).Size.Y)))));
             // The remaining two corners are built from the first two: aps takes the far X with the
             // near Y, (40,20) in the example, and apu the near X with the far Y, (10,60).
-            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.aps))].X = ((System.Int16)(states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.apt))].X));
-            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.aps))].Y = ((System.Int16)(states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.apr))].Y));
-            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.apu))].X = ((System.Int16)(states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.apr))].X));
-            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.apu))].Y = ((System.Int16)(states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.apt))].Y));
+            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.RightIndex))].X = ((System.Int16)(states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.TopIndex))].X));
+            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.RightIndex))].Y = ((System.Int16)(states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.LeftIndex))].Y));
+            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.BottomIndex))].X = ((System.Int16)(states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.LeftIndex))].X));
+            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.BottomIndex))].Y = ((System.Int16)(states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.TopIndex))].Y));
             colors.Background = ((System.Int64)(brush.GetColor(GlobalContext) & 4294967295L));
             colors.Foreground = ((System.Int64)(colors.Background & 4294967295L));
             // Border and fill color are both zero here; the brush color is carried in the colors
@@ -203,36 +203,36 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             {
                 cnt = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(((__GlobalContext)(Glob)).Stringutils.bzu(text, GlobalContext))));
             }
-            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.apr))].X = ((System.Int16)(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT(((System.Single)(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotPoint)(position)).X)))));
-            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.apr))].Y = ((System.Int16)(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT(((System.Single)(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotPoint)(position)).Y)))));
+            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.LeftIndex))].X = ((System.Int16)(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT(((System.Single)(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotPoint)(position)).X)))));
+            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.LeftIndex))].Y = ((System.Int16)(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT(((System.Single)(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotPoint)(position)).Y)))));
             // Alignment 2 moves the start left by the estimated width before the far edge is
             // computed, so the box ends up spanning from position minus width to position.
             if ((2 == horizontalAlign))
             {
-                states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.apr))].X = ((System.Int16)(states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.apr))].X - cnt * size));
+                states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.LeftIndex))].X = ((System.Int16)(states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.LeftIndex))].X - cnt * size));
             }
             // The box is cnt × size wide and 2 × size × lineCount high; for 5 characters at size
             // 12 over one line it is 60 by 24.
-            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.apt))].X = ((System.Int16)(states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.apr))].X + cnt * size));
-            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.apt))].Y = ((System.Int16)(states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.apr))].Y + 2 * size * lineCount));
+            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.TopIndex))].X = ((System.Int16)(states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.LeftIndex))].X + cnt * size));
+            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.TopIndex))].Y = ((System.Int16)(states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.LeftIndex))].Y + 2 * size * lineCount));
             // Alignment 1 moves the start left after the far edge is fixed, so the box widens to
             // twice the text width and stays anchored on the original far edge.
             if ((1 == horizontalAlign))
             {
-                states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.apr))].X = ((System.Int16)(states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.apr))].X - cnt * size));
+                states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.LeftIndex))].X = ((System.Int16)(states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.LeftIndex))].X - cnt * size));
             }
             // Vertical alignment 4 raises the top by two sizes but leaves the bottom where it was,
             // so the box grows upward.
             if ((4 == verticalAlign))
             {
-                states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.apr))].Y = ((System.Int16)(states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.apr))].Y - 2 * size));
+                states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.LeftIndex))].Y = ((System.Int16)(states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.LeftIndex))].Y - 2 * size));
             }
             // The last two corners are derived only after all alignment shifts so that they match
             // the final apr and apt entries.
-            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.aps))].X = ((System.Int16)(states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.apt))].X));
-            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.aps))].Y = ((System.Int16)(states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.apr))].Y));
-            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.apu))].X = ((System.Int16)(states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.apr))].X));
-            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.apu))].Y = ((System.Int16)(states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.E.apt))].Y));
+            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.RightIndex))].X = ((System.Int16)(states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.TopIndex))].X));
+            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.RightIndex))].Y = ((System.Int16)(states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.LeftIndex))].Y));
+            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.BottomIndex))].X = ((System.Int16)(states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.LeftIndex))].X));
+            states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.BottomIndex))].Y = ((System.Int16)(states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.TopIndex))].Y));
             fontStruct.FontName.__MOVE(font.GetName(GlobalContext));
             fontStruct.Size = size;
             fontStruct.Color = ((System.Int64)(brush.GetColor(GlobalContext) & 4294967295L));

@@ -86,7 +86,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 			// While Renderer differs from E.yd, it is re-initialised with the current Layout and
 			// Display on every Draw. This happens before the visibility check, so a hidden plot is
 			// still initialised.
-			if (!(Renderer == __o.Visuelembase.E.yd))
+			if (!(Renderer == __o.Visuelembase.Elements.Null))
 			{
 				Renderer.Initialize(Layout, Display, GlobalContext);
 			}
@@ -133,22 +133,22 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 			// Kind 0 with SubKind 0 sets only Renderer. Layout keeps whatever value it had before.
 			if (config.Kind == 0 && 0 == config.SubKind)
 			{
-				Renderer = __o.Visufplot.Ahr.iur;
+				Renderer = __o.Visufplot.PlotLayers.NoOpElement;
 			}
 			else
 			{
 				// A SubKind other than 0, 1 or 2 leaves Layout unchanged before it is initialised.
 				if (config.SubKind == 0)
 				{
-					Layout = __o.Visufplot.Ahr.iuo;
+					Layout = __o.Visufplot.PlotLayers.BlankElement;
 				}
 				else if (config.SubKind == 1)
 				{
-					Layout = __o.Visufplot.Ahr.iup;
+					Layout = __o.Visufplot.PlotLayers.FillElement;
 				}
 				else if (config.SubKind == 2)
 				{
-					Layout = __o.Visufplot.Ahr.iuq;
+					Layout = __o.Visufplot.PlotLayers.CrossElement;
 				}
 				else
 				{
@@ -157,28 +157,28 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 				// A Kind other than 0, 1 or 2 leaves Renderer unchanged.
 				if (config.Kind == 0)
 				{
-					Renderer = __o.Visufplot.Ahr.ius;
+					Renderer = __o.Visufplot.PlotLayers.LineElement;
 				}
 				else if (config.Kind == 1)
 				{
 					if (IsOrdered(config, GlobalContext))
 					{
-						Renderer = __o.Visufplot.Ahr.iut;
+						Renderer = __o.Visufplot.PlotLayers.AxisElement;
 					}
 					else
 					{
-						Renderer = __o.Visufplot.Ahr.iuu;
+						Renderer = __o.Visufplot.PlotLayers.GridElement;
 					}
 				}
 				else if (config.Kind == 2)
 				{
 					if (IsOrdered(config, GlobalContext))
 					{
-						Renderer = __o.Visufplot.Ahr.iuv;
+						Renderer = __o.Visufplot.PlotLayers.TitleElement;
 					}
 					else
 					{
-						Renderer = __o.Visufplot.Ahr.iuw;
+						Renderer = __o.Visufplot.PlotLayers.LegendElement;
 					}
 				}
 				else
@@ -308,7 +308,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 			int minPos = 0;
 			int maxPos = 0;
 			float edge = 0;
-			if (!(Axis == __o.Visuelembase.E.yd))
+			if (!(Axis == __o.Visuelembase.Elements.Null))
 			{
 				axisPos = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotPoint)Axis.GetPos(GlobalContext);
 				edge = axisPos.X;
@@ -348,7 +348,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 			// The pen colour is saved so the triangle colour can be swapped in and the caller's
 			// colour put back afterwards. The value is masked to 32 bits.
 			savedColor = pen.GetColor(GlobalContext) & 0xFFFFFFFF;
-			pen.SetColor(IsSelected(GlobalContext) ? __o.Visuelembase.E.apv : __o.Visuelembase.E.apy, GlobalContext);
+			pen.SetColor(IsSelected(GlobalContext) ? __o.Visuelembase.Elements.ColorBlack : __o.Visuelembase.Elements.ColorGray, GlobalContext);
 			rightCorner.X = Position + HalfWidth;
 			rightCorner.Y = offsetY;
 			leftCorner.X = Position - HalfWidth;

@@ -340,11 +340,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
 				if (!_6sFFBErrorText.Equals((object)"")) {
 					// The centre is the min corner plus half the size. For example, a min corner
 					// of (10, 20) and a size of (100, 40) give a text position of (60, 40).
-					_2fVecErrorTextPos = __globalContext.Visufplot.GetCenterRectangle((PlotPoint)GetMinCorner(GlobalContext), __globalContext.Visufplot.DivideVecScalarFloat((PlotPoint)GetSize(GlobalContext), 2f, GlobalContext), GlobalContext);
+					_2fVecErrorTextPos = __globalContext.Visufplot.AddVectors((PlotPoint)GetMinCorner(GlobalContext), __globalContext.Visufplot.DivideVector((PlotPoint)GetSize(GlobalContext), 2f, GlobalContext), GlobalContext);
 					// This changes ActiveBrush, which DrawBackground also uses. The background
 					// sets its own colour again before filling, so the error colour does not carry
 					// over into it.
-					ActiveBrush.SetColor(__globalContext.Visuelembase.Consts.ErrColor, GlobalContext);
+					ActiveBrush.SetColor(__globalContext.Visuelembase.Elements.ColorRed, GlobalContext);
 					_xFFBDrawContext.DrawText(_6sFFBErrorText.GetString(), _2fVecErrorTextPos, AxisX.GetFont(GlobalContext), ActiveBrush, (short)1, (short)4, GlobalContext);
 					break;
 				}
@@ -370,7 +370,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
 			_2fFFBDiagramConfig = (PlotDiagramConfig)((PlotDiagramConfig)_2fFFBDiagramConfig).__getDeepCopy(GlobalContext);
 			// A null axis is only logged and the method carries on. The axis type check below then
 			// calls a method on it, so a null axis still fails there.
-			if ((object)_xFFBpAxisX2 == __globalContext.Visuelembase.Consts.NullPI || (object)_xFFBpAxisY2 == __globalContext.Visuelembase.Consts.NullPI) {
+			if ((object)_xFFBpAxisX2 == __globalContext.Visuelembase.Elements.Null || (object)_xFFBpAxisY2 == __globalContext.Visuelembase.Elements.Null) {
 				__globalContext.Visuelembase.LogError(new __IecString(56, "VisuFbPlotDiagram.Initialize: IPlotAxis instance is NULL"), __globalContext.Cmplog.Components.ERRCOMPONENT_VISUELEMENT, GlobalContext);
 			}
 			// A wrong axis type is logged, but the axes are still stored.
@@ -384,7 +384,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
 			DisplayDriver = _xFFBDispDriver;
 			// Initialize leaves ActiveBrush set to the error colour. DrawBackground and DrawPlots
 			// set the colour themselves before they draw.
-			ActiveBrush.SetColor(__globalContext.Visuelembase.Consts.ErrColor, GlobalContext);
+			ActiveBrush.SetColor(__globalContext.Visuelembase.Elements.ColorRed, GlobalContext);
 		}
 		public virtual IPlotAxis GetAxisY (IGlobalContext GlobalContext) {
 			IPlotAxis __ret = (IPlotAxis)null;
@@ -412,7 +412,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 			_2fFFBPlotConfig = (PlotConfig)((PlotConfig)_2fFFBPlotConfig).__getDeepCopy(GlobalContext);
 			// A null plot is logged and rejected before Initialize is called on it.
-			if ((object)_iFFBPlot == __globalContext.Visuelembase.Consts.NullPI) {
+			if ((object)_iFFBPlot == __globalContext.Visuelembase.Elements.Null) {
 				__globalContext.Visuelembase.LogError(new __IecString(38, "VisuFbPlotDigram.AddPlot IPlot is NULL"), __globalContext.Cmplog.Components.ERRCOMPONENT_VISUELEMENT, GlobalContext);
 				return;
 			}

@@ -116,7 +116,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 		{
 			__GlobalContext __globalcontext = (__GlobalContext)GlobalContext;
 			pPoint = (PlotPoint)pPoint.__getDeepCopy(GlobalContext);
-			bool bValid = !__globalcontext.Visufplot.Ahr.ith.IsNullValue(fValue, GlobalContext);
+			bool bValid = !__globalcontext.Visufplot.PlotLayers.Cursor.IsNullValue(fValue, GlobalContext);
 			if (bValid)
 			{
 				// When the buffer is full it is drawn first, and the last point is carried over as
@@ -270,7 +270,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 					firstIndex = 0;
 					// Skips the leading null samples so that drawing starts at the first real
 					// value. The loop stops early if the count is reached.
-					for (previous = GetPoint(firstIndex, GlobalContext); __globalcontext.Visufplot.Ahr.ith.IsNullValue((float)previous.Y, GlobalContext) && firstIndex < count; previous = GetPoint(firstIndex, GlobalContext))
+					for (previous = GetPoint(firstIndex, GlobalContext); __globalcontext.Visufplot.PlotLayers.Cursor.IsNullValue((float)previous.Y, GlobalContext) && firstIndex < count; previous = GetPoint(firstIndex, GlobalContext))
 					{
 						firstIndex++;
 					}
@@ -279,7 +279,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 					previousScreen = (PlotPoint)transform2.ApplyToPoint2((IVisuStructLINT_REAL_Vector)previous, GlobalContext);
 					previousBand = __globalcontext.Visufplot.GetAxisZone((float)previous.Y, pConfig, GlobalContext);
 					this.Pen.SetColor(__globalcontext.Visufplot.GetAxisColor(previousBand, pConfig, GlobalContext), GlobalContext);
-					Element.iqq(pDC, previousScreen, this.Pen.GetColor(GlobalContext), GlobalContext);
+					Element.DrawPlotItem(pDC, previousScreen, this.Pen.GetColor(GlobalContext), GlobalContext);
 					// Clears any points left over from an earlier Draw before the first point of
 					// this call is added.
 					PointCount = 0;
@@ -289,12 +289,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 					{
 						current = GetPoint(index, GlobalContext);
 						currentScreen = (PlotPoint)transform2.ApplyToPoint2((IVisuStructLINT_REAL_Vector)current, GlobalContext);
-						// A sample closer on screen than the Aic.isq distance to the last drawn
+						// A sample closer on screen than the Aic.Threshold distance to the last drawn
 						// point is skipped, except for the final sample, so the curve always
 						// reaches its end.
-						if (!(__globalcontext.Visufplot.GetVectorLength(__globalcontext.Visufplot.SubtractVectors(currentScreen, previousScreen, GlobalContext), GlobalContext) < __globalcontext.Visufplot.Aic.isq && index + 1 < count))
+						if (!(__globalcontext.Visufplot.GetVectorLength(__globalcontext.Visufplot.SubtractVectors(currentScreen, previousScreen, GlobalContext), GlobalContext) < __globalcontext.Visufplot.PlotSettings.Threshold && index + 1 < count))
 						{
-							if (__globalcontext.Visufplot.Ahr.ith.IsNullValue((float)current.Y, GlobalContext))
+							if (__globalcontext.Visufplot.PlotLayers.Cursor.IsNullValue((float)current.Y, GlobalContext))
 							{
 								// A null sample keeps the previous band, so no limit crossing is
 								// computed against it; AddPoint then breaks the line at that
@@ -318,7 +318,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 								segmentStart.Y = 0f;
 								if (previousBand == 0)
 								{
-									startCross = Interpolate(previous, current, (float)pConfig.Start.efc, GlobalContext);
+									startCross = Interpolate(previous, current, (float)pConfig.Start.Thickness, GlobalContext);
 									startCrossScreen = (PlotPoint)transform2.ApplyToPoint2((IVisuStructLINT_REAL_Vector)startCross, GlobalContext);
 									pDC.DrawLine(this.Pen, (IVisuStructVector)previousScreen, (IVisuStructVector)startCrossScreen, GlobalContext);
 									segmentStart = (PlotPoint)startCrossScreen.__getDeepCopy(GlobalContext);
@@ -328,7 +328,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 									// which lies on the same line.
 									if (band == 2)
 									{
-										endCross = Interpolate(startCross, current, (float)pConfig.End.efc, GlobalContext);
+										endCross = Interpolate(startCross, current, (float)pConfig.End.Thickness, GlobalContext);
 										endCrossScreen = (PlotPoint)transform2.ApplyToPoint2((IVisuStructLINT_REAL_Vector)endCross, GlobalContext);
 										this.Pen.SetColor(__globalcontext.Visufplot.GetAxisColor(1, pConfig, GlobalContext), GlobalContext);
 										pDC.DrawLine(this.Pen, (IVisuStructVector)startCrossScreen, (IVisuStructVector)endCrossScreen, GlobalContext);
@@ -339,14 +339,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 								{
 									if (band == 0)
 									{
-										startCross = Interpolate(previous, current, (float)pConfig.Start.efc, GlobalContext);
+										startCross = Interpolate(previous, current, (float)pConfig.Start.Thickness, GlobalContext);
 										startCrossScreen = (PlotPoint)transform2.ApplyToPoint2((IVisuStructLINT_REAL_Vector)startCross, GlobalContext);
 										pDC.DrawLine(this.Pen, (IVisuStructVector)previousScreen, (IVisuStructVector)startCrossScreen, GlobalContext);
 										segmentStart = (PlotPoint)startCrossScreen.__getDeepCopy(GlobalContext);
 									}
 									else if (band == 2)
 									{
-										endCross = Interpolate(previous, current, (float)pConfig.End.efc, GlobalContext);
+										endCross = Interpolate(previous, current, (float)pConfig.End.Thickness, GlobalContext);
 										endCrossScreen = (PlotPoint)transform2.ApplyToPoint2((IVisuStructLINT_REAL_Vector)endCross, GlobalContext);
 										pDC.DrawLine(this.Pen, (IVisuStructVector)previousScreen, (IVisuStructVector)endCrossScreen, GlobalContext);
 										segmentStart = (PlotPoint)endCrossScreen.__getDeepCopy(GlobalContext);
@@ -354,13 +354,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 								}
 								else if (previousBand == 2)
 								{
-									endCross = Interpolate(previous, current, (float)pConfig.End.efc, GlobalContext);
+									endCross = Interpolate(previous, current, (float)pConfig.End.Thickness, GlobalContext);
 									endCrossScreen = (PlotPoint)transform2.ApplyToPoint2((IVisuStructLINT_REAL_Vector)endCross, GlobalContext);
 									pDC.DrawLine(this.Pen, (IVisuStructVector)previousScreen, (IVisuStructVector)endCrossScreen, GlobalContext);
 									segmentStart = (PlotPoint)endCrossScreen.__getDeepCopy(GlobalContext);
 									if (band == 0)
 									{
-										startCross = Interpolate(endCross, current, (float)pConfig.Start.efc, GlobalContext);
+										startCross = Interpolate(endCross, current, (float)pConfig.Start.Thickness, GlobalContext);
 										startCrossScreen = (PlotPoint)transform2.ApplyToPoint2((IVisuStructLINT_REAL_Vector)startCross, GlobalContext);
 										this.Pen.SetColor(__globalcontext.Visufplot.GetAxisColor(1, pConfig, GlobalContext), GlobalContext);
 										pDC.DrawLine(this.Pen, (IVisuStructVector)endCrossScreen, (IVisuStructVector)startCrossScreen, GlobalContext);
@@ -376,7 +376,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 							}
 							// The marker uses the pen color that is current at this point, which
 							// is the new band color after a crossing.
-							Element.iqq(pDC, currentScreen, this.Pen.GetColor(GlobalContext), GlobalContext);
+							Element.DrawPlotItem(pDC, currentScreen, this.Pen.GetColor(GlobalContext), GlobalContext);
 							previous = (DataPoint)current.__getDeepCopy(GlobalContext);
 							previousScreen = (PlotPoint)currentScreen.__getDeepCopy(GlobalContext);
 							previousBand = band;

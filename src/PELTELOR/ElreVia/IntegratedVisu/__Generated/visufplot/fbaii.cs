@@ -114,9 +114,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 						current = GetPoint(index, GlobalContext);
 						currentScreen = (PlotPoint)transform2.ApplyToPoint2((IVisuStructLINT_REAL_Vector)current, GlobalContext);
 						// Same thinning as in the marker pass. A sample is only taken if it is at
-						// least Aic.isq away on screen from the last taken sample, or if it is the
+						// least Aic.Threshold away on screen from the last taken sample, or if it is the
 						// final sample.
-						if (__globalcontext.Visufplot.GetVectorLength(__globalcontext.Visufplot.SubtractVectors(currentScreen, previousScreen, GlobalContext), GlobalContext) >= __globalcontext.Visufplot.Aic.isq || index + 1 >= count)
+						if (__globalcontext.Visufplot.GetVectorLength(__globalcontext.Visufplot.SubtractVectors(currentScreen, previousScreen, GlobalContext), GlobalContext) >= __globalcontext.Visufplot.PlotSettings.Threshold || index + 1 >= count)
 						{
 							if (PointCount > 0)
 							{
@@ -138,13 +138,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 					// The markers are drawn after the line, so they appear on top of it.
 					FlushPolygon(pDC, GlobalContext);
 					previousScreen = (PlotPoint)transform2.ApplyToPoint(pConfig.Data, 0, GlobalContext);
-					Element.iqq(pDC, previousScreen, pConfig.Style.Color, GlobalContext);
+					Element.DrawPlotItem(pDC, previousScreen, pConfig.Style.Color, GlobalContext);
 					for (index = 1; index < count; index++)
 					{
 						currentScreen = (PlotPoint)transform2.ApplyToPoint(data, index, GlobalContext);
-						if (__globalcontext.Visufplot.GetVectorLength(__globalcontext.Visufplot.SubtractVectors(currentScreen, previousScreen, GlobalContext), GlobalContext) >= __globalcontext.Visufplot.Aic.isq || index + 1 >= count)
+						if (__globalcontext.Visufplot.GetVectorLength(__globalcontext.Visufplot.SubtractVectors(currentScreen, previousScreen, GlobalContext), GlobalContext) >= __globalcontext.Visufplot.PlotSettings.Threshold || index + 1 >= count)
 						{
-							Element.iqq(pDC, currentScreen, color, GlobalContext);
+							Element.DrawPlotItem(pDC, currentScreen, color, GlobalContext);
 							previousScreen = (PlotPoint)currentScreen.__getDeepCopy(GlobalContext);
 						}
 					}
@@ -225,7 +225,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 			pEndData = (DataPoint)pEndData.__getDeepCopy(GlobalContext);
 			// A piece is skipped if either of its ends is a null sample, which leaves a gap in the
 			// step line.
-			if (!__globalcontext.Visufplot.Ahr.ith.IsNullValue((float)pStartData.Y, GlobalContext) && !__globalcontext.Visufplot.Ahr.ith.IsNullValue((float)pEndData.Y, GlobalContext))
+			if (!__globalcontext.Visufplot.PlotLayers.Cursor.IsNullValue((float)pStartData.Y, GlobalContext) && !__globalcontext.Visufplot.PlotLayers.Cursor.IsNullValue((float)pEndData.Y, GlobalContext))
 			{
 				pDC.DrawLine(this.Pen, (IVisuStructVector)pStart, (IVisuStructVector)pEnd, GlobalContext);
 			}
@@ -277,7 +277,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 				{
 					this.Pen.ApplyConfig((IVisuStructPenConfig)pConfig.Style, GlobalContext);
 					firstIndex = 0;
-					for (previous = GetPoint(firstIndex, GlobalContext); __globalcontext.Visufplot.Ahr.ith.IsNullValue((float)previous.Y, GlobalContext) && firstIndex < count; previous = GetPoint(firstIndex, GlobalContext))
+					for (previous = GetPoint(firstIndex, GlobalContext); __globalcontext.Visufplot.PlotLayers.Cursor.IsNullValue((float)previous.Y, GlobalContext) && firstIndex < count; previous = GetPoint(firstIndex, GlobalContext))
 					{
 						firstIndex++;
 					}
@@ -285,15 +285,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 					previousScreen = (PlotPoint)transform2.ApplyToPoint2((IVisuStructLINT_REAL_Vector)previous, GlobalContext);
 					previousBand = __globalcontext.Visufplot.GetAxisZone((float)previous.Y, pConfig, GlobalContext);
 					this.Pen.SetColor(__globalcontext.Visufplot.GetAxisColor(previousBand, pConfig, GlobalContext), GlobalContext);
-					Element.iqq(pDC, previousScreen, this.Pen.GetColor(GlobalContext), GlobalContext);
+					Element.DrawPlotItem(pDC, previousScreen, this.Pen.GetColor(GlobalContext), GlobalContext);
 					index = firstIndex;
 					while (index < count)
 					{
 						current = GetPoint(index, GlobalContext);
 						currentScreen = (PlotPoint)transform2.ApplyToPoint2((IVisuStructLINT_REAL_Vector)current, GlobalContext);
-						if (!(__globalcontext.Visufplot.GetVectorLength(__globalcontext.Visufplot.SubtractVectors(currentScreen, previousScreen, GlobalContext), GlobalContext) < __globalcontext.Visufplot.Aic.isq && index + 1 < count))
+						if (!(__globalcontext.Visufplot.GetVectorLength(__globalcontext.Visufplot.SubtractVectors(currentScreen, previousScreen, GlobalContext), GlobalContext) < __globalcontext.Visufplot.PlotSettings.Threshold && index + 1 < count))
 						{
-							if (__globalcontext.Visufplot.Ahr.ith.IsNullValue((float)current.Y, GlobalContext))
+							if (__globalcontext.Visufplot.PlotLayers.Cursor.IsNullValue((float)current.Y, GlobalContext))
 							{
 								band = previousBand;
 							}
@@ -328,7 +328,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 									// X and exactly at the limit value, so no interpolation is
 									// needed.
 									startCross.X = current.X;
-									startCross.Y = (float)pConfig.Start.efc;
+									startCross.Y = (float)pConfig.Start.Thickness;
 									startCrossScreen = (PlotPoint)transform2.ApplyToPoint2((IVisuStructLINT_REAL_Vector)startCross, GlobalContext);
 									DrawSegment(pDC, cornerScreen, startCrossScreen, cornerData, startCross, GlobalContext);
 									segmentStartScreen = (PlotPoint)startCrossScreen.__getDeepCopy(GlobalContext);
@@ -338,7 +338,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 									if (band == 2)
 									{
 										endCross.X = current.X;
-										endCross.Y = (float)pConfig.End.efc;
+										endCross.Y = (float)pConfig.End.Thickness;
 										endCrossScreen = (PlotPoint)transform2.ApplyToPoint2((IVisuStructLINT_REAL_Vector)endCross, GlobalContext);
 										this.Pen.SetColor(__globalcontext.Visufplot.GetAxisColor(1, pConfig, GlobalContext), GlobalContext);
 										DrawSegment(pDC, startCrossScreen, endCrossScreen, startCross, endCross, GlobalContext);
@@ -351,7 +351,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 									if (band == 0)
 									{
 										startCross.X = current.X;
-										startCross.Y = (float)pConfig.Start.efc;
+										startCross.Y = (float)pConfig.Start.Thickness;
 										startCrossScreen = (PlotPoint)transform2.ApplyToPoint2((IVisuStructLINT_REAL_Vector)startCross, GlobalContext);
 										DrawSegment(pDC, cornerScreen, startCrossScreen, cornerData, startCross, GlobalContext);
 										segmentStartScreen = (PlotPoint)startCrossScreen.__getDeepCopy(GlobalContext);
@@ -360,7 +360,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 									else if (band == 2)
 									{
 										endCross.X = current.X;
-										endCross.Y = (float)pConfig.End.efc;
+										endCross.Y = (float)pConfig.End.Thickness;
 										endCrossScreen = (PlotPoint)transform2.ApplyToPoint2((IVisuStructLINT_REAL_Vector)endCross, GlobalContext);
 										DrawSegment(pDC, cornerScreen, endCrossScreen, cornerData, endCross, GlobalContext);
 										segmentStartScreen = (PlotPoint)endCrossScreen.__getDeepCopy(GlobalContext);
@@ -370,7 +370,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 								else if (previousBand == 2)
 								{
 									endCross.X = current.X;
-									endCross.Y = (float)pConfig.End.efc;
+									endCross.Y = (float)pConfig.End.Thickness;
 									endCrossScreen = (PlotPoint)transform2.ApplyToPoint2((IVisuStructLINT_REAL_Vector)endCross, GlobalContext);
 									DrawSegment(pDC, cornerScreen, endCrossScreen, cornerData, endCross, GlobalContext);
 									segmentStartScreen = (PlotPoint)endCrossScreen.__getDeepCopy(GlobalContext);
@@ -378,7 +378,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 									if (band == 0)
 									{
 										startCross.X = current.X;
-										startCross.Y = (float)pConfig.Start.efc;
+										startCross.Y = (float)pConfig.Start.Thickness;
 										startCrossScreen = (PlotPoint)transform2.ApplyToPoint2((IVisuStructLINT_REAL_Vector)startCross, GlobalContext);
 										this.Pen.SetColor(__globalcontext.Visufplot.GetAxisColor(1, pConfig, GlobalContext), GlobalContext);
 										DrawSegment(pDC, endCrossScreen, startCrossScreen, endCross, startCross, GlobalContext);
@@ -389,7 +389,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 								this.Pen.SetColor(__globalcontext.Visufplot.GetAxisColor(band, pConfig, GlobalContext), GlobalContext);
 								DrawSegment(pDC, segmentStartScreen, currentScreen, segmentStartData, current, GlobalContext);
 							}
-							Element.iqq(pDC, currentScreen, this.Pen.GetColor(GlobalContext), GlobalContext);
+							Element.DrawPlotItem(pDC, currentScreen, this.Pen.GetColor(GlobalContext), GlobalContext);
 							previous = (DataPoint)current.__getDeepCopy(GlobalContext);
 							previousScreen = (PlotPoint)currentScreen.__getDeepCopy(GlobalContext);
 							previousBand = band;

@@ -247,12 +247,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
           tickPos = __GC.Visufplot.AddVectors(((PlotPoint)(this.Axis.GetPos(GlobalContext))), __GC.Visufplot.ScaleVectorByFactor(((System.Single)(((Single)((tickValue - this.Axis.GetMinVal(GlobalContext)))))), axisDirection, GlobalContext), GlobalContext);
           config = ((PlotAxisConfig)(this.Axis.GetConfig(GlobalContext)));
           // Grid lines are drawn before the tick mark, so the tick is painted on top of the grid.
-          if (config.MaxRange.jal)
+          if (config.MaxRange.Enabled)
           {
             this.DrawGridLines(this.Axis.GetMinorTickMarkGridPen(GlobalContext), tickPos, this.Diagrams, GlobalContext);
           }
 
-          this.Canvas.DrawLine(this.Axis.GetMinorTickMarkPen(GlobalContext), ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(tickPos)), ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(__GC.Visufplot.AddVectors(tickPos, __GC.Visufplot.ScaleVectorByFactor(((System.Single)(config.MaxRange.jak)), tickDirection, GlobalContext), GlobalContext))), GlobalContext);
+          this.Canvas.DrawLine(this.Axis.GetMinorTickMarkPen(GlobalContext), ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(tickPos)), ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(__GC.Visufplot.AddVectors(tickPos, __GC.Visufplot.ScaleVectorByFactor(((System.Single)(config.MaxRange.Scale)), tickDirection, GlobalContext), GlobalContext))), GlobalContext);
         }
       }
     }
@@ -287,7 +287,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
       }
 
       config = ((PlotAxisConfig)(this.Axis.GetConfig(GlobalContext)));
-      textPos = __GC.Visufplot.AddVectors(position, __GC.Visufplot.ScaleVectorByFactor(((System.Single)(config.MinRange.jak)), tickDirection, GlobalContext), GlobalContext);
+      textPos = __GC.Visufplot.AddVectors(position, __GC.Visufplot.ScaleVectorByFactor(((System.Single)(config.MinRange.Scale)), tickDirection, GlobalContext), GlobalContext);
       // The richest drawing interface is tried first. Only IDrawContext3 takes Rotation.
       if ((context3 = (this.Canvas as PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IDrawContext3)) != null)
       {
@@ -451,12 +451,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
           // lose their lowest digits.
           tickPos = __GC.Visufplot.AddVectors(((PlotPoint)(this.Axis.GetPos(GlobalContext))), __GC.Visufplot.ScaleVectorByFactor(((System.Single)(((Single)(relativeValue)))), axisDirection, GlobalContext), GlobalContext);
           config = ((PlotAxisConfig)(this.Axis.GetConfig(GlobalContext)));
-          if (config.MaxRange.jal)
+          if (config.MaxRange.Enabled)
           {
             this.DrawGridLines(this.Axis.GetMinorTickMarkGridPen(GlobalContext), tickPos, this.Diagrams, GlobalContext);
           }
 
-          this.Canvas.DrawLine(this.Axis.GetMinorTickMarkPen(GlobalContext), ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(tickPos)), ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(__GC.Visufplot.AddVectors(tickPos, __GC.Visufplot.ScaleVectorByFactor(((System.Single)(config.MaxRange.jak)), tickDirection, GlobalContext), GlobalContext))), GlobalContext);
+          this.Canvas.DrawLine(this.Axis.GetMinorTickMarkPen(GlobalContext), ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(tickPos)), ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(__GC.Visufplot.AddVectors(tickPos, __GC.Visufplot.ScaleVectorByFactor(((System.Single)(config.MaxRange.Scale)), tickDirection, GlobalContext), GlobalContext))), GlobalContext);
         }
       }
     }

@@ -159,7 +159,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs
             PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext __GlobalContext = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)(GlobalContext));
             // Only a registered variable is released; the field is cleared either way, so a later
             // press registers it again.
-            if ((this.OnlineVariable != __GlobalContext.Visuelembase.E.yd))
+            if ((this.OnlineVariable != __GlobalContext.Visuelembase.Elements.Null))
             {
                 this.OnlineVariable.Release(GlobalContext);
             }
@@ -177,11 +177,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs
             PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext __GlobalContext = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)(GlobalContext));
             // Registers and resumes only while no variable is held, so repeated presses reuse one
             // registration under the current VariableName.
-            if ((this.OnlineVariable == __GlobalContext.Visuelembase.E.yd))
+            if ((this.OnlineVariable == __GlobalContext.Visuelembase.Elements.Null))
             {
                 // Changing VariableName after this has no effect until ResetVariables clears the
                 // held variable.
-                this.OnlineVariable = __GlobalContext.Visuelembase.Kn.bwv.RegisterVariable(this.OwningElement, this.VariableName, GlobalContext);
+                this.OnlineVariable = __GlobalContext.Visuelembase.Runtime.OnlineManager.RegisterVariable(this.OwningElement, this.VariableName, GlobalContext);
                 this.OnlineVariable.Resume(GlobalContext);
             }
         }
@@ -193,7 +193,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs
             EnsureVariable(GlobalContext);
             // Nothing is written while the variable is unregistered or not good, and IsInvalid
             // then keeps its old value.
-            if ((this.OnlineVariable != __GlobalContext.Visuelembase.E.yd) && this.OnlineVariable.IsGood(GlobalContext))
+            if ((this.OnlineVariable != __GlobalContext.Visuelembase.Elements.Null) && this.OnlineVariable.IsGood(GlobalContext))
             {
                 // On release the written value equals IsPressed; ApplyState writes its negation,
                 // so the two together toggle the variable back and forth.
@@ -210,7 +210,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs
             bool IsSuccess = false;
             PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString tempString = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
             EnsureVariable(GlobalContext);
-            if ((this.OnlineVariable != __GlobalContext.Visuelembase.E.yd) && this.OnlineVariable.IsGood(GlobalContext))
+            if ((this.OnlineVariable != __GlobalContext.Visuelembase.Elements.Null) && this.OnlineVariable.IsGood(GlobalContext))
             {
                 // Inverse of ReleaseState: pressed writes false, not pressed writes true.
                 this.IsInvalid = !this.IsPressed;

@@ -86,9 +86,9 @@ public class ToggleInputElement: VisuFbInput {
 		bool __RETVAL = false;
 		// Events of kind akh are never blocked, and akl only when its time is btf; all other
 		// events fall back to the base rule.
-		if (visuEvent.Kind == __tmp0006.Cmpvisuhandler.Fd.akh) {
+		if (visuEvent.Kind == __tmp0006.Cmpvisuhandler.HandlerConstants.akh) {
 			__RETVAL = false;
-		} else if (visuEvent.Kind == __tmp0006.Cmpvisuhandler.Fd.akl && visuEvent.Time == __tmp0006.Visuelembase.Kd.btf) {
+		} else if (visuEvent.Kind == __tmp0006.Cmpvisuhandler.HandlerConstants.akl && visuEvent.Time == __tmp0006.Visuelembase.Display.btf) {
 			__RETVAL = false;
 		} else {
 			__RETVAL = base.IsInteractionBlocked(visuElement, visuEvent, GlobalContext);

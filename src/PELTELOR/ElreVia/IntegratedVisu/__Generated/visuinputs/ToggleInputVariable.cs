@@ -110,9 +110,9 @@ public class ToggleInputVariable: ToggleInputCore, PELTELOR.ElreVia.ConvertedIEC
 	}
 	public virtual void ResetVariables(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		__GlobalContext __tmp0033 = (__GlobalContext)GlobalContext;
-		// Releases the variable only when it differs from the Visuelembase.E.yd reference, which
+		// Releases the variable only when it differs from the Visuelembase.Elements.Null reference, which
 		// counts as "none bound".
-		if ((object)Variable != (object)__tmp0033.Visuelembase.E.yd) {
+		if ((object)Variable != (object)__tmp0033.Visuelembase.Elements.Null) {
 			Variable.Release(GlobalContext);
 		}
 		Variable = null;
@@ -147,10 +147,10 @@ public class ToggleInputVariable: ToggleInputCore, PELTELOR.ElreVia.ConvertedIEC
 	}
 	public virtual void EnsureVariable(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		__GlobalContext __tmp0035 = (__GlobalContext)GlobalContext;
-		if ((object)Variable == (object)__tmp0035.Visuelembase.E.yd) {
+		if ((object)Variable == (object)__tmp0035.Visuelembase.Elements.Null) {
 			// The variable is registered against OwningElement, so the owner has to be set first;
 			// CompleteClick sets it before Toggle runs.
-			Variable = __tmp0035.Visuelembase.Kn.bwv.RegisterVariable(OwningElement, VariableName, GlobalContext);
+			Variable = __tmp0035.Visuelembase.Runtime.OnlineManager.RegisterVariable(OwningElement, VariableName, GlobalContext);
 			Variable.Resume(GlobalContext);
 		}
 	}

@@ -44,7 +44,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             this.rectChanged = false;
             this.nameChanged = false;
             this.elementName = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString("");
-            this.elementHandle = __context.Visuelembase.Kd.but;
+            this.elementHandle = __context.Visuelembase.Display.but;
             this.defaultState = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct(GlobalContext);
             this.runtimeState = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol.StatusBlock(GlobalContext);
             this.clientDataSlot = ((System.Int32)(-1));
@@ -115,11 +115,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             // Each part of the checksum is folded in with VisuFctAddChecksum and masked to 32
             // bits. This keeps the value in the same range as slot.Index, which it is compared
             // against.
-            if (this.containerElement != __context.Visuelembase.E.yd)
+            if (this.containerElement != __context.Visuelembase.Elements.Null)
             {
                 checksum = this.containerElement.cs(GlobalContext) & 0xffffffff;
             }
-            if (this.linkedElement != __context.Visuelembase.E.yd)
+            if (this.linkedElement != __context.Visuelembase.Elements.Null)
             {
                 checksum = __context.Visuelembase.VisuFctAddChecksum(checksum, this.linkedElement.GetChecksum(GlobalContext), GlobalContext) & 0xffffffff;
             }
@@ -139,7 +139,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             // is never reset in this class, so it only grows and wraps past 32767. That still
             // changes the checksum.
             this.CountActiveItems(tailItems, GlobalContext);
-            if (middleItems != __context.Visuelembase.E.yd)
+            if (middleItems != __context.Visuelembase.Elements.Null)
             {
                 if (pollActive == true)
                 {
@@ -195,18 +195,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             }
             proxy = this.ClientData.cb;
             painter = this.ClientData.GlobalData.ahg;
-            if (__context.Visuelembase.Ct.zl)
+            if (__context.Visuelembase.Clients.IsEnabled)
             {
                 linePainter = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuLinePainter)painter.GetObject(__context.Visuelembase.Rr.dvm, GlobalContext);
             }
-            if (linePainter != __context.Visuelembase.E.yd)
+            if (linePainter != __context.Visuelembase.Elements.Null)
             {
                 // A pending redraw command is sent even when the element is not visible. It comes
                 // from the visible-to-hidden edge in OnUpdateNeeded, so skipping it would leave
                 // the native control showing.
                 if (this.redrawPending == true)
                 {
-                    linePainter.DrawArc(this.elementHandle, __context.Visuelembase.Kd.bux, proxy, GlobalContext);
+                    linePainter.DrawArc(this.elementHandle, __context.Visuelembase.Display.bux, proxy, GlobalContext);
                     this.redrawPending = false;
                 }
             }
@@ -241,27 +241,27 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             headItems = this.GetHeadItems(GlobalContext);
             middleItems = this.GetMiddleItems(GlobalContext);
             tailItems = this.GetTailItems(GlobalContext);
-            if (painter != __context.Visuelembase.E.yd)
+            if (painter != __context.Visuelembase.Elements.Null)
             {
-                if (proxy != __context.Visuelembase.E.yd)
+                if (proxy != __context.Visuelembase.Elements.Null)
                 {
-                    if (headItems != __context.Visuelembase.E.yd)
+                    if (headItems != __context.Visuelembase.Elements.Null)
                     {
-                        if (middleItems != __context.Visuelembase.E.yd)
+                        if (middleItems != __context.Visuelembase.Elements.Null)
                         {
-                            if (tailItems != __context.Visuelembase.E.yd)
+                            if (tailItems != __context.Visuelembase.Elements.Null)
                             {
-                                if (__context.Visuelembase.Ct.zl)
+                                if (__context.Visuelembase.Clients.IsEnabled)
                                 {
                                     linePainter = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuLinePainter)painter.GetObject(__context.Visuelembase.Rr.dvm, GlobalContext);
                                     drawItems = true;
-                                    if (linePainter != __context.Visuelembase.E.yd)
+                                    if (linePainter != __context.Visuelembase.Elements.Null)
                                     {
                                         // The name-change command goes out before the name and
                                         // head items are redrawn in the block below.
                                         if (this.nameChanged == true)
                                         {
-                                            linePainter.DrawArc(this.elementHandle, __context.Visuelembase.Kd.buy, proxy, GlobalContext);
+                                            linePainter.DrawArc(this.elementHandle, __context.Visuelembase.Display.buy, proxy, GlobalContext);
                                         }
                                         if (drawItems == true)
                                         {
@@ -285,7 +285,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
                                         }
                                         if (this.clearPending == true)
                                         {
-                                            linePainter.DrawArc(this.elementHandle, __context.Visuelembase.Kd.buw, proxy, GlobalContext);
+                                            linePainter.DrawArc(this.elementHandle, __context.Visuelembase.Display.buw, proxy, GlobalContext);
                                             this.clearPending = false;
                                         }
                                         // Middle items are numbered after the head items. This
@@ -317,7 +317,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
                                         index = 0;
                                         for (; index <= lastIndex; index++)
                                         {
-                                            if (tailItems.Data.Entries[index].Call != __context.Visuelembase.E.yd)
+                                            if (tailItems.Data.Entries[index].Call != __context.Visuelembase.Elements.Null)
                                             {
                                                 if (tailItems.Data.Entries[index].Call.GetValue(GlobalContext) == true)
                                                 {
@@ -373,7 +373,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             {
                 rect = __context.Visuelembase.Cd(rect, clipRect, GlobalContext);
             }
-            if (slot.Handler != __context.Visuelembase.E.yd)
+            if (slot.Handler != __context.Visuelembase.Elements.Null)
             {
                 PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle oldRect = slot.Handler;
                 PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle newRect = rect;
@@ -395,7 +395,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             // Every update starts from defaultState. The linked element writes into that copy, and
             // the result is copied back, so nothing from the last cycle carries over.
             this.currentState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)this.defaultState.__getDeepCopy(GlobalContext);
-            if (this.linkedElement != __context.Visuelembase.E.yd)
+            if (this.linkedElement != __context.Visuelembase.Elements.Null)
             {
                 this.linkedElement.Target = this.currentState;
                 this.linkedElement.Refresh(GlobalContext);
@@ -429,7 +429,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             }
             if (this.currentState.IsVisible == false)
             {
-                if (this.containerElement != __context.Visuelembase.E.yd)
+                if (this.containerElement != __context.Visuelembase.Elements.Null)
                 {
                     // The element's own angle is added to the container transform only while the
                     // region entries are transformed. It is then subtracted again, so the
@@ -456,13 +456,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             __GlobalContext __context = (__GlobalContext)GlobalContext;
             System.Int16 index = default(System.Int16);
             System.Int16 lastIndex = default(System.Int16);
-            if (items != __context.Visuelembase.E.yd)
+            if (items != __context.Visuelembase.Elements.Null)
             {
                 lastIndex = (System.Int16)(items.Data.Flags - 1);
                 index = 0;
                 for (; index <= lastIndex; index++)
                 {
-                    if (items.Data.Entries[index].Call != __context.Visuelembase.E.yd)
+                    if (items.Data.Entries[index].Call != __context.Visuelembase.Elements.Null)
                     {
                         if (items.Data.Entries[index].Call.GetValue(GlobalContext) == true)
                         {
@@ -489,7 +489,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             // then sets it to 0, not -1, so this branch does not run again after a release.
             if ((this.clientDataSlot == -1))
             {
-                if (__context.Visuelembase.Ct.zl)
+                if (__context.Visuelembase.Clients.IsEnabled)
                 {
                     this.clientDataSlot = 0;
                 }
@@ -503,7 +503,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             // differs, so OnPaint sends the new name.
             if (this.elementName.Equals(""))
             {
-                this.elementHandle = __context.Visuelembase.Ly.dad.dam(this.Target, this.elementHandle, false, GlobalContext) & 0xffffffff;
+                this.elementHandle = __context.Visuelembase.Layers.dad.dam(this.Target, this.elementHandle, false, GlobalContext) & 0xffffffff;
             }
             else
             {
@@ -511,7 +511,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
                 {
                     this.nameChanged = true;
                 }
-                this.elementHandle = __context.Visuelembase.Ly.dad.dam(this.Target, this.elementHandle, true, GlobalContext) & 0xffffffff;
+                this.elementHandle = __context.Visuelembase.Layers.dad.dam(this.Target, this.elementHandle, true, GlobalContext) & 0xffffffff;
             }
             // The new name is stored only after the comparison above, so a change is detected once
             // per Initialize.
@@ -523,7 +523,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             index = 0;
             for (; index <= lastIndex; index++)
             {
-                if (headItems.Data.Entries[index].ResultParameter != __context.Visuelembase.E.yd)
+                if (headItems.Data.Entries[index].ResultParameter != __context.Visuelembase.Elements.Null)
                 {
                     headItems.Data.Entries[index].ResultParameter.alv(this, GlobalContext);
                 }
@@ -537,7 +537,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             index = 0;
             for (; index <= lastIndex; index++)
             {
-                if (middleItems.Data.Entries[index].ResultParameter != __context.Visuelembase.E.yd)
+                if (middleItems.Data.Entries[index].ResultParameter != __context.Visuelembase.Elements.Null)
                 {
                     middleItems.Data.Entries[index].ResultParameter.alv(this, GlobalContext);
                 }
@@ -551,11 +551,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             index = 0;
             for (; index <= lastIndex; index++)
             {
-                if (tailItems.Data.Entries[index].ResultParameter != __context.Visuelembase.E.yd)
+                if (tailItems.Data.Entries[index].ResultParameter != __context.Visuelembase.Elements.Null)
                 {
                     tailItems.Data.Entries[index].ResultParameter.alv(this, GlobalContext);
                 }
-                if (tailItems.Data.Entries[index].Call != __context.Visuelembase.E.yd)
+                if (tailItems.Data.Entries[index].Call != __context.Visuelembase.Elements.Null)
                 {
                     tailItems.Data.Entries[index].Call.alv(this, GlobalContext);
                 }
@@ -575,7 +575,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             {
                 if (this.clientDataSlot != -1)
                 {
-                    __context.Visuelembase.Ct.aqj.ml(this.clientDataSlot, GlobalContext);
+                    __context.Visuelembase.Clients.aqj.ml(this.clientDataSlot, GlobalContext);
                     this.clientDataSlot = 0;
                 }
             }
@@ -592,11 +592,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             System.Int64 itemId = default(System.Int64);
             System.Boolean draw = true;
             System.Int16 lastIndex = default(System.Int16);
-            if (items != __context.Visuelembase.E.yd)
+            if (items != __context.Visuelembase.Elements.Null)
             {
-                if (proxy != __context.Visuelembase.E.yd)
+                if (proxy != __context.Visuelembase.Elements.Null)
                 {
-                    if (linePainter != __context.Visuelembase.E.yd)
+                    if (linePainter != __context.Visuelembase.Elements.Null)
                     {
                         lastIndex = (System.Int16)(items.Data.Flags - 1);
                         index = 0;
@@ -607,7 +607,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
                             if (onlyActive == true)
                             {
                                 draw = false;
-                                if (items.Data.Entries[index].Call != __context.Visuelembase.E.yd)
+                                if (items.Data.Entries[index].Call != __context.Visuelembase.Elements.Null)
                                 {
                                     if (items.Data.Entries[index].Call.GetValue(GlobalContext) == true)
                                     {
@@ -640,7 +640,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             // middle or tail items. If any of these is present, the element can change without its
             // geometry changing. When the element is static, the base class makes the final
             // decision.
-            if ((this.containerElement != __context.Visuelembase.E.yd) || (this.linkedElement != __context.Visuelembase.E.yd) || (middleItems.Data.Flags > 0) || (tailItems.Data.Flags > 0))
+            if ((this.containerElement != __context.Visuelembase.Elements.Null) || (this.linkedElement != __context.Visuelembase.Elements.Null) || (middleItems.Data.Flags > 0) || (tailItems.Data.Flags > 0))
             {
                 this.IsStatic = false;
             }
@@ -679,7 +679,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             System.Int64 checksum = default(System.Int64);
             if (this.IsStatic == false)
             {
-                if (__context.Visuelembase.ald(__ConversionFunctions.INT_TO_DINT(clientId), __context.Visuelembase.Ct.bw, GlobalContext))
+                if (__context.Visuelembase.ald(__ConversionFunctions.INT_TO_DINT(clientId), __context.Visuelembase.Clients.Counter, GlobalContext))
                 {
                     checksum = this.ComputeChecksum(GlobalContext) & 0xffffffff;
                     slot = this.ClientData.ca.cc[((System.Int32)(clientId))];
@@ -691,7 +691,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
                         rect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)this.BuildUpdateRect(clientId, GlobalContext);
                         this.ClientData.GlobalData.bx.tf(rect, GlobalContext);
                         slot.Index = checksum & 0xffffffff;
-                        if (slot.Handler != __context.Visuelembase.E.yd)
+                        if (slot.Handler != __context.Visuelembase.Elements.Null)
                         {
                             PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle oldRect = slot.Handler;
                             PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle newRect = rect;
@@ -732,7 +732,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             // 4 tail items, index 1 goes to head[1], index 4 goes to middle[2], and index 6 goes
             // to tail[1]. An index of 9 or more falls through every branch and is dropped.
             tailItems = this.GetTailItems(GlobalContext);
-            if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).RequestedInfo == __context.Visuelembase.Cs.anz)
+            if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).RequestedInfo == __context.Visuelembase.ElementInfo2.anz)
             {
                 itemIndex = __ConversionFunctions.DWORD_TO_DINT(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).aff);
                 itemValue = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).afg & 0xffffffff;
@@ -760,14 +760,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
                     }
                 }
             }
-            else if ((((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).RequestedInfo == __context.Visuelembase.Cs.yy) || (((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).RequestedInfo == __context.Visuelembase.Cs.bbf))
+            else if ((((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).RequestedInfo == __context.Visuelembase.ElementInfo2.yy) || (((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).RequestedInfo == __context.Visuelembase.ElementInfo2.bbf))
             {
                 // Only the values 1 and 3 count as a press. Any other value for these two request
                 // kinds sets clearPending, so the next paint sends the clear command.
                 pressed = (((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).aff == 1) || (((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).aff == 3);
                 if (pressed == true)
                 {
-                    __context.Visuelembase.Ly.dad.daj(this.elementHandle, this.ClientData, GlobalContext);
+                    __context.Visuelembase.Layers.dad.daj(this.elementHandle, this.ClientData, GlobalContext);
                 }
                 else
                 {

@@ -790,10 +790,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol {
         /// </summary>
         public virtual void EnsureRegistered(IGlobalContext GlobalContext) {
             __GlobalContext __globalContext = ((__GlobalContext)(GlobalContext));
-            if ((this.OnlineVariable == __globalContext.Visuelembase.E.yd)) {
+            if ((this.OnlineVariable == __globalContext.Visuelembase.Elements.Null)) {
                 // Element and VariableName must be set before the first call, because they are
                 // read only here.
-                this.OnlineVariable = __globalContext.Visuelembase.Kn.bwv.RegisterVariable(this.Element, this.VariableName, GlobalContext);
+                this.OnlineVariable = __globalContext.Visuelembase.Runtime.OnlineManager.RegisterVariable(this.Element, this.VariableName, GlobalContext);
                 this.OnlineVariable.Resume(GlobalContext);
             }
         }

@@ -389,7 +389,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
 			short localString_Length = 0;
 			// The method bindings are rebuilt only while this flag is set. Otherwise the base
 			// update runs on whatever the bindings held from an earlier pass.
-			if (globalContext.Visuelembase.Ct.zl)
+			if (globalContext.Visuelembase.Clients.IsEnabled)
 			{
 				SecondaryChild.Data.Flags = 0;
 				// The tail list returned by GetTailItems holds the three method bindings, and the
@@ -456,15 +456,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
 			// the other.
 			if ((rect.BottomRight.vf - rect.TopLeft.vf) >= 128 && (rect.BottomRight.vg - rect.TopLeft.vg) >= 128)
 			{
-				dwOptions = globalContext.Visuelembase.E.xz & 4294967295L;
+				dwOptions = globalContext.Visuelembase.Elements.xz & 4294967295L;
 			}
 			else
 			{
-				dwOptions = globalContext.Visuelembase.E.xx & 4294967295L;
+				dwOptions = globalContext.Visuelembase.Elements.xx & 4294967295L;
 			}
 			// Both extra flags are always added to the size-dependent option, and the result is
 			// masked to 32 bits.
-			dwOptions = ( dwOptions | globalContext.Visuelembase.E.bba | globalContext.Visuelembase.E.bbd) & 4294967295L;
+			dwOptions = ( dwOptions | globalContext.Visuelembase.Elements.bba | globalContext.Visuelembase.Elements.bbd) & 4294967295L;
 			element.DrawStringInternal(sTooltip,browserLabel,elementState,dwOptions,stStyle,0,0,true,ClientData,proxy,GlobalContext);
 		}
 		public override ArrayValue GetTailItems(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)

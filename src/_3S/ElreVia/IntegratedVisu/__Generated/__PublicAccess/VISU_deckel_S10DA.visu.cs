@@ -28,7 +28,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.__PublicAccess {
         
                 public PELTELOR.ElreVia.VisuGenerated.IEventQueue EventQueue {
             get {
-                return _globalContext.Visuelembase.Kn.bvf;
+                return _globalContext.Visuelembase.Runtime.EventQueue;
             }
         }
         
@@ -46,7 +46,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.__PublicAccess {
         
                 public PELTELOR.ElreVia.VisuGenerated.IVisuManagerBase VisuManager {
             get {
-                return _globalContext.Visuelembase.Ct.aab;
+                return _globalContext.Visuelembase.Clients.ActiveStore;
             }
         }
         
@@ -70,7 +70,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.__PublicAccess {
                 /// context, so calls must not overlap with other users of that context.
                 /// </summary>
                 public void CyclicCall() {
-            _globalContext.Visuelembase.Oy.alb(_globalContext);
+            _globalContext.Visuelembase.Manager.alb(_globalContext);
         }
         
                 /// <summary>
@@ -100,8 +100,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.__PublicAccess {
                 /// runtime with InvalidCastException rather than at compile time.
                 /// </summary>
                 public PELTELOR.ElreVia.VisuGenerated.IVisuStructClientData CreateOrGetClient() {
-            _globalContext.Visuelembase.Ct.aae.BeginIteration(_globalContext);
-            return (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2)(object)_globalContext.Visuelembase.Ct.aae.GetNextClient(_globalContext);
+            _globalContext.Visuelembase.Clients.ClientManager.BeginIteration(_globalContext);
+            return (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2)(object)_globalContext.Visuelembase.Clients.ClientManager.GetNextClient(_globalContext);
         }
         
                 public string DynamicTextGetTextW(char[] textList, char[] textId) {

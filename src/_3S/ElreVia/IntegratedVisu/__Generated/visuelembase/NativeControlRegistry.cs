@@ -94,14 +94,14 @@ public class NativeControlRegistry
         long infoIndex = 0;
         IVisualElementIEC element = null;
         StructElementInfo info = new StructElementInfo(GlobalContext);
-        if (visuEvent.Kind == __globData.Cmpvisuhandler.Fd.aof)
+        if (visuEvent.Kind == __globData.Cmpvisuhandler.HandlerConstants.aof)
         {
             // The id and index are carried in the event's Time and Duration, masked to 32 bits to
             // match the DWORD ids stored in the slots.
             controlId = visuEvent.Time & 0xFFFFFFFF;
             infoIndex = visuEvent.Duration & 0xFFFFFFFF;
             element = FindElement(controlId,GlobalContext);
-            info.RequestedInfo = __globData.Visuelembase.Cs.anz;
+            info.RequestedInfo = __globData.Visuelembase.ElementInfo2.anz;
             info.aff = infoIndex & 0xFFFFFFFF;
             info.__afg = visuEvent.Data;
             // FindElement returns null for an unknown id, and that null is not checked before this
@@ -160,7 +160,7 @@ public class NativeControlRegistry
             {
                 // The client is told about each of its controls with code bux before the slot is
                 // freed.
-                client.cb.ann(ClientControls[index].ControlId,__globData.Visuelembase.Kd.bux,GlobalContext);
+                client.cb.ann(ClientControls[index].ControlId,__globData.Visuelembase.Display.bux,GlobalContext);
                 ClientControls[index].InUse = false;
             }
         }
@@ -177,7 +177,7 @@ public class NativeControlRegistry
         short index = 0;
         if (existing)
         {
-            if (controlId != __globData.Visuelembase.Kd.bus)
+            if (controlId != __globData.Visuelembase.Display.bus)
             {
                 index = 0;
                 for (; index <= NativeLastIndex; index++)
@@ -196,7 +196,7 @@ public class NativeControlRegistry
         }
         // A failed lookup of an existing id does not fall through to allocation, because that id
         // is not Kd.bus.
-        if (controlId == __globData.Visuelembase.Kd.bus)
+        if (controlId == __globData.Visuelembase.Display.bus)
         {
             index = 0;
             for (; index <= NativeLastIndex; index++)
@@ -216,7 +216,7 @@ public class NativeControlRegistry
                 new __IecString(63,"Visu_FbNativeControlManager: Native contol cannot be registered"), 
                 __globData.Cmplog.Ku.bwl,GlobalContext);
         }
-        __Result = __globData.Visuelembase.Kd.bus & 0xFFFFFFFF;
+        __Result = __globData.Visuelembase.Display.bus & 0xFFFFFFFF;
         return __Result;
     }
     /// <summary>

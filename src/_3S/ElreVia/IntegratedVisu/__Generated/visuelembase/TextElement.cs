@@ -73,7 +73,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             position.value = (System.Int16)(position.value + 1);
             // Counting the run sets the field width. Afterwards position steps back one so that
             // the caller's pos++ lands on the first character after the run.
-            while (this.GetCharCode(position.value, GlobalContext) == _execlocal.Visuelembase.Lq.cdm) {
+            while (this.GetCharCode(position.value, GlobalContext) == _execlocal.Visuelembase.Delimiters.LowerY) {
                 width++;
                 position.value = (System.Int16)(position.value + 1);
             }
@@ -95,7 +95,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 }
             } else if (width == 2) {
                 if (shortLen == 1) {
-                    this.AppendChar(target, _execlocal.Visuelembase.Lq.ccw, outPos, GlobalContext);
+                    this.AppendChar(target, _execlocal.Visuelembase.Delimiters.Zero, outPos, GlobalContext);
                 }
                 temp = (System.Int16)0;
                 while (temp <= shortLen - 1) {
@@ -130,7 +130,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             System.Int16 temp = (System.Int16)0;
             anchor = position.value;
             position.value = (System.Int16)(position.value + 1);
-            while (this.GetCharCode(position.value, GlobalContext) == _execlocal.Visuelembase.Lq.cdd) {
+            while (this.GetCharCode(position.value, GlobalContext) == _execlocal.Visuelembase.Delimiters.LowerJ) {
                 width++;
                 position.value = (System.Int16)(position.value + 1);
             }
@@ -147,7 +147,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 temp = (System.Int16)0;
                 // When wlen is already 3 or more the bound is negative, so no padding is written.
                 while (temp <= 3 - wlen - 1) {
-                    this.AppendChar(target, _execlocal.Visuelembase.Lq.ccw, outPos, GlobalContext);
+                    this.AppendChar(target, _execlocal.Visuelembase.Delimiters.Zero, outPos, GlobalContext);
                     temp++;
                 }
                 temp = (System.Int16)0;
@@ -172,10 +172,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             System.Int16 tempAnchor = (System.Int16)0;
             System.Int16 code = (System.Int16)0;
             code = (System.Int16)(this.GetCharCode(position.value, GlobalContext) & 255);
-            if (code == _execlocal.Visuelembase.Lq.cdo) {
+            if (code == _execlocal.Visuelembase.Delimiters.CloseBracket) {
                 // The position.value < TextLength test keeps a cdo in the last slot from counting
                 // as quoted, because GetCharCode returns 0 past that point.
-                if (position.value < this.TextLength && this.GetCharCode((System.Int16)(position.value - 1), GlobalContext) == _execlocal.Visuelembase.Lq.cck && this.GetCharCode((System.Int16)(position.value + 1), GlobalContext) == _execlocal.Visuelembase.Lq.cck) {
+                if (position.value < this.TextLength && this.GetCharCode((System.Int16)(position.value - 1), GlobalContext) == _execlocal.Visuelembase.Delimiters.Quote && this.GetCharCode((System.Int16)(position.value + 1), GlobalContext) == _execlocal.Visuelembase.Delimiters.Quote) {
                     this.AppendChar(target, code, outPos, GlobalContext);
                 } else {
                     // Steps past the closing cdo so that BuildText copies the remaining text from
@@ -183,8 +183,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     position.value = (System.Int16)(position.value + 1);
                     done.value = true;
                 }
-            } else if (code == _execlocal.Visuelembase.Lq.cck) {
-                if (this.GetCharCode((System.Int16)(position.value + 1), GlobalContext) == _execlocal.Visuelembase.Lq.cck) {
+            } else if (code == _execlocal.Visuelembase.Delimiters.Quote) {
+                if (this.GetCharCode((System.Int16)(position.value + 1), GlobalContext) == _execlocal.Visuelembase.Delimiters.Quote) {
                     position.value = (System.Int16)(position.value + 1);
                     this.AppendChar(target, code, outPos, GlobalContext);
                 } else {
@@ -192,7 +192,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     tempAnchor = position.value;
                     // A literal run without a closing cck ends at the first 0, which GetCharCode
                     // also returns past TextLength.
-                    while (this.GetCharCode(position.value, GlobalContext) != 0 && !(this.GetCharCode(position.value, GlobalContext) == _execlocal.Visuelembase.Lq.cck)) {
+                    while (this.GetCharCode(position.value, GlobalContext) != 0 && !(this.GetCharCode(position.value, GlobalContext) == _execlocal.Visuelembase.Delimiters.Quote)) {
                         position.value = (System.Int16)(position.value + 1);
                     }
                     this.CopyChars(this.TextBuffer, target, (System.Int16)(position.value - tempAnchor), tempAnchor, outPos, GlobalContext);
@@ -217,7 +217,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             __GlobalContext _execlocal = (__GlobalContext)GlobalContext;
             SysTimeDateValue t = new SysTimeDateValue(GlobalContext);
             this.TextBuffer = source;
-            if ((this.TextBuffer != _execlocal.Visuelembase.E.yd) && ((object)timeValue != _execlocal.Visuelembase.E.yd)) {
+            if ((this.TextBuffer != _execlocal.Visuelembase.Elements.Null) && ((object)timeValue != _execlocal.Visuelembase.Elements.Null)) {
                 this.TextLength = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Visuelembase.Bs(this.TextBuffer, GlobalContext));
                 t = timeValue.ToDateParts(GlobalContext);
                 this.Clock.Year = t.Year & 65535;
@@ -244,10 +244,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
         public virtual System.Boolean AppendChar(System.Char[] target, System.Int16 charCode, ShortWrapper position, IGlobalContext GlobalContext) {
             __GlobalContext _execlocal = (__GlobalContext)GlobalContext;
             System.Boolean RetVal = default(System.Boolean);
-            if (target == _execlocal.Visuelembase.E.yd) {
+            if (target == _execlocal.Visuelembase.Elements.Null) {
                 return RetVal;
             }
-            if (position.value + 1 > PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(_execlocal.Visuelembase.E.ye)) {
+            if (position.value + 1 > PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(_execlocal.Visuelembase.Elements.ye)) {
                 return RetVal;
             }
             {
@@ -267,7 +267,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
         public virtual void Initialize(System.Char[] source, IGlobalContext GlobalContext) {
             __GlobalContext _execlocal = (__GlobalContext)GlobalContext;
             this.TextBuffer = source;
-            if (this.TextBuffer != _execlocal.Visuelembase.E.yd) {
+            if (this.TextBuffer != _execlocal.Visuelembase.Elements.Null) {
                 this.TextLength = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Visuelembase.Bs(this.TextBuffer, GlobalContext));
                 PELTELOR.ElreVia.IntegratedVisu.__Generated.systimertc.SystemTimeDate TMP0;
                 TMP0 = this.Clock;
@@ -305,7 +305,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 }
             } else if (width == 2) {
                 if (wlen == 1) {
-                    this.AppendChar(target, _execlocal.Visuelembase.Lq.ccw, outPos, GlobalContext);
+                    this.AppendChar(target, _execlocal.Visuelembase.Delimiters.Zero, outPos, GlobalContext);
                 }
                 temp = (System.Int16)0;
                 while (temp <= wlen - 1) {
@@ -333,7 +333,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             System.Int16 temp = (System.Int16)0;
             anchor = position.value;
             position.value = (System.Int16)(position.value + 1);
-            while (this.GetCharCode(position.value, GlobalContext) == _execlocal.Visuelembase.Lq.ccx) {
+            while (this.GetCharCode(position.value, GlobalContext) == _execlocal.Visuelembase.Delimiters.LowerD) {
                 width++;
                 position.value = (System.Int16)(position.value + 1);
             }
@@ -348,7 +348,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 }
             } else if (width == 2) {
                 if (wlen == 1) {
-                    this.AppendChar(target, _execlocal.Visuelembase.Lq.ccw, outPos, GlobalContext);
+                    this.AppendChar(target, _execlocal.Visuelembase.Delimiters.Zero, outPos, GlobalContext);
                 }
                 temp = (System.Int16)0;
                 while (temp <= wlen - 1) {
@@ -422,7 +422,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             System.Int16 temp = (System.Int16)0;
             anchor = position.value;
             position.value = (System.Int16)(position.value + 1);
-            while (this.GetCharCode(position.value, GlobalContext) == (twelveHour ? _execlocal.Visuelembase.Lq.cdb : _execlocal.Visuelembase.Lq.ccr)) {
+            while (this.GetCharCode(position.value, GlobalContext) == (twelveHour ? _execlocal.Visuelembase.Delimiters.LowerH : _execlocal.Visuelembase.Delimiters.UpperH)) {
                 width++;
                 position.value = (System.Int16)(position.value + 1);
             }
@@ -443,7 +443,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 }
             } else if (width == 2) {
                 if (wlen == 1) {
-                    this.AppendChar(target, _execlocal.Visuelembase.Lq.ccw, outPos, GlobalContext);
+                    this.AppendChar(target, _execlocal.Visuelembase.Delimiters.Zero, outPos, GlobalContext);
                 }
                 temp = (System.Int16)0;
                 while (temp <= wlen - 1) {
@@ -468,7 +468,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
         public virtual System.Int16 GetCharCode(System.Int16 index, IGlobalContext GlobalContext) {
             __GlobalContext _execlocal = (__GlobalContext)GlobalContext;
             System.Int16 RetVal = default(System.Int16);
-            if (this.TextBuffer == _execlocal.Visuelembase.E.yd) {
+            if (this.TextBuffer == _execlocal.Visuelembase.Elements.Null) {
                 return RetVal;
             }
             if (index > this.TextLength) {
@@ -494,7 +494,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             System.Int16 wlen = (System.Int16)0;
             System.Int16 llen = (System.Int16)0;
             wlen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.bzu(text.value, GlobalContext));
-            translated = _execlocal.Visuelembase.dsc(_execlocal.Visuelembase.Ct.zp.value, text.value, GlobalContext);
+            translated = _execlocal.Visuelembase.dsc(_execlocal.Visuelembase.Clients.SystemName.value, text.value, GlobalContext);
             llen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Visuelembase.Bs(translated, GlobalContext));
             if (llen > 0) {
                 this.CopyChars(translated, dest, llen, (System.Int16)0, position, GlobalContext);
@@ -522,16 +522,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             System.Int16 tempFormatLength = (System.Int16)0;
             System.Boolean inFormat = default(System.Boolean);
             System.Char[] tempValue = default(System.Char[]);
-            if (this.TextBuffer == _execlocal.Visuelembase.E.yd) {
+            if (this.TextBuffer == _execlocal.Visuelembase.Elements.Null) {
                 return RetVal;
             }
-            tempValue = _execlocal.Visuelembase.Ct.zt;
+            tempValue = _execlocal.Visuelembase.Clients.ScratchChars;
             // GetCharCode returns 0 past TextLength, so 0 acts as the end mark even when
             // TextBuffer has no terminator.
             z = (System.Int16)(this.GetCharCode(pos.value, GlobalContext) & 255);
             while (z != 0) {
                 if (!inFormat) {
-                    if (z == _execlocal.Visuelembase.Lq.ccj) {
+                    if (z == _execlocal.Visuelembase.Delimiters.Percent) {
                         z = (System.Int16)(this.GetCharCode((System.Int16)(pos.value + 1), GlobalContext) & 255);
                         // A ccj in the last slot cannot start a pattern, so the text is returned
                         // unchanged.
@@ -542,9 +542,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         // A doubled ccj is skipped as a pair and never opens a pattern. Both
                         // characters stay in TextBuffer and are copied with the prefix if a
                         // pattern opens later.
-                        if (z == _execlocal.Visuelembase.Lq.ccj) {
+                        if (z == _execlocal.Visuelembase.Delimiters.Percent) {
                             pos.value++;
-                        } else if (z == _execlocal.Visuelembase.Lq.cdj) {
+                        } else if (z == _execlocal.Visuelembase.Delimiters.LowerT) {
                             z = (System.Int16)(this.GetCharCode((System.Int16)(pos.value + 2), GlobalContext) & 255);
                             if (z == 0) {
                                 RetVal = this.TextBuffer;
@@ -553,7 +553,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                             // At this point pos still points at the ccj. After the jump by two it
                             // points at cdn, and the prefix length pos - 2 is exactly the text
                             // before the ccj.
-                            if (z == _execlocal.Visuelembase.Lq.cdn) {
+                            if (z == _execlocal.Visuelembase.Delimiters.OpenBracket) {
                                 pos.value = (System.Int16)(pos.value + 2);
                                 // formatStart is the first field character. The check at the end
                                 // compares against it to detect a pattern that closed with nothing
@@ -568,51 +568,51 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     // Every Append* handler leaves pos on the last character it used. The pos++ at
                     // the bottom of the loop then moves to the next code.
                     z = (System.Int16)(this.GetCharCode(pos.value, GlobalContext) & 255);
-                    if (z == _execlocal.Visuelembase.Lq.ccx) {
+                    if (z == _execlocal.Visuelembase.Delimiters.LowerD) {
                         this.AppendDayOfWeek(tempValue, pos, outPos, GlobalContext);
-                    } else if (z == _execlocal.Visuelembase.Lq.cdd) {
+                    } else if (z == _execlocal.Visuelembase.Delimiters.LowerJ) {
                         this.AppendDateField(tempValue, pos, outPos, GlobalContext);
-                    } else if (z == _execlocal.Visuelembase.Lq.ccs) {
+                    } else if (z == _execlocal.Visuelembase.Delimiters.UpperM) {
                         this.AppendMonthName(tempValue, pos, outPos, GlobalContext);
-                    } else if (z == _execlocal.Visuelembase.Lq.cdm) {
+                    } else if (z == _execlocal.Visuelembase.Delimiters.LowerY) {
                         this.AppendDayField(tempValue, pos, outPos, GlobalContext);
-                    } else if (z == _execlocal.Visuelembase.Lq.cda) {
-                    } else if (z == _execlocal.Visuelembase.Lq.cdb) {
+                    } else if (z == _execlocal.Visuelembase.Delimiters.LowerG) {
+                    } else if (z == _execlocal.Visuelembase.Delimiters.LowerH) {
                         this.AppendHourField(tempValue, true, pos, outPos, GlobalContext);
-                    } else if (z == _execlocal.Visuelembase.Lq.ccr) {
+                    } else if (z == _execlocal.Visuelembase.Delimiters.UpperH) {
                         this.AppendHourField(tempValue, false, pos, outPos, GlobalContext);
-                    } else if (z == _execlocal.Visuelembase.Lq.cde) {
+                    } else if (z == _execlocal.Visuelembase.Delimiters.LowerM) {
                         // A cde followed directly by cdi selects milliseconds, and any other cde
                         // run selects minutes. In the millisecond case AppendNumber counts only
                         // the cde run, so the extra pos++ steps over the cdi as well.
                         tempFormatLength = (System.Int16)(this.GetCharCode((System.Int16)(pos.value + 1), GlobalContext) & 255);
-                        if (tempFormatLength == _execlocal.Visuelembase.Lq.cdi) {
+                        if (tempFormatLength == _execlocal.Visuelembase.Delimiters.LowerS) {
                             this.AppendNumber(tempValue, this.Clock.Millisecond, z, pos, outPos, GlobalContext);
                             pos.value++;
                         } else {
                             this.AppendNumber(tempValue, this.Clock.Minute, z, pos, outPos, GlobalContext);
                         }
-                    } else if (z == _execlocal.Visuelembase.Lq.cdk) {
+                    } else if (z == _execlocal.Visuelembase.Delimiters.LowerU) {
                         // A cdk is only expanded when cdi follows it. Without the cdi nothing is
                         // written, and the loop moves on by one character.
                         tempFormatLength = (System.Int16)(this.GetCharCode((System.Int16)(pos.value + 1), GlobalContext) & 255);
-                        if (tempFormatLength == _execlocal.Visuelembase.Lq.cdi) {
+                        if (tempFormatLength == _execlocal.Visuelembase.Delimiters.LowerS) {
                             // Hours holds the Microsecond part stored by Initialize2, not the
                             // clock hour.
                             this.AppendNumber(tempValue, this.Hours, z, pos, outPos, GlobalContext);
                             pos.value++;
                         }
-                    } else if (z == _execlocal.Visuelembase.Lq.cdf) {
+                    } else if (z == _execlocal.Visuelembase.Delimiters.LowerN) {
                         tempFormatLength = (System.Int16)(this.GetCharCode((System.Int16)(pos.value + 1), GlobalContext) & 255);
-                        if (tempFormatLength == _execlocal.Visuelembase.Lq.cdi) {
+                        if (tempFormatLength == _execlocal.Visuelembase.Delimiters.LowerS) {
                             // Minutes holds the Nanosecond part stored by Initialize2, not the
                             // clock minute.
                             this.AppendNumber(tempValue, this.Minutes, z, pos, outPos, GlobalContext);
                             pos.value++;
                         }
-                    } else if (z == _execlocal.Visuelembase.Lq.cdi) {
+                    } else if (z == _execlocal.Visuelembase.Delimiters.LowerS) {
                         this.AppendNumber(tempValue, this.Clock.Second, z, pos, outPos, GlobalContext);
-                    } else if (z == _execlocal.Visuelembase.Lq.cdj) {
+                    } else if (z == _execlocal.Visuelembase.Delimiters.LowerT) {
                         this.AppendAmPm(tempValue, pos, outPos, GlobalContext);
                     } else {
                         this.AppendFormatCode(tempValue, pos, outPos, done, GlobalContext);
@@ -622,10 +622,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         // opener characters are written back so that the label shows them
                         // literally instead of an empty field.
                         if (pos.value <= formatStart + 1) {
-                            this.AppendChar(tempValue, _execlocal.Visuelembase.Lq.ccj, outPos, GlobalContext);
-                            this.AppendChar(tempValue, _execlocal.Visuelembase.Lq.cdj, outPos, GlobalContext);
-                            this.AppendChar(tempValue, _execlocal.Visuelembase.Lq.cdn, outPos, GlobalContext);
-                            this.AppendChar(tempValue, _execlocal.Visuelembase.Lq.cdo, outPos, GlobalContext);
+                            this.AppendChar(tempValue, _execlocal.Visuelembase.Delimiters.Percent, outPos, GlobalContext);
+                            this.AppendChar(tempValue, _execlocal.Visuelembase.Delimiters.LowerT, outPos, GlobalContext);
+                            this.AppendChar(tempValue, _execlocal.Visuelembase.Delimiters.OpenBracket, outPos, GlobalContext);
+                            this.AppendChar(tempValue, _execlocal.Visuelembase.Delimiters.CloseBracket, outPos, GlobalContext);
                         }
                         // Copies the rest of the label after the closing character. Because the
                         // function returns here, only the first pattern in a label is expanded.
@@ -653,7 +653,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             __GlobalContext _execlocal = (__GlobalContext)GlobalContext;
             System.Boolean RetVal = default(System.Boolean);
             System.Int16 i = (System.Int16)0;
-            if (source == _execlocal.Visuelembase.E.yd || dest == _execlocal.Visuelembase.E.yd) {
+            if (source == _execlocal.Visuelembase.Elements.Null || dest == _execlocal.Visuelembase.Elements.Null) {
                 return RetVal;
             }
             if (length <= 0) {
@@ -661,7 +661,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             }
             // The + 1 reserves the slot for the terminator written after the loop. For example,
             // with position 10 and length 5, slots 10–14 hold the text and slot 15 holds the 0.
-            if (position.value + length + 1 > PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(_execlocal.Visuelembase.E.ye)) {
+            if (position.value + length + 1 > PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(_execlocal.Visuelembase.Elements.ye)) {
                 return RetVal;
             }
             i = (System.Int16)0;
@@ -689,7 +689,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             System.Int16 temp = (System.Int16)0;
             anchor = position.value;
             position.value = (System.Int16)(position.value + 1);
-            while (this.GetCharCode(position.value, GlobalContext) == _execlocal.Visuelembase.Lq.ccs) {
+            while (this.GetCharCode(position.value, GlobalContext) == _execlocal.Visuelembase.Delimiters.UpperM) {
                 width++;
                 position.value = (System.Int16)(position.value + 1);
             }
@@ -704,7 +704,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 }
             } else if (width == 2) {
                 if (wlen == 1) {
-                    this.AppendChar(target, _execlocal.Visuelembase.Lq.ccw, outPos, GlobalContext);
+                    this.AppendChar(target, _execlocal.Visuelembase.Delimiters.Zero, outPos, GlobalContext);
                 }
                 temp = (System.Int16)0;
                 while (temp <= wlen - 1) {
@@ -780,7 +780,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             System.Int16 width = (System.Int16)1;
             anchor = position.value;
             position.value = (System.Int16)(position.value + 1);
-            while (this.GetCharCode(position.value, GlobalContext) == _execlocal.Visuelembase.Lq.cdj) {
+            while (this.GetCharCode(position.value, GlobalContext) == _execlocal.Visuelembase.Delimiters.LowerT) {
                 width++;
                 position.value = (System.Int16)(position.value + 1);
             }
@@ -788,17 +788,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             if (width == 1) {
                 // Integer division: Hour / 12 is 0 exactly for hours 0 to 11.
                 if (this.Clock.Hour / 12 == 0) {
-                    this.AppendChar(target, _execlocal.Visuelembase.Lq.cco, outPos, GlobalContext);
+                    this.AppendChar(target, _execlocal.Visuelembase.Delimiters.UpperA, outPos, GlobalContext);
                 } else {
-                    this.AppendChar(target, _execlocal.Visuelembase.Lq.cct, outPos, GlobalContext);
+                    this.AppendChar(target, _execlocal.Visuelembase.Delimiters.UpperP, outPos, GlobalContext);
                 }
             } else if (width == 2) {
                 if (this.Clock.Hour / 12 == 0) {
-                    this.AppendChar(target, _execlocal.Visuelembase.Lq.cco, outPos, GlobalContext);
-                    this.AppendChar(target, _execlocal.Visuelembase.Lq.ccs, outPos, GlobalContext);
+                    this.AppendChar(target, _execlocal.Visuelembase.Delimiters.UpperA, outPos, GlobalContext);
+                    this.AppendChar(target, _execlocal.Visuelembase.Delimiters.UpperM, outPos, GlobalContext);
                 } else {
-                    this.AppendChar(target, _execlocal.Visuelembase.Lq.cct, outPos, GlobalContext);
-                    this.AppendChar(target, _execlocal.Visuelembase.Lq.ccs, outPos, GlobalContext);
+                    this.AppendChar(target, _execlocal.Visuelembase.Delimiters.UpperP, outPos, GlobalContext);
+                    this.AppendChar(target, _execlocal.Visuelembase.Delimiters.UpperM, outPos, GlobalContext);
                 }
             } else {
                 this.CopyChars(this.TextBuffer, target, width, anchor, outPos, GlobalContext);

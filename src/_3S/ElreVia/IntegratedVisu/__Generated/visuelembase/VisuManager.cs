@@ -76,11 +76,11 @@ public class VisuManager
         UpdateInitState(GlobalContext);
         if (NeedsInit)
         {
-            __globData.Visuelembase.Ly.cwz.__MOVE(__globData.Visuelembase.Ct.bz.GetStringValue(__globData.Visuelembase.Kd.bty.GetString(), __globData.Visuelembase.Kd.buh.GetString(), GlobalContext));
-            __globData.Visuelembase.Ly.cxb.__MOVE(__globData.Visuelembase.Ly.cwz);
-            __globData.Stringutils.cxc(__globData.Visuelembase.Ly.cxb.value, GlobalContext);
-            __globData.Visuelembase.Ly.cfj = __globData.Visuelembase.Ct.bz.GetBoolValue(__globData.Visuelembase.Kd.bun.GetString(), false, GlobalContext);
-            __globData.Visuelembase.Oz.Handler.OnUpdate(GlobalContext);
+            __globData.Visuelembase.Layers.cwz.__MOVE(__globData.Visuelembase.Clients.SettingsManager.GetStringValue(__globData.Visuelembase.Display.bty.GetString(), __globData.Visuelembase.Display.buh.GetString(), GlobalContext));
+            __globData.Visuelembase.Layers.cxb.__MOVE(__globData.Visuelembase.Layers.cwz);
+            __globData.Stringutils.cxc(__globData.Visuelembase.Layers.cxb.value, GlobalContext);
+            __globData.Visuelembase.Layers.cfj = __globData.Visuelembase.Clients.SettingsManager.GetBoolValue(__globData.Visuelembase.Display.bun.GetString(), false, GlobalContext);
+            __globData.Visuelembase.Context2.Handler.OnUpdate(GlobalContext);
             // NeedsInit is cleared before InitializeVisu runs, so a failed initialization is not
             // retried unless cva requests it again. InitializeVisu sets Stopped in that case
             // instead.
@@ -89,7 +89,7 @@ public class VisuManager
         }
         if (!Stopped)
         {
-            __globData.Visuelembase.Ly.cva.alb(GlobalContext);
+            __globData.Visuelembase.Layers.cva.alb(GlobalContext);
             BoolWrapper stopped = new BoolWrapper(false);
             // The dispatcher can stop the visu. Once Stopped is true, no further cycle body runs,
             // even if reinit happens later.
@@ -108,10 +108,10 @@ public class VisuManager
     public virtual void ProcessClients(IGlobalContext GlobalContext)
     {
         __GlobalContext __globData = (__GlobalContext) GlobalContext;
-        ((IClientManager) __globData.Visuelembase.Ct.aae).BeginIteration(GlobalContext);
-        CurrentClient = (ClientData2) ((IClientManager) __globData.Visuelembase.Ct.aae).GetNextClient(GlobalContext);
+        ((IClientManager) __globData.Visuelembase.Clients.ClientManager).BeginIteration(GlobalContext);
+        CurrentClient = (ClientData2) ((IClientManager) __globData.Visuelembase.Clients.ClientManager).GetNextClient(GlobalContext);
         AnyClients = false;
-        while (!(CurrentClient == __globData.Visuelembase.E.yd))
+        while (!(CurrentClient == __globData.Visuelembase.Elements.Null))
         {
             ClientHandled = false;
             AnyClients = true;
@@ -128,7 +128,7 @@ public class VisuManager
             {
                 if (CurrentClientId != -1)
                 {
-                    if (ClientToProcess != __globData.Visuelembase.E.yd)
+                    if (ClientToProcess != __globData.Visuelembase.Elements.Null)
                     {
                         ClientLocked = false;
                         cmpvisuhandler.VisuEvent lockEvent = ClientInfo;
@@ -138,12 +138,12 @@ public class VisuManager
                         ClientData2 lockClient = ClientToProcess;
                         __globData.Visuelembase.czm(lockEvent,locked,lockClient,GlobalContext);
                         ClientLocked = locked.value;
-                        CurrentVisu = __globData.Visuelembase.Ct.aab.ael(ClientToProcess,GlobalContext);
-                        if (CurrentVisu != __globData.Visuelembase.E.yd)
+                        CurrentVisu = __globData.Visuelembase.Clients.ActiveStore.ael(ClientToProcess,GlobalContext);
+                        if (CurrentVisu != __globData.Visuelembase.Elements.Null)
                         {
                             if (__globData.Visuelembase.czw(CurrentVisu,ClientToProcess,ClientInfo,GlobalContext))
                             {
-                                __globData.Visuelembase.Ly.czi.ReleaseCurrent(GlobalContext);
+                                __globData.Visuelembase.Layers.czi.ReleaseCurrent(GlobalContext);
                                 ClientHandled = true;
                             }
                             else
@@ -151,11 +151,11 @@ public class VisuManager
                                 // Flag value 4 equals VisuFlags.Locked.
                                 if (__globData.Visuelembase.dbe(ClientToProcess.Flags,4,GlobalContext))
                                 {
-                                    if (ClientInfo.Kind == __globData.Cmpvisuhandler.Fd.akr)
+                                    if (ClientInfo.Kind == __globData.Cmpvisuhandler.HandlerConstants.akr)
                                     {
                                         __globData.Visuelembase.dav(ClientToProcess,ClientInfo,GlobalContext);
                                     }
-                                    __globData.Visuelembase.Ly.czi.ReleaseCurrent(GlobalContext);
+                                    __globData.Visuelembase.Layers.czi.ReleaseCurrent(GlobalContext);
                                 }
                                 else
                                 {
@@ -189,16 +189,16 @@ public class VisuManager
                 else
                 {
                     HandleInvalidClient(GlobalContext);
-                    __globData.Visuelembase.Ly.czi.ReleaseCurrent(GlobalContext);
+                    __globData.Visuelembase.Layers.czi.ReleaseCurrent(GlobalContext);
                 }
             }
             // A client whose event was not consumed still gets its regular screen update, with no
             // event and no lock.
             if (!ClientHandled)
             {
-                CurrentClientId = ((IClientManager) __globData.Visuelembase.Ct.aae).getClientId((IVisuStructClientData) CurrentClient,GlobalContext);
-                CurrentVisu = __globData.Visuelembase.Ct.aab.ael(CurrentClient,GlobalContext);
-                if (CurrentVisu != __globData.Visuelembase.E.yd)
+                CurrentClientId = ((IClientManager) __globData.Visuelembase.Clients.ClientManager).getClientId((IVisuStructClientData) CurrentClient,GlobalContext);
+                CurrentVisu = __globData.Visuelembase.Clients.ActiveStore.ael(CurrentClient,GlobalContext);
+                if (CurrentVisu != __globData.Visuelembase.Elements.Null)
                 {
                     __globData.Visuelembase.dbg(CurrentVisu,CurrentClient,null,__globData.Visuelembase.des(CurrentClient,GlobalContext),false,GlobalContext);
                 }
@@ -212,7 +212,7 @@ public class VisuManager
             }
             // The next client is fetched at the end of the loop, so a client skipped above is
             // still advanced past and the loop cannot stall on it.
-            CurrentClient = (ClientData2) ((IClientManager) __globData.Visuelembase.Ct.aae).GetNextClient(GlobalContext);
+            CurrentClient = (ClientData2) ((IClientManager) __globData.Visuelembase.Clients.ClientManager).GetNextClient(GlobalContext);
         }
         if (!AnyClients)
         {
@@ -223,19 +223,19 @@ public class VisuManager
     {
         __GlobalContext __globData = (__GlobalContext) GlobalContext;
         cmpvisuhandler.VisuEvent currentEvent = ClientInfo;
-        __globData.Visuelembase.Ly.czi.GetCurrent(currentEvent,GlobalContext);
+        __globData.Visuelembase.Layers.czi.GetCurrent(currentEvent,GlobalContext);
         // Only events of kind Fd.aog are handled here. Any other kind leaves ClientHandled
         // unchanged and the event is not released.
-        if (ClientInfo.Kind == __globData.Cmpvisuhandler.Fd.aog)
+        if (ClientInfo.Kind == __globData.Cmpvisuhandler.HandlerConstants.aog)
         {
             ClientHandled = true;
-            if (ClientInfo.Time == __globData.Cmpvisuhandler.Fd.aoh)
+            if (ClientInfo.Time == __globData.Cmpvisuhandler.HandlerConstants.aoh)
             {
                 State.Pending = true;
             }
             else
             {
-                if (ClientInfo.Time == __globData.Cmpvisuhandler.Fd.aoi)
+                if (ClientInfo.Time == __globData.Cmpvisuhandler.HandlerConstants.aoi)
                 {
                     OnDisconnect(GlobalContext);
                 }
@@ -244,7 +244,7 @@ public class VisuManager
             {
                 // With clients present the caller releases the event, so it is released here only
                 // when no client exists.
-                __globData.Visuelembase.Ly.czi.ReleaseCurrent(GlobalContext);
+                __globData.Visuelembase.Layers.czi.ReleaseCurrent(GlobalContext);
             }
         }
     }
@@ -253,7 +253,7 @@ public class VisuManager
         __GlobalContext __globData = (__GlobalContext) GlobalContext;
         // Without settings (bz equals the sentinel), the visu stops for good and nothing else is
         // prepared.
-        if (__globData.Visuelembase.Ct.bz == __globData.Visuelembase.E.yd)
+        if (__globData.Visuelembase.Clients.SettingsManager == __globData.Visuelembase.Elements.Null)
         {
             Stopped = true;
             __globData.Visuelembase.Gb(
@@ -262,14 +262,14 @@ public class VisuManager
         }
         else
         {
-            __globData.Visuelembase.Ly.dew.dev(GlobalContext);
-            __globData.Visuelembase.Qi.Initialize(GlobalContext);
-            __globData.Visuelembase.Ct.aab = __globData.Visuelembase.Ct.aaa;
-            __globData.Visuelembase.Ct.aqj.Initialize(__globData.Visuelembase.Ly.cuy,GlobalContext);
-            ElementCount = __globData.Visuelembase.Ct.aab.aeh(GlobalContext);
+            __globData.Visuelembase.Layers.dew.dev(GlobalContext);
+            __globData.Visuelembase.ElementContainer.Initialize(GlobalContext);
+            __globData.Visuelembase.Clients.ActiveStore = __globData.Visuelembase.Clients.RecordStore;
+            __globData.Visuelembase.Clients.aqj.Initialize(__globData.Visuelembase.Layers.cuy,GlobalContext);
+            ElementCount = __globData.Visuelembase.Clients.ActiveStore.aeh(GlobalContext);
             // The count from aeh is overwritten by the number that aej actually filled into
             // VisualElements.
-            ElementCount = __globData.Visuelembase.Ct.aab.aej(VisualElements,__globData.Visuelembase.Cu.aaf,GlobalContext);
+            ElementCount = __globData.Visuelembase.Clients.ActiveStore.aej(VisualElements,__globData.Visuelembase.Cu.aaf,GlobalContext);
             LoopIndex = 0;
             // Every element is initialized before any static state is set, so SetStaticState can
             // rely on all elements being initialized.
@@ -282,7 +282,7 @@ public class VisuManager
             {
                 VisualElements[LoopIndex].SetStaticState(GlobalContext);
             }
-            DialogHandler = __globData.Visuelembase.Ct.aab.aeg(GlobalContext);
+            DialogHandler = __globData.Visuelembase.Clients.ActiveStore.aeg(GlobalContext);
             DialogHandler.Initialize(GlobalContext);
             DialogCount = DialogHandler.GetDialogCount(GlobalContext);
             // As with the elements, the count from FindDialogIndex replaces the one from
@@ -299,11 +299,11 @@ public class VisuManager
                 Dialogs[LoopIndex].SetStaticState(GlobalContext);
             }
             __globData.Visuelembase.dnw(GlobalContext);
-            __globData.Visuelembase.Ct.aad.bqa(GlobalContext);
-            __globData.Visuelembase.Ly.cva.Initialize(GlobalContext);
-            __globData.Visuelembase.Ct.zn = 2;
-            __globData.Visuelembase.Ct.zm = true;
-            __globData.Visuelembase.Ct.zq = __globData.Visuelembase.Ct.zr.value;
+            __globData.Visuelembase.Clients.aad.bqa(GlobalContext);
+            __globData.Visuelembase.Layers.cva.Initialize(GlobalContext);
+            __globData.Visuelembase.Clients.StatusCode = 2;
+            __globData.Visuelembase.Clients.IsLoaded = true;
+            __globData.Visuelembase.Clients.NameChars = __globData.Visuelembase.Clients.ScratchText.value;
         }
     }
     public virtual void OnDisconnect(IGlobalContext GlobalContext)
@@ -320,7 +320,7 @@ public class VisuManager
     {
         __GlobalContext __globData = (__GlobalContext) GlobalContext;
         CycleCounter++;
-        if (CycleCounter == __globData.Visuelembase.Ly.cuw)
+        if (CycleCounter == __globData.Visuelembase.Layers.cuw)
         {
             CycleCounter = 0;
             __globData.Visuelembase.doc(GlobalContext);
@@ -331,20 +331,20 @@ public class VisuManager
         __GlobalContext __globData = (__GlobalContext) GlobalContext;
         // The sync only runs when the setting named by btz is enabled. bui is the default when the
         // setting is absent.
-        if (__globData.Visuelembase.Ct.bz.GetBoolValue(__globData.Visuelembase.Kd.btz.GetString(),__globData.Visuelembase.Kd.bui,GlobalContext))
+        if (__globData.Visuelembase.Clients.SettingsManager.GetBoolValue(__globData.Visuelembase.Display.btz.GetString(),__globData.Visuelembase.Display.bui,GlobalContext))
         {
-            if (__globData.Visuelembase.Ct.aaa.dno(GlobalContext))
+            if (__globData.Visuelembase.Clients.RecordStore.dno(GlobalContext))
             {
-                __globData.Visuelembase.Ct.bdy.__MOVE(__globData.Visuelembase.Ct.aaa.dnn(GlobalContext));
-                __globData.Visuelembase.Ct.bdz.__MOVE(__globData.Visuelembase.Ct.aaa.dnr(GlobalContext));
+                __globData.Visuelembase.Clients.TitleText.__MOVE(__globData.Visuelembase.Clients.RecordStore.dnn(GlobalContext));
+                __globData.Visuelembase.Clients.LabelText.__MOVE(__globData.Visuelembase.Clients.RecordStore.dnr(GlobalContext));
             }
             else
             {
-                __globData.Visuelembase.Ct.aab.aee(31,__globData.Visuelembase.Ct.bdy,GlobalContext);
+                __globData.Visuelembase.Clients.ActiveStore.aee(31,__globData.Visuelembase.Clients.TitleText,GlobalContext);
             }
             // Clears the flag read by dno, so the same change is not picked up again on the next
             // cycle.
-            __globData.Visuelembase.Ct.aaa.dnv(false,GlobalContext);
+            __globData.Visuelembase.Clients.RecordStore.dnv(false,GlobalContext);
         }
     }
     public virtual void UpdateInitState(IGlobalContext GlobalContext)
@@ -354,15 +354,15 @@ public class VisuManager
         // then is not treated as a second reinit.
         if (NeedsInit)
         {
-            __globData.Visuelembase.Ly.cva.cvh(false,GlobalContext);
+            __globData.Visuelembase.Layers.cva.cvh(false,GlobalContext);
         }
         else
         {
-            if (__globData.Visuelembase.Ly.cva.cvi(GlobalContext))
+            if (__globData.Visuelembase.Layers.cva.cvi(GlobalContext))
             {
                 NeedsInit = true;
                 OnReinitialize(GlobalContext);
-                __globData.Visuelembase.Ly.cva.cvh(false,GlobalContext);
+                __globData.Visuelembase.Layers.cva.cvh(false,GlobalContext);
             }
         }
     }

@@ -68,9 +68,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			short index = default(short);
 			// The search covers the indices 0 through Ph.cxz inclusive, and Slots is created with
 			// 11 entries; Ph.cxz must stay below 11 or the indexing throws.
-			for (index = 0; index <= __globalContext.Visuelembase.Ph.cxz; index++)
+			for (index = 0; index <= __globalContext.Visuelembase.Constants2.cxz; index++)
 			{
-				if ((this.Slots[index] != __globalContext.Visuelembase.E.yd))
+				if ((this.Slots[index] != __globalContext.Visuelembase.Elements.Null))
 				{
 					if (this.Slots[index].GetName(GlobalContext).Equals((object)name))
 					{
@@ -83,7 +83,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			}
 			// No slot matched the name. The result is the same Ph.cyb code that ExecuteByTag uses
 			// for a bad tag.
-			return (__globalContext.Visuelembase.Ph.cyb & 4294967295L);
+			return (__globalContext.Visuelembase.Constants2.cyb & 4294967295L);
 		}
 		public virtual long ExecuteByTag (short tag, PELTELOR.ElreVia.VisuGenerated.IVisu_InternCommandParameters parameters, IGlobalContext GlobalContext)
 		{
@@ -94,13 +94,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			// still index past its end.
 			if (((tag < 0) || (tag >= this.CommandCount)))
 			{
-				return (__globalContext.Visuelembase.Ph.cyb & 4294967295L);
+				return (__globalContext.Visuelembase.Constants2.cyb & 4294967295L);
 			}
 			// An empty entry inside the valid range is reported with the same code as an
 			// out-of-range tag.
-			if ((this.Commands[tag] == __globalContext.Visuelembase.E.yd))
+			if ((this.Commands[tag] == __globalContext.Visuelembase.Elements.Null))
 			{
-				return (__globalContext.Visuelembase.Ph.cyb & 4294967295L);
+				return (__globalContext.Visuelembase.Constants2.cyb & 4294967295L);
 			}
 			// Every result is masked to its low 32 bits, so callers get an unsigned 32-bit value
 			// carried in a long. For example, -1 comes back as 4294967295.
@@ -118,7 +118,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 		{ 
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 			short index = default(short);
-			for (index = 0; index <= __globalContext.Visuelembase.Ph.cxz; index++)
+			for (index = 0; index <= __globalContext.Visuelembase.Constants2.cxz; index++)
 			{
 				if ((this.Slots[index] == command))
 				{
@@ -126,17 +126,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 					return 0L;
 				}
 			}
-			return (__globalContext.Visuelembase.Ph.cyb & 4294967295L);
+			return (__globalContext.Visuelembase.Constants2.cyb & 4294967295L);
 		}
 		public virtual long RegisterCommand(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuCommand command, IGlobalContext GlobalContext)
 		{ 
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 			short index = default(short);
-			for (index = 0; index <= __globalContext.Visuelembase.Ph.cxz; index++)
+			for (index = 0; index <= __globalContext.Visuelembase.Constants2.cxz; index++)
 			{
 				// The loop takes the first free slot, so a command that is registered twice fills
 				// two slots. UnregisterCommand then clears only the first of them.
-				if ((this.Slots[index] == __globalContext.Visuelembase.E.yd))
+				if ((this.Slots[index] == __globalContext.Visuelembase.Elements.Null))
 				{
 					this.Slots[index] = command;
 					return 0L;
@@ -144,7 +144,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			}
 			// When no slot is free, the result is Ph.cyc, which is distinct from the Ph.cyb code
 			// that ExecuteCommand and UnregisterCommand return for "not found".
-			return (__globalContext.Visuelembase.Ph.cyc & 4294967295L);
+			return (__globalContext.Visuelembase.Constants2.cyc & 4294967295L);
 		}
 		public virtual void ReleaseResources(IGlobalContext GlobalContext)
 		{ 
@@ -196,19 +196,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString emptyText = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(1, "");
 			// A missing owner is checked first and reported as Ph.cye, because the comparison
 			// needs the owner's GlobalData.
-			if ((parameters.Owner == __globalContext.Visuelembase.E.yd))
+			if ((parameters.Owner == __globalContext.Visuelembase.Elements.Null))
 			{
-				return (__globalContext.Visuelembase.Ph.cye & 4294967295L);
+				return (__globalContext.Visuelembase.Constants2.cye & 4294967295L);
 			}
 			name = (string)parameters.Param1Object;
 			// A missing name is an error (Ph.cyf). A missing value is allowed: it is replaced by
 			// an empty text and the comparison still runs.
-			if ((name == __globalContext.Visuelembase.E.yd))
+			if ((name == __globalContext.Visuelembase.Elements.Null))
 			{
-				return (__globalContext.Visuelembase.Ph.cyf & 4294967295L);
+				return (__globalContext.Visuelembase.Constants2.cyf & 4294967295L);
 			}
 			value = (string)parameters.Param2Object;
-			if ((value == __globalContext.Visuelembase.E.yd))
+			if ((value == __globalContext.Visuelembase.Elements.Null))
 			{
 				value = emptyText.GetString();
 			}
@@ -216,9 +216,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			{
 				// Ph.cya means the comparison held, and Ph.cyd means it did not. ExecutorCommand
 				// treats only Ph.cya as success.
-				return (__globalContext.Visuelembase.Ph.cya & 4294967295L);
+				return (__globalContext.Visuelembase.Constants2.cya & 4294967295L);
 			}
-			return (__globalContext.Visuelembase.Ph.cyd & 4294967295L);
+			return (__globalContext.Visuelembase.Constants2.cyd & 4294967295L);
 		}
 	}
 }
@@ -418,7 +418,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			parameters = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters)parameters.__getDeepCopy(GlobalContext));
 			// The manager's result has been masked to 32 bits, so Ph.cya must be a non-negative
 			// value for this equality check ever to succeed.
-			return (__globalContext.Visuelembase.Ly.cfl.ExecuteByTag(__globalContext.Visuelembase.Ph.cyw, ((PELTELOR.ElreVia.VisuGenerated.IVisu_InternCommandParameters)parameters), GlobalContext) == __globalContext.Visuelembase.Ph.cya);
+			return (__globalContext.Visuelembase.Layers.cfl.ExecuteByTag(__globalContext.Visuelembase.Constants2.cyw, ((PELTELOR.ElreVia.VisuGenerated.IVisu_InternCommandParameters)parameters), GlobalContext) == __globalContext.Visuelembase.Constants2.cya);
 		}
 	}
 }
@@ -571,7 +571,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 		{ 
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 			parameters = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters)parameters.__getDeepCopy(GlobalContext));
-			return (__globalContext.Visuelembase.Ly.cfl.ExecuteByTag(__globalContext.Visuelembase.Ph.cyx, ((PELTELOR.ElreVia.VisuGenerated.IVisu_InternCommandParameters)parameters), GlobalContext) == __globalContext.Visuelembase.Ph.cya);
+			return (__globalContext.Visuelembase.Layers.cfl.ExecuteByTag(__globalContext.Visuelembase.Constants2.cyx, ((PELTELOR.ElreVia.VisuGenerated.IVisu_InternCommandParameters)parameters), GlobalContext) == __globalContext.Visuelembase.Constants2.cya);
 		}
 	}
 }
@@ -632,23 +632,23 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			parameters = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters)parameters.__getDeepCopy(GlobalContext));
 			string first;
 			string second;
-			if ((parameters.Owner == __globalContext.Visuelembase.E.yd))
+			if ((parameters.Owner == __globalContext.Visuelembase.Elements.Null))
 			{
-				return (__globalContext.Visuelembase.Ph.cye & 4294967295L);
+				return (__globalContext.Visuelembase.Constants2.cye & 4294967295L);
 			}
 			first = (string)parameters.Param1Object;
 			second = (string)parameters.Param2Object;
 			// A missing first or second text gives Ph.cyd, which is the same code as a failed
 			// comparison. Callers therefore cannot tell bad input apart from "not equal".
-			if (((first == __globalContext.Visuelembase.E.yd) || (second == __globalContext.Visuelembase.E.yd)))
+			if (((first == __globalContext.Visuelembase.Elements.Null) || (second == __globalContext.Visuelembase.Elements.Null)))
 			{
-				return (__globalContext.Visuelembase.Ph.cyd & 4294967295L);
+				return (__globalContext.Visuelembase.Constants2.cyd & 4294967295L);
 			}
 			if (parameters.Owner.GlobalData.ahg.sc(this.GetValue(GlobalContext), new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(first), new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(second), parameters.Owner.cb, GlobalContext))
 			{
-				return (__globalContext.Visuelembase.Ph.cya & 4294967295L);
+				return (__globalContext.Visuelembase.Constants2.cya & 4294967295L);
 			}
-			return (__globalContext.Visuelembase.Ph.cyd & 4294967295L);
+			return (__globalContext.Visuelembase.Constants2.cyd & 4294967295L);
 		}
 	}
 }
@@ -694,7 +694,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 			// The selector is Kd.brz reduced to its low 16 bits. For example, 0x12345 becomes
 			// 0x2345.
-			int value = (__globalContext.Visuelembase.Kd.brz & 65535);
+			int value = (__globalContext.Visuelembase.Display.brz & 65535);
 			return (value & 65535);
 		}
 	}
@@ -741,7 +741,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 			// The selector is Kd.bsc reduced to its low 16 bits. This is the only difference from
 			// ExtendedValueCompareCommand.
-			int value = (__globalContext.Visuelembase.Kd.bsc & 65535);
+			int value = (__globalContext.Visuelembase.Display.bsc & 65535);
 			return (value & 65535);
 		}
 	}

@@ -269,7 +269,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             // With a zero denominator the value is returned unchanged instead of dividing by zero.
             if ((ScaleDenY != 0)) {
                 if (((ScaleNumY / ScaleDenY) > 1)) {
-                    result = ((short) (__ConversionFunctions.REAL_TO_INT(((float) ((value * ScaleNumY * __globalcontext.Visuelembase.Ct.zv) / ScaleDenY)))));
+                    result = ((short) (__ConversionFunctions.REAL_TO_INT(((float) ((value * ScaleNumY * __globalcontext.Visuelembase.Clients.Threshold) / ScaleDenY)))));
                 } else {
                     result = ((short) (__ConversionFunctions.REAL_TO_INT(((float) ((value * ScaleNumY) / ScaleDenY)))));
                 }

@@ -839,7 +839,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             int ret;
             // The upper bound is the bit capacity, not the occupied count, so a position past the
             // occupied ones still reaches the search and gets -1 there.
-            if ((position < 0) || (position >= this.Bits.GetBitCount(GlobalContext)) || (this.Items == __globalContext.Visuelembase.E.yd))
+            if ((position < 0) || (position >= this.Bits.GetBitCount(GlobalContext)) || (this.Items == __globalContext.Visuelembase.Elements.Null))
             {
                 ret = ((System.Int16)(0));
                 return ret;
@@ -922,7 +922,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             bool ret = false;
             // Out-of-range slots return false and change nothing. The bit is cleared and the
             // stored value reset to 0.
-            if ((slot >= 0) && (slot < this.Bits.GetBitCount(GlobalContext)) && (this.Items != __globalContext.Visuelembase.E.yd))
+            if ((slot >= 0) && (slot < this.Bits.GetBitCount(GlobalContext)) && (this.Items != __globalContext.Visuelembase.Elements.Null))
             {
                 // Freeing any slot can leave a hole below Count, which breaks the dense rule that
                 // 0..Count-1 are occupied. From here on, lookups and counts scan the bits instead

@@ -323,24 +323,24 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 }
                 key = 2798229494L;
                 if (values.ContainsKey(key)) {
-                    value = values[key]; DimensionsSource.Range.Name = new PELTELOR.ElreVia.IntegratedVisu.__Generated.
+                    value = values[key]; DimensionsSource.Range.FontName = new PELTELOR.ElreVia.IntegratedVisu.__Generated.
                         __Predefined.__IecString((string)value);
                 }
                 key = 942122628L;
                 if (values.ContainsKey(key)) {
-                    value = values[key]; DimensionsSource.Range.Kind = System.Convert.ToInt16(value);
+                    value = values[key]; DimensionsSource.Range.Size = System.Convert.ToInt16(value);
                 }
                 key = 3057670479L;
                 if (values.ContainsKey(key)) {
-                    value = values[key]; DimensionsSource.Range.Flags = System.Convert.ToInt64(value);
+                    value = values[key]; DimensionsSource.Range.Style = System.Convert.ToInt64(value);
                 }
                 key = 4249794590L;
                 if (values.ContainsKey(key)) {
-                    value = values[key]; DimensionsSource.Range.Minimum = System.Convert.ToInt64(value);
+                    value = values[key]; DimensionsSource.Range.Weight = System.Convert.ToInt64(value);
                 }
                 key = 3675475996L;
                 if (values.ContainsKey(key)) {
-                    value = values[key]; DimensionsSource.Range.Maximum = System.Convert.ToInt64(value);
+                    value = values[key]; DimensionsSource.Range.Color = System.Convert.ToInt64(value);
                 }
                 key = 1500670465L;
                 if (values.ContainsKey(key)) {
@@ -526,7 +526,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             __GlobalContext context = (__GlobalContext)(object) GlobalContext;
             int result = 0;
             int value = default(int);
-            if (LabelStyle.Format.Name.Equals((object)context.Visuelemmeter.MeterConstants.ReferenceUnit)) {
+            if (LabelStyle.Format.Name.Equals((object)context.Visuelemmeter.StyleDefaults.DefaultName)) {
                 value = context.Visuelembase.StyleAccess.Provider.GetDINT(
                     "Element-Meter-Meter360-Common-ScaleLength", 30,
                     (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext);
@@ -550,7 +550,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             __GlobalContext context = (__GlobalContext)(object) GlobalContext;
             short result = 0;
             short value = default(short);
-            if (LabelStyle.Format.Name.Equals((object)context.Visuelemmeter.MeterConstants.ReferenceUnit)) {
+            if (LabelStyle.Format.Name.Equals((object)context.Visuelemmeter.StyleDefaults.DefaultName)) {
                 value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.
                     DINT_TO_INT(context.Visuelembase.StyleAccess.Provider.GetDINT(
                         "Element-Meter-Meter360-Common-ScaleMovement", 49,
@@ -588,7 +588,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                     PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext context = (__GlobalContext)(object) GlobalContext;
             bool result = false;
-            result = !((object)Gauge == context.Visuelembase.BaseConstants.NullValue);
+            result = !((object)Gauge == context.Visuelembase.Elements.Null);
             return result;
         }
         public override void OnDetach(

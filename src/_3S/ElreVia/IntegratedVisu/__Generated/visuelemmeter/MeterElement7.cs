@@ -5,7 +5,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 	/// <summary>
 	/// Gauge element that derives dial geometry (pivot, arc radii, tick steps) from Settings and
 	/// draws coloured ranges, ticks, labels and a needle. Most drawing routines share one static
-	/// point array (h.Visuelemmeter.Yd.fif) and use DrawBuffer.Flags as its fill count, so they
+	/// point array (h.Visuelemmeter.MeterTickTable.Ticks) and use DrawBuffer.Flags as its fill count, so they
 	/// must run one after another and never nest.
 	/// </summary>
 	public class MeterElement7 : PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC {
@@ -148,8 +148,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			this.ScaleLineStyle = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct(GlobalContext);
 			this.NeedleStyle = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct(GlobalContext);
 			this.BaseStyle = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
-			this.PrintFormat = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(h.Visuelemmeter.Ya.fec);
-			this.UnitText = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(h.Visuelemmeter.Ya.fec);
+			this.PrintFormat = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(h.Visuelemmeter.MeterNeedle.LowLimit);
+			this.UnitText = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(h.Visuelemmeter.MeterNeedle.LowLimit);
 			this.MinLabel = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct(GlobalContext);
 			this.MaxLabel = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct(GlobalContext);
 			this.CenterX = ((float)(0));
@@ -405,12 +405,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 		public virtual short ElementInfo(PELTELOR.ElreVia.VisuGenerated.IVisu_StructElementInfo nd, IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			short __ret = ((short)(0));
-			if ((h.Visuelembase.Cs.zd == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) ((object)(nd))).RequestedInfo)) {
-				__ret = h.Visuelembase.Cs.zf;
+			if ((h.Visuelembase.ElementInfo2.zd == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) ((object)(nd))).RequestedInfo)) {
+				__ret = h.Visuelembase.ElementInfo2.zf;
 				return __ret;
 			}
 			else {
-				if ((h.Visuelembase.Cs.yy == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) ((object)(nd))).RequestedInfo)) {
+				if ((h.Visuelembase.ElementInfo2.yy == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) ((object)(nd))).RequestedInfo)) {
 					if ((this.ClientRegistration != (-1))) {
 						this.CursorStateRef.IsEnabled = true;
 					}
@@ -434,7 +434,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			bool __ret = false;
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar polar = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar(GlobalContext);
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint center = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.Yd.fif;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.MeterTickTable.Ticks;
 			float n2 = ((float)(0.5F));
 			float arctan = ((float)(0.12F));
 			if (this.IsAnimated(GlobalContext)) {
@@ -506,7 +506,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				this.DrawBuffer.Flags = tempWrap10.value;
 				center.X = __ConversionFunctions.REAL_TO_INT((float)(this.Pivot.GetX(GlobalContext)));
 				center.Y = __ConversionFunctions.REAL_TO_INT((float)(this.Pivot.GetY(GlobalContext)));
-				h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (center.__getDeepCopy(GlobalContext)));
+				h.Visuelemmeter.MeterTickTable.Ticks[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (center.__getDeepCopy(GlobalContext)));
 				this.DrawBuffer.Flags = ((short) ((this.DrawBuffer.Flags + 1)));
 			}
 			else {
@@ -545,7 +545,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			float y = ((float)(0));
 			float bw = ((float)(0.012F));
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar polar = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar(GlobalContext);
-			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.Yd.fif;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.MeterTickTable.Ticks;
 			// The arc half-width y is sin(0.012)*length, and asin(y/r) gives the angle that keeps
 			// that width at each radius. radius1 and radius2 must both exceed y, or asin returns
 			// NaN.
@@ -586,7 +586,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			bool __ret = false;
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar polar = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar(GlobalContext);
-			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.Yd.fif;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.MeterTickTable.Ticks;
 			float arcalpha = ((float)(0.012F));
 			if (this.IsAnimated(GlobalContext)) {
 				if ((this.ElementKind != 8)) {
@@ -628,12 +628,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			}
 			this.DrawBuffer.Flags = ((short)(0));
 			if ((this.ElementKind != 8)) {
-				polar.SetPolar(((float)((hubSize - 1))), ((float)((angle - h.Visuelemmeter.Yk.dwy / 2d))), GlobalContext);
+				polar.SetPolar(((float)((hubSize - 1))), ((float)((angle - h.Visuelemmeter.StyleDefaults.Pi / 2d))), GlobalContext);
 				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap23 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap23.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap23, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap23.value;
-				polar.SetPolar(((float)((hubSize - 1))), ((float)((angle + h.Visuelemmeter.Yk.dwy / 2d))), GlobalContext);
+				polar.SetPolar(((float)((hubSize - 1))), ((float)((angle + h.Visuelemmeter.StyleDefaults.Pi / 2d))), GlobalContext);
 				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap24 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap24.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap24, GlobalContext);
@@ -680,9 +680,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 		public virtual bool ReleaseClientData(bool keepData, IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			bool __ret = false;
-			if ((!keepData && h.Visuelembase.Ct.zl)) {
+			if ((!keepData && h.Visuelembase.Clients.IsEnabled)) {
 				if ((this.ClientRegistration != (-1))) {
-					h.Visuelembase.Ct.aqj.ml(this.ClientRegistration, GlobalContext);
+					h.Visuelembase.Clients.aqj.ml(this.ClientRegistration, GlobalContext);
 					this.ClientRegistration = 0;
 				}
 			}
@@ -753,7 +753,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			long __ret = ((long)(0));
 			long temp = ((long)(0));
-			temp = h.Visuelembase.E.xy & 4294967295L;
+			temp = h.Visuelembase.Elements.xy & 4294967295L;
 			__ret = temp & 4294967295L;
 			return __ret;
 		}
@@ -762,7 +762,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			bool __ret = false;
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar polar = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar(GlobalContext);
-			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.Yd.fif;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.MeterTickTable.Ticks;
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct colors = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
 			colors.Foreground = h.Visuelembase.Fq(this.BaseStyle.Background, 40, GlobalContext) & 4294967295L;
 			colors.Background = h.Visuelembase.Fq(this.BaseStyle.Background, 80, GlobalContext) & 4294967295L;
@@ -836,12 +836,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			if ((this.ElementKind != 8)) {
 				colors.Foreground = h.Visuelembase.Fq(this.BaseStyle.Background, 40, GlobalContext) & 4294967295L;
 				colors.Background = h.Visuelembase.Fq(this.BaseStyle.Background, 80, GlobalContext) & 4294967295L;
-				polar.SetPolar(((float)((hubSize - 1))), ((float)((angle - h.Visuelemmeter.Yk.dwy / 5d))), GlobalContext);
+				polar.SetPolar(((float)((hubSize - 1))), ((float)((angle - h.Visuelemmeter.StyleDefaults.Pi / 5d))), GlobalContext);
 				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap38 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap38.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap38, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap38.value;
-				polar.SetPolar(((float)((hubSize - 1))), ((float)((angle + h.Visuelemmeter.Yk.dwy / 5d))), GlobalContext);
+				polar.SetPolar(((float)((hubSize - 1))), ((float)((angle + h.Visuelemmeter.StyleDefaults.Pi / 5d))), GlobalContext);
 				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap39 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap39.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap39, GlobalContext);
@@ -859,12 +859,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 					this.DrawBuffer.Flags = ((short)(0));
 					colors.Foreground = h.Visuelembase.Fq(this.BaseStyle.Background, 80, GlobalContext) & 4294967295L;
 					colors.Background = this.BaseStyle.Background & 4294967295L;
-					polar.SetPolar(((float)((hubSize - 3))), ((float)((angle - h.Visuelemmeter.Yk.dwy / 5d))), GlobalContext);
+					polar.SetPolar(((float)((hubSize - 3))), ((float)((angle - h.Visuelemmeter.StyleDefaults.Pi / 5d))), GlobalContext);
 					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap41 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap41.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap41, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap41.value;
-					polar.SetPolar(((float)((hubSize - 3))), ((float)((angle + h.Visuelemmeter.Yk.dwy / 5d))), GlobalContext);
+					polar.SetPolar(((float)((hubSize - 3))), ((float)((angle + h.Visuelemmeter.StyleDefaults.Pi / 5d))), GlobalContext);
 					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap42 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap42.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap42, GlobalContext);
@@ -879,12 +879,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				this.DrawBuffer.Flags = ((short)(0));
 			}
 			else {
-				polar.SetPolar(((float)((hubSize - 3))), ((float)((angle - h.Visuelemmeter.Yk.dwy / 5d))), GlobalContext);
+				polar.SetPolar(((float)((hubSize - 3))), ((float)((angle - h.Visuelemmeter.StyleDefaults.Pi / 5d))), GlobalContext);
 				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap44 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap44.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap44, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap44.value;
-				polar.SetPolar(((float)((hubSize - 3))), ((float)((angle + h.Visuelemmeter.Yk.dwy / 5d))), GlobalContext);
+				polar.SetPolar(((float)((hubSize - 3))), ((float)((angle + h.Visuelemmeter.StyleDefaults.Pi / 5d))), GlobalContext);
 				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap45 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap45.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap45, GlobalContext);
@@ -930,7 +930,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			// overrule skips painting entirely. checkTimeout is always false, so only Cf and the
 			// NeedsRedraw/ClientData test decide it.
 			if ((!h.Visuelembase.Cf(nb, this.IsStaticState, GlobalContext) && (!checkTimeout || !this.IsTimeoutPending(GlobalContext)))) {
-				overrule = !this.NeedsRedraw || object.ReferenceEquals(this.ClientData, h.Visuelembase.E.yd);
+				overrule = !this.NeedsRedraw || object.ReferenceEquals(this.ClientData, h.Visuelembase.Elements.Null);
 			}
 			else {
 				overrule = false;
@@ -999,8 +999,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				if (((changed || cliprect) || this.NeedsRedraw)) {
 					if (!measureOnly) {
 						if ((paintText && !h.Stringutils.cfi(this.CurrentText.value, GlobalContext))) {
-							tempret = (tempret | h.Visuelembase.E.yc) & 4294967295L;
-							proptext = h.Visuelemmeter.Yd.fih;
+							tempret = (tempret | h.Visuelembase.Elements.yc) & 4294967295L;
+							proptext = h.Visuelemmeter.MeterTickTable.Label;
 							if (!this.IsTextOverride(GlobalContext)) {
 								proptext = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(this.VisualisationContext.GetNamespace(GlobalContext));
 							}
@@ -1079,7 +1079,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			long curvals = ((long)(0));
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle surroundrect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle tmpscaleff = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
-			if (!h.Visuelembase.ald(acb, h.Visuelembase.Ct.bw, GlobalContext)) {
+			if (!h.Visuelembase.ald(acb, h.Visuelembase.Clients.Counter, GlobalContext)) {
 				return __ret;
 			}
 			curvals = this.GetElementFlags(GlobalContext) & 4294967295L;
@@ -1113,7 +1113,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				// Stores the current needle value so that an unchanged value skips this work on
 				// the next call.
 				rb.Index = curvals & 4294967295L;
-				if ((!object.ReferenceEquals(rb.Handler, h.Visuelembase.E.yd))) {
+				if ((!object.ReferenceEquals(rb.Handler, h.Visuelembase.Elements.Null))) {
 					PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle t3 = rb.Handler;
 					PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle t4 = tmpscaleff;
 					bool tb1 = h.Visuelembase.Ca(t3, t4, GlobalContext);
@@ -1131,7 +1131,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString __ret = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString tmp1 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
-			tmp1.__MOVE(h.Visuelemmeter.Yc.fhu);
+			tmp1.__MOVE(h.Visuelemmeter.StyleKeys.MeterScaleKey);
 			__ret.__MOVE(tmp1);
 			return __ret;
 		}
@@ -1165,7 +1165,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			endgrad = this.ArcInnerRadius;
 			sizelines = ((short)((this.Settings.LineWidth / 3 + 2)));
 			if ((this.Settings.Factor == 1)) {
-				cyclegrad = __ConversionFunctions.DINT_TO_INT((int)(((this.ArcOuterRadius - this.ArcInnerRadius) / h.Visuelemmeter.Ye.fil + this.ArcInnerRadius)));
+				cyclegrad = __ConversionFunctions.DINT_TO_INT((int)(((this.ArcOuterRadius - this.ArcInnerRadius) / h.Visuelemmeter.MeterGeometry.ArcWidth + this.ArcInnerRadius)));
 				endgrad = this.ArcInnerRadius;
 				if (((this.Settings.Offset == 1) || (this.Settings.Offset == 2))) {
 					cyclegrad += sizelines;
@@ -1173,7 +1173,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				}
 			}
 			else {
-				endgrad = __ConversionFunctions.DINT_TO_INT((int)((this.ArcOuterRadius - (this.ArcOuterRadius - this.ArcInnerRadius) / h.Visuelemmeter.Ye.fil)));
+				endgrad = __ConversionFunctions.DINT_TO_INT((int)((this.ArcOuterRadius - (this.ArcOuterRadius - this.ArcInnerRadius) / h.Visuelemmeter.MeterGeometry.ArcWidth)));
 				cyclegrad = this.ArcOuterRadius;
 				if (((this.Settings.Offset == 1) || (this.Settings.Offset == 2))) {
 					cyclegrad -= sizelines;
@@ -1186,7 +1186,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				// Major tick angles are cached in Yd.fig so the minor loop can test for
 				// collisions. TickCount must not exceed that array's length.
 				for (index = 0; !(index > this.TickCount - 1); index++) {
-					h.Visuelemmeter.Yd.fig[((int)(index))] = ((float) ((this.GetStartAngle(GlobalContext) + index * this.TickStep)));
+					h.Visuelemmeter.MeterTickTable.TickValues[((int)(index))] = ((float) ((this.GetStartAngle(GlobalContext) + index * this.TickStep)));
 				}
 				for (index = 0; !(index > this.MinorTickCount - 1); index++) {
 					actangle = ((float) ((this.GetStartAngle(GlobalContext) + index * this.MinorTickStep)));
@@ -1194,7 +1194,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 					found = false;
 					cyclecnt = ((short) (0));
 					while ((!found && (cyclecnt < this.TickCount))) {
-						if ((((float)(System.Math.Abs(actangle - h.Visuelemmeter.Yd.fig[((int)(cyclecnt))]))) < 0.5F)) {
+						if ((((float)(System.Math.Abs(actangle - h.Visuelemmeter.MeterTickTable.TickValues[((int)(cyclecnt))]))) < 0.5F)) {
 							found = true;
 						}
 						else {
@@ -1274,16 +1274,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 							}
 						}
 						else {
-							h.Visuelemmeter.Yd.fif[0] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (point1.__getDeepCopy(GlobalContext)));
-							h.Visuelemmeter.Yd.fif[1] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (point2.__getDeepCopy(GlobalContext)));
+							h.Visuelemmeter.MeterTickTable.Ticks[0] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (point1.__getDeepCopy(GlobalContext)));
+							h.Visuelemmeter.MeterTickTable.Ticks[1] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (point2.__getDeepCopy(GlobalContext)));
 							this.DrawBuffer.Flags = ((short) (2));
-							this.DrawBuffer.Items = h.Visuelemmeter.Yd.fif;
+							this.DrawBuffer.Items = h.Visuelemmeter.MeterTickTable.Ticks;
 							painter.DrawCurve(this.DrawBuffer, ((short) (1)), this.NeedleStyle, this.LinePen, true, false, this.ClientData, proxy, GlobalContext);
 							if (this.FlagTrue) {
 								this.NeedleStyle.Style = ((short) ((this.NeedleStyle.Style - 2)));
 								this.LinePen.Foreground = this.Settings.Color & 4294967295L;
-								h.Visuelemmeter.Yd.fif[0] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (point1.__getDeepCopy(GlobalContext)));
-								h.Visuelemmeter.Yd.fif[1] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (point2.__getDeepCopy(GlobalContext)));
+								h.Visuelemmeter.MeterTickTable.Ticks[0] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (point1.__getDeepCopy(GlobalContext)));
+								h.Visuelemmeter.MeterTickTable.Ticks[1] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (point2.__getDeepCopy(GlobalContext)));
 								painter.DrawCurve(this.DrawBuffer, ((short) (1)), this.NeedleStyle, this.LinePen, true, false, this.ClientData, proxy, GlobalContext);
 								this.NeedleStyle.Style = ((short) ((this.NeedleStyle.Style + 2)));
 								this.LinePen.Foreground = h.Visuelembase.Fq(this.Settings.Color, 80, GlobalContext) & 4294967295L;
@@ -1327,7 +1327,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			idleTemps.__MOVE(__GlobalContext.FalseText);
 			PELTELOR.ElreVia.ConvertedIECCode.LongWrapper tempWrap47 = new PELTELOR.ElreVia.ConvertedIECCode.LongWrapper();
 			tempWrap47.value = varType;
-			string tempReturn2 = h.Visuelembase.Ct.aqf.GetString(GetHintText(GlobalContext).GetString(), idleTemps.GetString(), tempWrap47, GlobalContext);
+			string tempReturn2 = h.Visuelembase.Clients.Style.GetString(GetHintText(GlobalContext).GetString(), idleTemps.GetString(), tempWrap47, GlobalContext);
 			varType = tempWrap47.value;
 			errorString = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(tempReturn2);
 			if ((varType == h.Cmperrors2interfaces.Rh.dow)) {
@@ -1470,7 +1470,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			// The rebuild pass runs an Update and a measure-only Repaint once, so the needle
 			// rectangles exist before the first real paint. It then resets InitPhase to 0 and
 			// returns true.
-			if ((rebuild && !object.ReferenceEquals(this.ClientData, h.Visuelembase.E.yd))) {
+			if ((rebuild && !object.ReferenceEquals(this.ClientData, h.Visuelembase.Elements.Null))) {
 				this.Update(GlobalContext);
 				this.Repaint(((long) (3)), true, GlobalContext);
 				this.ValueSource.IsDirty = true;
@@ -1501,8 +1501,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			bool x = true;
 			float l1 = ((float)(0));
 			float l2 = ((float)(0));
-			l1 = ((float)(this.ScaleDataSource.Binding.Geometry.Items[((int)(mm))].fea));
-			l2 = ((float)(this.ScaleDataSource.Binding.Geometry.Items[((int)(mm))].feb));
+			l1 = ((float)(this.ScaleDataSource.Binding.Geometry.Items[((int)(mm))].RangeBegin));
+			l2 = ((float)(this.ScaleDataSource.Binding.Geometry.Items[((int)(mm))].RangeEnd));
 			if (x) {
 				x = ((this.Settings.Value <= l1) && (l1 <= this.Settings.MaxValue)) || ((this.Settings.Value <= l2) && (l2 <= this.Settings.MaxValue));
 			}
@@ -1559,11 +1559,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			if ((this.ScaleDataSource.Binding.Geometry.Index > ((short)(0)))) {
 				inner.SetRangeAndBuildTable(this.ArcInnerRadius, GlobalContext);
 				outer.SetRangeAndBuildTable(this.ArcOuterRadius, GlobalContext);
-				this.DrawBuffer.Items = h.Visuelemmeter.Yd.fif;
+				this.DrawBuffer.Items = h.Visuelemmeter.MeterTickTable.Ticks;
 				for (index = 0; !(index > this.ScaleDataSource.Binding.Geometry.Index - 1); index++) {
 					if (this.IsSegmentVisible(index, GlobalContext)) {
-						low = ((float)(this.ScaleDataSource.Binding.Geometry.Items[((int)(index))].fea));
-						high = ((float)(this.ScaleDataSource.Binding.Geometry.Items[((int)(index))].feb));
+						low = ((float)(this.ScaleDataSource.Binding.Geometry.Items[((int)(index))].RangeBegin));
+						high = ((float)(this.ScaleDataSource.Binding.Geometry.Items[((int)(index))].RangeEnd));
 						// Bounds are clamped to the scale range first and then reordered, so a
 						// range that extends past either end draws only its visible part.
 						if ((low < this.Settings.Value)) {
@@ -1603,7 +1603,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 						PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target1 = current;
 						inner.SetPointAtAngle(((float)(rad)), searchStart, target1, GlobalContext);
 						this.ApplyTickOffset(current, GlobalContext);
-						h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
+						h.Visuelemmeter.MeterTickTable.Ticks[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
 						this.DrawBuffer.Flags = ((short) ((this.DrawBuffer.Flags + 1)));
 						rad = ((float)(this.ScaleToPixels(((float)(alpha)), GlobalContext)));
 						PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target2 = startPoint;
@@ -1640,7 +1640,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 						// x of the end point.
 						while ((!done)) {
 							this.ApplyTickOffset(current, GlobalContext);
-							h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
+							h.Visuelemmeter.MeterTickTable.Ticks[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
 							this.DrawBuffer.Flags = ((short) ((this.DrawBuffer.Flags + 1)));
 							if (swapped) {
 								if ((((short)(System.Math.Abs(pos + direction))) > inner.GetRange(GlobalContext))) {
@@ -1726,12 +1726,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 						PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target6 = current;
 						inner.SetPointAtAngle(((float)(rad)), searchEnd, target6, GlobalContext);
 						this.ApplyTickOffset(current, GlobalContext);
-						h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
+						h.Visuelemmeter.MeterTickTable.Ticks[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
 						this.DrawBuffer.Flags = ((short) ((this.DrawBuffer.Flags + 1)));
 						PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target7 = current;
 						outer.SetPointAtAngle(((float)(rad)), searchEnd, target7, GlobalContext);
 						this.ApplyTickOffset(current, GlobalContext);
-						h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
+						h.Visuelemmeter.MeterTickTable.Ticks[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
 						this.DrawBuffer.Flags = ((short) ((this.DrawBuffer.Flags + 1)));
 						rad = ((float)(this.ScaleToPixels(((float)(alpha2)), GlobalContext)));
 						PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target8 = startPoint;
@@ -1768,7 +1768,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 						left = false;
 						while ((!done)) {
 							this.ApplyTickOffset(current, GlobalContext);
-							h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
+							h.Visuelemmeter.MeterTickTable.Ticks[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
 							this.DrawBuffer.Flags = ((short) ((this.DrawBuffer.Flags + 1)));
 							if (swapped) {
 								if ((((short)(System.Math.Abs(pos + direction))) > outer.GetRange(GlobalContext))) {
@@ -1852,15 +1852,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 						PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target12 = current;
 						outer.SetPointAtAngle(((float)(rad)), searchStart, target12, GlobalContext);
 						this.ApplyTickOffset(current, GlobalContext);
-						h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
+						h.Visuelemmeter.MeterTickTable.Ticks[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
 						this.DrawBuffer.Flags = ((short) ((this.DrawBuffer.Flags + 1)));
-						lineparams.Background = this.ScaleDataSource.Binding.Geometry.Items[((int)(index))].ane & 4294967295L;
-						lineparams.Foreground = this.ScaleDataSource.Binding.Geometry.Items[((int)(index))].ane & 4294967295L;
+						lineparams.Background = this.ScaleDataSource.Binding.Geometry.Items[((int)(index))].ColorValue & 4294967295L;
+						lineparams.Foreground = this.ScaleDataSource.Binding.Geometry.Items[((int)(index))].ColorValue & 4294967295L;
 						painter.DrawCurve(this.DrawBuffer, ((short)(0)), this.FillStyle, lineparams, true, false, this.ClientData, proxy, GlobalContext);
 					}
 				}
-				lineparams.Background = h.Visuelemmeter.Yf.fir & 4294967295L;
-				lineparams.Foreground = h.Visuelemmeter.Yf.fiq & 4294967295L;
+				lineparams.Background = h.Visuelemmeter.ColorPalette.White & 4294967295L;
+				lineparams.Foreground = h.Visuelemmeter.ColorPalette.Black & 4294967295L;
 			}
 			return __ret;
 		}
@@ -1967,7 +1967,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			if (kio) {
 				this.LoadConfiguration(adv, GlobalContext);
 			}
-			brigSize = __ConversionFunctions.DINT_TO_INT((int)((this.ComputeScaleRadius(GlobalContext) * h.Visuelemmeter.Ye.fim)));
+			brigSize = __ConversionFunctions.DINT_TO_INT((int)((this.ComputeScaleRadius(GlobalContext) * h.Visuelemmeter.MeterGeometry.TickLength)));
 			topLeft.X = this.Geometry.Left;
 			topLeft.Y = this.Geometry.Top;
 			bottomRight.X = ((short) ((this.Geometry.Left + this.Geometry.Width)));
@@ -1976,39 +1976,39 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			// NeedleArea is a square of half-size brigSize around the pivot. The four corners are
 			// indexed through the Yb constants, so their order must match what DrawEllipse and Cq
 			// expect.
-			this.NeedleArea.Entries[((int)(h.Visuelemmeter.Yb.fhn))].X = __ConversionFunctions.DINT_TO_INT((int)((this.Pivot.GetX(GlobalContext) - brigSize + 0.5F)));
-			this.NeedleArea.Entries[((int)(h.Visuelemmeter.Yb.fhn))].Y = __ConversionFunctions.DINT_TO_INT((int)((this.Pivot.GetY(GlobalContext) - brigSize + 0.5F)));
-			this.NeedleArea.Entries[((int)(h.Visuelemmeter.Yb.fhp))].X = __ConversionFunctions.DINT_TO_INT((int)((this.Pivot.GetX(GlobalContext) + brigSize)));
-			this.NeedleArea.Entries[((int)(h.Visuelemmeter.Yb.fhp))].Y = __ConversionFunctions.DINT_TO_INT((int)((this.Pivot.GetY(GlobalContext) + brigSize)));
-			this.NeedleArea.Entries[((int)(h.Visuelemmeter.Yb.fhq))].X = this.NeedleArea.Entries[((int)(h.Visuelemmeter.Yb.fhn))].X;
-			this.NeedleArea.Entries[((int)(h.Visuelemmeter.Yb.fhq))].Y = this.NeedleArea.Entries[((int)(h.Visuelemmeter.Yb.fhp))].Y;
-			this.NeedleArea.Entries[((int)(h.Visuelemmeter.Yb.fho))].X = this.NeedleArea.Entries[((int)(h.Visuelemmeter.Yb.fhp))].X;
-			this.NeedleArea.Entries[((int)(h.Visuelemmeter.Yb.fho))].Y = this.NeedleArea.Entries[((int)(h.Visuelemmeter.Yb.fhn))].Y;
+			this.NeedleArea.Entries[((int)(h.Visuelemmeter.MeterModeCodes.ZeroCode))].X = __ConversionFunctions.DINT_TO_INT((int)((this.Pivot.GetX(GlobalContext) - brigSize + 0.5F)));
+			this.NeedleArea.Entries[((int)(h.Visuelemmeter.MeterModeCodes.ZeroCode))].Y = __ConversionFunctions.DINT_TO_INT((int)((this.Pivot.GetY(GlobalContext) - brigSize + 0.5F)));
+			this.NeedleArea.Entries[((int)(h.Visuelemmeter.MeterModeCodes.TwoCode))].X = __ConversionFunctions.DINT_TO_INT((int)((this.Pivot.GetX(GlobalContext) + brigSize)));
+			this.NeedleArea.Entries[((int)(h.Visuelemmeter.MeterModeCodes.TwoCode))].Y = __ConversionFunctions.DINT_TO_INT((int)((this.Pivot.GetY(GlobalContext) + brigSize)));
+			this.NeedleArea.Entries[((int)(h.Visuelemmeter.MeterModeCodes.ThreeCode))].X = this.NeedleArea.Entries[((int)(h.Visuelemmeter.MeterModeCodes.ZeroCode))].X;
+			this.NeedleArea.Entries[((int)(h.Visuelemmeter.MeterModeCodes.ThreeCode))].Y = this.NeedleArea.Entries[((int)(h.Visuelemmeter.MeterModeCodes.TwoCode))].Y;
+			this.NeedleArea.Entries[((int)(h.Visuelemmeter.MeterModeCodes.OneCode))].X = this.NeedleArea.Entries[((int)(h.Visuelemmeter.MeterModeCodes.TwoCode))].X;
+			this.NeedleArea.Entries[((int)(h.Visuelemmeter.MeterModeCodes.OneCode))].Y = this.NeedleArea.Entries[((int)(h.Visuelemmeter.MeterModeCodes.ZeroCode))].Y;
 			// NeedleHighlight is NeedleArea inset by one pixel on every side, so it draws as an
 			// inner ring.
-			this.NeedleHighlight.Entries[((int)(h.Visuelemmeter.Yb.fhn))].X = ((short) ((this.NeedleArea.Entries[((int)(h.Visuelemmeter.Yb.fhn))].X + 1)));
-			this.NeedleHighlight.Entries[((int)(h.Visuelemmeter.Yb.fhn))].Y = ((short) ((this.NeedleArea.Entries[((int)(h.Visuelemmeter.Yb.fhn))].Y + 1)));
-			this.NeedleHighlight.Entries[((int)(h.Visuelemmeter.Yb.fho))].X = ((short) ((this.NeedleArea.Entries[((int)(h.Visuelemmeter.Yb.fho))].X - 1)));
-			this.NeedleHighlight.Entries[((int)(h.Visuelemmeter.Yb.fho))].Y = ((short) ((this.NeedleArea.Entries[((int)(h.Visuelemmeter.Yb.fho))].Y + 1)));
-			this.NeedleHighlight.Entries[((int)(h.Visuelemmeter.Yb.fhp))].X = ((short) ((this.NeedleArea.Entries[((int)(h.Visuelemmeter.Yb.fhp))].X - 1)));
-			this.NeedleHighlight.Entries[((int)(h.Visuelemmeter.Yb.fhp))].Y = ((short) ((this.NeedleArea.Entries[((int)(h.Visuelemmeter.Yb.fhp))].Y - 1)));
-			this.NeedleHighlight.Entries[((int)(h.Visuelemmeter.Yb.fhq))].X = ((short) ((this.NeedleArea.Entries[((int)(h.Visuelemmeter.Yb.fhq))].X + 1)));
-			this.NeedleHighlight.Entries[((int)(h.Visuelemmeter.Yb.fhq))].Y = ((short) ((this.NeedleArea.Entries[((int)(h.Visuelemmeter.Yb.fhq))].Y - 1)));
-			if (((this.ClientRegistration == (-1)) && h.Visuelembase.Ct.zl)) {
+			this.NeedleHighlight.Entries[((int)(h.Visuelemmeter.MeterModeCodes.ZeroCode))].X = ((short) ((this.NeedleArea.Entries[((int)(h.Visuelemmeter.MeterModeCodes.ZeroCode))].X + 1)));
+			this.NeedleHighlight.Entries[((int)(h.Visuelemmeter.MeterModeCodes.ZeroCode))].Y = ((short) ((this.NeedleArea.Entries[((int)(h.Visuelemmeter.MeterModeCodes.ZeroCode))].Y + 1)));
+			this.NeedleHighlight.Entries[((int)(h.Visuelemmeter.MeterModeCodes.OneCode))].X = ((short) ((this.NeedleArea.Entries[((int)(h.Visuelemmeter.MeterModeCodes.OneCode))].X - 1)));
+			this.NeedleHighlight.Entries[((int)(h.Visuelemmeter.MeterModeCodes.OneCode))].Y = ((short) ((this.NeedleArea.Entries[((int)(h.Visuelemmeter.MeterModeCodes.OneCode))].Y + 1)));
+			this.NeedleHighlight.Entries[((int)(h.Visuelemmeter.MeterModeCodes.TwoCode))].X = ((short) ((this.NeedleArea.Entries[((int)(h.Visuelemmeter.MeterModeCodes.TwoCode))].X - 1)));
+			this.NeedleHighlight.Entries[((int)(h.Visuelemmeter.MeterModeCodes.TwoCode))].Y = ((short) ((this.NeedleArea.Entries[((int)(h.Visuelemmeter.MeterModeCodes.TwoCode))].Y - 1)));
+			this.NeedleHighlight.Entries[((int)(h.Visuelemmeter.MeterModeCodes.ThreeCode))].X = ((short) ((this.NeedleArea.Entries[((int)(h.Visuelemmeter.MeterModeCodes.ThreeCode))].X + 1)));
+			this.NeedleHighlight.Entries[((int)(h.Visuelemmeter.MeterModeCodes.ThreeCode))].Y = ((short) ((this.NeedleArea.Entries[((int)(h.Visuelemmeter.MeterModeCodes.ThreeCode))].Y - 1)));
+			if (((this.ClientRegistration == (-1)) && h.Visuelembase.Clients.IsEnabled)) {
 				this.ClientRegistration = 0;
 			}
 			// Range bounds are stored normalised so that fea <= feb. IsSegmentVisible and
 			// DrawSegments rely on this ordering.
 			for (i = 0; !(i > this.ScaleDataSource.Binding.Geometry.Index - 1); i++) {
-				if ((this.ScaleDataSource.Binding.Geometry.Items[((int)(i))].fea > this.ScaleDataSource.Binding.Geometry.Items[((int)(i))].feb)) {
-					swap = ((float)(this.ScaleDataSource.Binding.Geometry.Items[((int)(i))].fea));
-					this.ScaleDataSource.Binding.Geometry.Items[((int)(i))].fea = ((float)(this.ScaleDataSource.Binding.Geometry.Items[((int)(i))].feb));
-					this.ScaleDataSource.Binding.Geometry.Items[((int)(i))].feb = ((float)(swap));
+				if ((this.ScaleDataSource.Binding.Geometry.Items[((int)(i))].RangeBegin > this.ScaleDataSource.Binding.Geometry.Items[((int)(i))].RangeEnd)) {
+					swap = ((float)(this.ScaleDataSource.Binding.Geometry.Items[((int)(i))].RangeBegin));
+					this.ScaleDataSource.Binding.Geometry.Items[((int)(i))].RangeBegin = ((float)(this.ScaleDataSource.Binding.Geometry.Items[((int)(i))].RangeEnd));
+					this.ScaleDataSource.Binding.Geometry.Items[((int)(i))].RangeEnd = ((float)(swap));
 				}
 			}
 			// Only the low 16 bits of the configured value are kept. A positive ValueFlags makes
 			// several rectangle checks shrink CurrentRect by one pixel.
-			this.ValueFlags = __ConversionFunctions.DINT_TO_UINT(h.Visuelembase.Ct.bz.GetDintValue(h.Visuelembase.Kd.btu.GetString(), ((int)(0)), GlobalContext)) & 65535;
+			this.ValueFlags = __ConversionFunctions.DINT_TO_UINT(h.Visuelembase.Clients.SettingsManager.GetDintValue(h.Visuelembase.Display.btu.GetString(), ((int)(0)), GlobalContext)) & 65535;
 			// Config keeps a snapshot of Settings taken at initialisation. Later changes to
 			// Settings do not reach it.
 			this.Config = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterSettings) (this.Settings.__getDeepCopy(GlobalContext)));
@@ -2020,7 +2020,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			bool __ret = false;
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar polar = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar(GlobalContext);
 			float arctan = ((float)(0));
-			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.Yd.fif;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.MeterTickTable.Ticks;
 			if (this.IsAnimated(GlobalContext)) {
 				if ((this.ElementKind != 8)) {
 					this.DrawBuffer.Flags = ((short)(0));
@@ -2064,7 +2064,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				// The side points lie at the angle whose tangent is hub/outer, so the edges meet
 				// the hub tangentially.
 				arctan = ((float)(System.Math.Atan(((double)(((float)((hubSize - 1))) / ((float)(outerSize)))))));
-				polar.SetPolar(hubSize - 1, ((float)((angle + h.Visuelemmeter.Yk.dwy / 2d))), GlobalContext);
+				polar.SetPolar(hubSize - 1, ((float)((angle + h.Visuelemmeter.StyleDefaults.Pi / 2d))), GlobalContext);
 				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap52 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap52.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap52, GlobalContext);
@@ -2084,7 +2084,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				tempWrap55.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap55, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap55.value;
-				polar.SetPolar(((float)((hubSize - 1))), ((float)((angle - h.Visuelemmeter.Yk.dwy / 2d))), GlobalContext);
+				polar.SetPolar(((float)((hubSize - 1))), ((float)((angle - h.Visuelemmeter.StyleDefaults.Pi / 2d))), GlobalContext);
 				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap56 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap56.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap56, GlobalContext);
@@ -2168,7 +2168,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			alpha = ((float)(this.ScaleToPixels(this.GetStartAngle(GlobalContext), GlobalContext)));
 			alpha2 = ((float)(this.ScaleToPixels(this.GetEndAngle(GlobalContext), GlobalContext)));
 			if (visible) {
-				this.DrawBuffer.Items = h.Visuelemmeter.Yd.fif;
+				this.DrawBuffer.Items = h.Visuelemmeter.MeterTickTable.Ticks;
 				circle.SetRangeAndBuildTable(radius, GlobalContext);
 				this.DrawBuffer.Flags = ((short)(0));
 				startQuadrant = this.GetQuadrant(((float)(alpha)), true, GlobalContext);
@@ -2188,7 +2188,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				circle.SetPointAtAngle(((float)(alpha)), true, target1, GlobalContext);
 				this.ApplyTickOffset(current, GlobalContext);
 				if (swapped) {
-					h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
+					h.Visuelemmeter.MeterTickTable.Ticks[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
 					this.DrawBuffer.Flags = ((short) ((this.DrawBuffer.Flags + 1)));
 				}
 				PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target2 = startPoint;
@@ -2220,7 +2220,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 					left = false;
 					while ((!done)) {
 						this.ApplyTickOffset(current, GlobalContext);
-						h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
+						h.Visuelemmeter.MeterTickTable.Ticks[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
 						this.DrawBuffer.Flags = ((short) ((this.DrawBuffer.Flags + 1)));
 						if ((((short)(System.Math.Abs(pos + direction))) > circle.GetRange(GlobalContext))) {
 							direction *= -1;
@@ -2269,7 +2269,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				else {
 					while ((!done)) {
 						this.ApplyTickOffset(current, GlobalContext);
-						h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
+						h.Visuelemmeter.MeterTickTable.Ticks[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
 						this.DrawBuffer.Flags = ((short) ((this.DrawBuffer.Flags + 1)));
 						if ((((short)(System.Math.Abs(pos + direction))) > circle.GetRange(GlobalContext))) {
 							direction *= -1;
@@ -2310,7 +2310,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target7 = current;
 				circle.SetPointAtAngle(((float)(alpha2)), true, target7, GlobalContext);
 				this.ApplyTickOffset(current, GlobalContext);
-				h.Visuelemmeter.Yd.fif[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
+				h.Visuelemmeter.MeterTickTable.Ticks[((int)(this.DrawBuffer.Flags))] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (current.__getDeepCopy(GlobalContext)));
 				this.DrawBuffer.Flags = ((short) ((this.DrawBuffer.Flags + 1)));
 				lineparams.Foreground = this.Settings.Color & 4294967295L;
 				this.FillStyle.BorderColor = 1L;
@@ -2327,7 +2327,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 		public virtual float ScaleToPixels(float degrees, IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			float __ret = ((float)(0));
-			__ret = ((float)((h.Visuelemmeter.Yk.dwy * (degrees / 180d))));
+			__ret = ((float)((h.Visuelemmeter.StyleDefaults.Pi * (degrees / 180d))));
 			return __ret;
 		}
 		
@@ -2349,20 +2349,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			short incpix1 = ((short)((this.DimensionsSource.Width * 2)));
 			short incpix2 = ((short)((this.DimensionsSource.Height / 2)));
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct rectangle = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
-			if ((!(h.Visuelembase.E.yd == this.MinLabel.Text))) {
+			if ((!(h.Visuelembase.Elements.Null == this.MinLabel.Text))) {
 				brigSize = this.ComputeScaleRadius(GlobalContext);
 				maxinc = ((short) (((this.GetHalfPercent(GlobalContext) - 50) * brigSize / 100)));
 				st_x = __ConversionFunctions.REAL_TO_INT((float)(this.Pivot.GetX(GlobalContext)));
-				st_y = ((short) ((__ConversionFunctions.REAL_TO_INT((float)(this.Pivot.GetY(GlobalContext))) + __ConversionFunctions.DINT_TO_INT((int)((brigSize * h.Visuelemmeter.Ye.fim))) + __ConversionFunctions.DINT_TO_INT(this.DimensionsSource.Height / 2) + maxinc)));
-				rectangle.Entries[((int)(h.Visuelemmeter.Yb.fhn))].X = ((short) ((st_x - incpix1)));
-				rectangle.Entries[((int)(h.Visuelemmeter.Yb.fhn))].Y = ((short) ((st_y - incpix2)));
-				rectangle.Entries[((int)(h.Visuelemmeter.Yb.fhp))].X = ((short) ((st_x + incpix1)));
-				rectangle.Entries[((int)(h.Visuelemmeter.Yb.fhp))].Y = ((short) ((st_y + incpix2)));
-				rectangle.Entries[((int)(h.Visuelemmeter.Yb.fhq))].X = ((short) ((st_x - incpix1)));
-				rectangle.Entries[((int)(h.Visuelemmeter.Yb.fhq))].Y = ((short) ((st_y + incpix2)));
-				rectangle.Entries[((int)(h.Visuelemmeter.Yb.fho))].X = ((short) ((st_x + incpix1)));
-				rectangle.Entries[((int)(h.Visuelemmeter.Yb.fho))].Y = ((short) ((st_y - incpix2)));
-				painter.DrawGlyphs(rectangle, this.DimensionsSource.Range, this.MinLabel.Text, h.Visuelembase.Ct.zm, ((long) (5)), true, this.ClientData, proxy, GlobalContext);
+				st_y = ((short) ((__ConversionFunctions.REAL_TO_INT((float)(this.Pivot.GetY(GlobalContext))) + __ConversionFunctions.DINT_TO_INT((int)((brigSize * h.Visuelemmeter.MeterGeometry.TickLength))) + __ConversionFunctions.DINT_TO_INT(this.DimensionsSource.Height / 2) + maxinc)));
+				rectangle.Entries[((int)(h.Visuelemmeter.MeterModeCodes.ZeroCode))].X = ((short) ((st_x - incpix1)));
+				rectangle.Entries[((int)(h.Visuelemmeter.MeterModeCodes.ZeroCode))].Y = ((short) ((st_y - incpix2)));
+				rectangle.Entries[((int)(h.Visuelemmeter.MeterModeCodes.TwoCode))].X = ((short) ((st_x + incpix1)));
+				rectangle.Entries[((int)(h.Visuelemmeter.MeterModeCodes.TwoCode))].Y = ((short) ((st_y + incpix2)));
+				rectangle.Entries[((int)(h.Visuelemmeter.MeterModeCodes.ThreeCode))].X = ((short) ((st_x - incpix1)));
+				rectangle.Entries[((int)(h.Visuelemmeter.MeterModeCodes.ThreeCode))].Y = ((short) ((st_y + incpix2)));
+				rectangle.Entries[((int)(h.Visuelemmeter.MeterModeCodes.OneCode))].X = ((short) ((st_x + incpix1)));
+				rectangle.Entries[((int)(h.Visuelemmeter.MeterModeCodes.OneCode))].Y = ((short) ((st_y - incpix2)));
+				painter.DrawGlyphs(rectangle, this.DimensionsSource.Range, this.MinLabel.Text, h.Visuelembase.Clients.IsLoaded, ((long) (5)), true, this.ClientData, proxy, GlobalContext);
 			}
 			return __ret;
 		}
@@ -2439,7 +2439,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			float y = ((float)(0));
 			float arctan = ((float)(0));
 			float beta = ((float)(0));
-			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.Yd.fif;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.MeterTickTable.Ticks;
 			y = ((float)((((float)(System.Math.Sin(((double)(tanx))))) * length)));
 			if (this.IsAnimated(GlobalContext)) {
 				if ((this.ElementKind != 8)) {
@@ -2489,12 +2489,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				tempWrap65.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap65, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap65.value;
-				polar.SetPolar(((float)(y)), ((float)((angle - h.Visuelemmeter.Yk.dwy / 2d))), GlobalContext);
+				polar.SetPolar(((float)(y)), ((float)((angle - h.Visuelemmeter.StyleDefaults.Pi / 2d))), GlobalContext);
 				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap66 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap66.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap66, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap66.value;
-				polar.SetPolar(((float)(y)), ((float)((angle + h.Visuelemmeter.Yk.dwy / 2d))), GlobalContext);
+				polar.SetPolar(((float)(y)), ((float)((angle + h.Visuelemmeter.StyleDefaults.Pi / 2d))), GlobalContext);
 				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap67 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap67.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap67, GlobalContext);
@@ -2511,12 +2511,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				tempWrap69.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap69, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap69.value;
-				polar.SetPolar(((float)(y)), ((float)((angle - h.Visuelemmeter.Yk.dwy / 2d))), GlobalContext);
+				polar.SetPolar(((float)(y)), ((float)((angle - h.Visuelemmeter.StyleDefaults.Pi / 2d))), GlobalContext);
 				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap70 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap70.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap70, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap70.value;
-				polar.SetPolar(((float)(y)), ((float)((angle + h.Visuelemmeter.Yk.dwy / 2d))), GlobalContext);
+				polar.SetPolar(((float)(y)), ((float)((angle + h.Visuelemmeter.StyleDefaults.Pi / 2d))), GlobalContext);
 				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap71 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap71.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap71, GlobalContext);
@@ -2554,7 +2554,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			float y = ((float)(0));
 			float arctan = ((float)(0));
 			float beta = ((float)(0));
-			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.Yd.fif;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.MeterTickTable.Ticks;
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct lineparams = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
 			y = ((float)((((float)(System.Math.Sin(((double)(arcalpha))))) * length)));
 			lineparams.Foreground = h.Visuelembase.Fq(this.BaseStyle.Background, 40, GlobalContext) & 4294967295L;
@@ -2637,12 +2637,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				tempWrap81.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap81, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap81.value;
-				polar.SetPolar(((float)(y)), ((float)((angle - h.Visuelemmeter.Yk.dwy / 2d))), GlobalContext);
+				polar.SetPolar(((float)(y)), ((float)((angle - h.Visuelemmeter.StyleDefaults.Pi / 2d))), GlobalContext);
 				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap82 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap82.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap82, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap82.value;
-				polar.SetPolar(((float)(y)), ((float)((angle + h.Visuelemmeter.Yk.dwy / 2d))), GlobalContext);
+				polar.SetPolar(((float)(y)), ((float)((angle + h.Visuelemmeter.StyleDefaults.Pi / 2d))), GlobalContext);
 				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap83 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap83.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap83, GlobalContext);
@@ -2671,12 +2671,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 					tempWrap85.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap85, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap85.value;
-					polar.SetPolar(((float)(y)), ((float)((angle - h.Visuelemmeter.Yk.dwy / 2d))), GlobalContext);
+					polar.SetPolar(((float)(y)), ((float)((angle - h.Visuelemmeter.StyleDefaults.Pi / 2d))), GlobalContext);
 					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap86 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap86.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap86, GlobalContext);
 					this.DrawBuffer.Flags = tempWrap86.value;
-					polar.SetPolar(((float)(y)), ((float)((angle + h.Visuelemmeter.Yk.dwy / 2d))), GlobalContext);
+					polar.SetPolar(((float)(y)), ((float)((angle + h.Visuelemmeter.StyleDefaults.Pi / 2d))), GlobalContext);
 					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap87 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					tempWrap87.value = this.DrawBuffer.Flags;
 					polar.AddPoint(points, this.Pivot, tempWrap87, GlobalContext);
@@ -2698,12 +2698,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				polar.AddPoint(points, this.Pivot, tempWrap89, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap89.value;
 				arcalpha = ((float)(0.1F));
-				polar.SetPolar(hubSize + 6, ((float)((angle - h.Visuelemmeter.Yk.dwy + arcalpha))), GlobalContext);
+				polar.SetPolar(hubSize + 6, ((float)((angle - h.Visuelemmeter.StyleDefaults.Pi + arcalpha))), GlobalContext);
 				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap90 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap90.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap90, GlobalContext);
 				this.DrawBuffer.Flags = tempWrap90.value;
-				polar.SetPolar(hubSize + 6, ((float)((angle + h.Visuelemmeter.Yk.dwy - arcalpha))), GlobalContext);
+				polar.SetPolar(hubSize + 6, ((float)((angle + h.Visuelemmeter.StyleDefaults.Pi - arcalpha))), GlobalContext);
 				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap91 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap91.value = this.DrawBuffer.Flags;
 				polar.AddPoint(points, this.Pivot, tempWrap91, GlobalContext);
@@ -2840,7 +2840,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				}
 			}
 			this.CurrentText.__MOVE(this.GetCurrentText(GlobalContext));
-			this.DrawBuffer.Items = h.Visuelemmeter.Yd.fif;
+			this.DrawBuffer.Items = h.Visuelemmeter.MeterTickTable.Ticks;
 			proxy = this.ClientData.cb;
 			painter = this.ClientData.GlobalData.ahg;
 			this.DrawDialByStyle(painter, proxy, true, GlobalContext);
@@ -2851,14 +2851,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 					labelPoint.SetFromPolar(this.NeedlePosition, GlobalContext);
 					labelX = ((short)((__ConversionFunctions.REAL_TO_INT((float)(labelPoint.GetX(GlobalContext))) + __ConversionFunctions.REAL_TO_INT((float)(this.Pivot.GetX(GlobalContext))))));
 					labelY = ((short)((__ConversionFunctions.REAL_TO_INT((float)(this.Pivot.GetY(GlobalContext))) - __ConversionFunctions.REAL_TO_INT((float)(labelPoint.GetY(GlobalContext))))));
-					rect.Entries[((int)(h.Visuelemmeter.Yb.fhn))].X = ((short) ((labelX - halfWidth)));
-					rect.Entries[((int)(h.Visuelemmeter.Yb.fhn))].Y = ((short) ((labelY - halfHeight)));
-					rect.Entries[((int)(h.Visuelemmeter.Yb.fhp))].X = ((short) ((labelX + halfWidth)));
-					rect.Entries[((int)(h.Visuelemmeter.Yb.fhp))].Y = ((short) ((labelY + halfHeight)));
-					rect.Entries[((int)(h.Visuelemmeter.Yb.fhq))].X = ((short) ((labelX - halfWidth)));
-					rect.Entries[((int)(h.Visuelemmeter.Yb.fhq))].Y = ((short) ((labelY + halfHeight)));
-					rect.Entries[((int)(h.Visuelemmeter.Yb.fho))].X = ((short) ((labelX + halfWidth)));
-					rect.Entries[((int)(h.Visuelemmeter.Yb.fho))].Y = ((short) ((labelY - halfHeight)));
+					rect.Entries[((int)(h.Visuelemmeter.MeterModeCodes.ZeroCode))].X = ((short) ((labelX - halfWidth)));
+					rect.Entries[((int)(h.Visuelemmeter.MeterModeCodes.ZeroCode))].Y = ((short) ((labelY - halfHeight)));
+					rect.Entries[((int)(h.Visuelemmeter.MeterModeCodes.TwoCode))].X = ((short) ((labelX + halfWidth)));
+					rect.Entries[((int)(h.Visuelemmeter.MeterModeCodes.TwoCode))].Y = ((short) ((labelY + halfHeight)));
+					rect.Entries[((int)(h.Visuelemmeter.MeterModeCodes.ThreeCode))].X = ((short) ((labelX - halfWidth)));
+					rect.Entries[((int)(h.Visuelemmeter.MeterModeCodes.ThreeCode))].Y = ((short) ((labelY + halfHeight)));
+					rect.Entries[((int)(h.Visuelemmeter.MeterModeCodes.OneCode))].X = ((short) ((labelX + halfWidth)));
+					rect.Entries[((int)(h.Visuelemmeter.MeterModeCodes.OneCode))].Y = ((short) ((labelY - halfHeight)));
 					if (this.IsRegionDirty(rect, GlobalContext)) {
 						this.RepaintPending = true;
 					}
@@ -2885,8 +2885,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			}
 			if ((this.ScaleDataSource.Binding.Geometry.Index > ((short)(0)))) {
 				for (index = 0; !(index > this.ScaleDataSource.Binding.Geometry.Index - 1); index++) {
-					l1 = ((float)(this.ScaleDataSource.Binding.Geometry.Items[((int)(index))].fea));
-					l2 = ((float)(this.ScaleDataSource.Binding.Geometry.Items[((int)(index))].feb));
+					l1 = ((float)(this.ScaleDataSource.Binding.Geometry.Items[((int)(index))].RangeBegin));
+					l2 = ((float)(this.ScaleDataSource.Binding.Geometry.Items[((int)(index))].RangeEnd));
 					if ((l1 < this.Settings.Value)) {
 						l1 = ((float)(this.Settings.Value));
 					}
@@ -2930,9 +2930,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			brigSize = ((short) ((brigSize * this.GetScalePercent(GlobalContext) / 100)));
 			outersize = __ConversionFunctions.DINT_TO_INT((int)((brigSize * 0.75)));
 			calcsize = this.ComputeScaleRadius(GlobalContext);
-			hubSize = __ConversionFunctions.DINT_TO_INT((int)((calcsize * h.Visuelemmeter.Ye.fim)));
+			hubSize = __ConversionFunctions.DINT_TO_INT((int)((calcsize * h.Visuelemmeter.MeterGeometry.TickLength)));
 			innerRadius = ((float)((this.ArcInnerRadius + calcsize / 180f)));
-			curval = ((float)(((this.ArcOuterRadius - this.ArcInnerRadius) / h.Visuelemmeter.Ye.fil + this.ArcInnerRadius * 1.03F)));
+			curval = ((float)(((this.ArcOuterRadius - this.ArcInnerRadius) / h.Visuelemmeter.MeterGeometry.ArcWidth + this.ArcInnerRadius * 1.03F)));
 			curgrad = ((float)(this.ScaleToPixels(this.CurrentValue, GlobalContext)));
 			// When the rectangle is shrunk by ValueFlags, the needle is shortened by two pixels to
 			// stay inside it.
@@ -2958,7 +2958,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				this.DrawBezelRing(painter, proxy, hubSize, outersize, brigSize, ((float)(curgrad)), ((float)(innerRadius)), ((float)(curval)), boundsOnly, GlobalContext);
 			}
 			if (!boundsOnly) {
-				if ((!(h.Visuelembase.E.yd == (object)proxy))) {
+				if ((!(h.Visuelembase.Elements.Null == (object)proxy))) {
 					painter.DrawCurve(this.DrawBuffer, ((short)(0)), this.FillStyle, this.BaseStyle, true, false, this.ClientData, proxy, GlobalContext);
 				}
 				this.DrawBase(painter, proxy, GlobalContext);
@@ -3023,14 +3023,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 						this.ScaleLabelStart.SetPointAtAngle(((float)(dx)), lastone, target1, GlobalContext);
 						pn.X = ((short) ((pn.X + __ConversionFunctions.REAL_TO_INT((float)(this.Pivot.GetX(GlobalContext))))));
 						pn.Y = ((short) ((__ConversionFunctions.REAL_TO_INT((float)(this.Pivot.GetY(GlobalContext))) - pn.Y)));
-						h.Visuelemmeter.Yd.fif[0] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (pn.__getDeepCopy(GlobalContext)));
+						h.Visuelemmeter.MeterTickTable.Ticks[0] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (pn.__getDeepCopy(GlobalContext)));
 						PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint target2 = pn2;
 						this.ScaleLabelEnd.SetPointAtAngle(((float)(dx)), lastone, target2, GlobalContext);
 						pn2.X = ((short) ((pn2.X + __ConversionFunctions.REAL_TO_INT((float)(this.Pivot.GetX(GlobalContext))))));
 						pn2.Y = ((short) ((__ConversionFunctions.REAL_TO_INT((float)(this.Pivot.GetY(GlobalContext))) - pn2.Y)));
-						h.Visuelemmeter.Yd.fif[1] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (pn2.__getDeepCopy(GlobalContext)));
+						h.Visuelemmeter.MeterTickTable.Ticks[1] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (pn2.__getDeepCopy(GlobalContext)));
 						this.DrawBuffer.Flags = ((short)(2));
-						this.DrawBuffer.Items = h.Visuelemmeter.Yd.fif;
+						this.DrawBuffer.Items = h.Visuelemmeter.MeterTickTable.Ticks;
 						if (this.Settings.IsEnabled) {
 							if (((this.Settings.Offset == 1) || (this.Settings.Offset == 2))) {
 								if ((this.Settings.LineWidth > ((short)(1)))) {
@@ -3073,8 +3073,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 								if (this.FlagTrue) {
 									this.ScaleLineStyle.Style = ((short) ((this.ScaleLineStyle.Style - 2)));
 									this.LinePen.Foreground = this.Settings.Color & 4294967295L;
-									h.Visuelemmeter.Yd.fif[0] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (pn.__getDeepCopy(GlobalContext)));
-									h.Visuelemmeter.Yd.fif[1] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (pn2.__getDeepCopy(GlobalContext)));
+									h.Visuelemmeter.MeterTickTable.Ticks[0] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (pn.__getDeepCopy(GlobalContext)));
+									h.Visuelemmeter.MeterTickTable.Ticks[1] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (pn2.__getDeepCopy(GlobalContext)));
 									painter.DrawCurve(this.DrawBuffer, ((short)(1)), this.ScaleLineStyle, this.LinePen, true, false, this.ClientData, proxy, GlobalContext);
 									this.ScaleLineStyle.Style = ((short) ((this.ScaleLineStyle.Style + 2)));
 									this.LinePen.Foreground = h.Visuelembase.Fq(this.Settings.Color, 80, GlobalContext) & 4294967295L;
@@ -3088,14 +3088,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 						tempWrap92.value = alpha;
 						this.TextWriter.SetVariable(tempWrap92, GlobalContext);
 						alpha = ((float)(tempWrap92.value));
-						if (h.Visuelembase.Ct.zm) {
+						if (h.Visuelembase.Clients.IsLoaded) {
 							this.TextWriter.TextBuffer = this.UnitText.value;
-							this.TextWriter.TextVersion = h.Visuelemmeter.Ya.fed & 4294967295L;
+							this.TextWriter.TextVersion = h.Visuelemmeter.MeterNeedle.HighLimit & 4294967295L;
 							this.TextWriter.BufferPrintf(this.MaxLabel.Text, GlobalContext);
 						}
 						else {
 							this.TextWriter.TextBuffer = this.PrintFormat.value;
-							this.TextWriter.TextVersion = h.Visuelemmeter.Ya.fec & 4294967295L;
+							this.TextWriter.TextVersion = h.Visuelemmeter.MeterNeedle.LowLimit & 4294967295L;
 							this.TextWriter.Printf(this.MaxLabel.Text, GlobalContext);
 						}
 						string1 = this.TextWriter.TextBuffer;
@@ -3103,15 +3103,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 						rp.SetFromPolar(this.NeedlePosition, GlobalContext);
 						curpos = ((short)((__ConversionFunctions.REAL_TO_INT((float)(rp.GetX(GlobalContext))) + __ConversionFunctions.REAL_TO_INT((float)(this.Pivot.GetX(GlobalContext))))));
 						y = ((short)((__ConversionFunctions.REAL_TO_INT((float)(this.Pivot.GetY(GlobalContext))) - __ConversionFunctions.REAL_TO_INT((float)(rp.GetY(GlobalContext))))));
-						rect1.Entries[((int)(h.Visuelemmeter.Yb.fhn))].X = ((short) ((curpos - incpix1)));
-						rect1.Entries[((int)(h.Visuelemmeter.Yb.fhn))].Y = ((short) ((y - incpix2)));
-						rect1.Entries[((int)(h.Visuelemmeter.Yb.fhp))].X = ((short) ((curpos + incpix1)));
-						rect1.Entries[((int)(h.Visuelemmeter.Yb.fhp))].Y = ((short) ((y + incpix2)));
-						rect1.Entries[((int)(h.Visuelemmeter.Yb.fhq))].X = ((short) ((curpos - incpix1)));
-						rect1.Entries[((int)(h.Visuelemmeter.Yb.fhq))].Y = ((short) ((y + incpix2)));
-						rect1.Entries[((int)(h.Visuelemmeter.Yb.fho))].X = ((short) ((curpos + incpix1)));
-						rect1.Entries[((int)(h.Visuelemmeter.Yb.fho))].Y = ((short) ((y - incpix2)));
-						painter.DrawGlyphs(rect1, this.DimensionsSource.Range, string1, h.Visuelembase.Ct.zm, ((long) (5)), true, this.ClientData, proxy, GlobalContext);
+						rect1.Entries[((int)(h.Visuelemmeter.MeterModeCodes.ZeroCode))].X = ((short) ((curpos - incpix1)));
+						rect1.Entries[((int)(h.Visuelemmeter.MeterModeCodes.ZeroCode))].Y = ((short) ((y - incpix2)));
+						rect1.Entries[((int)(h.Visuelemmeter.MeterModeCodes.TwoCode))].X = ((short) ((curpos + incpix1)));
+						rect1.Entries[((int)(h.Visuelemmeter.MeterModeCodes.TwoCode))].Y = ((short) ((y + incpix2)));
+						rect1.Entries[((int)(h.Visuelemmeter.MeterModeCodes.ThreeCode))].X = ((short) ((curpos - incpix1)));
+						rect1.Entries[((int)(h.Visuelemmeter.MeterModeCodes.ThreeCode))].Y = ((short) ((y + incpix2)));
+						rect1.Entries[((int)(h.Visuelemmeter.MeterModeCodes.OneCode))].X = ((short) ((curpos + incpix1)));
+						rect1.Entries[((int)(h.Visuelemmeter.MeterModeCodes.OneCode))].Y = ((short) ((y - incpix2)));
+						painter.DrawGlyphs(rect1, this.DimensionsSource.Range, string1, h.Visuelembase.Clients.IsLoaded, ((long) (5)), true, this.ClientData, proxy, GlobalContext);
 					}
 				}
 			}

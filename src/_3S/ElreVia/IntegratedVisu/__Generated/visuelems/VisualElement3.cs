@@ -89,7 +89,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             TextConfig = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TextBuffers(GlobalContext);
             // This is a shared object, not a copy. See CreateMultipleUsageInstances before writing
             // to it.
-            ElementDataTemplate = ctx.Visuelembase.Ct.zj;
+            ElementDataTemplate = ctx.Visuelembase.Clients.Layout;
             ChildAnimationElement = null;
             TransitionTarget = null;
             TooltipTarget = null;
@@ -362,7 +362,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                 if (values.ContainsKey(key)) {
                     value = values[key];
                     // Writes into ElementDataTemplate, which __init points at the shared
-                    // ctx.Visuelembase.Ct.zj. CreateMultipleUsageInstances must give this element
+                    // ctx.Visuelembase.Clients.Layout. CreateMultipleUsageInstances must give this element
                     // its own instance first for the same keys; otherwise this write changes the
                     // shared template.
                     ElementDataTemplate.Format.FontName = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)value);
@@ -400,31 +400,31 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                     // line throws NullReferenceException, the catch block logs it, and every later
                     // key is skipped. The same holds for TransitionTarget, TooltipTarget,
                     // DynamicTexts, ActionTarget, TimeTarget, ValueTarget and InputTarget below.
-                    ChildAnimationElement.Transform.ahq.X = System.Convert.ToInt16(value);
+                    ChildAnimationElement.Transform.Handle.X = System.Convert.ToInt16(value);
                 }
 
                 key = 2738717112L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    ChildAnimationElement.Transform.ahq.Y = System.Convert.ToInt16(value);
+                    ChildAnimationElement.Transform.Handle.Y = System.Convert.ToInt16(value);
                 }
 
                 key = 2277200375L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    ChildAnimationElement.Transform.ahr = System.Convert.ToInt16(value);
+                    ChildAnimationElement.Transform.Index = System.Convert.ToInt16(value);
                 }
 
                 key = 1097714728L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    ChildAnimationElement.Transform.ahs = System.Convert.ToInt16(value);
+                    ChildAnimationElement.Transform.Width = System.Convert.ToInt16(value);
                 }
 
                 key = 2858320360L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    ChildAnimationElement.Transform.aht = System.Convert.ToInt16(value);
+                    ChildAnimationElement.Transform.Depth = System.Convert.ToInt16(value);
                 }
 
                 key = 1285906596L;
@@ -1087,7 +1087,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             if (!IsStatic) {
                 // Leaves without touching the slot when this client does not apply. The stored
                 // checksum then stays unchanged, and the comparison happens on a later call.
-                if (!ctx.Visuelembase.ald(clientIndex, ctx.Visuelembase.Ct.bw, GlobalContext)) {
+                if (!ctx.Visuelembase.ald(clientIndex, ctx.Visuelembase.Clients.Counter, GlobalContext)) {
                     return result;
                 }
 
@@ -1097,7 +1097,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                 // ClientData must already be set through SetClientData, and clientIndex must be a
                 // valid index into the slot array, or this throws.
                 slot = ClientData.ca.cc[(int)clientIndex];
-                if (!(CurrentRect.Items == ctx.Visuelembase.E.yd)) {
+                if (!(CurrentRect.Items == ctx.Visuelembase.Elements.Null)) {
                     ctx.Visuelembase.Cb(CurrentRect, ScratchRect, GlobalContext);
                     ClientData.GlobalData.ahg.su(ScratchRect, GlobalContext);
                 }
@@ -1107,7 +1107,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                         hasClip = true;
                     }
 
-                    if (!(CurrentRect.Items == ctx.Visuelembase.E.yd)) {
+                    if (!(CurrentRect.Items == ctx.Visuelembase.Elements.Null)) {
                         rect = ctx.Visuelembase.By(ScratchRect, GlobalContext);
                         ctx.Visuelembase.Bu(rect, StateValueState.Style, GlobalContext);
                         // Styles above 1 pass -4 on each side. This widens or shrinks the
@@ -1129,7 +1129,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                     slot.Index = checksum & 4294967295L;
                     // A null Handler means this client has no previous rectangle yet, so there is
                     // nothing old to invalidate.
-                    if (!((object)slot.Handler == ctx.Visuelembase.E.yd)) {
+                    if (!((object)slot.Handler == ctx.Visuelembase.Elements.Null)) {
                         if (hasClip) {
                             rect = ctx.Visuelembase.Cd(rect, clipRect, GlobalContext);
                         }
@@ -1188,7 +1188,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
             point = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)point).__getDeepCopy(GlobalContext);
             bool result = false;
-            if (!(CurrentRect.Items == ctx.Visuelembase.E.yd)) {
+            if (!(CurrentRect.Items == ctx.Visuelembase.Elements.Null)) {
                 ctx.Visuelembase.Cb(CurrentRect, ScratchRect, GlobalContext);
                 ClientData.GlobalData.ahg.su(ScratchRect, GlobalContext);
                 result = ctx.Visuelembase.Cm((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)point, ScratchRect, GlobalContext);
@@ -1205,7 +1205,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
         public virtual bool SetStaticState(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
             bool result = false;
-            if ((object)ChildAnimationElement != ctx.Visuelembase.E.yd || (object)TimeTarget != ctx.Visuelembase.E.yd || (object)ValueTarget != ctx.Visuelembase.E.yd || (object)TransitionTarget != ctx.Visuelembase.E.yd || (object)InputTarget != ctx.Visuelembase.E.yd || (object)TooltipTarget != ctx.Visuelembase.E.yd || (object)ActionTarget != ctx.Visuelembase.E.yd || (object)DynamicTexts != ctx.Visuelembase.E.yd) {
+            if ((object)ChildAnimationElement != ctx.Visuelembase.Elements.Null || (object)TimeTarget != ctx.Visuelembase.Elements.Null || (object)ValueTarget != ctx.Visuelembase.Elements.Null || (object)TransitionTarget != ctx.Visuelembase.Elements.Null || (object)InputTarget != ctx.Visuelembase.Elements.Null || (object)TooltipTarget != ctx.Visuelembase.Elements.Null || (object)ActionTarget != ctx.Visuelembase.Elements.Null || (object)DynamicTexts != ctx.Visuelembase.Elements.Null) {
                 IsStatic = false;
             }
             else {
@@ -1253,7 +1253,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                 RotationAngle = RuntimeState.LineWidth;
                 ReferencePoint.X = RuntimeState.LineStyle;
                 ReferencePoint.Y = RuntimeState.LineWeight;
-                if (!((object)TransitionTarget == ctx.Visuelembase.E.yd)) {
+                if (!((object)TransitionTarget == ctx.Visuelembase.Elements.Null)) {
                     TransitionTarget.Data = CurrentRect;
                     TransitionTarget.Sync(GlobalContext);
                     CurrentRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct)TransitionTarget.Data.__getDeepCopy(GlobalContext);
@@ -1271,7 +1271,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 
             // Value points are computed once, the first time geometry exists. Later size changes
             // do not move them unless NeedsPointRecalc is set again.
-            if (NeedsPointRecalc && CurrentRect.Items != ctx.Visuelembase.E.yd) {
+            if (NeedsPointRecalc && CurrentRect.Items != ctx.Visuelembase.Elements.Null) {
                 ValuePoint.X = GetHorizontalValue(GlobalContext);
                 ValuePoint.Y = GetVerticalValue(GlobalContext);
                 NeedsPointRecalc = false;
@@ -1280,7 +1280,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             translator = Visualisation.GetTranslator(GlobalContext);
             translator.GetLanguageText((PELTELOR.ElreVia.VisuGenerated.IVisuStructElementTexts)ElementTexts, (PELTELOR.ElreVia.VisuGenerated.IVisuStructDynamicTexts)DynamicTexts, Visualisation.GetNamespace(GlobalContext), PrimaryText, SecondaryText, GlobalContext);
             if (!IsStatic) {
-                if (!((object)InputTarget == ctx.Visuelembase.E.yd)) {
+                if (!((object)InputTarget == ctx.Visuelembase.Elements.Null)) {
                     InputTarget.Target = ComputedState;
                     InputTarget.Refresh(GlobalContext);
                     ComputedState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)InputTarget.Target.__getDeepCopy(GlobalContext);
@@ -1288,22 +1288,22 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 
                 // Bound animations run only while ComputedState.IsVisible is false, and only when
                 // the shape has points (Flags > 0) or a transition target supplies them.
-                if (!ComputedState.IsVisible && (BaseRect.Flags > 0 || (object)TransitionTarget != ctx.Visuelembase.E.yd)) {
-                    if (!((object)ActionTarget == ctx.Visuelembase.E.yd)) {
+                if (!ComputedState.IsVisible && (BaseRect.Flags > 0 || (object)TransitionTarget != ctx.Visuelembase.Elements.Null)) {
+                    if (!((object)ActionTarget == ctx.Visuelembase.Elements.Null)) {
                         ActionTarget.Target = RuntimeData;
                         ActionTarget.Refresh(GlobalContext);
                         RuntimeData = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties)ActionTarget.Target.__getDeepCopy(GlobalContext);
                         NeedsRedraw = true;
                     }
 
-                    if (!((object)ValueTarget == ctx.Visuelembase.E.yd)) {
+                    if (!((object)ValueTarget == ctx.Visuelembase.Elements.Null)) {
                         ValueTarget.Snapshot = StateValueState;
                         ValueTarget.Commit(GlobalContext);
                         StateValueState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct)ValueTarget.Snapshot.__getDeepCopy(GlobalContext);
                         NeedsRedraw = true;
                     }
 
-                    if (!((object)TimeTarget == ctx.Visuelembase.E.yd)) {
+                    if (!((object)TimeTarget == ctx.Visuelembase.Elements.Null)) {
                         TimeTarget.cv = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)ValueSource.Border.__getDeepCopy(GlobalContext);
                         TimeTarget.cx = TimeValueState;
                         TimeTarget.alb(GlobalContext);
@@ -1327,10 +1327,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                         NeedsRedraw = true;
                     }
 
-                    if (!((object)ChildAnimationElement == ctx.Visuelembase.E.yd)) {
+                    if (!((object)ChildAnimationElement == ctx.Visuelembase.Elements.Null)) {
                         ChildAnimationElement.ApplyTransform(CurrentRect.Flags, CurrentRect.Items, AnimationPoint, GlobalContext);
                         // A zero value in aht skips both animated-point and rotation handling.
-                        if (ChildAnimationElement.Transform.aht != 0) {
+                        if (ChildAnimationElement.Transform.Depth != 0) {
                             if (IsAnimated) {
                                 if (RuntimeState.FillPattern == 1) {
                                     combined = ChildAnimationElement.CombineTransforms(AnimationPoint, ValuePoint, GlobalContext);
@@ -1342,7 +1342,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                                         // Wraps the angle into 0..359. Example: 350 + 30 = 380,
                                         // and 380 % 360 = 20. C# % keeps the sign, so -30 stays
                                         // -30 and then becomes 330.
-                                        RotationAngle = (short)(RuntimeState.LineWidth + ChildAnimationElement.Transform.aht);
+                                        RotationAngle = (short)(RuntimeState.LineWidth + ChildAnimationElement.Transform.Depth);
                                         RotationAngle %= 360;
                                         if (RotationAngle < 0) {
                                             RotationAngle = (short)(360 + RotationAngle);
@@ -1397,9 +1397,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                     ClientData.GlobalData.ahg.qx(ScratchRect, DrawMode, look, colors, true, true, ClientData, ClientData.cb, GlobalContext);
                     if (!(look.BorderColor == PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_DWORD(1))) {
                         if (ctx.Visuelembase.Bs(ElementTexts.Text, GlobalContext) > 0) {
-                            if (!((object)TooltipTarget == ctx.Visuelembase.E.yd)) {
-                                text = ctx.Visuelembase.Ct.zt;
-                                textFlags = ctx.Visuelembase.E.ye & 4294967295L;
+                            if (!((object)TooltipTarget == ctx.Visuelembase.Elements.Null)) {
+                                text = ctx.Visuelembase.Clients.ScratchChars;
+                                textFlags = ctx.Visuelembase.Elements.ye & 4294967295L;
                                 TooltipTarget.Buffer = ElementTexts;
                                 TooltipTarget.Text = text;
                                 TooltipTarget.Extra = textFlags;
@@ -1409,7 +1409,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                                 ElementTexts = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct)TooltipTarget.Buffer.__getDeepCopy(GlobalContext);
                             }
 
-                            ClientData.GlobalData.ahg.rz(ctx.Visuelembase.Bx(CurrentRect, GlobalContext), RuntimeData.Format, ElementTexts.Text, ctx.Visuelembase.Ct.zm, RuntimeData.FontStyle | RuntimeData.FontSize, true, ClientData, ClientData.cb, GlobalContext);
+                            ClientData.GlobalData.ahg.rz(ctx.Visuelembase.Bx(CurrentRect, GlobalContext), RuntimeData.Format, ElementTexts.Text, ctx.Visuelembase.Clients.IsLoaded, RuntimeData.FontStyle | RuntimeData.FontSize, true, ClientData, ClientData.cb, GlobalContext);
                         }
                     }
                 }
@@ -1465,7 +1465,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy = null;
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct colors = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
             long frameColor = 0L, fillMask = 0L;
-            if (!(CurrentRect.Items == ctx.Visuelembase.E.yd)) {
+            if (!(CurrentRect.Items == ctx.Visuelembase.Elements.Null)) {
                 ElementPoints = ctx.Visuelembase.Bx(CurrentRect, GlobalContext);
                 if (!ComputedState.IsVisible) {
                     if (ctx.Visuelembase.Cf(paintFlags, IsStatic, GlobalContext)) {
@@ -1495,8 +1495,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                             }
 
                             if (ctx.Visuelembase.Bs(ElementTexts.Text, GlobalContext) > 0) {
-                                if (ctx.Visuelembase.Ct.bbh) {
-                                    ClientData.GlobalData.ahg.bcm(ElementPoints, RuntimeData.Format, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(Visualisation.GetNamespace(GlobalContext)), PrimaryText, ElementTexts.Text, ctx.Visuelembase.Ct.zm, RuntimeData.FontStyle | RuntimeData.FontSize, ClientData, proxy, GlobalContext);
+                                if (ctx.Visuelembase.Clients.IsReady) {
+                                    ClientData.GlobalData.ahg.bcm(ElementPoints, RuntimeData.Format, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(Visualisation.GetNamespace(GlobalContext)), PrimaryText, ElementTexts.Text, ctx.Visuelembase.Clients.IsLoaded, RuntimeData.FontStyle | RuntimeData.FontSize, ClientData, proxy, GlobalContext);
                                 }
                                 else {
                                     PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct texts = ElementTexts;
@@ -1505,7 +1505,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                                     // Text position follows the animated rectangle. With an active
                                     // rotation, the base rectangle is transformed rather than the
                                     // cached points.
-                                    ClientData.GlobalData.ahg.rz(GetAnimatedRect(GlobalContext), RuntimeData.Format, text, ctx.Visuelembase.Ct.zm, RuntimeData.FontStyle | RuntimeData.FontSize | ctx.Visuelembase.E.biy, true, ClientData, proxy, GlobalContext);
+                                    ClientData.GlobalData.ahg.rz(GetAnimatedRect(GlobalContext), RuntimeData.Format, text, ctx.Visuelembase.Clients.IsLoaded, RuntimeData.FontStyle | RuntimeData.FontSize | ctx.Visuelembase.Elements.biy, true, ClientData, proxy, GlobalContext);
                                 }
                             }
                         }
@@ -1566,8 +1566,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
         public virtual PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct GetAnimatedRect(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct rect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
-            if (!((object)ChildAnimationElement == ctx.Visuelembase.E.yd)) {
-                if (ChildAnimationElement.Transform.aht != 0) {
+            if (!((object)ChildAnimationElement == ctx.Visuelembase.Elements.Null)) {
+                if (ChildAnimationElement.Transform.Depth != 0) {
                     rect = ctx.Visuelembase.Bx(BaseRect, GlobalContext);
                     ChildAnimationElement.ApplyTransform(4, rect.Entries, AnimationPoint, GlobalContext);
                     return rect;
@@ -1611,9 +1611,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
             bool result = false;
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = InputHandlerRef;
-            if (!ComputedState.IsVisible && !ComputedState.IsEnabled && (object)InputHandlerRef != ctx.Visuelembase.E.yd) {
-                if ((object)input != ctx.Visuelembase.E.yd && ElementIndex >= 0) {
-                    result = !(input.GetElementInfo(ClientData, this, ElementIndex, GlobalContext) == ctx.Visuinputs.Fg.ali);
+            if (!ComputedState.IsVisible && !ComputedState.IsEnabled && (object)InputHandlerRef != ctx.Visuelembase.Elements.Null) {
+                if ((object)input != ctx.Visuelembase.Elements.Null && ElementIndex >= 0) {
+                    result = !(input.GetElementInfo(ClientData, this, ElementIndex, GlobalContext) == ctx.Visuinputs.FieldGroupAccess.Start);
                 }
                 else {
                     result = true;
@@ -1650,16 +1650,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = InputHandlerRef;
             bool inputInactive = false;
             if (!ComputedState.IsVisible) {
-                if (!((object)InputHandlerRef == ctx.Visuelembase.E.yd)) {
+                if (!((object)InputHandlerRef == ctx.Visuelembase.Elements.Null)) {
                     if (!(ElementIndex < 0)) {
                         // Measured before HandleMouseEvent, so the fallback decision uses the
                         // state from before the event.
-                        inputInactive = input.GetElementInfo(ClientData, this, ElementIndex, GlobalContext) == ctx.Visuinputs.Fg.ali;
+                        inputInactive = input.GetElementInfo(ClientData, this, ElementIndex, GlobalContext) == ctx.Visuinputs.FieldGroupAccess.Start;
                         result = input.HandleMouseEvent((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent, ClientData, this, ElementIndex, GlobalContext);
                     }
                 }
 
-                if ((object)InputHandlerRef == ctx.Visuelembase.E.yd || inputInactive) {
+                if ((object)InputHandlerRef == ctx.Visuelembase.Elements.Null || inputInactive) {
                     if (DrawMode == 0 && StateValueState.BorderColor == PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD(0)) {
                         result = ctx.Visuelembase.Gv((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent, ClientData, this, GlobalContext);
                     }
@@ -1675,21 +1675,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = InputHandlerRef;
             bool inputInactive = false;
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry geometry = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry(GlobalContext);
-            if ((object)input != ctx.Visuelembase.E.yd && ElementIndex >= 0) {
-                inputInactive = input.GetElementInfo(ClientData, this, ElementIndex, GlobalContext) == ctx.Visuinputs.Fg.ali;
+            if ((object)input != ctx.Visuelembase.Elements.Null && ElementIndex >= 0) {
+                inputInactive = input.GetElementInfo(ClientData, this, ElementIndex, GlobalContext) == ctx.Visuinputs.FieldGroupAccess.Start;
             }
 
             // The enabled-state query is answered directly. Any other query goes to Bl, which may
             // change ElementIndex.
-            if (ctx.Visuelembase.Cs.bjf == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).RequestedInfo) {
-                ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).aff = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD(ComputedState.IsEnabled) & 4294967295L;
-                result = ctx.Visuelembase.Cs.zf;
+            if (ctx.Visuelembase.ElementInfo2.bjf == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).RequestedInfo) {
+                ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).Param1 = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD(ComputedState.IsEnabled) & 4294967295L;
+                result = ctx.Visuelembase.ElementInfo2.zf;
                 return result;
             }
             else {
                 PELTELOR.ElreVia.ConvertedIECCode.IntWrapper index = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper(ElementIndex);
                 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry geometryRef = geometry;
-                short infoResult = ctx.Visuelembase.Bl((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info, ComputedState.IsVisible, ComputedState.IsEnabled, (object)InputHandlerRef != ctx.Visuelembase.E.yd && !inputInactive, index, geometryRef, GlobalContext);
+                short infoResult = ctx.Visuelembase.Bl((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info, ComputedState.IsVisible, ComputedState.IsEnabled, (object)InputHandlerRef != ctx.Visuelembase.Elements.Null && !inputInactive, index, geometryRef, GlobalContext);
                 // Bl may assign or change the index through the wrapper, so it is written back.
                 ElementIndex = index.value;
                 result = infoResult;
@@ -1705,31 +1705,31 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
         public virtual long ComputeChecksum(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
             long checksum = 0L, textChecksum = 0L;
-            if (!((object)ChildAnimationElement == ctx.Visuelembase.E.yd)) {
+            if (!((object)ChildAnimationElement == ctx.Visuelembase.Elements.Null)) {
                 checksum = ctx.Visuelembase.VisuFctAddChecksum(checksum, ChildAnimationElement.cs(GlobalContext), GlobalContext) & 4294967295L;
             }
 
-            if (!((object)TimeTarget == ctx.Visuelembase.E.yd)) {
+            if (!((object)TimeTarget == ctx.Visuelembase.Elements.Null)) {
                 checksum = ctx.Visuelembase.VisuFctAddChecksum(checksum, TimeTarget.cs(GlobalContext), GlobalContext) & 4294967295L;
             }
 
-            if (!((object)TransitionTarget == ctx.Visuelembase.E.yd)) {
+            if (!((object)TransitionTarget == ctx.Visuelembase.Elements.Null)) {
                 checksum = ctx.Visuelembase.VisuFctAddChecksum(checksum, TransitionTarget.ComputeChecksum(GlobalContext), GlobalContext) & 4294967295L;
             }
 
-            if (!((object)ValueTarget == ctx.Visuelembase.E.yd)) {
+            if (!((object)ValueTarget == ctx.Visuelembase.Elements.Null)) {
                 checksum = ctx.Visuelembase.VisuFctAddChecksum(checksum, ValueTarget.cs(GlobalContext), GlobalContext) & 4294967295L;
             }
 
-            if (!((object)InputTarget == ctx.Visuelembase.E.yd)) {
+            if (!((object)InputTarget == ctx.Visuelembase.Elements.Null)) {
                 checksum = ctx.Visuelembase.VisuFctAddChecksum(checksum, InputTarget.GetChecksum(GlobalContext), GlobalContext) & 4294967295L;
             }
 
-            if (!((object)ActionTarget == ctx.Visuelembase.E.yd)) {
+            if (!((object)ActionTarget == ctx.Visuelembase.Elements.Null)) {
                 checksum = ctx.Visuelembase.VisuFctAddChecksum(checksum, ActionTarget.GetChecksum(GlobalContext), GlobalContext) & 4294967295L;
             }
 
-            if (!((object)TooltipTarget == ctx.Visuelembase.E.yd)) {
+            if (!((object)TooltipTarget == ctx.Visuelembase.Elements.Null)) {
                 checksum = ctx.Visuelembase.VisuFctAddChecksum(checksum, TooltipTarget.GetChecksum(GlobalContext), GlobalContext) & 4294967295L;
             }
 

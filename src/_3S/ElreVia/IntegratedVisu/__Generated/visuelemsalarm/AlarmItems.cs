@@ -55,10 +55,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         // A name counts as bound only when it is neither the shared sentinel reference nor an
         // empty string; the reference comparison is on purpose, so an equal string that is a
         // different object still passes the check.
-        IsBound = ((object) VariableName != globalContext.Visuelembase.E.yd && (!(VariableName.Equals(""))));
+        IsBound = ((object) VariableName != globalContext.Visuelembase.Elements.Null && (!(VariableName.Equals(""))));
         if ((IsBound))
         {
-          OnlineVariable = globalContext.Visuelembase.Kn.bwv.RegisterVariable(VisualElement, VariableName, GlobalContext);
+          OnlineVariable = globalContext.Visuelembase.Runtime.OnlineManager.RegisterVariable(VisualElement, VariableName, GlobalContext);
           // The variable is resumed right after it is registered, so reads and writes made in this
           // same cycle can already see it.
           OnlineVariable.Resume(GlobalContext);
@@ -456,7 +456,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
       bool value;
       // The latched state is the inverse of one shared global flag and is the same for every
       // instance.
-      value = (!(globalContext.Visuelembase.Ct.zl));
+      value = (!(globalContext.Visuelembase.Clients.IsEnabled));
       result = (value);
       return result;
 }
@@ -502,7 +502,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
       __IecString group = new __IecString();
       // Nothing is remembered unless a data block is attached, reports alarms and has at least one
       // row; otherwise State keeps the ID and group from the last update that had rows.
-      if ((!(ClientData3.AlarmDataBlock == globalContext.Visuelembase.E.yd)))
+      if ((!(ClientData3.AlarmDataBlock == globalContext.Visuelembase.Elements.Null)))
       {
         if ((ClientData3.AlarmDataBlock.HasAlarms(GlobalContext)))
         {
@@ -519,8 +519,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
             group.__MOVE(stub.GetAlarmGroup(GlobalContext));
             // Only the low 16 bits of the first alarm's ID are stored; for example an ID of
             // 0x12345 is saved as 0x2345, so IDs that differ only above bit 15 look the same here.
-            State.kvj = id & (65535);
-            State.kvi.__MOVE(group);
+            State.Priority = id & (65535);
+            State.Title.__MOVE(group);
           }
 
         }
@@ -601,7 +601,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
       // The value is the difference between the Top coordinates of two Region entries that the
       // shared indices pick out. For example, tops of 120 and 20 give 100, and the short cast
       // wraps results that are too large to fit.
-      value = (short)((Region.Entries[globalContext.Visuelembase.E.apu].Top) - (Region.Entries[globalContext.Visuelembase.E.apr].Top));
+      value = (short)((Region.Entries[globalContext.Visuelembase.Elements.BottomIndex].Top) - (Region.Entries[globalContext.Visuelembase.Elements.LeftIndex].Top));
       result = (value);
       return result;}
 
@@ -666,7 +666,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
       bool value;
       // The element counts as visible only when its column array is a real array and not the
       // shared sentinel that __init assigns.
-      value = (!(ItemList.Items == globalContext.Visuelembase.E.yd));
+      value = (!(ItemList.Items == globalContext.Visuelembase.Elements.Null));
       result = (value);
       return result;
 }
@@ -760,7 +760,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
       __GlobalContext globalContext = (__GlobalContext)GlobalContext;
       // Items starts out as the shared sentinel, not an empty array, so until configuration
       // assigns real columns, any index into it fails.
-      Items = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmColumn[])globalContext.Visuelembase.E.yd;
+      Items = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmColumn[])globalContext.Visuelembase.Elements.Null;
       SelectedIndex = 0;
 
     }

@@ -210,7 +210,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
             __GlobalContext __globalContextConverted = ((__GlobalContext)(GlobalContext));
             short __result = default(short);
             short columnCount = default(short);
-            if (!(object.ReferenceEquals(this.RowState, __globalContextConverted.Visuelembase.E.yd))) {
+            if (!(object.ReferenceEquals(this.RowState, __globalContextConverted.Visuelembase.Elements.Null))) {
                 columnCount = this.RowState.ColumnCount;
             }
             __result = columnCount;
@@ -280,7 +280,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
             // Width available for columns. It is the client-area span between the two corner
             // entries, less the GetAlarmIndex width when HasAlarmAck holds, and less the bar
             // thickness (GetAlarmPriority) when the vertical bar takes space.
-            H_available = ((short)(((this.ClientArea.Entries[__globalContextConverted.Visuelembase.E.aps].X) - (this.ClientArea.Entries[__globalContextConverted.Visuelembase.E.apr].X))));
+            H_available = ((short)(((this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.RightIndex].X) - (this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.LeftIndex].X))));
             if (this.AlarmRows.HasAlarmAck(GlobalContext)) {
                 H_available = ((short)((H_available - this.AlarmRows.GetAlarmIndex(GlobalContext))));
             }
@@ -333,7 +333,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
             // Height available for rows. It is the vertical span of the client area, less the
             // header height (GetAlarmGroup) when IsAlarmLatched holds, and less the horizontal
             // bar's thickness when that bar is shown.
-            H_available = ((short)(((this.ClientArea.Entries[__globalContextConverted.Visuelembase.E.apu].Y) - (this.ClientArea.Entries[__globalContextConverted.Visuelembase.E.apr].Y))));
+            H_available = ((short)(((this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.BottomIndex].Y) - (this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.LeftIndex].Y))));
             if (this.AlarmRows.IsAlarmLatched(GlobalContext)) {
                 H_available = ((short)((H_available - this.AlarmRows.GetAlarmGroup(GlobalContext))));
             }
@@ -393,7 +393,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
             }
             // The horizontal bar's visibility must already be decided, because its thickness is
             // taken off the available height.
-            H_available = ((short)(((this.ClientArea.Entries[__globalContextConverted.Visuelembase.E.apu].Y) - (this.ClientArea.Entries[__globalContextConverted.Visuelembase.E.apr].Y))));
+            H_available = ((short)(((this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.BottomIndex].Y) - (this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.LeftIndex].Y))));
             if (this.IsHorizontalBarVisible) {
                 H_available = ((short)((H_available - this.AlarmRows.GetAlarmPriority(GlobalContext))));
             }
@@ -446,8 +446,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
                 // Vertical separator: a line along the bar's left edge, running from one bar
                 // thickness left of the client corner to the corner itself. It is shifted down by
                 // one pixel.
-                _point1 = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(this.ClientArea.Entries[__globalContextConverted.Visuelembase.E.aps].__getDeepCopy(GlobalContext)));
-                _point2 = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(this.ClientArea.Entries[__globalContextConverted.Visuelembase.E.aps].__getDeepCopy(GlobalContext)));
+                _point1 = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.RightIndex].__getDeepCopy(GlobalContext)));
+                _point2 = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.RightIndex].__getDeepCopy(GlobalContext)));
                 _point1.X = ((short)((_point1.X - this.AlarmRows.GetAlarmPriority(GlobalContext))));
                 _point1.Y = ((short)((_point1.Y + ((short)(1)))));
                 _point2.Y = ((short)((_point2.Y + ((short)(1)))));
@@ -458,8 +458,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
                 V_paint.Foreground = unchecked((this.Styles.GetShadeValue(GlobalContext) & 4294967295));
                 // Horizontal separator: a line at the bar's top edge, running from the client
                 // corner up by one bar thickness. It is shifted right by one pixel.
-                _point1 = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(this.ClientArea.Entries[__globalContextConverted.Visuelembase.E.apu].__getDeepCopy(GlobalContext)));
-                _point2 = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(this.ClientArea.Entries[__globalContextConverted.Visuelembase.E.apu].__getDeepCopy(GlobalContext)));
+                _point1 = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.BottomIndex].__getDeepCopy(GlobalContext)));
+                _point2 = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.BottomIndex].__getDeepCopy(GlobalContext)));
                 _point2.Y = ((short)((_point2.Y - this.AlarmRows.GetAlarmPriority(GlobalContext))));
                 _point1.X = ((short)((_point1.X + ((short)(1)))));
                 _point2.X = ((short)((_point2.X + ((short)(1)))));
@@ -476,7 +476,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
             __GlobalContext __globalContextConverted = ((__GlobalContext)(GlobalContext));
             short __result = default(short);
             short selectedRow = default(short);
-            if (!(object.ReferenceEquals(this.RowState, __globalContextConverted.Visuelembase.E.yd))) {
+            if (!(object.ReferenceEquals(this.RowState, __globalContextConverted.Visuelembase.Elements.Null))) {
                 selectedRow = this.RowState.SelectedRow;
             }
             __result = selectedRow;
@@ -564,21 +564,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
                 // to the square just inside the lower-right corner, 2 pixels in from the bar
                 // edges.
                 this.HighlightShape = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(this.ClientArea.__getDeepCopy(GlobalContext)));
-                this.HighlightShape.Entries[__globalContextConverted.Visuelembase.E.apr].X = ((short)(((this.HighlightShape.Entries[__globalContextConverted.Visuelembase.E.aps].X - this.AlarmRows.GetAlarmPriority(GlobalContext)) - ((short)(2)))));
-                this.HighlightShape.Entries[__globalContextConverted.Visuelembase.E.apr].Y = ((short)(((this.HighlightShape.Entries[__globalContextConverted.Visuelembase.E.apu].Y - this.AlarmRows.GetAlarmPriority(GlobalContext)) - ((short)(2)))));
-                this.HighlightShape.Entries[__globalContextConverted.Visuelembase.E.apu].X = this.HighlightShape.Entries[__globalContextConverted.Visuelembase.E.apr].X;
-                this.HighlightShape.Entries[__globalContextConverted.Visuelembase.E.apu].Y = ((short)((this.HighlightShape.Entries[__globalContextConverted.Visuelembase.E.apu].Y - ((short)(1)))));
-                this.HighlightShape.Entries[__globalContextConverted.Visuelembase.E.aps].X = ((short)((this.HighlightShape.Entries[__globalContextConverted.Visuelembase.E.aps].X - ((short)(1)))));
-                this.HighlightShape.Entries[__globalContextConverted.Visuelembase.E.aps].Y = this.HighlightShape.Entries[__globalContextConverted.Visuelembase.E.apr].Y;
-                this.HighlightShape.Entries[__globalContextConverted.Visuelembase.E.apt].X = ((short)((this.HighlightShape.Entries[__globalContextConverted.Visuelembase.E.apt].X - ((short)(1)))));
-                this.HighlightShape.Entries[__globalContextConverted.Visuelembase.E.apt].Y = ((short)((this.HighlightShape.Entries[__globalContextConverted.Visuelembase.E.apt].Y - ((short)(1)))));
+                this.HighlightShape.Entries[__globalContextConverted.Visuelembase.Elements.LeftIndex].X = ((short)(((this.HighlightShape.Entries[__globalContextConverted.Visuelembase.Elements.RightIndex].X - this.AlarmRows.GetAlarmPriority(GlobalContext)) - ((short)(2)))));
+                this.HighlightShape.Entries[__globalContextConverted.Visuelembase.Elements.LeftIndex].Y = ((short)(((this.HighlightShape.Entries[__globalContextConverted.Visuelembase.Elements.BottomIndex].Y - this.AlarmRows.GetAlarmPriority(GlobalContext)) - ((short)(2)))));
+                this.HighlightShape.Entries[__globalContextConverted.Visuelembase.Elements.BottomIndex].X = this.HighlightShape.Entries[__globalContextConverted.Visuelembase.Elements.LeftIndex].X;
+                this.HighlightShape.Entries[__globalContextConverted.Visuelembase.Elements.BottomIndex].Y = ((short)((this.HighlightShape.Entries[__globalContextConverted.Visuelembase.Elements.BottomIndex].Y - ((short)(1)))));
+                this.HighlightShape.Entries[__globalContextConverted.Visuelembase.Elements.RightIndex].X = ((short)((this.HighlightShape.Entries[__globalContextConverted.Visuelembase.Elements.RightIndex].X - ((short)(1)))));
+                this.HighlightShape.Entries[__globalContextConverted.Visuelembase.Elements.RightIndex].Y = this.HighlightShape.Entries[__globalContextConverted.Visuelembase.Elements.LeftIndex].Y;
+                this.HighlightShape.Entries[__globalContextConverted.Visuelembase.Elements.TopIndex].X = ((short)((this.HighlightShape.Entries[__globalContextConverted.Visuelembase.Elements.TopIndex].X - ((short)(1)))));
+                this.HighlightShape.Entries[__globalContextConverted.Visuelembase.Elements.TopIndex].Y = ((short)((this.HighlightShape.Entries[__globalContextConverted.Visuelembase.Elements.TopIndex].Y - ((short)(1)))));
             }
             if (this.IsVerticalBarVisible) {
-                this.VerticalScrollBar.bounds.vf = ((short)(((this.ClientArea.Entries[__globalContextConverted.Visuelembase.E.aps].X - this.AlarmRows.GetAlarmPriority(GlobalContext)) - ((short)(1)))));
-                this.VerticalScrollBar.bounds.vg = ((short)((this.ClientArea.Entries[__globalContextConverted.Visuelembase.E.aps].Y + ((short)(1)))));
+                this.VerticalScrollBar.bounds.vf = ((short)(((this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.RightIndex].X - this.AlarmRows.GetAlarmPriority(GlobalContext)) - ((short)(1)))));
+                this.VerticalScrollBar.bounds.vg = ((short)((this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.RightIndex].Y + ((short)(1)))));
                 // Height is the client span less 3 pixels, for the one-pixel offset and the
                 // borders.
-                this.VerticalScrollBar.bounds.ud = ((short)(((this.ClientArea.Entries[__globalContextConverted.Visuelembase.E.apu].Y - this.ClientArea.Entries[__globalContextConverted.Visuelembase.E.apr].Y) - ((short)(3)))));
+                this.VerticalScrollBar.bounds.ud = ((short)(((this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.BottomIndex].Y - this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.LeftIndex].Y) - ((short)(3)))));
                 if (this.IsHorizontalBarVisible) {
                     this.VerticalScrollBar.bounds.ud = ((short)((this.VerticalScrollBar.bounds.ud - this.AlarmRows.GetAlarmPriority(GlobalContext))));
                 }
@@ -586,11 +586,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
                 this.VerticalScrollBar.Initialize(this.VisualisationOwner, GlobalContext);
             }
             if (this.IsHorizontalBarVisible) {
-                this.HorizontalScrollBar.bounds.vf = ((short)((this.ClientArea.Entries[__globalContextConverted.Visuelembase.E.apu].X + ((short)(1)))));
-                this.HorizontalScrollBar.bounds.vg = ((short)(((this.ClientArea.Entries[__globalContextConverted.Visuelembase.E.apu].Y - this.AlarmRows.GetAlarmPriority(GlobalContext)) - ((short)(1)))));
+                this.HorizontalScrollBar.bounds.vf = ((short)((this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.BottomIndex].X + ((short)(1)))));
+                this.HorizontalScrollBar.bounds.vg = ((short)(((this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.BottomIndex].Y - this.AlarmRows.GetAlarmPriority(GlobalContext)) - ((short)(1)))));
                 this.HorizontalScrollBar.bounds.ud = this.AlarmRows.GetAlarmPriority(GlobalContext);
                 // Width is the client span less 3 pixels, matching the vertical bar.
-                this.HorizontalScrollBar.bounds.uc = ((short)(((this.ClientArea.Entries[__globalContextConverted.Visuelembase.E.apt].X - this.ClientArea.Entries[__globalContextConverted.Visuelembase.E.apu].X) - ((short)(3)))));
+                this.HorizontalScrollBar.bounds.uc = ((short)(((this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.TopIndex].X - this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.BottomIndex].X) - ((short)(3)))));
                 if (this.IsVerticalBarVisible) {
                     this.HorizontalScrollBar.bounds.uc = ((short)((this.HorizontalScrollBar.bounds.uc - this.AlarmRows.GetAlarmPriority(GlobalContext))));
                 }
@@ -606,7 +606,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         {
             __GlobalContext __globalContextConverted = ((__GlobalContext)(GlobalContext));
             bool __result = default(bool);
-            if (!(object.ReferenceEquals(this.RowState, __globalContextConverted.Visuelembase.E.yd))) {
+            if (!(object.ReferenceEquals(this.RowState, __globalContextConverted.Visuelembase.Elements.Null))) {
                 this.RowState.FirstVisibleColumn = column;
                 this.RowState.ColumnCount = column;
             }
@@ -621,7 +621,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
             __GlobalContext __globalContextConverted = ((__GlobalContext)(GlobalContext));
             short __result = default(short);
             short firstRow = default(short);
-            if (!(object.ReferenceEquals(this.RowState, __globalContextConverted.Visuelembase.E.yd))) {
+            if (!(object.ReferenceEquals(this.RowState, __globalContextConverted.Visuelembase.Elements.Null))) {
                 firstRow = this.RowState.RowCount;
             }
             __result = firstRow;
@@ -681,7 +681,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
             if (this.AlarmRows.HasAlarmAck(GlobalContext)) {
                 H_sum = ((short)((H_sum + this.AlarmRows.GetAlarmIndex(GlobalContext))));
             }
-            H_available = ((short)(((this.ClientArea.Entries[__globalContextConverted.Visuelembase.E.aps].X) - (this.ClientArea.Entries[__globalContextConverted.Visuelembase.E.apr].X))));
+            H_available = ((short)(((this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.RightIndex].X) - (this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.LeftIndex].X))));
             if (this.IsVerticalBarVisible) {
                 H_available = ((short)((H_available - this.AlarmRows.GetAlarmPriority(GlobalContext))));
             }
@@ -697,7 +697,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         {
             __GlobalContext __globalContextConverted = ((__GlobalContext)(GlobalContext));
             bool __result = default(bool);
-            if (!(object.ReferenceEquals(this.RowState, __globalContextConverted.Visuelembase.E.yd))) {
+            if (!(object.ReferenceEquals(this.RowState, __globalContextConverted.Visuelembase.Elements.Null))) {
                 this.RowState.FirstVisibleRow = row;
                 this.RowState.RowCount = row;
                 if ((this.RowState.FirstVisibleRow < ((short)(0)))) {
@@ -749,7 +749,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         public virtual void RestoreScrollPosition(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             __GlobalContext __globalContextConverted = ((__GlobalContext)(GlobalContext));
-            if (!(object.ReferenceEquals(this.RowState, __globalContextConverted.Visuelembase.E.yd))) {
+            if (!(object.ReferenceEquals(this.RowState, __globalContextConverted.Visuelembase.Elements.Null))) {
                 this.RowState.RowCount = this.RowState.FirstVisibleRow;
                 this.RowState.ColumnCount = this.RowState.FirstVisibleColumn;
             }

@@ -80,14 +80,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             // The comparison is done on long values and not by subtraction, so very large or
             // negative timestamps cannot overflow into the wrong sign.
             if ((firstTimestamp == secondTimestamp)) {
-                CompareAlarmMeta = globals.Visuelemsalarm.Aua.ResultEqual;
+                CompareAlarmMeta = globals.Visuelemsalarm.AlarmDataTable.ResultEqual;
             }
             else {
                 if ((firstTimestamp > secondTimestamp)) {
-                    CompareAlarmMeta = globals.Visuelemsalarm.Aua.ResultGreater;
+                    CompareAlarmMeta = globals.Visuelemsalarm.AlarmDataTable.ResultGreater;
                 }
                 else {
-                    CompareAlarmMeta = globals.Visuelemsalarm.Aua.ResultLess;
+                    CompareAlarmMeta = globals.Visuelemsalarm.AlarmDataTable.ResultLess;
                 }
             }
             return CompareAlarmMeta;
@@ -135,17 +135,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             __IecString alarmText = default(__IecString);
             __IecString firstText = new __IecString(255);
             __IecString secondText = new __IecString(255);
-            alarmText = new __IecString(this.ReadAlarmText(globals.Visuelemsalarm.Amg.kuk, first, GlobalContext));
+            alarmText = new __IecString(this.ReadAlarmText(globals.Visuelemsalarm.AlarmTypeTable.PriorityHigh, first, GlobalContext));
             // The name is copied into a 255-character string, so two names that differ only after
             // that length compare as equal and fall through to the timestamp tie-break.
             firstText.__MOVE(alarmText);
-            alarmText = new __IecString(this.ReadAlarmText(globals.Visuelemsalarm.Amg.kuk, second, GlobalContext));
+            alarmText = new __IecString(this.ReadAlarmText(globals.Visuelemsalarm.AlarmTypeTable.PriorityHigh, second, GlobalContext));
             secondText.__MOVE(alarmText);
-            CompareAlarmMeta = globals.Stringutils.kzh(firstText.value, secondText.value, GlobalContext);
+            CompareAlarmMeta = globals.Stringutils.CompareStrings(firstText.value, secondText.value, GlobalContext);
             // Equal names are ordered by the base timestamp comparison. For the base class itself
             // that timestamp is always 0, so ties stay equal unless a subclass overrides
             // GetAlarmTimestamp.
-            if ((CompareAlarmMeta == globals.Visuelemsalarm.Aua.ResultEqual)) {
+            if ((CompareAlarmMeta == globals.Visuelemsalarm.AlarmDataTable.ResultEqual)) {
                 CompareAlarmMeta = base.CompareAlarmMeta(first, second, GlobalContext);
             }
             return CompareAlarmMeta;
@@ -457,9 +457,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             __IecString secondText = new __IecString(3);
             short firstPriority = 0;
             short secondPriority = 0;
-            alarmText = new __IecString(this.ReadAlarmText(globals.Visuelemsalarm.Amg.kul, first, GlobalContext));
+            alarmText = new __IecString(this.ReadAlarmText(globals.Visuelemsalarm.AlarmTypeTable.PriorityUrgent, first, GlobalContext));
             firstText.__MOVE(alarmText);
-            alarmText = new __IecString(this.ReadAlarmText(globals.Visuelemsalarm.Amg.kul, second, GlobalContext));
+            alarmText = new __IecString(this.ReadAlarmText(globals.Visuelemsalarm.AlarmTypeTable.PriorityUrgent, second, GlobalContext));
             secondText.__MOVE(alarmText);
             // The converted value is masked with & 255, so the priority always lies in 0..255. For
             // example, a result of 300 would become 300 & 255 = 44.
@@ -468,11 +468,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             // A smaller priority number sorts as less. Equal priorities fall back to the timestamp
             // order.
             if ((firstPriority < secondPriority)) {
-                CompareAlarmMeta = globals.Visuelemsalarm.Aua.ResultLess;
+                CompareAlarmMeta = globals.Visuelemsalarm.AlarmDataTable.ResultLess;
             }
             else {
                 if ((firstPriority > secondPriority)) {
-                    CompareAlarmMeta = globals.Visuelemsalarm.Aua.ResultGreater;
+                    CompareAlarmMeta = globals.Visuelemsalarm.AlarmDataTable.ResultGreater;
                 }
                 else {
                     CompareAlarmMeta = base.CompareAlarmMeta(first, second, GlobalContext);
@@ -528,14 +528,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             // they use the default capacity of __IecString for the alarm text.
             __IecString firstText = new __IecString();
             __IecString secondText = new __IecString();
-            alarmText = new __IecString(this.ReadAlarmText(globals.Visuelemsalarm.Amg.kum, first, GlobalContext));
+            alarmText = new __IecString(this.ReadAlarmText(globals.Visuelemsalarm.AlarmTypeTable.PriorityCritical, first, GlobalContext));
             firstText.__MOVE(alarmText);
-            alarmText = new __IecString(this.ReadAlarmText(globals.Visuelemsalarm.Amg.kum, second, GlobalContext));
+            alarmText = new __IecString(this.ReadAlarmText(globals.Visuelemsalarm.AlarmTypeTable.PriorityCritical, second, GlobalContext));
             secondText.__MOVE(alarmText);
             // The comparison result from kzh is tested against ResultEqual (0). Any other value is
             // returned unchanged, so its sign carries the order.
-            CompareAlarmMeta = globals.Stringutils.kzh(firstText.value, secondText.value, GlobalContext);
-            if ((CompareAlarmMeta == globals.Visuelemsalarm.Aua.ResultEqual)) {
+            CompareAlarmMeta = globals.Stringutils.CompareStrings(firstText.value, secondText.value, GlobalContext);
+            if ((CompareAlarmMeta == globals.Visuelemsalarm.AlarmDataTable.ResultEqual)) {
                 CompareAlarmMeta = base.CompareAlarmMeta(first, second, GlobalContext);
             }
             return CompareAlarmMeta;
@@ -596,10 +596,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             }
             else {
                 if ((firstState > secondState)) {
-                    CompareAlarmMeta = globals.Visuelemsalarm.Aua.ResultGreater;
+                    CompareAlarmMeta = globals.Visuelemsalarm.AlarmDataTable.ResultGreater;
                 }
                 else {
-                    CompareAlarmMeta = globals.Visuelemsalarm.Aua.ResultLess;
+                    CompareAlarmMeta = globals.Visuelemsalarm.AlarmDataTable.ResultLess;
                 }
             }
             return CompareAlarmMeta;
@@ -801,9 +801,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         public virtual bool HasAlarms(IGlobalContext GlobalContext) {
             __GlobalContext globals = ((__GlobalContext)(GlobalContext));
             bool HasAlarms = false;
-            // Checks whether the array is the same reference as globals.Visuelembase.E.yd. An
+            // Checks whether the array is the same reference as globals.Visuelembase.Elements.Null. An
             // empty but non-matching array still counts as having alarms.
-            HasAlarms = !(this.ActiveAlarms == globals.Visuelembase.E.yd);
+            HasAlarms = !(this.ActiveAlarms == globals.Visuelembase.Elements.Null);
             return HasAlarms;
         }
     }

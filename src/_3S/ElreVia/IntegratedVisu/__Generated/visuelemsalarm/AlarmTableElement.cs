@@ -88,7 +88,7 @@ TextLength = (int) 200;
 ElementText = new __IecString();
 HeaderInnerElement = new AlarmFilter(GlobalContext);
 RowTotal = (short) 0;
-TextStyleInfo = context.Visuelembase.Ct.zj;
+TextStyleInfo = context.Visuelembase.Clients.Layout;
 }
 public override object __getDeepCopy(IGlobalContext GlobalContext) {
 __GlobalContext context = (__GlobalContext) GlobalContext;
@@ -182,7 +182,7 @@ first = (IAlarmMetaObjectStub3) null;
 second = (IAlarmMetaObjectStub3) null;
 pivot = (IAlarmMetaObjectStub3) null;
 // A comparer equal to the sentinel leaves the rows in their current order.
-if (comparer == context.Visuelembase.E.yd){
+if (comparer == context.Visuelembase.Elements.Null){
 }
 else {
 done = (bool) false;
@@ -251,7 +251,7 @@ short index = (short) 0;
 IAlarmMetaObjectStub3 stub = (IAlarmMetaObjectStub3) null;
 // Both the data block and the checksum array must exist. The array is allocated only in
 // GetAdditionalClientDataSize.
-if (ClientData3.AlarmDataBlock != context.Visuelembase.E.yd && RowChecksums.Timestamps != context.Visuelembase.E.yd){
+if (ClientData3.AlarmDataBlock != context.Visuelembase.Elements.Null && RowChecksums.Timestamps != context.Visuelembase.Elements.Null){
 if (((IAlarmDataBlockBase2) ClientData3.AlarmDataBlock).HasAlarms(GlobalContext)){
 index = (short) 0;
 row = (short) RowScroller.__getFirstVisibleRow(GlobalContext);
@@ -288,10 +288,10 @@ header = new ElementStateArrayStruct(GlobalContext);
 short top = (short) 0;
 short bottom = (short) 0;
 short columnType = (short) 0;
-if (IsAlarmLatched(GlobalContext) && eventKind == context.Cmpvisuhandler.Fd.akg && !IsInteractionLocked(GlobalContext)){
+if (IsAlarmLatched(GlobalContext) && eventKind == context.Cmpvisuhandler.HandlerConstants.akg && !IsInteractionLocked(GlobalContext)){
 header = CreateRowGeometry((short) RowScroller.GetScrollOffset(GlobalContext), GlobalContext);
-top = header.Entries[(int) context.Visuelembase.E.apr].Y;
-bottom = header.Entries[(int) context.Visuelembase.E.apu].Y;
+top = header.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y;
+bottom = header.Entries[(int) context.Visuelembase.Elements.BottomIndex].Y;
 // Only points between the header's top and bottom Y are treated as header clicks.
 if (top <= point.Y && point.Y <= bottom){
 column = (short) RowScroller.GetScrollOffset(GlobalContext);
@@ -301,7 +301,7 @@ found = (bool) true;
 columnType = GetColumnType(column, GlobalContext);
 // Columns without a comparer, such as type 0 and type 5 (SubElements only fills slots 1–4 and
 // 7–10), cannot be sorted. The click still counts as handled.
-if (SubElements[(int) columnType] != context.Visuelembase.E.yd){
+if (SubElements[(int) columnType] != context.Visuelembase.Elements.Null){
 if (State.Mode == columnType){
 State.IsSorted = !State.IsSorted;
 }
@@ -386,13 +386,13 @@ area = (ElementStateArrayStruct) Region.__getDeepCopy(GlobalContext);
 if (RowScroller.IsHorizontalBarShown(GlobalContext)){
 // The bottom edge moves up by the scrollbar thickness, and the bottom-right corner copies the new
 // Y so the rectangle stays axis-aligned.
-area.Entries[(int) context.Visuelembase.E.apu].Y = (short) (area.Entries[(int) context.Visuelembase.E.apu].Y - GetAlarmPriority(GlobalContext));
-area.Entries[(int) context.Visuelembase.E.apt].Y = area.Entries[(int) context.Visuelembase.E.apu].Y;
+area.Entries[(int) context.Visuelembase.Elements.BottomIndex].Y = (short) (area.Entries[(int) context.Visuelembase.Elements.BottomIndex].Y - GetAlarmPriority(GlobalContext));
+area.Entries[(int) context.Visuelembase.Elements.TopIndex].Y = area.Entries[(int) context.Visuelembase.Elements.BottomIndex].Y;
 }
 if (IsAlarmLatched(GlobalContext)){
 // The top edge moves down by one row height (the header) when a header is shown.
-area.Entries[(int) context.Visuelembase.E.apr].Y = (short) (area.Entries[(int) context.Visuelembase.E.apr].Y + GetAlarmGroup(GlobalContext));
-area.Entries[(int) context.Visuelembase.E.aps].Y = area.Entries[(int) context.Visuelembase.E.apr].Y;
+area.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y = (short) (area.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y + GetAlarmGroup(GlobalContext));
+area.Entries[(int) context.Visuelembase.Elements.RightIndex].Y = area.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y;
 }
 rect = (VisuRectangle) context.Visuelembase.Cg(ClientData.GlobalData.ahg.CloneShape(area, GlobalContext), GlobalContext);
 ClientData.GlobalData.bx.tf(rect, GlobalContext);
@@ -440,7 +440,7 @@ SplitCellIndex((short) cellId, (ShortWrapper) columnOut, (ShortWrapper) rowOut, 
 column = columnOut.value;
 row = rowOut.value;
 columnCount = (short) GetAlarmStatus(GlobalContext);
-if (ClientData3.AlarmDataBlock != context.Visuelembase.E.yd){
+if (ClientData3.AlarmDataBlock != context.Visuelembase.Elements.Null){
 rowCount = (short) ((IAlarmDataBlockBase2) ClientData3.AlarmDataBlock).GetCountRows(GlobalContext);
 }
 // Cells outside the loaded rows or the configured columns are ignored. The status stays 0 in that
@@ -466,18 +466,18 @@ State.FirstVisibleColumn = (short) (State.FirstVisibleColumn + 1);
 column--;
 }
 cell = (ElementStateArrayStruct) GetRowGeometry((short) row, (short) (State.FirstVisibleColumn + column), GlobalContext);
-rect.TopLeft = (VisuPoint) cell.Entries[(int) context.Visuelembase.E.apr].__getDeepCopy(GlobalContext);
-rect.BottomRight = (VisuPoint) cell.Entries[(int) context.Visuelembase.E.apt].__getDeepCopy(GlobalContext);
+rect.TopLeft = (VisuPoint) cell.Entries[(int) context.Visuelembase.Elements.LeftIndex].__getDeepCopy(GlobalContext);
+rect.BottomRight = (VisuPoint) cell.Entries[(int) context.Visuelembase.Elements.TopIndex].__getDeepCopy(GlobalContext);
 context.Visuelembase.Bq(ClientData, newState, rect, (short) cellId, (short) cellId, (short) ((short) (level + 1)), GlobalContext);
-result = (long) context.Visuelembase.Cv.aay & 0xffffffff;
+result = (long) context.Visuelembase.InputActions.aay & 0xffffffff;
 }
 }
 else {
-result = (long) context.Visuelembase.Cv.aaz & 0xffffffff;
+result = (long) context.Visuelembase.InputActions.aaz & 0xffffffff;
 }
 }
 else {
-result = (long) context.Visuelembase.Cv.aaz & 0xffffffff;
+result = (long) context.Visuelembase.InputActions.aaz & 0xffffffff;
 }
 return result;
 }
@@ -579,7 +579,7 @@ short count = (short) 0;
 short fitting = (short) 0;
 // The available width is the Region width minus the row-number column (when shown) and minus the
 // vertical scrollbar (when shown).
-width = (short) (Region.Entries[(int) context.Visuelembase.E.aps].X - Region.Entries[(int) context.Visuelembase.E.apr].X);
+width = (short) (Region.Entries[(int) context.Visuelembase.Elements.RightIndex].X - Region.Entries[(int) context.Visuelembase.Elements.LeftIndex].X);
 if (HasAlarmAck(GlobalContext)){
 width = (short) (width - GetAlarmIndex(GlobalContext));
 }
@@ -656,8 +656,8 @@ __GlobalContext context = (__GlobalContext) GlobalContext;
 long result = (long) 0;
 long checksum = (long) 0;
 ClientData3.AlarmMetaObjectStub = stub;
-ClientData3.CallType = context.Visuelemsalarm.Amg.kud;
-ClientData3.DataType = context.Visuelemsalarm.Amg.kuj;
+ClientData3.CallType = context.Visuelemsalarm.AlarmTypeTable.StatusCritical;
+ClientData3.DataType = context.Visuelemsalarm.AlarmTypeTable.PriorityMedium;
 GetElementCall(GlobalContext).ElementCall((IVisualElementIEC) this, (IVisualisationIEC) Visualisation, ClientData3, GlobalContext);
 checksum = (long) ComputeMetaChecksum(ClientData3.DisplayOptions, GlobalContext) & 0xffffffff;
 result = (long) context.Visuelembase.VisuFctAddChecksum((long) stub.GetChecksum(GlobalContext), (long) checksum, GlobalContext) & 0xffffffff;
@@ -674,7 +674,7 @@ short index = (short) 0;
 bool found = (bool) false;
 IAlarmMetaObjectStub3 stub = (IAlarmMetaObjectStub3) null;
 short count = (short) 0;
-if (ClientData3.AlarmDataBlock != context.Visuelembase.E.yd){
+if (ClientData3.AlarmDataBlock != context.Visuelembase.Elements.Null){
 count = (short) ((IAlarmDataBlockBase2) ClientData3.AlarmDataBlock).GetCountRows(GlobalContext);
 if (count > 0){
 while (index < count && !found){
@@ -714,14 +714,14 @@ ElementInfoValue = infoValue.value;
 result = (short) status;
 // The layout request rebuilds the geometry. The other request forwards an active or inactive flag
 // to the IEC side: aff values 1 and 3 mean active.
-if (context.Visuelembase.Cs.zd == ((StructElementInfo) ((StructElementInfo) info)).RequestedInfo){
+if (context.Visuelembase.ElementInfo2.zd == ((StructElementInfo) ((StructElementInfo) info)).RequestedInfo){
 InitializeLayout(GlobalContext);
 }
 else {
-if (context.Visuelembase.Cs.yy == ((StructElementInfo) ((StructElementInfo) info)).RequestedInfo){
+if (context.Visuelembase.ElementInfo2.yy == ((StructElementInfo) ((StructElementInfo) info)).RequestedInfo){
 active = (bool) (((StructElementInfo) ((StructElementInfo) info)).aff == 1 || ((StructElementInfo) ((StructElementInfo) info)).aff == 3);
-ClientData3.CallType = context.Visuelemsalarm.Amg.ggz;
-ClientData3.fyv = !active;
+ClientData3.CallType = context.Visuelemsalarm.AlarmTypeTable.StatusAlarm;
+ClientData3.ReservedFlag1 = !active;
 GetElementCall(GlobalContext).ElementCall((IVisualElementIEC) this, (IVisualisationIEC) Visualisation, ClientData3, GlobalContext);
 }
 }
@@ -758,15 +758,15 @@ FontStruct font;
 font = new FontStruct(GlobalContext);
 long background = (long) 0;
 short width = (short) 0;
-ClientData3.DataType = context.Visuelemsalarm.Amg.kuk;
-ClientData3.CallType = context.Visuelemsalarm.Amg.kud;
+ClientData3.DataType = context.Visuelemsalarm.AlarmTypeTable.PriorityHigh;
+ClientData3.CallType = context.Visuelemsalarm.AlarmTypeTable.StatusCritical;
 ClientData3.AlarmMetaObjectStub = stub;
 ClientData3.PstData = (char[]) null;
 GetElementCall(GlobalContext).ElementCall((IVisualElementIEC) this, (IVisualisationIEC) Visualisation, ClientData3, GlobalContext);
 text = ClientData3.PstData;
 lines = (short) 0;
-if (text != context.Visuelembase.E.yd){
-if (ClientData3.StringApproxMeasurer != context.Visuelembase.E.yd && (bool) IsFilterActive(GlobalContext)){
+if (text != context.Visuelembase.Elements.Null){
+if (ClientData3.StringApproxMeasurer != context.Visuelembase.Elements.Null && (bool) IsFilterActive(GlobalContext)){
 // State.Offset holds the message column's pixel width from MeasureRowTextWidth. When it is 0 the
 // width is unknown, lines stays 0, and the result is 1.
 if (State.Offset > 0){
@@ -869,7 +869,7 @@ long background = (long) 0;
 ColorsStruct colors;
 colors = new ColorsStruct(GlobalContext);
 short maxLength = (short) 160;
-if (ClientData3.AlarmDataBlock != context.Visuelembase.E.yd){
+if (ClientData3.AlarmDataBlock != context.Visuelembase.Elements.Null){
 if (((IAlarmDataBlockBase2) ClientData3.AlarmDataBlock).HasAlarms(GlobalContext)){
 // The buffer holds 160 characters plus a terminator, which matches the 161-element array.
 buffer.AssignBuffer((char[]) chars, (long) (__ConversionFunctions.INT_TO_UINT((short) (maxLength + 1))), (long) ElementMode,
@@ -911,15 +911,15 @@ ClientData.GlobalData.ahg.DrawImage(cell, 0, ElementStyle.CloneHeaderLayout(Glob
 // gridlines.
 if (State.SortColumn == index && (bool) IsLastRowSelected(GlobalContext)){
 frame = (ElementStateArrayStruct) cell.__getDeepCopy(GlobalContext);
-frame.Entries[(int) context.Visuelembase.E.apr].Y = (short) (frame.Entries[(int) context.Visuelembase.E.apr].Y + 1);
-frame.Entries[(int) context.Visuelembase.E.aps].Y = (short) (frame.Entries[(int) context.Visuelembase.E.aps].Y + 1);
-frame.Entries[(int) context.Visuelembase.E.apu].Y = (short) (frame.Entries[(int) context.Visuelembase.E.apu].Y - 1);
-frame.Entries[(int) context.Visuelembase.E.apt].Y = (short) (frame.Entries[(int) context.Visuelembase.E.apt].Y - 1);
+frame.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y = (short) (frame.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y + 1);
+frame.Entries[(int) context.Visuelembase.Elements.RightIndex].Y = (short) (frame.Entries[(int) context.Visuelembase.Elements.RightIndex].Y + 1);
+frame.Entries[(int) context.Visuelembase.Elements.BottomIndex].Y = (short) (frame.Entries[(int) context.Visuelembase.Elements.BottomIndex].Y - 1);
+frame.Entries[(int) context.Visuelembase.Elements.TopIndex].Y = (short) (frame.Entries[(int) context.Visuelembase.Elements.TopIndex].Y - 1);
 ClientData.GlobalData.ahg.DrawImage(frame, 0, ElementStyle.CloneHeaderLayout(GlobalContext), colors, ClientData, ClientData.cb,
   GlobalContext);
 }
 text = GetCellText((short) index, (short) column, buffer, font, GlobalContext);
-if (text != context.Visuelembase.E.yd){
+if (text != context.Visuelembase.Elements.Null){
 ClientData.GlobalData.ahg.DrawText(cell, font, (char[]) text, ElementMode == 17, (long) (GetTextAlignment((short) column, GlobalContext) | (short) 4),
   ClientData, ClientData.cb, GlobalContext);
 }
@@ -955,7 +955,7 @@ public virtual short GetTotalRowCount(IGlobalContext GlobalContext) {
 __GlobalContext context = (__GlobalContext) GlobalContext;
 short result = (short) 0;
 IAlarmScroller scroller = (IAlarmScroller) null;
-if (ClientData3.AlarmDataBlock != context.Visuelembase.E.yd){
+if (ClientData3.AlarmDataBlock != context.Visuelembase.Elements.Null){
 if ((scroller = ((IAlarmScroller) (ClientData3.AlarmDataBlock as IAlarmScroller))) != (IAlarmScroller) null){
 result = (short) scroller.GetScrollPosition(GlobalContext);
 }
@@ -984,12 +984,12 @@ VisuRectangle rect;
 rect = new VisuRectangle(GlobalContext);
 area = (ElementStateArrayStruct) Region.__getDeepCopy(GlobalContext);
 if (RowScroller.IsVerticalBarShown(GlobalContext)){
-area.Entries[(int) context.Visuelembase.E.aps].X = (short) (area.Entries[(int) context.Visuelembase.E.aps].X - GetAlarmPriority(GlobalContext));
-area.Entries[(int) context.Visuelembase.E.apt].X = area.Entries[(int) context.Visuelembase.E.aps].X;
+area.Entries[(int) context.Visuelembase.Elements.RightIndex].X = (short) (area.Entries[(int) context.Visuelembase.Elements.RightIndex].X - GetAlarmPriority(GlobalContext));
+area.Entries[(int) context.Visuelembase.Elements.TopIndex].X = area.Entries[(int) context.Visuelembase.Elements.RightIndex].X;
 }
 if (HasAlarmAck(GlobalContext)){
-area.Entries[(int) context.Visuelembase.E.apr].X = (short) (area.Entries[(int) context.Visuelembase.E.apr].X + GetAlarmIndex(GlobalContext));
-area.Entries[(int) context.Visuelembase.E.apu].X = area.Entries[(int) context.Visuelembase.E.apr].X;
+area.Entries[(int) context.Visuelembase.Elements.LeftIndex].X = (short) (area.Entries[(int) context.Visuelembase.Elements.LeftIndex].X + GetAlarmIndex(GlobalContext));
+area.Entries[(int) context.Visuelembase.Elements.BottomIndex].X = area.Entries[(int) context.Visuelembase.Elements.LeftIndex].X;
 }
 rect = (VisuRectangle) context.Visuelembase.Cg(ClientData.GlobalData.ahg.CloneShape(area, GlobalContext), GlobalContext);
 ClientData.GlobalData.bx.tf(rect, GlobalContext);
@@ -1009,11 +1009,11 @@ short column = (short) 0;
 RowChecksums.IsEnabled(active, GlobalContext);
 if (!(active)){
 if (!(ClientDataSlot == -1)){
-context.Visuelembase.Ct.aqj.bhu((int) ClientDataSlot, 0 < context.Visuelembase.Ly.drp, GlobalContext);
+context.Visuelembase.Clients.aqj.bhu((int) ClientDataSlot, 0 < context.Visuelembase.Layers.drp, GlobalContext);
 ClientDataSlot = (int) 0;
 }
 if (!(ExtraClientDataSlot == -1)){
-context.Visuelembase.Ct.aqj.bhu((int) ExtraClientDataSlot, 0 < context.Visuelembase.Ly.drp, GlobalContext);
+context.Visuelembase.Clients.aqj.bhu((int) ExtraClientDataSlot, 0 < context.Visuelembase.Layers.drp, GlobalContext);
 ExtraClientDataSlot = (int) 0;
 }
 }
@@ -1029,7 +1029,7 @@ return result;
 public virtual void UpdateLastVisibleRow(IGlobalContext GlobalContext) {
 __GlobalContext context = (__GlobalContext) GlobalContext;
 IAlarmScroller scroller = (IAlarmScroller) null;
-if (ClientData3.AlarmDataBlock != context.Visuelembase.E.yd){
+if (ClientData3.AlarmDataBlock != context.Visuelembase.Elements.Null){
 if ((scroller = ((IAlarmScroller) (ClientData3.AlarmDataBlock as IAlarmScroller))) != (IAlarmScroller) null){
 State.SelectedRow = (short) scroller.ScrollTo((AlarmScrollBar) RowScroller, (short) State.Index, GlobalContext);
 }
@@ -1109,7 +1109,7 @@ short width = (short) 0;
 short column = (short) 0;
 short count = (short) 0;
 short fitting = (short) 0;
-width = (short) (Region.Entries[(int) context.Visuelembase.E.aps].X - Region.Entries[(int) context.Visuelembase.E.apr].X);
+width = (short) (Region.Entries[(int) context.Visuelembase.Elements.RightIndex].X - Region.Entries[(int) context.Visuelembase.Elements.LeftIndex].X);
 if (HasAlarmAck(GlobalContext)){
 width = (short) (width - GetAlarmIndex(GlobalContext));
 }
@@ -1209,17 +1209,17 @@ points[2].Y = (short) (third + half);
 // Any alignment other than 2 moves the arrow to the right end of the cell, because the X values
 // were built for a square one row height wide.
 if (alignment != 2){
-half = (short) (cell.Entries[(int) context.Visuelembase.E.aps].X - cell.Entries[(int) context.Visuelembase.E.apr].X - GetAlarmGroup(GlobalContext));
+half = (short) (cell.Entries[(int) context.Visuelembase.Elements.RightIndex].X - cell.Entries[(int) context.Visuelembase.Elements.LeftIndex].X - GetAlarmGroup(GlobalContext));
 points[0].X = (short) (points[0].X + half);
 points[1].X = (short) (points[1].X + half);
 points[2].X = (short) (points[2].X + half);
 }
-points[0].X = (short) (points[0].X + cell.Entries[(int) context.Visuelembase.E.apr].X);
-points[1].X = (short) (points[1].X + cell.Entries[(int) context.Visuelembase.E.apr].X);
-points[2].X = (short) (points[2].X + cell.Entries[(int) context.Visuelembase.E.apr].X);
-points[0].Y = (short) (points[0].Y + cell.Entries[(int) context.Visuelembase.E.apr].Y);
-points[1].Y = (short) (points[1].Y + cell.Entries[(int) context.Visuelembase.E.apr].Y);
-points[2].Y = (short) (points[2].Y + cell.Entries[(int) context.Visuelembase.E.apr].Y);
+points[0].X = (short) (points[0].X + cell.Entries[(int) context.Visuelembase.Elements.LeftIndex].X);
+points[1].X = (short) (points[1].X + cell.Entries[(int) context.Visuelembase.Elements.LeftIndex].X);
+points[2].X = (short) (points[2].X + cell.Entries[(int) context.Visuelembase.Elements.LeftIndex].X);
+points[0].Y = (short) (points[0].Y + cell.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y);
+points[1].Y = (short) (points[1].Y + cell.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y);
+points[2].Y = (short) (points[2].Y + cell.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y);
 ClientData.GlobalData.ahg.DrawPolygon(polygon, 0, ElementStyle.CloneRowLayout(GlobalContext), ElementStyle.CloneSelectionFill(GlobalContext), (ClientData2) ClientData, (VisuElementProxy) ClientData.cb,
   GlobalContext);
 }
@@ -1243,14 +1243,14 @@ context.Visuelembase.Cq((VisuPoint) topLeft, (VisuPoint) bottomRight, Region, Gl
 CachedRect = (ElementStateArrayStruct) Region.__getDeepCopy(GlobalContext);
 // CachedRect is the Region inset by 1 pixel at the top and left and by 2 at the right and bottom,
 // so it stays inside the drawn frame.
-CachedRect.Entries[(int) context.Visuelembase.E.apr].X = (short) (CachedRect.Entries[(int) context.Visuelembase.E.apr].X + 1);
-CachedRect.Entries[(int) context.Visuelembase.E.apr].Y = (short) (CachedRect.Entries[(int) context.Visuelembase.E.apr].Y + 1);
-CachedRect.Entries[(int) context.Visuelembase.E.aps].X = (short) (CachedRect.Entries[(int) context.Visuelembase.E.aps].X - 2);
-CachedRect.Entries[(int) context.Visuelembase.E.aps].Y = (short) (CachedRect.Entries[(int) context.Visuelembase.E.aps].Y + 1);
-CachedRect.Entries[(int) context.Visuelembase.E.apt].X = (short) (CachedRect.Entries[(int) context.Visuelembase.E.apt].X - 2);
-CachedRect.Entries[(int) context.Visuelembase.E.apt].Y = (short) (CachedRect.Entries[(int) context.Visuelembase.E.apt].Y - 2);
-CachedRect.Entries[(int) context.Visuelembase.E.apu].X = (short) (CachedRect.Entries[(int) context.Visuelembase.E.apu].X + 1);
-CachedRect.Entries[(int) context.Visuelembase.E.apu].Y = (short) (CachedRect.Entries[(int) context.Visuelembase.E.apu].Y - 2);
+CachedRect.Entries[(int) context.Visuelembase.Elements.LeftIndex].X = (short) (CachedRect.Entries[(int) context.Visuelembase.Elements.LeftIndex].X + 1);
+CachedRect.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y = (short) (CachedRect.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y + 1);
+CachedRect.Entries[(int) context.Visuelembase.Elements.RightIndex].X = (short) (CachedRect.Entries[(int) context.Visuelembase.Elements.RightIndex].X - 2);
+CachedRect.Entries[(int) context.Visuelembase.Elements.RightIndex].Y = (short) (CachedRect.Entries[(int) context.Visuelembase.Elements.RightIndex].Y + 1);
+CachedRect.Entries[(int) context.Visuelembase.Elements.TopIndex].X = (short) (CachedRect.Entries[(int) context.Visuelembase.Elements.TopIndex].X - 2);
+CachedRect.Entries[(int) context.Visuelembase.Elements.TopIndex].Y = (short) (CachedRect.Entries[(int) context.Visuelembase.Elements.TopIndex].Y - 2);
+CachedRect.Entries[(int) context.Visuelembase.Elements.BottomIndex].X = (short) (CachedRect.Entries[(int) context.Visuelembase.Elements.BottomIndex].X + 1);
+CachedRect.Entries[(int) context.Visuelembase.Elements.BottomIndex].Y = (short) (CachedRect.Entries[(int) context.Visuelembase.Elements.BottomIndex].Y - 2);
 RowScroller.Styles = (AlarmTableLayout) ElementStyle;
 RowScroller.Initialize((IVisualisationIEC) Visualisation, GlobalContext);
 RowScroller.VisualisationOwner = (IVisualisationIEC) Visualisation;
@@ -1284,7 +1284,7 @@ public virtual void OnBeforeLayout(IGlobalContext GlobalContext) {
 public virtual short GetScrollAction(IGlobalContext GlobalContext) {
 short result = (short) 0;
 if (IsInteractionLocked(GlobalContext)){
-if (State.Style.kvu){
+if (State.Style.Enabled){
 result = (short) 1;
 }
 else {
@@ -1299,7 +1299,7 @@ RowScroller.__setFirstVisibleRow((short) 0, GlobalContext);
 }
 }
 else {
-if (State.Style.kvu){
+if (State.Style.Enabled){
 result = (short) 3;
 // On leaving the lock the saved sort is put back.
 State.Mode = State.Page;
@@ -1330,8 +1330,8 @@ short column = (short) 0;
 IAlarmMetaObjectStub3 stub = (IAlarmMetaObjectStub3) null;
 int id = (int) 0;
 __IecString group = new __IecString();
-if (eventKind == context.Cmpvisuhandler.Fd.akg){
-offsetY = (short) (point.Y - Region.Entries[(int) context.Visuelembase.E.apr].Y);
+if (eventKind == context.Cmpvisuhandler.HandlerConstants.akg){
+offsetY = (short) (point.Y - Region.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y);
 if (IsAlarmLatched(GlobalContext)){
 // The header band is skipped so that offset 0 is the first data row.
 offsetY = (short) (offsetY - GetAlarmGroup(GlobalContext));
@@ -1341,7 +1341,7 @@ if (row < RowScroller.__getCountVisibleRowsForChecksum(GlobalContext)){
 column = (short) RowScroller.GetScrollOffset(GlobalContext);
 for (; !(RowTotal - 1 < column); column = (short) (column + 1)){
 if (IsRowSelectable((short) column, GlobalContext) && IsPointInRow((short) column, point.X, GlobalContext)){
-if (ClientData3.AlarmDataBlock != context.Visuelembase.E.yd){
+if (ClientData3.AlarmDataBlock != context.Visuelembase.Elements.Null){
 if (((IAlarmDataBlockBase2) ClientData3.AlarmDataBlock).HasAlarms(GlobalContext)){
 stub = ((IAlarmDataBlockBase2) ClientData3.AlarmDataBlock).GetAlarmMetaObjectStub((short) row, (short) RowScroller.__getFirstVisibleRow(GlobalContext),
   GlobalContext);
@@ -1371,12 +1371,12 @@ IGlobalContext GlobalContext)
 {
 __GlobalContext context = (__GlobalContext) GlobalContext;
 ClientData3.AlarmMetaObjectStub = stub;
-ClientData3.CallType = context.Visuelemsalarm.Amg.kud;
-ClientData3.DataType = context.Visuelemsalarm.Amg.kuj;
+ClientData3.CallType = context.Visuelemsalarm.AlarmTypeTable.StatusCritical;
+ClientData3.DataType = context.Visuelemsalarm.AlarmTypeTable.PriorityMedium;
 GetElementCall(GlobalContext).ElementCall((IVisualElementIEC) this, (IVisualisationIEC) Visualisation, ClientData3, GlobalContext);
 font.__MOVE(TextStyleInfo.Format, GlobalContext);
 background.value = (long) 4294967295;
-if (ClientData3.DisplayOptions != context.Visuelembase.E.yd){
+if (ClientData3.DisplayOptions != context.Visuelembase.Elements.Null){
 font.FontName.__MOVE(ClientData3.DisplayOptions.FontName);
 font.Size = ClientData3.DisplayOptions.FontHeight;
 font.Style = (long) ClientData3.DisplayOptions.FontFlags & 0xffffffff;
@@ -1401,9 +1401,9 @@ bool unused = (bool) false;
 short position = (short) 0;
 short firstRow = (short) 0;
 short lastRow = (short) 0;
-if (ClientData3.AlarmDataBlock != context.Visuelembase.E.yd){
+if (ClientData3.AlarmDataBlock != context.Visuelembase.Elements.Null){
 if ((scroller = ((IAlarmScroller) (ClientData3.AlarmDataBlock as IAlarmScroller))) != (IAlarmScroller) null){
-if (((IAlarmDataBlockBase2) scroller).HasAlarms(GlobalContext) && ClientData3.RowSpans != context.Visuelembase.E.yd){
+if (((IAlarmDataBlockBase2) scroller).HasAlarms(GlobalContext) && ClientData3.RowSpans != context.Visuelembase.Elements.Null){
 position = (short) scroller.GetScrollPosition(GlobalContext);
 // atEnd is true when the view is within one page of the end of the store.
 atEnd = (bool) (position - GetPageSize(GlobalContext) <= RowScroller.__getFirstVisibleRow(GlobalContext));
@@ -1482,7 +1482,7 @@ bool acknowledged = (bool) false;
 short columnType = (short) 0;
 long checksum = (long) 0;
 bool changed = (bool) false;
-if (ClientData3.AlarmDataBlock != context.Visuelembase.E.yd && RowChecksums.Timestamps != context.Visuelembase.E.yd){
+if (ClientData3.AlarmDataBlock != context.Visuelembase.Elements.Null && RowChecksums.Timestamps != context.Visuelembase.Elements.Null){
 if (((IAlarmDataBlockBase2) ClientData3.AlarmDataBlock).HasAlarms(GlobalContext)){
 index = (short) 0;
 row = (short) RowScroller.__getFirstVisibleRow(GlobalContext);
@@ -1545,11 +1545,11 @@ IGlobalContext GlobalContext)
 {
 __GlobalContext context = (__GlobalContext) GlobalContext;
 long result = (long) 0;
-result = (long) context.Visuelembase.Cv.aaz & 0xffffffff;
-if (request == context.Visuelembase.Cv.aau){
+result = (long) context.Visuelembase.InputActions.aaz & 0xffffffff;
+if (request == context.Visuelembase.InputActions.aau){
 result = (long) NavigateCell(clientData, state, newState, ids, idFirst, idLast, level, GlobalContext) & 0xffffffff;
 }
-else if (request == context.Visuelembase.Cv.aav){
+else if (request == context.Visuelembase.InputActions.aav){
 }
 else {
 result = (long) HandleKeyNavigation(clientData, state, newState, request, key, idFirst, idLast, level, GlobalContext) & 0xffffffff;
@@ -1566,14 +1566,14 @@ Visualisation = visualisation;
 // Columns are packed before anything else so that RowTotal is valid for the layout that follows.
 CompactRows(GlobalContext);
 ElementMode = (long) 17;
-if ((bool) context.Visuelembase.Ct.zl && GetElementCall(GlobalContext) != context.Visuelembase.E.yd){
-ClientData3.CallType = context.Visuelemsalarm.Amg.ggx;
+if ((bool) context.Visuelembase.Clients.IsEnabled && GetElementCall(GlobalContext) != context.Visuelembase.Elements.Null){
+ClientData3.CallType = context.Visuelemsalarm.AlarmTypeTable.StatusWarning;
 GetElementCall(GlobalContext).ElementCall((IVisualElementIEC) this, (IVisualisationIEC) Visualisation, ClientData3, GlobalContext);
-ClientData3.CallType = context.Visuelemsalarm.Amg.juz;
+ClientData3.CallType = context.Visuelemsalarm.AlarmTypeTable.StatusError;
 GetElementCall(GlobalContext).ElementCall((IVisualElementIEC) this, (IVisualisationIEC) Visualisation, ClientData3, GlobalContext);
 }
 // Scroll state and checksums are reset only in the mode where the IEC callback runs.
-if ((bool) context.Visuelembase.Ct.zl){
+if ((bool) context.Visuelembase.Clients.IsEnabled){
 RowChecksums.Initialize(GlobalContext);
 RowScroller.__setFirstVisibleRow(0, GlobalContext);
 RowScroller.SetScrollRows(0, GlobalContext);
@@ -1626,8 +1626,8 @@ short rowCount,
 IGlobalContext GlobalContext)
 {
 __GlobalContext context = (__GlobalContext) GlobalContext;
-if (rowCount >= 0 || !context.Visuelembase.Ct.zl){
-if ((bool) context.Visuelembase.Ct.zl){
+if (rowCount >= 0 || !context.Visuelembase.Clients.IsEnabled){
+if ((bool) context.Visuelembase.Clients.IsEnabled){
 UpdateRowVisibility(GlobalContext);
 }
 RowScroller.SetHorizontalBarVisible((bool) false, GlobalContext);
@@ -1671,7 +1671,7 @@ __GlobalContext context = (__GlobalContext) GlobalContext;
 short row = (short) 0;
 short index = (short) 0;
 IAlarmMetaObjectStub3 stub = (IAlarmMetaObjectStub3) null;
-if ((bool) context.Visuelembase.Ct.zl && GetElementCall(GlobalContext) != context.Visuelembase.E.yd){
+if ((bool) context.Visuelembase.Clients.IsEnabled && GetElementCall(GlobalContext) != context.Visuelembase.Elements.Null){
 if (!(IsInteractionLocked(GlobalContext))){
 if ((bool) HasAcknowledgeableAlarm(GlobalContext)){
 // State.SortColumn holds the screen index of the selected row, or -1, as set in DrawAlarmRows.
@@ -1715,7 +1715,7 @@ IAlarmMetaObjectStub3 stub = (IAlarmMetaObjectStub3) null;
 __IecString group;
 group = new __IecString();
 int id = (int) 0;
-if (ClientData3.AlarmDataBlock != context.Visuelembase.E.yd){
+if (ClientData3.AlarmDataBlock != context.Visuelembase.Elements.Null){
 if (((IAlarmDataBlockBase2) ClientData3.AlarmDataBlock).HasAlarms(GlobalContext)){
 index = (short) 0;
 row = (short) RowScroller.__getFirstVisibleRow(GlobalContext);
@@ -1726,15 +1726,15 @@ id = (int) (stub.GetID(GlobalContext) & 65535);
 // && binds tighter than ||, so this matches either the current selection (Title and Priority) or
 // the previously recorded one (kvi and kvj).
 if (State.Title.Equals(group) &&
-  State.Priority == id || State.Style.kvi.Equals(group) &&
-  State.Style.kvj == id){
+  State.Priority == id || State.Style.Caption.Equals(group) &&
+  State.Style.Weight == id){
 cell = (ElementStateArrayStruct) GetRowGeometry((short) index, (short) 0, GlobalContext);
 area = (ElementStateArrayStruct) cell.__getDeepCopy(GlobalContext);
-area.Entries[(int) context.Visuelembase.E.aps].X = (short) Region.Entries[(int) context.Visuelembase.E.aps].X;
-area.Entries[(int) context.Visuelembase.E.apt].X = (short) Region.Entries[(int) context.Visuelembase.E.apt].X;
+area.Entries[(int) context.Visuelembase.Elements.RightIndex].X = (short) Region.Entries[(int) context.Visuelembase.Elements.RightIndex].X;
+area.Entries[(int) context.Visuelembase.Elements.TopIndex].X = (short) Region.Entries[(int) context.Visuelembase.Elements.TopIndex].X;
 if (RowScroller.IsVerticalBarShown(GlobalContext)){
-area.Entries[(int) context.Visuelembase.E.aps].X = (short) (area.Entries[(int) context.Visuelembase.E.aps].X - GetAlarmPriority(GlobalContext));
-area.Entries[(int) context.Visuelembase.E.apt].X = area.Entries[(int) context.Visuelembase.E.aps].X;
+area.Entries[(int) context.Visuelembase.Elements.RightIndex].X = (short) (area.Entries[(int) context.Visuelembase.Elements.RightIndex].X - GetAlarmPriority(GlobalContext));
+area.Entries[(int) context.Visuelembase.Elements.TopIndex].X = area.Entries[(int) context.Visuelembase.Elements.RightIndex].X;
 }
 rect = (VisuRectangle) context.Visuelembase.Cg(ClientData.GlobalData.ahg.CloneShape(area, GlobalContext), GlobalContext);
 ClientData.GlobalData.bx.tf(rect, GlobalContext);
@@ -1806,7 +1806,7 @@ public virtual int GetAdditionalClientDataSize(IGlobalContext GlobalContext) {
 __GlobalContext context = (__GlobalContext) GlobalContext;
 int result = (int) 0;
 short height = (short) 0;
-height = (short) (Region.Entries[(int) context.Visuelembase.E.apu].Y - Region.Entries[(int) context.Visuelembase.E.apr].Y);
+height = (short) (Region.Entries[(int) context.Visuelembase.Elements.BottomIndex].Y - Region.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y);
 // GetAlarmGroup is the row height. A zero value would cause a division by zero here.
 VisibleRowCapacity = (short) (height / GetAlarmGroup(GlobalContext));
 if (height % GetAlarmGroup(GlobalContext) != 0){
@@ -1851,7 +1851,7 @@ VisuRectangle rect;
 rect = new VisuRectangle(GlobalContext);
 short rowCount = (short) 0;
 short columnCount = (short) 0;
-long status = (long) context.Visuelembase.Cv.aay;
+long status = (long) context.Visuelembase.InputActions.aay;
 short visibleColumns = (short) 0;
 if ((bool) IsBuildReady(GlobalContext)){
 // A false result is handled by restoring the focus cell saved in State.Style (kvp for the row, kvo
@@ -1870,10 +1870,10 @@ rowCount = (short) GetTotalRowCount(GlobalContext);
 visibleColumns = (short) CountVisibleRows(GlobalContext);
 // aam moves forward through the cells, wrapping from the last column to the first column of the
 // next row. It returns aaz at the very last cell.
-if (request == context.Visuelembase.Cv.aam){
+if (request == context.Visuelembase.InputActions.aam){
 if (RowScroller.GetScrollOffset(GlobalContext) + column == columnCount - 1){
 if (RowScroller.__getFirstVisibleRow(GlobalContext) + row == rowCount - 1){
-status = (long) context.Visuelembase.Cv.aaz & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.aaz & 0xffffffff;
 }
 else if (row == RowScroller.__getCountVisibleRows(GlobalContext) - 1){
 RowScroller.__setFirstVisibleRow((short) (RowScroller.__getFirstVisibleRow(GlobalContext) + 1), GlobalContext);
@@ -1890,17 +1890,17 @@ else {
 if (column >= visibleColumns - 1){
 RowScroller.SetScrollRows((short) (RowScroller.GetScrollOffset(GlobalContext) + 1), GlobalContext);
 column = (short) (visibleColumns - 1);
-status = (long) context.Visuelembase.Cv.abd & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.abd & 0xffffffff;
 }
 else if (column < visibleColumns){
 column = (short) (column + 1);
 }
 }
 }
-else if (request == context.Visuelembase.Cv.aan){
+else if (request == context.Visuelembase.InputActions.aan){
 if (column == 0 && RowScroller.GetScrollOffset(GlobalContext) == 0){
 if (row == 0 && RowScroller.__getFirstVisibleRow(GlobalContext) == 0){
-status = (long) context.Visuelembase.Cv.aaz & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.aaz & 0xffffffff;
 }
 else if (row == 0 && RowScroller.__getFirstVisibleRow(GlobalContext) > 0){
 RowScroller.__setFirstVisibleRow((short) (RowScroller.__getFirstVisibleRow(GlobalContext) - 1), GlobalContext);
@@ -1914,67 +1914,67 @@ column = (short) ComputeScrollOffset(GlobalContext);
 else {
 if (column == 0 && 0 < RowScroller.GetScrollOffset(GlobalContext)){
 RowScroller.SetScrollRows((short) (RowScroller.GetScrollOffset(GlobalContext) - 1), GlobalContext);
-status = (long) context.Visuelembase.Cv.abd & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.abd & 0xffffffff;
 }
 else if (column > 0){
 column = (short) (column - 1);
 }
 }
 }
-else if (request == context.Visuelembase.Cv.aao){
+else if (request == context.Visuelembase.InputActions.aao){
 RowScroller.SetScrollRows((short) 0, GlobalContext);
 RowScroller.__setFirstVisibleRow((short) 0, GlobalContext);
 row = (short) 0;
 column = (short) 0;
 }
-else if (request == context.Visuelembase.Cv.aap){
+else if (request == context.Visuelembase.InputActions.aap){
 }
-else if (request == context.Visuelembase.Cv.aaq){
+else if (request == context.Visuelembase.InputActions.aaq){
 if (column == 0 && RowScroller.GetScrollOffset(GlobalContext) == 0){
-status = (long) context.Visuelembase.Cv.aaz & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.aaz & 0xffffffff;
 }
 else if (column == 0 && 0 < RowScroller.GetScrollOffset(GlobalContext)){
 RowScroller.SetScrollRows((short) (RowScroller.GetScrollOffset(GlobalContext) - 1), GlobalContext);
-status = (long) context.Visuelembase.Cv.abd & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.abd & 0xffffffff;
 }
 else if (column > 0){
 column = (short) (column - 1);
-status = (long) context.Visuelembase.Cv.abd & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.abd & 0xffffffff;
 }
 }
-else if (request == context.Visuelembase.Cv.aas){
+else if (request == context.Visuelembase.InputActions.aas){
 if (RowScroller.GetScrollOffset(GlobalContext) + column == columnCount - 1){
-status = (long) context.Visuelembase.Cv.aaz & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.aaz & 0xffffffff;
 }
 else if (column >= visibleColumns - 1){
 RowScroller.SetScrollRows((short) (RowScroller.GetScrollOffset(GlobalContext) + 1), GlobalContext);
 column = (short) (visibleColumns - 1);
-status = (long) context.Visuelembase.Cv.abd & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.abd & 0xffffffff;
 }
 else if (column < visibleColumns){
 column = (short) (column + 1);
-status = (long) context.Visuelembase.Cv.abd & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.abd & 0xffffffff;
 }
 }
-else if (request == context.Visuelembase.Cv.aar){
+else if (request == context.Visuelembase.InputActions.aar){
 if (row == 0 && RowScroller.__getFirstVisibleRow(GlobalContext) == 0){
-status = (long) context.Visuelembase.Cv.aaz & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.aaz & 0xffffffff;
 }
 else if (row == 0 && RowScroller.__getFirstVisibleRow(GlobalContext) > 0){
 RowScroller.__setFirstVisibleRow((short) (RowScroller.__getFirstVisibleRow(GlobalContext) - 1), GlobalContext);
-status = (long) context.Visuelembase.Cv.abd & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.abd & 0xffffffff;
 }
 else if (row > 0){
 row--;
 }
 }
-else if (request == context.Visuelembase.Cv.aat){
+else if (request == context.Visuelembase.InputActions.aat){
 if (RowScroller.__getFirstVisibleRow(GlobalContext) + row == rowCount - 1){
-status = (long) context.Visuelembase.Cv.aaz & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.aaz & 0xffffffff;
 }
 else if (row == RowScroller.__getCountVisibleRows(GlobalContext) - 1){
 RowScroller.__setFirstVisibleRow((short) (RowScroller.__getFirstVisibleRow(GlobalContext) + 1), GlobalContext);
-status = (long) context.Visuelembase.Cv.abd & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.abd & 0xffffffff;
 }
 else {
 row = (short) (row + 1);
@@ -1984,21 +1984,21 @@ else {
 }
 }
 else {
-row = (short) State.Style.kvp;
-column = (short) State.Style.kvo;
+row = (short) State.Style.Top;
+column = (short) State.Style.Left;
 }
 }
 else {
-status = (long) context.Visuelembase.Cv.aaz & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.aaz & 0xffffffff;
 }
 // After a successful move the focus rectangle is published for the table and for the cell, and the
 // new focus is stored in HeaderHeight (column) and RowHeight (row).
-if (status == context.Visuelembase.Cv.aay || status == context.Visuelembase.Cv.abd){
+if (status == context.Visuelembase.InputActions.aay || status == context.Visuelembase.InputActions.abd){
 context.Visuelembase.Bq(ClientData, newState, (VisuRectangle) ((GetSurroundingRect(GlobalContext))), idFirst, idLast, (short) level, GlobalContext);
 cellId = (short) GetRowIndex((short) column, (short) row, GlobalContext);
 cell = (ElementStateArrayStruct) GetRowGeometry((short) row, (short) (State.FirstVisibleColumn + column), GlobalContext);
-rect.TopLeft = (VisuPoint) cell.Entries[(int) context.Visuelembase.E.apr].__getDeepCopy(GlobalContext);
-rect.BottomRight = (VisuPoint) cell.Entries[(int) context.Visuelembase.E.apt].__getDeepCopy(GlobalContext);
+rect.TopLeft = (VisuPoint) cell.Entries[(int) context.Visuelembase.Elements.LeftIndex].__getDeepCopy(GlobalContext);
+rect.BottomRight = (VisuPoint) cell.Entries[(int) context.Visuelembase.Elements.TopIndex].__getDeepCopy(GlobalContext);
 newState.afq = this;
 context.Visuelembase.Bq(ClientData, newState, rect, (short) cellId, (short) cellId, (short) ((short) (level + 1)), GlobalContext);
 State.HeaderHeight = column;
@@ -2110,7 +2110,7 @@ __IecString separator = new __IecString("\r\n");
 __IecString pattern = new __IecString("\r\n");
 short position = (short) -1;
 while (position != 0){
-position = (short) context.Stringutils.jmr(text, pattern.value, __ConversionFunctions.INT_TO_UINT((short) (position + 1)), GlobalContext);
+position = (short) context.Stringutils.FindStringCaseInsensitive(text, pattern.value, __ConversionFunctions.INT_TO_UINT((short) (position + 1)), GlobalContext);
 if (position != 0){
 result = (short) (result + 1);
 }
@@ -2129,7 +2129,7 @@ __GlobalContext context = (__GlobalContext) GlobalContext;
 long result = (long) 0;
 long checksum = (long) 0;
 long imageChecksum = (long) 0;
-if (options == context.Visuelembase.E.yd){
+if (options == context.Visuelembase.Elements.Null){
 checksum = (long) 0;
 }
 else {
@@ -2208,8 +2208,8 @@ char[] text;
 int length = (int) 0;
 VisuTextProperties textStyle;
 textStyle = new VisuTextProperties(GlobalContext);
-if (!((bool) context.Visuelembase.Ct.zl)){
-width = (short) (Region.Entries[(int) context.Visuelembase.E.aps].X - Region.Entries[(int) context.Visuelembase.E.apr].X);
+if (!((bool) context.Visuelembase.Clients.IsEnabled)){
+width = (short) (Region.Entries[(int) context.Visuelembase.Elements.RightIndex].X - Region.Entries[(int) context.Visuelembase.Elements.LeftIndex].X);
 if (HasAlarmAck(GlobalContext)){
 width = (short) (width - GetAlarmIndex(GlobalContext));
 // In this mode a header narrower than 50 pixels after the row-number column is not drawn at all.
@@ -2223,7 +2223,7 @@ column = (short) RowScroller.GetScrollOffset(GlobalContext);
 for (; !(RowTotal - 1 < column); column = (short) (column + 1)){
 if (IsRowSelectable((short) column, GlobalContext)){
 cell = (ElementStateArrayStruct) CreateRowGeometry((short) column, GlobalContext);
-context.Visuelembase.Ct.aqe.amx(cell, false, true, false, true, ClientData, ElementStyle.CloneBorder(GlobalContext), false, GlobalContext);
+context.Visuelembase.Clients.ElementFactory.amx(cell, false, true, false, true, ClientData, ElementStyle.CloneBorder(GlobalContext), false, GlobalContext);
 if (HasRowIcon((short) column, GlobalContext)){
 alignment = (short) GetTextAlignment((short) column, GlobalContext);
 }
@@ -2232,10 +2232,10 @@ alignment = (short) 1;
 }
 text = (char[]) GetRowText((short) column, GlobalContext);
 if (ElementMode == 17){
-length = (int) context.Stringutils.bzy((char[]) text, GlobalContext);
+length = (int) context.Stringutils.GetCharArrayLengthSafe((char[]) text, GlobalContext);
 }
 else {
-length = (int) context.Stringutils.bzu((char[]) text, GlobalContext);
+length = (int) context.Stringutils.GetCharArrayLength((char[]) text, GlobalContext);
 }
 if (!(0 < length)){
 text = (char[]) GetColumnHeaderText((short) GetColumnType((short) column, GlobalContext), GlobalContext);
@@ -2272,10 +2272,10 @@ ClientData.GlobalData.ahg.DrawEllipse((ElementStateArrayStruct) area, 0, Element
 return result;
 }
 DrawSelectionFrame(false, GlobalContext);
-if ((bool) context.Visuelembase.Ct.zl){
+if ((bool) context.Visuelembase.Clients.IsEnabled){
 area = (ElementStateArrayStruct) ClientData.GlobalData.ahg.CloneShape(CachedRect, GlobalContext);
-clipRect.BottomRight = (VisuPoint) area.Entries[(int) context.Visuelembase.E.apt].__getDeepCopy(GlobalContext);
-clipRect.TopLeft = (VisuPoint) area.Entries[(int) context.Visuelembase.E.apr].__getDeepCopy(GlobalContext);
+clipRect.BottomRight = (VisuPoint) area.Entries[(int) context.Visuelembase.Elements.TopIndex].__getDeepCopy(GlobalContext);
+clipRect.TopLeft = (VisuPoint) area.Entries[(int) context.Visuelembase.Elements.LeftIndex].__getDeepCopy(GlobalContext);
 // Drawing is clipped to the inner rectangle so cell content cannot paint over the frame. WriteRect
 // at the end removes the clip again.
 proxy.SetBounds((VisuRectangle) clipRect, GlobalContext);
@@ -2288,7 +2288,7 @@ if (HasPendingRedraw(GlobalContext)){
 RowScroller.Paint(flags, ClientData, GlobalContext);
 }
 }
-if ((bool) context.Visuelembase.Ct.zl){
+if ((bool) context.Visuelembase.Clients.IsEnabled){
 proxy.WriteRect((VisuRectangle) clipRect, GlobalContext);
 }
 DrawSelectionFrame(true, GlobalContext);
@@ -2353,7 +2353,7 @@ __GlobalContext context = (__GlobalContext) GlobalContext;
 bool result = (bool) false;
 // On the first paint with this flag set, the representative characters are measured once. IsDirty
 // stops this from being repeated.
-if (0 != ((long) flags & 4 ) && ClientData3.StringApproxMeasurer != context.Visuelembase.E.yd){
+if (0 != ((long) flags & 4 ) && ClientData3.StringApproxMeasurer != context.Visuelembase.Elements.Null){
 if (!State.IsLoaded && !State.IsDirty){
 ClientData3.StringApproxMeasurer.MeasureRepresentativeCharacters(GetRepresentativeChars(GlobalContext), (IVisuStructClientData) ClientData, GlobalContext);
 State.IsDirty = (bool) true;
@@ -2428,11 +2428,11 @@ if (DrawMode == 8){
 return ;
 }
 color = (long) ElementStyle.GetWidthValue(GlobalContext) & 0xffffffff;
-drawer.DrawVerticalBar((VisuElement) painter, ClientData, (short) Region.Entries[(int) context.Visuelembase.E.aps].X, (short) Region.Entries[(int) context.Visuelembase.E.aps].Y, (short) Region.Entries[(int) context.Visuelembase.E.apt].Y, (long) color, GlobalContext);
-drawer.DrawHorizontalBar((VisuElement) painter, ClientData, (short) Region.Entries[(int) context.Visuelembase.E.apu].Y, (short) Region.Entries[(int) context.Visuelembase.E.apu].X, (short) Region.Entries[(int) context.Visuelembase.E.apt].X, (long) color, GlobalContext);
+drawer.DrawVerticalBar((VisuElement) painter, ClientData, (short) Region.Entries[(int) context.Visuelembase.Elements.RightIndex].X, (short) Region.Entries[(int) context.Visuelembase.Elements.RightIndex].Y, (short) Region.Entries[(int) context.Visuelembase.Elements.TopIndex].Y, (long) color, GlobalContext);
+drawer.DrawHorizontalBar((VisuElement) painter, ClientData, (short) Region.Entries[(int) context.Visuelembase.Elements.BottomIndex].Y, (short) Region.Entries[(int) context.Visuelembase.Elements.BottomIndex].X, (short) Region.Entries[(int) context.Visuelembase.Elements.TopIndex].X, (long) color, GlobalContext);
 color = (long) ElementStyle.GetColorValue(GlobalContext) & 0xffffffff;
-drawer.DrawVerticalBar((VisuElement) painter, ClientData, (short) (Region.Entries[(int) context.Visuelembase.E.aps].X - 1), (short) (Region.Entries[(int) context.Visuelembase.E.aps].Y + 1), (short) (Region.Entries[(int) context.Visuelembase.E.apt].Y - 1), (long) color, GlobalContext);
-drawer.DrawHorizontalBar((VisuElement) painter, ClientData, (short) (Region.Entries[(int) context.Visuelembase.E.apu].Y - 1), (short) (Region.Entries[(int) context.Visuelembase.E.apu].X + 1), (short) Region.Entries[(int) context.Visuelembase.E.apt].X, (long) color, GlobalContext);
+drawer.DrawVerticalBar((VisuElement) painter, ClientData, (short) (Region.Entries[(int) context.Visuelembase.Elements.RightIndex].X - 1), (short) (Region.Entries[(int) context.Visuelembase.Elements.RightIndex].Y + 1), (short) (Region.Entries[(int) context.Visuelembase.Elements.TopIndex].Y - 1), (long) color, GlobalContext);
+drawer.DrawHorizontalBar((VisuElement) painter, ClientData, (short) (Region.Entries[(int) context.Visuelembase.Elements.BottomIndex].Y - 1), (short) (Region.Entries[(int) context.Visuelembase.Elements.BottomIndex].X + 1), (short) Region.Entries[(int) context.Visuelembase.Elements.TopIndex].X, (long) color, GlobalContext);
 }
 else {
 painter.DrawEllipse((ElementStateArrayStruct) Region, 0, (ElementLookStruct) look, ElementStyle.CloneBackground(GlobalContext), true, (ClientData2) ClientData, (VisuElementProxy) ClientData.cb, GlobalContext);
@@ -2440,12 +2440,12 @@ if (DrawMode == 8){
 return ;
 }
 color = (long) ElementStyle.GetLineColorValue(GlobalContext) & 0xffffffff;
-drawer.DrawHorizontalBar((VisuElement) painter, ClientData, (short) Region.Entries[(int) context.Visuelembase.E.apr].Y, (short) Region.Entries[(int) context.Visuelembase.E.apr].X, (short) Region.Entries[(int) context.Visuelembase.E.aps].X, (long) color, GlobalContext);
-drawer.DrawVerticalBar((VisuElement) painter, ClientData, (short) Region.Entries[(int) context.Visuelembase.E.apr].X, (short) Region.Entries[(int) context.Visuelembase.E.apr].Y, (short) Region.Entries[(int) context.Visuelembase.E.apu].Y, (long) color, GlobalContext);
+drawer.DrawHorizontalBar((VisuElement) painter, ClientData, (short) Region.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y, (short) Region.Entries[(int) context.Visuelembase.Elements.LeftIndex].X, (short) Region.Entries[(int) context.Visuelembase.Elements.RightIndex].X, (long) color, GlobalContext);
+drawer.DrawVerticalBar((VisuElement) painter, ClientData, (short) Region.Entries[(int) context.Visuelembase.Elements.LeftIndex].X, (short) Region.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y, (short) Region.Entries[(int) context.Visuelembase.Elements.BottomIndex].Y, (long) color, GlobalContext);
 }
 color = (long) ElementStyle.GetShadeValue(GlobalContext) & 0xffffffff;
-drawer.DrawHorizontalBar((VisuElement) painter, ClientData, (short) (Region.Entries[(int) context.Visuelembase.E.apr].Y + 1), (short) (Region.Entries[(int) context.Visuelembase.E.apr].X + 1), (short) (Region.Entries[(int) context.Visuelembase.E.aps].X - 1), (long) color, GlobalContext);
-drawer.DrawVerticalBar((VisuElement) painter, ClientData, (short) (Region.Entries[(int) context.Visuelembase.E.apr].X + 1), (short) (Region.Entries[(int) context.Visuelembase.E.apr].Y + 1), (short) (Region.Entries[(int) context.Visuelembase.E.apu].Y - 1), (long) color, GlobalContext);
+drawer.DrawHorizontalBar((VisuElement) painter, ClientData, (short) (Region.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y + 1), (short) (Region.Entries[(int) context.Visuelembase.Elements.LeftIndex].X + 1), (short) (Region.Entries[(int) context.Visuelembase.Elements.RightIndex].X - 1), (long) color, GlobalContext);
+drawer.DrawVerticalBar((VisuElement) painter, ClientData, (short) (Region.Entries[(int) context.Visuelembase.Elements.LeftIndex].X + 1), (short) (Region.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y + 1), (short) (Region.Entries[(int) context.Visuelembase.Elements.BottomIndex].Y - 1), (long) color, GlobalContext);
 }
 /// <summary>
 /// Produces the text for one cell. Timestamps, value and state are formatted here. Message,
@@ -2475,69 +2475,69 @@ stub = ((IAlarmDataBlockBase2) ClientData3.AlarmDataBlock).GetAlarmMetaObjectStu
 if ((alarm = stub) != (IAlarmMetaObjectStub3) null){
 if (GetColumnType((short) column, GlobalContext) == 1){
 timestamp = (long) alarm.GetTimestampLast(GlobalContext);
-context.Alarmmanager.lpk((long) timestamp, (CharBufferString) buffer, GlobalContext);
+context.Alarmmanager.AppendDateTimeInfo((long) timestamp, (CharBufferString) buffer, GlobalContext);
 result = (char[]) buffer.Buffer;
 }
 else if (GetColumnType((short) column, GlobalContext) == 4){
 timestamp = (long) alarm.GetTimestampAcknowledge(GlobalContext);
-context.Alarmmanager.lpk((long) timestamp, (CharBufferString) buffer, GlobalContext);
+context.Alarmmanager.AppendDateTimeInfo((long) timestamp, (CharBufferString) buffer, GlobalContext);
 result = (char[]) buffer.Buffer;
 }
 else if (GetColumnType((short) column, GlobalContext) == 2){
 timestamp = (long) alarm.GetTimestampActive(GlobalContext);
-context.Alarmmanager.lpk((long) timestamp, (CharBufferString) buffer, GlobalContext);
+context.Alarmmanager.AppendDateTimeInfo((long) timestamp, (CharBufferString) buffer, GlobalContext);
 result = (char[]) buffer.Buffer;
 }
 else if (GetColumnType((short) column, GlobalContext) == 3){
 timestamp = (long) alarm.GetTimestampInactive(GlobalContext);
-context.Alarmmanager.lpk((long) timestamp, (CharBufferString) buffer, GlobalContext);
+context.Alarmmanager.AppendDateTimeInfo((long) timestamp, (CharBufferString) buffer, GlobalContext);
 result = (char[]) buffer.Buffer;
 }
 else if (GetColumnType((short) column, GlobalContext) == 6){
 value = (ITypedValue) alarm.GetCurrentValue(GlobalContext);
-result = (char[]) context.Alarmmanager.lpm((ITypedValue) value, (CharBufferString) buffer, GlobalContext);
+result = (char[]) context.Alarmmanager.FormatTypedValue((ITypedValue) value, (CharBufferString) buffer, GlobalContext);
 }
 else if (GetColumnType((short) column, GlobalContext) == 10){
 state = (short) alarm.GetState(GlobalContext);
 stateByte = __ConversionFunctions.INT_TO_BYTE((short) state);
-result = (char[]) context.Alarmmanager.lpn(stateByte, ElementMode, GlobalContext);
+result = (char[]) context.Alarmmanager.GetAlarmTextByKey(stateByte, ElementMode, GlobalContext);
 // An empty localized state text falls back to the default state name.
-empty = (bool) (context.Stringutils.bzu((char[]) result, GlobalContext) <= 0);
+empty = (bool) (context.Stringutils.GetCharArrayLength((char[]) result, GlobalContext) <= 0);
 if (empty){
-stateText.__MOVE(context.Alarmmanager.log(stateByte, GlobalContext));
+stateText.__MOVE(context.Alarmmanager.GetStateText(stateByte, GlobalContext));
 buffer.FromString(stateText.GetString(), GlobalContext);
 result = (char[]) buffer.Buffer;
 }
 }
 else if (GetColumnType((short) column, GlobalContext) != 0){
-ClientData3.DataType = context.Visuelemsalarm.Amg.kui;
+ClientData3.DataType = context.Visuelemsalarm.AlarmTypeTable.PriorityLow;
 if (GetColumnType((short) column, GlobalContext) == 7){
-ClientData3.DataType = context.Visuelemsalarm.Amg.kuk;
+ClientData3.DataType = context.Visuelemsalarm.AlarmTypeTable.PriorityHigh;
 }
 else if (GetColumnType((short) column, GlobalContext) == 8){
-ClientData3.DataType = context.Visuelemsalarm.Amg.kul;
+ClientData3.DataType = context.Visuelemsalarm.AlarmTypeTable.PriorityUrgent;
 }
 else if (GetColumnType((short) column, GlobalContext) == 9){
-ClientData3.DataType = context.Visuelemsalarm.Amg.kum;
+ClientData3.DataType = context.Visuelemsalarm.AlarmTypeTable.PriorityCritical;
 }
 else {
 }
-if (ClientData3.DataType != context.Visuelemsalarm.Amg.kui){
+if (ClientData3.DataType != context.Visuelemsalarm.AlarmTypeTable.PriorityLow){
 ClientData3.AlarmMetaObjectStub = (IAlarmMetaObjectStub3) alarm;
-ClientData3.CallType = context.Visuelemsalarm.Amg.kud;
+ClientData3.CallType = context.Visuelemsalarm.AlarmTypeTable.StatusCritical;
 ClientData3.PstData = (char[]) null;
 GetElementCall(GlobalContext).ElementCall((IVisualElementIEC) this, (IVisualisationIEC) Visualisation, ClientData3, GlobalContext);
 result = (char[]) ClientData3.PstData;
 // Messages are wrapped to the column width only when the measurer is available, the width is known
 // and wrapping is enabled.
-if (context.Visuelemsalarm.Amg.kuk == ClientData3.DataType && (ClientData3.StringApproxMeasurer != context.Visuelembase.E.yd && 0 < State.Offset) &&
+if (context.Visuelemsalarm.AlarmTypeTable.PriorityHigh == ClientData3.DataType && (ClientData3.StringApproxMeasurer != context.Visuelembase.Elements.Null && 0 < State.Offset) &&
     (bool) IsFilterActive(GlobalContext)){
 ShortWrapper widthOut;
 widthOut = new ShortWrapper((short) 0);
 ShortWrapper linesOut;
 linesOut = new ShortWrapper((short) 0);
 char[] wrapped = (char[]) ClientData3.StringApproxMeasurer.MeasureStringApproximately(GetRepresentativeChars(GlobalContext), (char[]) ClientData3.PstData,
-  context.Visuelemsalarm.Aua.kyr, font.FontName.GetString(), font.Size, font.Style, State.Offset,
+  context.Visuelemsalarm.AlarmDataTable.PollIntervalMs, font.FontName.GetString(), font.Size, font.Style, State.Offset,
   (ShortWrapper) widthOut, (ShortWrapper) linesOut, GlobalContext);
 result = (char[]) wrapped;
 }
@@ -2571,34 +2571,34 @@ long verticalChecksum = (long) 0;
 short change = (short) 0;
 bool fullRedraw = (bool) false;
 bool locked = (bool) false;
-if (!(context.Visuelembase.ald((short) mode, (short) context.Visuelembase.Ct.bw, GlobalContext))){
+if (!(context.Visuelembase.ald((short) mode, (short) context.Visuelembase.Clients.Counter, GlobalContext))){
 return result;
 }
 if ((bool) ClientData.GlobalData.ahg.ClipToRegion(clipRect, GlobalContext)){
 clipped = (bool) true;
 }
-if ((bool) context.Visuelembase.Ct.zl && GetElementCall(GlobalContext) != context.Visuelembase.E.yd){
-ClientData3.CallType = context.Visuelemsalarm.Amg.kue;
+if ((bool) context.Visuelembase.Clients.IsEnabled && GetElementCall(GlobalContext) != context.Visuelembase.Elements.Null){
+ClientData3.CallType = context.Visuelemsalarm.AlarmTypeTable.StatusFatal;
 GetElementCall(GlobalContext).ElementCall((IVisualElementIEC) this, (IVisualisationIEC) Visualisation, ClientData3, GlobalContext);
 locked = (bool) IsInteractionLocked(GlobalContext);
 // A change in the alarm transition counter, lock mode or store flags forces a full redraw (change
 // 0).
-if (State.Style.kvs == ClientData3.AlarmStateTransitionCounter && locked == State.Style.kvu && State.Style.kvv == State.HasAlarms && State.Style.kvw == State.HasSummary){
+if (State.Style.Spacing == ClientData3.AlarmStateTransitionCounter && locked == State.Style.Enabled && State.Style.Visible == State.HasAlarms && State.Style.Locked == State.HasSummary){
 horizontalChecksum = (long) RowScroller.GetHorizontalScrollBar(GlobalContext).ComputeChecksum(GlobalContext) & 0xffffffff;
 verticalChecksum = (long) RowScroller.GetVerticalScrollBar(GlobalContext).ComputeChecksum(GlobalContext) & 0xffffffff;
-if (State.FirstVisibleRow != State.Style.ghx){
+if (State.FirstVisibleRow != State.Style.FirstRow){
 change = (short) 1;
 }
-else if (State.FirstVisibleColumn != State.Style.ghy){
+else if (State.FirstVisibleColumn != State.Style.FirstColumn){
 change = (short) 2;
 }
-else if (State.Mode != State.Style.kvf || State.IsSorted != State.Style.kvg){
+else if (State.Mode != State.Style.Kind || State.IsSorted != State.Style.IsActive){
 change = (short) 3;
 }
-else if (!(State.Title.Equals(State.Style.kvi)) || State.Priority != State.Style.kvj){
+else if (!(State.Title.Equals(State.Style.Caption)) || State.Priority != State.Style.Weight){
 change = (short) 4;
 }
-else if (State.HeaderHeight != State.Style.kvo || State.RowHeight != State.Style.kvp){
+else if (State.HeaderHeight != State.Style.Left || State.RowHeight != State.Style.Top){
 change = (short) 5;
 }
 else {
@@ -2629,7 +2629,7 @@ else if ( 4 == change){
 UpdateSelectionHighlight(GlobalContext);
 }
 else if ( 5 == change){
-RefreshRowRange((short) State.Style.kvo, (short) State.Style.kvp, GlobalContext);
+RefreshRowRange((short) State.Style.Left, (short) State.Style.Top, GlobalContext);
 RefreshRowRange((short) State.HeaderHeight, (short) State.RowHeight, GlobalContext);
 }
 else if ( 0 == change){
@@ -2639,10 +2639,10 @@ fullRedraw = (bool) true;
 else {
 }
 // The scrollbar that was active in the previous cycle is repainted.
-if (1 == State.Style.kvr){
+if (1 == State.Style.Width){
 DrawFocusFrame(GlobalContext);
 }
-else if (2 == State.Style.kvr){
+else if (2 == State.Style.Width){
 DrawCaptionFrame(GlobalContext);
 }
 else {
@@ -2655,21 +2655,21 @@ RedrawChangedRows(GlobalContext);
 }
 // The snapshot is stored after invalidation so that the next cycle compares against what was just
 // drawn.
-State.Style.kvq = (long) horizontalChecksum & 0xffffffff;
-State.Style.hxc = (long) verticalChecksum & 0xffffffff;
-State.Style.ghy = (short) RowScroller.GetScrollOffset(GlobalContext);
-State.Style.ghx = (short) RowScroller.__getFirstVisibleRow(GlobalContext);
-State.Style.kvf = (short) State.Mode;
-State.Style.kvg = (bool) State.IsSorted;
-State.Style.kvi.__MOVE(State.Title);
-State.Style.kvj = (int) State.Priority & 65535;
-State.Style.kvp = State.RowHeight;
-State.Style.kvo = State.HeaderHeight;
-State.Style.kvs = ClientData3.AlarmStateTransitionCounter;
-State.Style.kvr = (short) change;
-State.Style.kvu = (bool) locked;
-State.Style.kvv = (bool) State.HasAlarms;
-State.Style.kvw = (bool) State.HasSummary;
+State.Style.Lower = (long) horizontalChecksum & 0xffffffff;
+State.Style.Upper = (long) verticalChecksum & 0xffffffff;
+State.Style.FirstColumn = (short) RowScroller.GetScrollOffset(GlobalContext);
+State.Style.FirstRow = (short) RowScroller.__getFirstVisibleRow(GlobalContext);
+State.Style.Kind = (short) State.Mode;
+State.Style.IsActive = (bool) State.IsSorted;
+State.Style.Caption.__MOVE(State.Title);
+State.Style.Weight = (int) State.Priority & 65535;
+State.Style.Top = State.RowHeight;
+State.Style.Left = State.HeaderHeight;
+State.Style.Spacing = ClientData3.AlarmStateTransitionCounter;
+State.Style.Width = (short) change;
+State.Style.Enabled = (bool) locked;
+State.Style.Visible = (bool) State.HasAlarms;
+State.Style.Locked = (bool) State.HasSummary;
 // After a full redraw the checksums are recomputed from scratch so that the next cycle does not
 // repaint everything again.
 if (fullRedraw){
@@ -2701,7 +2701,7 @@ ResetRowFlags(GlobalContext);
 State.ShowHeader = (bool) true;
 }
 EnsureDefaultSelection(GlobalContext);
-if ((bool) context.Visuelembase.Ct.zl){
+if ((bool) context.Visuelembase.Clients.IsEnabled){
 action = (short) GetScrollAction(GlobalContext);
 }
 RowScroller.Update(GlobalContext);
@@ -2714,7 +2714,7 @@ ScrollToEnd(scroller, GlobalContext);
 }
 // Level is the number of rows scrolled since the last cycle, passed on as the number of rows to
 // skip.
-State.Level = (short) (RowScroller.__getFirstVisibleRow(GlobalContext) - State.Style.ghx);
+State.Level = (short) (RowScroller.__getFirstVisibleRow(GlobalContext) - State.Style.FirstRow);
 if (action == 2){
 State.Limit = 0;
 State.Timeout = 0;
@@ -2731,15 +2731,15 @@ State.Level = 0;
 RowScroller.__setFirstVisibleRow((short) 0, GlobalContext);
 State.Limit = 0;
 }
-if ((bool) context.Visuelembase.Ct.zl && GetElementCall(GlobalContext) != context.Visuelembase.E.yd){
+if ((bool) context.Visuelembase.Clients.IsEnabled && GetElementCall(GlobalContext) != context.Visuelembase.Elements.Null){
 if (action == 1){
-ClientData3.CallType = context.Visuelemsalarm.Amg.kuf;
+ClientData3.CallType = context.Visuelemsalarm.AlarmTypeTable.StatusUnacknowledged;
 GetElementCall(GlobalContext).ElementCall((IVisualElementIEC) this, (IVisualisationIEC) Visualisation, ClientData3, GlobalContext);
 // The storage counter difference is the number of new alarms, used to hold the view steady while
 // scrolled back in history.
-delta = (short) __ConversionFunctions.DINT_TO_INT(ClientData3.AlarmStorageCounter - State.Style.kvt);
+delta = (short) __ConversionFunctions.DINT_TO_INT(ClientData3.AlarmStorageCounter - State.Style.Margin);
 changed = (bool) !(0 == delta);
-State.Style.kvt = ClientData3.AlarmStorageCounter;
+State.Style.Margin = ClientData3.AlarmStorageCounter;
 if ((bool) changed){
 State.Limit = (short) (State.Limit + 1);
 if ((bool) CanScrollUp(GlobalContext)){
@@ -2755,14 +2755,14 @@ State.IsVisible = (bool) false;
 }
 refresh = (bool) (action == 2 || action == 1 && changed);
 if ((bool) refresh){
-State.StartIndex = context.Visuelemsalarm.lpq(GlobalContext);
+State.StartIndex = context.Visuelemsalarm.NextAlarmId(GlobalContext);
 }
 if ((bool) refresh || (bool) State.HasAlarms){
-ClientData3.ktz = (bool) State.HasAlarms;
-ClientData3.kty = State.StartIndex;
-ClientData3.CallType = context.Visuelemsalarm.Amg.kug;
+ClientData3.ReservedFlag2 = (bool) State.HasAlarms;
+ClientData3.ReservedValue = State.StartIndex;
+ClientData3.CallType = context.Visuelemsalarm.AlarmTypeTable.StatusAcknowledged;
 GetElementCall(GlobalContext).ElementCall((IVisualElementIEC) this, (IVisualisationIEC) Visualisation, ClientData3, GlobalContext);
-State.HasAlarms = (bool) ClientData3.ktz;
+State.HasAlarms = (bool) ClientData3.ReservedFlag2;
 if (!(State.HasAlarms)){
 rowCount = (short) __ConversionFunctions.DINT_TO_INT(ClientData3.CountRowsInAlarmStorage);
 RowScroller.UpdateVerticalScroll((short) rowCount, (short) GetScrollOffset(GlobalContext), GlobalContext);
@@ -2770,7 +2770,7 @@ RowScroller.UpdateVerticalScroll((short) rowCount, (short) GetScrollOffset(Globa
 }
 refresh = (bool) (action == 2 || action == 1 && (!(State.Level == 0 && !(changed)) || resetScroll));
 if ((bool) refresh){
-State.EndIndex = context.Visuelemsalarm.lpq(GlobalContext);
+State.EndIndex = context.Visuelemsalarm.NextAlarmId(GlobalContext);
 }
 if (!(IsInteractionLocked(GlobalContext)) || (bool) refresh || (bool) State.HasSummary){
 ClientData3.HistoryMode = (bool) IsInteractionLocked(GlobalContext);
@@ -2778,15 +2778,15 @@ ClientData3.RowId = State.Timeout;
 ClientData3.RowIdValid = (bool) State.IsVisible;
 ClientData3.RowsToSkip = State.Level;
 ClientData3.MaxRowsToRead = (short) RowScroller.__getCountVisibleRowsForChecksum(GlobalContext);
-ClientData3.kua = (bool) State.HasSummary;
-ClientData3.kty = State.EndIndex;
-ClientData3.CallType = context.Visuelemsalarm.Amg.ggv;
+ClientData3.ReservedFlag3 = (bool) State.HasSummary;
+ClientData3.ReservedValue = State.EndIndex;
+ClientData3.CallType = context.Visuelemsalarm.AlarmTypeTable.StatusOk;
 GetElementCall(GlobalContext).ElementCall((IVisualElementIEC) this, (IVisualisationIEC) Visualisation, ClientData3, GlobalContext);
 State.IsVisible = (bool) ClientData3.RowIdValid;
 State.Timeout = ClientData3.RowId;
-State.HasSummary = (bool) ClientData3.kua;
+State.HasSummary = (bool) ClientData3.ReservedFlag3;
 }
-if (ClientData3.AlarmDataBlock != context.Visuelembase.E.yd && !(IsInteractionLocked(GlobalContext))){
+if (ClientData3.AlarmDataBlock != context.Visuelembase.Elements.Null && !(IsInteractionLocked(GlobalContext))){
 rowCount = (short) ((IAlarmDataBlockBase2) ClientData3.AlarmDataBlock).GetCountRows(GlobalContext);
 if (0 < rowCount){
 // Rows are sorted in place after every read because the store returns them unsorted.
@@ -2797,7 +2797,7 @@ SortAlarms((short) 0, (short) (rowCount - 1), SubElements[(int) State.Mode], Glo
 selectedVisible = (bool) IsSelectedAlarm(GlobalContext);
 }
 ApplyScrollPosition((short) rowCount, GlobalContext);
-if (State.Style.ghy != RowScroller.GetScrollOffset(GlobalContext)){
+if (State.Style.FirstColumn != RowScroller.GetScrollOffset(GlobalContext)){
 ResetRowFlags(GlobalContext);
 }
 // When there is less than twice the bar thickness, the placeholder is painted instead of the
@@ -2806,7 +2806,7 @@ NeedsScrollbar = (bool) ((bool) RowScroller.IsHorizontalBarShown(GlobalContext) 
 (2 * GetAlarmPriority(GlobalContext) > Bounds.Height ||
 2 * GetAlarmPriority(GlobalContext) > Bounds.Width);
 UpdateLastVisibleRow(GlobalContext);
-if (ClientData3.AlarmDataBlock != context.Visuelembase.E.yd && ((IAlarmDataBlockBase2) ClientData3.AlarmDataBlock).HasAlarms(GlobalContext)){
+if (ClientData3.AlarmDataBlock != context.Visuelembase.Elements.Null && ((IAlarmDataBlockBase2) ClientData3.AlarmDataBlock).HasAlarms(GlobalContext)){
 if ((scroller = ((IAlarmScroller) (ClientData3.AlarmDataBlock as IAlarmScroller))) != (IAlarmScroller) null){
 ApplyScrollPosition((short) scroller.GetScrollPosition(GlobalContext), GlobalContext);
 }
@@ -2840,9 +2840,9 @@ short position = (short) 0;
 short firstRow = (short) 0;
 short lastRow = (short) 0;
 result = (short) GetPageSize(GlobalContext);
-if (ClientData3.AlarmDataBlock != context.Visuelembase.E.yd){
+if (ClientData3.AlarmDataBlock != context.Visuelembase.Elements.Null){
 if ((scroller = ((IAlarmScroller) (ClientData3.AlarmDataBlock as IAlarmScroller))) != (IAlarmScroller) null){
-if (ClientData3.RowSpans != context.Visuelembase.E.yd){
+if (ClientData3.RowSpans != context.Visuelembase.Elements.Null){
 firstRow = (short) RowScroller.__getFirstVisibleRow(GlobalContext);
 lastRow = (short) RowScroller.GetRowTotal(GlobalContext);
 position = (short) scroller.GetScrollPosition(GlobalContext);
@@ -2899,7 +2899,7 @@ SetRowVisible((short) column, false, GlobalContext);
 if ((bool) HasAlarmAck(GlobalContext)){
 start = (short) GetAlarmIndex(GlobalContext);
 }
-width = (short) (Region.Entries[(int) context.Visuelembase.E.aps].X - Region.Entries[(int) context.Visuelembase.E.apr].X);
+width = (short) (Region.Entries[(int) context.Visuelembase.Elements.RightIndex].X - Region.Entries[(int) context.Visuelembase.Elements.LeftIndex].X);
 if ((bool) RowScroller.IsVerticalBarShown(GlobalContext)){
 width = (short) (width - GetAlarmPriority(GlobalContext));
 }
@@ -2935,26 +2935,26 @@ rect = new VisuRectangle(GlobalContext);
 short column = (short) 0;
 area = (ElementStateArrayStruct) Region.__getDeepCopy(GlobalContext);
 if (RowScroller.IsHorizontalBarShown(GlobalContext)){
-area.Entries[(int) context.Visuelembase.E.apu].Y = (short) (area.Entries[(int) context.Visuelembase.E.apu].Y - GetAlarmPriority(GlobalContext));
-area.Entries[(int) context.Visuelembase.E.apt].Y = area.Entries[(int) context.Visuelembase.E.apu].Y;
+area.Entries[(int) context.Visuelembase.Elements.BottomIndex].Y = (short) (area.Entries[(int) context.Visuelembase.Elements.BottomIndex].Y - GetAlarmPriority(GlobalContext));
+area.Entries[(int) context.Visuelembase.Elements.TopIndex].Y = area.Entries[(int) context.Visuelembase.Elements.BottomIndex].Y;
 }
 if (RowScroller.IsVerticalBarShown(GlobalContext)){
-area.Entries[(int) context.Visuelembase.E.aps].X = (short) (area.Entries[(int) context.Visuelembase.E.aps].X - GetAlarmPriority(GlobalContext));
-area.Entries[(int) context.Visuelembase.E.apt].X = area.Entries[(int) context.Visuelembase.E.aps].X;
+area.Entries[(int) context.Visuelembase.Elements.RightIndex].X = (short) (area.Entries[(int) context.Visuelembase.Elements.RightIndex].X - GetAlarmPriority(GlobalContext));
+area.Entries[(int) context.Visuelembase.Elements.TopIndex].X = area.Entries[(int) context.Visuelembase.Elements.RightIndex].X;
 }
 if (HasAlarmAck(GlobalContext)){
-area.Entries[(int) context.Visuelembase.E.apr].X = (short) (area.Entries[(int) context.Visuelembase.E.apr].X + GetAlarmIndex(GlobalContext));
-area.Entries[(int) context.Visuelembase.E.apu].X = area.Entries[(int) context.Visuelembase.E.apr].X;
+area.Entries[(int) context.Visuelembase.Elements.LeftIndex].X = (short) (area.Entries[(int) context.Visuelembase.Elements.LeftIndex].X + GetAlarmIndex(GlobalContext));
+area.Entries[(int) context.Visuelembase.Elements.BottomIndex].X = area.Entries[(int) context.Visuelembase.Elements.LeftIndex].X;
 }
-area.Entries[(int) context.Visuelembase.E.apr].Y = (short) (area.Entries[(int) context.Visuelembase.E.apr].Y + GetAlarmGroup(GlobalContext));
-area.Entries[(int) context.Visuelembase.E.aps].Y = area.Entries[(int) context.Visuelembase.E.apr].Y;
+area.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y = (short) (area.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y + GetAlarmGroup(GlobalContext));
+area.Entries[(int) context.Visuelembase.Elements.RightIndex].Y = area.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y;
 rect = (VisuRectangle) context.Visuelembase.Cg(ClientData.GlobalData.ahg.CloneShape(area, GlobalContext), GlobalContext);
 ClientData.GlobalData.bx.tf(rect, GlobalContext);
 column = (short) RowScroller.GetScrollOffset(GlobalContext);
 for (; !(RowTotal - 1 < column); column = (short) (column + 1)){
 if (IsRowSelectable((short) column, GlobalContext)){
 if (GetColumnType(column, GlobalContext) == State.Mode || GetColumnType(column, GlobalContext) ==
-    State.Style.kvf){
+    State.Style.Kind){
 area = (ElementStateArrayStruct) CreateRowGeometry((short) column, GlobalContext);
 rect = (VisuRectangle) context.Visuelembase.Cg(ClientData.GlobalData.ahg.CloneShape(area, GlobalContext), GlobalContext);
 ClientData.GlobalData.bx.tf(rect, GlobalContext);
@@ -2963,8 +2963,8 @@ ClientData.GlobalData.bx.tf(rect, GlobalContext);
 }
 if ((bool) HasAlarmAck(GlobalContext)){
 area = (ElementStateArrayStruct) Region.__getDeepCopy(GlobalContext);
-area.Entries[(int) context.Visuelembase.E.aps].X = (short) (area.Entries[(int) context.Visuelembase.E.apr].X + GetAlarmIndex(GlobalContext));
-area.Entries[(int) context.Visuelembase.E.apt].X = area.Entries[(int) context.Visuelembase.E.aps].X;
+area.Entries[(int) context.Visuelembase.Elements.RightIndex].X = (short) (area.Entries[(int) context.Visuelembase.Elements.LeftIndex].X + GetAlarmIndex(GlobalContext));
+area.Entries[(int) context.Visuelembase.Elements.TopIndex].X = area.Entries[(int) context.Visuelembase.Elements.RightIndex].X;
 rect = (VisuRectangle) context.Visuelembase.Cg(ClientData.GlobalData.ahg.CloneShape(area, GlobalContext), GlobalContext);
 ClientData.GlobalData.bx.tf(rect, GlobalContext);
 }
@@ -2993,7 +2993,7 @@ localPoint = new VisuPoint(GlobalContext);
 ElementStateArrayStruct area;
 area = new ElementStateArrayStruct(GlobalContext);
 MeasurePending = (bool) false;
-if (ClientData3.StringApproxMeasurer != context.Visuelembase.E.yd){
+if (ClientData3.StringApproxMeasurer != context.Visuelembase.Elements.Null){
 // The measurement result arrives with an input event. The message width is recomputed once it is
 // ready.
 MeasurePending = (bool) ClientData3.StringApproxMeasurer.FinishMeasureRepresentativeCharacters(GetRepresentativeChars(GlobalContext), (IVisuStructEvent) ((VisuEvent) visuEvent),
@@ -3088,7 +3088,7 @@ IGlobalContext GlobalContext)
 __GlobalContext context = (__GlobalContext) GlobalContext;
 // The bitmap is drawn in a square one row high, centred, left-aligned or right-aligned inside the
 // cell and inset by 1 pixel.
-long drawFlags = (long) context.Visuelembase.E.yb | (long) context.Visuelembase.E.xx;
+long drawFlags = (long) context.Visuelembase.Elements.yb | (long) context.Visuelembase.Elements.xx;
 LookStruct look;
 look = new LookStruct(GlobalContext);
 ElementStateArrayStruct area;
@@ -3096,34 +3096,34 @@ area = new ElementStateArrayStruct(GlobalContext);
 short center = (short) 0;
 short edge = (short) 0;
 if (GetColumnType((short) column, GlobalContext) == 0){
-if (ClientData3.DisplayOptions != context.Visuelembase.E.yd){
+if (ClientData3.DisplayOptions != context.Visuelembase.Elements.Null){
 if (!(ClientData3.DisplayOptions.ImageId.Equals(""))){
 area = (ElementStateArrayStruct) cell.__getDeepCopy(GlobalContext);
 context.Visuelembase.Bi((ElementStateArrayStruct) area, (short) 1, (short) 1, (short) 0, (short) 0, GlobalContext);
 if (GetTextAlignment((short) column, GlobalContext) == 1){
-center = (short) (area.Entries[(int) context.Visuelembase.E.apr].X + (area.Entries[(int) context.Visuelembase.E.aps].X -
-      area.Entries[(int) context.Visuelembase.E.apr].X) / 2);
+center = (short) (area.Entries[(int) context.Visuelembase.Elements.LeftIndex].X + (area.Entries[(int) context.Visuelembase.Elements.RightIndex].X -
+      area.Entries[(int) context.Visuelembase.Elements.LeftIndex].X) / 2);
 edge = (short) global::System.Math.Max((short) (center - GetAlarmGroup(GlobalContext) / 2),
-  (short) area.Entries[(int) context.Visuelembase.E.apr].X);
-area.Entries[(int) context.Visuelembase.E.apr].X = (short) edge;
-area.Entries[(int) context.Visuelembase.E.apu].X = (short) edge;
+  (short) area.Entries[(int) context.Visuelembase.Elements.LeftIndex].X);
+area.Entries[(int) context.Visuelembase.Elements.LeftIndex].X = (short) edge;
+area.Entries[(int) context.Visuelembase.Elements.BottomIndex].X = (short) edge;
 edge = (short) global::System.Math.Min((short) (center + GetAlarmGroup(GlobalContext) / 2),
-  (short) area.Entries[(int) context.Visuelembase.E.aps].X);
-area.Entries[(int) context.Visuelembase.E.aps].X = (short) edge;
-area.Entries[(int) context.Visuelembase.E.apt].X = (short) edge;
+  (short) area.Entries[(int) context.Visuelembase.Elements.RightIndex].X);
+area.Entries[(int) context.Visuelembase.Elements.RightIndex].X = (short) edge;
+area.Entries[(int) context.Visuelembase.Elements.TopIndex].X = (short) edge;
 }
 else if (GetTextAlignment((short) column, GlobalContext) == 0){
 }
 else if (GetTextAlignment((short) column, GlobalContext) == 2){
-area.Entries[(int) context.Visuelembase.E.apr].X = (short) (area.Entries[(int) context.Visuelembase.E.aps].X -
+area.Entries[(int) context.Visuelembase.Elements.LeftIndex].X = (short) (area.Entries[(int) context.Visuelembase.Elements.RightIndex].X -
     GetAlarmGroup(GlobalContext));
-area.Entries[(int) context.Visuelembase.E.apu].X = (short) area.Entries[(int) context.Visuelembase.E.apr].X;
+area.Entries[(int) context.Visuelembase.Elements.BottomIndex].X = (short) area.Entries[(int) context.Visuelembase.Elements.LeftIndex].X;
 }
 else {
 }
-drawFlags = (long) (drawFlags | context.Visuelembase.E.bbd) & 0xffffffff;
+drawFlags = (long) (drawFlags | context.Visuelembase.Elements.bbd) & 0xffffffff;
 if ((bool) ClientData3.DisplayOptions.Transparent){
-drawFlags = (long) (drawFlags | context.Visuelembase.E.yc) & 0xffffffff;
+drawFlags = (long) (drawFlags | context.Visuelembase.Elements.yc) & 0xffffffff;
 }
 ClientData.GlobalData.ahg.DrawStringPair((__IecString) new __IecString(Visualisation.GetNamespace(GlobalContext)),
   (__IecString) new __IecString(ClientData3.DisplayOptions.ImageId), (ElementStateArrayStruct) area, (long) drawFlags, (LookStruct) look, (long) 0,
@@ -3172,7 +3172,7 @@ border = new LongTriple(GlobalContext);
 ColorsStruct colors;
 colors = new ColorsStruct(GlobalContext);
 short maxLength = (short) 160;
-if (ClientData3.AlarmDataBlock != context.Visuelembase.E.yd){
+if (ClientData3.AlarmDataBlock != context.Visuelembase.Elements.Null){
 if (((IAlarmDataBlockBase2) ClientData3.AlarmDataBlock).HasAlarms(GlobalContext)){
 buffer.AssignBuffer((char[]) chars, (long) (__ConversionFunctions.INT_TO_UINT((short) (maxLength + 1))), (long) ElementMode,
   GlobalContext);
@@ -3182,18 +3182,18 @@ for (; !(State.SelectedRow < row); row = (short) (row + 1)){
 if (ClientData3.AlarmDataBlock.IsValidIndex(index, (short) RowScroller.__getFirstVisibleRow(GlobalContext), GlobalContext)){
 cell = (ElementStateArrayStruct) GetRowGeometry((short) index, (short) 0, GlobalContext);
 header = (ElementStateArrayStruct) cell.__getDeepCopy(GlobalContext);
-header.Entries[(int) context.Visuelembase.E.aps].X = (short) header.Entries[(int) context.Visuelembase.E.apr].X;
-header.Entries[(int) context.Visuelembase.E.apt].X = (short) header.Entries[(int) context.Visuelembase.E.apu].X;
-header.Entries[(int) context.Visuelembase.E.apr].X = (short) (Region.Entries[(int) context.Visuelembase.E.apr].X + 1);
-header.Entries[(int) context.Visuelembase.E.apu].X = (short) header.Entries[(int) context.Visuelembase.E.apr].X;
-header.Entries[(int) context.Visuelembase.E.apu].Y = (short) (header.Entries[(int) context.Visuelembase.E.apu].Y + 1);
-header.Entries[(int) context.Visuelembase.E.apt].Y = (short) (header.Entries[(int) context.Visuelembase.E.apt].Y + 1);
+header.Entries[(int) context.Visuelembase.Elements.RightIndex].X = (short) header.Entries[(int) context.Visuelembase.Elements.LeftIndex].X;
+header.Entries[(int) context.Visuelembase.Elements.TopIndex].X = (short) header.Entries[(int) context.Visuelembase.Elements.BottomIndex].X;
+header.Entries[(int) context.Visuelembase.Elements.LeftIndex].X = (short) (Region.Entries[(int) context.Visuelembase.Elements.LeftIndex].X + 1);
+header.Entries[(int) context.Visuelembase.Elements.BottomIndex].X = (short) header.Entries[(int) context.Visuelembase.Elements.LeftIndex].X;
+header.Entries[(int) context.Visuelembase.Elements.BottomIndex].Y = (short) (header.Entries[(int) context.Visuelembase.Elements.BottomIndex].Y + 1);
+header.Entries[(int) context.Visuelembase.Elements.TopIndex].Y = (short) (header.Entries[(int) context.Visuelembase.Elements.TopIndex].Y + 1);
 border = (LongTriple) ElementStyle.CloneBorder(GlobalContext).__getDeepCopy(GlobalContext);
 if (DrawMode == 8){
 colors = ElementStyle.GetCellFill((long) border.tw, (short) row, GlobalContext);
 border.tw = (long) colors.Background & 0xffffffff;
 }
-context.Visuelembase.Ct.aqe.amx((ElementStateArrayStruct) header, false, true, false, true, ClientData, border, false, GlobalContext);
+context.Visuelembase.Clients.ElementFactory.amx((ElementStateArrayStruct) header, false, true, false, true, ClientData, border, false, GlobalContext);
 rowNumber.__MOVE(__ConversionFunctions.INT_TO_STRING((short) row));
 buffer.FromString(rowNumber.GetString(), GlobalContext);
 ClientData.GlobalData.ahg.DrawText(header, TextStyleInfo.Format, (char[]) buffer.Buffer, ElementMode == 17, (long) 5, ClientData, ClientData.cb,

@@ -429,7 +429,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
                     bool __expr8 = false;
                     
                     {
-                        __expr8 = !(this.ColumnList.Columns == global.Visuelembase.Constants.NullPointer);
+                        __expr8 = !(this.ColumnList.Columns == global.Visuelembase.Elements.Null);
                     }
                     globalresult = __expr8;
                 }
@@ -678,15 +678,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
                 // that cell's top-left corner. Both right corners take the old left X and both
                 // bottom corners take the old top Y. This copying must happen before TopLeft is
                 // overwritten below, or the new values would be copied instead.
-                xelback.Entries[global.Visuelembase.Constants.TopRight].Left = xelback.Entries[global.Visuelembase.Constants.TopLeft].Left;
-                xelback.Entries[global.Visuelembase.Constants.BottomRight].Left = xelback.Entries[global.Visuelembase.Constants.BottomLeft].Left;
-                xelback.Entries[global.Visuelembase.Constants.BottomLeft].Top = xelback.Entries[global.Visuelembase.Constants.TopLeft].Top;
-                xelback.Entries[global.Visuelembase.Constants.BottomRight].Top = xelback.Entries[global.Visuelembase.Constants.BottomLeft].Top;
+                xelback.Entries[global.Visuelembase.Elements.RightIndex].Left = xelback.Entries[global.Visuelembase.Elements.LeftIndex].Left;
+                xelback.Entries[global.Visuelembase.Elements.TopIndex].Left = xelback.Entries[global.Visuelembase.Elements.BottomIndex].Left;
+                xelback.Entries[global.Visuelembase.Elements.BottomIndex].Top = xelback.Entries[global.Visuelembase.Elements.LeftIndex].Top;
+                xelback.Entries[global.Visuelembase.Elements.TopIndex].Top = xelback.Entries[global.Visuelembase.Elements.BottomIndex].Top;
                 // The +1 keeps the frame one pixel inside the region border.
-                xelback.Entries[global.Visuelembase.Constants.TopLeft].Left = ((short)((this.Region.Entries[global.Visuelembase.Constants.TopLeft].Left + 1)));
-                xelback.Entries[global.Visuelembase.Constants.BottomLeft].Left = xelback.Entries[global.Visuelembase.Constants.TopLeft].Left;
-                xelback.Entries[global.Visuelembase.Constants.TopLeft].Top = ((short)((this.Region.Entries[global.Visuelembase.Constants.TopLeft].Top + 1)));
-                xelback.Entries[global.Visuelembase.Constants.TopRight].Top = xelback.Entries[global.Visuelembase.Constants.TopLeft].Top;
+                xelback.Entries[global.Visuelembase.Elements.LeftIndex].Left = ((short)((this.Region.Entries[global.Visuelembase.Elements.LeftIndex].Left + 1)));
+                xelback.Entries[global.Visuelembase.Elements.BottomIndex].Left = xelback.Entries[global.Visuelembase.Elements.LeftIndex].Left;
+                xelback.Entries[global.Visuelembase.Elements.LeftIndex].Top = ((short)((this.Region.Entries[global.Visuelembase.Elements.LeftIndex].Top + 1)));
+                xelback.Entries[global.Visuelembase.Elements.RightIndex].Top = xelback.Entries[global.Visuelembase.Elements.LeftIndex].Top;
                 global.Visuelembase.Runtime.Painter.DrawFrame(xelback, false, true, false, true, this.ClientData, this.ElementStyle.CloneBorder(GlobalContext), false, GlobalContext);
             }
             if (!global.Visuelembase.Runtime.IsDesignMode) {
@@ -702,19 +702,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
                     // Same shrink as for the corner cell: the right edge moves onto the row's left
                     // edge and the left edge moves to region left + 1. This leaves a strip for the
                     // row number.
-                    xelback.Entries[global.Visuelembase.Constants.TopRight].Left = xelback.Entries[global.Visuelembase.Constants.TopLeft].Left;
-                    xelback.Entries[global.Visuelembase.Constants.BottomRight].Left = xelback.Entries[global.Visuelembase.Constants.BottomLeft].Left;
-                    xelback.Entries[global.Visuelembase.Constants.TopLeft].Left = ((short)((this.Region.Entries[global.Visuelembase.Constants.TopLeft].Left + 1)));
-                    xelback.Entries[global.Visuelembase.Constants.BottomLeft].Left = xelback.Entries[global.Visuelembase.Constants.TopLeft].Left;
+                    xelback.Entries[global.Visuelembase.Elements.RightIndex].Left = xelback.Entries[global.Visuelembase.Elements.LeftIndex].Left;
+                    xelback.Entries[global.Visuelembase.Elements.TopIndex].Left = xelback.Entries[global.Visuelembase.Elements.BottomIndex].Left;
+                    xelback.Entries[global.Visuelembase.Elements.LeftIndex].Left = ((short)((this.Region.Entries[global.Visuelembase.Elements.LeftIndex].Left + 1)));
+                    xelback.Entries[global.Visuelembase.Elements.BottomIndex].Left = xelback.Entries[global.Visuelembase.Elements.LeftIndex].Left;
                     // Extends the strip one pixel down so adjacent number cells share their border
                     // line.
-                    xelback.Entries[global.Visuelembase.Constants.BottomRight].Top = ((short)((xelback.Entries[global.Visuelembase.Constants.BottomRight].Top + 1)));
-                    xelback.Entries[global.Visuelembase.Constants.BottomLeft].Top = ((short)((xelback.Entries[global.Visuelembase.Constants.BottomLeft].Top + 1)));
+                    xelback.Entries[global.Visuelembase.Elements.TopIndex].Top = ((short)((xelback.Entries[global.Visuelembase.Elements.TopIndex].Top + 1)));
+                    xelback.Entries[global.Visuelembase.Elements.BottomIndex].Top = ((short)((xelback.Entries[global.Visuelembase.Elements.BottomIndex].Top + 1)));
                     // Clamps the last strip, which may be partial, to the region bottom so it
                     // never paints below the element.
-                    if (!(xelback.Entries[global.Visuelembase.Constants.BottomRight].Top < this.Region.Entries[global.Visuelembase.Constants.BottomRight].Top)) {
-                        xelback.Entries[global.Visuelembase.Constants.BottomRight].Top = this.Region.Entries[global.Visuelembase.Constants.BottomRight].Top;
-                        xelback.Entries[global.Visuelembase.Constants.BottomLeft].Top = this.Region.Entries[global.Visuelembase.Constants.BottomRight].Top;
+                    if (!(xelback.Entries[global.Visuelembase.Elements.TopIndex].Top < this.Region.Entries[global.Visuelembase.Elements.TopIndex].Top)) {
+                        xelback.Entries[global.Visuelembase.Elements.TopIndex].Top = this.Region.Entries[global.Visuelembase.Elements.TopIndex].Top;
+                        xelback.Entries[global.Visuelembase.Elements.BottomIndex].Top = this.Region.Entries[global.Visuelembase.Elements.TopIndex].Top;
                     }
                     // Works on a deep copy of the border style, so changing First for one row
                     // never alters the style held by ElementStyle.
@@ -768,9 +768,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
                             // Clamps the bottom edge of the cell to the region bottom, as in
                             // DrawColumnHeaders. Here the geometry returned by GetRowGeometry is
                             // changed directly, not a copy.
-                            if (!(xel.Entries[global.Visuelembase.Constants.BottomRight].Top < this.Region.Entries[global.Visuelembase.Constants.BottomRight].Top)) {
-                                xel.Entries[global.Visuelembase.Constants.BottomRight].Top = this.Region.Entries[global.Visuelembase.Constants.BottomRight].Top;
-                                xel.Entries[global.Visuelembase.Constants.BottomLeft].Top = this.Region.Entries[global.Visuelembase.Constants.BottomRight].Top;
+                            if (!(xel.Entries[global.Visuelembase.Elements.TopIndex].Top < this.Region.Entries[global.Visuelembase.Elements.TopIndex].Top)) {
+                                xel.Entries[global.Visuelembase.Elements.TopIndex].Top = this.Region.Entries[global.Visuelembase.Elements.TopIndex].Top;
+                                xel.Entries[global.Visuelembase.Elements.BottomIndex].Top = this.Region.Entries[global.Visuelembase.Elements.TopIndex].Top;
                             }
                             this.ClientData.GlobalData.Renderer.FillShape(xel, ((short)(0)), this.ElementStyle.CloneHeaderLayout(GlobalContext), this.ElementStyle.GetCellFill(oldskip, line, GlobalContext), this.ClientData, this.ClientData.Surface, GlobalContext);
                             row = ((short)((row + 1)));
@@ -925,7 +925,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             short height = 0;
             // The difference is computed in int and narrowed to short. A height outside the short
             // range wraps without any check.
-            height = ((short)((this.Region.Entries[global.Visuelembase.Constants.BottomLeft].Top - this.Region.Entries[global.Visuelembase.Constants.TopLeft].Top)));
+            height = ((short)((this.Region.Entries[global.Visuelembase.Elements.BottomIndex].Top - this.Region.Entries[global.Visuelembase.Elements.LeftIndex].Top)));
             if (this.IsAlarmLatched(GlobalContext)) {
                 height -= this.GetAlarmGroup(GlobalContext);
             }

@@ -90,7 +90,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	    this.LinkedElement = coll.LinkedElement;
 	    this.ElementState = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)(coll.ElementState.__getDeepCopy(GlobalContext)));
 	    this.StyleName.__MOVE(coll.StyleName);
-	    this.fix = ((CaptionBase)(coll.fix.__getDeepCopy(GlobalContext)));
+	    this.StyleCaption = ((CaptionBase)(coll.StyleCaption.__getDeepCopy(GlobalContext)));
 	    this.ConditionBinding = coll.ConditionBinding;
 	    this.Settings = ((SwitchSettings)(coll.Settings.__getDeepCopy(GlobalContext)));
 	    this.ObjectKind = coll.ObjectKind;
@@ -187,7 +187,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	        if (values.ContainsKey(valueID)) {
 	            vObj = values[valueID];
 	            // fix is a base-class member and is not created in this class's __init.
-	            this.fix.Caption = new __IecString(((string)(vObj)));
+	            this.StyleCaption.Caption = new __IecString(((string)(vObj)));
 	        }
 	
 	        valueID = 3438453433L;

@@ -108,12 +108,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	    long tempValue = 0L;
 	    int counter = 0;
 	    if ((this.LinkedElement 
-			!= GC.Visuelembase.E.yd)) {
+			!= GC.Visuelembase.Elements.Null)) {
 	        checksum = (GC.Visuelembase.VisuFctAddChecksum(checksum, this.LinkedElement.GetChecksum(GlobalContext), GlobalContext) & 4294967295);
 	    }
 	
 	    if ((this.GetCondition(GlobalContext) 
-			!= GC.Visuelembase.E.yd)) {
+			!= GC.Visuelembase.Elements.Null)) {
 	        // GetCondition is called twice, once for the test and once for the value, so it must
 	        // return the same object both times.
 	        checksum = (GC.Visuelembase.VisuFctAddChecksum(checksum, this.GetCondition(GlobalContext).Checksum(GlobalContext), GlobalContext) & 
@@ -147,7 +147,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	    // exclusive. For Left=10 and Width=20 that gives x=29 in the first case and x=30 in the
 	    // second.
 	    if ((this.ClientData.agg.aho 
-			< GC.Cmpvisuhandler.Fd.ala)) {
+			< GC.Cmpvisuhandler.HandlerConstants.ala)) {
 	        // The sum is cast to short, so a very large Left+Width wraps around instead of
 	        // failing.
 	        bottomRight.X = ((short)((this.Bounds.Left + (this.Bounds.Width - 1))));
@@ -162,7 +162,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	    this.TooltipElement.AltText = this.LayoutSource.ScratchBuffer;
 	    if ((this.IsStatic == false)) {
 	        if ((this.LinkedElement 
-				!= GC.Visuelembase.E.yd)) {
+				!= GC.Visuelembase.Elements.Null)) {
 	            this.LinkedElement.Target = this.ElementState;
 	            this.LinkedElement.Refresh(GlobalContext);
 	            // The refreshed flags are copied back, so ElementState does not share an object
@@ -221,7 +221,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	    PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle clipRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 	    bool hasClip = false;
 	    long checksum = 0L;
-	    if ((GC.Visuelembase.ald(clientId, GC.Visuelembase.Ct.bw, GlobalContext) == false)) {
+	    if ((GC.Visuelembase.ald(clientId, GC.Visuelembase.Clients.Counter, GlobalContext) == false)) {
 	        return result;
 	    }
 	
@@ -249,7 +249,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	        // a later call skips the redraw.
 	        slot.Index = (checksum & 4294967295);
 	        if ((slot.Handler 
-				!= GC.Visuelembase.E.yd)) {
+				!= GC.Visuelembase.Elements.Null)) {
 	            PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle previousRect = slot.Handler;
 	            PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle currentRect = updateRect;
 	            // If the rectangle has moved, the old area is invalidated too, so that nothing
@@ -281,16 +281,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	    bool passOn = false;
 	    if ((this.ElementState.IsVisible == false)) {
 	        if ((this.InputHandler 
-				!= GC.Visuelembase.E.yd)) {
+				!= GC.Visuelembase.Elements.Null)) {
 	            if ((this.ElementInfoValue >= 0)) {
-	                passOn = (input.GetElementInfo(this.ClientData, this, this.ElementInfoValue, GlobalContext) == GC.Visuinputs.Fg.ali);
+	                passOn = (input.GetElementInfo(this.ClientData, this, this.ElementInfoValue, GlobalContext) == GC.Visuinputs.FieldGroupAccess.Start);
 	                result = input.HandleMouseEvent(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(visuEvent)), this.ClientData, this, this.ElementInfoValue, GlobalContext);
 	            }
 	
 	        }
 	
 	        if (((this.InputHandler 
-					== GC.Visuelembase.E.yd) 
+					== GC.Visuelembase.Elements.Null) 
 					|| passOn)) {
 	            result = GC.Visuelembase.Gv(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(visuEvent)), this.ClientData, this.Target, GlobalContext);
 	        }

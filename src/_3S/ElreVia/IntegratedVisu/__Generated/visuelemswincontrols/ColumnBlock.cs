@@ -19,7 +19,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         }
         public virtual void __init(IGlobalContext GlobalContext) {
             __GlobalContext g = (__GlobalContext) GlobalContext;
-            Columns = (TableColumn2[]) g.Visuelembase.Constants.NullValue;
+            Columns = (TableColumn2[]) g.Visuelembase.Elements.Null;
             ColumnCount = 0;
         }
         public virtual object __getDeepCopy(IGlobalContext GlobalContext) {

@@ -209,7 +209,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             rect = g.Visuelembase.PointsToRect(ClientData.GlobalData.Graphics.TransformRect(Rect, GlobalContext), GlobalContext);
             // The region is grown by the style of the first cell, which stands for all cells. It
             // is then cut to the active clip, if one exists.
-            if (Cells != g.Visuelembase.Constants.NullValue && CellCount > 0) {
+            if (Cells != g.Visuelembase.Elements.Null && CellCount > 0) {
                 g.Visuelembase.InflateRect(rect, Cells[0].metrics.Style, GlobalContext);
             }
             if ((Boolean)hasClip) {
@@ -225,7 +225,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             if ((cellIndex >= 0 && cellIndex < CellCount)) {
                 // The text lookup checksum is folded in before the cell's own checksum, so the
                 // order of these two steps changes the result.
-                if (Cells != g.Visuelembase.Constants.NullValue && Cells[cellIndex].textLookup != g.Visuelembase.Constants.NullValue) {
+                if (Cells != g.Visuelembase.Elements.Null && Cells[cellIndex].textLookup != g.Visuelembase.Elements.Null) {
                     ComputeChecksum = g.Visuelembase.VisuFctAddChecksum(ComputeChecksum, Cells[cellIndex].textLookup.GetChecksum(GlobalContext), GlobalContext) & 0xFFFFFFFF;
                 }
                 ComputeChecksum = g.Visuelembase.VisuFctAddChecksum(ComputeChecksum, Cells[cellIndex].ComputeChecksum(GlobalContext), GlobalContext) & 0xFFFFFFFF;
@@ -271,9 +271,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             }
             // Only the upper bound is checked here; the cell paints itself before any bitmap is
             // drawn over it.
-            if ((Boolean)(cellIndex < CellCount && Cells != g.Visuelembase.Constants.NullValue)) {
+            if ((Boolean)(cellIndex < CellCount && Cells != g.Visuelembase.Elements.Null)) {
                 Cells[cellIndex].Paint(paintFlags, GlobalContext);
-                if (IsBitmapColumn && Cells[cellIndex].textLookup != g.Visuelembase.Constants.NullValue) {
+                if (IsBitmapColumn && Cells[cellIndex].textLookup != g.Visuelembase.Elements.Null) {
                     imageRect = (visuelembase.ElementStateArrayStruct) Cells[cellIndex].region.__getDeepCopy(GlobalContext);
                     // Shrinks the image area by one unit at the top left, so the bitmap does not
                     // overwrite the cell border.
@@ -282,15 +282,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     // For example, left 10, right 110 and RowHeight 30 give centre 60 and the span
                     // 45..75. Any other mode stretches the image to the whole cell.
                     if (BitmapConfig.Priority == 1) {
-                        center = (Int16)((imageRect.Entries[g.Visuelembase.Constants.TopLeft].X) + ((imageRect.Entries[g.Visuelembase.Constants.TopRight].X - imageRect.Entries[g.Visuelembase.Constants.TopLeft].X) / 2));
+                        center = (Int16)((imageRect.Entries[g.Visuelembase.Elements.LeftIndex].X) + ((imageRect.Entries[g.Visuelembase.Elements.RightIndex].X - imageRect.Entries[g.Visuelembase.Elements.LeftIndex].X) / 2));
                         // Max and Min keep the narrowed span inside the original cell edges when
                         // RowHeight is wider than the cell.
-                        limit = System.Math.Max((Int16)(center - RowHeight / 2), imageRect.Entries[g.Visuelembase.Constants.TopLeft].X);
-                        imageRect.Entries[g.Visuelembase.Constants.TopLeft].X = limit;
-                        imageRect.Entries[g.Visuelembase.Constants.BottomLeft].X = limit;
-                        limit = System.Math.Min((Int16)(center + RowHeight / 2), imageRect.Entries[g.Visuelembase.Constants.TopRight].X);
-                        imageRect.Entries[g.Visuelembase.Constants.TopRight].X = limit;
-                        imageRect.Entries[g.Visuelembase.Constants.BottomRight].X = limit;
+                        limit = System.Math.Max((Int16)(center - RowHeight / 2), imageRect.Entries[g.Visuelembase.Elements.LeftIndex].X);
+                        imageRect.Entries[g.Visuelembase.Elements.LeftIndex].X = limit;
+                        imageRect.Entries[g.Visuelembase.Elements.BottomIndex].X = limit;
+                        limit = System.Math.Min((Int16)(center + RowHeight / 2), imageRect.Entries[g.Visuelembase.Elements.RightIndex].X);
+                        imageRect.Entries[g.Visuelembase.Elements.RightIndex].X = limit;
+                        imageRect.Entries[g.Visuelembase.Elements.TopIndex].X = limit;
                         drawFlags = (drawFlags | g.Visuelembase.Constants.DrawFlagCentered) & 0xFFFFFFFF;
                     } else {
                         drawFlags = (drawFlags | g.Visuelembase.Constants.DrawFlagStretched) & 0xFFFFFFFF;
@@ -331,11 +331,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     // running past the bottom of Rect is cut at that bottom. For example, with top
                     // 0, RowHeight 20 and bottom 50, the third band covers 40..50.
                     while (!(row > CellCount)){
-                        rowRect.Entries[g.Visuelembase.Constants.BottomLeft].Y = (Int16)(((Int16)((rowRect.Entries[g.Visuelembase.Constants.TopLeft].Y) + RowHeight)));
-                        rowRect.Entries[g.Visuelembase.Constants.BottomRight].Y = (Int16)(((Int16)((rowRect.Entries[g.Visuelembase.Constants.TopRight].Y) + RowHeight)));
-                        if (rowRect.Entries[g.Visuelembase.Constants.BottomLeft].Y > Rect.Entries[g.Visuelembase.Constants.BottomLeft].Y) {
-                            rowRect.Entries[g.Visuelembase.Constants.BottomLeft].Y = Rect.Entries[g.Visuelembase.Constants.BottomLeft].Y;
-                            rowRect.Entries[g.Visuelembase.Constants.BottomRight].Y = Rect.Entries[g.Visuelembase.Constants.BottomLeft].Y;
+                        rowRect.Entries[g.Visuelembase.Elements.BottomIndex].Y = (Int16)(((Int16)((rowRect.Entries[g.Visuelembase.Elements.LeftIndex].Y) + RowHeight)));
+                        rowRect.Entries[g.Visuelembase.Elements.TopIndex].Y = (Int16)(((Int16)((rowRect.Entries[g.Visuelembase.Elements.RightIndex].Y) + RowHeight)));
+                        if (rowRect.Entries[g.Visuelembase.Elements.BottomIndex].Y > Rect.Entries[g.Visuelembase.Elements.BottomIndex].Y) {
+                            rowRect.Entries[g.Visuelembase.Elements.BottomIndex].Y = Rect.Entries[g.Visuelembase.Elements.BottomIndex].Y;
+                            rowRect.Entries[g.Visuelembase.Elements.TopIndex].Y = Rect.Entries[g.Visuelembase.Elements.BottomIndex].Y;
                         }
                         if (UseRowColors) {
                             // Row numbers start at 1, so odd rows get RowColor1 and even rows get
@@ -351,8 +351,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         ClientData.GlobalData.Graphics.DrawRectangle(rowRect, 0, look, colors, (Boolean)true, ClientData, ClientData.ContextId, GlobalContext);
                         // The top moves by RowHeight from the previous band's unclipped top, not
                         // from the clipped bottom.
-                        rowRect.Entries[g.Visuelembase.Constants.TopLeft].Y = (Int16)(((Int16)((rowRect.Entries[g.Visuelembase.Constants.TopLeft].Y) + RowHeight)));
-                        rowRect.Entries[g.Visuelembase.Constants.TopRight].Y = (Int16)(((Int16)((rowRect.Entries[g.Visuelembase.Constants.TopRight].Y) + RowHeight)));
+                        rowRect.Entries[g.Visuelembase.Elements.LeftIndex].Y = (Int16)(((Int16)((rowRect.Entries[g.Visuelembase.Elements.LeftIndex].Y) + RowHeight)));
+                        rowRect.Entries[g.Visuelembase.Elements.RightIndex].Y = (Int16)(((Int16)((rowRect.Entries[g.Visuelembase.Elements.RightIndex].Y) + RowHeight)));
                         row++;
                     }
                 }
@@ -365,16 +365,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             cellRect = (visuelembase.ElementStateArrayStruct) cellRect.__getDeepCopy(GlobalContext);
             Boolean UpdateCell = (Boolean)false;
             Int16 cellIndex = default(Int16);
-            if ((Boolean)(IsInitialized && Cells != g.Visuelembase.Constants.NullValue)) {
+            if ((Boolean)(IsInitialized && Cells != g.Visuelembase.Elements.Null)) {
                 // Same relative index as PaintCell. No bounds check is made here, so row must lie
                 // within the visible cells.
                 cellIndex = (Int16)(row - firstRow);
-                Cells[cellIndex].position.X = cellRect.Entries[g.Visuelembase.Constants.TopLeft].X;
-                Cells[cellIndex].position.Y = cellRect.Entries[g.Visuelembase.Constants.TopLeft].Y;
+                Cells[cellIndex].position.X = cellRect.Entries[g.Visuelembase.Elements.LeftIndex].X;
+                Cells[cellIndex].position.Y = cellRect.Entries[g.Visuelembase.Elements.LeftIndex].Y;
                 // The size comes from the corner points. For example, TopLeft (10,40) and TopRight
                 // 110 with BottomLeft 60 give width 100 and height 20.
-                Cells[cellIndex].position.Width = (Int16)(cellRect.Entries[g.Visuelembase.Constants.TopRight].X - cellRect.Entries[g.Visuelembase.Constants.TopLeft].X);
-                Cells[cellIndex].position.Height = (Int16)(cellRect.Entries[g.Visuelembase.Constants.BottomLeft].Y - cellRect.Entries[g.Visuelembase.Constants.TopLeft].Y);
+                Cells[cellIndex].position.Width = (Int16)(cellRect.Entries[g.Visuelembase.Elements.RightIndex].X - cellRect.Entries[g.Visuelembase.Elements.LeftIndex].X);
+                Cells[cellIndex].position.Height = (Int16)(cellRect.Entries[g.Visuelembase.Elements.BottomIndex].Y - cellRect.Entries[g.Visuelembase.Elements.LeftIndex].Y);
                 // CellBorder is attached only while Update runs, and is cleared to null right
                 // after it.
                 Cells[cellIndex].valueBinding = CellBorder;
@@ -441,7 +441,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             Int16 i = default(Int16);
             base.Initialize(visualisation, color1, color2, color3, color4, useColors, (__GlobalContext) GlobalContext);
             Visualisation = visualisation;
-            if (Cells != g.Visuelembase.Constants.NullValue) {
+            if (Cells != g.Visuelembase.Elements.Null) {
                 // With CellCount 0 the loop does not run. Cells must hold at least CellCount
                 // elements.
                 for (i = (Int16) 0; i <= CellCount - 1; i++) {
@@ -462,7 +462,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             Boolean selected = (Boolean)false;
             Boolean rowSelected = (Boolean)false;
             Boolean columnSelected = (Boolean)false;
-            if ((Boolean)(Selection != g.Visuelembase.Constants.NullValue)) {
+            if ((Boolean)(Selection != g.Visuelembase.Elements.Null)) {
                 // A row counts only when the selection both matches it and reports a selected row.
                 rowSelected = (Boolean)(row == Selection.GetSelectedRow(GlobalContext) && Selection.HasSelectedRow(GlobalContext));
                 columnSelected = (Boolean)((ColumnNumber == Selection.GetSelectedColumn(GlobalContext)) && Selection.HasSelectedColumn(GlobalContext));
@@ -480,7 +480,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             Boolean SetClientData = (Boolean)false;
             Int16 i = default(Int16);
             base.SetClientData(clientData, GlobalContext);
-            if (Cells != g.Visuelembase.Constants.NullValue) {
+            if (Cells != g.Visuelembase.Elements.Null) {
                 // Every cell gets the same client data as the column.
                 for (i = (Int16) 0; i <= CellCount - 1; i++) {
                     Cells[i].SetClientData(clientData, GlobalContext);

@@ -171,7 +171,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
             __GlobalContext GCC = ((__GlobalContext)(GlobalContext));
             // The array starts as the shared empty value cast to the column array type, so code
             // must check it before indexing.
-            this.Elements = ((TableColumn[])(GCC.Visuelembase.E.yd));
+            this.Elements = ((TableColumn[])(GCC.Visuelembase.Elements.Null));
             this.ItemCount = 0;
         }
         

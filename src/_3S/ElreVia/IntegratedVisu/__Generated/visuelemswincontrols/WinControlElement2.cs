@@ -347,7 +347,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			ElementStateArrayStruct rt = new ElementStateArrayStruct(GlobalContext);
 			VisuElementProxy penlvc = null;
 			LookStruct stPen = new LookStruct(GlobalContext);
-			long dwPenStyle = ctx.Visuelembase.E.xy;
+			long dwPenStyle = ctx.Visuelembase.Elements.xy;
 			ElementGeometry stTempRect = new ElementGeometry(GlobalContext);
 			ElementGeometry stRealElemRect = new ElementGeometry(GlobalContext);
 			ElementStateArrayStruct stRealRenderRect = new ElementStateArrayStruct(GlobalContext);
@@ -375,7 +375,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 				stPen.Style = 1;
 				stPen.Color = 0L;
 				ComputeRectFromBounds(stRealElemRect, rt, GlobalContext);
-				vt.DrawStringInternal(ctx.Visuelembase.Ct.zs, StyleName, rt, dwPenStyle, stPen, 0L, 0L, true, ClientData, penlvc, GlobalContext);
+				vt.DrawStringInternal(ctx.Visuelembase.Clients.ScratchTextAlt, StyleName, rt, dwPenStyle, stPen, 0L, 0L, true, ClientData, penlvc, GlobalContext);
 				// The caption is drawn only when the text has a length above zero, so an empty
 				// caption leaves only the box.
 				if (ctx.Visuelembase.Bs(Texts.Text, GlobalContext) > 0) {
@@ -388,7 +388,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 					ComputeRectFromBounds(stTempRect, rt, GlobalContext);
 					// FontStyle holds the horizontal code (0, 1, 2) and FontSize the vertical code
 					// (0, 4, 8), so OR-ing them gives a single alignment flag set.
-					vt.DrawGlyphs(rt, Layout.Format, Texts.Text, ctx.Visuelembase.Ct.zm, Layout.FontStyle | Layout.FontSize, true, ClientData, penlvc, GlobalContext);
+					vt.DrawGlyphs(rt, Layout.Format, Texts.Text, ctx.Visuelembase.Clients.IsLoaded, Layout.FontStyle | Layout.FontSize, true, ClientData, penlvc, GlobalContext);
 				}
 			}
 			return OnPaint;
@@ -407,12 +407,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			__IecString hjxsf = null;
 			// This repeats the font and alignment lookup in AttachVisualisation; keep both in step
 			// when the mapping changes.
-			Layout.Format = (FontStruct) ctx.Visuelembase.Ct.aqf.GetFont(ctx.Visuelemswincontrols.Yc.epj.GetString(), Font, null, GlobalContext);
+			Layout.Format = (FontStruct) ctx.Visuelembase.Clients.Style.GetFont(ctx.Visuelemswincontrols.ElementStyleKeys.FontStandard.GetString(), Font, null, GlobalContext);
 			// hjxsf points to the same object as HorizontalAlign, so after each __MOVE it holds
 			// the new key; the lookups below use HCenterAlign and then VCenterAlign.
 			hjxsf = HorizontalAlign;
 			HorizontalAlign.__MOVE(__GlobalContext.HCenterAlign);
-			stText = new __IecString(ctx.Visuelembase.Ct.aqf.GetString(ctx.Visuelemswincontrols.Yc.gum.GetString(), hjxsf.GetString(), null, GlobalContext));
+			stText = new __IecString(ctx.Visuelembase.Clients.Style.GetString(ctx.Visuelemswincontrols.ElementStyleKeys.RadioButtonHorizontalAlignment.GetString(), hjxsf.GetString(), null, GlobalContext));
 			// Horizontal alignment maps to 1 for HCENTER and 2 for RIGHT; anything else, including
 			// an empty result, gives 0.
 			if (stText.Equals("HCENTER")) {
@@ -423,7 +423,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 				Layout.FontStyle = 0;
 			}
 			HorizontalAlign.__MOVE(__GlobalContext.VCenterAlign);
-			stText = new __IecString(ctx.Visuelembase.Ct.aqf.GetString(ctx.Visuelemswincontrols.Yc.gun.GetString(), hjxsf.GetString(), null, GlobalContext));
+			stText = new __IecString(ctx.Visuelembase.Clients.Style.GetString(ctx.Visuelemswincontrols.ElementStyleKeys.RadioButtonVerticalAlignment.GetString(), hjxsf.GetString(), null, GlobalContext));
 			// Vertical alignment maps to 0 for TOP and 8 for BOTTOM; anything else gives 4.
 			if (stText.Equals("TOP")) {
 				Layout.FontSize = 0;
@@ -444,7 +444,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			// Which corner is used depends on the client version compared with a fixed threshold:
 			// older clients get an inclusive corner (Left + Width - 1), newer ones an exclusive
 			// corner (Left + Width).
-			if (ClientData.GlobalData.aho < ctx.Cmpvisuhandler.Fd.ala) {
+			if (ClientData.GlobalData.aho < ctx.Cmpvisuhandler.HandlerConstants.ala) {
 				stRenderPoint.X = (short) (Bounds.Left + Bounds.Width - 1);
 				stRenderPoint.Y = (short) (Bounds.Top + Bounds.Height - 1);
 			} else {
@@ -452,7 +452,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 				stRenderPoint.Y = (short) (Bounds.Top + Bounds.Height);
 			}
 			if (!UseStyle) {
-				Layout.Format = (FontStruct) ctx.Visuelembase.Ct.aqf.GetFont(ctx.Visuelemswincontrols.Yc.epj.GetString(), Font, null, GlobalContext);
+				Layout.Format = (FontStruct) ctx.Visuelembase.Clients.Style.GetFont(ctx.Visuelemswincontrols.ElementStyleKeys.FontStandard.GetString(), Font, null, GlobalContext);
 				// Without a style the height follows the font: 6 pixels above and below the text,
 				// so a 14-point font gives a height of 26.
 				Bounds.Height = (short) (Layout.Format.Size + 2 * 6);
@@ -481,9 +481,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			// StyleName keeps the value set in AttachVisualisation.
 			if (!(null == BoolBinding)) {
 				if (BoolBinding.GetValue(GlobalContext)) {
-					StyleName.__MOVE(__IecString.__CONCAT("__VisualizationStyle.", ctx.Visuelemswincontrols.Yc.gva));
+					StyleName.__MOVE(__IecString.__CONCAT("__VisualizationStyle.", ctx.Visuelemswincontrols.ElementStyleKeys.CheckboxChecked));
 				} else {
-					StyleName.__MOVE(__IecString.__CONCAT("__VisualizationStyle.", ctx.Visuelemswincontrols.Yc.guz));
+					StyleName.__MOVE(__IecString.__CONCAT("__VisualizationStyle.", ctx.Visuelemswincontrols.ElementStyleKeys.CheckboxUnchecked));
 				}
 			}
 			// The binding is refreshed a second time here, after the style name has been chosen,
@@ -509,10 +509,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 		public override short GetElementStatus(StructElementInfo info, IGlobalContext GlobalContext) {
 			__GlobalContext ctx = (__GlobalContext) GlobalContext;
 			short GetElementStatus = 0;
-			GetElementStatus = ctx.Visuelembase.Cs.zi;
-			if (ctx.Visuelembase.Cs.bjf == info.RequestedInfo) {
+			GetElementStatus = ctx.Visuelembase.ElementInfo2.zi;
+			if (ctx.Visuelembase.ElementInfo2.bjf == info.RequestedInfo) {
 				info.aff = __ConversionFunctions.BOOL_TO_DWORD(Status.IsEnabled) & 4294967295L;
-				GetElementStatus = ctx.Visuelembase.Cs.zf;
+				GetElementStatus = ctx.Visuelembase.ElementInfo2.zf;
 				return GetElementStatus;
 			} else return GetElementStatus;
 		}
@@ -530,7 +530,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 					stPoint = ctx.Visuelembase.Bv((VisuEvent) visuEvent, GlobalContext);
 					stPoint = ClientData.GlobalData.ahg.TransformPoint(stPoint, GlobalContext);
 					ComputeRectFromBounds(Bounds, rtHit, GlobalContext);
-					if (((VisuEvent) visuEvent).Kind == ctx.Cmpvisuhandler.Fd.akh) {
+					if (((VisuEvent) visuEvent).Kind == ctx.Cmpvisuhandler.HandlerConstants.akh) {
 						if (ctx.Visuelembase.Cl(stPoint, rtHit, GlobalContext)) {
 							if (!(null == BoolBinding)) {
 								// Each hit toggles the bound value and counts a click; the count
@@ -588,7 +588,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 				// NeedsInit stays true and the next call tries again.
 				if (Bounds.Height != 0 && Bounds.Width != 0) {
 					Visualisation = visualisation;
-					StyleName.__MOVE(__IecString.__CONCAT("__VisualizationStyle.", ctx.Visuelemswincontrols.Yc.guz));
+					StyleName.__MOVE(__IecString.__CONCAT("__VisualizationStyle.", ctx.Visuelemswincontrols.ElementStyleKeys.CheckboxUnchecked));
 					fHvrSet = true;
 					if (UseStyle) {
 						if (Settings.StateCode == 1) {
@@ -597,10 +597,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 						}
 					}
 					if (fHvrSet) {
-						Layout.Format = (FontStruct) ctx.Visuelembase.Ct.aqf.GetFont(ctx.Visuelemswincontrols.Yc.epj.GetString(), Font, null, GlobalContext);
+						Layout.Format = (FontStruct) ctx.Visuelembase.Clients.Style.GetFont(ctx.Visuelemswincontrols.ElementStyleKeys.FontStandard.GetString(), Font, null, GlobalContext);
 						st1 = HorizontalAlign;
 						HorizontalAlign.__MOVE(__GlobalContext.HCenterAlign);
-						st2 = new __IecString(ctx.Visuelembase.Ct.aqf.GetString(ctx.Visuelemswincontrols.Yc.gum.GetString(), st1.GetString(), null, GlobalContext));
+						st2 = new __IecString(ctx.Visuelembase.Clients.Style.GetString(ctx.Visuelemswincontrols.ElementStyleKeys.RadioButtonHorizontalAlignment.GetString(), st1.GetString(), null, GlobalContext));
 						if (st2.Equals("HCENTER")) {
 							Layout.FontStyle = 1;
 						} else if (st2.Equals("RIGHT")) {
@@ -609,7 +609,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 							Layout.FontStyle = 0;
 						}
 						HorizontalAlign.__MOVE(__GlobalContext.VCenterAlign);
-						st2 = new __IecString(ctx.Visuelembase.Ct.aqf.GetString(ctx.Visuelemswincontrols.Yc.gun.GetString(), st1.GetString(), null, GlobalContext));
+						st2 = new __IecString(ctx.Visuelembase.Clients.Style.GetString(ctx.Visuelemswincontrols.ElementStyleKeys.RadioButtonVerticalAlignment.GetString(), st1.GetString(), null, GlobalContext));
 						if (st2.Equals("TOP")) {
 							Layout.FontSize = 0;
 						} else if (st2.Equals("BOTTOM")) {
@@ -627,7 +627,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 						// value, so the offset comes from the style, with 2 as the fallback.
 						if (SavedBorderOffset == (0 - 1)) {
 							iTO = 2L;
-							BorderOffset = __ConversionFunctions.UDINT_TO_INT(ctx.Visuelembase.Ct.aqf.GetUDINT(ctx.Visuelemswincontrols.Yc.gus.GetString(), iTO, null, GlobalContext));
+							BorderOffset = __ConversionFunctions.UDINT_TO_INT(ctx.Visuelembase.Clients.Style.GetUDINT(ctx.Visuelemswincontrols.ElementStyleKeys.CheckboxFrameSize.GetString(), iTO, null, GlobalContext));
 						} else {
 							BorderOffset = SavedBorderOffset;
 						}
@@ -655,7 +655,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			VisuRectangle newElementRect = new VisuRectangle(GlobalContext);
 			bool fChanged = false;
 			long dwChecksum = 0L;
-			if (!ctx.Visuelembase.ald(index, ctx.Visuelembase.Ct.bw, GlobalContext)) {
+			if (!ctx.Visuelembase.ald(index, ctx.Visuelembase.Clients.Counter, GlobalContext)) {
 				return GetUpdateRects;
 			}
 			// The checksum is compared with the one kept in the slot; if they are equal nothing
@@ -740,14 +740,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			__GlobalContext ctx = (__GlobalContext) GlobalContext;
 			long MeasureVisuObject = 0L;
 			bool fRepaint = false;
-			MeasureVisuObject = ctx.Visuelembase.Cv.aaz & 4294967295L;
-			if (mode == ctx.Visuelembase.Cv.aau) {
+			MeasureVisuObject = ctx.Visuelembase.InputActions.aaz & 4294967295L;
+			if (mode == ctx.Visuelembase.InputActions.aau) {
 				// In this mode only the state slot at stateIndex decides whether a redraw is
 				// needed.
 				if (states[stateIndex] == stateValue) {
 					fRepaint = true;
 				}
-			} else if (mode == ctx.Visuelembase.Cv.aav) {
+			} else if (mode == ctx.Visuelembase.InputActions.aav) {
 				if ((object) element == (object) Target) {
 					if (IsBuildReady(GlobalContext)) {
 						fRepaint = true;

@@ -364,7 +364,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 			// The comparison is by reference, through the object cast. When the binding equals
 			// E.yd, nothing is read and false is returned, so an unbound flag reads the same as a
 			// cleared one.
-			if ((object)this.FirstFlagLink != __context.Visuelembase.E.yd) {
+			if ((object)this.FirstFlagLink != __context.Visuelembase.Elements.Null) {
 				GetFirstFlag = this.FirstFlagLink.GetValue(GlobalContext);
 			}
 			return GetFirstFlag;
@@ -372,7 +372,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 		public virtual bool GetThirdFlag(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			bool GetThirdFlag = false;
-			if ((object)this.ThirdFlagLink != __context.Visuelembase.E.yd) {
+			if ((object)this.ThirdFlagLink != __context.Visuelembase.Elements.Null) {
 				GetThirdFlag = this.ThirdFlagLink.GetValue(GlobalContext);
 			}
 			return GetThirdFlag;
@@ -392,7 +392,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 			bool ClearFourthFlag = false;
 			// The write happens only when the binding is not E.yd. Otherwise the call has no
 			// effect.
-			if ((object)this.FourthFlagLink != __context.Visuelembase.E.yd) {
+			if ((object)this.FourthFlagLink != __context.Visuelembase.Elements.Null) {
 				this.FourthFlagLink.SetValue(false, GlobalContext);
 			}
 			return ClearFourthFlag;
@@ -400,7 +400,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 		public virtual bool ClearThirdFlag(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			bool ClearThirdFlag = false;
-			if ((object)this.ThirdFlagLink != __context.Visuelembase.E.yd) {
+			if ((object)this.ThirdFlagLink != __context.Visuelembase.Elements.Null) {
 				this.ThirdFlagLink.SetValue(false, GlobalContext);
 			}
 			return ClearThirdFlag;
@@ -408,7 +408,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 		public virtual bool ClearSecondFlag(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			bool ClearSecondFlag = false;
-			if ((object)this.SecondFlagLink != __context.Visuelembase.E.yd) {
+			if ((object)this.SecondFlagLink != __context.Visuelembase.Elements.Null) {
 				this.SecondFlagLink.SetValue(false, GlobalContext);
 			}
 			return ClearSecondFlag;
@@ -416,7 +416,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 		public virtual bool ClearFirstFlag(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			bool ClearFirstFlag = false;
-			if ((object)this.FirstFlagLink != __context.Visuelembase.E.yd) {
+			if ((object)this.FirstFlagLink != __context.Visuelembase.Elements.Null) {
 				this.FirstFlagLink.SetValue(false, GlobalContext);
 			}
 			return ClearFirstFlag;
@@ -426,7 +426,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 		public virtual bool GetSecondFlag(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			bool GetSecondFlag = false;
-			if ((object)this.SecondFlagLink != __context.Visuelembase.E.yd) {
+			if ((object)this.SecondFlagLink != __context.Visuelembase.Elements.Null) {
 				GetSecondFlag = this.SecondFlagLink.GetValue(GlobalContext);
 			}
 			return GetSecondFlag;
@@ -434,7 +434,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 		public virtual bool GetFourthFlag(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			bool GetFourthFlag = false;
-			if ((object)this.FourthFlagLink != __context.Visuelembase.E.yd) {
+			if ((object)this.FourthFlagLink != __context.Visuelembase.Elements.Null) {
 				GetFourthFlag = this.FourthFlagLink.GetValue(GlobalContext);
 			}
 			return GetFourthFlag;

@@ -649,7 +649,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
 						// Aic.Threshold away from the last drawn one, or when it is the final
 						// sample, so the end of the series always gets a marker. With Threshold
 						// 4.0, points 1 apart are thinned to roughly every fourth one.
-						if (__GLOBAL.Visufplot.GetVectorLength(__GLOBAL.Visufplot.SubtractVectors(lastPoint, point, GlobalContext), GlobalContext) >= __GLOBAL.Visufplot.Aic.Threshold || index + 1 >= count) {
+						if (__GLOBAL.Visufplot.GetVectorLength(__GLOBAL.Visufplot.SubtractVectors(lastPoint, point, GlobalContext), GlobalContext) >= __GLOBAL.Visufplot.PlotSettings.Threshold || index + 1 >= count) {
 							// The colour is chosen from the sample's Y value and masked to 32
 							// bits, the same range the pens and brushes keep.
 							pointColor = (long)__GLOBAL.Visufplot.GetColorForValue((float)dataPoint.Y, config, GlobalContext) & 0xFFFFFFFF;

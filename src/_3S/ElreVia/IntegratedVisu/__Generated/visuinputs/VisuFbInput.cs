@@ -81,9 +81,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
             // A pending dialog-close event whose state is not the shared empty value is consumed
             // here and never reaches ownership handling or dispatch; only the element that opened
             // the dialog is told it closed.
-            if ((visuEvent.Kind == GCC.Cmpvisuhandler.Fd.aks)) {
+            if ((visuEvent.Kind == GCC.Cmpvisuhandler.HandlerConstants.aks)) {
                 visuState = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientVisuState)(visuEvent.PendingValue));
-                if ((visuState != GCC.Visuelembase.E.yd)) {
+                if ((visuState != GCC.Visuelembase.Elements.Null)) {
                     isOwnDialog = ((visuState.Element == element));
                     if (isOwnDialog) {
                         this.ExecuteDialogClosed(clientData, visuState.Dialog, element, elementId, GlobalContext);
@@ -182,13 +182,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
             }
             else {
                 hasDefaultInfo = this.HasDefaultElementInfo(clientData, element, elementId, GlobalContext);
-                if ((visuEvent.Kind == GCC.Cmpvisuhandler.Fd.akg)) {
+                if ((visuEvent.Kind == GCC.Cmpvisuhandler.HandlerConstants.akg)) {
                     this.ExecuteMouseDown(clientData, GCC.Visuelembase.Bv(visuEvent, GlobalContext), element, elementId, GlobalContext);
                     // The result is true only when the element does not report the default element
                     // info, letting default elements pass events on.
                     ret_val = !hasDefaultInfo;
                 }
-                else if ((visuEvent.Kind == GCC.Cmpvisuhandler.Fd.akh)) {
+                else if ((visuEvent.Kind == GCC.Cmpvisuhandler.HandlerConstants.akh)) {
                     this.ExecuteMouseUp(clientData, GCC.Visuelembase.Bv(visuEvent, GlobalContext), element, elementId, GlobalContext);
                     // Mouse up always reaches the delegate; a click follows only when the press
                     // began on this element, so up comes before click.
@@ -197,16 +197,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
                     }
                     ret_val = !hasDefaultInfo;
                 }
-                else if ((visuEvent.Kind == GCC.Cmpvisuhandler.Fd.aki)) {
+                else if ((visuEvent.Kind == GCC.Cmpvisuhandler.HandlerConstants.aki)) {
                     this.ExecuteMouseDblClick(clientData, GCC.Visuelembase.Bv(visuEvent, GlobalContext), element, elementId, GlobalContext);
                     ret_val = !hasDefaultInfo;
                 }
-                else if ((visuEvent.Kind == GCC.Cmpvisuhandler.Fd.akj)) {
+                else if ((visuEvent.Kind == GCC.Cmpvisuhandler.HandlerConstants.akj)) {
                     this.ExecuteMouseMove(clientData, GCC.Visuelembase.Bv(visuEvent, GlobalContext), element, elementId, GlobalContext);
                     // For a default-info element a move is consumed only when the element is set
                     // and its tooltip has a length above zero; otherwise every move is consumed.
                     if (hasDefaultInfo) {
-                        if ((element != GCC.Visuelembase.E.yd)) {
+                        if ((element != GCC.Visuelembase.Elements.Null)) {
                             if ((GCC.Visuelembase.Bs(element.GetTooltip(GlobalContext), GlobalContext) > 0)) {
                                 ret_val = true;
                             }
@@ -289,7 +289,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
             noTranslation = false;
             translated = false;
             // Ownership is claimed only for move events.
-            if ((visuEvent.Kind == GCC.Cmpvisuhandler.Fd.akj)) {
+            if ((visuEvent.Kind == GCC.Cmpvisuhandler.HandlerConstants.akj)) {
                 PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent1 = visuEvent;
                 PELTELOR.ElreVia.ConvertedIECCode.IntWrapper translation = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper(0);
                 PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper translatedFlag = new PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper(false);
@@ -310,7 +310,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
                 if ((translated && !clientData.InputData.bbv)) {
                     if (!this.HasDefaultElementInfo(clientData, element, elementId, GlobalContext)) {
                         point = GCC.Visuelembase.Bv(visuEvent, GlobalContext);
-                        elementInfo.RequestedInfo = GCC.Visuelembase.Cs.za;
+                        elementInfo.RequestedInfo = GCC.Visuelembase.ElementInfo2.za;
                         elementInfo.__aff = point;
                         elementIndex = this.GetElementIndex(element, elementId, GlobalContext);
                         elementInfo.afg = elementIndex;
@@ -367,11 +367,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
             bool ret_val = false;
             // Only the two drag kinds are accepted here; both forward methods do nothing and
             // return false, yet the event still reports as applied.
-            if ((visuEvent.Kind == GCC.Cmpvisuhandler.Fd.akm)) {
+            if ((visuEvent.Kind == GCC.Cmpvisuhandler.HandlerConstants.akm)) {
                 this.ForwardDragStart(clientData, visuEvent.Time, visuEvent.Duration, GlobalContext);
                 ret_val = true;
             }
-            else if ((visuEvent.Kind == GCC.Cmpvisuhandler.Fd.akn)) {
+            else if ((visuEvent.Kind == GCC.Cmpvisuhandler.HandlerConstants.akn)) {
                 this.ForwardDragEnd(clientData, visuEvent.Time, visuEvent.Duration, GlobalContext);
                 ret_val = true;
             }
@@ -417,11 +417,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
             bool ret_val = false;
             // For ownership events the Time field carries the enter or leave code rather than a
             // time; unknown codes are logged, and every ownership event is reported as handled.
-            if ((visuEvent.Kind == GCC.Cmpvisuhandler.Fd.akl)) {
-                if ((visuEvent.Time == __ConversionFunctions.WORD_TO_DWORD(GCC.Visuelembase.Kd.btg))) {
+            if ((visuEvent.Kind == GCC.Cmpvisuhandler.HandlerConstants.akl)) {
+                if ((visuEvent.Time == __ConversionFunctions.WORD_TO_DWORD(GCC.Visuelembase.Display.btg))) {
                     this.ExecuteMouseEnter(clientData, element, elementId, GlobalContext);
                 }
-                else if ((visuEvent.Time == __ConversionFunctions.WORD_TO_DWORD(GCC.Visuelembase.Kd.btf))) {
+                else if ((visuEvent.Time == __ConversionFunctions.WORD_TO_DWORD(GCC.Visuelembase.Display.btf))) {
                     this.ExecuteMouseLeave(clientData, element, elementId, GlobalContext);
                 }
                 else {
@@ -468,7 +468,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
         public virtual bool HasDefaultElementInfo(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC element, int elementId, IGlobalContext GlobalContext) {
             __GlobalContext GCC = ((__GlobalContext)(GlobalContext));
             bool ret_val = false;
-            ret_val = (this.GetElementInfo(clientData, element, elementId, GlobalContext) == GCC.Visuinputs.Fg.ali);
+            ret_val = (this.GetElementInfo(clientData, element, elementId, GlobalContext) == GCC.Visuinputs.FieldGroupAccess.Start);
             return ret_val;
         }
     }

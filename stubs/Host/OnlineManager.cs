@@ -1,0 +1,111 @@
+// Stand-in for the host's online manager (IVisuOnlineManager) and its online variables: the
+// variables of the controller are held in memory by name. A name the table does not hold gives a
+// variable that is not good, as a host does for a variable it cannot resolve.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using PELTELOR.ElreVia.ConvertedIECCode;
+using PELTELOR.ElreVia.VisuGenerated;
+
+namespace HostStandIn
+{
+    public class OnlineManager : IVisuOnlineManager, IVisuOnlineManager2
+    {
+        public readonly Dictionary<string, OnlineVariable> Variables = new Dictionary<string, OnlineVariable>(StringComparer.OrdinalIgnoreCase);
+
+        public OnlineVariable Define(string name, object value)
+        {
+            OnlineVariable variable = new OnlineVariable(name, value);
+            Variables[name] = variable;
+            return variable;
+        }
+
+        public IVisuOnlineVariable RegisterVariable(IVisualElementIEC element, string variableName, IGlobalContext GlobalContext)
+        {
+            OnlineVariable variable;
+            if (variableName != null && Variables.TryGetValue(variableName.Trim(), out variable))
+                return variable;
+            return new OnlineVariable(variableName, null);
+        }
+
+        public IVisuOnlineVariable RegisterVariableAndConversion(IVisualElementIEC element, string variableName, string conversion, IGlobalContext GlobalContext)
+        {
+            return RegisterVariable(element, variableName, GlobalContext);
+        }
+    }
+
+    public class OnlineVariable : IVisuOnlineVariable, IVisuOnlineVariable2
+    {
+        public readonly string Name;
+        public object Value;
+        public readonly bool Known;
+        public bool Suspended;
+
+        public OnlineVariable(string name, object value)
+        {
+            Name = name;
+            Value = value;
+            Known = value != null;
+        }
+
+        public bool IsGood(IGlobalContext GlobalContext) { return Known && !Suspended; }
+
+        public object GetValue(IGlobalContext GlobalContext) { return Value; }
+
+        public double GetValueAsDouble(IGlobalContext GlobalContext)
+        {
+            if (Value is bool) return (bool)Value ? 1.0 : 0.0;
+            if (Value is string)
+            {
+                double parsed;
+                return double.TryParse((string)Value, NumberStyles.Float, CultureInfo.InvariantCulture, out parsed) ? parsed : 0.0;
+            }
+            return Value == null ? 0.0 : Convert.ToDouble(Value, CultureInfo.InvariantCulture);
+        }
+
+        public long GetValueAsLong(IGlobalContext GlobalContext) { return (long)Math.Round(GetValueAsDouble(GlobalContext)); }
+
+        public string GetValueAsString(IGlobalContext GlobalContext) { return Format(Value); }
+
+        /// <summary>IEC spelling: booleans as TRUE/FALSE, reals with a point.</summary>
+        public static string Format(object value)
+        {
+            if (value == null) return "";
+            if (value is bool) return (bool)value ? "TRUE" : "FALSE";
+            if (value is IFormattable) return ((IFormattable)value).ToString(null, CultureInfo.InvariantCulture);
+            return value.ToString();
+        }
+
+        public void WriteValue(object value, IGlobalContext GlobalContext) { Store(value); }
+
+        public void WriteValueAsDouble(double value, IGlobalContext GlobalContext) { Store(value); }
+
+        public void WriteValueAsString(string value, IGlobalContext GlobalContext) { Store(value); }
+
+        /// <summary>A written value keeps the type the variable has, as a typed controller variable does.</summary>
+        public void Store(object value)
+        {
+            if (!IsGood(null)) return;
+            if (Value is bool)
+            {
+                string text = Format(value);
+                Value = text == "TRUE" || (text != "FALSE" && Convert.ToDouble(value, CultureInfo.InvariantCulture) != 0.0);
+            }
+            else if (Value is string) Value = Format(value);
+            else if (Value is double || Value is float) Value = Convert.ToDouble(value is string ? double.Parse((string)value, CultureInfo.InvariantCulture) : value, CultureInfo.InvariantCulture);
+            else Value = Convert.ToInt64(Math.Round(Convert.ToDouble(value is string ? double.Parse((string)value, CultureInfo.InvariantCulture) : value, CultureInfo.InvariantCulture)));
+        }
+
+        /// <summary>A 32-bit checksum of the value's text, so that a changed value changes it.</summary>
+        public long GetChecksum(IGlobalContext GlobalContext)
+        {
+            uint sum = 2166136261;
+            foreach (char c in Format(Value)) sum = (sum ^ c) * 16777619;
+            return sum;
+        }
+
+        public void Release(IGlobalContext GlobalContext) { Suspended = true; }
+
+        public void Resume(IGlobalContext GlobalContext) { Suspended = false; }
+    }
+}
