@@ -126,6 +126,8 @@ namespace PELTELOR.ElreVia.VisuGenerated
         void CyclicCall();
         IVisuStructClientData CreateOrGetClient();
         event LogMessageEventHandler LoggedMessage;
+        IGlobalContext GlobalContext { get; }
+        IVisuManagerBase VisuManager { get; }
     }
 
     public partial interface IGeneratedVisualizationInstance2 : IGeneratedVisualizationInstance
@@ -293,6 +295,8 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IVisuManagerBase
     {
+        short RegisterVisu(IVisualisationIEC visu, IGlobalContext GlobalContext);
+        short SetMainVisu(IVisuStructClientData client, string name, IGlobalContext GlobalContext);
     }
 
     public partial interface IVisuOnlineManager
@@ -464,6 +468,9 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IVisualElementIECGenericAccess : IVisualElementIEC
     {
+        void CreateMultipleUsageInstances(System.Collections.Hashtable values, IGlobalContext GlobalContext);
+        void CreateAnimationInstances(System.Collections.Hashtable values, IGlobalContext GlobalContext);
+        void SetValuesGeneric(System.Collections.Hashtable values);
     }
 
     public partial interface IVisualElementStaticIEC

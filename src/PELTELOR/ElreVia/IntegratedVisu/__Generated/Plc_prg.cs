@@ -514,7 +514,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 			 __GlobalContext h = (__GlobalContext) GlobalContext;
 			// The Oy step runs before bqb on every cycle. Keep this order, because swapping the
 			// two lines changes which step sees the other's results within the same cycle.
-			h.Visuelembase.Manager.alb(GlobalContext);
+			h.Visuelembase.Manager.Execute(GlobalContext);
 			// This step runs after the Oy step on the same context. If the first call throws, this
 			// one is skipped for that cycle.
 			h.Visuelembase.bqb(GlobalContext);

@@ -618,7 +618,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
         // StyleName is copied in place through __MOVE, so this instance's StyleName must already
         // exist.
         StyleName.__MOVE(source.StyleName);
-        fix=(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.CaptionBase)source.fix.__getDeepCopy(GlobalContext);
+        StyleCaption=(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.CaptionBase)source.StyleCaption.__getDeepCopy(GlobalContext);
         Link=source.Link;
         Parameters=(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.SwitchSettings)source.Parameters.__getDeepCopy(GlobalContext);
         StateIndex=source.StateIndex;
@@ -706,7 +706,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
             tmp_value=values[tmp_index];
             // Id 4062784938 writes fix.Caption here. In LinkedElement, the same id writes
             // StyleCaption.Caption.
-            fix.Caption=new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)tmp_value);
+            StyleCaption.Caption=new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)tmp_value);
           }
           tmp_index=(long)3438453433;
           if(values.ContainsKey(tmp_index))
@@ -916,7 +916,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
         // The setting is looked up with FalseText as the default and a null wrapper. If the key is
         // missing, the result is whatever FalseText holds, and the pushed name is set only if that
         // equals "TRUE".
-        LOCAL_Attrib=new __IecString(__globalcontext.Visuelembase.Clients.Style.GetString(__globalcontext.Visuelemsspecialcontrols.Yc.gao.GetString(),LOCAL_STRING.GetString(),(global::PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null,GlobalContext));
+        LOCAL_Attrib=new __IecString(__globalcontext.Visuelembase.Clients.Style.GetString(__globalcontext.Visuelemsspecialcontrols.SwitchImageSet.PowerSwitchImage.GetString(),LOCAL_STRING.GetString(),(global::PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null,GlobalContext));
         // The comparison is exact, so "true" or "True" does not set the pushed name.
         if(LOCAL_Attrib.Equals("TRUE"))
         {

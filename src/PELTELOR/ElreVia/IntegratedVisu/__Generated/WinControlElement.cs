@@ -291,7 +291,7 @@ long checksum = 0;
 if(!IsStatic) {
 // Returns early when ald rejects this slot for Ct.bw. ClientData.ca.cc is only indexed after that
 // check has passed.
-if(!__globalContext.Visuelembase.ald(slotIndex,__globalContext.Visuelembase.Clients.Counter, GlobalContext)) {
+if(!__globalContext.Visuelembase.CheckElemIndexAccess(slotIndex,__globalContext.Visuelembase.Clients.Counter, GlobalContext)) {
 return __innerResult; }
 // The checksum is cut to its low 32 bits before comparing with slot.Index, which is stored with
 // the same mask, so values differing only above bit 31 count as equal. For example, 4294967301
@@ -299,21 +299,21 @@ return __innerResult; }
 checksum=this.ComputeChecksum(GlobalContext) & 4294967295L;
 // A region is only invalidated when the element's checksum differs from the one stored for this
 // slot. While bindings, texts, border style and error state stay the same, nothing is redrawn.
-slot = ClientData.ca.cc[(int)slotIndex]; if(!(checksum == slot.Index)) {
+slot = ClientData.ElementList.Items[(int)slotIndex]; if(!(checksum == slot.Index)) {
 // ClipToRegion fills clipRect, and isClipped records whether it reported a clip region. Only then
 // is the update rectangle reduced with Cd below.
-if(ClientData.GlobalData.ahg.ClipToRegion(clipRect, GlobalContext)) {
+if(ClientData.GlobalData.DrawingContext.ClipToRegion(clipRect, GlobalContext)) {
 isClipped = true; }
 this.GetElementRect(PositionRect,elementRect, GlobalContext);
 // The rectangle is built from the shape after CloneShape, not from PositionRect directly, so the
 // invalidated area matches the one ContainsPoint and Paint work with.
-updateRect=__globalContext.Visuelembase.Cg(ClientData.GlobalData.ahg.CloneShape(elementRect, GlobalContext), GlobalContext);
-__globalContext.Visuelembase.Bu(updateRect,GeometryData.Enabled, GlobalContext);
+updateRect=__globalContext.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(elementRect, GlobalContext), GlobalContext);
+__globalContext.Visuelembase.InflateBox(updateRect,GeometryData.Enabled, GlobalContext);
 if(isClipped) {
-updateRect=__globalContext.Visuelembase.Cd(updateRect,clipRect, GlobalContext); }
+updateRect=__globalContext.Visuelembase.IntersectRectangles(updateRect,clipRect, GlobalContext); }
 // Invalidates the new area first. The old area, if any, is added below only when it differs from
 // the new one.
-ClientData.GlobalData.bx.tf(updateRect, GlobalContext);
+ClientData.GlobalData.CurrentUpdateRects.AddRectangle(updateRect, GlobalContext);
 // The new checksum is stored before the old rectangle is handled, so the next call with the same
 // state returns early.
 slot.Index=checksum & 4294967295L;
@@ -322,10 +322,10 @@ slot.Index=checksum & 4294967295L;
 if(!object.ReferenceEquals(slot.Handler,__globalContext.Visuelembase.Elements.Null)) {
 PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle previousRect = slot.Handler;
 PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle currentRect = updateRect;
-bool isSame = __globalContext.Visuelembase.Ca(previousRect,currentRect, GlobalContext);
+bool isSame = __globalContext.Visuelembase.RectanglesEqual(previousRect,currentRect, GlobalContext);
 if(!isSame) {
 // The element moved or changed size, so the area it covered before must also be redrawn.
-ClientData.GlobalData.bx.tf(slot.Handler, GlobalContext); }
+ClientData.GlobalData.CurrentUpdateRects.AddRectangle(slot.Handler, GlobalContext); }
 // A deep copy is stored so that later changes to updateRect cannot change the remembered
 // rectangle.
 slot.Handler=((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(updateRect).__getDeepCopy(GlobalContext)); } }
@@ -341,8 +341,8 @@ bool result=false;
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct transformedRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct elementRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 {GetElementRect(PositionRect, elementRect, GlobalContext);}
-{transformedRect=ClientData.GlobalData.ahg.CloneShape(elementRect, GlobalContext);}
-{result=__globalContext.Visuelembase.Cl((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)point,transformedRect, GlobalContext);}
+{transformedRect=ClientData.GlobalData.DrawingContext.CloneShape(elementRect, GlobalContext);}
+{result=__globalContext.Visuelembase.IsPointInShape((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)point,transformedRect, GlobalContext);}
 return result; }
 public virtual bool SetStaticState(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
 {
@@ -376,7 +376,7 @@ PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementCalculator calcu
 if(StateSelector == 3)
 {
 {styleKey=(styleLiteral);}
-{styleName=new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(__globalContext.Visuelembase.Clients.Style.GetString(__globalContext.Visuelemswincontrols.Yc.gvj.GetString(),styleKey.GetString(),null, GlobalContext));}
+{styleName=new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(__globalContext.Visuelembase.Clients.Style.GetString(__globalContext.Visuelemswincontrols.ElementStyleKeys.TextfieldShadow.GetString(),styleKey.GetString(),null, GlobalContext));}
 if(styleName.Equals("NONE"))
 {
 
@@ -443,7 +443,7 @@ public virtual System.Char[] GetTooltip(PELTELOR.ElreVia.ConvertedIECCode.IGloba
 __GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 System.Char[]  __innerResult = null;
 // Error text takes precedence over the bound tooltip whenever errorState is non-zero.
-__innerResult=__globalContext.Visuelembase.Bm(PrimaryBinding,ElementTexts.AltText, GlobalContext);
+__innerResult=__globalContext.Visuelembase.ResolveDisplayText(PrimaryBinding,ElementTexts.AltText, GlobalContext);
 if(errorState != 0)
 {
 __innerResult=__globalContext.Visuelembase.Visu_FctGetErrorTextConverted(errorState, GlobalContext);
@@ -468,21 +468,21 @@ if(!RuntimeState.IsVisible)
 {
 {GetElementRect(PositionRect, elementRect, GlobalContext);}
 {frameRect=((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(elementRect).__getDeepCopy(GlobalContext));}
-{__globalContext.Visuelembase.Bt(elementRect,look.Style, GlobalContext);}
-{__globalContext.Visuelembase.Bi(frameRect,lineWidth,lineWidth,lineWidth,lineWidth, GlobalContext);}
-if(ClientData.GlobalData.ahg.DrawShape(elementRect,ClientData, GlobalContext))
+{__globalContext.Visuelembase.InflateCorners(elementRect,look.Style, GlobalContext);}
+{__globalContext.Visuelembase.InsetPoints(frameRect,lineWidth,lineWidth,lineWidth,lineWidth, GlobalContext);}
+if(ClientData.GlobalData.DrawingContext.DrawShape(elementRect,ClientData, GlobalContext))
 {
-{ClientData.GlobalData.ahg.DrawEllipse(frameRect,Flags,look,colors,true,ClientData,ClientData.cb, GlobalContext);}
+{ClientData.GlobalData.DrawingContext.DrawEllipse(frameRect,Flags,look,colors,true,ClientData,ClientData.PaintBuffer, GlobalContext);}
 // Text is skipped when the border colour equals DINT_TO_DWORD(1).
 if(!((look.BorderColor) == (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_DWORD(1))))
 {
 // Text is only drawn when Bs reports a length greater than 0 for ElementTexts.Text.
-if(__globalContext.Visuelembase.Bs(ElementTexts.Text, GlobalContext) > 0)
+if(__globalContext.Visuelembase.GetStringLength(ElementTexts.Text, GlobalContext) > 0)
 {
 if(!object.ReferenceEquals(PrimaryBinding,__globalContext.Visuelembase.Elements.Null))
 {
 text=__globalContext.Visuelembase.Clients.ScratchChars;
-extra=__globalContext.Visuelembase.Elements.ye & 4294967295L;
+extra=__globalContext.Visuelembase.Elements.StateOff & 4294967295L;
 { PrimaryBinding.Buffer=ElementTexts;}
 { PrimaryBinding.Text=text;}
 { PrimaryBinding.Extra=extra;}
@@ -493,7 +493,7 @@ extra=PrimaryBinding.Extra;
 text=PrimaryBinding.Text;
 extra=PrimaryBinding.Extra;
 }
-{ClientData.GlobalData.ahg.DrawGlyphs(elementRect,TextStyle.Format,ElementTexts.Text,__globalContext.Visuelembase.Clients.IsLoaded,TextStyle.FontStyle | TextStyle.FontSize,true,ClientData,ClientData.cb, GlobalContext);}
+{ClientData.GlobalData.DrawingContext.DrawGlyphs(elementRect,TextStyle.Format,ElementTexts.Text,__globalContext.Visuelembase.Clients.IsLoaded,TextStyle.FontStyle | TextStyle.FontSize,true,ClientData,ClientData.PaintBuffer, GlobalContext);}
 }
 }
 }
@@ -554,7 +554,7 @@ if(this.IsBuildReady(GlobalContext))
 else
 {
 // In any other mode, a hit needs Bp to return false for the state transition.
-if(!__globalContext.Visuelembase.Bp(currentState,newState,level,elementId,depth, GlobalContext))
+if(!__globalContext.Visuelembase.AreCoordinatesEqual(currentState,newState,level,elementId,depth, GlobalContext))
 {
 if((this).IsBuildReady(GlobalContext))
 {
@@ -567,7 +567,7 @@ if((this).IsBuildReady(GlobalContext))
 if(((this).IsBuildReady(GlobalContext)) && (isHit))
 {
 {newState.afq = this;}
-{result=__globalContext.Visuelembase.Bq(ClientData,newState,(PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(this).GetSurroundingRect(GlobalContext),level,elementId,depth, GlobalContext) & 4294967295L;}
+{result=__globalContext.Visuelembase.CalculateElementBounds(ClientData,newState,(PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(this).GetSurroundingRect(GlobalContext),level,elementId,depth, GlobalContext) & 4294967295L;}
 }
 return result; }
 public virtual PELTELOR.ElreVia.VisuGenerated.IVisuStructClientData GetClientData(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
@@ -589,28 +589,28 @@ PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy 
 if(!RuntimeState.IsVisible)
 {
 // Cf decides from paintFlags and IsStatic whether this pass paints the element.
-if(__globalContext.Visuelembase.Cf(paintFlags,IsStatic, GlobalContext))
+if(__globalContext.Visuelembase.EvaluateEdgeCondition(paintFlags,IsStatic, GlobalContext))
 {
-{proxy=ClientData.cb;}
+{proxy=ClientData.PaintBuffer;}
 {GetElementRect(PositionRect,elementRect, GlobalContext);}
 {frameRect=((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(elementRect).__getDeepCopy(GlobalContext));}
 {look.Style=GeometryData.Enabled;}
 {look.BorderColor=GeometryData.Mode & 4294967295L;}
 {look.FillColor=GeometryData.Priority & 4294967295L;}
-{__globalContext.Visuelembase.Bt(elementRect,look.Style, GlobalContext);}
-{painter=ClientData.GlobalData.ahg;}
+{__globalContext.Visuelembase.InflateCorners(elementRect,look.Style, GlobalContext);}
+{painter=ClientData.GlobalData.DrawingContext;}
 if(painter.DrawShape(elementRect,ClientData, GlobalContext))
 {
-{__globalContext.Visuelembase.Bi(frameRect,0,0,-1,-1, GlobalContext);}
+{__globalContext.Visuelembase.InsetPoints(frameRect,0,0,-1,-1, GlobalContext);}
 {painter.DrawEllipse(frameRect,Flags,look,Coordinates,true,ClientData,proxy, GlobalContext);}
-if(__globalContext.Visuelembase.Bs(ElementTexts.Text, GlobalContext) > 0)
+if(__globalContext.Visuelembase.GetStringLength(ElementTexts.Text, GlobalContext) > 0)
 {
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct texts = ElementTexts;
-{text=__globalContext.Visuelembase.Bo(PrimaryBinding,texts, GlobalContext);}
+{text=__globalContext.Visuelembase.ResolveElementText(PrimaryBinding,texts, GlobalContext);}
 System.Char[] glyphs = text;
 {painter.DrawGlyphs(frameRect,TextStyle.Format,glyphs,__globalContext.Visuelembase.Clients.IsLoaded,TextStyle.FontStyle | TextStyle.FontSize,true,ClientData,proxy, GlobalContext);}
 }
-{__globalContext.Visuelembase.Bi(frameRect,0,0,1,1, GlobalContext);}
+{__globalContext.Visuelembase.InsetPoints(frameRect,0,0,1,1, GlobalContext);}
 // 2 draws a raised border and 0 a deepened one. 1 (NONE) and any other value leave the area
 // without a frame.
 if(BorderStyleIndex == 2)
@@ -631,7 +631,7 @@ if(errorState != 0)
 {
 if((errorState & 2147483648L) == 0)
 {
-{__globalContext.Visuelembase.ale(ClientData,frameRect,errorText, GlobalContext);}
+{__globalContext.Visuelembase.SetElementText(ClientData,frameRect,errorText, GlobalContext);}
 }
 }
 return result; }
@@ -661,13 +661,13 @@ PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementCalculator calcu
 {topLeft.Y=(Int16)(PositionRect.Top);}
 {bottomRight.X=(Int16)((Int16)((Int16)(PositionRect.Left)) + (Int16)((Int16)(PositionRect.Width)));}
 {bottomRight.Y=(Int16)((Int16)((Int16)(PositionRect.Top)) + (Int16)((Int16)(PositionRect.Height)));}
-{__globalContext.Visuelembase.Cq(topLeft,bottomRight,ClipRect,GlobalContext);}
+{__globalContext.Visuelembase.RectangleToPoints(topLeft,bottomRight,ClipRect,GlobalContext);}
 {styleLiteral.__MOVE((__GlobalContext.DeepenedStyle));}
 {BorderStyleIndex=(Int16)(StateSelector);}
 if(StateSelector == 3)
 {
 {styleKey=(styleLiteral);}
-{styleName=new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(__globalContext.Visuelembase.Clients.Style.GetString(__globalContext.Visuelemswincontrols.Yc.gvj.GetString(),styleKey.GetString(),null, GlobalContext));}
+{styleName=new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(__globalContext.Visuelembase.Clients.Style.GetString(__globalContext.Visuelemswincontrols.ElementStyleKeys.TextfieldShadow.GetString(),styleKey.GetString(),null, GlobalContext));}
 if(styleName.Equals("NONE"))
 {
 
@@ -696,7 +696,7 @@ __GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 PELTELOR.ElreVia.VisuGenerated.IVisuStructSimpleRectangle result = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct elementRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 {GetElementRect(PositionRect, elementRect, GlobalContext);}
-{result=__globalContext.Visuelembase.Cg(elementRect, GlobalContext);}
+{result=__globalContext.Visuelembase.ComputeQuadBounds(elementRect, GlobalContext);}
 return result; }
 public virtual bool DrawDeepenedFrame(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct rect,  PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElement painter,  PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 clientData, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
 {
@@ -717,7 +717,7 @@ PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct
 {rect.Entries[(int)__globalContext.Visuelembase.Elements.BottomIndex].X=rect.Entries[(int)__globalContext.Visuelembase.Elements.BottomIndex].X;}
 {rect.Entries[(int)__globalContext.Visuelembase.Elements.LeftIndex].Y=rect.Entries[(int)__globalContext.Visuelembase.Elements.LeftIndex].Y;}
 {rect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex].Y=rect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex].Y;}
-{transformedRect=clientData.GlobalData.ahg.CloneShape(rect, GlobalContext);}
+{transformedRect=clientData.GlobalData.DrawingContext.CloneShape(rect, GlobalContext);}
 {lineColors.Foreground=ContentWidth & 4294967295L;}
 {lineDrawer.DrawLine(transformedRect.Entries[(int)__globalContext.Visuelembase.Elements.LeftIndex],transformedRect.Entries[(int)__globalContext.Visuelembase.Elements.BottomIndex],lineColors,look,painter,clientData, GlobalContext);}
 {lineDrawer.DrawLine(transformedRect.Entries[(int)__globalContext.Visuelembase.Elements.LeftIndex],transformedRect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex],lineColors,look,painter,clientData, GlobalContext);}
@@ -732,7 +732,7 @@ PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct
 {rect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex].X=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex].X)) + ((-1)));}
 {rect.Entries[(int)__globalContext.Visuelembase.Elements.LeftIndex].Y=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.Elements.LeftIndex].Y)) + (Int16)(1));}
 {rect.Entries[(int)__globalContext.Visuelembase.Elements.LeftIndex].X=(Int16)((Int16)((Int16)(rect.Entries[(int)__globalContext.Visuelembase.Elements.LeftIndex].X)) + (Int16)(1));}
-{transformedRect=clientData.GlobalData.ahg.CloneShape(rect, GlobalContext);}
+{transformedRect=clientData.GlobalData.DrawingContext.CloneShape(rect, GlobalContext);}
 {lineColors.Foreground=ContentHeight & 4294967295L;}
 {lineDrawer.DrawLine(transformedRect.Entries[(int)__globalContext.Visuelembase.Elements.RightIndex],transformedRect.Entries[(int)__globalContext.Visuelembase.Elements.TopIndex],lineColors,look,painter,clientData, GlobalContext);}
 {lineDrawer.DrawLine(transformedRect.Entries[(int)__globalContext.Visuelembase.Elements.BottomIndex],transformedRect.Entries[(int)__globalContext.Visuelembase.Elements.TopIndex],lineColors,look,painter,clientData, GlobalContext);}
@@ -752,7 +752,7 @@ PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint topLeft = n
 {topLeft.Y=(Int16)(geometry.Top);}
 {bottomRight.X=(Int16)((Int16)((Int16)(geometry.Left)) + (Int16)((Int16)(geometry.Width)) - 1);}
 {bottomRight.Y=(Int16)((Int16)((Int16)(geometry.Top)) + (Int16)((Int16)(geometry.Height)) - 1);}
-{__globalContext.Visuelembase.Cq(topLeft,bottomRight,rect,GlobalContext);}
+{__globalContext.Visuelembase.RectangleToPoints(topLeft,bottomRight,rect,GlobalContext);}
 return result; }
 public virtual bool IsBuildReady(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
 {
@@ -767,7 +767,7 @@ if(!object.ReferenceEquals(input,__globalContext.Visuelembase.Elements.Null) && 
 {
 
 // The element is ready unless the handler reports Fg.ali for it.
-result = (input.GetElementInfo(ClientData,this,ElementIndex, GlobalContext) != __globalContext.Visuinputs.Fg.ali);
+result = (input.GetElementInfo(ClientData,this,ElementIndex, GlobalContext) != __globalContext.Visuinputs.FieldGroupAccess.Start);
 }
 else { {result = true;}}}
 return result; }
@@ -824,7 +824,7 @@ if(!(ElementIndex < 0))
 result = input.HandleMouseEvent((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent,ClientData,this,ElementIndex, GlobalContext);
 }
 }
-else { {result = __globalContext.Visuelembase.Gv((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent,ClientData,OwnerElement, GlobalContext);}}}
+else { {result = __globalContext.Visuelembase.HitTestElement((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent,ClientData,OwnerElement, GlobalContext);}}}
 return result; }
 public virtual System.Int16 ElementInfo( PELTELOR.ElreVia.VisuGenerated.IVisu_StructElementInfo info, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
 {
@@ -836,19 +836,19 @@ bool isInactive = false;
 // Otherwise isInactive stays false.
 if(!object.ReferenceEquals(input,__globalContext.Visuelembase.Elements.Null) && ElementIndex >= 0)
 {
-{isInactive = (input.GetElementInfo(ClientData,this,ElementIndex, GlobalContext)==__globalContext.Visuinputs.Fg.ali);}
+{isInactive = (input.GetElementInfo(ClientData,this,ElementIndex, GlobalContext)==__globalContext.Visuinputs.FieldGroupAccess.Start);}
 }
 // This kind of request only reports RuntimeState.IsEnabled as 0 or 1 and returns Cs.zf.
 if(__globalContext.Visuelembase.ElementInfo2.bjf == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).RequestedInfo)
 {
-{((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).aff=PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD(RuntimeState.IsEnabled) & 4294967295L;}
+{((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).Param1=PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD(RuntimeState.IsEnabled) & 4294967295L;}
 {result=__globalContext.Visuelembase.ElementInfo2.zf;}
 return result; }
 else
 {
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry geometry = PositionRect;
 PELTELOR.ElreVia.ConvertedIECCode.IntWrapper indexWrapper = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper(ElementIndex);
-{result=__globalContext.Visuelembase.Bl((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info,RuntimeState.IsVisible,RuntimeState.IsEnabled,!object.ReferenceEquals(InputHandler,__globalContext.Visuelembase.Elements.Null) && !isInactive,indexWrapper,geometry, GlobalContext);}
+{result=__globalContext.Visuelembase.ReadAccessValue((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info,RuntimeState.IsVisible,RuntimeState.IsEnabled,!object.ReferenceEquals(InputHandler,__globalContext.Visuelembase.Elements.Null) && !isInactive,indexWrapper,geometry, GlobalContext);}
 ElementIndex=indexWrapper.value;
 return result; }
 }
@@ -879,7 +879,7 @@ if(!object.ReferenceEquals(VisibilityBinding,__globalContext.Visuelembase.Elemen
 {result=__globalContext.Visuelembase.VisuFctAddChecksum(result,VisibilityBinding.cs(GlobalContext), GlobalContext);}
 {result=result & 4294967295L;}
 }
-{textChecksum=__globalContext.Visuelembase.Bn(DynamicTextBinding,ElementTexts, GlobalContext) & 4294967295L;}
+{textChecksum=__globalContext.Visuelembase.ComputeChecksum(DynamicTextBinding,ElementTexts, GlobalContext) & 4294967295L;}
 {result=__globalContext.Visuelembase.VisuFctAddChecksum(result,textChecksum, GlobalContext);}
 {result=result & 4294967295L;}
 {result=__globalContext.Visuelembase.VisuFctAddChecksum(result,BorderStyleIndex, GlobalContext);}

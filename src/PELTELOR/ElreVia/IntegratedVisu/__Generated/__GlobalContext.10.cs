@@ -105,7 +105,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 			public void AppendTypedValue(PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString target, PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString token, PELTELOR.ElreVia.VisuInterfaceExtensions.AlarmTable.ITypedValue typedValue, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 				__GlobalContext _ = (__GlobalContext)GlobalContext;
 				System.SByte Valuelength = ((System.SByte)(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.USINT_TO_SINT(30) * PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.USINT_TO_SINT(2)));
-				PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString Value = new PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString(((System.UInt32)(0)), target.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
+				PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString Value = new PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString(0, target.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
 				char[] __tmp__StringLiteral19;
 				int[] __tmparr = new int[1];
 				// 61 is one more than Valuelength, which leaves room for the terminator of the
@@ -113,7 +113,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				__tmparr[0] = 61;
 				__tmp__StringLiteral19 = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__CREATE_24(__tmparr, (IGlobalContext)GlobalContext);
 				Value.AssignBuffer(__tmp__StringLiteral19, PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_UINT(Valuelength), target.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
-				_.Alarmmanager.AlarmConfig.ValueFormats.lly(typedValue, Value, (IGlobalContext)GlobalContext);
+				_.Alarmmanager.AlarmConfig.ValueFormats.FormatValue(typedValue, Value, (IGlobalContext)GlobalContext);
 				_.Alarmmanager.ReplaceAllOccurrences(target, token, Value, (IGlobalContext)GlobalContext);
 			}
 			
@@ -127,14 +127,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				// The working length is twice MaxTextLength + 1. For example, MaxTextLength 20
 				// gives 42. The result is held in a signed byte.
 				System.SByte Stringlength = ((System.SByte)(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.USINT_TO_SINT(2) * (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BYTE_TO_SINT(_.Alarmmanager.AlarmSettings.MaxTextLength) + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.USINT_TO_SINT(1))));
-				PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString OnlyATimestamp = new PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString(((System.UInt32)(0)), result.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
+				PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString OnlyATimestamp = new PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString(0, result.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
 				char[] __tmp__StringLiteral20;
 				int[] __tmparr = new int[1];
 				__tmparr[0] = 53;
 				__tmp__StringLiteral20 = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__CREATE_24(__tmparr, (IGlobalContext)GlobalContext);
 				PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString __tmp__StringLiteral21 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(10, "FALSE");
-				PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString Temp = new PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString(((System.UInt32)(0)), result.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
-				PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString TempS = new PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString(((System.UInt32)(0)), result.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
+				PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString Temp = new PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString(0, result.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
+				PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString TempS = new PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString(0, result.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
 				char[] __tmp__StringLiteral22;
 				__tmparr = new int[1];
 				__tmparr[0] = 501;
@@ -198,7 +198,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 			/// </summary>
 			public void AppendDateTimeInfo(long timestamp, PELTELOR.ElreVia.VisuInterfaceExtensions.StringUtils.ICharBufferString result, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 				__GlobalContext _ = (__GlobalContext)GlobalContext;
-				PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString Temp = new PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString(((System.UInt32)(0)), result.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
+				PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString Temp = new PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString(0, result.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
 				char[] __tmp__StringLiteral733;
 				int[] __tmparr = new int[1];
 				// 81 is TmpLen + 1, which holds the 80-character template and its terminator.
@@ -225,7 +225,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 			public char[] FormatTypedValue(PELTELOR.ElreVia.VisuInterfaceExtensions.AlarmTable.ITypedValue typedValue, PELTELOR.ElreVia.VisuInterfaceExtensions.StringUtils.ICharBufferString result, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 				__GlobalContext _ = (__GlobalContext)GlobalContext;
 				char[] FormatTypedValue = null;
-				PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString Value = new PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString(((System.UInt32)(0)), result.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
+				PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString Value = new PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString(0, result.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
 				char[] __tmp__StringLiteral734;
 				int[] __tmparr = new int[1];
 				// 11 is TmpLen + 1, enough for the longest printf format used below and its

@@ -166,11 +166,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 			{
 				__GlobalContext context = (__GlobalContext)GlobalContext;
 				bool result = false;
-				result = (visuEvent.Duration & context.Visuelembase.Elements.DurationFlagMask) != 0L;
+				result = (visuEvent.Duration & context.Visuelembase.Elements.SelectFirst) != 0L;
 				// The upper 16 bits of Duration are returned through value, while the two masks
 				// decide the result and extra.
 				value.value = __Predefined.__ConversionFunctions.DWORD_TO_UINT(visuEvent.Duration >> 16) & 65535;
-				extra.value = (visuEvent.Duration & context.Visuelembase.Elements.DurationExtraMask) != 0L;
+				extra.value = (visuEvent.Duration & context.Visuelembase.Elements.SelectSecond) != 0L;
 				return result;
 			}
 			public bool IsPointerEvent(cmpvisuhandler.VisuEvent visuEvent, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
@@ -445,18 +445,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				}
 				// Draw mode 1 is set only for the background fill and is restored to 0 after the
 				// rectangle is drawn. That order must be kept so later drawing is not affected.
-				clientData.GlobalData.Painter.SetDrawMode(1, clientData, GlobalContext);
+				clientData.GlobalData.DrawingContext.SetDrawMode(1, clientData, GlobalContext);
 				colors.Foreground = context.Visuelembase.Clients.Style.GetColor("Visualization-Background-Color", 4294967295L, null, GlobalContext) & 4294967295L;
 				colors.Background = context.Visuelembase.Clients.Style.GetColor("Visualization-Background-Color", 4294967295L, null, GlobalContext) & 4294967295L;
 				look.Style = 0;
 				look.BorderColor = 0L;
 				look.FillColor = 0L;
-				context.Visuelembase.RectangleToPoints(clientData.Bounds.TopLeft, clientData.Bounds.BottomRight, points, GlobalContext);
+				context.Visuelembase.RectangleToPoints(clientData.PrimaryRect.TopLeft, clientData.PrimaryRect.BottomRight, points, GlobalContext);
 				// The negative bottom and right insets enlarge the area by 10 on those sides. For
 				// example, bounds (0,0)-(800,600) are drawn as (0,0)-(810,610).
 				context.Visuelembase.InsetPoints(points, 0, 0, -10, -10, GlobalContext);
-				clientData.GlobalData.Painter.DrawRectangle(points, 0, look, colors, clientData, clientData.DrawContext, GlobalContext);
-				clientData.GlobalData.Painter.SetDrawMode(0, clientData, GlobalContext);
+				clientData.GlobalData.DrawingContext.DrawRectangle(points, 0, look, colors, clientData, clientData.PaintBuffer, GlobalContext);
+				clientData.GlobalData.DrawingContext.SetDrawMode(0, clientData, GlobalContext);
 				return result;
 			}
 			public bool RepaintBackground(visuelembase.ClientData2 clientData, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)

@@ -19,9 +19,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				bool handled = false;
 				// Only KeyUp and KeyDown events are handled here. Every other kind returns false
 				// at once.
-				if (visuEvent.Kind != ctx.Cmpvisuhandler.HandlerConstants.KeyUp && visuEvent.Kind != ctx.Cmpvisuhandler.HandlerConstants.KeyDown) {
+				if (visuEvent.Kind != ctx.Cmpvisuhandler.HandlerConstants.EventKeyUp && visuEvent.Kind != ctx.Cmpvisuhandler.HandlerConstants.EventKeyDown) {
 					return result;
-				} else if (ctx.Visuelembase.Layers.EventRouter.HandleKey(visuEvent.Kind == ctx.Cmpvisuhandler.HandlerConstants.KeyDown, visuEvent.Time, visuEvent.Duration, client, GlobalContext)) {
+				} else if (ctx.Visuelembase.Layers.EventRouter.HandleKey(visuEvent.Kind == ctx.Cmpvisuhandler.HandlerConstants.EventKeyDown, visuEvent.Time, visuEvent.Duration, client, GlobalContext)) {
 					result = true;
 					return result;
 				}
@@ -41,7 +41,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 					ctx.Visuelembase.Clients.ActiveList.Reset(client, GlobalContext);
 					return result;
 				}
-				if (visuEvent.Kind == ctx.Cmpvisuhandler.HandlerConstants.KeyDown) {
+				if (visuEvent.Kind == ctx.Cmpvisuhandler.HandlerConstants.EventKeyDown) {
 					if (visuEvent.Duration == (long)0) {
 						handled = true;
 						// For key events, Time holds the key code and Duration holds the modifier
@@ -74,7 +74,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 					} else {
 						// The only shifted key that is handled is Tab (9), which navigates in the
 						// reverse direction.
-						if (visuEvent.Duration == ctx.Visuelembase.Elements.ShiftState) {
+						if (visuEvent.Duration == ctx.Visuelembase.Elements.InputOption1) {
 							if (visuEvent.Time == (long)9) {
 								ctx.Visuelembase.Clients.ActiveList.Navigate(client, ctx.Visuelembase.InputActions.CodeTwo, ctx.Visuelembase.InputActions.CodeAltOne, GlobalContext);
 								handled = true;
@@ -105,14 +105,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				bool result = false;
 				var layout = new visuelembase.ElementLayout(GlobalContext);
 				// Size is applied only when the client allows sizing and the caller asks for it.
-				if (!(!client.SizeEnabled || !applySize)) {
-					if (client.KeepAspectRatio) {
+				if (!(!client.Enabled || !applySize)) {
+					if (client.Pending) {
 						var fitted = new BoolWrapper(false);
 						// The fitted flag is filled in but never read. Only the side effect on
 						// rect counts.
 						ctx.Visuelembase.FitSizeToAspect(client, (cmpvisuhandler.VisuPoint)visu.GetSize(GlobalContext), rect, fitted, GlobalContext);
 					}
-					client.GlobalData.Transform.SetSize((cmpvisuhandler.VisuPoint)visu.GetSize(GlobalContext), rect, client.KeepAspectRatio, false, false, (short)0, null, GlobalContext);
+					client.GlobalData.Transform.SetSize((cmpvisuhandler.VisuPoint)visu.GetSize(GlobalContext), rect, client.Pending, false, false, (short)0, null, GlobalContext);
 				}
 				// If there is no pending size change, the layout pass is skipped. In every case
 				// the method returns false.
@@ -138,10 +138,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				bool handled = false;
 				var zoom = new visuelembase.ZoomTransform(GlobalContext);
 				visuelembase.IVisuDialogManager dialogManager = null;
-				proxy = client.Proxy;
+				proxy = client.PaintBuffer;
 				// CurrentProxy is set only for the length of this dispatch and is cleared to null
 				// before every return path exits.
-				client.CurrentProxy = proxy;
+				client.AttachedObject = proxy;
 				// Dialog result events (editbox, file dialog, input value) are handled on their
 				// own and skip element input. They still lead to an invalidate below.
 				if (visuEvent.Kind == ctx.Cmpvisuhandler.HandlerConstants.EditboxResult) {
@@ -185,7 +185,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				// The event rectangle is invalidated for every event kind, whether or not it was
 				// handled.
 				client.GlobalData.Invalidator.Invalidate(visuEvent.Rectangle, GlobalContext);
-				client.CurrentProxy = null;
+				client.AttachedObject = null;
 				result = handled;
 				return result;
 			}
@@ -220,7 +220,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 						processor.Execute(GlobalContext);
 						visuEvent = (cmpvisuhandler.VisuEvent)processor.Command.__getDeepCopy(GlobalContext);
 						if (processor.IsBusy) {
-							client.Proxy.WriteEmpty(GlobalContext);
+							client.PaintBuffer.WriteEmpty(GlobalContext);
 						}
 						cmpvisuhandler.VisuEvent routedEvent = (cmpvisuhandler.VisuEvent)visuEvent;
 						visuelembase.ClientData2 routedClient = client;
@@ -243,7 +243,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 					// through.
 					if ((object)client.InputData.InputState.InputTarget != ctx.Visuelembase.Elements.Null && client.InputData.InputState.HasCapture) {
 						forward = false;
-						if (visuEvent.Kind == ctx.Cmpvisuhandler.HandlerConstants.KeyUp || visuEvent.Kind == ctx.Cmpvisuhandler.HandlerConstants.KeyDown) {
+						if (visuEvent.Kind == ctx.Cmpvisuhandler.HandlerConstants.EventKeyUp || visuEvent.Kind == ctx.Cmpvisuhandler.HandlerConstants.EventKeyDown) {
 							forward = true;
 						} else {
 							if (visuEvent.Kind == ctx.Cmpvisuhandler.HandlerConstants.CharInput) {
@@ -256,7 +256,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 							}
 						}
 					}
-					rect = (cmpvisuhandler.VisuRectangle)client.ClientRect.__getDeepCopy(GlobalContext);
+					rect = (cmpvisuhandler.VisuRectangle)client.PrimaryRect.__getDeepCopy(GlobalContext);
 					if (!handled && ctx.Visuelembase.IsPointerEvent(visuEvent, GlobalContext)) {
 						// Pointer handling and visual dispatch are each wrapped in apply-size
 						// before and position update after, so they run in the scaled view
@@ -295,7 +295,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				// Only pointer-down and pointer-up count here. The list is activated for the
 				// selection target only when that target is a builder that reports it is ready.
 				// Otherwise the list is reset.
-				if (visuEvent.Kind == ctx.Cmpvisuhandler.HandlerConstants.PointerDown || visuEvent.Kind == ctx.Cmpvisuhandler.HandlerConstants.PointerUp) {
+				if (visuEvent.Kind == ctx.Cmpvisuhandler.HandlerConstants.EventMouseDown || visuEvent.Kind == ctx.Cmpvisuhandler.HandlerConstants.EventMouseUp) {
 					activated = false;
 					if (!(client.InputData.Selection.Target == ctx.Visuelembase.Elements.Null)) {
 						if ((builder = client.InputData.Selection.Target as visuelembase.IVisuObjectBuilder) != null) {
@@ -317,7 +317,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				var ctx = (__GlobalContext)GlobalContext;
 				bool result = false;
 				var layout = new visuelembase.ElementLayout(GlobalContext);
-				result = ctx.Visuelembase.UpdateElementPosition(visu, client, applySize, (cmpvisuhandler.VisuRectangle)client.ClientRect, GlobalContext);
+				result = ctx.Visuelembase.UpdateElementPosition(visu, client, applySize, (cmpvisuhandler.VisuRectangle)client.PrimaryRect, GlobalContext);
 				return result;
 			}
 			
@@ -392,7 +392,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 					client.InputData.Selection.Clear(GlobalContext);
 					client.InputData.Hover.Clear(GlobalContext);
 					if (client.InputData.Editor.IsActive(GlobalContext)) {
-						client.Proxy.WriteSelection(ctx.Visuelembase.Elements.NoSelection, GlobalContext);
+						client.PaintBuffer.WriteSelection(ctx.Visuelembase.Elements.ModeNone, GlobalContext);
 						client.InputData.Editor.ResetInput(GlobalContext);
 					}
 					client.InputData.RedrawRequest = (short)1;

@@ -735,7 +735,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
                 // The bottom-right corner is inclusive, so a width of 10 from Left 0 ends at 9.
                 bottomRight.X = (short)((geometry.Left + geometry.Width) - 1);
                 bottomRight.Y = (short)((geometry.Top + geometry.Height) - 1);
-                GlobalContextChecked.Visuelembase.SetCornersFromPoints(topLeft, bottomRight, corners, GlobalContext);
+                GlobalContextChecked.Visuelembase.RectangleToPoints(topLeft, bottomRight, corners, GlobalContext);
                 return __functionresult;
             }
             

@@ -96,18 +96,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
               fs_3.TopLeft.Y = Convert.ToInt16(10);
               fs_3.BottomRight.X = Convert.ToInt16(320);
               fs_3.BottomRight.Y = Convert.ToInt16(200);
-              _3SGVAR.Visuelembase.Cq(fs_3.TopLeft, fs_3.BottomRight, fs_2, GlobalContext);
+              _3SGVAR.Visuelembase.RectangleToPoints(fs_3.TopLeft, fs_3.BottomRight, fs_2, GlobalContext);
               fs_4.Style = Convert.ToInt16(2);
               fs_5.Background = Convert.ToUInt32("4291282887");
               fs_5.Foreground = Convert.ToUInt32("4286611584");
               fs_6.Color = Convert.ToUInt32("4294967295");
               fs_6.FontName.__MOVE(__GlobalContext.ArialFontName);
               fs_6.Size = Convert.ToInt16(20);
-              ClientData.GlobalData.ahg.cp(fs_4, fs_5, ClientData.cb, GlobalContext);
-              ClientData.GlobalData.ahg.sp(fs_4, fs_5, ClientData.cb, GlobalContext);
-              ClientData.cb.ou(fs_2, Convert.ToInt16(1), GlobalContext);
-              ClientData.GlobalData.ahg.sq(fs_6, ClientData.cb, GlobalContext);
-              ClientData.cb.ov(fs_2, fs_7.value, Convert.ToInt64(5), GlobalContext);
+              ClientData.GlobalData.DrawingContext.cp(fs_4, fs_5, ClientData.PaintBuffer, GlobalContext);
+              ClientData.GlobalData.DrawingContext.sp(fs_4, fs_5, ClientData.PaintBuffer, GlobalContext);
+              ClientData.PaintBuffer.ou(fs_2, Convert.ToInt16(1), GlobalContext);
+              ClientData.GlobalData.DrawingContext.sq(fs_6, ClientData.PaintBuffer, GlobalContext);
+              ClientData.PaintBuffer.ov(fs_2, fs_7.value, Convert.ToInt64(5), GlobalContext);
 	          return fs_1;
             }
 
@@ -222,7 +222,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
             {
 	          __GlobalContext _3SGVAR = (__GlobalContext)GlobalContext;
 	          System.Boolean fs_1 = false;
-                fs_1 = ((bool)((visuEvent.Kind == _3SGVAR.Cmpvisuhandler.HandlerConstants.akg)));
+                fs_1 = ((bool)((visuEvent.Kind == _3SGVAR.Cmpvisuhandler.HandlerConstants.EventMouseDown)));
               return fs_1;
             }
 
@@ -285,7 +285,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
               {
                   if (!(_3SGVAR.Stringutils.IsEmptyString(dynamicTexts.FirstText.value, GlobalContext)))
                   {
-                        fh_2 = ((System.Int64)(((_3SGVAR.Visuelembase.ComputeStringHash(elementTexts.Text, (_3SGVAR.Visuelembase.Bs(elementTexts.Text, GlobalContext) * _3SGVAR.Visuelembase.Clients.StatusCode), GlobalContext) & Convert.ToInt64("4294967295")))));
+                        fh_2 = ((System.Int64)(((_3SGVAR.Visuelembase.ComputeStringHash(elementTexts.Text, (_3SGVAR.Visuelembase.GetStringLength(elementTexts.Text, GlobalContext) * _3SGVAR.Visuelembase.Clients.StatusCode), GlobalContext) & Convert.ToInt64("4294967295")))));
                         fs_1 = ((System.Int64)(((_3SGVAR.Visuelembase.VisuFctAddChecksum(fs_1, fh_2, GlobalContext) & Convert.ToInt64("4294967295")))));
                   }
               }
@@ -309,7 +309,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
               fs_1 = ((bool)((false)));
               if ((_3SGVAR.Visuelembase.ciz(visuEvent, GlobalContext)))
               {
-                    fs_2 = _3SGVAR.Visuelembase.Bv(visuEvent, GlobalContext);
+                    fs_2 = _3SGVAR.Visuelembase.GetEventPosition(visuEvent, GlobalContext);
                     if ((element.ContainsPoint(fs_2, GlobalContext)))
                     {
                         fs_1 = ((bool)((true)));
@@ -441,7 +441,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
               {
                   fh_2 = elementTexts.Text;
                   fh_3 = _3SGVAR.Visuelembase.Clients.ScratchChars;
-                  fh_4 = ((System.Int64)(((_3SGVAR.Visuelembase.Elements.ye & Convert.ToInt64("4294967295")))));
+                  fh_4 = ((System.Int64)(((_3SGVAR.Visuelembase.Elements.StateOff & Convert.ToInt64("4294967295")))));
                   // The buffer, scratch text and extra value must all be set before Refresh, which
                   // reads them.
                   timeValue.Buffer = elementTexts;
@@ -517,7 +517,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 	          part3 = part3.__getDeepCopy();
 	          part4 = part4.__getDeepCopy();
 	          System.Boolean fs_1 = false;
-                _3SGVAR.Visuelembase.Gc(__ns_Predefined.__IecString.__CONCAT(part1, part2), __ns_Predefined.__IecString.__CONCAT(part3, part4), logClass, GlobalContext);
+                _3SGVAR.Visuelembase.WriteVarLog2(__ns_Predefined.__IecString.__CONCAT(part1, part2), __ns_Predefined.__IecString.__CONCAT(part3, part4), logClass, GlobalContext);
               return fs_1;
             }
 
@@ -629,12 +629,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 	          __GlobalContext _3SGVAR = (__GlobalContext)GlobalContext;
 	          System.Int16 fs_1 = 0;
 	          visuelembase.ElementGeometry fh_2 = null;
-              if (((bool)((info.RequestedInfo != _3SGVAR.Visuelembase.ElementInfo2.Slot10) || (info.aff != Convert.ToInt64("0")))))
+              if (((bool)((info.RequestedInfo != _3SGVAR.Visuelembase.ElementInfo2.Slot10) || (info.Param1 != Convert.ToInt64("0")))))
               {
                   fs_1 = _3SGVAR.Visuelembase.ElementInfo2.Level2;
                   return fs_1;
               }
-              fh_2 = ((visuelembase.ElementGeometry)info.__afg);
+              fh_2 = ((visuelembase.ElementGeometry)info.Param2Object);
               geometry.__MOVE(fh_2, GlobalContext);
               return fs_1;
             }
@@ -653,21 +653,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
               if ((info.RequestedInfo == _3SGVAR.Visuelembase.ElementInfo2.Slot1))
               {
                   fs_1 = _3SGVAR.Visuelembase.ElementInfo2.Level0;
-                  info.aff = ((System.Int64)(((Convert.ToInt64("1") + Convert.ToInt64("0")))));
+                  info.Param1 = ((System.Int64)(((Convert.ToInt64("1") + Convert.ToInt64("0")))));
               }
               else if ((info.RequestedInfo == _3SGVAR.Visuelembase.ElementInfo2.Slot4))
               {
                   fs_1 = _3SGVAR.Visuelembase.ElementInfo2.Level0;
-                  info.aff = ((System.Int64)(((Convert.ToInt64("0") + Convert.ToInt64("0")))));
+                  info.Param1 = ((System.Int64)(((Convert.ToInt64("0") + Convert.ToInt64("0")))));
                   // aff was just cleared, so first=true and second=true give 3, and both false
                   // give 0.
                   if ((first))
                   {
-                        info.aff = ((System.Int64)(__ns_Predefined.__BitAccess.setBit(info.aff, Convert.ToInt32(0), Convert.ToInt64(1))));
+                        info.Param1 = ((System.Int64)(__ns_Predefined.__BitAccess.setBit(info.Param1, Convert.ToInt32(0), Convert.ToInt64(1))));
                   }
                   if ((second))
                   {
-                        info.aff = ((System.Int64)(__ns_Predefined.__BitAccess.setBit(info.aff, Convert.ToInt32(1), Convert.ToInt64(1))));
+                        info.Param1 = ((System.Int64)(__ns_Predefined.__BitAccess.setBit(info.Param1, Convert.ToInt32(1), Convert.ToInt64(1))));
                   }
               }
               else if ((info.RequestedInfo == _3SGVAR.Visuelembase.ElementInfo2.Slot7))
@@ -683,7 +683,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
               }
               else if ((info.RequestedInfo == _3SGVAR.Visuelembase.ElementInfo2.Slot8))
               {
-                  value.value = __ns_Predefined.__ConversionFunctions.DWORD_TO_DINT(info.aff);
+                  value.value = __ns_Predefined.__ConversionFunctions.DWORD_TO_DINT(info.Param1);
                   fs_1 = _3SGVAR.Visuelembase.ElementInfo2.Level0;
               }
               else if ((info.RequestedInfo == _3SGVAR.Visuelembase.ElementInfo2.Slot10))

@@ -252,9 +252,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 				state.ValuesB[index] = valueB;
 				state.afv = index;
 				rectCopy = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) rect.__getDeepCopy(GlobalContext);
-				context.Visuelembase.Cq(rectCopy.TopLeft, rectCopy.BottomRight, quad, GlobalContext);
+				context.Visuelembase.RectangleToPoints(rectCopy.TopLeft, rectCopy.BottomRight, quad, GlobalContext);
 				PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct quadReference = quad;
-				client.GlobalData.ahg.rc(quadReference, GlobalContext);
+				client.GlobalData.DrawingContext.rc(quadReference, GlobalContext);
 				state.aft = context.Visuelembase.ComputeQuadBounds(quad, GlobalContext);
 				// The mask keeps the result within 32-bit unsigned range.
 				result = context.Visuelembase.InputActions.CodeAltZero & 4294967295L;
@@ -297,7 +297,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 				client = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) context.Visuelembase.Clients.ClientManager.GetNextClient(GlobalContext);
 				// The loop ends when GetNextClient returns the end marker yd.
 				while (!(client == context.Visuelembase.Elements.Null)) {
-					client.GlobalData.cjp.bkg(GlobalContext);
+					client.GlobalData.Timers.bkg(GlobalContext);
 					client = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) context.Visuelembase.Clients.ClientManager.GetNextClient(GlobalContext);
 				}
 				context.Visuelembase.Clients.ClientManager.RestoreIteration(savedIteration, GlobalContext);
@@ -316,10 +316,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 				PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle inputRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 				//(* if there is an event handle it *)
 				if (! (visuEvent == context.Visuelembase.Elements.Null)) {
-					if(visuEvent.Kind == context.Cmpvisuhandler.HandlerConstants.akg)
+					if(visuEvent.Kind == context.Cmpvisuhandler.HandlerConstants.EventMouseDown)
 					{
 						inputRect = client.InputData.afc.boz(GlobalContext);
-						eventPoint = context.Visuelembase.Bv(visuEvent, GlobalContext);
+						eventPoint = context.Visuelembase.GetEventPosition(visuEvent, GlobalContext);
 						if (context.Visuelembase.IsPointInside(eventPoint, inputRect, GlobalContext)) {
 							result = false;
 							return result;
@@ -336,10 +336,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 					// The input rectangle is read before ResetInput, so that the completion signal
 					// still carries it.
 					inputRect = client.InputData.afc.boz(GlobalContext);
-					client.cb.nr(context.Visuelembase.Elements.yq, GlobalContext);
+					client.PaintBuffer.nr(context.Visuelembase.Elements.ModeNone, GlobalContext);
 					client.InputData.afc.ResetInput(GlobalContext);
 					//(* signal input is done, output = pressed id *)
-					client.GlobalData.bx.tf(inputRect, GlobalContext);
+					client.GlobalData.CurrentUpdateRects.AddRectangle(inputRect, GlobalContext);
 					result = true;
 				}
 				return result;
@@ -434,7 +434,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 					//(* allocate new area *)
 					destination.Items = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[source.Flags];
 					if (destination.Items == context.Visuelembase.Elements.Null) {
-						context.Visuelembase.Gb(new __IecString(47, "VisuFctCopyPolygon: Alloc Failed, NULL returned"), context.Cmplog.LogCategories.bwl, GlobalContext);
+						context.Visuelembase.WriteVarLog(new __IecString(47, "VisuFctCopyPolygon: Alloc Failed, NULL returned"), context.Cmplog.LogCategories.bwl, GlobalContext);
 						destination.Flags = (short) 0;
 						return result;
 					}
@@ -486,7 +486,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 						index++;
 					}
 					//(* calculate surrounding rectangle *)
-					context.Visuelembase.Cq(minPoint, maxPoint, bounds, GlobalContext);
+					context.Visuelembase.RectangleToPoints(minPoint, maxPoint, bounds, GlobalContext);
 				}
 				return bounds;
 			}
@@ -536,7 +536,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 				bool result = (bool) false;
 				result = false;
 				if (! (visuEvent == context.Visuelembase.Elements.Null)) {
-					if (visuEvent.Kind == context.Cmpvisuhandler.HandlerConstants.akg || visuEvent.Kind == context.Cmpvisuhandler.HandlerConstants.akh || visuEvent.Kind == context.Cmpvisuhandler.HandlerConstants.akj || visuEvent.Kind == context.Cmpvisuhandler.HandlerConstants.aki || visuEvent.Kind == context.Cmpvisuhandler.HandlerConstants.akk || visuEvent.Kind == context.Cmpvisuhandler.HandlerConstants.akm || visuEvent.Kind == context.Cmpvisuhandler.HandlerConstants.akn) {
+					if (visuEvent.Kind == context.Cmpvisuhandler.HandlerConstants.EventMouseDown || visuEvent.Kind == context.Cmpvisuhandler.HandlerConstants.EventMouseUp || visuEvent.Kind == context.Cmpvisuhandler.HandlerConstants.EventMouseMove || visuEvent.Kind == context.Cmpvisuhandler.HandlerConstants.EventMouseDoubleClick || visuEvent.Kind == context.Cmpvisuhandler.HandlerConstants.EventMouseWheel || visuEvent.Kind == context.Cmpvisuhandler.HandlerConstants.EventKeyDown || visuEvent.Kind == context.Cmpvisuhandler.HandlerConstants.EventKeyUp) {
 						result = true;
 					}
 				}
@@ -587,10 +587,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 				index = (int) 0;
 				// A count of 0 or less numbers nothing.
 				while (!(index > count - 1)) {
-					numberInfo.aff = __ConversionFunctions.DINT_TO_DWORD(index + startNumber) & 4294967295L;
+					numberInfo.Param1 = __ConversionFunctions.DINT_TO_DWORD(index + startNumber) & 4294967295L;
 					elements[index].ElementInfo((PELTELOR.ElreVia.VisuGenerated.IVisu_StructElementInfo) numberInfo, GlobalContext);
 					if (elements[index].ElementInfo((PELTELOR.ElreVia.VisuGenerated.IVisu_StructElementInfo) countInfo, GlobalContext) == context.Visuelembase.ElementInfo2.Level0) {
-						startNumber += __ConversionFunctions.DWORD_TO_DINT(countInfo.aff);
+						startNumber += __ConversionFunctions.DWORD_TO_DINT(countInfo.Param1);
 					}
 					index++;
 				}

@@ -38,11 +38,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				IVisuPainterExtended painter = null;
 				LongTriple decoration = new LongTriple(GlobalContext);
 
-				painter = (IVisuPainterExtended)clientData.GlobalData.ahg.GetObject(__theglobal.Visuelembase.ElementRefs.Value2, GlobalContext);
+				painter = (IVisuPainterExtended)clientData.GlobalData.DrawingContext.GetObject(__theglobal.Visuelembase.ElementRefs.Value2, GlobalContext);
 				// The element draws its own bevel when aho is below aky or no extended painter is
 				// found. Otherwise the whole decoration goes to the painter and this method draws
 				// nothing itself.
-				if( clientData.GlobalData.aho < __theglobal.Cmpvisuhandler.HandlerConstants.aky || painter == __theglobal.Visuelembase.Elements.Null)
+				if( clientData.GlobalData.ClientPaintVersion < __theglobal.Cmpvisuhandler.HandlerConstants.aky || painter == __theglobal.Visuelembase.Elements.Null)
 				{
 					colors.Background = color & 4294967295L;
 					palette.Level = color & 4294967295L;
@@ -59,7 +59,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 					{
 						colors.Foreground = 0L;
 					}
-					clientData.GlobalData.ahg.DrawImage(corners, 0, look, colors, clientData, proxy, GlobalContext);
+					clientData.GlobalData.DrawingContext.DrawImage(corners, 0, look, colors, clientData, proxy, GlobalContext);
 					if( !pressed)
 					{
 						// Each step draws two triangles, each moved inward by step - 1 pixels.
@@ -79,12 +79,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 							// This branch only runs when pressed is false, so the first triangle
 							// gets the palette colour and the second the shade colour.
 							colors.Foreground = (pressed ? shadeColor : paletteColor) & 4294967295L;
-							clientData.GlobalData.ahg.DrawPolygon(polygon, 1, look, colors, clientData, proxy, GlobalContext);
+							clientData.GlobalData.DrawingContext.DrawPolygon(polygon, 1, look, colors, clientData, proxy, GlobalContext);
 							edge[0] = __theglobal.Visuelembase.OffsetPoint(corners.Entries[1], (Int16)(-inset), (Int16)(1 + inset), GlobalContext);
 							edge[1] = __theglobal.Visuelembase.OffsetPoint(corners.Entries[2], (Int16)(-inset), (Int16)(-inset), GlobalContext);
 							edge[2] = __theglobal.Visuelembase.OffsetPoint(corners.Entries[3], (Int16)(1 + inset), (Int16)(-inset), GlobalContext);
 							colors.Foreground = (pressed ? paletteColor : shadeColor) & 4294967295L;
-							clientData.GlobalData.ahg.DrawPolygon(polygon, 1, look, colors, clientData, proxy, GlobalContext);
+							clientData.GlobalData.DrawingContext.DrawPolygon(polygon, 1, look, colors, clientData, proxy, GlobalContext);
 						}
 					}
 				}
@@ -138,9 +138,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 	// Each entry is four bytes: two unsigned 16-bit words, MinIndex then MaxIndex. Reading goes
 	// ahead only when the value from chi is at least index * 4. For index 2 that needs chi to
 	// return 8 or more, and reading starts at byte 8.
-	if (!(__theglobal.Visuelembase.chi(visuEvent, GlobalContext) < __Predefined.__ConversionFunctions.INT_TO_DWORD(index) * entrySize))
+	if (!(__theglobal.Visuelembase.GetEventDataLength(visuEvent, GlobalContext) < __Predefined.__ConversionFunctions.INT_TO_DWORD(index) * entrySize))
     {
-      reader.Initialize (visuEvent.Data, __theglobal.Visuelembase.chi(visuEvent, GlobalContext), 0, GlobalContext);
+      reader.Initialize (visuEvent.Data, __theglobal.Visuelembase.GetEventDataLength(visuEvent, GlobalContext), 0, GlobalContext);
 	reader.SeekTo(index * __Predefined.__ConversionFunctions.DWORD_TO_DINT(entrySize), GlobalContext);
       int minIndex= reader.ReadUInt16( new BoolWrapper(false), GlobalContext);
 	range.MinIndex= __Predefined.__ConversionFunctions.WORD_TO_INT(minIndex);
@@ -479,7 +479,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 					blueValue.value= blue.value;
 				ShortWrapper alphaValue= new ShortWrapper();
 				alphaValue.value= alpha;
-				__theglobal.Visuelembase.caa(color, redValue, greenValue, blueValue, alphaValue, GlobalContext);
+				__theglobal.Visuelembase.ColorRgbaToHls(color, redValue, greenValue, blueValue, alphaValue, GlobalContext);
 				if(!(null == red))
 					red.value= redValue.value;
 				if(!(null == green))
@@ -500,7 +500,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				Int16 alpha=0;
 				// Alpha 255 makes the colour fully opaque.
 				alpha=255;
-				color=(__theglobal.Visuelembase.cat(red, green, blue, alpha, GlobalContext)& 4294967295L);
+				color=(__theglobal.Visuelembase.ColorHlsToRgba(red, green, blue, alpha, GlobalContext)& 4294967295L);
 
 				return color;
 			}
@@ -537,7 +537,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				// look.
 				font.Color= 4294901760L;
 				textFlags= 5L;
-				clientData.GlobalData.ahg.DrawGlyphs(corners, font, __Predefined.__IecString.__toCharArray(text), __theglobal.Visuelembase.Clients.IsReady, textFlags, true, clientData, clientData.cb, GlobalContext);
+				clientData.GlobalData.DrawingContext.DrawGlyphs(corners, font, __Predefined.__IecString.__toCharArray(text), __theglobal.Visuelembase.Clients.IsReady, textFlags, true, clientData, clientData.PaintBuffer, GlobalContext);
 			}
 			
 			public  System.Char[] PrintVisuString(TimeValue value, System.Char[] format, IGlobalContext GlobalContext)

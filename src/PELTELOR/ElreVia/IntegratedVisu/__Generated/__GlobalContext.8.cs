@@ -38,25 +38,25 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 
 				// The rectangle spans from a freshly constructed origin to size. The same
 				// rectangle object is later reset to the text area before the label is drawn.
-				GC.Visuelembase.SetRectangle(origin,size,rectangle,GlobalContext);
-				painter = clientData.GlobalData.Painter;
+				GC.Visuelembase.RectangleToPoints(origin,size,rectangle,GlobalContext);
+				painter = clientData.GlobalData.DrawingContext;
 				painter.DrawIndexedItem(1,clientData,GlobalContext);
 				// The background is filled only when NoBackgroundFlag is clear. Foreground and
 				// background both use backgroundColor, masked to 32 bits.
-				if (((textFlags & GC.Visuelembase.Elements.NoBackgroundFlag) == 0))
+				if (((textFlags & GC.Visuelembase.Elements.ExtraBit4) == 0))
 				{
 					colors.Foreground = backgroundColor & 0xFFFFFFFFL;
 					colors.Background = backgroundColor & 0xFFFFFFFFL;
 					elementLook.Style = 0;
 					elementLook.BorderColor = 0;
 					elementLook.FillColor = 0;
-					painter.DrawImage(rectangle,0,elementLook,colors,clientData,clientData.ElementProxy,GlobalContext);
+					painter.DrawImage(rectangle,0,elementLook,colors,clientData,clientData.PaintBuffer,GlobalContext);
 				}
 				else
 				{
 					// The flag is cleared here so that DrawStringPair only receives the remaining
 					// text flags.
-					textFlags = ((textFlags & (~GC.Visuelembase.Elements.NoBackgroundFlag)) & 0xFFFFFFFFL);
+					textFlags = ((textFlags & (~GC.Visuelembase.Elements.ExtraBit4)) & 0xFFFFFFFFL);
 				}
 				// An empty label, or the null marker, skips the text pass. The second
 				// DrawIndexedItem call still runs.
@@ -64,8 +64,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				{
 					look.Style = 0;
 					look.Color = 0;
-					GC.Visuelembase.SetRectangle(origin,textPosition,rectangle,GlobalContext);
-					painter.DrawStringPair(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(GC.Visuelembase.Clients.NameChars),text,rectangle,textFlags,look,0,0,clientData,clientData.ElementProxy,GlobalContext);
+					GC.Visuelembase.RectangleToPoints(origin,textPosition,rectangle,GlobalContext);
+					painter.DrawStringPair(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(GC.Visuelembase.Clients.NameChars),text,rectangle,textFlags,look,0,0,clientData,clientData.PaintBuffer,GlobalContext);
 				}
 				// This closes the layer opened by DrawIndexedItem(1). It must stay after every
 				// drawing call.
@@ -94,7 +94,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 					// visualisation give 400x200.
 					if ((useClientRectangle == true))
 					{
-						PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle rectangle = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2)clientData).ClientRectangle;
+						PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle rectangle = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2)clientData).PrimaryRect;
 						PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint rectangleSize = GC.Visuelembase.GetRectangleSize(rectangle,GlobalContext);
 						size = rectangleSize;
 						visuSize = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)visualisation.GetSize(GlobalContext);
@@ -195,14 +195,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct colors = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
 				PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct look = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct(GlobalContext);
 
-				GC.Visuelembase.SetRectangle(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)rectangle).TopLeft,((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)rectangle).BottomRight,stateArray,GlobalContext);
+				GC.Visuelembase.RectangleToPoints(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)rectangle).TopLeft,((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)rectangle).BottomRight,stateArray,GlobalContext);
 				look.Style = 1;
 				look.BorderColor = 0;
 				look.FillColor = 0;
 				colors.Foreground = 4294901760L;
-				((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2)clientData).GlobalData.Painter.DrawEllipse(stateArray,shape,look,colors,true,(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2)clientData,((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2)clientData).ElementProxy,GlobalContext);
-				((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2)clientData).GlobalData.Painter.DrawEllipse(stateArray,3,look,colors,true,(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2)clientData,((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2)clientData).ElementProxy,GlobalContext);
-				((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2)clientData).GlobalData.Painter.DrawEllipse(stateArray,4,look,colors,true,(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2)clientData,((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2)clientData).ElementProxy,GlobalContext);
+				((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2)clientData).GlobalData.DrawingContext.DrawEllipse(stateArray,shape,look,colors,true,(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2)clientData,((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2)clientData).PaintBuffer,GlobalContext);
+				((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2)clientData).GlobalData.DrawingContext.DrawEllipse(stateArray,3,look,colors,true,(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2)clientData,((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2)clientData).PaintBuffer,GlobalContext);
+				((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2)clientData).GlobalData.DrawingContext.DrawEllipse(stateArray,4,look,colors,true,(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2)clientData,((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2)clientData).PaintBuffer,GlobalContext);
 
 			}
 
@@ -213,7 +213,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 			public bool VisuFctSetElementLookDeactive( PELTELOR.ElreVia.VisuGenerated.IVisuStructClientData clientData, bool deactivated, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
 			{
 				bool VisuFctSetElementLookDeactive = false;
-				((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2)clientData).GlobalData.Painter.SetPixelAlignment(deactivated,GlobalContext);
+				((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2)clientData).GlobalData.DrawingContext.SetPixelAlignment(deactivated,GlobalContext);
 				return VisuFctSetElementLookDeactive;
 			}
 
@@ -259,10 +259,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				polygon.Flags = 3;
 				polygon.Items = vertices;
 				PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuPainterExtended extendedPainter = null;
-				extendedPainter = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuPainterExtended)clientData.GlobalData.Painter.GetObject(GC.Visuelembase.ElementRefs.Value2,GlobalContext);
+				extendedPainter = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuPainterExtended)clientData.GlobalData.DrawingContext.GetObject(GC.Visuelembase.ElementRefs.Value2,GlobalContext);
 				// Manual fallback: either the render version is below HandlerConstants.AlignLeft,
 				// or GetObject returned the null object.
-				if (((clientData.GlobalData.RenderVersion < GC.Cmpvisuhandler.HandlerConstants.AlignLeft) || ((object)extendedPainter == GC.Visuelembase.Elements.Null)))
+				if (((clientData.GlobalData.ClientPaintVersion < GC.Cmpvisuhandler.HandlerConstants.AlignLeft) || ((object)extendedPainter == GC.Visuelembase.Elements.Null)))
 				{
 					colors.Background = stateColors.BackgroundColor & 0xFFFFFFFFL;
 					// Pressed gives a flat fill with the highlight color. Released fills with
@@ -275,7 +275,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 					{
 						colors.Foreground = 0;
 					}
-					clientData.GlobalData.Painter.DrawImage(rectangle,0,look,colors,clientData,proxy,GlobalContext);
+					clientData.GlobalData.DrawingContext.DrawImage(rectangle,0,look,colors,clientData,proxy,GlobalContext);
 					if ((pressed == true))
 					{
 						// A pressed indicator stops after the fill, with no bevel.
@@ -290,14 +290,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 
 
 						colors.Foreground = stateColors.ShadowColor & 0xFFFFFFFFL;
-						clientData.GlobalData.Painter.DrawPolygon(polygon,1,look,colors,clientData,proxy,GlobalContext);
+						clientData.GlobalData.DrawingContext.DrawPolygon(polygon,1,look,colors,clientData,proxy,GlobalContext);
 						// Highlight triangle over corners 1, 2 and 3. Corners 1 and 3 are shifted
 						// by one unit on one axis so they do not overlap the shadow's edge.
 						vertices[0] = GC.Visuelembase.OffsetPoint(rectangle.Entries[1],0,1,GlobalContext);
 						vertices[1] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)rectangle.Entries[2].__getDeepCopy(GlobalContext);
 						vertices[2] = GC.Visuelembase.OffsetPoint(rectangle.Entries[3],1,0,GlobalContext);
 						colors.Foreground = stateColors.HighlightColor & 0xFFFFFFFFL;
-						clientData.GlobalData.Painter.DrawPolygon(polygon,1,look,colors,clientData,proxy,GlobalContext);
+						clientData.GlobalData.DrawingContext.DrawPolygon(polygon,1,look,colors,clientData,proxy,GlobalContext);
 					}
 				}
 				else

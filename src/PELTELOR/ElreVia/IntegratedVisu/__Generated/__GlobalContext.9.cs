@@ -343,7 +343,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 								// An empty format falls back to the configured value formatter, so
 								// "<LATCH1>" and "<LATCH1 %d>" render through different paths.
 								if ((Fos.GetLength(GlobalContext) == 0)) {
-									localgctx.Alarmmanager.AlarmConfig.ValueFormats.lly(value, Rep, GlobalContext);
+									localgctx.Alarmmanager.AlarmConfig.ValueFormats.FormatValue(value, Rep, GlobalContext);
 								}
 								else {
 									localgctx.Stringutils.Printf(Rep, Fos, value.GetValue(GlobalContext), value.GetType(GlobalContext), GlobalContext);

@@ -173,19 +173,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
             Visuelems.UiElementAccess = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.ThemeDefaults(this);
             Visuelems.UxElementAccess = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.DataServerLinks(this);
             Visuelemmeter.MeterNeedle = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterLimits2(this);
-            Visuelemmeter.Yb = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterModeCodes(this);
-            Visuelemmeter.Yc = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.StyleKeys(this);
-            Visuelemmeter.Yd = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterTickTable(this);
-            Visuelemmeter.Ye = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterGeometry(this);
-            Visuelemmeter.Yf = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.ColorPalette(this);
-            Visuelemmeter.Yk = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.StyleDefaults(this);
-            Visuelemsspecialcontrols.Yd = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.EmptyTextHolder(this);
-            Visuelemsspecialcontrols.Yc = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.SwitchImageSet(this);
-            Visuelemswincontrols.Ack = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.AckSettings(this);
-            Visuelemswincontrols.Yc = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.ElementStyleKeys(this);
-            Visuelemswincontrols.Aet = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.HandlerTable(this);
-            Visuelemtexteditor.Ack = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor.EditorConstants(this);
-            Visuelemtexteditor.Agu = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor.CommandIds(this);
+            Visuelemmeter.MeterModeCodes = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterModeCodes(this);
+            Visuelemmeter.StyleKeys = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.StyleKeys(this);
+            Visuelemmeter.MeterTickTable = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterTickTable(this);
+            Visuelemmeter.MeterGeometry = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterGeometry(this);
+            Visuelemmeter.ColorPalette = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.ColorPalette(this);
+            Visuelemmeter.StyleDefaults = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.StyleDefaults(this);
+            Visuelemsspecialcontrols.EmptyTextHolder = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.EmptyTextHolder(this);
+            Visuelemsspecialcontrols.SwitchImageSet = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.SwitchImageSet(this);
+            Visuelemswincontrols.AckSettings = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.AckSettings(this);
+            Visuelemswincontrols.ElementStyleKeys = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.ElementStyleKeys(this);
+            Visuelemswincontrols.HandlerTable = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.HandlerTable(this);
+            Visuelemtexteditor.EditorConstants = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor.EditorConstants(this);
+            Visuelemtexteditor.CommandIds = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor.CommandIds(this);
             Visufplot.PlotLayers = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotLayers(this);
             Visufplot.PlotSettings = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotSettings(this);
             Visufplot.PlotAxes = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotAxes(this);
@@ -210,67 +210,67 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
             // These plain globals are set after the tables are constructed and before any __Init
             // runs. Initialisers that read them therefore see these values. The first run counts
             // up from 0 to 44 in steps of one.
-            Visuelembase.__Bf__bwz = 0;
-            Visuelembase.__Bf__bxa = 1;
-            Visuelembase.__Bf__bxb = 2;
-            Visuelembase.__Bf__bxc = 3;
-            Visuelembase.__Bf__bxd = 4;
-            Visuelembase.__Bf__bxe = 5;
-            Visuelembase.__Bf__bxf = 6;
-            Visuelembase.__Bf__bxg = 7;
-            Visuelembase.__Bf__bxh = 8;
-            Visuelembase.__Bf__bxi = 9;
-            Visuelembase.__Bf__bxj = 10;
-            Visuelembase.__Bf__bxk = 11;
-            Visuelembase.__Bf__bxl = 12;
-            Visuelembase.__Bf__bxm = 13;
-            Visuelembase.__Bf__bxn = 14;
-            Visuelembase.__Bf__bxo = 15;
-            Visuelembase.__Bf__bxp = 16;
-            Visuelembase.__Bf__bxq = 17;
-            Visuelembase.__Bf__bxr = 18;
-            Visuelembase.__Bf__bxs = 19;
-            Visuelembase.__Bf__bxt = 20;
-            Visuelembase.__Bf__bxu = 21;
-            Visuelembase.__Bf__bxv = 22;
-            Visuelembase.__Bf__bxw = 23;
-            Visuelembase.__Bf__bxx = 24;
-            Visuelembase.__Bf__bxy = 25;
-            Visuelembase.__Bf__bxz = 26;
-            Visuelembase.__Bf__bya = 27;
-            Visuelembase.__Bf__byb = 28;
-            Visuelembase.__Bf__byc = 29;
-            Visuelembase.__Bf__byd = 30;
-            Visuelembase.__Bf__bye = 31;
-            Visuelembase.__Bf__byf = 32;
-            Visuelembase.__Bf__byg = 33;
-            Visuelembase.__Bf__byh = 34;
-            Visuelembase.__Bf__byi = 35;
-            Visuelembase.__Bf__byj = 36;
-            Visuelembase.__Bf__byk = 37;
-            Visuelembase.__Bf__byl = 38;
-            Visuelembase.__Bf__bym = 39;
-            Visuelembase.__Bf__byn = 40;
-            Visuelembase.__Bf__byo = 41;
-            Visuelembase.__Bf__byp = 42;
-            Visuelembase.__Bf__byq = 43;
-            Visuelembase.__Bf__byr = 44;
+            Visuelembase.Value01 = 0;
+            Visuelembase.Value02 = 1;
+            Visuelembase.Value03 = 2;
+            Visuelembase.Value04 = 3;
+            Visuelembase.Value05 = 4;
+            Visuelembase.Value06 = 5;
+            Visuelembase.Value07 = 6;
+            Visuelembase.Value08 = 7;
+            Visuelembase.Value09 = 8;
+            Visuelembase.Value10 = 9;
+            Visuelembase.Value11 = 10;
+            Visuelembase.Value12 = 11;
+            Visuelembase.Value13 = 12;
+            Visuelembase.Value14 = 13;
+            Visuelembase.Value15 = 14;
+            Visuelembase.Value16 = 15;
+            Visuelembase.Value17 = 16;
+            Visuelembase.Value18 = 17;
+            Visuelembase.Value19 = 18;
+            Visuelembase.Value20 = 19;
+            Visuelembase.Value21 = 20;
+            Visuelembase.Value22 = 21;
+            Visuelembase.Value23 = 22;
+            Visuelembase.Value24 = 23;
+            Visuelembase.Value25 = 24;
+            Visuelembase.Value26 = 25;
+            Visuelembase.Value27 = 26;
+            Visuelembase.Value28 = 27;
+            Visuelembase.Value29 = 28;
+            Visuelembase.Value30 = 29;
+            Visuelembase.Value31 = 30;
+            Visuelembase.Value32 = 31;
+            Visuelembase.Value33 = 32;
+            Visuelembase.Value34 = 33;
+            Visuelembase.Value35 = 34;
+            Visuelembase.Value36 = 35;
+            Visuelembase.Value37 = 36;
+            Visuelembase.Value38 = 37;
+            Visuelembase.Value39 = 38;
+            Visuelembase.Value40 = 39;
+            Visuelembase.Value41 = 40;
+            Visuelembase.Value42 = 41;
+            Visuelembase.Value43 = 42;
+            Visuelembase.Value44 = 43;
+            Visuelembase.Value45 = 44;
             // A second, separate numbering restarts at 1 here. The values below are cast to short
             // because their fields are short, not long.
-            Visuelembase.__Bf__bys = 1;
-            Visuelembase.__Bf__byt = 2;
-            Visuelembase.__Bf__byu = (short)(1);
-            Visuelembase.__Bf__byv = (short)(2);
-            Visuelembase.__Bf__byw = (short)(3);
-            Visuelembase.__Bf__byx = (short)(4);
+            Visuelembase.Value46 = 1;
+            Visuelembase.Value47 = 2;
+            Visuelembase.IntValue1 = (short)(1);
+            Visuelembase.IntValue2 = (short)(2);
+            Visuelembase.IntValue3 = (short)(3);
+            Visuelembase.IntValue4 = (short)(4);
             // Flag globals start false, so nothing is treated as set until runtime code changes
             // them.
-            Visuelembase.__Lp__cbx = false;
-            Visuelembase.__Lp__cby = false;
-            Visuelembase.__Bg__sr__czr = false;
+            Visuelembase.LoopFlag1 = false;
+            Visuelembase.LoopFlag2 = false;
+            Visuelembase.SrFlag = false;
             // This object is built directly here and is absent from the __Init list below, so it
             // depends only on the constructor receiving this context.
-            Visuelembase.__Pq__dbm = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ZoomTransform(this);
+            Visuelembase.Zoom = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ZoomTransform(this);
             // The current language starts as a freshly constructed IEC string rather than null, so
             // readers can use it without a null check.
             Visuelembase.CurrentLanguage = new TargetIecString();
@@ -318,12 +318,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
             Visuelemcamdisplayer.CamDisplayPoint.__Init(this);
             Visuelemcamdisplayer.CamDisplayUi.__Init(this);
             Visuelemmeter.MeterNeedle.__Init(this);
-            Visuelemmeter.Yb.__Init(this);
-            Visuelemmeter.Yc.__Init(this);
-            Visuelemmeter.Yd.__Init(this);
-            Visuelemmeter.Ye.__Init(this);
-            Visuelemmeter.Yf.__Init(this);
-            Visuelemmeter.Yk.__Init(this);
+            Visuelemmeter.MeterModeCodes.__Init(this);
+            Visuelemmeter.StyleKeys.__Init(this);
+            Visuelemmeter.MeterTickTable.__Init(this);
+            Visuelemmeter.MeterGeometry.__Init(this);
+            Visuelemmeter.ColorPalette.__Init(this);
+            Visuelemmeter.StyleDefaults.__Init(this);
             Visuelems.UiElementAccess.__Init(this);
             Visuelems.UxElementAccess.__Init(this);
             Visuelemsalarm.AlarmTypeTable.__Init(this);
@@ -331,13 +331,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
             Visuelemsalarm.AlarmCounterState.__Init(this);
             Visuelemsdatetime.DateTimeConfig.__Init(this);
             Visuelemsdatetime.DateTimeState.__Init(this);
-            Visuelemsspecialcontrols.Yc.__Init(this);
-            Visuelemsspecialcontrols.Yd.__Init(this);
-            Visuelemswincontrols.Ack.__Init(this);
-            Visuelemswincontrols.Aet.__Init(this);
-            Visuelemswincontrols.Yc.__Init(this);
-            Visuelemtexteditor.Ack.__Init(this);
-            Visuelemtexteditor.Agu.__Init(this);
+            Visuelemsspecialcontrols.SwitchImageSet.__Init(this);
+            Visuelemsspecialcontrols.EmptyTextHolder.__Init(this);
+            Visuelemswincontrols.AckSettings.__Init(this);
+            Visuelemswincontrols.HandlerTable.__Init(this);
+            Visuelemswincontrols.ElementStyleKeys.__Init(this);
+            Visuelemtexteditor.EditorConstants.__Init(this);
+            Visuelemtexteditor.CommandIds.__Init(this);
             Visuelemtrace.DefaultSettings.__Init(this);
             Visuelemtrace.CallTypes.__Init(this);
             Visufplot.PlotLayers.__Init(this);
@@ -388,7 +388,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
         {
             // These getters read the constant table live on every call, so they return whatever
             // value the table holds after its __Init. There is no cached copy here to update.
-            return Visuelembase.Elements.xz;
+            return Visuelembase.Elements.FlagBit2;
         }
 
         /// <summary>
@@ -397,7 +397,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
         /// <returns>The value of visuDbfNoBgColor</returns>
         public long GetVisuDbfNoBgColorValue()
         {
-            return Visuelembase.Elements.yk;
+            return Visuelembase.Elements.ExtraBit4;
         }
 
         /// <summary>
@@ -406,7 +406,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
         /// <returns>The value of visuVfSetFullRRepaint</returns>
         public long GetVisuVfSetFullRRepaintValue()
         {
-            return Visuelembase.Elements.yl;
+            return Visuelembase.Elements.ExtraBit5;
         }
 
         /// <summary>
@@ -415,7 +415,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
         /// <returns>The value of visuComplexInit</returns>
         public long GetVisuComplexInitValue()
         {
-            return Visuelembase.Elements.ym;
+            return Visuelembase.Elements.ExtraBit6;
         }
 
         /// <summary>
@@ -424,7 +424,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
         /// <returns>The value of visuComplexUpdate</returns>
         public long GetVisuComplexUpdateValue()
         {
-            return Visuelembase.Elements.yn;
+            return Visuelembase.Elements.ExtraBit7;
         }
 
         /// <summary>
@@ -433,7 +433,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
         /// <returns>The value of editboxSuccess</returns>
         public short GetEditboxSuccessValue()
         {
-            return Visuelembase.Elements.yo;
+            return Visuelembase.Elements.LevelNone;
         }
 
         /// <summary>
@@ -442,7 +442,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
         /// <returns>The value of editboxFailed</returns>
         public short GetEditboxFailedValue()
         {
-            return Visuelembase.Elements.yp;
+            return Visuelembase.Elements.LevelLow;
         }
 
         /// <summary>

@@ -463,35 +463,35 @@ public class DragTracker {
 		if (!Active || ((object)visuEvent == _g.Visuelembase.Elements.Null)) {
 			return result;
 		}
-		if (Mode == _g.Cmpvisuhandler.HandlerConstants.akg) {
-			if ((visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.akj || visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.akh)) {
+		if (Mode == _g.Cmpvisuhandler.HandlerConstants.EventMouseDown) {
+			if ((visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.EventMouseMove || visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.EventMouseUp)) {
 				result = IsWithinTolerance(visuEvent, GlobalContext);
 				return result;
 			}
-		} else if (Mode == _g.Cmpvisuhandler.HandlerConstants.akj) {
+		} else if (Mode == _g.Cmpvisuhandler.HandlerConstants.EventMouseMove) {
 			if (_g.Visuelembase.ciz(visuEvent, GlobalContext)) {
 				result = IsWithinTolerance(visuEvent, GlobalContext);
 				return result;
 			}
-		} else if (Mode == _g.Cmpvisuhandler.HandlerConstants.akh) {
-			if ((visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.akj || visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.akg)) {
+		} else if (Mode == _g.Cmpvisuhandler.HandlerConstants.EventMouseUp) {
+			if ((visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.EventMouseMove || visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.EventMouseDown)) {
 				result = IsWithinTolerance(visuEvent, GlobalContext);
 				return result;
 			}
-		} else if (Mode == _g.Cmpvisuhandler.HandlerConstants.akm) {
-			if (visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.akn) {
+		} else if (Mode == _g.Cmpvisuhandler.HandlerConstants.EventKeyDown) {
+			if (visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.EventKeyUp) {
 				result = MatchesOrigin(visuEvent, GlobalContext);
 				return result;
 			}
-		} else if (Mode == _g.Cmpvisuhandler.HandlerConstants.akn) {
-			if (visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.akm) {
+		} else if (Mode == _g.Cmpvisuhandler.HandlerConstants.EventKeyUp) {
+			if (visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.EventKeyDown) {
 				result = MatchesOrigin(visuEvent, GlobalContext);
 				return result;
 			}
 		}
 		// This is reached only when no mode branch has returned, so an akm/akn pair whose time or
 		// duration differs never gets here.
-		if ((visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.awh && (Mode == _g.Cmpvisuhandler.HandlerConstants.akm || Mode == _g.Cmpvisuhandler.HandlerConstants.akn)) || ((visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.akm || visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.akn) && Mode == _g.Cmpvisuhandler.HandlerConstants.awh)) {
+		if ((visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.awh && (Mode == _g.Cmpvisuhandler.HandlerConstants.EventKeyDown || Mode == _g.Cmpvisuhandler.HandlerConstants.EventKeyUp)) || ((visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.EventKeyDown || visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.EventKeyUp) && Mode == _g.Cmpvisuhandler.HandlerConstants.awh)) {
 			result = true;
 			return result;
 		}
@@ -514,7 +514,7 @@ public class DragTracker {
 		}
 		tracked = _g.Visuelembase.ciz(visuEvent, GlobalContext);
 		if (!tracked) {
-			tracked = visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.akm || visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.akn;
+			tracked = visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.EventKeyDown || visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.EventKeyUp;
 		}
 		if (!tracked) {
 			tracked = visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.awh;
@@ -535,10 +535,10 @@ public class DragTracker {
 		VisuPoint originPoint = new VisuPoint(GlobalContext);
 		short tolerance;
 		tolerance = 3;
-		eventPoint = _g.Visuelembase.Bv(visuEvent, GlobalContext);
+		eventPoint = _g.Visuelembase.GetEventPosition(visuEvent, GlobalContext);
 		// The origin point is rebuilt from OriginX alone, the stored Time, through chg, while the
 		// new event's point comes from Bv.
-		originPoint = _g.Visuelembase.chg(OriginX, GlobalContext);
+		originPoint = _g.Visuelembase.UnpackPoint(OriginX, GlobalContext);
 		// Both axes must differ by less than 3, so a difference of exactly 3 fails. The short cast
 		// is applied after Abs.
 		result = ((short)System.Math.Abs(eventPoint.X - originPoint.X) < tolerance && (short)System.Math.Abs(eventPoint.Y - originPoint.Y) < tolerance);
@@ -592,8 +592,8 @@ public class UpdateRateControl {
 		if (!UseExplicitRate) {
 			// These warnings are logged only when explicit rate use is turned off, not when it is
 			// turned on.
-			_g.Visuelembase.Gb(new __IecString(91, "Your runtime uses an explicit configuration of the update rate for the targetvisualization."), _g.Cmplog.Ku.bwk, GlobalContext);
-			_g.Visuelembase.Gb(new __IecString(98, "This prevents some optimizations and the configuration of the updaterate by the programming system"), _g.Cmplog.Ku.bwk, GlobalContext);
+			_g.Visuelembase.WriteVarLog(new __IecString(91, "Your runtime uses an explicit configuration of the update rate for the targetvisualization."), _g.Cmplog.Ku.bwk, GlobalContext);
+			_g.Visuelembase.WriteVarLog(new __IecString(98, "This prevents some optimizations and the configuration of the updaterate by the programming system"), _g.Cmplog.Ku.bwk, GlobalContext);
 		}
 	}
 	public virtual void Tick(IGlobalContext GlobalContext) {}
@@ -606,7 +606,7 @@ public class UpdateRateControl {
 		__GlobalContext _g = ((__GlobalContext)GlobalContext);
 		bool result;
 		if (Started && UseExplicitRate) {
-			result = __ConversionFunctions.TIME_TO_DINT(System.Environment.TickCount - Source.GlobalData.ahh) > IntervalMs;
+			result = __ConversionFunctions.TIME_TO_DINT(System.Environment.TickCount - Source.GlobalData.Counter) > IntervalMs;
 		} else {
 			result = true;
 		}

@@ -21,7 +21,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                     __globctx.Visuelembase.Visu_FctSetByteFlag(__objwr_flags_0, 2, GlobalContext);
                     clientData.Flags = __objwr_flags_0.value;
                     __globctx.Visuelembase.czo(clientData, GlobalContext);
-                    clientData.GlobalData.ahg.ru(GlobalContext);
+                    clientData.GlobalData.DrawingContext.ru(GlobalContext);
                     handled.value = true;
                     return result;
                 }
@@ -45,7 +45,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                 }
                 else {
                     cmpvisuhandler.VisuEvent __objwrp_event_1 = visuEvent;
-                    long length = __globctx.Visuelembase.chi(__objwrp_event_1, GlobalContext);
+                    long length = __globctx.Visuelembase.GetEventDataLength(__objwrp_event_1, GlobalContext);
                     reader.Initialize(visuEvent.Data, length, 1, GlobalContext);
                     PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper __objwr_reader_0 = new PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper(false);
                     // The read is limited to 256, while the string is created with capacity 255.
@@ -67,7 +67,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                 }
                 else {
                     cmpvisuhandler.VisuEvent __objwrp_event_2 = visuEvent;
-                    long length = __globctx.Visuelembase.chi(__objwrp_event_2, GlobalContext);
+                    long length = __globctx.Visuelembase.GetEventDataLength(__objwrp_event_2, GlobalContext);
                     reader.Initialize(visuEvent.Data, length, 0, GlobalContext);
                     PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper __objwr_reader_1 = new PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper(false);
                     reader.ReadUnicodeString(((__Predefined.__IecString)(text)).value, 256, __objwr_reader_1, GlobalContext);
@@ -86,7 +86,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                short inputResult;
                 inputResult = 0;
                 cmpvisuhandler.VisuRectangle bounds = new cmpvisuhandler.VisuRectangle(GlobalContext);
-                if ((visuEvent.Kind != __globctx.Cmpvisuhandler.HandlerConstants.ako)) {
+                if ((visuEvent.Kind != __globctx.Cmpvisuhandler.HandlerConstants.EditboxResult)) {
                     return result;
                 }
                 else {
@@ -96,10 +96,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                         bounds = clientData.InputData.afc.boz(GlobalContext);
                         if ((visuEvent.Time == 1)) {
                             inputResult = clientData.InputData.afc.WriteInputString(((__Predefined.__IecString)(__globctx.Visuelembase.GetEditboxText(visuEvent, GlobalContext))).GetString(), clientData, GlobalContext);
-                            clientData.cb.WriteSelection(inputResult, GlobalContext);
+                            clientData.PaintBuffer.WriteSelection(inputResult, GlobalContext);
                             // If the write result equals yo, the input is reset. Any other result
                             // goes to crf, so a rejected value can keep the box open.
-                            if ((inputResult == __globctx.Visuelembase.Elements.yo)) {
+                            if ((inputResult == __globctx.Visuelembase.Elements.LevelNone)) {
                                 clientData.InputData.afc.ResetInput(GlobalContext);
                             }
                             else {
@@ -111,8 +111,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                         }
                         else if ((visuEvent.Time == 3)) {
                             inputResult = clientData.InputData.afc.crs(((__Predefined.__IecString)(__globctx.Visuelembase.GetEditboxWideText(visuEvent, GlobalContext))).GetString(), clientData, GlobalContext);
-                            clientData.cb.WriteSelection(inputResult, GlobalContext);
-                            if ((inputResult == __globctx.Visuelembase.Elements.yo)) {
+                            clientData.PaintBuffer.WriteSelection(inputResult, GlobalContext);
+                            if ((inputResult == __globctx.Visuelembase.Elements.LevelNone)) {
                                 clientData.InputData.afc.ResetInput(GlobalContext);
                             }
                             else {
@@ -120,12 +120,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                             }
                         }
                         else {
-                            __globctx.Visuelembase.Gb(new __Predefined.__IecString(143, "Visu_HandleEditboxResult: Event Editboxresult sent with an unknown input result, known are commit (return), commitw (return WSTRING) and escape"), __globctx.Cmplog.LogCategories.bwk, GlobalContext);
+                            __globctx.Visuelembase.WriteVarLog(new __Predefined.__IecString(143, "Visu_HandleEditboxResult: Event Editboxresult sent with an unknown input result, known are commit (return), commitw (return WSTRING) and escape"), __globctx.Cmplog.LogCategories.bwk, GlobalContext);
                         }
-                        clientData.GlobalData.bx.tf(bounds, GlobalContext);
+                        clientData.GlobalData.CurrentUpdateRects.AddRectangle(bounds, GlobalContext);
                     }
                     else {
-                        __globctx.Visuelembase.Gb(new __Predefined.__IecString(98, "Visu_HandleEditboxResult: Event Editboxresult sent but no open Editbox is available, so do nothing"), __globctx.Cmplog.LogCategories.bwj, GlobalContext);
+                        __globctx.Visuelembase.WriteVarLog(new __Predefined.__IecString(98, "Visu_HandleEditboxResult: Event Editboxresult sent but no open Editbox is available, so do nothing"), __globctx.Cmplog.LogCategories.bwj, GlobalContext);
                     }
                     return result;
                 }
@@ -139,7 +139,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                 __GlobalContext __globctx = ((__GlobalContext)(GlobalContext));
                 bool result;
                 result = false;
-                if ((visuEvent.Kind != __globctx.Cmpvisuhandler.HandlerConstants.akq)) {
+                if ((visuEvent.Kind != __globctx.Cmpvisuhandler.HandlerConstants.FileDialogResult)) {
                     return result;
                 }
                 else {
@@ -147,7 +147,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                         clientData.InputData.afd.cud(visuEvent, GlobalContext);
                     }
                     else {
-                        __globctx.Visuelembase.Gb(new __Predefined.__IecString(101, "Visu_HandleEditboxResult: Event FileDlgResult sent but no open FileDialog is available, so do nothing"), __globctx.Cmplog.LogCategories.bwj, GlobalContext);
+                        __globctx.Visuelembase.WriteVarLog(new __Predefined.__IecString(101, "Visu_HandleEditboxResult: Event FileDlgResult sent but no open FileDialog is available, so do nothing"), __globctx.Cmplog.LogCategories.bwj, GlobalContext);
                     }
                     return result;
                 }
@@ -163,7 +163,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                 autoDetect = false;
                short mode;
                 mode = 0;
-                if ((visuEvent.Kind != __globctx.Cmpvisuhandler.HandlerConstants.akr)) {
+                if ((visuEvent.Kind != __globctx.Cmpvisuhandler.HandlerConstants.InputValue)) {
                     return result;
                 }
                 else {
@@ -179,27 +179,27 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                     // the size is applied into bec, and the settings, the flag update and the tf
                     // call below are all skipped.
                     if ((__globctx.Visuelembase.Display.SlotF & visuEvent.Duration) > 0) {
-                        __globctx.Visuelembase.cul(visuEvent, mode, clientData.bec, GlobalContext);
+                        __globctx.Visuelembase.ReadEventRectangle(visuEvent, mode, clientData.SecondaryRect, GlobalContext);
                         return result;
                     }
                     else {
                         if ((clientData.GlobalData.ahn == 4)) {
                             // When ahn is 4, agn, boy and the auto-detect switch come from the
                             // client settings, and every setting defaults to false if absent.
-                            clientData.agn = __globctx.Visuelembase.Clients.SettingsManager.GetBoolValue(((__Predefined.__IecString)(__globctx.Visuelembase.Display.BestFitVisuName)).GetString(), false, GlobalContext);
-                            clientData.boy = __globctx.Visuelembase.Clients.SettingsManager.GetBoolValue(((__Predefined.__IecString)(__globctx.Visuelembase.Display.ScaleTypeIsotropic)).GetString(), false, GlobalContext);
+                            clientData.Enabled = __globctx.Visuelembase.Clients.SettingsManager.GetBoolValue(((__Predefined.__IecString)(__globctx.Visuelembase.Display.BestFitVisuName)).GetString(), false, GlobalContext);
+                            clientData.Pending = __globctx.Visuelembase.Clients.SettingsManager.GetBoolValue(((__Predefined.__IecString)(__globctx.Visuelembase.Display.ScaleTypeIsotropic)).GetString(), false, GlobalContext);
                             autoDetect = __globctx.Visuelembase.Clients.SettingsManager.GetBoolValue(((__Predefined.__IecString)(__globctx.Visuelembase.Display.AutoDetectVisuName)).GetString(), false, GlobalContext);
                             if (autoDetect) {
                                 applySize = true;
                             }
                             else {
-                                clientData.ago.TopLeft.X = 0;
-                                clientData.ago.TopLeft.Y = 0;
+                                clientData.PrimaryRect.TopLeft.X = 0;
+                                clientData.PrimaryRect.TopLeft.Y = 0;
                                 // Without auto-detect the rectangle is fixed at the origin, sized
                                 // from the settings with defaults of 1024 by 768. DINT_TO_INT
                                 // narrows the stored DINT to INT.
-                                clientData.ago.BottomRight.X = __ConversionFunctions.DINT_TO_INT(__globctx.Visuelembase.Clients.SettingsManager.GetDintValue(((__Predefined.__IecString)(__globctx.Visuelembase.Display.ClientWidth)).GetString(), 1024, GlobalContext));
-                                clientData.ago.BottomRight.Y = __ConversionFunctions.DINT_TO_INT(__globctx.Visuelembase.Clients.SettingsManager.GetDintValue(((__Predefined.__IecString)(__globctx.Visuelembase.Display.btn)).GetString(), 768, GlobalContext));
+                                clientData.PrimaryRect.BottomRight.X = __ConversionFunctions.DINT_TO_INT(__globctx.Visuelembase.Clients.SettingsManager.GetDintValue(((__Predefined.__IecString)(__globctx.Visuelembase.Display.ClientWidth)).GetString(), 1024, GlobalContext));
+                                clientData.PrimaryRect.BottomRight.Y = __ConversionFunctions.DINT_TO_INT(__globctx.Visuelembase.Clients.SettingsManager.GetDintValue(((__Predefined.__IecString)(__globctx.Visuelembase.Display.btn)).GetString(), 768, GlobalContext));
                             }
                         }
                         else {
@@ -207,13 +207,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                             // Any nonzero Time sets agn, while boy depends only on bit 2. For
                             // example, Time 2 sets both, Time 1 sets only agn, and Time 0 sets
                             // neither.
-                            clientData.agn = __ConversionFunctions.DWORD_TO_BOOL(visuEvent.Time);
-                            clientData.boy = (visuEvent.Time & 2) > 0;
+                            clientData.Enabled = __ConversionFunctions.DWORD_TO_BOOL(visuEvent.Time);
+                            clientData.Pending = (visuEvent.Time & 2) > 0;
                         }
                         // ago is filled from the event only on this path or with auto-detect. With
                         // fixed settings it keeps the values just written.
                         if (applySize) {
-                            __globctx.Visuelembase.cul(visuEvent, mode, clientData.ago, GlobalContext);
+                            __globctx.Visuelembase.ReadEventRectangle(visuEvent, mode, clientData.PrimaryRect, GlobalContext);
                         }
                         // Flags goes through a wrapper because Visu_FctSetByteFlag changes it by
                         // reference. The result must be copied back, or the change is lost.
@@ -221,7 +221,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                         __objwr_flags_2.value = clientData.Flags;
                         __globctx.Visuelembase.Visu_FctSetByteFlag(__objwr_flags_2, 2, GlobalContext);
                         clientData.Flags = __objwr_flags_2.value;
-                        clientData.GlobalData.bx.tf(clientData.ago, GlobalContext);
+                        clientData.GlobalData.CurrentUpdateRects.AddRectangle(clientData.PrimaryRect, GlobalContext);
                         return result;
                     }
                 }
@@ -258,9 +258,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                     // The transform of the owner's context is installed for the element's
                     // HandleInput. The previous transform is restored right after, so later
                     // drawing uses the outer one again.
-                    previousTransform = clientData.GlobalData.ahg.ss(owner.GetOwnerContext(GlobalContext), GlobalContext);
+                    previousTransform = clientData.GlobalData.DrawingContext.ss(owner.GetOwnerContext(GlobalContext), GlobalContext);
                     handled.value = element.HandleInput(((VisuGenerated.IVisuStructEvent)(visuEvent)), GlobalContext);
-                    clientData.GlobalData.ahg.ss(previousTransform, GlobalContext);
+                    clientData.GlobalData.DrawingContext.ss(previousTransform, GlobalContext);
                     // blr runs only after the element has seen the event, and only for events that
                     // cuq accepts.
                     if (__globctx.Visuelembase.cuq(visuEvent, GlobalContext)) {
@@ -300,23 +300,23 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                     if ((__ConversionFunctions.INT_TO_DWORD(clientData.InputData.afc.__getInputFlags(GlobalContext)) & __ConversionFunctions.INT_TO_DWORD(1)) != 0) {
                         // Below akz, a flagged box is written through WriteSlotWithLabel with font
                         // size forced to 1, whatever GetTextProperties returned.
-                        if ((clientData.GlobalData.aho < __globctx.Cmpvisuhandler.HandlerConstants.akz)) {
+                        if ((clientData.GlobalData.ClientPaintVersion < __globctx.Cmpvisuhandler.HandlerConstants.akz)) {
                             font.Size = 1;
-                            clientData.cb.WriteSlotWithLabel(__globctx.Visuelembase.Bv(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.afc.crz(GlobalContext), GlobalContext);
+                            clientData.PaintBuffer.WriteSlotWithLabel(__globctx.Visuelembase.GetEventPosition(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.afc.crz(GlobalContext), GlobalContext);
                         }
                         else if ((valueType == 31)) {
-                            clientData.cb.WriteLabelWithFlag(__globctx.Visuelembase.Bv(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.afc.csh(GlobalContext), true, GlobalContext);
+                            clientData.PaintBuffer.WriteLabelWithFlag(__globctx.Visuelembase.GetEventPosition(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.afc.csh(GlobalContext), true, GlobalContext);
                         }
                         else {
-                            clientData.cb.WriteSlotWithFlag(__globctx.Visuelembase.Bv(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.afc.crz(GlobalContext), true, GlobalContext);
+                            clientData.PaintBuffer.WriteSlotWithFlag(__globctx.Visuelembase.GetEventPosition(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.afc.crz(GlobalContext), true, GlobalContext);
                         }
                     }
                     else {
                         if ((valueType == 31)) {
-                            clientData.cb.WriteLabelWithFlag(__globctx.Visuelembase.Bv(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.afc.csh(GlobalContext), false, GlobalContext);
+                            clientData.PaintBuffer.WriteLabelWithFlag(__globctx.Visuelembase.GetEventPosition(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.afc.csh(GlobalContext), false, GlobalContext);
                         }
                         else {
-                            clientData.cb.WriteSlotWithLabel(__globctx.Visuelembase.Bv(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.afc.crz(GlobalContext), GlobalContext);
+                            clientData.PaintBuffer.WriteSlotWithLabel(__globctx.Visuelembase.GetEventPosition(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.afc.crz(GlobalContext), GlobalContext);
                         }
                     }
                     return result;
@@ -338,26 +338,26 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                 handled = false;
                 visuelembase.IVisuDialogManager dialogManager;
                 dialogManager = null;
-                proxy = clientData.cb;
-                clientData.qp = proxy;
+                proxy = clientData.PaintBuffer;
+                clientData.AttachedObject = proxy;
                 if ((visuEvent.Kind == __globctx.Cmpvisuhandler.HandlerConstants.aof)) {
                     __globctx.Visuelembase.Layers.ActiveContext.dac(clientData, visuEvent, GlobalContext);
                     return result;
                 }
                 else {
-                    if ((visuEvent.Kind == __globctx.Cmpvisuhandler.HandlerConstants.ako)) {
+                    if ((visuEvent.Kind == __globctx.Cmpvisuhandler.HandlerConstants.EditboxResult)) {
                         __globctx.Visuelembase.HandleEditboxResult(clientData, visuEvent, GlobalContext);
                     }
-                    else if ((visuEvent.Kind == __globctx.Cmpvisuhandler.HandlerConstants.akq)) {
+                    else if ((visuEvent.Kind == __globctx.Cmpvisuhandler.HandlerConstants.FileDialogResult)) {
                         __globctx.Visuelembase.HandleFileDialogResult(clientData, visuEvent, GlobalContext);
                     }
-                    else if ((visuEvent.Kind == __globctx.Cmpvisuhandler.HandlerConstants.akr)) {
+                    else if ((visuEvent.Kind == __globctx.Cmpvisuhandler.HandlerConstants.InputValue)) {
                         __globctx.Visuelembase.HandleInputValueEvent(clientData, visuEvent, GlobalContext);
                     }
                     else {
                         // cod sees every event that is not a dialog or size result before any
                         // element does.
-                        clientData.InputData.aey.cod(visuEvent, clientData.GlobalData.ahn, clientData.GlobalData.bx, GlobalContext);
+                        clientData.InputData.aey.cod(visuEvent, clientData.GlobalData.ahn, clientData.GlobalData.CurrentUpdateRects, GlobalContext);
                         if (__globctx.Visuelembase.ciz(visuEvent, GlobalContext)) {
                             cmpvisuhandler.VisuEvent __objwrp_event_6 = visuEvent;
                             clientData.InputData.bni.cnl(__objwrp_event_6, GlobalContext);
@@ -393,7 +393,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                             if ( !((__globctx.Visuelembase.Display.SlotG & options) == 0)) {
                                 // A copy is stored because the caller's event object may be reused
                                 // after this call returns.
-                                clientData.GlobalData.cja = ((cmpvisuhandler.VisuEvent)(visuEvent.__getDeepCopy(GlobalContext)));
+                                clientData.GlobalData.Handler = ((cmpvisuhandler.VisuEvent)(visuEvent.__getDeepCopy(GlobalContext)));
                             }
                             else {
                                 __globctx.Visuelembase.PublishEditboxState(clientData, visuEvent, GlobalContext);
@@ -402,8 +402,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                     }
                     // tf is called with the event rectangle for every non-aof event, including
                     // dialog and size results.
-                    clientData.GlobalData.bx.tf(visuEvent.Rectangle, GlobalContext);
-                    clientData.qp = null;
+                    clientData.GlobalData.CurrentUpdateRects.AddRectangle(visuEvent.Rectangle, GlobalContext);
+                    clientData.AttachedObject = null;
                     return result;
                 }
             }
@@ -450,7 +450,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                 sizeRatio = 0f;
                 cmpvisuhandler.VisuPoint center = new cmpvisuhandler.VisuPoint(GlobalContext);
                 cmpvisuhandler.VisuRectangle fitted = new cmpvisuhandler.VisuRectangle(GlobalContext);
-                if ( !(clientData.boy)) {
+                if ( !(clientData.Pending)) {
                     return result;
                 }
                 else if (((rectangle.BottomRight.Y == 0) || (size.Y == 0))) {
@@ -518,27 +518,27 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                 layout = new visuelembase.ElementLayout(GlobalContext);
                 // Scaling to the client rectangle happens only when agn and apply are both set.
                 // The aspect fit runs only when boy is also set.
-                if ((clientData.agn && apply)) {
-                    if (clientData.boy) {
+                if ((clientData.Enabled && apply)) {
+                    if (clientData.Pending) {
                         PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper __objwr_fittedToHeight_11 = new PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper(false);
                         __globctx.Visuelembase.FitSizeToAspect(clientData, ((cmpvisuhandler.VisuPoint)(visualisation.GetSize(GlobalContext))), rectangle, __objwr_fittedToHeight_11, GlobalContext);
                     }
-                    clientData.GlobalData.ahg.rk(((cmpvisuhandler.VisuPoint)(visualisation.GetSize(GlobalContext))), rectangle, clientData.boy, false, false, 0, null, GlobalContext);
+                    clientData.GlobalData.DrawingContext.rk(((cmpvisuhandler.VisuPoint)(visualisation.GetSize(GlobalContext))), rectangle, clientData.Pending, false, false, 0, null, GlobalContext);
                 }
                 // The layout pass and the second rk call run only when the stored view transform
                 // is not the identity.
-                if ( !(__globctx.Visuelembase.HasSizeChange(clientData.GlobalData.bkc.cgj, GlobalContext))) {
+                if ( !(__globctx.Visuelembase.HasSizeChange(clientData.GlobalData.Scheduler.cgj, GlobalContext))) {
                     return result;
                 }
                 else {
-                    layout.Source = clientData.GlobalData.bkc.cgj;
+                    layout.Source = clientData.GlobalData.Scheduler.cgj;
                     layout.Anchor = rectangle;
                     layout.UpdateLayout(GlobalContext);
                     // The updated transform is stored back as a copy, so it does not share the
                     // layout's object.
-                    clientData.GlobalData.bkc.cgj = ((visuelembase.ViewTransform)(layout.Source.__getDeepCopy(GlobalContext)));
+                    clientData.GlobalData.Scheduler.cgj = ((visuelembase.ViewTransform)(layout.Source.__getDeepCopy(GlobalContext)));
                     rectangle = ((cmpvisuhandler.VisuRectangle)(layout.Anchor.__getDeepCopy(GlobalContext)));
-                    clientData.GlobalData.ahg.rk(layout.size, layout.Bounds, true, false, false, 0, null, GlobalContext);
+                    clientData.GlobalData.DrawingContext.rk(layout.size, layout.Bounds, true, false, false, 0, null, GlobalContext);
                     return result;
                 }
             }
@@ -549,7 +549,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                 result = false;
                 // Uses the client's ago rectangle as the target. Because of the copy in
                 // ApplyVisualisationSize, ago itself is unchanged.
-                result = __globctx.Visuelembase.ApplyVisualisationSize(visualisation, clientData, apply, clientData.ago, GlobalContext);
+                result = __globctx.Visuelembase.ApplyVisualisationSize(visualisation, clientData, apply, clientData.PrimaryRect, GlobalContext);
                 return result;
             }
             
@@ -576,11 +576,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                 __GlobalContext __globctx = ((__GlobalContext)(GlobalContext));
                bool result;
                 result = false;
-                if ((((visuEvent.Kind == __globctx.Cmpvisuhandler.HandlerConstants.akj) || (visuEvent.Kind == __globctx.Cmpvisuhandler.HandlerConstants.akh)) || (visuEvent.Kind == __globctx.Cmpvisuhandler.HandlerConstants.akg))) {
+                if ((((visuEvent.Kind == __globctx.Cmpvisuhandler.HandlerConstants.EventMouseMove) || (visuEvent.Kind == __globctx.Cmpvisuhandler.HandlerConstants.EventMouseUp)) || (visuEvent.Kind == __globctx.Cmpvisuhandler.HandlerConstants.EventMouseDown))) {
                     result = true;
                     return result;
                 }
-                else if (((visuEvent.Kind == __globctx.Cmpvisuhandler.HandlerConstants.akn) || (visuEvent.Kind == __globctx.Cmpvisuhandler.HandlerConstants.akm))) {
+                else if (((visuEvent.Kind == __globctx.Cmpvisuhandler.HandlerConstants.EventKeyUp) || (visuEvent.Kind == __globctx.Cmpvisuhandler.HandlerConstants.EventKeyDown))) {
                     result = ((visuEvent.Duration == 0) && ((visuEvent.Time < 112) || (visuEvent.Time > 141)));
                     return result;
                 }

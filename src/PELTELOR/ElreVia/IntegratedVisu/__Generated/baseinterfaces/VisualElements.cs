@@ -654,6 +654,49 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler
             LevelFatal = unchecked((int)8);
             LevelDebug = unchecked((int)16);
             LevelTrace = unchecked((int)32);
+            // Event kinds that the table above has no entry for. Each has its own value, apart from the
+            // EventCodeShift..EventClose and Command ranges, so a Kind compare can never match two of them.
+            EventMouseDoubleClick = unchecked((long)519);
+            EventQueued = unchecked((long)521);
+            EventClientInfo = unchecked((long)522);
+            EventTerminate = unchecked((long)523);
+            EventShutdown = unchecked((long)524);
+            Cyclic = unchecked((long)525);
+            CharInput = unchecked((long)526);
+            EditboxResult = unchecked((long)527);
+            FileDialogResult = unchecked((long)528);
+            InputValue = unchecked((long)529);
+            akl = unchecked((long)530);
+            akp = unchecked((long)531);
+            aks = unchecked((long)532);
+            akt = unchecked((long)533);
+            aof = unchecked((long)534);
+            aog = unchecked((long)535);
+            awh = unchecked((long)536);
+            awi = unchecked((long)537);
+            // Time values of an aog event: aoh marks the visu as pending, aoi as disconnected.
+            aoh = unchecked((long)1);
+            aoi = unchecked((long)2);
+            // Command kinds read by VisuCommandProcessor: colour, position and range data, then the two
+            // pairs that carry link data and invalidation.
+            bks = unchecked((long)2064);
+            bkt = unchecked((long)2065);
+            bku = unchecked((long)2066);
+            bno = unchecked((long)2067);
+            bnp = unchecked((long)2068);
+            bnq = unchecked((long)2069);
+            bnr = unchecked((long)2070);
+            CommandSetMainVisu = unchecked((long)2071);
+            // Bits that all must be present in Kind for MatchesInputFlags, and the info request bits.
+            bkr = unchecked((long)1073741824);
+            InfoExtended = unchecked((long)1);
+            InfoFeatures = unchecked((long)2);
+            InfoOptions = unchecked((long)4);
+            // Client paint versions: a client reporting a lower version in aho gets the older drawing path.
+            aky = unchecked((long)2);
+            akz = unchecked((long)3);
+            ala = unchecked((long)4);
+            bkx = unchecked((long)5);
         }
         public void __Init(global::PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
@@ -726,6 +769,42 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler
         public int LevelFatal;
         public int LevelDebug;
         public int LevelTrace;
+        public long EventMouseDoubleClick;
+        public long EventQueued;
+        public long EventClientInfo;
+        public long EventTerminate;
+        public long EventShutdown;
+        public long Cyclic;
+        public long CharInput;
+        public long EditboxResult;
+        public long FileDialogResult;
+        public long InputValue;
+        public long akl;
+        public long akp;
+        public long aks;
+        public long akt;
+        public long aof;
+        public long aog;
+        public long awh;
+        public long awi;
+        public long aoh;
+        public long aoi;
+        public long bks;
+        public long bkt;
+        public long bku;
+        public long bno;
+        public long bnp;
+        public long bnq;
+        public long bnr;
+        public long CommandSetMainVisu;
+        public long bkr;
+        public long InfoExtended;
+        public long InfoFeatures;
+        public long InfoOptions;
+        public long aky;
+        public long akz;
+        public long ala;
+        public long bkx;
     }
 }
 namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler

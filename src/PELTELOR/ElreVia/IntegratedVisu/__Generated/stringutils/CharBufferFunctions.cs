@@ -267,12 +267,49 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 			}
 
 			/// <summary>
-			/// Splits a date or time format into tokens. At each position the enabled nodes whose
-			/// Previous is null are tried first; a node that does not match hands over to its Next
-			/// (the shorter form of the same unit), so "yyyy" wins over "yy" and "y". A match is
-			/// recorded with the node's TokenCode, its 1-based Start and its Length, and the scan
-			/// goes on after it; other characters are literal text. At most maxTokens tokens are
-			/// recorded. Returns 0, or 1 when further tokens were dropped for lack of room.
+			/// True when the '\0'-terminated text ends with suffix, compared without regard to case
+			/// (through ToUpperChar) when ignoreCase is set. An empty suffix matches any text; the
+			/// null marker matches nothing.
+			/// </summary>
+			public bool jzd(char[] text, char[] suffix, bool ignoreCase, IGlobalContext GlobalContext)
+			{
+				__GlobalContext GC = ((__GlobalContext)GlobalContext);
+				if (((object)text == GC.Stringutils.Nulls.Payload) || ((object)suffix == GC.Stringutils.Nulls.Payload) || text == null || suffix == null)
+				{
+					return false;
+				}
+				int textLength = CharArrayLength(text);
+				int suffixLength = CharArrayLength(suffix);
+				if (suffixLength > textLength)
+				{
+					return false;
+				}
+				int start = textLength - suffixLength;
+				for (int index = 0; index < suffixLength; index++)
+				{
+					Int16 textChar = (Int16)(text[start + index] & 0xFF);
+					Int16 suffixChar = (Int16)(suffix[index] & 0xFF);
+					if (ignoreCase)
+					{
+						textChar = GC.Stringutils.ToUpperChar(textChar, GlobalContext);
+						suffixChar = GC.Stringutils.ToUpperChar(suffixChar, GlobalContext);
+					}
+					if (textChar != suffixChar)
+					{
+						return false;
+					}
+				}
+				return true;
+			}
+
+			/// <summary>
+			/// Splits a date or time format into tokens. At each position the longest pattern of
+			/// the enabled nodes that matches is taken, so "yyyy" wins over its shorter forms "yy"
+			/// and "y" (linked through Next), and "ms" over "m"; on equal length the lower node
+			/// wins. A match is recorded with the node's TokenCode, its 1-based Start and its
+			/// Length, and the scan goes on after it; other characters are literal text. At most
+			/// maxTokens tokens are recorded. Returns 0, or 1 when further tokens were dropped for
+			/// lack of room.
 			/// </summary>
 			public short kfy(CharBufferString format, FormatNode[] nodes, short nodeCount, FormatToken[] tokens, sbyte maxTokens, SbyteWrapper tokenCount, IGlobalContext GlobalContext)
 			{
@@ -285,22 +322,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				while (position < text.Length)
 				{
 					FormatNode match = null;
-					for (int nodeIndex = 0; nodeIndex < count && match == null; nodeIndex++)
+					int length = 0;
+					for (int nodeIndex = 0; nodeIndex < count; nodeIndex++)
 					{
 						FormatNode node = nodes[nodeIndex];
-						if (node == null || node.Previous != null)
+						if (node == null || !node.IsEnabled)
 						{
 							continue;
 						}
-						for (; node != null; node = node.Next)
+						string pattern = CharBufferText(node.Text);
+						if (pattern.Length > length && (position + pattern.Length) <= text.Length
+							&& string.CompareOrdinal(text, position, pattern, 0, pattern.Length) == 0)
 						{
-							string pattern = CharBufferText(node.Text);
-							if (node.IsEnabled && pattern.Length > 0 && (position + pattern.Length) <= text.Length
-								&& string.CompareOrdinal(text, position, pattern, 0, pattern.Length) == 0)
-							{
-								match = node;
-								break;
-							}
+							match = node;
+							length = pattern.Length;
 						}
 					}
 					if (match == null)
@@ -308,7 +343,6 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 						position = position + 1;
 						continue;
 					}
-					int length = CharBufferText(match.Text).Length;
 					if (found >= limit)
 					{
 						result = 1;

@@ -360,21 +360,21 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 			{
 				updateRect = BuildUpdateRect(clientIndex, GlobalContext);
 				__Vm.Visuelembase.InflateRect(updateRect, 0, GlobalContext);
-				this.ClientData.GlobalData.Invalidator.InvalidateRect(updateRect, GlobalContext);
+				this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(updateRect, GlobalContext);
 				// The new checksum is stored per client. The next call invalidates only when the
 				// drawn state has changed.
 				slot.Index = checksum & 0xFFFFFFFF;
 				// If the previously stored rectangle is not contained in the new one, the old area
 				// is also invalidated so that stale pixels are cleared. The new rectangle is then
 				// stored.
-				if (!((object)slot.Handler == __Vm.Visuelembase.Defaults.NullRef))
+				if (!((object)slot.Handler == __Vm.Visuelembase.Elements.Null))
 				{
 					PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle previousRect = slot.Handler;
 					PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle currentRect = updateRect;
-					bool __ExpressionValue = __Vm.Visuelembase.RectContains(previousRect, currentRect, GlobalContext);
+					bool __ExpressionValue = __Vm.Visuelembase.IsRectangleInside(previousRect, currentRect, GlobalContext);
 					if (!(__ExpressionValue))
 					{
-						this.ClientData.GlobalData.Invalidator.InvalidateRect(slot.Handler, GlobalContext);
+						this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(slot.Handler, GlobalContext);
 					}
 
 					slot.Handler = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)updateRect.__getDeepCopy(GlobalContext);
@@ -403,11 +403,11 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 		__ExpDecl_ComputeChecksum = __Vm.Visuelembase.VisuFctAddChecksum(__ConversionFunctions.LREAL_TO_UDINT(this.geometry.Pose.GetRotation(GlobalContext).Elements[3] * 1e+06), __ExpDecl_ComputeChecksum, GlobalContext) & 0xFFFFFFFF;
 		__ExpDecl_ComputeChecksum = __Vm.Visuelembase.VisuFctAddChecksum(__ConversionFunctions.LREAL_TO_UDINT(this.geometry.Pose.GetRotation(GlobalContext).Elements[4] * 1e+06), __ExpDecl_ComputeChecksum, GlobalContext) & 0xFFFFFFFF;
 		__ExpDecl_ComputeChecksum = __Vm.Visuelembase.VisuFctAddChecksum(__ConversionFunctions.LREAL_TO_UDINT(this.geometry.Pose.GetRotation(GlobalContext).Elements[5] * 1e+06), __ExpDecl_ComputeChecksum, GlobalContext) & 0xFFFFFFFF;
-		if (!((object)this.primaryDisplay.Data == __Vm.Visuelembase.Defaults.NullRef))
+		if (!((object)this.primaryDisplay.Data == __Vm.Visuelembase.Elements.Null))
 		{
 			__ExpDecl_ComputeChecksum = __Vm.Visuelembase.VisuFctAddChecksum(this.primaryDisplay.Data.FirstIndex, __ExpDecl_ComputeChecksum, GlobalContext) & 0xFFFFFFFF;
 			__ExpDecl_ComputeChecksum = __Vm.Visuelembase.VisuFctAddChecksum(this.primaryDisplay.Data.LastIndex, __ExpDecl_ComputeChecksum, GlobalContext) & 0xFFFFFFFF;
-			if (!(this.primaryDisplay.Data.Points == __Vm.Visuelembase.Defaults.NullRef))
+			if (!(this.primaryDisplay.Data.Points == __Vm.Visuelembase.Elements.Null))
 			{
 				// Only three sampled points go into the checksum: the first, one near the middle
 				// and one at FirstIndex + LastIndex modulo RingSize. A change to any other point
@@ -418,13 +418,13 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 			}
 		}
 
-		if (!((object)this.secondaryDisplay.Brush == __Vm.Visuelembase.Defaults.NullRef))
+		if (!((object)this.secondaryDisplay.Brush == __Vm.Visuelembase.Elements.Null))
 		{
 			__ExpDecl_ComputeChecksum = __Vm.Visuelembase.VisuFctAddChecksum(this.secondaryDisplay.Brush.FirstIndex, __ExpDecl_ComputeChecksum, GlobalContext) & 0xFFFFFFFF;
 			__ExpDecl_ComputeChecksum = __Vm.Visuelembase.VisuFctAddChecksum(this.secondaryDisplay.Brush.LastIndex, __ExpDecl_ComputeChecksum, GlobalContext) & 0xFFFFFFFF;
 		}
 
-		if (!((object)this.valueBinding.Target == __Vm.Visuelembase.Defaults.NullRef))
+		if (!((object)this.valueBinding.Target == __Vm.Visuelembase.Elements.Null))
 		{
 			__ExpDecl_ComputeChecksum = __Vm.Visuelembase.VisuFctAddChecksum(__ConversionFunctions.REAL_TO_UDINT((float)this.valueBinding.Target.GetValue(GlobalContext)), __ExpDecl_ComputeChecksum, GlobalContext) & 0xFFFFFFFF;
 		}
@@ -524,10 +524,10 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 		// when IsOnline is set.
 		if (!(this.ElementState.IsVisible))
 		{
-			proxy = this.ClientData.Proxy;
-			painter = this.ClientData.GlobalData.Painter;
+			proxy = this.ClientData.PaintBuffer;
+			painter = this.ClientData.GlobalData.DrawingContext;
 			SetBoundingRect(this.Bounds, boundRegion, GlobalContext);
-			elementRect = __Vm.Visuelembase.ToRectangle(this.ClientData.GlobalData.Painter.CloneShape(boundRegion, GlobalContext), GlobalContext);
+			elementRect = __Vm.Visuelembase.ComputeQuadBounds(this.ClientData.GlobalData.DrawingContext.CloneShape(boundRegion, GlobalContext), GlobalContext);
 			region = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)this.Region.__getDeepCopy(GlobalContext);
 			colors.Foreground = this.frameColor & 0xFFFFFFFF;
 			colors.Background = this.limits.Fill & 0xFFFFFFFF;
@@ -546,9 +546,9 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 			// If the frame shape cannot be drawn, the surrounding rect is written through the
 			// proxy instead. drawFailed then suppresses grid, axes and the primary path, and makes
 			// the secondary path resume from its last sample.
-			if (this.ClientData.GlobalData.Painter.DrawShape(this.Region, this.ClientData, GlobalContext))
+			if (this.ClientData.GlobalData.DrawingContext.DrawShape(this.Region, this.ClientData, GlobalContext))
 			{
-				__Vm.Visuelembase.ShrinkRegion(region, 1, 1, 1, 1, GlobalContext);
+				__Vm.Visuelembase.InsetPoints(region, 1, 1, 1, 1, GlobalContext);
 				painter.DrawImage(region, 0, look, colors, this.ClientData, proxy, GlobalContext);
 				drawFailed = false;
 			}
@@ -566,7 +566,7 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 				clipRect.TopLeft = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)region.Entries[0].__getDeepCopy(GlobalContext);
 				clipRect.BottomRight = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)region.Entries[2].__getDeepCopy(GlobalContext);
 				painter.DrawRegion(clipRect, proxy, GlobalContext);
-				if (((object)this.primaryDisplay.Data != __Vm.Visuelembase.Defaults.NullRef || (object)this.secondaryDisplay.Brush != __Vm.Visuelembase.Defaults.NullRef) && !(drawFailed))
+				if (((object)this.primaryDisplay.Data != __Vm.Visuelembase.Elements.Null || (object)this.secondaryDisplay.Brush != __Vm.Visuelembase.Elements.Null) && !(drawFailed))
 				{
 					if (this.ModeSettings.IsActive)
 					{
@@ -578,14 +578,14 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 						this.DrawAxes(GlobalContext);
 					}
 
-					if (!((object)this.primaryDisplay.Data == __Vm.Visuelembase.Defaults.NullRef))
+					if (!((object)this.primaryDisplay.Data == __Vm.Visuelembase.Elements.Null))
 					{
 						this.primaryDisplay.Data.View = this.geometry;
 						this.DrawPrimaryPath(GlobalContext);
 					}
 				}
 
-				if (!((object)this.secondaryDisplay.Brush == __Vm.Visuelembase.Defaults.NullRef))
+				if (!((object)this.secondaryDisplay.Brush == __Vm.Visuelembase.Elements.Null))
 				{
 					this.secondaryDisplay.Brush.View = this.geometry;
 					this.DrawSecondaryPath(drawFailed, GlobalContext);
@@ -608,7 +608,7 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 		//	local VAR
 		Vector3D size = new Vector3D(GlobalContext);
 		
-		if (!((object)this.inputState.Outline == __Vm.Visuelembase.Defaults.NullRef))
+		if (!((object)this.inputState.Outline == __Vm.Visuelembase.Elements.Null))
 		{
 			// Values with an absolute size of 10 or less are ignored as a dead band. Other values
 			// are scaled from the range -32768 to 32767. For pan and zoom, 32768 maps to 10. For
@@ -648,12 +648,12 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 			// chooses the rotation.
 			if (this.inputState.Outline.IsVisible || this.inputState.Outline.IsSelected || this.inputState.Outline.IsLocked)
 			{
-				if (!((object)this.primaryDisplay.Data == __Vm.Visuelembase.Defaults.NullRef))
+				if (!((object)this.primaryDisplay.Data == __Vm.Visuelembase.Elements.Null))
 				{
 					this.primaryDisplay.Data.ComputeBounds(newBounds, GlobalContext);
 				}
 
-				if (!((object)this.secondaryDisplay.Brush == __Vm.Visuelembase.Defaults.NullRef))
+				if (!((object)this.secondaryDisplay.Brush == __Vm.Visuelembase.Elements.Null))
 				{
 					this.secondaryDisplay.Brush.ComputeBounds(newBounds, GlobalContext);
 				}
@@ -737,8 +737,8 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 		markerPoints[1] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 		markerLine = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct(GlobalContext);
 		markerLine.Items = markerPoints;
-		proxy = this.ClientData.Proxy;
-		painter = this.ClientData.GlobalData.Painter;
+		proxy = this.ClientData.PaintBuffer;
+		painter = this.ClientData.GlobalData.DrawingContext;
 		look.Style = this.primaryDisplay.LineWidth;
 		index = __ConversionFunctions.UDINT_TO_DINT(this.primaryDisplay.Data.FirstIndex);
 		polyline.Flags = 0;
@@ -751,7 +751,7 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 			polyline.Items[polyline.Flags].X = __ConversionFunctions.LREAL_TO_INT(screenPoint.X);
 			polyline.Items[polyline.Flags].Y = __ConversionFunctions.LREAL_TO_INT(screenPoint.Y);
 			polyline.Flags = (short)(polyline.Flags + 1);
-			if (!((object)this.valueBinding.Target == __Vm.Visuelembase.Defaults.NullRef))
+			if (!((object)this.valueBinding.Target == __Vm.Visuelembase.Elements.Null))
 			{
 				// When Index is 0, a point is highlighted only if its Value equals the live value
 				// converted to UDINT. For any other Index, points whose Value is below the live
@@ -921,7 +921,7 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 		}
 		else
 		{
-			if (!(__Vm.Visuelembase.IsSameState(currentState, nextState, id, value, slot, GlobalContext)))
+			if (!(__Vm.Visuelembase.AreCoordinatesEqual(currentState, nextState, id, value, slot, GlobalContext)))
 			{
 				if (this.IsBuildReady(GlobalContext))
 				{
@@ -935,7 +935,7 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 		if (this.IsBuildReady(GlobalContext) && matched)
 		{
 			nextState.ActiveElement = this;
-			__ExpDecl_SetMaxMinChange = __Vm.Visuelembase.MeasureElement(this.ClientData, nextState, (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)GetSurroundingRect(GlobalContext), id, value, slot, GlobalContext) & 0xFFFFFFFF;
+			__ExpDecl_SetMaxMinChange = __Vm.Visuelembase.CalculateElementBounds(this.ClientData, nextState, (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)GetSurroundingRect(GlobalContext), id, value, slot, GlobalContext) & 0xFFFFFFFF;
 		}
 
 		return __ExpDecl_SetMaxMinChange;
@@ -969,14 +969,14 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 
 		polyline = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct(GlobalContext);
 		polyline.Items = points;
-		proxy = this.ClientData.Proxy;
-		painter = this.ClientData.GlobalData.Painter;
+		proxy = this.ClientData.PaintBuffer;
+		painter = this.ClientData.GlobalData.DrawingContext;
 		colors.Foreground = this.secondaryDisplay.Color & 0xFFFFFFFF;
 		look.Style = this.secondaryDisplay.LineWidth;
 		// When resuming, drawing starts at the sample drawn last time. The count runs from there
 		// to the end of the ring window. If the stored index has wrapped below FirstIndex, the
 		// count is reduced by RingSize to correct it.
-		if (continueFromLast && (object)this.PrevSample != __Vm.Visuelembase.Defaults.NullRef)
+		if (continueFromLast && (object)this.PrevSample != __Vm.Visuelembase.Elements.Null)
 		{
 			index = this.PrevSample.SelectedIndex;
 			count = __ConversionFunctions.UDINT_TO_DINT(this.secondaryDisplay.Brush.FirstIndex) + __ConversionFunctions.UDINT_TO_DINT(this.secondaryDisplay.Brush.LastIndex) - 1 - this.PrevSample.SelectedIndex;
@@ -1016,7 +1016,7 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 			}
 
 			// The last visited index is saved so the next resumed call can continue from it.
-			if (!((object)this.PrevSample == __Vm.Visuelembase.Defaults.NullRef))
+			if (!((object)this.PrevSample == __Vm.Visuelembase.Elements.Null))
 			{
 				this.PrevSample.SelectedIndex = index;
 			}
@@ -1033,7 +1033,7 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 		// Error text is drawn only for a non-zero ErrorCode whose bit 31 is clear.
 		if (ErrorCode != 0 && (ErrorCode & 0x80000000 ) == 0)
 		{
-			__Vm.Visuelembase.DrawErrorText(this.ClientData, this.Region, this.errorText, GlobalContext);
+			__Vm.Visuelembase.SetElementText(this.ClientData, this.Region, this.errorText, GlobalContext);
 		}
 
 		return __ExpDecl_PaintMethod;
@@ -1074,13 +1074,13 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 		BoundingBox bounds = new BoundingBox(GlobalContext);
 		bounds.ResetBounds(GlobalContext);
 		current = this.primaryDisplay.Data;
-		if (!((object)current == __Vm.Visuelembase.Defaults.NullRef))
+		if (!((object)current == __Vm.Visuelembase.Elements.Null))
 		{
 			current.ComputeBounds(bounds, GlobalContext);
 		}
 
 		current = this.secondaryDisplay.Brush;
-		if (!((object)current == __Vm.Visuelembase.Defaults.NullRef))
+		if (!((object)current == __Vm.Visuelembase.Elements.Null))
 		{
 			current.ComputeBounds(bounds, GlobalContext);
 		}
@@ -1173,15 +1173,15 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle clipRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 		bool hasClip = false;
 		slot = this.ClientData.UpdateState.Slots[(int)clientIndex];
-		if (this.ClientData.GlobalData.Painter.ClipToRegion(clipRect, GlobalContext))
+		if (this.ClientData.GlobalData.DrawingContext.ClipToRegion(clipRect, GlobalContext))
 		{
 			hasClip = true;
 		}
 
-		elementRect = __Vm.Visuelembase.ToRectangle(this.ClientData.GlobalData.Painter.CloneShape(this.Region, GlobalContext), GlobalContext);
+		elementRect = __Vm.Visuelembase.ComputeQuadBounds(this.ClientData.GlobalData.DrawingContext.CloneShape(this.Region, GlobalContext), GlobalContext);
 		if (hasClip)
 		{
-			elementRect = __Vm.Visuelembase.IntersectRects(elementRect, clipRect, GlobalContext);
+			elementRect = __Vm.Visuelembase.IntersectRectangles(elementRect, clipRect, GlobalContext);
 		}
 
 		__ExpDecl_ElementBBox = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)elementRect.__getDeepCopy(GlobalContext);
@@ -1202,7 +1202,7 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 		}
 		PELTELOR.ElreVia.ConvertedIECCode.LongWrapper colorWrapper = new PELTELOR.ElreVia.ConvertedIECCode.LongWrapper();
 		colorWrapper.value = frameColorValue;
-		long colorResult = __Vm.Visuelembase.Settings.ColorProvider.GetColor("Element-Frame-Color", __Vm.Visuelembase.Defaults.FrameColor, colorWrapper, GlobalContext);
+		long colorResult = __Vm.Visuelembase.Clients.Style.GetColor("Element-Frame-Color", __Vm.Visuelembase.Elements.ColorBlack, colorWrapper, GlobalContext);
 		frameColorValue = colorWrapper.value;
 		this.frameColor = colorResult & 0xFFFFFFFF;
 		return __ExpDecl_Initialize;
@@ -1238,8 +1238,8 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 		Vector2D fromPoint = new Vector2D(GlobalContext);
 		//	local VAR
 		Vector2D toPoint = new Vector2D(GlobalContext);
-		proxy = this.ClientData.Proxy;
-		painter = this.ClientData.GlobalData.Painter;
+		proxy = this.ClientData.PaintBuffer;
+		painter = this.ClientData.GlobalData.DrawingContext;
 		colors.Foreground = this.ModeSettings.Tint & 0xFFFFFFFF;
 		start = (Vector3D)firstAxis.__getDeepCopy(GlobalContext);
 		start.ScaleBy(spacing, GlobalContext);
@@ -1312,8 +1312,8 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 		Segment2d plane = new Segment2d(GlobalContext);
 		//	local VAR
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct controlRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
-		proxy = this.ClientData.Proxy;
-		painter = this.ClientData.GlobalData.Painter;
+		proxy = this.ClientData.PaintBuffer;
+		painter = this.ClientData.GlobalData.DrawingContext;
 		head = this.geometry.ProjectCoords(0, 0, 0, GlobalContext);
 		butt = this.geometry.ProjectPoint(axis, GlobalContext);
 		// Nothing is drawn for an axis that projects onto the origin.
@@ -1371,7 +1371,7 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 		// 29.
 		bottomRight.X = (short)(elementGeometry.Left + elementGeometry.Width - 1);
 		bottomRight.Y = (short)(elementGeometry.Top + elementGeometry.Height - 1);
-		__Vm.Visuelembase.BuildRegion(topLeft, bottomRight, region, GlobalContext);
+		__Vm.Visuelembase.RectangleToPoints(topLeft, bottomRight, region, GlobalContext);
 		return __ExpDecl_CalcBoundRect;
 	}
 	
@@ -1418,24 +1418,24 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint pos = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 		//	local VAR
 		Vector3D distance = new Vector3D(GlobalContext);
-		if (!((object)inputEvent == __Vm.Visuelembase.Defaults.NullRef))
+		if (!((object)inputEvent == __Vm.Visuelembase.Elements.Null))
 		{
-			if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind == __Vm.Cmpvisuhandler.EventKinds.MouseDown)
+			if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind == __Vm.Cmpvisuhandler.HandlerConstants.EventMouseDown)
 			{
 				pos = __Vm.Visuelembase.GetEventPosition((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent, GlobalContext);
-				pos = this.ClientData.GlobalData.Painter.TransformPoint(pos, GlobalContext);
+				pos = this.ClientData.GlobalData.DrawingContext.TransformPoint(pos, GlobalContext);
 				region = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)this.Region.__getDeepCopy(GlobalContext);
-				if (__Vm.Visuelembase.RegionContains(pos, region, GlobalContext))
+				if (__Vm.Visuelembase.IsPointInShape(pos, region, GlobalContext))
 				{
 					this.isDragging = true;
 					// The drag anchor is stored in painter-transformed coordinates. Each move then
 					// pans by the delta and resets the anchor.
 					this.dragPoint = __Vm.Visuelembase.GetEventPosition((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent, GlobalContext);
-					this.dragPoint = this.ClientData.GlobalData.Painter.TransformPoint(this.dragPoint, GlobalContext);
+					this.dragPoint = this.ClientData.GlobalData.DrawingContext.TransformPoint(this.dragPoint, GlobalContext);
 					__ExpDecl_HandleInput = true;
 				}
 			}
-			else if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind == __Vm.Cmpvisuhandler.EventKinds.MouseUp && this.isDragging)
+			else if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind == __Vm.Cmpvisuhandler.HandlerConstants.EventMouseUp && this.isDragging)
 			{
 				this.isDragging = false;
 				__ExpDecl_HandleInput = true;
@@ -1443,7 +1443,7 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 			else if (this.isDragging)
 			{
 				pos = __Vm.Visuelembase.GetEventPosition((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent, GlobalContext);
-				pos = this.ClientData.GlobalData.Painter.TransformPoint(pos, GlobalContext);
+				pos = this.ClientData.GlobalData.DrawingContext.TransformPoint(pos, GlobalContext);
 				distance.X = pos.X - this.dragPoint.X;
 				// Y is inverted because screen Y grows downward. Dividing by the scale converts
 				// the pixel drag into view units.
@@ -1466,7 +1466,7 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 		base.ElementInfo((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info, GlobalContext);
 		PELTELOR.ElreVia.ConvertedIECCode.IntWrapper infoValueWrapper = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper(this.ElementInfoValue);
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry elementBounds = this.Bounds;
-		short locateResult = __Vm.Visuelembase.LocateElement((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info, this.ElementState.IsVisible, this.ElementState.IsEnabled, false, infoValueWrapper, elementBounds, GlobalContext);
+		short locateResult = __Vm.Visuelembase.ReadAccessValue((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info, this.ElementState.IsVisible, this.ElementState.IsEnabled, false, infoValueWrapper, elementBounds, GlobalContext);
 		this.ElementInfoValue = infoValueWrapper.value;
 		__ExpDecl_ElementInfo = locateResult;
 		return __ExpDecl_ElementInfo;

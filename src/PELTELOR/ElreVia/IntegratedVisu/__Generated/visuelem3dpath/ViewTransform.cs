@@ -173,7 +173,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelem3dpath
 			// Takes the tighter of the horizontal and vertical fits, with a 10 percent margin, and
 			// a 0.01 floor. For example, with a shape width of 400, a height of 300, delta.X 10
 			// and delta.Y 5, the fit is min(40, 60) * 0.9 = 36.
-			Scale = (double) System.Math.Max((double) 0.01, (double) System.Math.Min((double) ((double) (Shape.Entries[1].vf - Shape.Entries[0].vf) / (double) fMaxRadius), (double) ((double) (Shape.Entries[2].vg - Shape.Entries[1].vg) / (double) scale))) * (double) 0.9;
+			Scale = (double) System.Math.Max((double) 0.01, (double) System.Math.Min((double) ((double) (Shape.Entries[1].X - Shape.Entries[0].X) / (double) fMaxRadius), (double) ((double) (Shape.Entries[2].Y - Shape.Entries[1].Y) / (double) scale))) * (double) 0.9;
 		}
 		public virtual bool SetShape(
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct shape
@@ -184,8 +184,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelem3dpath
 			bool NewInit = false;
 			Shape = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) shape.__getDeepCopy(GlobalContext);
 			// The screen origin is the centre of the shape; the result is truncated to short.
-			OffsetX = (short) ((double) ((double) (Shape.Entries[1].vf + Shape.Entries[0].vf) / (double) 2));
-			OffsetY = (short) ((double) ((double) (Shape.Entries[2].vg + Shape.Entries[0].vg) / (double) 2));
+			OffsetX = (short) ((double) ((double) (Shape.Entries[1].X + Shape.Entries[0].X) / (double) 2));
+			OffsetY = (short) ((double) ((double) (Shape.Entries[2].Y + Shape.Entries[0].Y) / (double) 2));
 			return NewInit;
 		}
 		public virtual Vector2D ProjectPoint(

@@ -564,14 +564,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelem3dpath
             corner2 = new Vector2D(GlobalContext);
             edge = new Segment2d(GlobalContext);
 
-            corner0.X = quad.Entries[0].vf;
-            corner0.Y = quad.Entries[0].vg;
-            corner1.X = quad.Entries[1].vf;
-            corner1.Y = quad.Entries[1].vg;
-            corner2.X = quad.Entries[2].vf;
-            corner2.Y = quad.Entries[2].vg;
-            corner3.X = quad.Entries[3].vf;
-            corner3.Y = quad.Entries[3].vg;
+            corner0.X = quad.Entries[0].X;
+            corner0.Y = quad.Entries[0].Y;
+            corner1.X = quad.Entries[1].X;
+            corner1.Y = quad.Entries[1].Y;
+            corner2.X = quad.Entries[2].X;
+            corner2.Y = quad.Entries[2].Y;
+            corner3.X = quad.Entries[3].X;
+            corner3.Y = quad.Entries[3].Y;
 
             // Edges are checked in the order 1-0, 1-2, 2-3, 0-3; that order decides which crossing
             // is reported when several edges are crossed.

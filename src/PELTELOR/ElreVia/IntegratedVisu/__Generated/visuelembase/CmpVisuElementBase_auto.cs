@@ -362,7 +362,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
     ReportQueueFull (IGlobalContext GlobalContext)
     {
       __GlobalContext context = (__GlobalContext)GlobalContext;
-      context.Visuelembase.Gb(new __IecString(44,"Cannot add event to event queue (queue full)"), context.Cmplog.Ku.bwk, GlobalContext);
+      context.Visuelembase.WriteVarLog(new __IecString(44,"Cannot add event to event queue (queue full)"), context.Cmplog.Ku.bwk, GlobalContext);
     }
 
     public virtual VisuEvent
@@ -401,7 +401,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 
       // Events of the kind Fd.akf are dropped here without being queued and without the queue-full
       // report.
-      if (!(eventKind == context.Cmpvisuhandler.HandlerConstants.akf))
+      if (!(eventKind == context.Cmpvisuhandler.HandlerConstants.FlagNone))
       {
         // The array holds Capacity + 1 slots, indices 0 to Capacity, so up to 51 events can be
         // counted when Capacity is 50.
@@ -472,7 +472,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 
           // Only the kinds Fd.akj and Fd.akr are merged, and only into the newest queued event, so
           // a run of repeats from one client fills a single slot instead of the queue.
-          if (previousIndex >= 0 && (eventKind == context.Cmpvisuhandler.HandlerConstants.akj || eventKind == context.Cmpvisuhandler.HandlerConstants.akr))
+          if (previousIndex >= 0 && (eventKind == context.Cmpvisuhandler.HandlerConstants.EventMouseMove || eventKind == context.Cmpvisuhandler.HandlerConstants.InputValue))
           {
             previous = Events[previousIndex];
 
@@ -483,7 +483,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
               // For Fd.akj the merge happens only when no payload is passed (data equals E.yd).
               // The newest entry takes the new time, duration and rectangle, and Count and Head
               // stay the same.
-              if (previous.Kind == context.Cmpvisuhandler.HandlerConstants.akj && data == context.Visuelembase.Elements.Null)
+              if (previous.Kind == context.Cmpvisuhandler.HandlerConstants.EventMouseMove && data == context.Visuelembase.Elements.Null)
               {
                 previous.Time = time & ((long)4294967295L);
                 previous.Duration = duration & ((long)4294967295L);
@@ -495,7 +495,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
               {
                 // Fd.akr merges whatever its payload. The new payload replaces the old one through
                 // FillEventData, but the stored rectangle is kept.
-                if (previous.Kind == context.Cmpvisuhandler.HandlerConstants.akr)
+                if (previous.Kind == context.Cmpvisuhandler.HandlerConstants.InputValue)
                 {
                   previous.Time = time & ((long)4294967295L);
                   previous.Duration = duration & ((long)4294967295L);

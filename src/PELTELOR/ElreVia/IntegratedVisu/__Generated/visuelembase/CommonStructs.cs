@@ -214,7 +214,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             }
             // A name that sorts before the first entry cannot be present; this reports a different
             // status than a name past the last entry.
-            if (__Glob.Stringutils.drm(name.value, this.SortedEntries[0].Name.value, GlobalContext) < (short)(0))
+            if (__Glob.Stringutils.CompareCharArrays(name.value, this.SortedEntries[0].Name.value, GlobalContext) < (short)(0))
             {	
                 found = null;
                 result.value = ((__Glob.Cmperrors2interfaces.Rh.doy) & 4294967295);
@@ -222,7 +222,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             }
             // A name past the last entry also fails early; the loop below only runs for names
             // inside the table's range.
-            if (__Glob.Stringutils.drm(name.value, this.SortedEntries[this.EntryCount - (short)1].Name.value, GlobalContext) > (short)(0))
+            if (__Glob.Stringutils.CompareCharArrays(name.value, this.SortedEntries[this.EntryCount - (short)1].Name.value, GlobalContext) > (short)(0))
             {	
                 found = null;
                 result.value = ((__Glob.Cmperrors2interfaces.Rh.dpg) & 4294967295);
@@ -243,7 +243,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     found = null;
                     break;
                 }
-                comparison = __Glob.Stringutils.drm(name.value, this.SortedEntries[mid].Name.value, GlobalContext);
+                comparison = __Glob.Stringutils.CompareCharArrays(name.value, this.SortedEntries[mid].Name.value, GlobalContext);
                 if (comparison == (short)(0))
                 {	
                     result.value = ((__Glob.Cmperrors2interfaces.Rh.dow) & 4294967295);
@@ -252,7 +252,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 }
                 // A name greater than the middle entry narrows the search to the upper half; the
                 // binary search relies on SortedEntries being in ascending order under
-                // Stringutils.drm.
+                // Stringutils.CompareCharArrays.
                 if (comparison > (short)(0))
                 {	
                     low = (short)((mid) + (short)(1));

@@ -140,7 +140,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 if (DialogSlots[index].IsBinding) {
                     DialogSlots[index].Handler.BottomRight.X = (short)(DialogSlots[index].Handler.BottomRight.X + 4);
                     DialogSlots[index].Handler.BottomRight.Y = (short)(DialogSlots[index].Handler.BottomRight.Y + 4);
-                    Client.GlobalData.bx.tf(DialogSlots[index].Handler, GlobalContext);
+                    Client.GlobalData.CurrentUpdateRects.AddRectangle(DialogSlots[index].Handler, GlobalContext);
                     DialogSlots[index].IsBinding = false;
                 }
             }
@@ -183,7 +183,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             IDialogInterface dialogInterface = null;
             elementInfo.RequestedInfo = context.Visuelembase.ElementInfo2.bje;
             if (!(dialog == context.Visuelembase.Elements.Null)) {
-                elementInfo.__aff = fileDialogInfo;
+                elementInfo.Param1Object = fileDialogInfo;
                 dialogInterface = GetClientInterface(dialog, Client, GlobalContext);
                 if (!(dialogInterface == context.Visuelembase.Elements.Null)) {
                     dialog.SetDialogInterface(dialogInterface, GlobalContext);
@@ -217,7 +217,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 // plus the dialog's current size, so the stored bottom-right is ignored.
                 FitRectToSize(area, rect, size, GlobalContext);
             }
-            Client.GlobalData.ahg.sm(size, area, true, fits, false, proxy, GlobalContext);
+            Client.GlobalData.DrawingContext.DrawRegionOutline(size, area, true, fits, false, proxy, GlobalContext);
             return result;
         }
 
@@ -396,7 +396,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     if (IsRequestDue(Client, DialogRequests[requestIndex], GlobalContext)) {
                         Client.InputData.bni.Reset(GlobalContext);
                         Client.InputData.aey.Reset(Client.InputData, GlobalContext);
-                        Client.GlobalData.cjp.bkg(GlobalContext);
+                        Client.GlobalData.Timers.bkg(GlobalContext);
                         // A request without flag 64 fires once: clearing IsBinding here frees the
                         // queue entry for reuse.
                         if ((DialogRequests[requestIndex].Id & 64) == 0) {
@@ -461,7 +461,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                             }
                         }
                         ((IVisualElementIEC)dialog).SetClientData(Client, GlobalContext);
-                        context.Visuelembase.dee(dialog, true, true, GlobalContext);
+                        context.Visuelembase.SendElementInfo(dialog, true, true, GlobalContext);
                         continue;
                     }
                     // Close requests are matched only while the client has a focused element,
@@ -474,7 +474,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                             if (IsCloseRequestFor(Client, DialogRequests[requestIndex], StackedDialogs[dialogIndex].Dialog, GlobalContext)) {
                                 Client.InputData.bni.Reset(GlobalContext);
                                 Client.InputData.aey.Reset(Client.InputData, GlobalContext);
-                                Client.GlobalData.cjp.bkg(GlobalContext);
+                                Client.GlobalData.Timers.bkg(GlobalContext);
                                 if ((DialogRequests[requestIndex].Id & 64) == 0) {
                                     DialogRequests[requestIndex].IsBinding = false;
                                 }
@@ -528,7 +528,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                                 }
                                 StackTop = (short)(StackTop - 1);
                                 ((IVisualElementIEC)dialog).SetClientData(Client, GlobalContext);
-                                context.Visuelembase.dee(dialog, false, true, GlobalContext);
+                                context.Visuelembase.SendElementInfo(dialog, false, true, GlobalContext);
                                 break;
                             }
                         }
@@ -574,7 +574,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                                 }
                                 ModalTop = (short)(ModalTop - 1);
                                 ((IVisualElementIEC)dialog).SetClientData(Client, GlobalContext);
-                                context.Visuelembase.dee(dialog, false, true, GlobalContext);
+                                context.Visuelembase.SendElementInfo(dialog, false, true, GlobalContext);
                                 break;
                             }
                         }
@@ -592,22 +592,22 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             for (index = 0; (!(index > ModalTop)); index = (short)(index + 1)) {
                 if (!(ModalDialogs[index].Dialog == context.Visuelembase.Elements.Null)) {
                     dialog = ModalDialogs[index].Dialog;
-                    if (Client.InputData.afe.afr != context.Visuelembase.Elements.Null) {
-                        if (Client.InputData.afe.afr == dialog) {
-                            ApplyDialogRect(Client.cb, ModalDialogs[index].Dialog, ModalDialogs[index].Handler, 0L, GlobalContext);
+                    if (Client.InputData.DialogState.afr != context.Visuelembase.Elements.Null) {
+                        if (Client.InputData.DialogState.afr == dialog) {
+                            ApplyDialogRect(Client.PaintBuffer, ModalDialogs[index].Dialog, ModalDialogs[index].Handler, 0L, GlobalContext);
                             context.Visuelembase.dep(ModalDialogs[index].Dialog, Client, GlobalContext);
-                            UpdateDialogArea(Client.cb, ModalDialogs[index].Dialog, ModalDialogs[index].Handler, 0L, GlobalContext);
+                            UpdateDialogArea(Client.PaintBuffer, ModalDialogs[index].Dialog, ModalDialogs[index].Handler, 0L, GlobalContext);
                         }
                     }
                 }
             }
             for (index = 0; (!(index > StackTop)); index = (short)(index + 1)) {
                 dialog = StackedDialogs[index].Dialog;
-                if (Client.InputData.afe.afr != context.Visuelembase.Elements.Null) {
-                    if (Client.InputData.afe.afr == dialog) {
-                        ApplyDialogRect(Client.cb, StackedDialogs[index].Dialog, StackedDialogs[index].Handler, StackedDialogs[index].Id, GlobalContext);
+                if (Client.InputData.DialogState.afr != context.Visuelembase.Elements.Null) {
+                    if (Client.InputData.DialogState.afr == dialog) {
+                        ApplyDialogRect(Client.PaintBuffer, StackedDialogs[index].Dialog, StackedDialogs[index].Handler, StackedDialogs[index].Id, GlobalContext);
                         context.Visuelembase.dep(StackedDialogs[index].Dialog, Client, GlobalContext);
-                        UpdateDialogArea(Client.cb, StackedDialogs[index].Dialog, StackedDialogs[index].Handler, StackedDialogs[index].Id, GlobalContext);
+                        UpdateDialogArea(Client.PaintBuffer, StackedDialogs[index].Dialog, StackedDialogs[index].Handler, StackedDialogs[index].Id, GlobalContext);
                     }
                 }
             }
@@ -677,13 +677,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             bool result = false;
             short index = 0;
             Client = client;
-            if (client.bec.BottomRight.X - client.bec.TopLeft.X > 0) {
-                ClientRect = (VisuRectangle)client.bec.__getDeepCopy(GlobalContext);
+            if (client.SecondaryRect.BottomRight.X - client.SecondaryRect.TopLeft.X > 0) {
+                ClientRect = (VisuRectangle)client.SecondaryRect.__getDeepCopy(GlobalContext);
             }
             else {
-                ClientRect = (VisuRectangle)client.ago.__getDeepCopy(GlobalContext);
+                ClientRect = (VisuRectangle)client.PrimaryRect.__getDeepCopy(GlobalContext);
             }
-            FocusedElement = client.GlobalData.ahp;
+            FocusedElement = client.GlobalData.Visualisation;
             ProcessDialogRequests(GlobalContext);
             SetDialogInterfaces(true, GlobalContext);
             for (index = 0; (!(index > ModalTop)); index = (short)(index + 1)) {
@@ -790,7 +790,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             short elementCount = 0;
             ZoomTransform transform = new ZoomTransform(GlobalContext);
             ZoomTransform emptyTransform = new ZoomTransform(GlobalContext);
-            proxy = Client.cb;
+            proxy = Client.PaintBuffer;
             for (index = 0; (!(index > ModalTop)); index = (short)(index + 1)) {
                 if (!(ModalDialogs[index].Dialog == context.Visuelembase.Elements.Null)) {
                     ApplyDialogRect(proxy, ModalDialogs[index].Dialog, ModalDialogs[index].Handler, 0L, GlobalContext);
@@ -815,20 +815,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                                 IVisualElementIEC[] elementArray = ((IVisualisationIEC)StackedDialogs[StackTop].Dialog).GetElementArray(countWrapper, GlobalContext);
                                 elementCount = countWrapper.value;
                                 elements = elementArray;
-                                transform = Client.GlobalData.ahg.rw(GlobalContext);
+                                transform = Client.GlobalData.DrawingContext.rw(GlobalContext);
                                 // Any active zoom transform is cleared while focus is set and
                                 // restored afterwards, so the focus call works in unzoomed
                                 // coordinates.
                                 if (transform.HasTransform(GlobalContext)) {
-                                    Client.GlobalData.ahg.ss(emptyTransform, GlobalContext);
+                                    Client.GlobalData.DrawingContext.ss(emptyTransform, GlobalContext);
                                 }
                                 ApplyDialogRect(proxy, StackedDialogs[index].Dialog, StackedDialogs[index].Handler, StackedDialogs[index].Id, GlobalContext);
                                 // elementInfo.aff, filled by ElementInfo, is used as an index into
                                 // the element array without a bound check.
-                                Client.InputData.afc.cra(elements[elementInfo.aff], Client, StackedDialogs[StackTop].Dialog, GlobalContext);
+                                Client.InputData.afc.cra(elements[elementInfo.Param1], Client, StackedDialogs[StackTop].Dialog, GlobalContext);
                                 UpdateDialogArea(proxy, StackedDialogs[index].Dialog, StackedDialogs[index].Handler, StackedDialogs[index].Id, GlobalContext);
                                 if (transform.HasTransform(GlobalContext)) {
-                                    Client.GlobalData.ahg.ss(transform, GlobalContext);
+                                    Client.GlobalData.DrawingContext.ss(transform, GlobalContext);
                                 }
                             }
                         }
@@ -883,7 +883,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             else {
                 FitRectToSize(area, rect, size, GlobalContext);
             }
-            Client.GlobalData.ahg.so(size, area, true, fits, false, proxy, GlobalContext);
+            Client.GlobalData.DrawingContext.DrawRegion(size, area, true, fits, false, proxy, GlobalContext);
             return result;
         }
 
@@ -1162,7 +1162,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             VisuRectangle rect = new VisuRectangle(GlobalContext);
             VisuPoint size = new VisuPoint(GlobalContext);
             if (StackTop >= 0 && context.Visuelembase.ciz(inputEvent, GlobalContext)) {
-                position = context.Visuelembase.Bv(inputEvent, GlobalContext);
+                position = context.Visuelembase.GetEventPosition(inputEvent, GlobalContext);
                 size = (VisuPoint)((IVisualisationIEC)StackedDialogs[StackTop].Dialog).GetSize(GlobalContext);
                 rect = (VisuRectangle)StackedDialogs[StackTop].Handler.__getDeepCopy(GlobalContext);
                 if (IsEmptyRect(rect, GlobalContext)) {
@@ -1171,7 +1171,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 else {
                     FitRectToSize(area, rect, size, GlobalContext);
                 }
-                if (!context.Visuelembase.Cj(position, area, GlobalContext)) {
+                if (!context.Visuelembase.IsPointInside(position, area, GlobalContext)) {
                     result = true;
                     return result;
                 }
@@ -1199,7 +1199,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             if (!(StackTop < 0)) {
                 ((IVisualElementIEC)StackedDialogs[StackTop].Dialog).SetClientData((IVisuStructClientData)client, GlobalContext);
                 ApplyDialogRect(null, StackedDialogs[StackTop].Dialog, StackedDialogs[StackTop].Handler, StackedDialogs[StackTop].Id, GlobalContext);
-                locator = client.InputData.afe;
+                locator = client.InputData.DialogState;
                 ShortWrapper elementCountWrapper = new ShortWrapper((short)0);
                 IVisualElementIEC[] elementArray = ((IVisualisationIEC)StackedDialogs[StackTop].Dialog).GetElementArray(elementCountWrapper, GlobalContext);
                 elementCount = elementCountWrapper.value;
@@ -1229,7 +1229,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     if (!(context.Visuelembase.Elements.Null == dialog)) {
                         ((IVisualElementIEC)dialog).SetClientData((IVisuStructClientData)client, GlobalContext);
                         ApplyDialogRect(null, dialog, ModalDialogs[index].Handler, 0L, GlobalContext);
-                        locator = client.InputData.afe;
+                        locator = client.InputData.DialogState;
                         ShortWrapper elementCountWrapper = new ShortWrapper((short)0);
                         IVisualElementIEC[] elementArray = ((IVisualisationIEC)dialog).GetElementArray(elementCountWrapper, GlobalContext);
                         elementCount = elementCountWrapper.value;
@@ -1315,7 +1315,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             for (index = 0; (!(index > StackTop)); index = (short)(index + 1)) {
                 ApplyDialogRect(null, StackedDialogs[StackTop].Dialog, StackedDialogs[StackTop].Handler, StackedDialogs[StackTop].Id, GlobalContext);
                 if (index == StackTop) {
-                    Client.GlobalData.cjp.bmw(Client, StackedDialogs[StackTop].Dialog, GlobalContext);
+                    Client.GlobalData.Timers.bmw(Client, StackedDialogs[StackTop].Dialog, GlobalContext);
                 }
                 UpdateDialogArea(null, StackedDialogs[StackTop].Dialog, StackedDialogs[StackTop].Handler, StackedDialogs[StackTop].Id, GlobalContext);
             }
@@ -1342,14 +1342,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             for (index = 0; (!(index > context.Visuelembase.Qv.dll)); index = (short)(index + 1)) {
                 if (!(RegisteredDialogs[index] == context.Visuelembase.Elements.Null)) {
                     fullName.__MOVE(((IVisualisationIEC)RegisteredDialogs[index]).GetName(true, GlobalContext));
-                    if (context.Visuelembase.dia(fullName, name, GlobalContext) == 0) {
+                    if (context.Visuelembase.CompareStrings(fullName, name, GlobalContext) == 0) {
                         result = index;
                         return result;
                     }
                     if (candidate == -1) {
                         searchName.__MOVE(context.Visuelembase.dmu(name, GlobalContext));
                         shortName.__MOVE(((IVisualisationIEC)RegisteredDialogs[index]).GetName(false, GlobalContext));
-                        if (context.Visuelembase.dia(shortName, searchName, GlobalContext) == 0) {
+                        if (context.Visuelembase.CompareStrings(shortName, searchName, GlobalContext) == 0) {
                             candidate = index;
                         }
                     }
@@ -1359,7 +1359,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 for (index = 0; (!(index > context.Visuelembase.Qv.dll)); index = (short)(index + 1)) {
                     if (!(RegisteredDialogs[index] == context.Visuelembase.Elements.Null)) {
                         fullName.__MOVE(((IVisualisationIEC)RegisteredDialogs[index]).GetName(false, GlobalContext));
-                        if (context.Stringutils.dna(name, fullName, 0, GlobalContext) > 0) {
+                        if (context.Stringutils.FindSubstring(name, fullName, 0, GlobalContext) > 0) {
                             result = index;
                             return result;
                         }

@@ -25,7 +25,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 
         public virtual void Tick(IGlobalContext GlobalContext) { return; }
 
-        public virtual ZoomTransform GetOwnerContext(IGlobalContext GlobalContext) { ZoomTransform result = new ZoomTransform(GlobalContext); result = Element.GlobalData.ahg.rw(GlobalContext); return result; }
+        public virtual ZoomTransform GetOwnerContext(IGlobalContext GlobalContext) { ZoomTransform result = new ZoomTransform(GlobalContext); result = Element.GlobalData.DrawingContext.rw(GlobalContext); return result; }
 
     }
     public class ElementValueHolder
@@ -89,7 +89,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
              // For an event of the matched kind that carries data, the new tooltip area is
              // computed and the previous area is queued for redraw before it is replaced.
              if ((visuEvent.Kind == __GCtx.Cmpvisuhandler.HandlerConstants.akp) && (visuEvent.Data != __GCtx.Visuelembase.Elements.Null)) {
-                 __GCtx.Visuelembase.cul(visuEvent, scope, rectangle, GlobalContext);
+                 __GCtx.Visuelembase.ReadEventRectangle(visuEvent, scope, rectangle, GlobalContext);
                  // The old rectangle is invalidated only once. IsPending is cleared here and set
                  // again below for the new rectangle.
                  if (IsPending) {
@@ -138,7 +138,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                      tooltipText = inputData.bni.cng.GetTooltip(GlobalContext);
                      // An empty tooltip text writes nothing and leaves TooltipShown false, so the
                      // check repeats on the next call.
-                     if (__GCtx.Visuelembase.Bs(tooltipText, GlobalContext) > 0) {
+                     if (__GCtx.Visuelembase.GetStringLength(tooltipText, GlobalContext) > 0) {
                          proxy.WriteNamedEntry(Context, tooltipText, entryFlag, GlobalContext);
                          TooltipShown = true;
                      }
@@ -281,7 +281,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         /// Length is computed only for non-null text. Passing null keeps the previous Length.
         /// </summary>
         public virtual void Initialize(Char[] text, IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; Text = text; if (Text != __GCtx.Visuelembase.Elements.Null) {
-                 Length = __GCtx.Visuelembase.Bs(Text, GlobalContext);
+                 Length = __GCtx.Visuelembase.GetStringLength(Text, GlobalContext);
              } }
     }
 }

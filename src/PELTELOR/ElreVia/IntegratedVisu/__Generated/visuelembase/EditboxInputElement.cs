@@ -168,7 +168,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint __VA_Checks = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			bool __CF = false;
 			__CD = (ClientData2) element.GetClientData(GlobalContext);
-			__viewPosition = __CD.GlobalData.ahg.rw(GlobalContext);
+			__viewPosition = __CD.GlobalData.DrawingContext.rw(GlobalContext);
 			__rect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) element.GetSurroundingRect(GlobalContext);
 			ElementRectValue.TopLeft = __viewPosition.ConvertToVisual(__rect.TopLeft, GlobalContext);
 			ElementRectValue.BottomRight = __viewPosition.ConvertToVisual(__rect.BottomRight, GlobalContext);
@@ -197,7 +197,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			// unchanged.
 			if (__itl != ___GlobalContext.Visuelembase.Elements.Null && IsReadyForInput(GlobalContext))
 			{
-				if (___GlobalContext.Visuelembase.Bs(__itl, GlobalContext) > 0)
+				if (___GlobalContext.Visuelembase.GetStringLength(__itl, GlobalContext) > 0)
 				{
 					__converter.Initialize(__itl, GlobalContext);
 					ShortWrapper currVal_3 = new ShortWrapper((short) 0);
@@ -278,7 +278,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			ZoomTransform __viewPosition = new ZoomTransform(GlobalContext);
 			// The dialog rectangle uses the same view transform as RefreshElementText, so both
 			// rectangles share one coordinate space.
-			__viewPosition = clientData.GlobalData.ahg.rw(GlobalContext);
+			__viewPosition = clientData.GlobalData.DrawingContext.rw(GlobalContext);
 			__rect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) element.GetSurroundingRect(GlobalContext);
 			DialogRect.TopLeft = __viewPosition.ConvertToVisual(__rect.TopLeft, GlobalContext);
 			DialogRect.BottomRight = __viewPosition.ConvertToVisual(__rect.BottomRight, GlobalContext);
@@ -317,29 +317,29 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			{
 				// SINT -1 converted to DWORD gives 0xFFFFFFFF. This value is always sent first,
 				// before the state-specific values 1 and/or 2.
-				__CI.aff = __Predefined.__ConversionFunctions.SINT_TO_DWORD(-1) & 0xffffffff;
+				__CI.Param1 = __Predefined.__ConversionFunctions.SINT_TO_DWORD(-1) & 0xffffffff;
 				((IVisualElementIEC) Dialog).ElementInfo(__CI, GlobalContext);
-				if (state == ___GlobalContext.Visuelembase.Elements.biz)
+				if (state == ___GlobalContext.Visuelembase.Elements.CodeFirst)
 				{
-					__CI.aff = 1;
+					__CI.Param1 = 1;
 					((IVisualElementIEC) Dialog).ElementInfo(__CI, GlobalContext);
 				}
 				else
 				{
-					if (state == ___GlobalContext.Visuelembase.Elements.bja)
+					if (state == ___GlobalContext.Visuelembase.Elements.CodeSecond)
 					{
-						__CI.aff = 2;
+						__CI.Param1 = 2;
 						((IVisualElementIEC) Dialog).ElementInfo(__CI, GlobalContext);
 					}
 					else
 					{
 						// State yp sends both 1 and then 2, in that order. Any other state sends
 						// only the 0xFFFFFFFF value.
-						if (state == ___GlobalContext.Visuelembase.Elements.yp)
+						if (state == ___GlobalContext.Visuelembase.Elements.LevelLow)
 						{
-							__CI.aff = 1;
+							__CI.Param1 = 1;
 							((IVisualElementIEC) Dialog).ElementInfo(__CI, GlobalContext);
-							__CI.aff = 2;
+							__CI.Param1 = 2;
 							((IVisualElementIEC) Dialog).ElementInfo(__CI, GlobalContext);
 						}
 					}
@@ -360,7 +360,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			// locked. A locked element passes on to the checks even when IsInputEnabled is false.
 			if ((!IsInputEnabled(GlobalContext)) && (!IsLocked))
 			{
-				Result = ___GlobalContext.Visuelembase.Elements.ys;
+				Result = ___GlobalContext.Visuelembase.Elements.LevelHigh;
 			}
 			else
 			{
@@ -429,7 +429,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			short __status = default(short);
 			if ((!IsInputEnabled(GlobalContext)) && (!IsLocked))
 			{
-				Result = ___GlobalContext.Visuelembase.Elements.ys;
+				Result = ___GlobalContext.Visuelembase.Elements.LevelHigh;
 			}
 			else
 			{

@@ -75,7 +75,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             name = null;
  
             /* get prefix from client */
-            if (__Global.Stringutils.cfi(__IecString.__toCharArray(clientPrefix), GlobalContext) && __Global.Visuelembase.Layers.UseOverrideText)
+            if (__Global.Stringutils.IsEmptyString(__IecString.__toCharArray(clientPrefix), GlobalContext) && __Global.Visuelembase.Layers.UseOverrideText)
             {
                 // When the client gave no prefix and override text is enabled in the settings, the
                 // override text is used as the prefix for every lookup below.
@@ -86,17 +86,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
  
             if (dynamicTexts != __Global.Visuelembase.Elements.Null)
             {
-                if (!__Global.Stringutils.cfi(((DynamicTextsStruct)dynamicTexts).FirstText.value, GlobalContext))
+                if (!__Global.Stringutils.IsEmptyString(((DynamicTextsStruct)dynamicTexts).FirstText.value, GlobalContext))
                 {
                    /* prefix with '.' prevent client prefix */
-                    if (!__Global.Stringutils.cfi(__IecString.__toCharArray(clientPrefix), GlobalContext) && ((DynamicTextsStruct)dynamicTexts).FirstText.getCharacter(0) != __Global.Visuelembase.Delimiters.Dot)
+                    if (!__Global.Stringutils.IsEmptyString(__IecString.__toCharArray(clientPrefix), GlobalContext) && ((DynamicTextsStruct)dynamicTexts).FirstText.getCharacter(0) != __Global.Visuelembase.Delimiters.Dot)
                     {
                         // Truncates s1 to empty so the three appends build the prefixed name from
                         // scratch; each append is bounded to 256 chars.
                         s1.setCharacter((short)0, (sbyte)0);
-                        __Global.Stringutils.drs(__IecString.__toCharArray(clientPrefix), s1.value, 256, GlobalContext);
-                        __Global.Stringutils.drs(sdotstr.value, s1.value, 256, GlobalContext);
-                        __Global.Stringutils.drs(((DynamicTextsStruct)dynamicTexts).FirstText.value, s1.value, 256, GlobalContext);
+                        __Global.Stringutils.CopyStringTo(__IecString.__toCharArray(clientPrefix), s1.value, 256, GlobalContext);
+                        __Global.Stringutils.CopyStringTo(sdotstr.value, s1.value, 256, GlobalContext);
+                        __Global.Stringutils.CopyStringTo(((DynamicTextsStruct)dynamicTexts).FirstText.value, s1.value, 256, GlobalContext);
                         textvar = s1;
                     }
                     else
@@ -107,7 +107,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                         {
                             char[] _Source = s1.value;
                             char[] _Destination = ((DynamicTextsStruct)dynamicTexts).FirstText.value;
-                            length = __Global.Stringutils.bzu(((DynamicTextsStruct)dynamicTexts).FirstText.value, GlobalContext);
+                            length = __Global.Stringutils.GetCharArrayLength(((DynamicTextsStruct)dynamicTexts).FirstText.value, GlobalContext);
                             index = 0;
                             // Copies length characters from index 1 onward, so the last character
                             // copied is the original terminator position; the explicit terminator
@@ -131,7 +131,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 } // if
  
                 /* read label from visu element text */
-                if (!__Global.Stringutils.cfi(((DynamicTextsStruct)dynamicTexts).SecondText.value, GlobalContext))
+                if (!__Global.Stringutils.IsEmptyString(((DynamicTextsStruct)dynamicTexts).SecondText.value, GlobalContext))
                 {
                     // Boolean literals are mapped to the ZeroText and OneText values before
                     // lookup; this rewrites SecondText in the caller's dynamicTexts as well.
@@ -152,19 +152,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                         // Without a FirstText, the second text is passed to dry together with the
                         // client prefix, and dry fills s1 and s2, which become the text variable
                         // and key.
-                        __Global.Visuelembase.dry(new __IecString(clientPrefix), ((DynamicTextsStruct)dynamicTexts).SecondText, s1, s2, GlobalContext);
+                        __Global.Visuelembase.SplitFilePath(new __IecString(clientPrefix), ((DynamicTextsStruct)dynamicTexts).SecondText, s1, s2, GlobalContext);
                         textvar = s1;
                         textkey = s2;
                     } // if
 
                     if ((object)textkey != __Global.Visuelembase.Elements.Null)
                     {
-                        name = __Global.Visuelembase.dsc(textvar.value, textkey.value, GlobalContext);
+                        name = __Global.Visuelembase.GetDynamicText(textvar.value, textkey.value, GlobalContext);
                     } // if
 
                     // The label is only overwritten when the lookup produced a non-empty result,
                     // so an unknown key keeps the existing text.
-                    if (__Global.Visuelembase.Bs(name, GlobalContext) > 0)
+                    if (__Global.Visuelembase.GetStringLength(name, GlobalContext) > 0)
                     {
                         ((ElementTextsStruct)elementTexts).Text = name;
                         labelset = true;
@@ -172,23 +172,23 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 } // if
  
                 /* read tooltip from visu element text */
-                if (!__Global.Stringutils.cfi(((DynamicTextsStruct)dynamicTexts).ThirdText.value, GlobalContext))
+                if (!__Global.Stringutils.IsEmptyString(((DynamicTextsStruct)dynamicTexts).ThirdText.value, GlobalContext))
                 {
                     // Unlike the label, the tooltip text gets no FALSE or TRUE mapping.
                     textkey = ((DynamicTextsStruct)dynamicTexts).ThirdText;
                     if (!nameset)
                     {
-                        __Global.Visuelembase.dry(new __IecString(clientPrefix), ((DynamicTextsStruct)dynamicTexts).ThirdText, s1, s2, GlobalContext);
+                        __Global.Visuelembase.SplitFilePath(new __IecString(clientPrefix), ((DynamicTextsStruct)dynamicTexts).ThirdText, s1, s2, GlobalContext);
                         textvar = s1;
                         textkey = s2;
                     } // if
 
                     if ((object)textkey != __Global.Visuelembase.Elements.Null)
                     {
-                        name = __Global.Visuelembase.dsc(textvar.value, textkey.value, GlobalContext);
+                        name = __Global.Visuelembase.GetDynamicText(textvar.value, textkey.value, GlobalContext);
                     } // if
 
-                    if (__Global.Visuelembase.Bs(name, GlobalContext) > 0)
+                    if (__Global.Visuelembase.GetStringLength(name, GlobalContext) > 0)
                     {
                         ((ElementTextsStruct)elementTexts).AltText = name;
                         tooltipset = true;
@@ -199,14 +199,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             // Falls back to the static label key only when no dynamic label was found.
             if (!labelset && labelKey != __Global.Visuelembase.Elements.Null)
             {
-                if (!__Global.Stringutils.cfi(__IecString.__toCharArray(clientPrefix), GlobalContext))
+                if (!__Global.Stringutils.IsEmptyString(__IecString.__toCharArray(clientPrefix), GlobalContext))
                 {
                    s1.setCharacter((short)0, (sbyte)0);
-                   __Global.Stringutils.drs(__IecString.__toCharArray(clientPrefix), s1.value, 256, GlobalContext);
-                   __Global.Stringutils.drs(sdotstr.value, s1.value, 256, GlobalContext);
+                   __Global.Stringutils.CopyStringTo(__IecString.__toCharArray(clientPrefix), s1.value, 256, GlobalContext);
+                   __Global.Stringutils.CopyStringTo(sdotstr.value, s1.value, 256, GlobalContext);
                    // With a client prefix the lookup prefix is "clientPrefix." followed by the
                    // default prefix Ct.zo; without one, Ct.zo is used alone.
-                   __Global.Stringutils.drs(__Global.Visuelembase.Clients.GlobalTextListName.value, s1.value, 256, GlobalContext);
+                   __Global.Stringutils.CopyStringTo(__Global.Visuelembase.Clients.GlobalTextListName.value, s1.value, 256, GlobalContext);
                    prefix = s1;
                 }
                 else
@@ -214,8 +214,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     prefix = __Global.Visuelembase.Clients.GlobalTextListName;
                 }
 
-                name = __Global.Visuelembase.dsc(prefix.value, labelKey, GlobalContext);
-                if (__Global.Visuelembase.Bs(name, GlobalContext) > 0)
+                name = __Global.Visuelembase.GetDynamicText(prefix.value, labelKey, GlobalContext);
+                if (__Global.Visuelembase.GetStringLength(name, GlobalContext) > 0)
                 {
                     ((ElementTextsStruct)elementTexts).Text = name;
                 } // if
@@ -224,12 +224,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             // Same fallback for the tooltip, built the same way as the label prefix.
             if (!tooltipset && tooltipKey != __Global.Visuelembase.Elements.Null)
             {
-                if (!__Global.Stringutils.cfi(__IecString.__toCharArray(clientPrefix), GlobalContext))
+                if (!__Global.Stringutils.IsEmptyString(__IecString.__toCharArray(clientPrefix), GlobalContext))
                 {
                    s1.setCharacter((short)0, (sbyte)0);
-                   __Global.Stringutils.drs(__IecString.__toCharArray(clientPrefix), s1.value, 256, GlobalContext);
-                   __Global.Stringutils.drs(sdotstr.value, s1.value, 256, GlobalContext);
-                   __Global.Stringutils.drs(__Global.Visuelembase.Clients.GlobalTextListName.value, s1.value, 256, GlobalContext);
+                   __Global.Stringutils.CopyStringTo(__IecString.__toCharArray(clientPrefix), s1.value, 256, GlobalContext);
+                   __Global.Stringutils.CopyStringTo(sdotstr.value, s1.value, 256, GlobalContext);
+                   __Global.Stringutils.CopyStringTo(__Global.Visuelembase.Clients.GlobalTextListName.value, s1.value, 256, GlobalContext);
                    prefix = s1;
                 }
                 else
@@ -237,7 +237,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     prefix = __Global.Visuelembase.Clients.GlobalTextListName;
                 }
 
-                name = __Global.Visuelembase.dsc(prefix.value, tooltipKey, GlobalContext);
+                name = __Global.Visuelembase.GetDynamicText(prefix.value, tooltipKey, GlobalContext);
  
                 // The tooltip uses the Hv test rather than the length check used for labels, so
                 // the condition for overwriting AltText differs from the label path.

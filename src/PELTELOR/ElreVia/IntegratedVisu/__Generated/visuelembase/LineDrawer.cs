@@ -119,7 +119,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			if (IsDirect)
 			{
 				#line 375
-				element.DrawImage(Points, 0, P2, CP, clientData, clientData.cb, GlobalContext);
+				element.DrawImage(Points, 0, P2, CP, clientData, clientData.PaintBuffer, GlobalContext);
 				#line 376
 				return;
 			}
@@ -127,7 +127,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			#line 379
 			// The shape is cloned by the converter, and its apr and apu corners are then used as
 			// the line ends. For a vertical bar these are the x column from y1 to y2.
-			Points = clientData.GlobalData.ahg.CloneShape(Points, GlobalContext);
+			Points = clientData.GlobalData.DrawingContext.CloneShape(Points, GlobalContext);
 			#line 400
 			// Outside direct mode the fill is set back to 0 and the bar is drawn as a line in the
 			// foreground colour.
@@ -143,7 +143,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			#line 407
 			CP.Foreground = color & 0xFFFFFFFF;
 			#line 408
-			element.DrawCurve(Polyline, 0, P2, CP, true, true, clientData, clientData.cb, GlobalContext);
+			element.DrawCurve(Polyline, 0, P2, CP, true, true, clientData, clientData.PaintBuffer, GlobalContext);
 		}
 		
 		/// <summary>
@@ -168,7 +168,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			#line 328
 			Polyline.Items = LinePoints;
 			#line 330
-			element.DrawCurve(Polyline, 0, look, colors, true, true, clientData, clientData.cb, GlobalContext);
+			element.DrawCurve(Polyline, 0, look, colors, true, true, clientData, clientData.PaintBuffer, GlobalContext);
 			return DrawLine;
 		}
 		
@@ -210,11 +210,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			if (IsDirect)
 			{
 				#line 324
-				element.DrawImage(Points, 0, P2, CP, clientData, clientData.cb, GlobalContext);
+				element.DrawImage(Points, 0, P2, CP, clientData, clientData.PaintBuffer, GlobalContext);
 				return;
 			}
 			
-			Points = clientData.GlobalData.ahg.CloneShape(Points, GlobalContext);
+			Points = clientData.GlobalData.DrawingContext.CloneShape(Points, GlobalContext);
 			#line 335
 			P2.FillColor = 0;
 			#line 336
@@ -230,7 +230,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			#line 340
 			CP.Foreground = color & 0xFFFFFFFF;
 			#line 341
-			element.DrawCurve(Polyline, 0, P2, CP, true, true, clientData, clientData.cb, GlobalContext);
+			element.DrawCurve(Polyline, 0, P2, CP, true, true, clientData, clientData.PaintBuffer, GlobalContext);
 		}
 	}
 }

@@ -131,13 +131,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             IVisuDialogContainer dialogContainer = null;
             // Only acts when the setting named by Kd.bud is non-zero and cjp.ckg reports true; in
             // every other case the call does nothing.
-            if (((__GlobalContext.Visuelembase.Clients.SettingsManager.GetDintValue(__GlobalContext.Visuelembase.Display.bud.GetString(), 0, GlobalContext) != 0) && this.Element.GlobalData.cjp.ckg(GlobalContext)))
+            if (((__GlobalContext.Visuelembase.Clients.SettingsManager.GetDintValue(__GlobalContext.Visuelembase.Display.bud.GetString(), 0, GlobalContext) != 0) && this.Element.GlobalData.Timers.ckg(GlobalContext)))
             {
                 if (__GlobalContext.Visuelembase.Clients.ActiveHandler.bbq(this.Element, GlobalContext))
                 {
                     // When aqh.bbq holds for the element, bmw gets null in place of the
                     // visualisation.
-                    this.Element.GlobalData.cjp.bmw(this.Element, null, GlobalContext);
+                    this.Element.GlobalData.Timers.bmw(this.Element, null, GlobalContext);
                 }
                 else if ((dialogContainer = dialogManager as IVisuDialogContainer) != null)
                 {
@@ -149,12 +149,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     }
                     else
                     {
-                        this.Element.GlobalData.cjp.bmw(this.Element, this.Visualisation, GlobalContext);
+                        this.Element.GlobalData.Timers.bmw(this.Element, this.Visualisation, GlobalContext);
                     }
                 }
                 else
                 {
-                    this.Element.GlobalData.cjp.bmw(this.Element, this.Visualisation, GlobalContext);
+                    this.Element.GlobalData.Timers.bmw(this.Element, this.Visualisation, GlobalContext);
                 }
             }
         }
@@ -166,7 +166,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
         {
             var __GlobalContext = ((__GlobalContext) (GlobalContext));
             var retVal = false;
-            if (!this.Element.cb.p(GlobalContext))
+            if (!this.Element.PaintBuffer.p(GlobalContext))
             {
                 return retVal;
             }
@@ -190,7 +190,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             var setting = (Int32)(0);
             // Runs only when bit flag 8 is set, and czv clears it right away, so each raised flag
             // leads to one rebuild.
-            if (__GlobalContext.Visuelembase.dbe(this.Element.Flags, 8, GlobalContext))
+            if (__GlobalContext.Visuelembase.IsFlagSet(this.Element.Flags, 8, GlobalContext))
             {
                 var flagsWrapper = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper(this.Element.Flags);
                 __GlobalContext.Visuelembase.czv(flagsWrapper, 8, GlobalContext);
@@ -198,15 +198,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 flags = 0L;
                 // The mask 4294967295 keeps the value within the unsigned 32-bit range. The
                 // __Bf__byt bit is added only when bit 0 of the Kd.bue setting is set.
-                flags = (long)(((flags | __GlobalContext.Visuelembase.__Bf__bys) & 4294967295L));
+                flags = (long)(((flags | __GlobalContext.Visuelembase.Value46) & 4294967295L));
                 setting = __GlobalContext.Visuelembase.Clients.SettingsManager.GetDintValue(__GlobalContext.Visuelembase.Display.bue.GetString(), 0, GlobalContext);
                 if ((PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_UDINT(setting) & 1) != 0)
                 {
-                    flags = (long)(((flags | __GlobalContext.Visuelembase.__Bf__byt) & 4294967295L));
+                    flags = (long)(((flags | __GlobalContext.Visuelembase.Value47) & 4294967295L));
                 }
 
-                this.Element.cb.bhz(flags, GlobalContext);
-                this.Element.GlobalData.cjp.bkg(GlobalContext);
+                this.Element.PaintBuffer.bhz(flags, GlobalContext);
+                this.Element.GlobalData.Timers.bkg(GlobalContext);
             }
         }
 
@@ -258,7 +258,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             {
                 // A touch event that the processor does not invalidate produces no mouse events,
                 // only a log entry.
-                __GlobalContext.Visuelembase.Gb(new __IecString(54, @"Unexpected call to ExtractAndExecuteTouchToMouseEvents"), __GlobalContext.Cmplog.Ku.bwk, GlobalContext);
+                __GlobalContext.Visuelembase.WriteVarLog(new __IecString(54, @"Unexpected call to ExtractAndExecuteTouchToMouseEvents"), __GlobalContext.Cmplog.Ku.bwk, GlobalContext);
             }
         }
 
@@ -289,7 +289,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 this.ExecuteEvent(dialogManager, userData, mouseEvent, GlobalContext);
             }
 
-            __GlobalContext.Visuelembase.Layers.czi.czj(GlobalContext);
+            __GlobalContext.Visuelembase.Layers.PendingChanges.czj(GlobalContext);
             return retVal;
         }
 
@@ -306,24 +306,24 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             this.DispatchEvent(this.PendingEvent, dialogManager, userData, GlobalContext);
             // After a press (akg) or a release (akh), only an akj event for this same element is
             // forwarded.
-            if ((this.PendingEvent.Kind == __GlobalContext.Cmpvisuhandler.HandlerConstants.akg || this.PendingEvent.Kind == __GlobalContext.Cmpvisuhandler.HandlerConstants.akh))
+            if ((this.PendingEvent.Kind == __GlobalContext.Cmpvisuhandler.HandlerConstants.EventMouseDown || this.PendingEvent.Kind == __GlobalContext.Cmpvisuhandler.HandlerConstants.EventMouseUp))
             {
                 var eventBuffer = nextEvent;
                 var indexWrapper = new ShortWrapper((Int16)(0));
-                var found = __GlobalContext.Visuelembase.czh(eventBuffer, indexWrapper, GlobalContext);
+                var found = __GlobalContext.Visuelembase.GetClientData(eventBuffer, indexWrapper, GlobalContext);
                 target = found;
-                if (((nextEvent.Kind == __GlobalContext.Cmpvisuhandler.HandlerConstants.akj) && target == this.Element))
+                if (((nextEvent.Kind == __GlobalContext.Cmpvisuhandler.HandlerConstants.EventMouseMove) && target == this.Element))
                 {
                     this.DispatchEvent(nextEvent, dialogManager, userData, GlobalContext);
                 }
             }
 
             // After akm, only an awh event for this same element is forwarded.
-            if (__GlobalContext.Cmpvisuhandler.HandlerConstants.akm == this.PendingEvent.Kind)
+            if (__GlobalContext.Cmpvisuhandler.HandlerConstants.EventKeyDown == this.PendingEvent.Kind)
             {
                 var eventBuffer = nextEvent;
                 var indexWrapper = new ShortWrapper((Int16)(0));
-                var found = __GlobalContext.Visuelembase.czh(eventBuffer, indexWrapper, GlobalContext);
+                var found = __GlobalContext.Visuelembase.GetClientData(eventBuffer, indexWrapper, GlobalContext);
                 target = found;
                 if ((__GlobalContext.Cmpvisuhandler.HandlerConstants.awh == nextEvent.Kind && target == this.Element))
                 {
@@ -341,7 +341,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
         public virtual void ExecuteEvent(IVisuDialogManager dialogManager, Int64 userData, VisuEvent visuEvent, IGlobalContext GlobalContext)
         {
             var __GlobalContext = ((__GlobalContext)(GlobalContext));
-            __GlobalContext.Visuelembase.ddk(this.Visualisation, this.Element, visuEvent, dialogManager, userData, GlobalContext);
+            __GlobalContext.Visuelembase.ProcessInput(this.Visualisation, this.Element, visuEvent, dialogManager, userData, GlobalContext);
             // ddx runs only while the aac.adm state is abg or abi.
             if (((__GlobalContext.Visuelembase.Clients.ActiveList.adm(GlobalContext) == __GlobalContext.Visuelembase.InputActions.abg) || __GlobalContext.Visuelembase.Clients.ActiveList.adm(GlobalContext) == __GlobalContext.Visuelembase.InputActions.abi))
             {
@@ -367,27 +367,27 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             var mouseEvent = new VisuEvent(GlobalContext);
             if (record.Kind == 1)
             {
-                mouseEvent.Kind = __GlobalContext.Cmpvisuhandler.HandlerConstants.akg & 4294967295L;
+                mouseEvent.Kind = __GlobalContext.Cmpvisuhandler.HandlerConstants.EventMouseDown & 4294967295L;
             }
             else if (record.Kind == 2)
             {
-                mouseEvent.Kind = __GlobalContext.Cmpvisuhandler.HandlerConstants.akj & 4294967295L;
+                mouseEvent.Kind = __GlobalContext.Cmpvisuhandler.HandlerConstants.EventMouseMove & 4294967295L;
             }
             else if (record.Kind == 3)
             {
-                mouseEvent.Kind = __GlobalContext.Cmpvisuhandler.HandlerConstants.akh & 4294967295L;
+                mouseEvent.Kind = __GlobalContext.Cmpvisuhandler.HandlerConstants.EventMouseUp & 4294967295L;
             }
 
             mouseEvent.IsHandled = true;
-            mouseEvent.Time = __GlobalContext.Visuelembase.dec(record.Handle, GlobalContext) & 4294967295L;
+            mouseEvent.Time = __GlobalContext.Visuelembase.DWordFromInts(record.Handle, GlobalContext) & 4294967295L;
             mouseEvent.Duration = record.Id & 4294967295L;
             // Id goes in the upper 16 bits, with E.bmq ORed into the low bits, all masked to 32
             // bits. For example, Id 3 gives 0x30000 | bmq.
-            mouseEvent.Duration = (mouseEvent.Duration << 16 | __GlobalContext.Visuelembase.Elements.bmq) & 4294967295L;
+            mouseEvent.Duration = (mouseEvent.Duration << 16 | __GlobalContext.Visuelembase.Elements.SelectFirst) & 4294967295L;
             if (record.IsActive)
             {
                 // For an active record, E.bmr is also ORed in.
-                mouseEvent.Duration = (mouseEvent.Duration | __GlobalContext.Visuelembase.Elements.bmr) & 4294967295L;
+                mouseEvent.Duration = (mouseEvent.Duration | __GlobalContext.Visuelembase.Elements.SelectSecond) & 4294967295L;
             }
 
             return mouseEvent;
@@ -416,33 +416,33 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             var backgroundLook = new ElementLookStruct(GlobalContext);
             var states = new ElementStateArrayStruct(GlobalContext);
             var scrollRect = new VisuRectangle(GlobalContext);
-            this.Element.GlobalData.ahg.ss(__GlobalContext.Visuelembase.__Pq__dbm, GlobalContext);
+            this.Element.GlobalData.DrawingContext.ss(__GlobalContext.Visuelembase.Zoom, GlobalContext);
             dialogManager = __GlobalContext.Visuelembase.Clients.ActiveStore.aeg(GlobalContext);
             // When bit flag 4 is set, the whole method is skipped and returns false.
-            if (!__GlobalContext.Visuelembase.dbe(this.Element.Flags, 4, GlobalContext))
+            if (!__GlobalContext.Visuelembase.IsFlagSet(this.Element.Flags, 4, GlobalContext))
             {
                 if (this.CanDisplay(GlobalContext))
                 {
                     this.ApplyClientData(dialogManager, GlobalContext);
-                    this.Element.cb.Reset(GlobalContext);
+                    this.Element.PaintBuffer.Reset(GlobalContext);
                     // When the bound visualisation has changed since the last paint, the
                     // per-visualisation state is rebuilt before ahp is updated to the new one.
-                    if (((Object)(this.Visualisation)) != ((Object)(this.Element.GlobalData.ahp)))
+                    if (((Object)(this.Visualisation)) != ((Object)(this.Element.GlobalData.Visualisation)))
                     {
                         __GlobalContext.Visuelembase.Clients.ActiveHandler.bbn(this.Element, GlobalContext);
-                        __GlobalContext.Visuelembase.ded(this.Element, this.Visualisation, GlobalContext);
-                        this.Element.GlobalData.bkc.Reset(GlobalContext);
-                        this.Element.GlobalData.ahg.azs(new __IecString(this.Visualisation.GetName(true, GlobalContext)), this.Element.cb, GlobalContext);
-                        this.Element.GlobalData.cjp.bkg(GlobalContext);
+                        __GlobalContext.Visuelembase.DetachElement(this.Element, this.Visualisation, GlobalContext);
+                        this.Element.GlobalData.Scheduler.Reset(GlobalContext);
+                        this.Element.GlobalData.DrawingContext.azs(new __IecString(this.Visualisation.GetName(true, GlobalContext)), this.Element.PaintBuffer, GlobalContext);
+                        this.Element.GlobalData.Timers.bkg(GlobalContext);
                     }
 
-                    this.Element.GlobalData.ahp = this.Visualisation;
+                    this.Element.GlobalData.Visualisation = this.Visualisation;
                     // Switching between overlay and normal mode marks the whole area dirty through
                     // Addinfinite.
-                    if (this.IsOverlay != this.Element.aoj)
+                    if (this.IsOverlay != this.Element.Modified)
                     {
-                        this.Element.GlobalData.bx.Addinfinite(GlobalContext);
-                        this.Element.aoj = this.IsOverlay;
+                        this.Element.GlobalData.CurrentUpdateRects.Addinfinite(GlobalContext);
+                        this.Element.Modified = this.IsOverlay;
                     }
 
                     if (this.PendingEvent != __GlobalContext.Visuelembase.Elements.Null)
@@ -457,14 +457,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 
                     if (this.Element.InputData.afc.cqm(GlobalContext))
                     {
-                        __GlobalContext.Visuelembase.dbc(this.Element, this.Element.GlobalData.cja, GlobalContext);
+                        __GlobalContext.Visuelembase.dbc(this.Element, this.Element.GlobalData.Handler, GlobalContext);
                     }
 
                     __GlobalContext.Visuelembase.dei(this.Element, GlobalContext);
-                    updatesPending = this.Element.GlobalData.bkc.ckn(GlobalContext);
+                    updatesPending = this.Element.GlobalData.Scheduler.ckn(GlobalContext);
                     // Bit flag 2 or pending updates trigger czo; bkg runs again only when updates
                     // were pending.
-                    if (__GlobalContext.Visuelembase.dbe(this.Element.Flags, 2, GlobalContext) || updatesPending)
+                    if (__GlobalContext.Visuelembase.IsFlagSet(this.Element.Flags, 2, GlobalContext) || updatesPending)
                     {
                         var flagsWrapper = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper(this.Element.Flags);
                         __GlobalContext.Visuelembase.Visu_FctSetByteFlag(flagsWrapper, 2, GlobalContext);
@@ -472,7 +472,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         __GlobalContext.Visuelembase.czo(this.Element, GlobalContext);
                         if (updatesPending)
                         {
-                            this.Element.GlobalData.cjp.bkg(GlobalContext);
+                            this.Element.GlobalData.Timers.bkg(GlobalContext);
                         }
                     }
 
@@ -485,11 +485,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     dialogManager.GetUpdateRects(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__GlobalContext.Visuelembase.Clients.Depth), GlobalContext);
                     if (this.IsDebugPaint)
                     {
-                        this.Element.GlobalData.ahg.sc(__GlobalContext.Visuelembase.Display.bsa, new __IecString(0, @""), new __IecString(0, @""), this.Element.cb, GlobalContext);
+                        this.Element.GlobalData.DrawingContext.sc(__GlobalContext.Visuelembase.Display.bsa, new __IecString(0, @""), new __IecString(0, @""), this.Element.PaintBuffer, GlobalContext);
                     }
 
                     this.PrepareForPaint(GlobalContext);
-                    if (this.Element.InputData.afe.afu)
+                    if (this.Element.InputData.DialogState.afu)
                     {
                         look = (ElementLookStruct)(__GlobalContext.Visuelembase.Clients.ActiveList.adk(GlobalContext).__getDeepCopy(GlobalContext));
                         // The border is Style + 1, widened by the magnitude of a negative adi. For
@@ -501,13 +501,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                             borderWidth = ((Int16)((borderWidth - __GlobalContext.Visuelembase.Clients.ActiveList.adi(GlobalContext))));
                         }
 
-                        rect = (VisuRectangle)(this.Element.InputData.afe.afs.__getDeepCopy(GlobalContext));
-                        __GlobalContext.Visuelembase.deo(rect, (Int16)((0 - borderWidth)), (Int16)((0 - borderWidth)), (Int16)((0 - borderWidth)), (Int16)((0 - borderWidth)), GlobalContext);
-                        this.Element.GlobalData.bx.tf(rect, GlobalContext);
-                        rect = (VisuRectangle)(this.Element.InputData.afe.aft.__getDeepCopy(GlobalContext));
-                        __GlobalContext.Visuelembase.deo(rect, (Int16)((0 - borderWidth)), (Int16)((0 - borderWidth)), (Int16)((0 - borderWidth)), (Int16)((0 - borderWidth)), GlobalContext);
-                        this.Element.GlobalData.bx.tf(rect, GlobalContext);
-                        this.Element.InputData.afe.afu = false;
+                        rect = (VisuRectangle)(this.Element.InputData.DialogState.afs.__getDeepCopy(GlobalContext));
+                        __GlobalContext.Visuelembase.OffsetRect(rect, (Int16)((0 - borderWidth)), (Int16)((0 - borderWidth)), (Int16)((0 - borderWidth)), (Int16)((0 - borderWidth)), GlobalContext);
+                        this.Element.GlobalData.CurrentUpdateRects.AddRectangle(rect, GlobalContext);
+                        rect = (VisuRectangle)(this.Element.InputData.DialogState.aft.__getDeepCopy(GlobalContext));
+                        __GlobalContext.Visuelembase.OffsetRect(rect, (Int16)((0 - borderWidth)), (Int16)((0 - borderWidth)), (Int16)((0 - borderWidth)), (Int16)((0 - borderWidth)), GlobalContext);
+                        this.Element.GlobalData.CurrentUpdateRects.AddRectangle(rect, GlobalContext);
+                        this.Element.InputData.DialogState.afu = false;
                     }
 
                     skipPaint = false;
@@ -526,16 +526,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         else
                         {
                             this.Element.GlobalData.awg = false;
-                            this.Element.GlobalData.bx.Addinfinite(GlobalContext);
+                            this.Element.GlobalData.CurrentUpdateRects.Addinfinite(GlobalContext);
                         }
                     }
 
-                    this.Element.GlobalData.ahg.aut(0L, GlobalContext);
+                    this.Element.GlobalData.DrawingContext.aut(0L, GlobalContext);
                     ((IVisualElementIEC)(this.Visualisation)).Paint(4L, GlobalContext);
                     dialogManager.Paint(4L, GlobalContext);
                     // A positive aus result after pass 4 sets awg and skips the rest of this
                     // frame's painting.
-                    if (this.Element.GlobalData.ahg.aus(this.Element.cb, GlobalContext) > 0)
+                    if (this.Element.GlobalData.DrawingContext.aus(this.Element.PaintBuffer, GlobalContext) > 0)
                     {
                         this.Element.GlobalData.awg = true;
                         skipPaint = true;
@@ -546,19 +546,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         // The clip state is recorded before pass 65536, so a change in it can be
                         // detected afterwards and the scroll area repainted in the background
                         // colour.
-                        clipState = ((Int64)((this.Element.cb.r(GlobalContext).bqn & 4294967295L)));
+                        clipState = ((Int64)((this.Element.PaintBuffer.r(GlobalContext).bqn & 4294967295L)));
                         ((IVisualElementIEC)(this.Visualisation)).Paint(65536L, GlobalContext);
                         dialogManager.Paint(65536L, GlobalContext);
-                        if (this.Element.boy && this.Element.cb.r(GlobalContext).bqn != clipState)
+                        if (this.Element.Pending && this.Element.PaintBuffer.r(GlobalContext).bqn != clipState)
                         {
                             colors.Foreground = __GlobalContext.Visuelembase.Clients.Style.GetColor(@"Visualization-Background-Color", 4294967295L, ((LongWrapper)(null)), GlobalContext) & 4294967295L;
                             colors.Background = __GlobalContext.Visuelembase.Clients.Style.GetColor(@"Visualization-Background-Color", 4294967295L, ((LongWrapper)(null)), GlobalContext) & 4294967295L;
                             backgroundLook.Style = 0;
                             backgroundLook.BorderColor = 0L;
                             backgroundLook.FillColor = 0L;
-                            scrollRect = (VisuRectangle)(this.Element.ago.__getDeepCopy(GlobalContext));
+                            scrollRect = (VisuRectangle)(this.Element.PrimaryRect.__getDeepCopy(GlobalContext));
                             var horizontalWrapper = new BoolWrapper(false);
-                            __GlobalContext.Visuelembase.dcy(this.Element, ((VisuPoint)((Object)(this.Visualisation.GetSize(GlobalContext)))), scrollRect, horizontalWrapper, GlobalContext);
+                            __GlobalContext.Visuelembase.FitSizeToAspect(this.Element, ((VisuPoint)((Object)(this.Visualisation.GetSize(GlobalContext)))), scrollRect, horizontalWrapper, GlobalContext);
                             horizontal = horizontalWrapper.value;
                             // The scroll strip is reduced to one axis, extended by one pixel on
                             // that axis, and has its other coordinate set to 0.
@@ -573,11 +573,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                                 scrollRect.BottomRight.Y = (Int16)((scrollRect.BottomRight.Y + 1));
                             }
 
-                            __GlobalContext.Visuelembase.Cq(scrollRect.BottomRight, this.Element.ago.BottomRight, states, GlobalContext);
-                            __GlobalContext.Visuelembase.Bi(states, 0, 0, -10, -10, GlobalContext);
-                            this.Element.GlobalData.ahg.sr(1, this.Element, GlobalContext);
-                            this.Element.GlobalData.ahg.bop(states, 0, backgroundLook, colors, true, this.Element, this.Element.cb, false, GlobalContext);
-                            this.Element.GlobalData.ahg.sr(0, this.Element, GlobalContext);
+                            __GlobalContext.Visuelembase.RectangleToPoints(scrollRect.BottomRight, this.Element.PrimaryRect.BottomRight, states, GlobalContext);
+                            __GlobalContext.Visuelembase.InsetPoints(states, 0, 0, -10, -10, GlobalContext);
+                            this.Element.GlobalData.DrawingContext.sr(1, this.Element, GlobalContext);
+                            this.Element.GlobalData.DrawingContext.bop(states, 0, backgroundLook, colors, true, this.Element, this.Element.PaintBuffer, false, GlobalContext);
+                            this.Element.GlobalData.DrawingContext.sr(0, this.Element, GlobalContext);
                         }
 
                         __GlobalContext.Visuelembase.Layers.dad.dal(this.Element, GlobalContext);
@@ -587,12 +587,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         {
                             var scrollWrapper = new IntWrapper();
                             scrollWrapper.value = this.Element.InputData.aez;
-                            this.Element.cb.nt(scrollWrapper, GlobalContext);
+                            this.Element.PaintBuffer.nt(scrollWrapper, GlobalContext);
                             this.Element.InputData.aez = ((Int16)(scrollWrapper.value));
                             this.Element.InputData.afa = this.Element.InputData.aez;
                         }
 
-                        this.Element.cb.pi(this.Element.GlobalData.bx, GlobalContext);
+                        this.Element.PaintBuffer.pi(this.Element.GlobalData.CurrentUpdateRects, GlobalContext);
                         ((IVisualElementIEC)(this.Visualisation)).Paint(3L, GlobalContext);
                         isActiveDialog = false;
                         if (__GlobalContext.Visuelembase.Clients.ActiveHandler.bbq(this.Element, GlobalContext))
@@ -600,7 +600,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                             isActiveDialog = true;
                         }
 
-                        if ((((Object)(this.Element.InputData.afe.afr)) != __GlobalContext.Visuelembase.Elements.Null) && ((Object)(this.Element.InputData.afe.afr)) == ((Object)(this.Visualisation)))
+                        if ((((Object)(this.Element.InputData.DialogState.afr)) != __GlobalContext.Visuelembase.Elements.Null) && ((Object)(this.Element.InputData.DialogState.afr)) == ((Object)(this.Visualisation)))
                         {
                             __GlobalContext.Visuelembase.dep(this.Visualisation, this.Element, GlobalContext);
                         }
@@ -618,13 +618,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         __GlobalContext.Visuelembase.deb(this.Visualisation, this.Element, isActiveDialog, GlobalContext);
                         if (this.IsDebugPaint)
                         {
-                            this.Element.GlobalData.ahg.sc(__GlobalContext.Visuelembase.Display.bsb, new __IecString(0, @""), new __IecString(0, @""), this.Element.cb, GlobalContext);
+                            this.Element.GlobalData.DrawingContext.sc(__GlobalContext.Visuelembase.Display.bsb, new __IecString(0, @""), new __IecString(0, @""), this.Element.PaintBuffer, GlobalContext);
                         }
 
-                        this.Element.InputData.aey.coe(this.Element.InputData, this.Element.GlobalData.bx, this.Element.cb, GlobalContext);
+                        this.Element.InputData.aey.coe(this.Element.InputData, this.Element.GlobalData.CurrentUpdateRects, this.Element.PaintBuffer, GlobalContext);
                     }
 
-                    this.Element.cb.t(GlobalContext);
+                    this.Element.PaintBuffer.t(GlobalContext);
                     if (this.Element.GlobalData.ahn == 4)
                     {
                         this.Element.GlobalData.cjb.cjh(GlobalContext);
@@ -632,8 +632,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 
                     // Records the paint time in TickCount milliseconds; this value wraps after
                     // about 24.9 days.
-                    this.Element.GlobalData.ahh = System.Environment.TickCount;
-                    this.Element.GlobalData.bx.Reset(GlobalContext);
+                    this.Element.GlobalData.Counter = System.Environment.TickCount;
+                    this.Element.GlobalData.CurrentUpdateRects.Reset(GlobalContext);
                     if (!skipPaint)
                     {
                         activeVisualisation = __GlobalContext.Visuelembase.Clients.ActiveStore.ael(this.Element, GlobalContext);

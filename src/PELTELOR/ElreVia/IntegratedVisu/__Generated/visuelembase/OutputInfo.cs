@@ -125,7 +125,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         /// </summary>
         public virtual Boolean HandleEvent(PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent visuEvent, IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; Boolean result = false; BufferReader reader = new BufferReader(GlobalContext); __IecString buffer = new __IecString(256); if (visuEvent.Time == OkEventId) {
                  PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent current = visuEvent;
-                 Int64 size = __GCtx.Visuelembase.chi(current, GlobalContext);
+                 Int64 size = __GCtx.Visuelembase.GetEventDataLength(current, GlobalContext);
                  // Size comes from the event itself, so the reader stays within the data that was
                  // sent.
                  reader.Initialize(visuEvent.Data, size, 1, GlobalContext);
@@ -140,7 +140,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                  ResetInput(GlobalContext);
              }
              else 
-                { __GCtx.Visuelembase.Gb(new __IecString(117, "Visu_HandleEditboxResult: Event FileDlgResult sent with an unknown input result, known are commit (return) and escape"), __GCtx.Cmplog.Ku.bwj, GlobalContext); }
+                { __GCtx.Visuelembase.WriteVarLog(new __IecString(117, "Visu_HandleEditboxResult: Event FileDlgResult sent with an unknown input result, known are commit (return) and escape"), __GCtx.Cmplog.Ku.bwj, GlobalContext); }
                 }
             return result; }
 
@@ -156,7 +156,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
              // A dialog is opened only for client type 4. For other clients nothing is shown and
              // false is returned.
              if (client.GlobalData.ahn == 4) {
-                 if (client.GlobalData.ahg.sj(title, path, kind, filters, allowMultiple, 0, 0, null, client.cb, GlobalContext)) {
+                 if (client.GlobalData.DrawingContext.sj(title, path, kind, filters, allowMultiple, 0, 0, null, client.PaintBuffer, GlobalContext)) {
                      result = true;
                      // Result and IsPending are set only after the client accepts the request. A
                      // refused request leaves the previous state unchanged.

@@ -122,7 +122,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			for (;!(idx > Count - 1);)
 			{
 				#line 143
-				if (__GC.Visuelembase.Ch(points, Rectangles[idx], GlobalContext))
+				if (__GC.Visuelembase.ElementOverlapsRectangle(points, Rectangles[idx], GlobalContext))
 				{
 					#line 145
 					IsPointCovered = true;

@@ -109,7 +109,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 					} 
 				} 
                 polygon.Items = points; 
-                clientData.GlobalData.ahg.DrawPolygon(polygon, 0, look, colors, clientData, clientData.cb, GlobalContext); 
+                clientData.GlobalData.DrawingContext.DrawPolygon(polygon, 0, look, colors, clientData, clientData.PaintBuffer, GlobalContext); 
 			return result;
         }
 
@@ -156,7 +156,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             point.Y = (short) (center.Y - Predefined.__ConversionFunctions.REAL_TO_INT((float) (stepY * 3))); 
             points[2] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext); 
             polygon.Items = points; 
-            clientData.GlobalData.ahg.DrawPolygon(polygon, 0, look, colors, clientData, clientData.cb, GlobalContext); 
+            clientData.GlobalData.DrawingContext.DrawPolygon(polygon, 0, look, colors, clientData, clientData.PaintBuffer, GlobalContext); 
         }
 
         /// <summary>
@@ -173,7 +173,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             anchor = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) anchor.__getDeepCopy(GlobalContext);
             bool result = false;
 			short style = 0;
-            style = __globalcontext.Visuelembase.Gi(GlobalContext); 
+            style = __globalcontext.Visuelembase.GetStyleIndex(GlobalContext); 
             if (style == 6) 
             { 
                 DrawBorderedBar(rectangle, pressed, vertical, styleFlag, mode, baseColor, angle, anchor, extra1, extra2, extra3, extraColor, false, alwaysVisible, clientData, proxy, GlobalContext); 
@@ -249,7 +249,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				} 
 			} 
             polygon.Items = points; 
-            clientData.GlobalData.ahg.DrawPolygon(polygon, 0, look, colors, clientData, clientData.cb, GlobalContext); 
+            clientData.GlobalData.DrawingContext.DrawPolygon(polygon, 0, look, colors, clientData, clientData.PaintBuffer, GlobalContext); 
         }
 
         /// <summary>
@@ -371,7 +371,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             // The flag 2 matches the two entries in linePoints.
             line.Flags = 2; 
             line.Items = linePoints; 
-            element.DrawCurve(line, 0, look, colors, true, true, clientData, clientData.cb, GlobalContext); 
+            element.DrawCurve(line, 0, look, colors, true, true, clientData, clientData.PaintBuffer, GlobalContext); 
             return result;
         }
 
@@ -400,7 +400,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			long upperColor = 0;
 			bool useDefaultStyle = false;
 			short style = 0;
-            style = __globalcontext.Visuelembase.Gi(GlobalContext); 
+            style = __globalcontext.Visuelembase.GetStyleIndex(GlobalContext); 
 			// Default style is the fallback. Only styles 1 and 8 keep their own value.
 			useDefaultStyle = true; 
 			if (style == 1 || style == 8) 
@@ -429,7 +429,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 look.BorderColor = (long) 0; 
                 look.FillColor = (long) 0; 
                 look.Style = (short) 1; 
-                clientData.GlobalData.ahg.DrawImage(rectangle, 0, look, drawColors, clientData, clientData.cb, GlobalContext); 
+                clientData.GlobalData.DrawingContext.DrawImage(rectangle, 0, look, drawColors, clientData, clientData.PaintBuffer, GlobalContext); 
             } 
             else if (style == 8) 
             { 
@@ -446,7 +446,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 look.BorderColor = (long) 0; 
                 look.FillColor = (long) 0; 
                 look.Style = (short) 1; 
-                clientData.GlobalData.ahg.DrawImage(rectangle, 0, look, drawColors, clientData, clientData.cb, GlobalContext); 
+                clientData.GlobalData.DrawingContext.DrawImage(rectangle, 0, look, drawColors, clientData, clientData.PaintBuffer, GlobalContext); 
             } 
             else if (style == 0) 
             { 
@@ -455,7 +455,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 look.Style = (short) 1; 
                 // Bt receives look.Style after it has been set to 1 above, so it must stay after
                 // the look assignments.
-                __globalcontext.Visuelembase.Bt(rectangle, look.Style, GlobalContext); 
+                __globalcontext.Visuelembase.InflateCorners(rectangle, look.Style, GlobalContext); 
                 if (useDefaultColors) 
                 { 
                     drawColors.Background = (long) 4294967295L; 
@@ -467,12 +467,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     drawColors.Foreground = (long) colors.Foreground & 4294967295L; 
                 } 
                 shape = (ElementStateArrayStruct) rectangle.__getDeepCopy(GlobalContext); 
-                element = clientData.GlobalData.ahg; 
+                element = clientData.GlobalData.DrawingContext; 
                 // Bi shrinks the copy by 1 on the last two arguments before the ellipse is drawn.
                 // The second Bi call then grows it back by 1. shape is not used again after that.
-                __globalcontext.Visuelembase.Bi(shape, (short) 0, (short) 0, (short) -1, (short) -1, GlobalContext); 
-                clientData.GlobalData.ahg.DrawEllipse(shape, 0, look, drawColors, true, clientData, clientData.cb, GlobalContext); 
-                __globalcontext.Visuelembase.Bi(shape, (short) 0, (short) 0, (short) 1, (short) 1, GlobalContext); 
+                __globalcontext.Visuelembase.InsetPoints(shape, (short) 0, (short) 0, (short) -1, (short) -1, GlobalContext); 
+                clientData.GlobalData.DrawingContext.DrawEllipse(shape, 0, look, drawColors, true, clientData, clientData.PaintBuffer, GlobalContext); 
+                __globalcontext.Visuelembase.InsetPoints(shape, (short) 0, (short) 0, (short) 1, (short) 1, GlobalContext); 
                 // The outline corners start as the rectangle, with some entries pushed out by 1 px
                 // on X or Y. The first ring of lines is drawn on this slightly larger frame.
                 outline.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].X + 1); 
@@ -483,7 +483,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 outline.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].X = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].X); 
                 outline.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y); 
                 outline.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].Y = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].Y); 
-                cloned = clientData.GlobalData.ahg.CloneShape(outline, GlobalContext); 
+                cloned = clientData.GlobalData.DrawingContext.CloneShape(outline, GlobalContext); 
                 if (useDefaultColors) 
                 { 
                     // In custom colours, the calculator splits the foreground into LowerResult and
@@ -515,7 +515,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 outline.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].X = (short) (outline.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].X - 1); 
                 outline.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y = (short) (outline.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y + 1); 
                 outline.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X = (short) (outline.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X + 1); 
-                cloned = clientData.GlobalData.ahg.CloneShape(outline, GlobalContext); 
+                cloned = clientData.GlobalData.DrawingContext.CloneShape(outline, GlobalContext); 
                 if (useDefaultColors) 
                 { 
                     drawColors.Foreground = (long) __globalcontext.Visuelembase.Elements.ColorLightGray & 4294967295L; 
@@ -613,7 +613,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				} 
 			} 
             polygon.Items = points; 
-            clientData.GlobalData.ahg.DrawPolygon(polygon, 0, look, colors, clientData, clientData.cb, GlobalContext); 
+            clientData.GlobalData.DrawingContext.DrawPolygon(polygon, 0, look, colors, clientData, clientData.PaintBuffer, GlobalContext); 
         }
 
         /// <summary>
@@ -672,7 +672,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				} 
 			} 
             polygon.Items = points; 
-            clientData.GlobalData.ahg.DrawPolygon(polygon, 0, look, colors, clientData, clientData.cb, GlobalContext); 
+            clientData.GlobalData.DrawingContext.DrawPolygon(polygon, 0, look, colors, clientData, clientData.PaintBuffer, GlobalContext); 
         }
 
         /// <summary>
@@ -742,7 +742,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				} 
 			} 
             polygon.Items = points; 
-            clientData.GlobalData.ahg.DrawPolygon(polygon, 0, look, colors, clientData, clientData.cb, GlobalContext); 
+            clientData.GlobalData.DrawingContext.DrawPolygon(polygon, 0, look, colors, clientData, clientData.PaintBuffer, GlobalContext); 
         }
 
         /// <summary>
@@ -784,7 +784,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             point.Y = (short) (center.Y + Predefined.__ConversionFunctions.REAL_TO_INT((float) (stepY * 4))); 
             points[2] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext); 
             polygon.Items = points; 
-            clientData.GlobalData.ahg.DrawPolygon(polygon, 0, look, colors, clientData, clientData.cb, GlobalContext); 
+            clientData.GlobalData.DrawingContext.DrawPolygon(polygon, 0, look, colors, clientData, clientData.PaintBuffer, GlobalContext); 
         }
 
         /// <summary>
@@ -811,16 +811,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct fillColors = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
 			long secondColor = 0;
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct clipped = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
-            variant = __globalcontext.Visuelembase.Gi(GlobalContext); 
+            variant = __globalcontext.Visuelembase.GetStyleIndex(GlobalContext); 
 			if (variant == 0 || variant == 2 || variant == 4 || variant == 6) 
 			{ 
                 if (mode > 1)
                 { 
-                    clientData.GlobalData.ahg.DrawAsyncShape(true, pressed, mode, rectangle, color1, color2, angle, anchor, extra1, extra2, extra3, extraColor, alwaysVisible, clientData, proxy, GlobalContext); 
+                    clientData.GlobalData.DrawingContext.DrawAsyncShape(true, pressed, mode, rectangle, color1, color2, angle, anchor, extra1, extra2, extra3, extraColor, alwaysVisible, clientData, proxy, GlobalContext); 
                 } 
                 else
                 { 
-                    clientData.GlobalData.ahg.DrawAsyncShape(false, pressed, mode, rectangle, color1, color2, angle, anchor, extra1, extra2, extra3, extraColor, alwaysVisible, clientData, proxy, GlobalContext); 
+                    clientData.GlobalData.DrawingContext.DrawAsyncShape(false, pressed, mode, rectangle, color1, color2, angle, anchor, extra1, extra2, extra3, extraColor, alwaysVisible, clientData, proxy, GlobalContext); 
                 } 
 			} 
 			else if (variant == 1 || variant == 3 || variant == 5 || variant == 7) 
@@ -832,8 +832,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				else
                 { 
                     clipped = (ElementStateArrayStruct) rectangle.__getDeepCopy(GlobalContext); 
-                    clientData.GlobalData.ahg.NotifyShape(clipped, GlobalContext); 
-                    visible = clientData.GlobalData.bx.tj(clipped, GlobalContext); 
+                    clientData.GlobalData.DrawingContext.NotifyShape(clipped, GlobalContext); 
+                    visible = clientData.GlobalData.CurrentUpdateRects.IsPointCovered(clipped, GlobalContext); 
 				} 
 				if (visible)
 				{ 
@@ -847,15 +847,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 					{ 
                         // Pressed darkens or lightens both colours through Fq with 192 before the
                         // fill is drawn. Unpressed colours are only masked to 32 bits.
-                        fillColors.Background = (long) (__globalcontext.Visuelembase.Fq(color1, 192, GlobalContext)) & 4294967295L; 
-                        secondColor = (long) (__globalcontext.Visuelembase.Fq(color2, 192, GlobalContext)) & 4294967295L; 
+                        fillColors.Background = (long) (__globalcontext.Visuelembase.ColorAdd(color1, 192, GlobalContext)) & 4294967295L; 
+                        secondColor = (long) (__globalcontext.Visuelembase.ColorAdd(color2, 192, GlobalContext)) & 4294967295L; 
 					} 
 					else
 					{ 
                         fillColors.Background = (long) color1 & 4294967295L; 
                         secondColor = (long) color2 & 4294967295L; 
 					} 
-                    clientData.GlobalData.ahg.DrawBoundedShape(rectangle, styleFlag ? (short) 1 : (short) 0, boundLook, fillColors, secondColor, angle, anchor, extra1, true, true, extra2, extra3, extraColor, clientData, proxy, GlobalContext); 
+                    clientData.GlobalData.DrawingContext.DrawBoundedShape(rectangle, styleFlag ? (short) 1 : (short) 0, boundLook, fillColors, secondColor, angle, anchor, extra1, true, true, extra2, extra3, extraColor, clientData, proxy, GlobalContext); 
                     geometry.Left = (short) (rectangle.Entries[(int)0].X); 
                     geometry.Top = (short) (rectangle.Entries[(int)0].Y); 
                     geometry.Height = (short) (rectangle.Entries[(int)3].Y - rectangle.Entries[(int)0].Y); 
@@ -863,9 +863,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     geometry.Width = (short) (rectangle.Entries[(int)1].X - rectangle.Entries[(int)0].X); 
                     look.BorderColor = (long) 1; 
                     shade = (short) 64; 
-                    shapeColors.Foreground = (long) __globalcontext.Visuelembase.Fq(color1, shade, GlobalContext) & 4294967295L; 
-                    __globalcontext.Visuelembase.Hj(geometry, shape, GlobalContext); 
-                    clientData.GlobalData.ahg.DrawEllipse(shape, styleFlag ? (short) 1 : (short) 0, look, shapeColors, true, clientData, clientData.cb, GlobalContext); 
+                    shapeColors.Foreground = (long) __globalcontext.Visuelembase.ColorAdd(color1, shade, GlobalContext) & 4294967295L; 
+                    __globalcontext.Visuelembase.ComputeBounds(geometry, shape, GlobalContext); 
+                    clientData.GlobalData.DrawingContext.DrawEllipse(shape, styleFlag ? (short) 1 : (short) 0, look, shapeColors, true, clientData, clientData.PaintBuffer, GlobalContext); 
 				} 
 			} 
 			else if (variant == 8) 
@@ -877,8 +877,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				else
                 { 
                     clipped = (ElementStateArrayStruct) rectangle.__getDeepCopy(GlobalContext); 
-                    clientData.GlobalData.ahg.NotifyShape(clipped, GlobalContext); 
-                    visible = clientData.GlobalData.bx.tj(clipped, GlobalContext); 
+                    clientData.GlobalData.DrawingContext.NotifyShape(clipped, GlobalContext); 
+                    visible = clientData.GlobalData.CurrentUpdateRects.IsPointCovered(clipped, GlobalContext); 
 				} 
 				if (visible)
 				{ 
@@ -888,26 +888,26 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     geometry.Width = (short) (rectangle.Entries[(int)1].X - rectangle.Entries[(int)0].X + 1); 
 					if (pressed)
 					{ 
-                        fillColors.Background = (long) (__globalcontext.Visuelembase.Fq(color1, 192, GlobalContext)) & 4294967295L; 
-                        secondColor = (long) (__globalcontext.Visuelembase.Fq(color2, 192, GlobalContext)) & 4294967295L; 
+                        fillColors.Background = (long) (__globalcontext.Visuelembase.ColorAdd(color1, 192, GlobalContext)) & 4294967295L; 
+                        secondColor = (long) (__globalcontext.Visuelembase.ColorAdd(color2, 192, GlobalContext)) & 4294967295L; 
 					} 
 					else
 					{ 
                         fillColors.Background = (long) color1 & 4294967295L; 
                         secondColor = (long) color2 & 4294967295L; 
 					} 
-                    clientData.GlobalData.ahg.DrawBoundedShape(rectangle, (short) 0, boundLook, fillColors, secondColor, angle, anchor, extra1, true, true, extra2, extra3, extraColor, clientData, proxy, GlobalContext); 
+                    clientData.GlobalData.DrawingContext.DrawBoundedShape(rectangle, (short) 0, boundLook, fillColors, secondColor, angle, anchor, extra1, true, true, extra2, extra3, extraColor, clientData, proxy, GlobalContext); 
 				} 
 			} 
 			else 
 			{ 
                 if (mode > 1)
                 { 
-                    clientData.GlobalData.ahg.DrawAsyncShape(true, pressed, mode, rectangle, color1, color2, angle, anchor, extra1, extra2, extra3, extraColor, alwaysVisible, clientData, proxy, GlobalContext); 
+                    clientData.GlobalData.DrawingContext.DrawAsyncShape(true, pressed, mode, rectangle, color1, color2, angle, anchor, extra1, extra2, extra3, extraColor, alwaysVisible, clientData, proxy, GlobalContext); 
                 } 
                 else
                 { 
-                    clientData.GlobalData.ahg.DrawAsyncShape(false, pressed, mode, rectangle, color1, color2, angle, anchor, extra1, extra2, extra3, extraColor, alwaysVisible, clientData, proxy, GlobalContext); 
+                    clientData.GlobalData.DrawingContext.DrawAsyncShape(false, pressed, mode, rectangle, color1, color2, angle, anchor, extra1, extra2, extra3, extraColor, alwaysVisible, clientData, proxy, GlobalContext); 
                 } 
 			} 
 		    return result;
@@ -952,7 +952,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             point.Y = (short) (center.Y + Predefined.__ConversionFunctions.REAL_TO_INT((float) (stepY * 3))); 
             points[2] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext); 
             polygon.Items = points; 
-            clientData.GlobalData.ahg.DrawPolygon(polygon, 0, look, colors, clientData, clientData.cb, GlobalContext); 
+            clientData.GlobalData.DrawingContext.DrawPolygon(polygon, 0, look, colors, clientData, clientData.PaintBuffer, GlobalContext); 
         }
 
         /// <summary>
@@ -1015,7 +1015,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				} 
 			} 
             polygon.Items = points; 
-            clientData.GlobalData.ahg.DrawPolygon(polygon, 0, look, colors, clientData, clientData.cb, GlobalContext); 
+            clientData.GlobalData.DrawingContext.DrawPolygon(polygon, 0, look, colors, clientData, clientData.PaintBuffer, GlobalContext); 
         }
 
         /// <summary>
@@ -1063,8 +1063,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			else
             { 
                 clipped = (ElementStateArrayStruct) rectangle.__getDeepCopy(GlobalContext); 
-                clientData.GlobalData.ahg.NotifyShape(clipped, GlobalContext); 
-                visible = clientData.GlobalData.bx.tj(clipped, GlobalContext); 
+                clientData.GlobalData.DrawingContext.NotifyShape(clipped, GlobalContext); 
+                visible = clientData.GlobalData.CurrentUpdateRects.IsPointCovered(clipped, GlobalContext); 
 			} 
 			if (visible)
 			{ 
@@ -1076,16 +1076,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     // The shades are derived in a chain. lightFillColor comes from lightColor, not
                     // from fillColor, and darkFillColor comes from darkColor. Reordering these
                     // four lines changes the colours.
-                    lightColor = (long) __globalcontext.Visuelembase.Fq(fillColor, 168, GlobalContext) & 4294967295L; 
-                    lightFillColor = (long) __globalcontext.Visuelembase.Fq(lightColor, 255, GlobalContext) & 4294967295L; 
-                    darkColor = (long) __globalcontext.Visuelembase.Fq(fillColor, 148, GlobalContext) & 4294967295L; 
-                    darkFillColor = (long) __globalcontext.Visuelembase.Fq(darkColor, 50, GlobalContext) & 4294967295L; 
+                    lightColor = (long) __globalcontext.Visuelembase.ColorAdd(fillColor, 168, GlobalContext) & 4294967295L; 
+                    lightFillColor = (long) __globalcontext.Visuelembase.ColorAdd(lightColor, 255, GlobalContext) & 4294967295L; 
+                    darkColor = (long) __globalcontext.Visuelembase.ColorAdd(fillColor, 148, GlobalContext) & 4294967295L; 
+                    darkFillColor = (long) __globalcontext.Visuelembase.ColorAdd(darkColor, 50, GlobalContext) & 4294967295L; 
                     shapeColors.Foreground = (long) __globalcontext.Visuelembase.Elements.ColorBlack & 4294967295L; 
                     shapeColors.Background = (long) fillColor & 4294967295L; 
                     shape = (ElementStateArrayStruct) rectangle.__getDeepCopy(GlobalContext); 
                     // The full-rectangle ellipse is drawn first as a backdrop. The two half shapes
                     // drawn after it paint over it.
-                    clientData.GlobalData.ahg.DrawEllipse(shape, styleFlag ? (short) 1 : (short) 0, look, shapeColors, true, clientData, clientData.cb, GlobalContext); 
+                    clientData.GlobalData.DrawingContext.DrawEllipse(shape, styleFlag ? (short) 1 : (short) 0, look, shapeColors, true, clientData, clientData.PaintBuffer, GlobalContext); 
                     geometry.Left = (short) (rectangle.Entries[(int)0].X); 
                     geometry.Top = (short) (rectangle.Entries[(int)0].Y); 
                     geometry.Height = (short) (rectangle.Entries[(int)3].Y - rectangle.Entries[(int)0].Y); 
@@ -1112,8 +1112,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     fillColor = (long) lightColor & 4294967295L; 
                     shapeColors.Background = (long) lightFillColor & 4294967295L; 
                     look.FillColor = (long) 5; 
-                    __globalcontext.Visuelembase.Hj(geometry, shape, GlobalContext); 
-                    clientData.GlobalData.ahg.DrawBoundedShape(shape, style, look, shapeColors, fillColor, angle, anchor, extra1, alwaysVisible, true, extra2, extra3, extraColor, clientData, proxy, GlobalContext); 
+                    __globalcontext.Visuelembase.ComputeBounds(geometry, shape, GlobalContext); 
+                    clientData.GlobalData.DrawingContext.DrawBoundedShape(shape, style, look, shapeColors, fillColor, angle, anchor, extra1, alwaysVisible, true, extra2, extra3, extraColor, clientData, proxy, GlobalContext); 
                     geometry.Left = (short) (rectangle.Entries[(int)0].X); 
                     geometry.Top = (short) (rectangle.Entries[(int)0].Y); 
                     geometry.Height = (short) (rectangle.Entries[(int)3].Y - rectangle.Entries[(int)0].Y); 
@@ -1137,8 +1137,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 					} 
                     shapeColors.Background = (long) darkColor & 4294967295L; 
                     secondColor = (long) darkFillColor & 4294967295L; 
-                    __globalcontext.Visuelembase.Hj(geometry, shape, GlobalContext); 
-                    clientData.GlobalData.ahg.DrawBoundedShape(shape, style, look, shapeColors, secondColor, angle, anchor, extra1, alwaysVisible, true, extra2, extra3, extraColor, clientData, proxy, GlobalContext); 
+                    __globalcontext.Visuelembase.ComputeBounds(geometry, shape, GlobalContext); 
+                    clientData.GlobalData.DrawingContext.DrawBoundedShape(shape, style, look, shapeColors, secondColor, angle, anchor, extra1, alwaysVisible, true, extra2, extra3, extraColor, clientData, proxy, GlobalContext); 
 					// The border is drawn only when not pressed. A pressed bar in this path
 					// therefore shows no edge lines.
 					if (!pressed)
@@ -1146,12 +1146,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                         look.FillColor = (long) 0; 
                         calculator.SourceKey = (long) fillColor & 4294967295L; 
                         calculator.Calculate(GlobalContext); 
-                        element = clientData.GlobalData.ahg; 
+                        element = clientData.GlobalData.DrawingContext; 
                         clipped = (ElementStateArrayStruct) rectangle.__getDeepCopy(GlobalContext); 
                         // NotifyShape is given a copy. The clipped corners it returns are then
                         // copied back into rectangle one entry at a time, so the border follows
                         // the clipped shape rather than the original one.
-                        clientData.GlobalData.ahg.NotifyShape(clipped, GlobalContext); 
+                        clientData.GlobalData.DrawingContext.NotifyShape(clipped, GlobalContext); 
                         rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].X = (short) (clipped.Entries[(int)__globalcontext.Visuelembase.Elements.RightIndex].X); 
                         rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].X = (short) (clipped.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].X); 
                         rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].Y = (short) (clipped.Entries[(int)__globalcontext.Visuelembase.Elements.BottomIndex].Y); 
@@ -1193,12 +1193,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                             // Pressing shades the base colour before the light and dark shades are
                             // derived from it. As a result, every derived colour in this path
                             // follows the pressed state.
-                            fillColor = (long) __globalcontext.Visuelembase.Fq(fillColor, 192, GlobalContext) & 4294967295L; 
+                            fillColor = (long) __globalcontext.Visuelembase.ColorAdd(fillColor, 192, GlobalContext) & 4294967295L; 
 						} 
-                        lightColor = (long) __globalcontext.Visuelembase.Fq(fillColor, 168, GlobalContext) & 4294967295L; 
-                        lightFillColor = (long) __globalcontext.Visuelembase.Fq(lightColor, 255, GlobalContext) & 4294967295L; 
-                        darkColor = (long) __globalcontext.Visuelembase.Fq(fillColor, 148, GlobalContext) & 4294967295L; 
-                        darkFillColor = (long) __globalcontext.Visuelembase.Fq(darkColor, 50, GlobalContext) & 4294967295L; 
+                        lightColor = (long) __globalcontext.Visuelembase.ColorAdd(fillColor, 168, GlobalContext) & 4294967295L; 
+                        lightFillColor = (long) __globalcontext.Visuelembase.ColorAdd(lightColor, 255, GlobalContext) & 4294967295L; 
+                        darkColor = (long) __globalcontext.Visuelembase.ColorAdd(fillColor, 148, GlobalContext) & 4294967295L; 
+                        darkFillColor = (long) __globalcontext.Visuelembase.ColorAdd(darkColor, 50, GlobalContext) & 4294967295L; 
                         geometry.Left = (short) (rectangle.Entries[(int)0].X); 
                         geometry.Top = (short) (rectangle.Entries[(int)0].Y); 
                         // Here the height and width are inclusive (+1), unlike the non-alternate
@@ -1207,8 +1207,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                         geometry.Width = (short) (rectangle.Entries[(int)1].X - rectangle.Entries[(int)0].X + 1); 
                         style = styleFlag ? (short) 1 : (short) 0; 
                         shapeColors.Background = (long) lightFillColor & 4294967295L; 
-                        __globalcontext.Visuelembase.Hj(geometry, shape, GlobalContext); 
-                        clientData.GlobalData.ahg.DrawBoundedShape(shape, style, look, shapeColors, darkFillColor, angle, anchor, extra1, alwaysVisible, true, extra2, extra3, extraColor, clientData, proxy, GlobalContext); 
+                        __globalcontext.Visuelembase.ComputeBounds(geometry, shape, GlobalContext); 
+                        clientData.GlobalData.DrawingContext.DrawBoundedShape(shape, style, look, shapeColors, darkFillColor, angle, anchor, extra1, alwaysVisible, true, extra2, extra3, extraColor, clientData, proxy, GlobalContext); 
 						if (vertical)
 						{ 
                             geometry.Left = (short) (geometry.Left + 1); 
@@ -1228,8 +1228,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 						} 
                         shapeColors.Background = (long) lightFillColor & 4294967295L; 
                         look.FillColor = (long) 5; 
-                        __globalcontext.Visuelembase.Hj(geometry, shape, GlobalContext); 
-                        clientData.GlobalData.ahg.DrawBoundedShape(shape, style, look, shapeColors, lightColor, angle, anchor, extra1, alwaysVisible, true, extra2, extra3, extraColor, clientData, proxy, GlobalContext); 
+                        __globalcontext.Visuelembase.ComputeBounds(geometry, shape, GlobalContext); 
+                        clientData.GlobalData.DrawingContext.DrawBoundedShape(shape, style, look, shapeColors, lightColor, angle, anchor, extra1, alwaysVisible, true, extra2, extra3, extraColor, clientData, proxy, GlobalContext); 
                         geometry.Left = (short) (rectangle.Entries[(int)0].X); 
                         geometry.Top = (short) (rectangle.Entries[(int)0].Y); 
                         geometry.Height = (short) (rectangle.Entries[(int)3].Y - rectangle.Entries[(int)0].Y + 1); 
@@ -1252,8 +1252,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                             geometry.Height = (short) (geometry.Height - 2); 
 						} 
                         shapeColors.Background = (long) darkColor & 4294967295L; 
-                        __globalcontext.Visuelembase.Hj(geometry, shape, GlobalContext); 
-                        clientData.GlobalData.ahg.DrawBoundedShape(shape, style, look, shapeColors, darkFillColor, angle, anchor, extra1, alwaysVisible, true, extra2, extra3, extraColor, clientData, proxy, GlobalContext); 
+                        __globalcontext.Visuelembase.ComputeBounds(geometry, shape, GlobalContext); 
+                        clientData.GlobalData.DrawingContext.DrawBoundedShape(shape, style, look, shapeColors, darkFillColor, angle, anchor, extra1, alwaysVisible, true, extra2, extra3, extraColor, clientData, proxy, GlobalContext); 
                         geometry.Left = (short) (rectangle.Entries[(int)0].X); 
                         geometry.Top = (short) (rectangle.Entries[(int)0].Y); 
                         geometry.Height = (short) (rectangle.Entries[(int)3].Y - rectangle.Entries[(int)0].Y + 1); 
@@ -1262,9 +1262,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                         // fillColor with 64. It outlines the whole element over the two halves.
                         look.BorderColor = (long) 1; 
                         look.FillColor = (long) 0; 
-                        shapeColors.Foreground = (long) __globalcontext.Visuelembase.Fq(fillColor, 64, GlobalContext) & 4294967295L; 
-                        __globalcontext.Visuelembase.Hj(geometry, shape, GlobalContext); 
-                        clientData.GlobalData.ahg.DrawEllipse(shape, styleFlag ? (short) 1 : (short) 0, look, shapeColors, true, clientData, clientData.cb, GlobalContext); 
+                        shapeColors.Foreground = (long) __globalcontext.Visuelembase.ColorAdd(fillColor, 64, GlobalContext) & 4294967295L; 
+                        __globalcontext.Visuelembase.ComputeBounds(geometry, shape, GlobalContext); 
+                        clientData.GlobalData.DrawingContext.DrawEllipse(shape, styleFlag ? (short) 1 : (short) 0, look, shapeColors, true, clientData, clientData.PaintBuffer, GlobalContext); 
 					} 
 				} 
 			} 
@@ -1326,7 +1326,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				} 
 			} 
             polygon.Items = points; 
-            clientData.GlobalData.ahg.DrawPolygon(polygon, 0, look, colors, clientData, clientData.cb, GlobalContext); 
+            clientData.GlobalData.DrawingContext.DrawPolygon(polygon, 0, look, colors, clientData, clientData.PaintBuffer, GlobalContext); 
         }
 
         public virtual void EmptyHook(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
@@ -1345,7 +1345,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             colors = (ColorsStruct) colors.__getDeepCopy(GlobalContext);
             bool result = false;
 			short style = 0;
-            style = __globalcontext.Visuelembase.Gi(GlobalContext); 
+            style = __globalcontext.Visuelembase.GetStyleIndex(GlobalContext); 
             DispatchDraw(rectangle, pressed, colors, direction, clientData, style, GlobalContext); 
             return result;
         }
@@ -1376,7 +1376,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint anchor = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			short angle;
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct clipped = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
-            style = __globalcontext.Visuelembase.Gi(GlobalContext); 
+            style = __globalcontext.Visuelembase.GetStyleIndex(GlobalContext); 
             if (style == 0) 
             { 
 				if (useDefaultColors)
@@ -1392,7 +1392,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     decorationColors.afj = (long) controlColors.afj & 4294967295L; 
 				} 
                 LongTriple decoration = decorationColors; 
-                clientData.GlobalData.ahg.DrawDecoration(false, pressed, 2, rectangle, alwaysVisible, clientData, clientData.cb, decoration, GlobalContext); 
+                clientData.GlobalData.DrawingContext.DrawDecoration(false, pressed, 2, rectangle, alwaysVisible, clientData, clientData.PaintBuffer, decoration, GlobalContext); 
             } 
             else if (style == 1) 
             { 
@@ -1403,8 +1403,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 else 
                 {
                     clipped = (ElementStateArrayStruct) rectangle.__getDeepCopy(GlobalContext); 
-                    clientData.GlobalData.ahg.NotifyShape(clipped, GlobalContext); 
-                    visible = clientData.GlobalData.bx.tj(clipped, GlobalContext); 
+                    clientData.GlobalData.DrawingContext.NotifyShape(clipped, GlobalContext); 
+                    visible = clientData.GlobalData.CurrentUpdateRects.IsPointCovered(clipped, GlobalContext); 
                 } 
                 if (visible)
                 { 
@@ -1426,13 +1426,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     { 
                         // Pressing shades the base colour first, so every later Fq shade in this
                         // style starts from the pressed colour.
-                        baseColor = (long) (__globalcontext.Visuelembase.Fq(baseColor, 192, GlobalContext)) & 4294967295L; 
+                        baseColor = (long) (__globalcontext.Visuelembase.ColorAdd(baseColor, 192, GlobalContext)) & 4294967295L; 
                     } 
                     shade = (short) 192; 
-                    shapeColors.Background = (long) (__globalcontext.Visuelembase.Fq(baseColor, shade, GlobalContext)) & 4294967295L; 
-                    shapeColors.Foreground = (long) (__globalcontext.Visuelembase.Fq(baseColor, shade, GlobalContext)) & 4294967295L; 
-                    __globalcontext.Visuelembase.Hj(geometry, shape, GlobalContext); 
-                    clientData.GlobalData.ahg.DrawEllipse(shape, styleFlag ? (short) 1 : (short) 0, look, shapeColors, true, clientData, clientData.cb, GlobalContext); 
+                    shapeColors.Background = (long) (__globalcontext.Visuelembase.ColorAdd(baseColor, shade, GlobalContext)) & 4294967295L; 
+                    shapeColors.Foreground = (long) (__globalcontext.Visuelembase.ColorAdd(baseColor, shade, GlobalContext)) & 4294967295L; 
+                    __globalcontext.Visuelembase.ComputeBounds(geometry, shape, GlobalContext); 
+                    clientData.GlobalData.DrawingContext.DrawEllipse(shape, styleFlag ? (short) 1 : (short) 0, look, shapeColors, true, clientData, clientData.PaintBuffer, GlobalContext); 
                     if (vertical)
                     { 
                         // The inner ellipse covers the second half, inset by 2 px on the other
@@ -1452,8 +1452,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     } 
                     shapeColors.Background = (long) baseColor & 4294967295L; 
                     shapeColors.Foreground = (long) baseColor & 4294967295L; 
-                    __globalcontext.Visuelembase.Hj(geometry, shape, GlobalContext); 
-                    clientData.GlobalData.ahg.DrawEllipse(shape, styleFlag ? (short) 1 : (short) 0, look, shapeColors, true, clientData, clientData.cb, GlobalContext); 
+                    __globalcontext.Visuelembase.ComputeBounds(geometry, shape, GlobalContext); 
+                    clientData.GlobalData.DrawingContext.DrawEllipse(shape, styleFlag ? (short) 1 : (short) 0, look, shapeColors, true, clientData, clientData.PaintBuffer, GlobalContext); 
                     look.BorderColor = (long) 1; 
                     // This foreground is overwritten before it is used. The border colour actually
                     // comes from Fq on baseColor with 64.
@@ -1463,9 +1463,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     geometry.Height = (short) (rectangle.Entries[(int)3].Y - rectangle.Entries[(int)0].Y + 1); 
                     geometry.Width = (short) (rectangle.Entries[(int)1].X - rectangle.Entries[(int)0].X + 1); 
                     shade = (short) 64; 
-                    shapeColors.Foreground = (long) __globalcontext.Visuelembase.Fq(baseColor, shade, GlobalContext) & 4294967295L; 
-                    __globalcontext.Visuelembase.Hj(geometry, shape, GlobalContext); 
-                    clientData.GlobalData.ahg.DrawEllipse(shape, styleFlag ? (short) 1 : (short) 0, look, shapeColors, true, clientData, clientData.cb, GlobalContext); 
+                    shapeColors.Foreground = (long) __globalcontext.Visuelembase.ColorAdd(baseColor, shade, GlobalContext) & 4294967295L; 
+                    __globalcontext.Visuelembase.ComputeBounds(geometry, shape, GlobalContext); 
+                    clientData.GlobalData.DrawingContext.DrawEllipse(shape, styleFlag ? (short) 1 : (short) 0, look, shapeColors, true, clientData, clientData.PaintBuffer, GlobalContext); 
                 } 
             } 
             else if (style == 2) 
@@ -1480,7 +1480,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 } 
                 // Styles 2 to 5 pass the light and base colours in opposite orders. Styles 2 and 3
                 // put light first, and styles 4 and 5 put base first and pass 2 as extra1.
-                lightColor = (long) __globalcontext.Visuelembase.Fq(baseColor, 220, GlobalContext) & 4294967295L; 
+                lightColor = (long) __globalcontext.Visuelembase.ColorAdd(baseColor, 220, GlobalContext) & 4294967295L; 
 				if (vertical)
 				{ 
                     angle = (short) 90; 
@@ -1489,7 +1489,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				{ 
                     angle = (short) 0; 
 				} 
-                clientData.GlobalData.ahg.DrawAsyncShape(false, pressed, 1, rectangle, lightColor, baseColor, angle, anchor, 0, 0, 0, baseColor, alwaysVisible, clientData, clientData.cb, GlobalContext); 
+                clientData.GlobalData.DrawingContext.DrawAsyncShape(false, pressed, 1, rectangle, lightColor, baseColor, angle, anchor, 0, 0, 0, baseColor, alwaysVisible, clientData, clientData.PaintBuffer, GlobalContext); 
             } 
             else if (style == 3) 
             { 
@@ -1501,7 +1501,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 { 
                     baseColor = (long) controlColors.tw & 4294967295L; 
                 } 
-                lightColor = (long) __globalcontext.Visuelembase.Fq(baseColor, 220, GlobalContext) & 4294967295L; 
+                lightColor = (long) __globalcontext.Visuelembase.ColorAdd(baseColor, 220, GlobalContext) & 4294967295L; 
 				if (vertical)
 				{ 
                     angle = (short) 90; 
@@ -1510,7 +1510,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				{ 
                     angle = (short) 0; 
 				} 
-                RenderVariant(rectangle, pressed, vertical, styleFlag, 1, lightColor, baseColor, angle, anchor, 0, 0, 0, baseColor, alwaysVisible, clientData, clientData.cb, GlobalContext); 
+                RenderVariant(rectangle, pressed, vertical, styleFlag, 1, lightColor, baseColor, angle, anchor, 0, 0, 0, baseColor, alwaysVisible, clientData, clientData.PaintBuffer, GlobalContext); 
             } 
             else if (style == 4) 
             { 
@@ -1522,7 +1522,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 { 
                     baseColor = (long) controlColors.tw & 4294967295L; 
                 } 
-                lightColor = (long) __globalcontext.Visuelembase.Fq(baseColor, 220, GlobalContext) & 4294967295L; 
+                lightColor = (long) __globalcontext.Visuelembase.ColorAdd(baseColor, 220, GlobalContext) & 4294967295L; 
 				if (vertical)
 				{ 
                     angle = (short) 90; 
@@ -1531,7 +1531,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				{ 
                     angle = (short) 0; 
 				} 
-                clientData.GlobalData.ahg.DrawAsyncShape(false, pressed, 1, rectangle, baseColor, lightColor, angle, anchor, 2, 0, 0, baseColor, alwaysVisible, clientData, clientData.cb, GlobalContext); 
+                clientData.GlobalData.DrawingContext.DrawAsyncShape(false, pressed, 1, rectangle, baseColor, lightColor, angle, anchor, 2, 0, 0, baseColor, alwaysVisible, clientData, clientData.PaintBuffer, GlobalContext); 
             } 
             else if (style == 5) 
             { 
@@ -1543,7 +1543,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 { 
                     baseColor = (long) controlColors.tw & 4294967295L; 
                 } 
-                lightColor = (long) __globalcontext.Visuelembase.Fq(baseColor, 220, GlobalContext) & 4294967295L; 
+                lightColor = (long) __globalcontext.Visuelembase.ColorAdd(baseColor, 220, GlobalContext) & 4294967295L; 
 				if (vertical)
 				{ 
                     angle = (short) 90; 
@@ -1552,7 +1552,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				{ 
                     angle = (short) 0; 
 				} 
-                RenderVariant(rectangle, pressed, vertical, styleFlag, 1, baseColor, lightColor, angle, anchor, 2, 0, 0, baseColor, alwaysVisible, clientData, clientData.cb, GlobalContext); 
+                RenderVariant(rectangle, pressed, vertical, styleFlag, 1, baseColor, lightColor, angle, anchor, 2, 0, 0, baseColor, alwaysVisible, clientData, clientData.PaintBuffer, GlobalContext); 
             } 
             else if (style == 6) 
             { 
@@ -1573,7 +1573,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     angle = (short) 0; 
 				} 
                 // Style 6 forces styleFlag to false. Style 7 passes it through.
-                RenderByState(rectangle, pressed, vertical, false, 1, baseColor, angle, anchor, 0, 0, 0, baseColor, alwaysVisible, clientData, clientData.cb, GlobalContext); 
+                RenderByState(rectangle, pressed, vertical, false, 1, baseColor, angle, anchor, 0, 0, 0, baseColor, alwaysVisible, clientData, clientData.PaintBuffer, GlobalContext); 
             } 
             else if (style == 7) 
             { 
@@ -1593,7 +1593,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				{ 
                     angle = (short) 0; 
 				} 
-                RenderByState(rectangle, pressed, vertical, styleFlag, 1, baseColor, angle, anchor, 0, 0, 0, baseColor, alwaysVisible, clientData, clientData.cb, GlobalContext); 
+                RenderByState(rectangle, pressed, vertical, styleFlag, 1, baseColor, angle, anchor, 0, 0, 0, baseColor, alwaysVisible, clientData, clientData.PaintBuffer, GlobalContext); 
             } 
             else if (style == 8) 
             { 
@@ -1604,8 +1604,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 else 
                 {
                     clipped = (ElementStateArrayStruct) rectangle.__getDeepCopy(GlobalContext); 
-                    clientData.GlobalData.ahg.NotifyShape(clipped, GlobalContext); 
-                    visible = clientData.GlobalData.bx.tj(clipped, GlobalContext); 
+                    clientData.GlobalData.DrawingContext.NotifyShape(clipped, GlobalContext); 
+                    visible = clientData.GlobalData.CurrentUpdateRects.IsPointCovered(clipped, GlobalContext); 
                 } 
                 if (visible)
                 { 
@@ -1649,15 +1649,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 					{ 
 						if (useDefaultColors)
 						{ 
-                            shapeColors.Foreground = (long) (__globalcontext.Visuelembase.Fq(baseColor, 60, GlobalContext)) & 4294967295L; 
+                            shapeColors.Foreground = (long) (__globalcontext.Visuelembase.ColorAdd(baseColor, 60, GlobalContext)) & 4294967295L; 
 						} 
 						else
 						{ 
                             shapeColors.Foreground = (long) controlColors.lh & 4294967295L; 
 						} 
 					} 
-                    __globalcontext.Visuelembase.Hj(geometry, shape, GlobalContext); 
-                    clientData.GlobalData.ahg.DrawEllipse(shape, (short) 0, look, shapeColors, true, clientData, clientData.cb, GlobalContext); 
+                    __globalcontext.Visuelembase.ComputeBounds(geometry, shape, GlobalContext); 
+                    clientData.GlobalData.DrawingContext.DrawEllipse(shape, (short) 0, look, shapeColors, true, clientData, clientData.PaintBuffer, GlobalContext); 
                 } 
             } 
             else 
@@ -1675,7 +1675,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     decorationColors.afj = (long) controlColors.afj & 4294967295L; 
                 } 
                 LongTriple decoration = decorationColors; 
-                clientData.GlobalData.ahg.DrawDecoration(false, pressed, 2, rectangle, alwaysVisible, clientData, clientData.cb, decoration, GlobalContext); 
+                clientData.GlobalData.DrawingContext.DrawDecoration(false, pressed, 2, rectangle, alwaysVisible, clientData, clientData.PaintBuffer, decoration, GlobalContext); 
             } 
             return result;
         }
@@ -1720,7 +1720,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             point.Y = (short) (center.Y + Predefined.__ConversionFunctions.REAL_TO_INT((float) (stepY * 4))); 
             points[2] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point.__getDeepCopy(GlobalContext); 
             polygon.Items = points; 
-            clientData.GlobalData.ahg.DrawPolygon(polygon, 0, look, colors, clientData, clientData.cb, GlobalContext); 
+            clientData.GlobalData.DrawingContext.DrawPolygon(polygon, 0, look, colors, clientData, clientData.PaintBuffer, GlobalContext); 
             return result;
         }
 
@@ -1779,7 +1779,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				} 
 			} 
             polygon.Items = points; 
-            clientData.GlobalData.ahg.DrawPolygon(polygon, 0, look, colors, clientData, clientData.cb, GlobalContext); 
+            clientData.GlobalData.DrawingContext.DrawPolygon(polygon, 0, look, colors, clientData, clientData.PaintBuffer, GlobalContext); 
         }
     }
 }

@@ -107,14 +107,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             rawValue = (((System.Int64)(__tmpVar0)) & (System.Int64)(0xffffffff));
             if (!failed)
             {
-                Values.Origin.bjp = __Global.Visuelembase.chg(rawValue, GlobalContext);
+                Values.Origin.bjp = __Global.Visuelembase.UnpackPoint(rawValue, GlobalContext);
             } // if
             BoolWrapper __flag1 = new BoolWrapper(false);
             System.Int64 __tmpVar1 = reader.ReadUInt32(__flag1, GlobalContext); failed = __flag1.value;
             rawValue = (((System.Int64)(__tmpVar1)) & (System.Int64)(0xffffffff));
             if (!failed)
             {
-                Values.Origin.bjq = __Global.Visuelembase.chg(rawValue, GlobalContext);
+                Values.Origin.bjq = __Global.Visuelembase.UnpackPoint(rawValue, GlobalContext);
             } // if
             if (!failed)
             {
@@ -164,14 +164,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             rawValue = (((System.Int64)(__tmpVar0)) & (System.Int64)(0xffffffff));
             if (!failed)
             {
-                Values.Cursor.ws = __Global.Visuelembase.chg(rawValue, GlobalContext);
+                Values.Cursor.ws = __Global.Visuelembase.UnpackPoint(rawValue, GlobalContext);
             } // if
             BoolWrapper __flag1 = new BoolWrapper(false);
             System.Int64 __tmpVar1 = reader.ReadUInt32(__flag1, GlobalContext); failed = __flag1.value;
             rawValue = (((System.Int64)(__tmpVar1)) & (System.Int64)(0xffffffff));
             if (!failed)
             {
-                Values.Cursor.bju = __Global.Visuelembase.chg(rawValue, GlobalContext);
+                Values.Cursor.bju = __Global.Visuelembase.UnpackPoint(rawValue, GlobalContext);
             } // if
             BoolWrapper __flag2 = new BoolWrapper(false);
             System.Int64 __tmpVar2 = reader.ReadUInt32(__flag2, GlobalContext); failed = __flag2.value;
@@ -214,14 +214,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             rawValue = (((System.Int64)(__tmpVar0)) & (System.Int64)(0xffffffff));
             if (!failed)
             {
-                Values.Gesture.bjp = __Global.Visuelembase.chg(rawValue, GlobalContext);
+                Values.Gesture.bjp = __Global.Visuelembase.UnpackPoint(rawValue, GlobalContext);
             } // if
             BoolWrapper __flag1 = new BoolWrapper(false);
             System.Int64 __tmpVar1 = reader.ReadUInt32(__flag1, GlobalContext); failed = __flag1.value;
             rawValue = (((System.Int64)(__tmpVar1)) & (System.Int64)(0xffffffff));
             if (!failed)
             {
-                Values.Gesture.bjq = __Global.Visuelembase.chg(rawValue, GlobalContext);
+                Values.Gesture.bjq = __Global.Visuelembase.UnpackPoint(rawValue, GlobalContext);
             } // if
             BoolWrapper __flag2 = new BoolWrapper(false);
             System.Int64 __tmpVar2 = reader.ReadUInt32(__flag2, GlobalContext); failed = __flag2.value;
@@ -258,7 +258,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     byteOrder = (System.Int16) 1;
                 } // if
                 PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent __tmpVar0 = command;
-                long __tmpVar1 = __Global.Visuelembase.chi(__tmpVar0, GlobalContext);
+                long __tmpVar1 = __Global.Visuelembase.GetEventDataLength(__tmpVar0, GlobalContext);
                 tms.Initialize(command.Data, __tmpVar1, byteOrder, GlobalContext);
                 // IsBusy is set before decoding and stays set for the three data kinds. Only the
                 // two ProcessDefault branches clear it again.

@@ -261,11 +261,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper flagWrapper = new PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper(hasKey);
             // The key comes back through keyWrapper. The returned bool, not flagWrapper, decides
             // whether the key is used.
-            bool found = __globalContextAsT.Visuelembase.chv(eventCopy, keyWrapper, flagWrapper, GlobalContext);
+            bool found = __globalContextAsT.Visuelembase.ParseDurationFlags(eventCopy, keyWrapper, flagWrapper, GlobalContext);
             eventKey = ((int)(keyWrapper.value));
             hasKey = found;
             index = ((short)(0));
-            for (; (index <= __globalContextAsT.Visuelembase.Elements.bms); index = ((short)((index + 1))))
+            for (; (index <= __globalContextAsT.Visuelembase.Elements.ShortLimit); index = ((short)((index + 1))))
             {
                 if (this.Slots[((int)(index))].IsDirty)
                 {
@@ -335,7 +335,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent eventCopy = visuEvent;
             PELTELOR.ElreVia.ConvertedIECCode.IntWrapper keyWrapper = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper(eventKey);
             PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper flagWrapper = new PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper(false);
-            bool hasKey = __globalContextAsT.Visuelembase.chv(eventCopy, keyWrapper, flagWrapper, GlobalContext);
+            bool hasKey = __globalContextAsT.Visuelembase.ParseDurationFlags(eventCopy, keyWrapper, flagWrapper, GlobalContext);
             eventKey = ((int)(keyWrapper.value));
             // IsLocked is rewritten on every call, so reusing a slot for an event without a key
             // unlocks it.
@@ -360,7 +360,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             __GlobalContext __globalContextAsT = ((__GlobalContext)(GlobalContext));
             short index = ((short)(0));
             index = ((short)(0));
-            for (; (index <= __globalContextAsT.Visuelembase.Elements.bms); index = ((short)((index + 1))))
+            for (; (index <= __globalContextAsT.Visuelembase.Elements.ShortLimit); index = ((short)((index + 1))))
             {
                 this.Slots[((int)(index))].IsDirty = false;
             }
@@ -370,7 +370,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         {
             __GlobalContext __globalContextAsT = ((__GlobalContext)(GlobalContext));
             this.ClientSource = ClientData.InputData;
-            this.TimeSource = ClientData.GlobalData.ahg;
+            this.TimeSource = ClientData.GlobalData.DrawingContext;
         }
         
         /// <summary>
@@ -384,7 +384,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             short index = ((short)(0));
             int eventKey = ((int)(0));
             index = ((short)(0));
-            for (; (index <= __globalContextAsT.Visuelembase.Elements.bms); index = ((short)((index + 1))))
+            for (; (index <= __globalContextAsT.Visuelembase.Elements.ShortLimit); index = ((short)((index + 1))))
             {
                 if ((this.Slots[((int)(index))].IsDirty == false))
                 {
@@ -517,7 +517,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             bool result = false;
             short index = ((short)(0));
             index = ((short)(0));
-            for (; (index <= __globalContextAsT.Visuelembase.Elements.bms); index = ((short)((index + 1))))
+            for (; (index <= __globalContextAsT.Visuelembase.Elements.ShortLimit); index = ((short)((index + 1))))
             {
                 if (this.Slots[((int)(index))].IsDirty)
                 {
@@ -564,7 +564,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent keyEvent = visuEvent;
                     PELTELOR.ElreVia.ConvertedIECCode.IntWrapper keyWrapper = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper(0);
                     PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper flagWrapper = new PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper(false);
-                    bool hasKey = __globalContextAsT.Visuelembase.chv(keyEvent, keyWrapper, flagWrapper, GlobalContext);
+                    bool hasKey = __globalContextAsT.Visuelembase.ParseDurationFlags(keyEvent, keyWrapper, flagWrapper, GlobalContext);
                     if ((hasKey == false))
                     {
                         element.value = this.ClientSource.aev.blu;
@@ -613,7 +613,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             slot = ((short)(this.AllocateSlot(element, allocateEvent, GlobalContext)));
             if ((slot < 0))
             {
-                __globalContextAsT.Visuelembase.Gb(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(61, "No free space for capturing events too many parallel inputs?"), __globalContextAsT.Cmplog.Ku.bwk, GlobalContext);
+                __globalContextAsT.Visuelembase.WriteVarLog(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(61, "No free space for capturing events too many parallel inputs?"), __globalContextAsT.Cmplog.Ku.bwk, GlobalContext);
             }
         }
         

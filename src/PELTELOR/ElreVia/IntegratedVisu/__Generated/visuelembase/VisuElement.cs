@@ -137,7 +137,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			var index = (short)0;
 			if (!NoSort)
 			{
-				Ren.GlobalData.ahg.DrawLineSegment(lPoints, GlobalContext);
+				Ren.GlobalData.DrawingContext.DrawLineSegment(lPoints, GlobalContext);
 			}
 			// NoRecalc skips the bounding-box test and always draws a non-empty list.
 			if (NoRecalc)
@@ -146,8 +146,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			}
 			else
 			{
-				tmpFE = with.Visuelembase.By(lPoints, GlobalContext);
-				doRenderToTexture = Ren.GlobalData.bx.tk(tmpFE, GlobalContext);
+				tmpFE = with.Visuelembase.ComputeBoundingBox(lPoints, GlobalContext);
+				doRenderToTexture = Ren.GlobalData.CurrentUpdateRects.IsRectangleCovered(tmpFE, GlobalContext);
 			}
 			// An empty list (Flags 0) draws nothing and returns false, even when NoRecalc forces
 			// drawing.
@@ -162,7 +162,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				this.DrawFrame(pointColors, pointTexture, Rint, GlobalContext);
 				// Unless aho is below Fd.bkx, the whole point list is written in one call and the
 				// per-point loop is not used.
-				if (!(Ren.GlobalData.aho < with.Cmpvisuhandler.HandlerConstants.bkx))
+				if (!(Ren.GlobalData.ClientPaintVersion < with.Cmpvisuhandler.HandlerConstants.bkx))
 				{
 					result = Rint.WriteItemList(lPoints, GlobalContext);
 					return result;
@@ -176,7 +176,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 					quad.Entries[1] = (VisuPoint)lPoints.Items[index].__getDeepCopy(GlobalContext);
 					quad.Entries[2] = (VisuPoint)lPoints.Items[index].__getDeepCopy(GlobalContext);
 					quad.Entries[3] = (VisuPoint)lPoints.Items[index].__getDeepCopy(GlobalContext);
-					with.Visuelembase.Bi(quad, 0, 0, -1, -1, GlobalContext);
+					with.Visuelembase.InsetPoints(quad, 0, 0, -1, -1, GlobalContext);
 					if (!Rint.WriteStateSlots(quad, 0, GlobalContext))
 					{
 						result = false;
@@ -223,15 +223,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			var colrTemp = new ElementLookStruct(GlobalContext);
 			var clrTemp = new ColorsStruct(GlobalContext);
 			colrTemp.FillColor = colr.Color&0xFFFFFFFF;
-			colrTemp.BorderColor = with.Visuelembase.Elements.xr&0xFFFFFFFF;
+			colrTemp.BorderColor = with.Visuelembase.Elements.ColorBlack&0xFFFFFFFF;
 			colrTemp.Style = colr.Style;
 			clrTemp.Foreground = fontColor&0xFFFFFFFF;
 			// This is an alias, not a copy. NotifyShape works on the local deep copy of pos, and
 			// the visibility test below sees its result; the caller's argument is untouched.
 			ElementStateArrayStruct tempPosition = pos;
-			cont.GlobalData.ahg.NotifyShape(tempPosition, GlobalContext);
+			cont.GlobalData.DrawingContext.NotifyShape(tempPosition, GlobalContext);
 			// Overlay mode draws even when the visibility test fails.
-			if ((cont.GlobalData.bx.tj(pos, GlobalContext) || this.isOverlay))
+			if ((cont.GlobalData.CurrentUpdateRects.IsPointCovered(pos, GlobalContext) || this.isOverlay))
 			{
 				this.DrawFrameOutline(colrTemp, clrTemp, intf, GlobalContext);
 				this.DrawFrame(colrTemp, clrTemp, intf, GlobalContext);
@@ -269,9 +269,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				// When pixel alignment is on, the adjusted colours are stored back into the
 				// caller's wrappers before the copies below are taken. The caller sees the
 				// adjusted values even if the renderer leaves them unchanged.
-				maskColor.value = with.Visuelembase.Fq(maskColor.value, 200, GlobalContext)&0xFFFFFFFF;
-				lineColor.value = with.Visuelembase.Fq(lineColor.value, 200, GlobalContext)&0xFFFFFFFF;
-				polyColor.value = with.Visuelembase.Fq(polyColor.value, 200, GlobalContext)&0xFFFFFFFF;
+				maskColor.value = with.Visuelembase.ColorAdd(maskColor.value, 200, GlobalContext)&0xFFFFFFFF;
+				lineColor.value = with.Visuelembase.ColorAdd(lineColor.value, 200, GlobalContext)&0xFFFFFFFF;
+				polyColor.value = with.Visuelembase.ColorAdd(polyColor.value, 200, GlobalContext)&0xFFFFFFFF;
 			}
 			// Each wrapper is copied in, passed to the renderer, and copied back out. A null
 			// wrapper is sent as a fresh wrapper with the default value, and nothing is written
@@ -380,22 +380,22 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			var result = false;
 			var doDraw = false;
 			ElementStateArrayStruct tempPosition = pos;
-			rCon.GlobalData.ahg.NotifyShape(tempPosition, GlobalContext);
+			rCon.GlobalData.DrawingContext.NotifyShape(tempPosition, GlobalContext);
 			if (NoRecalc)
 			{
 				doDraw = true;
 			}
 			else
 			{
-				doDraw = rCon.GlobalData.bx.tj(pos, GlobalContext);
+				doDraw = rCon.GlobalData.CurrentUpdateRects.IsPointCovered(pos, GlobalContext);
 			}
 			// When pixel alignment is on, the three colours are adjusted in the caller's object
 			// before it is passed on.
 			if (this.isPixelAligned)
 			{
-				colors.tw = with.Visuelembase.Fq(colors.tw, 200, GlobalContext)&0xFFFFFFFF;
-				colors.afj = with.Visuelembase.Fq(colors.afj, 200, GlobalContext)&0xFFFFFFFF;
-				colors.lh = with.Visuelembase.Fq(colors.lh, 200, GlobalContext)&0xFFFFFFFF;
+				colors.tw = with.Visuelembase.ColorAdd(colors.tw, 200, GlobalContext)&0xFFFFFFFF;
+				colors.afj = with.Visuelembase.ColorAdd(colors.afj, 200, GlobalContext)&0xFFFFFFFF;
+				colors.lh = with.Visuelembase.ColorAdd(colors.lh, 200, GlobalContext)&0xFFFFFFFF;
 			}
 			if (doDraw || this.isOverlay)
 			{
@@ -413,12 +413,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			if (this.isPixelAligned)
 			{
 				// Changes the caller's font colour in place.
-				Str.Color = with.Visuelembase.Fq(Str.Color, 200, GlobalContext)&0xFFFFFFFF;
+				Str.Color = with.Visuelembase.ColorAdd(Str.Color, 200, GlobalContext)&0xFFFFFFFF;
 			}
 			tempFontHeight = Str.Size;
 			// The configured font name and size factor apply only when the style does not have
 			// every bit of E.bmp set.
-			if (((Str.Style&with.Visuelembase.Elements.bmp) == with.Visuelembase.Elements.bmp) == false)
+			if (((Str.Style&with.Visuelembase.Elements.StyleBit11) == with.Visuelembase.Elements.StyleBit11) == false)
 			{
 				tempFontParameterHandle.__MOVE(__IecString.__CONCAT(with.Visuelembase.Clients.ValueText, with.Visuelembase.Display.buf));
 				Str.FontName.__MOVE(with.Visuelembase.Clients.SettingsManager.GetStringValue(tempFontParameterHandle.GetString(), Str.FontName.GetString(), GlobalContext));
@@ -450,18 +450,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			var doDraw = false;
 			var fontParam = new ZoomTransform(GlobalContext);
 			colrTemp.FillColor = colr.Color&0xFFFFFFFF;
-			colrTemp.BorderColor = with.Visuelembase.Elements.xr&0xFFFFFFFF;
+			colrTemp.BorderColor = with.Visuelembase.Elements.ColorBlack&0xFFFFFFFF;
 			colrTemp.Style = colr.Style;
 			clrTemp.Foreground = clrFont&0xFFFFFFFF;
 			ElementStateArrayStruct tempPosition = mpos;
-			renderCon.GlobalData.ahg.NotifyShape(tempPosition, GlobalContext);
+			renderCon.GlobalData.DrawingContext.NotifyShape(tempPosition, GlobalContext);
 			if (boolean)
 			{
 				doDraw = true;
 			}
 			else
 			{
-				doDraw = renderCon.GlobalData.bx.tj(mpos, GlobalContext);
+				doDraw = renderCon.GlobalData.CurrentUpdateRects.IsPointCovered(mpos, GlobalContext);
 			}
 			if (doDraw || this.isOverlay)
 			{
@@ -469,9 +469,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				this.DrawFrame(colrTemp, clrTemp, RendererInterf, GlobalContext);
 				// Scale factors from the current draw state are passed only when the style has
 				// bits of E.xz set. Otherwise zeros are sent with the flag false.
-				if ((styl&with.Visuelembase.Elements.xz) > 0)
+				if ((styl&with.Visuelembase.Elements.FlagBit2) > 0)
 				{
-					fontParam = renderCon.GlobalData.ahg.GetDrawState(GlobalContext);
+					fontParam = renderCon.GlobalData.DrawingContext.GetDrawState(GlobalContext);
 					result = RendererInterf.WriteFileDialog(ttf, fontname, mpos, styl, length, true, (float)fontParam.GetScaleX(GlobalContext), (float)fontParam.GetScaleY(GlobalContext), GlobalContext);
 				}
 				else
@@ -494,7 +494,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			var tmpStipMask = (long)0;
 			if (!NoSort)
 			{
-				Ren.GlobalData.ahg.DrawLineSegment(lPoints, GlobalContext);
+				Ren.GlobalData.DrawingContext.DrawLineSegment(lPoints, GlobalContext);
 			}
 			if (NoRecalc)
 			{
@@ -502,8 +502,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			}
 			else
 			{
-				tmpFE = with.Visuelembase.By(lPoints, GlobalContext);
-				doRenderToTexture = Ren.GlobalData.bx.tk(tmpFE, GlobalContext);
+				tmpFE = with.Visuelembase.ComputeBoundingBox(lPoints, GlobalContext);
+				doRenderToTexture = Ren.GlobalData.CurrentUpdateRects.IsRectangleCovered(tmpFE, GlobalContext);
 			}
 			if (doRenderToTexture && lPoints.Flags > 0)
 			{
@@ -563,7 +563,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			if (this.isPixelAligned)
 			{
 				// Changes the caller's texture foreground in place when pixel alignment is on.
-				pTexture.Foreground = with.Visuelembase.Fq(pTexture.Foreground, 200, GlobalContext)&0xFFFFFFFF;
+				pTexture.Foreground = with.Visuelembase.ColorAdd(pTexture.Foreground, 200, GlobalContext)&0xFFFFFFFF;
 			}
 			if (this.isOverlay)
 			{
@@ -688,7 +688,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			if (DoWrap)
 			{
 				ElementStateArrayStruct tmpposton = lPoints;
-				Ren.GlobalData.ahg.NotifyShape(tmpposton, GlobalContext);
+				Ren.GlobalData.DrawingContext.NotifyShape(tmpposton, GlobalContext);
 			}
 			if (boolean)
 			{
@@ -696,7 +696,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			}
 			else
 			{
-				doRenderToTexture = Ren.GlobalData.bx.tj(lPoints, GlobalContext);
+				doRenderToTexture = Ren.GlobalData.CurrentUpdateRects.IsPointCovered(lPoints, GlobalContext);
 			}
 			if (doRenderToTexture || this.isOverlay)
 			{
@@ -715,14 +715,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			var result = false;
 			var doRenderToTexture = false;
 			ElementStateArrayStruct tmpposton = lPoints;
-			Ren.GlobalData.ahg.NotifyShape(tmpposton, GlobalContext);
+			Ren.GlobalData.DrawingContext.NotifyShape(tmpposton, GlobalContext);
 			if (NoRecalc)
 			{
 				doRenderToTexture = true;
 			}
 			else
 			{
-				doRenderToTexture = Ren.GlobalData.bx.tj(lPoints, GlobalContext);
+				doRenderToTexture = Ren.GlobalData.CurrentUpdateRects.IsPointCovered(lPoints, GlobalContext);
 			}
 			if (doRenderToTexture || this.isOverlay)
 			{
@@ -771,7 +771,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			var TempFE = new VisuRectangle(GlobalContext);
 			if (!NoSort)
 			{
-				Ren.GlobalData.ahg.DrawLineSegment(lPoints, GlobalContext);
+				Ren.GlobalData.DrawingContext.DrawLineSegment(lPoints, GlobalContext);
 			}
 			if (boolean)
 			{
@@ -779,8 +779,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			}
 			else
 			{
-				TempFE = with.Visuelembase.By(lPoints, GlobalContext);
-				doRenderToTexture = Ren.GlobalData.bx.tk(TempFE, GlobalContext);
+				TempFE = with.Visuelembase.ComputeBoundingBox(lPoints, GlobalContext);
+				doRenderToTexture = Ren.GlobalData.CurrentUpdateRects.IsRectangleCovered(TempFE, GlobalContext);
 			}
 			if (doRenderToTexture && lPoints.Flags > 0)
 			{
@@ -893,21 +893,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			var result = false;
 			// The shared flag makes the message below appear once per global context, not once per
 			// call. Locations 0 and 1 never log.
-			var logSuppressed = with.Visuelembase.__Bg__sr__czr;
+			var logSuppressed = with.Visuelembase.SrFlag;
 			if ((renderlocation == (short)0) || (renderlocation == (short)1))
 			{
 				logSuppressed = true;
 			}
 			if (!logSuppressed)
 			{
-				with.Visuelembase.__Bg__sr__czr = true;
-				with.Visuelembase.Gb(new __IecString(89, "VisuFbRenderContext.SetRenderLocation called with invalid/not implemented renderlocation."), with.Cmplog.Ku.bwj, GlobalContext);
+				with.Visuelembase.SrFlag = true;
+				with.Visuelembase.WriteVarLog(new __IecString(89, "VisuFbRenderContext.SetRenderLocation called with invalid/not implemented renderlocation."), with.Cmplog.Ku.bwj, GlobalContext);
 			}
 			// Overlay mode is on only for location 1. Every other value, including the ones just
 			// logged, turns it off.
 			this.isOverlay = (renderlocation == (short)1);
 			// The location is still passed on when the value is not one of the accepted ones.
-			result = rCon.cb.WriteIndex(renderlocation, GlobalContext);
+			result = rCon.PaintBuffer.WriteIndex(renderlocation, GlobalContext);
 			return result;
 		}
 		public virtual bool DrawRegion(VisuPoint size, VisuRectangle Matr, bool UseMatri, bool LocHandling, bool IsMergeEl, VisuElementProxy rIntf, IGlobalContext GlobalContext)
@@ -926,14 +926,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			var result = false;
 			var doRenderToTexture = false;
 			ElementStateArrayStruct tmpposton = lPoints;
-			Ren.GlobalData.ahg.NotifyShape(tmpposton, GlobalContext);
+			Ren.GlobalData.DrawingContext.NotifyShape(tmpposton, GlobalContext);
 			if (boolean)
 			{
 				doRenderToTexture = true;
 			}
 			else
 			{
-				doRenderToTexture = Ren.GlobalData.bx.tj(lPoints, GlobalContext);
+				doRenderToTexture = Ren.GlobalData.CurrentUpdateRects.IsPointCovered(lPoints, GlobalContext);
 			}
 			if (doRenderToTexture || this.isOverlay)
 			{
@@ -982,7 +982,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			if (!NoSort)
 			{
 				ElementStateArrayStruct tmpposton = lPoints;
-				Ren.GlobalData.ahg.NotifyShape(tmpposton, GlobalContext);
+				Ren.GlobalData.DrawingContext.NotifyShape(tmpposton, GlobalContext);
 			}
 			if (NoRecalc)
 			{
@@ -990,7 +990,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			}
 			else
 			{
-				doRenderToTexture = Ren.GlobalData.bx.tj(lPoints, GlobalContext);
+				doRenderToTexture = Ren.GlobalData.CurrentUpdateRects.IsPointCovered(lPoints, GlobalContext);
 			}
 			if (doRenderToTexture || this.isOverlay)
 			{
@@ -1069,14 +1069,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			// A freshly constructed look is passed, not one supplied by the caller.
 			var look = new ElementLookStruct(GlobalContext);
 			ElementStateArrayStruct tempPosition = pos;
-			Ren.GlobalData.ahg.NotifyShape(tempPosition, GlobalContext);
+			Ren.GlobalData.DrawingContext.NotifyShape(tempPosition, GlobalContext);
 			if (NoRecalc)
 			{
 				doDraw = true;
 			}
 			else
 			{
-				doDraw = Ren.GlobalData.bx.tj(pos, GlobalContext);
+				doDraw = Ren.GlobalData.CurrentUpdateRects.IsPointCovered(pos, GlobalContext);
 			}
 			if (doDraw || this.isOverlay)
 			{
@@ -1126,11 +1126,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			lPoints = (ElementStateListStruct)lPoints.__getDeepCopy(GlobalContext);
 			var result = false;
 			var tmpFE = new VisuRectangle(GlobalContext);
-			Ren.GlobalData.ahg.DrawLineSegment(lPoints, GlobalContext);
-			tmpFE = with.Visuelembase.By(lPoints, GlobalContext);
+			Ren.GlobalData.DrawingContext.DrawLineSegment(lPoints, GlobalContext);
+			tmpFE = with.Visuelembase.ComputeBoundingBox(lPoints, GlobalContext);
 			// The bounding box is widened by margin before the visibility test.
-			with.Visuelembase.Bu(tmpFE, margin, GlobalContext);
-			result = Ren.GlobalData.bx.tk(tmpFE, GlobalContext);
+			with.Visuelembase.InflateBox(tmpFE, margin, GlobalContext);
+			result = Ren.GlobalData.CurrentUpdateRects.IsRectangleCovered(tmpFE, GlobalContext);
 			return result;
 		}
 		public virtual bool DrawTable(__IecString title, __IecString path, short entryCount, __IecString[] entries, bool multiSelect, long flags, long option, ShortWrapper selection, VisuElementProxy RendererInterf, IGlobalContext GlobalContext)
@@ -1191,10 +1191,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			var mappedBottom = (short)0;
 			// Horizontal edges are mapped with MapShortThroughState and vertical edges with
 			// MapShortValue. Swapping them would mix up the axes.
-			mappedLeft = Ren.GlobalData.ahg.MapShortThroughState(left, GlobalContext);
-			mappedTop = Ren.GlobalData.ahg.MapShortValue(top, GlobalContext);
-			mappedRight = Ren.GlobalData.ahg.MapShortThroughState(right, GlobalContext);
-			mappedBottom = Ren.GlobalData.ahg.MapShortValue(bottom, GlobalContext);
+			mappedLeft = Ren.GlobalData.DrawingContext.MapShortThroughState(left, GlobalContext);
+			mappedTop = Ren.GlobalData.DrawingContext.MapShortValue(top, GlobalContext);
+			mappedRight = Ren.GlobalData.DrawingContext.MapShortThroughState(right, GlobalContext);
+			mappedBottom = Ren.GlobalData.DrawingContext.MapShortValue(bottom, GlobalContext);
 			this.DrawFrame(Clr, Txr, Rint, GlobalContext);
 			this.DrawFrameOutline(Clr, Txr, Rint, GlobalContext);
 			result = Rint.WriteRectangleSpec(mappedLeft, mappedTop, mappedRight, mappedBottom, lineWidth, flags, GlobalContext);
@@ -1211,7 +1211,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			if (!NoSort)
 			{
 				ElementStateArrayStruct tmpposton = posis;
-				rCon.GlobalData.ahg.NotifyShape(tmpposton, GlobalContext);
+				rCon.GlobalData.DrawingContext.NotifyShape(tmpposton, GlobalContext);
 			}
 			if (boolean)
 			{
@@ -1219,7 +1219,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			}
 			else
 			{
-				doRenderToTexture = rCon.GlobalData.bx.tj(posis, GlobalContext);
+				doRenderToTexture = rCon.GlobalData.CurrentUpdateRects.IsPointCovered(posis, GlobalContext);
 			}
 			// Text blocks ignore overlay mode. Unlike the other shapes, they draw only when the
 			// visibility test passes or the forcing flag is set.
@@ -1250,7 +1250,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			if (this.isPixelAligned)
 			{
 				// Changes the caller's texture background in place when pixel alignment is on.
-				pTexture.Background = with.Visuelembase.Fq(pTexture.Background, 200, GlobalContext)&0xFFFFFFFF;
+				pTexture.Background = with.Visuelembase.ColorAdd(pTexture.Background, 200, GlobalContext)&0xFFFFFFFF;
 			}
 			// Overlay output always writes and never touches the cache. The tracker therefore
 			// still holds the last non-overlay values, and the first non-overlay call after
@@ -1288,7 +1288,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			if (!NoSort)
 			{
 				ElementStateArrayStruct tmpposton = pos;
-				Ren.GlobalData.ahg.NotifyShape(tmpposton, GlobalContext);
+				Ren.GlobalData.DrawingContext.NotifyShape(tmpposton, GlobalContext);
 			}
 			if (boolean)
 			{
@@ -1296,7 +1296,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			}
 			else
 			{
-				doRenderToTexture = Ren.GlobalData.bx.tj(pos, GlobalContext);
+				doRenderToTexture = Ren.GlobalData.CurrentUpdateRects.IsPointCovered(pos, GlobalContext);
 			}
 			if (doRenderToTexture || this.isOverlay)
 			{
@@ -1317,8 +1317,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			pos = (ElementStateArrayStruct)pos.__getDeepCopy(GlobalContext);
 			var result = false;
 			ElementStateArrayStruct tmpposton = pos;
-			rCon.GlobalData.ahg.NotifyShape(tmpposton, GlobalContext);
-			result = rCon.GlobalData.bx.tj(pos, GlobalContext);
+			rCon.GlobalData.DrawingContext.NotifyShape(tmpposton, GlobalContext);
+			result = rCon.GlobalData.CurrentUpdateRects.IsPointCovered(pos, GlobalContext);
 			return result;
 		}
 		public virtual bool Reset(IGlobalContext GlobalContext)

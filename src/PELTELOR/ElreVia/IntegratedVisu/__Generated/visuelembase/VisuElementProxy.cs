@@ -76,7 +76,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         long size = 0L;
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) 2) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxx, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value25, GlobalContext);
         this.Channel.AddWord(value.value, GlobalContext);
         result = this.Channel.EndCommand(GlobalContext);
         }
@@ -94,7 +94,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         __GlobalContext context = (__GlobalContext) GlobalContext;
         int length = 0;
         int rawLength = 0;
-        rawLength = context.Stringutils.bzu(text, GlobalContext);
+        rawLength = context.Stringutils.GetCharArrayLength(text, GlobalContext);
         if(rawLength > 0) {
         length = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(rawLength) & 65535;
         }
@@ -116,7 +116,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         byteCount = (int) (charCount * 2) & 65535;
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) (22 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(byteCount))) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxk, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value12, GlobalContext);
         index = 0;
         // Exactly four entries are written, indexes 0 to 3, so states.Entries must hold at least
         // four points.
@@ -157,7 +157,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         long size = 0L;
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) 8) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxh, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value09, GlobalContext);
         this.WritePoint(bounds.TopLeft, GlobalContext);
         this.WritePoint(bounds.BottomRight, GlobalContext);
         result = this.Channel.EndCommand(GlobalContext);
@@ -174,11 +174,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         long size = 0L;
         int firstLength = 0;
         int secondLength = 0;
-        firstLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.bzu(first.value, GlobalContext)) & 65535;
-        secondLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.bzu(second.value, GlobalContext)) & 65535;
+        firstLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.GetCharArrayLength(first.value, GlobalContext)) & 65535;
+        secondLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.GetCharArrayLength(second.value, GlobalContext)) & 65535;
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) (2 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(firstLength) + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(secondLength))) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxq, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value18, GlobalContext);
         this.Channel.AddWord(command, GlobalContext);
         this.Channel.AddWord(firstLength, GlobalContext);
         this.Channel.AddString(firstLength, first.value, GlobalContext);
@@ -230,7 +230,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         __GlobalContext context = (__GlobalContext) GlobalContext;
         int length = 0;
         int rawLength = 0;
-        rawLength = context.Stringutils.bzy(text, GlobalContext);
+        rawLength = context.Stringutils.GetCharArrayLengthSafe(text, GlobalContext);
         if(rawLength > 0) {
         length = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(rawLength) & 65535;
         }
@@ -250,14 +250,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         long size = 0L;
         int fontNameLength = 0;
         int labelLength = 0;
-        fontNameLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.bzu(font.FontName.value, GlobalContext)) & 65535;
-        labelLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.bzu(label.value, GlobalContext)) & 65535;
+        fontNameLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.GetCharArrayLength(font.FontName.value, GlobalContext)) & 65535;
+        labelLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.GetCharArrayLength(label.value, GlobalContext)) & 65535;
         // The 24 fixed bytes are what WriteSlotDetails writes besides the two strings: three
         // points (12), a style dword (4), and size, name-length, alignment and label-length words
         // (4 × 2). For example, a 5-character font name and an 8-character label give 37.
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) (24 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(fontNameLength) + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(labelLength))) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxj, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value11, GlobalContext);
         this.WriteSlotDetails(position, bounds, font, alignment, label, fontNameLength, labelLength, GlobalContext);
         result = this.Channel.EndCommand(GlobalContext);
         }
@@ -292,10 +292,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         bool result = false;
         long size = 0L;
         int textLength = 0;
-        textLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.bzu(text.value, GlobalContext)) & 65535;
+        textLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.GetCharArrayLength(text.value, GlobalContext)) & 65535;
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) (2 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(textLength))) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxq, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value18, GlobalContext);
         this.Channel.AddWord(command, GlobalContext);
         this.Channel.AddWord(textLength, GlobalContext);
         this.Channel.AddString(textLength, text.value, GlobalContext);
@@ -324,7 +324,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         if(look.Width == 0 && look.Height == 0 && look.Thickness == 1) {
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) 10) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxe, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value06, GlobalContext);
         this.Channel.AddDword(look.FillColor, GlobalContext);
         this.Channel.AddDword(colors.Foreground, GlobalContext);
         // Style goes out as a 16-bit word, so only its low 16 bits reach the client.
@@ -338,7 +338,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         else {
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) 11) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxe, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value06, GlobalContext);
         this.Channel.AddDword(look.FillColor, GlobalContext);
         this.Channel.AddDword(colors.Foreground, GlobalContext);
         this.Channel.AddWord(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_WORD(look.Style), GlobalContext);
@@ -373,12 +373,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         int filterTotal = 0;
         short filterLength = 0;
         short index = 0;
-        textLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.bzu(title.value, GlobalContext)) & 65535;
-        directoryLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.bzu(directory.value, GlobalContext)) & 65535;
+        textLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.GetCharArrayLength(title.value, GlobalContext)) & 65535;
+        directoryLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.GetCharArrayLength(directory.value, GlobalContext)) & 65535;
         // extraDataSize must be below 32767. Any larger value is logged and the method returns
         // false with nothing written.
         if(!(extraDataSize < 32767L)) {
-        context.Visuelembase.Gb(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(48, "Too much additional data for opening file dialog"), context.Cmplog.Ku.bwl, GlobalContext);
+        context.Visuelembase.WriteVarLog(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(48, "Too much additional data for opening file dialog"), context.Cmplog.Ku.bwl, GlobalContext);
         return result;
         }
         else {
@@ -386,11 +386,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         // The loop runs filterCount times. With filterCount 0 or less it does not run, the request
         // carries an empty filter list, and the filters array is never touched.
         for(; !(index > filterCount - 1); index++) {
-        filterLength = (short) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(context.Stringutils.bzu(filters[(int) index].value, GlobalContext));
+        filterLength = (short) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(context.Stringutils.GetCharArrayLength(filters[(int) index].value, GlobalContext));
         // Each filter must be shorter than 40 characters. The first one that is not is logged,
         // quoted in the message, and the whole request is dropped.
         if(!(filterLength < 40)) {
-        context.Visuelembase.Gd(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(39, "Filter for open file dialog too long: '"), filters[(int) index], new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(1, "'"), context.Cmplog.Ku.bwl, GlobalContext);
+        context.Visuelembase.WriteVarLog3(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(39, "Filter for open file dialog too long: '"), filters[(int) index], new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(1, "'"), context.Cmplog.Ku.bwl, GlobalContext);
         return result;
         }
         // Running total of filter text bytes, kept to 16 bits. Only the sum is needed for sizing,
@@ -406,7 +406,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         size = (long) (size + (long) 2 + (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_WORD(filterCount) * 2 + (long) filterTotal) & 4294967295L;
         size = (long) (size + (long) 4 + (long) 4 + extraDataSize) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxu, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value22, GlobalContext);
         this.Channel.AddWord(textLength, GlobalContext);
         this.Channel.AddString(textLength, title.value, GlobalContext);
         this.Channel.AddWord(directoryLength, GlobalContext);
@@ -416,7 +416,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         // Each filter's length is measured again here rather than reused from the checking loop,
         // so the written length word always matches the text written right after it.
         for(; !(index > filterCount - 1); index++) {
-        textLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.bzu(filters[(int) index].value, GlobalContext)) & 65535;
+        textLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.GetCharArrayLength(filters[(int) index].value, GlobalContext)) & 65535;
         this.Channel.AddWord(textLength, GlobalContext);
         this.Channel.AddString(textLength, filters[(int) index].value, GlobalContext);
         }
@@ -459,7 +459,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         long size = 0L;
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) 22) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__byj, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value37, GlobalContext);
         index = 0;
         for(; !(index > 3); index++) {
         this.WritePoint(states.Entries[(int) index], GlobalContext);
@@ -484,7 +484,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         bool result = false;
         long size = 0L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxl, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value13, GlobalContext);
         this.Channel.AddWord(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_WORD(selection), GlobalContext);
         result = this.Channel.EndCommand(GlobalContext);
         }
@@ -504,7 +504,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         long size = 0L;
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) 18) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxa, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value02, GlobalContext);
         this.Channel.AddWord(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_WORD(elementId), GlobalContext);
         index = 0;
         for(; !(index > 3); index++) {
@@ -541,7 +541,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         long size = 0L;
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) 8) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__byf, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value33, GlobalContext);
         this.Channel.AddDword(timestamp, GlobalContext);
         this.Channel.RememberPosition(GlobalContext);
         this.Channel.AddDword(timestamp, GlobalContext);
@@ -569,7 +569,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         textLength = (int) this.GetStringLength(text, GlobalContext) & 65535;
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) (2 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(textLength))) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__byg, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value34, GlobalContext);
         this.Channel.AddWord(textLength, GlobalContext);
         this.Channel.AddString(textLength, text, GlobalContext);
         result = this.Channel.EndCommand(GlobalContext);
@@ -588,7 +588,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         long size = 0L;
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) 8) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__byc, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value30, GlobalContext);
         this.Channel.AddDword(id, GlobalContext);
         this.Channel.AddDword(flags, GlobalContext);
         result = this.Channel.EndCommand(GlobalContext);
@@ -608,10 +608,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         bool result = false;
         long size = 0L;
         int fontNameLength = 0;
-        fontNameLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.bzu(font.FontName.value, GlobalContext)) & 65535;
+        fontNameLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.GetCharArrayLength(font.FontName.value, GlobalContext)) & 65535;
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) (12 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(fontNameLength))) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxf, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value07, GlobalContext);
         this.Channel.AddDword(font.Color, GlobalContext);
         this.Channel.AddDword(font.Style, GlobalContext);
         this.Channel.AddWord(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_WORD(font.Size), GlobalContext);
@@ -632,7 +632,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         public virtual bool Activate(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
         bool result = false;
         if(this.Channel.CheckSpace(1L, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxp, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value17, GlobalContext);
         result = this.Channel.EndCommand(GlobalContext);
         }
         else {
@@ -654,11 +654,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         long size = 0L;
         int fontNameLength = 0;
         int labelLength = 0;
-        fontNameLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.bzu(font.FontName.value, GlobalContext)) & 65535;
-        labelLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.bzu(label.value, GlobalContext)) & 65535;
+        fontNameLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.GetCharArrayLength(font.FontName.value, GlobalContext)) & 65535;
+        labelLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.GetCharArrayLength(label.value, GlobalContext)) & 65535;
         size = (long) (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) (24 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(fontNameLength) + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(labelLength))) + (long) 1 & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxy, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value26, GlobalContext);
         this.WriteSlotDetails(position, bounds, font, alignment, label, fontNameLength, labelLength, GlobalContext);
         this.Channel.AddWord(flag ? 1 : 0, GlobalContext);
         result = this.Channel.EndCommand(GlobalContext);
@@ -683,12 +683,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         int fontNameLength = 0;
         int labelByteCount = 0;
         int flagWord = 0;
-        fontNameLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.bzu(font.FontName.value, GlobalContext)) & 65535;
+        fontNameLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.GetCharArrayLength(font.FontName.value, GlobalContext)) & 65535;
         // Byte count of the wide label, kept to 16 bits after doubling.
-        labelByteCount = (int) (2 * PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.bzy(wideLabel.value, GlobalContext)) & 65535);
+        labelByteCount = (int) (2 * PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.GetCharArrayLengthSafe(wideLabel.value, GlobalContext)) & 65535);
         size = (long) (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) (24 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(fontNameLength) + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(labelByteCount))) + (long) 1 & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxy, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value26, GlobalContext);
         // WriteEntryDetails is used instead of WriteSlotDetails because it writes the label as
         // UTF-16 text, with labelByteCount as its length word.
         this.WriteEntryDetails(position, bounds, font, alignment, wideLabel, fontNameLength, labelByteCount, GlobalContext);
@@ -715,10 +715,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         bool result = false;
         long size = 0L;
         int textLength = 0;
-        textLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.bzu(text.value, GlobalContext)) & 65535;
+        textLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.GetCharArrayLength(text.value, GlobalContext)) & 65535;
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) (2 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(textLength))) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__byk, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value38, GlobalContext);
         this.Channel.AddWord(textLength, GlobalContext);
         this.Channel.AddString(textLength, text.value, GlobalContext);
         result = this.Channel.EndCommand(GlobalContext);
@@ -761,10 +761,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         short index = 0;
         long size = 0L;
         int nameLength = 0;
-        nameLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.bzu(name.value, GlobalContext)) & 65535;
+        nameLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.GetCharArrayLength(name.value, GlobalContext)) & 65535;
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) (20 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(nameLength) + 4)) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxm, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value14, GlobalContext);
         this.Channel.AddWord(nameLength, GlobalContext);
         this.Channel.AddString(nameLength, name.value, GlobalContext);
         index = 0;
@@ -802,10 +802,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         bool result = false;
         long size = 0L;
         int labelLength = 0;
-        labelLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.bzu(label.value, GlobalContext)) & 65535;
+        labelLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.GetCharArrayLength(label.value, GlobalContext)) & 65535;
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) (6 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(labelLength) + 2 + 2 + 2 + 2)) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxz, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value27, GlobalContext);
         this.Channel.AddDword(id, GlobalContext);
         this.Channel.AddWord(labelLength, GlobalContext);
         this.Channel.AddString(labelLength, label.value, GlobalContext);
@@ -833,7 +833,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         int pathLength = 0;
         int extraLength = 0;
         long command = 0L;
-        nameLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.bzu(name.value, GlobalContext)) & 65535;
+        nameLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.GetCharArrayLength(name.value, GlobalContext)) & 65535;
         // The path is a raw character array, so its length comes from GetStringLength: 0 for empty
         // and truncated to 16 bits.
         pathLength = (int) this.GetStringLength(path, GlobalContext) & 65535;
@@ -858,14 +858,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         // The command code must agree with the fields appended below. The receiver picks the
         // decoding from the code, not from the payload.
         if(extra == context.Visuelembase.Elements.Null) {
-        command = (long) ((__GlobalContext) GlobalContext).Visuelembase.__Bf__byl & 4294967295L;
+        command = (long) ((__GlobalContext) GlobalContext).Visuelembase.Value39 & 4294967295L;
         }
         else {
         if(extraIsWide) {
-        command = (long) ((__GlobalContext) GlobalContext).Visuelembase.__Bf__byn & 4294967295L;
+        command = (long) ((__GlobalContext) GlobalContext).Visuelembase.Value41 & 4294967295L;
         }
         else {
-        command = (long) ((__GlobalContext) GlobalContext).Visuelembase.__Bf__bym & 4294967295L;
+        command = (long) ((__GlobalContext) GlobalContext).Visuelembase.Value40 & 4294967295L;
         }
         }
         if(this.Channel.CheckSpace(size, GlobalContext)) {
@@ -907,7 +907,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         public virtual bool WriteIndex(short index, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
         bool result = false;
         if(this.Channel.CheckSpace(1L, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxr, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value19, GlobalContext);
         this.Channel.AddWord(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_WORD(index), GlobalContext);
         result = this.Channel.EndCommand(GlobalContext);
         }
@@ -929,7 +929,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         nameLength = (int) this.GetStringLength(name, GlobalContext) & 65535;
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) (8 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(nameLength) + 2)) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxn, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value15, GlobalContext);
         this.Channel.AddWord(nameLength, GlobalContext);
         this.Channel.AddString(nameLength, name, GlobalContext);
         this.WritePoint(position, GlobalContext);
@@ -981,7 +981,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         size = (long) (size + (long) 12 + (long) 1) & 4294967295L;
         }
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxw, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value24, GlobalContext);
         index = 0;
         for(; !(index > 3); index++) {
         this.WritePoint(states.Entries[(int) index], GlobalContext);
@@ -997,9 +997,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         this.Channel.AddDword(value, GlobalContext);
         // Both derived dwords come from the same value through Fq, with different second
         // arguments. They follow the raw value in a fixed order.
-        firstDerived = (long) context.Visuelembase.Fq(value, 158, GlobalContext) & 4294967295L;
+        firstDerived = (long) context.Visuelembase.ColorAdd(value, 158, GlobalContext) & 4294967295L;
         this.Channel.AddDword(firstDerived, GlobalContext);
-        secondDerived = (long) context.Visuelembase.Fq(value, 98, GlobalContext) & 4294967295L;
+        secondDerived = (long) context.Visuelembase.ColorAdd(value, 98, GlobalContext) & 4294967295L;
         this.Channel.AddDword(secondDerived, GlobalContext);
         }
         result = this.Channel.EndCommand(GlobalContext);
@@ -1024,7 +1024,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         byteCount = (int) (charCount * 2) & 65535;
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) (8 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(byteCount) + 2)) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxo, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value16, GlobalContext);
         this.Channel.AddWord(charCount, GlobalContext);
         this.Channel.AddUnicodeString(byteCount, name, GlobalContext);
         this.WritePoint(position, GlobalContext);
@@ -1046,7 +1046,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         long size = 0L;
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) 26) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__byd, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value31, GlobalContext);
         this.Channel.AddDword(look.BorderColor, GlobalContext);
         this.Channel.AddDword(value1.value, GlobalContext);
         this.Channel.AddDword(value2.value, GlobalContext);
@@ -1070,7 +1070,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         /// belong to it until Execute calls EndCommand.
         /// </summary>
         public virtual void BeginSection(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__byq, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value44, GlobalContext);
         }
 
         /// <summary>
@@ -1087,7 +1087,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         index = 0;
         for(; !(index > list.Count - 1); index++) {
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxg, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value08, GlobalContext);
         this.WritePoint(list.Rectangles[(int) index].TopLeft, GlobalContext);
         this.WritePoint(list.Rectangles[(int) index].BottomRight, GlobalContext);
         if(!this.Channel.EndCommand(GlobalContext)) {
@@ -1125,7 +1125,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         size = (long) (size + (long) 12 + (long) 1) & 4294967295L;
         }
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxw, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value24, GlobalContext);
         index = 0;
         for(; !(index > 3); index++) {
         this.WritePoint(states.Entries[(int) index], GlobalContext);
@@ -1170,7 +1170,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         long size = 0L;
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) 4) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__byi, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value36, GlobalContext);
         this.Channel.OverwriteDwordAtRemembered(value, GlobalContext);
         this.Channel.AddDword(value, GlobalContext);
         result = this.Channel.EndCommand(GlobalContext);
@@ -1189,7 +1189,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         long size = 0L;
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) 12) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__byb, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value29, GlobalContext);
         this.Channel.AddDword(id, GlobalContext);
         this.WritePoint(bounds.TopLeft, GlobalContext);
         this.WritePoint(bounds.BottomRight, GlobalContext);
@@ -1235,7 +1235,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         long size = 0L;
         int nameLength = 0;
         short index = 0;
-        nameLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.bzu(name.value, GlobalContext)) & 65535;
+        nameLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.GetCharArrayLength(name.value, GlobalContext)) & 65535;
         // Fixed part: 4 + 4 + 2 for id, flags and the name length word, then the name, then 4 for
         // the marker dword. The count word is not in this base figure.
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) (10 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(nameLength) + 4)) & 4294967295L;
@@ -1254,7 +1254,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         size = (long) (size + (long) 4) & 4294967295L;
         }
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bya, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value28, GlobalContext);
         this.Channel.AddDword(id, GlobalContext);
         this.Channel.AddDword(flags, GlobalContext);
         this.Channel.AddWord(nameLength, GlobalContext);
@@ -1301,7 +1301,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         long size = 0L;
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) 8) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxi, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value10, GlobalContext);
         this.WritePoint(bounds.TopLeft, GlobalContext);
         this.WritePoint(bounds.BottomRight, GlobalContext);
         result = this.Channel.EndCommand(GlobalContext);
@@ -1326,7 +1326,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         long size = 0L;
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) 14) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bye, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value32, GlobalContext);
         this.Channel.AddWord(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_WORD(elementId), GlobalContext);
         this.Channel.AddWord(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_WORD(x), GlobalContext);
         this.Channel.AddWord(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_WORD(y), GlobalContext);
@@ -1356,7 +1356,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         }
         result = true;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxg, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value08, GlobalContext);
         this.WritePoint(rect.TopLeft, GlobalContext);
         this.WritePoint(rect.BottomRight, GlobalContext);
         if(withFlag) {
@@ -1377,7 +1377,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         public virtual bool WriteAddress(long address, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
         bool result = false;
         if(this.Channel.CheckSpace(4L, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__byp, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value43, GlobalContext);
         this.Channel.AddDword(address, GlobalContext);
         result = this.Channel.EndCommand(GlobalContext);
         }
@@ -1398,7 +1398,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         long size = 0L;
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) (2 + list.Flags * 4)) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__byr, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value45, GlobalContext);
         this.Channel.AddWord(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_WORD(list.Flags), GlobalContext);
         index = 0;
         for(; !(index > list.Flags - 1); index++) {
@@ -1432,7 +1432,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         public virtual bool WriteEmpty(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
         bool result = false;
         if(this.Channel.CheckSpace(8L, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__byo, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value42, GlobalContext);
         this.Channel.AddDword(0L, GlobalContext);
         this.Channel.AddDword(0L, GlobalContext);
         result = this.Channel.EndCommand(GlobalContext);
@@ -1458,7 +1458,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         secondLength = (int) System.Math.Max(this.GetStringLength(second.value, GlobalContext), (int) 0) & 65535;
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) (2 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(firstLength) + 2 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(secondLength) + 4)) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxt, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value21, GlobalContext);
         this.Channel.AddWord(firstLength, GlobalContext);
         this.Channel.AddString(firstLength, first.value, GlobalContext);
         this.Channel.AddWord(secondLength, GlobalContext);
@@ -1490,7 +1490,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         long size = 0L;
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) 8) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxd, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value05, GlobalContext);
         this.Channel.AddDword(look.BorderColor, GlobalContext);
         this.Channel.AddDword(colors.Background, GlobalContext);
         result = this.Channel.EndCommand(GlobalContext);
@@ -1536,8 +1536,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         char[] target;
         char[] source;
         PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString strippedPath = null;
-        nameLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.bzu(name.value, GlobalContext)) & 65535;
-        pathLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.bzu(path.value, GlobalContext)) & 65535;
+        nameLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.GetCharArrayLength(name.value, GlobalContext)) & 65535;
+        pathLength = (int) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_WORD(context.Stringutils.GetCharArrayLength(path.value, GlobalContext)) & 65535;
         stripped = false;
         // When both name and path are non-empty and the path begins with Lq.ccm, that first
         // character is removed. The name is then sent empty.
@@ -1568,7 +1568,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         size = (long) (size + (long) 4 + (long) 4) & 4294967295L;
         }
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxs, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value20, GlobalContext);
         this.Channel.AddWord(nameLength, GlobalContext);
         this.Channel.AddString(nameLength, name.value, GlobalContext);
         this.Channel.AddWord(pathLength, GlobalContext);
@@ -1608,7 +1608,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         long size = 0L;
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) (4 + list.Flags * 4)) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxb, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value03, GlobalContext);
         this.Channel.AddWord(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_WORD(elementId), GlobalContext);
         this.Channel.AddWord(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_WORD(list.Flags), GlobalContext);
         index = 0;
@@ -1636,7 +1636,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         byteCount = (int) (charCount * 2) & 65535;
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) (2 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(byteCount))) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__byh, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value35, GlobalContext);
         this.Channel.AddWord(charCount, GlobalContext);
         this.Channel.AddUnicodeString(byteCount, text, GlobalContext);
         result = this.Channel.EndCommand(GlobalContext);
@@ -1657,7 +1657,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         long size = 0L;
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) (22 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(textLength))) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
-        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.__Bf__bxc, GlobalContext);
+        this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value04, GlobalContext);
         index = 0;
         for(; !(index > 3); index++) {
         this.WritePoint(states.Entries[(int) index], GlobalContext);

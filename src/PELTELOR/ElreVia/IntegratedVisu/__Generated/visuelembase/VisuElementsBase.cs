@@ -283,7 +283,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 					if(Slots[(int)idx_1].IsUsed )
 					 {
 					  // A slot is taken as a match when this call returns 0.
-					  if((__GlobalContext_for_cast.Visuelembase.dia(Slots[(int)idx_1].VisuName, name, GlobalContext) == 0 ))
+					  if((__GlobalContext_for_cast.Visuelembase.CompareStrings(Slots[(int)idx_1].VisuName, name, GlobalContext) == 0 ))
 					   {
 					    result = idx_1;
 					    return result;
@@ -467,7 +467,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				short nTempInstance = (short)0;
 				
 				// An empty name, or no element, is rejected before the table is searched.
-				if((__GlobalContext_for_cast.Stringutils.cfi( name.value, GlobalContext) || ((visu) == __GlobalContext_for_cast.Visuelembase.Elements.Null) ))
+				if((__GlobalContext_for_cast.Stringutils.IsEmptyString( name.value, GlobalContext) || ((visu) == __GlobalContext_for_cast.Visuelembase.Elements.Null) ))
 				 {
 				  result = __GlobalContext_for_cast.Visuelembase.ResultCodes.InvalidName ;
 				  return result;
@@ -535,7 +535,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				short idx_1 = (short)0;
 				
 				// An empty name is rejected with InvalidName before the table is searched.
-				if((__GlobalContext_for_cast.Stringutils.cfi( name.value, GlobalContext)))
+				if((__GlobalContext_for_cast.Stringutils.IsEmptyString( name.value, GlobalContext)))
 				 {
 				  result = __GlobalContext_for_cast.Visuelembase.ResultCodes.InvalidName ;
 				  return result;

@@ -108,7 +108,7 @@ public interface IClientDataApplier
 }
 namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 {
-public interface IAlarmElement
+public interface IAlarmElement : PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC
 {
 	short GetAlarmSeverity(short index, IGlobalContext GlobalContext);
 	bool IsAlarmActive(short index, IGlobalContext GlobalContext);

@@ -75,19 +75,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             bool ret = (bool)false;
             if (SceneHandler != __Global.Visuelembase.Elements.Null)
             {
-                if (visuEvent.Kind == __Global.Cmpvisuhandler.HandlerConstants.akj)
+                if (visuEvent.Kind == __Global.Cmpvisuhandler.HandlerConstants.EventMouseMove)
                 {
                     ret = SceneHandler.UnbindValue(this.ComputePosition(visuEvent, clientData, GlobalContext), clientData, GlobalContext);
                 }
                 else
                 {
-                    if (visuEvent.Kind == __Global.Cmpvisuhandler.HandlerConstants.akg)
+                    if (visuEvent.Kind == __Global.Cmpvisuhandler.HandlerConstants.EventMouseDown)
                     {
                         ret = SceneHandler.BindValue((bool)false, (System.Int16)0, this.ComputePosition(visuEvent, clientData, GlobalContext), clientData, GlobalContext);
                     }
                     else
                     {
-                        if (visuEvent.Kind == __Global.Cmpvisuhandler.HandlerConstants.akh)
+                        if (visuEvent.Kind == __Global.Cmpvisuhandler.HandlerConstants.EventMouseUp)
                         {
                             ret = SceneHandler.BindValue((bool)true, (System.Int16)0, this.ComputePosition(visuEvent, clientData, GlobalContext), clientData, GlobalContext);
                         } // if
@@ -156,7 +156,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             VisuPoint ret = new VisuPoint(GlobalContext);
             // Maps the raw event point through the client's element core. clientData and its
             // GlobalData must not be null.
-            ret = clientData.GlobalData.ahg.ResolveVisual(__Global.Visuelembase.Bv(visuEvent, GlobalContext), GlobalContext);
+            ret = clientData.GlobalData.DrawingContext.TransformPoint(__Global.Visuelembase.GetEventPosition(visuEvent, GlobalContext), GlobalContext);
             return ret;
         }
  

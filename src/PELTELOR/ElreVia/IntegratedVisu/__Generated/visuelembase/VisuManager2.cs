@@ -285,7 +285,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     fullName.__MOVE(this.Visualisations[(int) index].GetName(true,GlobalContext));
                     // Returns at the first exact hit even when an earlier slot already became the
                     // candidate, so an exact match takes priority over the short-name match.
-                    if (__Context.Visuelembase.dia((fullName),(name),GlobalContext) == 0)
+                    if (__Context.Visuelembase.CompareStrings((fullName),(name),GlobalContext) == 0)
                     {
                         __result = (short) index;
                         return __result;
@@ -296,7 +296,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     {
                         baseName.__MOVE(__Context.Visuelembase.dmu((name),GlobalContext));
                         shortName.__MOVE(this.Visualisations[(int) index].GetName(false,GlobalContext));
-                        if (__Context.Visuelembase.dia((shortName),(baseName),GlobalContext) == 0)
+                        if (__Context.Visuelembase.CompareStrings((shortName),(baseName),GlobalContext) == 0)
                         {
                             candidate = (short) index;
                         }
@@ -321,7 +321,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     if ((System.Object) this.Visualisations[(int) index] != (System.Object) __Context.Visuelembase.Elements.Null)
                     {
                         shortName.__MOVE(this.Visualisations[(int) index].GetName(false,GlobalContext));
-                        if (__Context.Stringutils.dna((name),(shortName),0,GlobalContext) > 0)
+                        if (__Context.Stringutils.FindSubstring((name),(shortName),0,GlobalContext) > 0)
                         {
                             __result = (short) index;
                             return __result;
@@ -468,7 +468,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         public virtual void NotifyVisuChanged(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             __GlobalContext __Context = (__GlobalContext) GlobalContext;
-            __Context.Visuelembase.Layers.cva.cvh(true,GlobalContext);
+            __Context.Visuelembase.Layers.DefaultTimers.SetDirty(true,GlobalContext);
         }
 
         /// <summary>

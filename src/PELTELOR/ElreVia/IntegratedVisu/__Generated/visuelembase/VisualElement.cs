@@ -94,7 +94,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			__GlobalContext GlobalContextImpl = (__GlobalContext)GlobalContext;
 			bool loRetVal = false;
 			 
-			loRetVal = GlobalContextImpl.Visuelembase.Gv((VisuEvent)visuEvent, this.ClientData, this.Target, GlobalContext);
+			loRetVal = GlobalContextImpl.Visuelembase.HitTestElement((VisuEvent)visuEvent, this.ClientData, this.Target, GlobalContext);
 
 			return loRetVal;
 		}
@@ -115,7 +115,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			loType.Y = this.Bounds.Top;
 			// The end corner is inclusive (Left + Width - 1) only when aho is below ala; otherwise
 			// it is exclusive. For Left 10 and Width 20 that gives X 29 or X 30.
-			if (this.ClientData.GlobalData.aho < GlobalContextImpl.Cmpvisuhandler.HandlerConstants.ala )
+			if (this.ClientData.GlobalData.ClientPaintVersion < GlobalContextImpl.Cmpvisuhandler.HandlerConstants.ala )
 			{
 				loRectMove.X = (short)(this.Bounds.Left + this.Bounds.Width -1);
 				loRectMove.Y = (short)(this.Bounds.Top + this.Bounds.Height - 1);
@@ -128,7 +128,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			
 			// Region is rebuilt from Bounds on every Update, so changes to Bounds show up in hit
 			// tests and redraw areas only after the next Update.
-			GlobalContextImpl.Visuelembase.Cq(loType,loRectMove, this.Region, GlobalContext);
+			GlobalContextImpl.Visuelembase.RectangleToPoints(loType,loRectMove, this.Region, GlobalContext);
 
 			// Static elements skip OnUpdateNeeded unless Ct.zl is false.
 			if (!this.IsStatic || !GlobalContextImpl.Visuelembase.Clients.IsEnabled)
@@ -146,13 +146,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 
 			if (this.IsVisible)
 			{
-				if (GlobalContextImpl.Visuelembase.Cf(flags, this.IsStatic, GlobalContext))
+				if (GlobalContextImpl.Visuelembase.EvaluateEdgeCondition(flags, this.IsStatic, GlobalContext))
 				{
 					// The region is deep-copied before Bt widens it by the line width, so
 					// this.Region itself is left untouched.
 					loRectangle = (ElementStateArrayStruct)this.Region.__getDeepCopy(GlobalContext);
-					GlobalContextImpl.Visuelembase.Bt(loRectangle, this.LineWidth, GlobalContext);
-					if (this.ClientData.GlobalData.ahg.rb(loRectangle, this.ClientData, GlobalContext))
+					GlobalContextImpl.Visuelembase.InflateCorners(loRectangle, this.LineWidth, GlobalContext);
+					if (this.ClientData.GlobalData.DrawingContext.DrawShape(loRectangle, this.ClientData, GlobalContext))
 					{
 						loRetVal = OnPaint(flags, GlobalContext);
 					}
@@ -166,7 +166,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			__GlobalContext GlobalContextImpl = (__GlobalContext)GlobalContext;
 			IVisuStructSimpleRectangle loRetVal = new VisuRectangle(GlobalContext);
 			 
-			loRetVal = GlobalContextImpl.Visuelembase.Cg(this.Region, GlobalContext);
+			loRetVal = GlobalContextImpl.Visuelembase.ComputeQuadBounds(this.Region, GlobalContext);
 
 			return loRetVal;
 		}
@@ -180,16 +180,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 
 			// When rt supplies a border rectangle, the update rectangle is combined with it after
 			// widening by the line width.
-			if (this.ClientData.GlobalData.ahg.rt(loBorderVal, GlobalContext))
+			if (this.ClientData.GlobalData.DrawingContext.ClipToRegion(loBorderVal, GlobalContext))
 			{
 				loHasBorder = true;
 			}
-			loRetValLoc = GlobalContextImpl.Visuelembase.Cg(
-				this.ClientData.GlobalData.ahg.re(this.Region, GlobalContext), GlobalContext);
-			GlobalContextImpl.Visuelembase.Bu(loRetValLoc, this.LineWidth, GlobalContext);
+			loRetValLoc = GlobalContextImpl.Visuelembase.ComputeQuadBounds(
+				this.ClientData.GlobalData.DrawingContext.CloneShape(this.Region, GlobalContext), GlobalContext);
+			GlobalContextImpl.Visuelembase.InflateBox(loRetValLoc, this.LineWidth, GlobalContext);
 			if (loHasBorder)
 			{
-				loRetValLoc = GlobalContextImpl.Visuelembase.Cd(loRetValLoc,loBorderVal, GlobalContext);
+				loRetValLoc = GlobalContextImpl.Visuelembase.IntersectRectangles(loRetValLoc,loBorderVal, GlobalContext);
 			}
 			loRetVal = (VisuRectangle)loRetValLoc.__getDeepCopy(GlobalContext);	
 
@@ -208,7 +208,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			{
 				return loRetVal;
 			}
-			if (!GlobalContextImpl.Visuelembase.ald(clientId, GlobalContextImpl.Visuelembase.Clients.Counter, GlobalContext))
+			if (!GlobalContextImpl.Visuelembase.CheckElemIndexAccess(clientId, GlobalContextImpl.Visuelembase.Clients.Counter, GlobalContext))
 			{
 				return loRetVal;
 			}
@@ -216,13 +216,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			// stored Index, so only those 32 bits decide whether anything changed; an unchanged
 			// value means no redraw area is queued for this client.
 			loStaticState = ComputeChecksum(GlobalContext) & 4294967295;
-			loUpdRectData = this.ClientData.ca.cc[clientId];
+			loUpdRectData = this.ClientData.ElementList.Items[clientId];
 			if (loStaticState == loUpdRectData.Index)
 			{
 				return loRetVal;
 			}
 			loRectNeu = GetUpdateRect(GlobalContext);
-			this.ClientData.GlobalData.bx.tf(loRectNeu, GlobalContext);
+			this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(loRectNeu, GlobalContext);
 			loUpdRectData.Index = loStaticState & 4294967295;
 			// When the slot already holds a previous rectangle, the old area must be invalidated
 			// too, unless it overlaps the new one, so the element's former position is repainted;
@@ -231,10 +231,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			{
 				VisuRectangle loRectOld = loUpdRectData.Handler;
 				VisuRectangle loRectNew = loRectNeu;
-				bool loOverlap = GlobalContextImpl.Visuelembase.Ca(loRectOld,loRectNew, GlobalContext);
+				bool loOverlap = GlobalContextImpl.Visuelembase.RectanglesEqual(loRectOld,loRectNew, GlobalContext);
 				if (!loOverlap)
 				{
-					this.ClientData.GlobalData.bx.tf(loUpdRectData.Handler, GlobalContext);
+					this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(loUpdRectData.Handler, GlobalContext);
 				}
 				loUpdRectData.Handler = (VisuRectangle)loRectNeu.__getDeepCopy(GlobalContext);
 			}
@@ -325,7 +325,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			// is written back after the call.
 			IntWrapper pocKorrVertCntRef = new IntWrapper(this.ElementInfoValue);
 			ElementGeometry pocKorrVertRef = this.Bounds;
-			loRetVal = GlobalContextImpl.Visuelembase.Bl((StructElementInfo)elementInfo,!this.IsVisible,false,false,pocKorrVertCntRef,
+			loRetVal = GlobalContextImpl.Visuelembase.ReadAccessValue((StructElementInfo)elementInfo,!this.IsVisible,false,false,pocKorrVertCntRef,
 				pocKorrVertRef, GlobalContext);
 			this.ElementInfoValue = pocKorrVertCntRef.value;
 
@@ -359,8 +359,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			bool loRetVal = false;
 			ElementStateArrayStruct loRectAdd = new ElementStateArrayStruct(GlobalContext);
 
-			loRectAdd = this.ClientData.GlobalData.ahg.re(this.Region, GlobalContext);
-			loRetVal =GlobalContextImpl.Visuelembase.Cl((VisuPoint)point, loRectAdd, GlobalContext);
+			loRectAdd = this.ClientData.GlobalData.DrawingContext.CloneShape(this.Region, GlobalContext);
+			loRetVal =GlobalContextImpl.Visuelembase.IsPointInShape((VisuPoint)point, loRectAdd, GlobalContext);
 
 			return loRetVal;
 		}

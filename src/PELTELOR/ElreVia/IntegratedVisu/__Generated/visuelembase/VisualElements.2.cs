@@ -138,7 +138,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			__GlobalContext __globalcontext = (__GlobalContext)GlobalContext;
 			if (CheckBounds(evt, GlobalContext))
 			{
-				CurrentState = __globalcontext.Visuelembase.Bv(evt, GlobalContext);
+				CurrentState = __globalcontext.Visuelembase.GetEventPosition(evt, GlobalContext);
 			}
 		}
 		
@@ -159,7 +159,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 					transform = TimeSource.ss(Slots[slot].Element.Binding, GlobalContext);
 					// When the input point is no longer inside the element held by the slot, the
 					// element gets its input event and the slot is released.
-					if (!Slots[slot].Element.Element.ContainsPoint((IVisuStructPoint)__globalcontext.Visuelembase.Bv(evt, GlobalContext), GlobalContext))
+					if (!Slots[slot].Element.Element.ContainsPoint((IVisuStructPoint)__globalcontext.Visuelembase.GetEventPosition(evt, GlobalContext), GlobalContext))
 					{
 						DispatchInput(slot, GlobalContext);
 					}
@@ -189,7 +189,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			__GlobalContext __globalcontext = (__GlobalContext)GlobalContext;
 			// The loop bound is inclusive, so it covers indices 0 through bms and needs bms + 1
 			// entries in ElementFlags; ElementFlags is created with 6 entries in __init.
-			for (short i = 0; i <= __globalcontext.Visuelembase.Elements.bms; i++)
+			for (short i = 0; i <= __globalcontext.Visuelembase.Elements.ShortLimit; i++)
 			{
 				ElementFlags[i] = false;
 			}
@@ -250,11 +250,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			BoolWrapper firstState = new BoolWrapper(false);// LOCAL VARIABLE
 			// chv is called twice with the same event. Only the state from the second call is
 			// kept, since flagged is overwritten before it is used.
-			__globalcontext.Visuelembase.chv(evt, firstIndex, firstState, GlobalContext);
+			__globalcontext.Visuelembase.ParseDurationFlags(evt, firstIndex, firstState, GlobalContext);
 			flagged = firstState.value;
 			IntWrapper secondIndex = new IntWrapper(0);// LOCAL VARIABLE
 			BoolWrapper secondState = new BoolWrapper(false);// LOCAL VARIABLE
-			bool found = __globalcontext.Visuelembase.chv(evt, secondIndex, secondState, GlobalContext);
+			bool found = __globalcontext.Visuelembase.ParseDurationFlags(evt, secondIndex, secondState, GlobalContext);
 			flagged = secondState.value;
 			notFound = !found;
 			// True when the second call reports its flag or does not find the event.
@@ -271,7 +271,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			__GlobalContext __globalcontext = (__GlobalContext)GlobalContext;
 			// The bound is inclusive like in ClearElementFlags; every slot from 0 through bms
 			// whose IsDirty is set gets its input event and is then released.
-			for (short i = 0; i <= __globalcontext.Visuelembase.Elements.bms; i++)
+			for (short i = 0; i <= __globalcontext.Visuelembase.Elements.ShortLimit; i++)
 			{
 				if (Slots[i].IsDirty)
 				{
@@ -829,13 +829,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			// resolution of 10 gives 21, and a resolution of 30 gives 50 instead of 61.
 			neighborCount = System.Math.Min(50, 2 * gridResolution + 1);
 			
-			_theClient.GlobalData.bx.Initialize(neighborCount, new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle[neighborCount], GlobalContext);
+			_theClient.GlobalData.CurrentUpdateRects.Initialize(neighborCount, new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle[neighborCount], GlobalContext);
 			_theClient.GlobalData.by.bpx(0, GlobalContext);
 			
 			// client initialisation
-			_theClient.ca.cc = new BindingSlot[gridResolution];
-			_theClient.ca.cd = gridResolution;
-			_theClient.cb.SetClientData(_theClient, GlobalContext);
+			_theClient.ElementList.Items = new BindingSlot[gridResolution];
+			_theClient.ElementList.Count = gridResolution;
+			_theClient.PaintBuffer.SetClientData(_theClient, GlobalContext);
 			
 			_theClient.InputData.bnh.Initialize(_theClient, GlobalContext);
 			_theClient.InputData.bni.Initialize(_theClient, GlobalContext);
@@ -844,15 +844,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			// its size are then handed to the client.
 			myBufSize = GlobalContext.Visuelembase.Clients.SettingsManager.GetDintValue(GlobalContext.Visuelembase.Display.bpy.GetString(), GlobalContext.Visuelembase.Display.bpz, (IGlobalContext)GlobalContext);
 			buf = new byte[myBufSize];
-			_theClient.cb.cf(buf, myBufSize, GlobalContext);
-			GlobalContext.__theglobalvisualizationinstance__._paintResult = new __PaintResultClass(_theClient.cb,GlobalContext);
+			_theClient.PaintBuffer.cf(buf, myBufSize, GlobalContext);
+			GlobalContext.__theglobalvisualizationinstance__._paintResult = new __PaintResultClass(_theClient.PaintBuffer,GlobalContext);
 			
 			// Every binding slot gets its own handler rectangle, so none of the gridResolution
 			// entries is left null.
 			for (int i = 0; i < gridResolution; i++)
 			{
-				_theClient.ca.cc[i] = new BindingSlot(GlobalContext);
-				_theClient.ca.cc[i].Handler = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
+				_theClient.ElementList.Items[i] = new BindingSlot(GlobalContext);
+				_theClient.ElementList.Items[i].Handler = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 			}
 			
 			// The flag is set only at the end, so a failure partway through leaves it false and

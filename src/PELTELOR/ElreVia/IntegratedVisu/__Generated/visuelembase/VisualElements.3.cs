@@ -222,7 +222,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             __31PagesOutOfReach[9] = (short)-1;
             VisuRectangle __outbuffer = new VisuRectangle(GlobalContext);
             VisuElementState __transientEntry = default(VisuElementState);
-            __transientEntry = clientData.InputData.afe;
+            __transientEntry = clientData.InputData.DialogState;
             __ArrayCopy.__MOVE(__31PagesOutOfReach, __transientEntry.ValuesA, GlobalContext);
             __ArrayCopy.__MOVE(__31PagesOutOfReach, __transientEntry.ValuesB, GlobalContext);
             __transientEntry.afq = default(IVisualisationIEC);
@@ -243,9 +243,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             functionresult = 0;
             VisuElementState __transientEntry = default(VisuElementState);
             VisuElementState __parameter1 = new VisuElementState(GlobalContext);
-            __transientEntry = clientData.InputData.afe;
+            __transientEntry = clientData.InputData.DialogState;
             long __CAST2;
-            functionresult = __GlobalContext.Visuelembase.dss(clientData, __transientEntry, __parameter1, x, y, null, null, GlobalContext);
+            functionresult = __GlobalContext.Visuelembase.HandleElementAction(clientData, __transientEntry, __parameter1, x, y, null, null, GlobalContext);
             __CAST2 = functionresult;
             return __CAST2 & 4294967295;
         }
@@ -262,43 +262,43 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             VisuPoint tempetAtEntry = new VisuPoint(GlobalContext);
             IVisualisationIEC pl = default(IVisualisationIEC);
             long preSschlieSung = default(long);
-            if (!((object)clientData.InputData.afe.afq == __GlobalContext.Visuelembase.Elements.Null ))
+            if (!((object)clientData.InputData.DialogState.afq == __GlobalContext.Visuelembase.Elements.Null ))
             {
                 __transientEntry = (IVisuDialogManager)__GlobalContext.Visuelembase.Clients.ActiveStore.aeg(GlobalContext);
                 __transientEntry.SetClientData((object)clientData, GlobalContext);
                 preSschlieSung = (long)visuEvent.Kind & 4294967295;
                 // Every incoming kind is reduced to one of two: akn becomes akh, and any other
                 // kind becomes akg.
-                if (visuEvent.Kind == __GlobalContext.Cmpvisuhandler.HandlerConstants.akn)
+                if (visuEvent.Kind == __GlobalContext.Cmpvisuhandler.HandlerConstants.EventKeyUp)
                 {
-                    visuEvent.Kind = __GlobalContext.Cmpvisuhandler.HandlerConstants.akh & 4294967295;
+                    visuEvent.Kind = __GlobalContext.Cmpvisuhandler.HandlerConstants.EventMouseUp & 4294967295;
                 }
                 else
                 {
-                    visuEvent.Kind = __GlobalContext.Cmpvisuhandler.HandlerConstants.akg & 4294967295;
+                    visuEvent.Kind = __GlobalContext.Cmpvisuhandler.HandlerConstants.EventMouseDown & 4294967295;
                 }
                 // The remapped kind is only dispatched when it differs from Flags, so the kind
                 // stored in Flags is filtered out here.
                 if (!((long)this.Flags == visuEvent.Kind))
                 {
                     pl = (IVisualisationIEC)__GlobalContext.Visuelembase.Clients.ActiveStore.ael(clientData, GlobalContext);
-                    tempetAtEntry = (VisuPoint)__GlobalContext.Visuelembase.dmr(clientData.InputData.afe.aft, GlobalContext);
+                    tempetAtEntry = (VisuPoint)__GlobalContext.Visuelembase.dmr(clientData.InputData.DialogState.aft, GlobalContext);
                     VisuEvent __entryvar0 = visuEvent;
-                    __GlobalContext.Visuelembase.dst(tempetAtEntry, __entryvar0, GlobalContext);
+                    __GlobalContext.Visuelembase.PackPosition(tempetAtEntry, __entryvar0, GlobalContext);
                     // An akg event is first dispatched as akj and then as akg, and the kind is
                     // reset between the two calls. The order of the two ddk calls must be kept.
-                    if (visuEvent.Kind == __GlobalContext.Cmpvisuhandler.HandlerConstants.akg)
+                    if (visuEvent.Kind == __GlobalContext.Cmpvisuhandler.HandlerConstants.EventMouseDown)
                     {
-                        visuEvent.Kind = __GlobalContext.Cmpvisuhandler.HandlerConstants.akj & 4294967295;
-                        __GlobalContext.Visuelembase.ddk(pl, clientData, visuEvent, __transientEntry, (long)0, GlobalContext);
-                        visuEvent.Kind = __GlobalContext.Cmpvisuhandler.HandlerConstants.akg & 4294967295;
+                        visuEvent.Kind = __GlobalContext.Cmpvisuhandler.HandlerConstants.EventMouseMove & 4294967295;
+                        __GlobalContext.Visuelembase.ProcessInput(pl, clientData, visuEvent, __transientEntry, (long)0, GlobalContext);
+                        visuEvent.Kind = __GlobalContext.Cmpvisuhandler.HandlerConstants.EventMouseDown & 4294967295;
                     }
-                    __GlobalContext.Visuelembase.ddk(pl, clientData, visuEvent, __transientEntry, (long)0, GlobalContext);
+                    __GlobalContext.Visuelembase.ProcessInput(pl, clientData, visuEvent, __transientEntry, (long)0, GlobalContext);
                     // The rectangle afe.aft is passed to bpa only when cqm reports true, and only
                     // after both dispatches have run.
                     if ((bool)clientData.InputData.afc.cqm(GlobalContext))
                     {
-                        clientData.InputData.afc.bpa(clientData.InputData.afe.aft, GlobalContext);
+                        clientData.InputData.afc.bpa(clientData.InputData.DialogState.aft, GlobalContext);
                     }
                 }
                 // The 4294967295 mask keeps the lower 32 bits, so the restored Kind is the
@@ -329,10 +329,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             __43PagesArrayPageOutOfReach[9] = (short)-1;
             VisuElementState __transientEntry = default(VisuElementState);
             VisuElementState __outbuffer = new VisuElementState(GlobalContext);
-            __transientEntry = clientData.InputData.afe;
-            __GlobalContext.Visuelembase.dsu(propertyName, __43PagesArrayPageOutOfReach, GlobalContext);
+            __transientEntry = clientData.InputData.DialogState;
+            __GlobalContext.Visuelembase.ParseElementList(propertyName, __43PagesArrayPageOutOfReach, GlobalContext);
             long __CAST3;
-            functionresult = __GlobalContext.Visuelembase.dss(clientData, __transientEntry, __outbuffer, __GlobalContext.Visuelembase.InputActions.aau, (long)0, __43PagesArrayPageOutOfReach, default(IVisualElementIEC), GlobalContext);
+            functionresult = __GlobalContext.Visuelembase.HandleElementAction(clientData, __transientEntry, __outbuffer, __GlobalContext.Visuelembase.InputActions.aau, (long)0, __43PagesArrayPageOutOfReach, default(IVisualElementIEC), GlobalContext);
             __CAST3 = functionresult;
             return __CAST3 & 4294967295;
         }
@@ -348,9 +348,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             functionresult = 0;
             VisuElementState __transientEntry = default(VisuElementState);
             VisuElementState __outbuffer = new VisuElementState(GlobalContext);
-            __transientEntry = clientData.InputData.afe;
+            __transientEntry = clientData.InputData.DialogState;
             long __CAST4;
-            functionresult = __GlobalContext.Visuelembase.dss(clientData, __transientEntry, __outbuffer, __GlobalContext.Visuelembase.InputActions.aav, (long)0, null, element, GlobalContext);
+            functionresult = __GlobalContext.Visuelembase.HandleElementAction(clientData, __transientEntry, __outbuffer, __GlobalContext.Visuelembase.InputActions.aav, (long)0, null, element, GlobalContext);
             __CAST4 = functionresult;
             return __CAST4 & 4294967295;
         }
@@ -484,7 +484,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             // The new font is applied when duw returns false for the stored and given fonts, or
             // when no font has been recorded yet. The colour and style are kept as unsigned 32-bit
             // values.
-            if (!((bool)__GlobalContext.Visuelembase.duw(this.PositionState, font, GlobalContext)) || !this.PositionChanged)
+            if (!((bool)__GlobalContext.Visuelembase.AreSameSignature(this.PositionState, font, GlobalContext)) || !this.PositionChanged)
             {
                 this.PositionState.Color = (long)font.Color & 4294967295;
                 this.PositionState.Style = (long)font.Style & 4294967295;
@@ -612,9 +612,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         /// </summary>
         public virtual void RedrawAtLayer(long layer, ClientData2 clientData, IGlobalContext GlobalContext) {
             __GlobalContext __GlobalContext = (__GlobalContext)GlobalContext;
-            if (!((object)clientData.GlobalData.bcb == __GlobalContext.Visuelembase.Elements.Null ))
+            if (!((object)clientData.GlobalData.Focus == __GlobalContext.Visuelembase.Elements.Null ))
             {
-                clientData.GlobalData.bcb.RequestRedraw(layer, GlobalContext);
+                clientData.GlobalData.Focus.RequestRedraw(layer, GlobalContext);
             }
         }
         /// <summary>
@@ -623,11 +623,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         /// </summary>
         public virtual void AddRedrawRegion(IVisuRedrawRequest request, ClientData2 clientData, IGlobalContext GlobalContext) {
             bool changed;
-            changed = !((object)clientData.GlobalData.bcb == (object)request);
-            clientData.GlobalData.bcb = request;
+            changed = !((object)clientData.GlobalData.Focus == (object)request);
+            clientData.GlobalData.Focus = request;
             if (changed)
             {
-                clientData.GlobalData.cjp.bkg(GlobalContext);
+                clientData.GlobalData.Timers.bkg(GlobalContext);
             }
         }
         public virtual void AddRedrawRequest(IVisuRedrawRequest request, IGlobalContext GlobalContext) {
@@ -654,9 +654,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             bool functionresult;
             functionresult = false;
             IVisuRedrawHitTester __transientEntry = default(IVisuRedrawHitTester);
-            if (!((object)clientData.GlobalData.bcb == __GlobalContext.Visuelembase.Elements.Null ))
+            if (!((object)clientData.GlobalData.Focus == __GlobalContext.Visuelembase.Elements.Null ))
             {
-                if ((__transientEntry = (object)clientData.GlobalData.bcb as IVisuRedrawHitTester) != null)
+                if ((__transientEntry = (object)clientData.GlobalData.Focus as IVisuRedrawHitTester) != null)
                 {
                     functionresult = __transientEntry.TestRedrawHit(visuEvent, GlobalContext);
                 }
@@ -674,7 +674,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             __GlobalContext __GlobalContext = (__GlobalContext)GlobalContext;
             bool functionresult;
             functionresult = false;
-            functionresult = !((object)clientData.GlobalData.bcb == __GlobalContext.Visuelembase.Elements.Null );
+            functionresult = !((object)clientData.GlobalData.Focus == __GlobalContext.Visuelembase.Elements.Null );
             return (bool)functionresult;
         }
         /// <summary>
@@ -684,11 +684,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         public virtual void RemoveRedrawRegion(ClientData2 clientData, IGlobalContext GlobalContext) {
             __GlobalContext __GlobalContext = (__GlobalContext)GlobalContext;
             bool changed;
-            changed = !((object)clientData.GlobalData.bcb == __GlobalContext.Visuelembase.Elements.Null );
-            clientData.GlobalData.bcb = default(IVisuRedrawRequest);
+            changed = !((object)clientData.GlobalData.Focus == __GlobalContext.Visuelembase.Elements.Null );
+            clientData.GlobalData.Focus = default(IVisuRedrawRequest);
             if (changed)
             {
-                clientData.GlobalData.cjp.bkg(GlobalContext);
+                clientData.GlobalData.Timers.bkg(GlobalContext);
             }
         }
         public virtual void Release(IGlobalContext GlobalContext) {
@@ -840,9 +840,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             functionresult = false;
             this.Source.__MOVE(source);
             this.Pattern.__MOVE(pattern);
-            this.PatternLength = __ConversionFunctions.DINT_TO_INT((long)__GlobalContext.Stringutils.bzu(pattern.value, GlobalContext));
+            this.PatternLength = __ConversionFunctions.DINT_TO_INT((long)__GlobalContext.Stringutils.GetCharArrayLength(pattern.value, GlobalContext));
             this.Position = (short)0;
-            this.Length = __ConversionFunctions.DINT_TO_INT((long)__GlobalContext.Stringutils.bzu(this.Source.value, GlobalContext));
+            this.Length = __ConversionFunctions.DINT_TO_INT((long)__GlobalContext.Stringutils.GetCharArrayLength(this.Source.value, GlobalContext));
             return (bool)functionresult;
         }
         /// <summary>

@@ -220,7 +220,7 @@ expro3654q[3] = value;
 				// Registration happens once: after the array exists it is never rebuilt, so later
 				// changes to VarName, StartIndex or EndIndex do not re-register variables.
 				if (((bool)((object)(OnlineVariables)==q36230q.Visuelembase.Elements.Null))) {
-					if (((bool)(!((bool)(q36230q.Stringutils.cfi(__IecString.__toCharArray(VarName), GlobalContext)))))) {
+					if (((bool)(!((bool)(q36230q.Stringutils.IsEmptyString(__IecString.__toCharArray(VarName), GlobalContext)))))) {
 						// The array holds one slot per index from StartIndex to EndIndex
 						// inclusive, e.g. StartIndex 2 and EndIndex 5 give four slots; slot i maps
 						// to index StartIndex+i. If EndIndex is below StartIndex by more than one,

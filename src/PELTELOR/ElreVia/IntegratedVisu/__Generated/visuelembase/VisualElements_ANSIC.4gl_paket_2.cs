@@ -105,7 +105,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 					if (((this.handleState.dragging == true) && (this.handleState.pressed == true)))
 					{
 						{
-							if ((GlobalConfiguration.Visuelembase.Cl(this.handleState.position, bounds, GlobalContext) == true))
+							if ((GlobalConfiguration.Visuelembase.IsPointInShape(this.handleState.position, bounds, GlobalContext) == true))
 							{
 								// StartIndex 0 selects the X coordinate and any other value
 								// selects Y; IsHorizontal tests for StartIndex 1.
@@ -159,7 +159,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 		{
 			__GlobalContext GlobalConfiguration = (__GlobalContext)GlobalContext;
 			
-			if ((visuEvent.Kind == GlobalConfiguration.Cmpvisuhandler.HandlerConstants.akg))
+			if ((visuEvent.Kind == GlobalConfiguration.Cmpvisuhandler.HandlerConstants.EventMouseDown))
 			{
 				if ((forwardEvent == true))
 				{
@@ -177,7 +177,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				// Movement flags from the previous gesture are cleared before the hit test, so the
 				// new press starts with movedForward, movedBackward and the drop flags all false.
 				this.ClearDragFlags( GlobalContext);
-				this.handleState.active = ((System.Boolean)(GlobalConfiguration.Visuelembase.Cl(this.handleState.position, thumbArea, GlobalContext)));
+				this.handleState.active = ((System.Boolean)(GlobalConfiguration.Visuelembase.IsPointInShape(this.handleState.position, thumbArea, GlobalContext)));
 				if ((this.handleState.active == true))
 				{
 					if ((this.IsHorizontal( GlobalContext) == true))
@@ -201,19 +201,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 					// are not cleared here.
 					if ((this.IsHorizontal( GlobalContext) == true))
 					{
-						this.handleState.hitPrimary = ((System.Boolean)(GlobalConfiguration.Visuelembase.Cl(this.handleState.position, this.topArea, GlobalContext)));
+						this.handleState.hitPrimary = ((System.Boolean)(GlobalConfiguration.Visuelembase.IsPointInShape(this.handleState.position, this.topArea, GlobalContext)));
 						if ((this.handleState.hitPrimary == false))
 						{
-							this.handleState.hitSecondary = ((System.Boolean)(GlobalConfiguration.Visuelembase.Cl(this.handleState.position, this.bottomArea, GlobalContext)));
+							this.handleState.hitSecondary = ((System.Boolean)(GlobalConfiguration.Visuelembase.IsPointInShape(this.handleState.position, this.bottomArea, GlobalContext)));
 						}
 						
 					}
 					else
 					{
-						this.handleState.hitSecond = ((System.Boolean)(GlobalConfiguration.Visuelembase.Cl(this.handleState.position, this.leftArea, GlobalContext)));
+						this.handleState.hitSecond = ((System.Boolean)(GlobalConfiguration.Visuelembase.IsPointInShape(this.handleState.position, this.leftArea, GlobalContext)));
 						if ((this.handleState.hitSecond == false))
 						{
-							this.handleState.hitFirst = ((System.Boolean)(GlobalConfiguration.Visuelembase.Cl(this.handleState.position, this.rightArea, GlobalContext)));
+							this.handleState.hitFirst = ((System.Boolean)(GlobalConfiguration.Visuelembase.IsPointInShape(this.handleState.position, this.rightArea, GlobalContext)));
 						}
 						
 					}
@@ -241,7 +241,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				}
 				
 			}
-			else if ((visuEvent.Kind == GlobalConfiguration.Cmpvisuhandler.HandlerConstants.akh))
+			else if ((visuEvent.Kind == GlobalConfiguration.Cmpvisuhandler.HandlerConstants.EventMouseUp))
 			{
 				if ((forwardEvent == true))
 				{
@@ -281,7 +281,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				}
 				
 			}
-			else if ((visuEvent.Kind == GlobalConfiguration.Cmpvisuhandler.HandlerConstants.akj))
+			else if ((visuEvent.Kind == GlobalConfiguration.Cmpvisuhandler.HandlerConstants.EventMouseMove))
 			{
 				// Drag starts only if the press landed on the thumb; otherwise this event changes
 				// nothing but lastInput.
@@ -482,7 +482,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			
 			this.ClearDragFlags( GlobalContext);
 			if (((this.dragDelta != 0.0f) &&
-				 (GlobalConfiguration.Visuelembase.Cl(this.handleState.position, this.dragTemplate, GlobalContext) == true) &&
+				 (GlobalConfiguration.Visuelembase.IsPointInShape(this.handleState.position, this.dragTemplate, GlobalContext) == true) &&
 				 (this.readOnly == false)))
 			{
 				{

@@ -407,7 +407,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 							}
 							
 						}
-						else if ((GlobalConfiguration.Visuelembase.dia(this.entries[((System.Int32)i)].key, key, GlobalContext) == 0))
+						else if ((GlobalConfiguration.Visuelembase.CompareStrings(this.entries[((System.Int32)i)].key, key, GlobalContext) == 0))
 						{
 							{
 								__function_result = ((System.Int32)(i));

@@ -178,7 +178,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 {
                     // Pop only copies the top rectangle, so the stack keeps it for later requests.
                     this.ElementStack.Pop(clipArea, GlobalContext);
-                    region = global.Visuelembase.Cd(region, clipArea, GlobalContext);
+                    region = global.Visuelembase.IntersectRectangles(region, clipArea, GlobalContext);
                 }
                 // The index is used up even if the region turns out empty and nothing is written.
                 InvalidateRegion = this.NextIndex(GlobalContext);
@@ -228,7 +228,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     }
                     BoolWrapper visibleWrapper = new BoolWrapper(false);
                     BoolWrapper activeWrapper = new BoolWrapper(false);
-                    global.Visuelembase.cmm(element, visibleWrapper, activeWrapper, GlobalContext);
+                    global.Visuelembase.GetElementStates(element, visibleWrapper, activeWrapper, GlobalContext);
                     visible = visibleWrapper.value;
                     active = activeWrapper.value;
                     // Only elements that are both visible and active get marked or have their
@@ -316,7 +316,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             short count = 0;
             // The handler is attached before the null check, so Detach below always has one to
             // run.
-            this.AttachHandler(clientData.cb, clientData.GlobalData.ahg, GlobalContext);
+            this.AttachHandler(clientData.PaintBuffer, clientData.GlobalData.DrawingContext, GlobalContext);
             if (!((object)visualisation == global.Visuelembase.Elements.Null))
             {
                 if (!((object)global.Visuelembase.Clients.Session == global.Visuelembase.Elements.Null))

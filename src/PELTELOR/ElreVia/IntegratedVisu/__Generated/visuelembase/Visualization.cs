@@ -632,7 +632,7 @@ public class OnlineVariableBinding : OnlineValueBase, IGenericSetterProvider
 			valueText.__MOVE(Variable.GetValueAsString(GlobalContext));
 			// The value counts as true only when the variable's text compares equal to "true" (dia
 			// returns 0). Any other text gives false.
-			if ((GCx.Visuelembase.dia(valueText, trueText, GlobalContext) == 0))
+			if ((GCx.Visuelembase.CompareStrings(valueText, trueText, GlobalContext) == 0))
 			{
 				__ret = true;
 			}
@@ -732,7 +732,7 @@ public class GradientPalette
 		alphaWrapper.value=alpha;
 		// caa returns its results through the wrappers. The values are read back into the locals
 		// straight after the call, because a short passed by value would not see them.
-		GCx.Visuelembase.caa(Level, hueWrapper, saturationWrapper, lightnessWrapper, alphaWrapper, GlobalContext);
+		GCx.Visuelembase.ColorRgbaToHls(Level, hueWrapper, saturationWrapper, lightnessWrapper, alphaWrapper, GlobalContext);
 		hue=hueWrapper.value;
 		saturation=saturationWrapper.value;
 		lightness=lightnessWrapper.value;
@@ -750,13 +750,13 @@ public class GradientPalette
 			// Colors is filled from the back, at indices Count-1 down to 0. Index 0 therefore
 			// holds the lightest shade. The result is masked to 32 bits so only the ARGB word is
 			// stored.
-			Colors[this.Count-step] = GCx.Visuelembase.cat(hue, saturation, shade, alpha, GlobalContext) & 4294967295L;
+			Colors[this.Count-step] = GCx.Visuelembase.ColorHlsToRgba(hue, saturation, shade, alpha, GlobalContext) & 4294967295L;
 			// Worked example with lightness 100 and Count 4: step 1 gives 100/3 + 0 = 33 and step
 			// 4 gives 33 + 2*3*100/12 = 83. This darker series starts at a third of the base
 			// lightness and climbs towards it.
 			shade = (short)(__ConversionFunctions.INT_TO_BYTE((short)((int)lightness/(int)3 + (int)2*((int)step - (int)1)*(int)lightness/((int)3*(int)this.Count))) & 255);
 			// Steps is filled from the front, at indices 0 to Count-1, unlike Colors.
-			Steps[step-1] = GCx.Visuelembase.cat(hue, saturation, shade, alpha, GlobalContext) & 4294967295L;
+			Steps[step-1] = GCx.Visuelembase.ColorHlsToRgba(hue, saturation, shade, alpha, GlobalContext) & 4294967295L;
 		};
 	}
 

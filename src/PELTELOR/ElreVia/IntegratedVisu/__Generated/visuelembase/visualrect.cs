@@ -130,26 +130,26 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 // one axis.
                 tempPoint.X = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT(((float)(((float)(startPoint.X) * ((float)(DirectionX))))));
                 tempPoint.Y = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT(((float)(((float)(startPoint.X) * ((float)(DirectionY))))));
-                points.Entries[0] = __Context.Visuelembase.dxa(points.Entries[0], tempPoint, GlobalContext);
-                points.Entries[3] = __Context.Visuelembase.dxa(points.Entries[3], tempPoint, GlobalContext);
+                points.Entries[0] = __Context.Visuelembase.AddPoints(points.Entries[0], tempPoint, GlobalContext);
+                points.Entries[3] = __Context.Visuelembase.AddPoints(points.Entries[3], tempPoint, GlobalContext);
             }
             if ((startPoint.Y != ((short)(0)))) {
                 tempPoint.X = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT(((float)(((float)(startPoint.Y) * ((float)(NormalX))))));
                 tempPoint.Y = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT(((float)(((float)(startPoint.Y) * ((float)(NormalY))))));
-                points.Entries[0] = __Context.Visuelembase.dxa(points.Entries[0], tempPoint, GlobalContext);
-                points.Entries[1] = __Context.Visuelembase.dxa(points.Entries[1], tempPoint, GlobalContext);
+                points.Entries[0] = __Context.Visuelembase.AddPoints(points.Entries[0], tempPoint, GlobalContext);
+                points.Entries[1] = __Context.Visuelembase.AddPoints(points.Entries[1], tempPoint, GlobalContext);
             }
             if ((endPoint.X != ((short)(0)))) {
                 tempPoint.X = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT(((float)(((float)(endPoint.X) * ((float)(DirectionX))))));
                 tempPoint.Y = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT(((float)(((float)(endPoint.X) * ((float)(DirectionY))))));
-                points.Entries[1] = __Context.Visuelembase.dxa(points.Entries[1], tempPoint, GlobalContext);
-                points.Entries[2] = __Context.Visuelembase.dxa(points.Entries[2], tempPoint, GlobalContext);
+                points.Entries[1] = __Context.Visuelembase.AddPoints(points.Entries[1], tempPoint, GlobalContext);
+                points.Entries[2] = __Context.Visuelembase.AddPoints(points.Entries[2], tempPoint, GlobalContext);
             }
             if ((endPoint.Y != ((short)(0)))) {
                 tempPoint.X = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT(((float)(((float)(endPoint.Y) * ((float)(NormalX))))));
                 tempPoint.Y = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT(((float)(((float)(endPoint.Y) * ((float)(NormalY))))));
-                points.Entries[2] = __Context.Visuelembase.dxa(points.Entries[2], tempPoint, GlobalContext);
-                points.Entries[3] = __Context.Visuelembase.dxa(points.Entries[3], tempPoint, GlobalContext);
+                points.Entries[2] = __Context.Visuelembase.AddPoints(points.Entries[2], tempPoint, GlobalContext);
+                points.Entries[3] = __Context.Visuelembase.AddPoints(points.Entries[3], tempPoint, GlobalContext);
             }
             return __ret;
         }

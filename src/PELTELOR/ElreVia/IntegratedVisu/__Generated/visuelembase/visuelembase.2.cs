@@ -359,7 +359,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             __GlobalContext __Context = ((__GlobalContext)(GlobalContext));
             Buffer.np = np;
             Text = __Context.Visuelembase.Clients.ScratchChars;
-            Extra = __Context.Visuelembase.Elements.ye;
+            Extra = __Context.Visuelembase.Elements.StateOff;
         }
         
         /// <summary>
@@ -459,7 +459,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 // Only indices 0 to count-1 are touched; count must not exceed points.Length, and
                 // count 0 or less leaves the array alone.
                 for (index = 0; index <= count - 1; index++) {
-                    points[index] = __Context.Visuelembase.Cp(points[index], origin, Transform.Width, GlobalContext);
+                    points[index] = __Context.Visuelembase.InterpolatePoint(points[index], origin, Transform.Width, GlobalContext);
                 }
             }
             // Copied so that the rotation centre can be moved without altering the caller's
@@ -468,11 +468,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             if ((Transform.Index != 0)) {
                 // The centre is derived from the point array, so rotation uses the current,
                 // already scaled points.
-                offset = __Context.Visuelembase.dmr(__Context.Visuelembase.Ci(points, count, GlobalContext), GlobalContext);
-                center = __Context.Visuelembase.Co(offset, center, Transform.Index, GlobalContext);
-                center = __Context.Visuelembase.dwz(center, offset, GlobalContext);
+                offset = __Context.Visuelembase.dmr(__Context.Visuelembase.GetBoundingRectangle(points, count, GlobalContext), GlobalContext);
+                center = __Context.Visuelembase.RotatePoint(offset, center, Transform.Index, GlobalContext);
+                center = __Context.Visuelembase.SubtractPoints(center, offset, GlobalContext);
                 for (index = 0; index <= count - 1; index++) {
-                    points[index] = __Context.Visuelembase.dxa(center, points[index], GlobalContext);
+                    points[index] = __Context.Visuelembase.AddPoints(center, points[index], GlobalContext);
                 }
             }
             if (((Transform.Handle.X != 0) 
@@ -482,9 +482,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     // Depth is applied about the same centre used for rotation, before Handle
                     // shifts the point.
                     if ((Transform.Depth != 0)) {
-                        points[index] = __Context.Visuelembase.Co(points[index], center, Transform.Depth, GlobalContext);
+                        points[index] = __Context.Visuelembase.RotatePoint(points[index], center, Transform.Depth, GlobalContext);
                     }
-                    points[index] = __Context.Visuelembase.dxa(Transform.Handle, points[index], GlobalContext);
+                    points[index] = __Context.Visuelembase.AddPoints(Transform.Handle, points[index], GlobalContext);
                 }
             }
             return __ret;
@@ -500,7 +500,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             point = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(point.__getDeepCopy(GlobalContext)));
             PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint __ret = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
             if ((Transform.Depth != 0)) {
-                __ret = __Context.Visuelembase.Co(point, center, Transform.Depth, GlobalContext);
+                __ret = __Context.Visuelembase.RotatePoint(point, center, Transform.Depth, GlobalContext);
             }
             return __ret;
         }
@@ -560,7 +560,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             // A missing point array checksums to the fixed value 12345 so an element without
             // points still has a stable checksum.
             if (!object.ReferenceEquals( Points, __Context.Visuelembase.Elements.Null)) {
-                __ret = ((__Context.Visuelembase.eqy(Points, PointCount, GlobalContext)) & 4294967295);
+                __ret = ((__Context.Visuelembase.ComputePolygonArea(Points, PointCount, GlobalContext)) & 4294967295);
             }
             else {
                 __ret = 12345;

@@ -962,14 +962,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			ReadPosition = 0;
 			// The result of Gg is worked out once and kept for later buffers. A byte order of 0
 			// means this default is used, and 1 always means BigEndian.
-			if ((!((__GlobalContext)GlobalContext).Visuelembase.__Lp__cbx))
+			if ((!((__GlobalContext)GlobalContext).Visuelembase.LoopFlag1))
 			{
-				((__GlobalContext)GlobalContext).Visuelembase.__Lp__cby = _globalContext.Visuelembase.Gg(GlobalContext);
-				((__GlobalContext)GlobalContext).Visuelembase.__Lp__cbx = true;
+				((__GlobalContext)GlobalContext).Visuelembase.LoopFlag2 = _globalContext.Visuelembase.IsAvailable(GlobalContext);
+				((__GlobalContext)GlobalContext).Visuelembase.LoopFlag1 = true;
 			}
 
 			BigEndian = (byteOrder == (1)) ||
-			       (byteOrder == (0) && ((__GlobalContext)GlobalContext).Visuelembase.__Lp__cby);
+			       (byteOrder == (0) && ((__GlobalContext)GlobalContext).Visuelembase.LoopFlag2);
 		}
 
 		public virtual bool SeekTo(int position, IGlobalContext GlobalContext)

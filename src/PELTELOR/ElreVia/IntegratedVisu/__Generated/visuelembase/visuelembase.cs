@@ -145,12 +145,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             tmpVar3 = new BoolWrapper(false);
             // chv fills value2 and returns a flag from the event; both are read even when the
             // event kind makes them unused.
-            tmpVarResult = system.Visuelembase.chv(tmpVar, tmpVar2, tmpVar3, GlobalContext);
+            tmpVarResult = system.Visuelembase.ParseDurationFlags(tmpVar, tmpVar2, tmpVar3, GlobalContext);
             value2 = tmpVar2.value;
             rslt2 = tmpVarResult;
             // An event of kind akg with trigger set stores a new command; any other kind only
             // checks for a match with the stored command.
-            if (visuEvent.Kind == system.Cmpvisuhandler.HandlerConstants.akg)
+            if (visuEvent.Kind == system.Cmpvisuhandler.HandlerConstants.EventMouseDown)
             {
                 if (trigger)
                 {
@@ -199,7 +199,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             {
                 // Pending is cleared on an akh event, or when there is no trigger and WasSet is
                 // set.
-                if ((!trigger && this.WasSet) || (visuEvent.Kind == system.Cmpvisuhandler.HandlerConstants.akh))
+                if ((!trigger && this.WasSet) || (visuEvent.Kind == system.Cmpvisuhandler.HandlerConstants.EventMouseUp))
                 {
                     this.Pending = false;
                 }

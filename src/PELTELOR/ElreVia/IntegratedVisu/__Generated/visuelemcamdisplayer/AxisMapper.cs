@@ -303,10 +303,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer
             rectangle = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)rectangle.__getDeepCopy(GlobalContext);
             // The rectangle corners give the screen extent: top-left supplies the minimum indices
             // and bottom-right the maximum.
-            IndexMinX=rectangle.TopLeft.vf;
-            IndexMaxX=rectangle.BottomRight.vf;
-            IndexMinY=rectangle.TopLeft.vg;
-            IndexMaxY=rectangle.BottomRight.vg;
+            IndexMinX=rectangle.TopLeft.X;
+            IndexMaxX=rectangle.BottomRight.X;
+            IndexMinY=rectangle.TopLeft.Y;
+            IndexMaxY=rectangle.BottomRight.Y;
         }
         
         ///<summary>

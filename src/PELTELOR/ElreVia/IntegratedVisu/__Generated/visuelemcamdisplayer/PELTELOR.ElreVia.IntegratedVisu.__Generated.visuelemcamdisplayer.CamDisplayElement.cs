@@ -491,13 +491,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             bool changed;
             changed = false;
             if ((this.IsStatic == false)) {
-                if ((__globalContext.Visuelembase.ald(clientIndex, __globalContext.Visuelembase.Clients.Counter, GlobalContext) == false)) {
+                if ((__globalContext.Visuelembase.CheckElemIndexAccess(clientIndex, __globalContext.Visuelembase.Clients.Counter, GlobalContext) == false)) {
                     return result;
                 }
                 // The checksum is kept at 32 bits and stored per client. A change, a Label binding
                 // flag, or any drag state forces a redraw of the element rect.
                 checksum = (this.ComputeChecksum(GlobalContext) & 4294967295L);
-                slot = this.ClientData.ca.cc[clientIndex];
+                slot = this.ClientData.ElementList.Items[clientIndex];
                 if ((checksum != slot.Index)) {
                     changed = true;
                     slot.Index = (checksum & 4294967295L);
@@ -511,8 +511,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                 changed = ((changed || this.WasDragging) || this.IsDragging);
                 if (changed) {
                     updateRect = this.GetCurrentRect(clientIndex, GlobalContext);
-                    __globalContext.Visuelembase.Bu(updateRect, 0, GlobalContext);
-                    this.ClientData.GlobalData.bx.tf(updateRect, GlobalContext);
+                    __globalContext.Visuelembase.InflateBox(updateRect, 0, GlobalContext);
+                    this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(updateRect, GlobalContext);
                 }
                 // Copying the drag flag after the check makes the frame in which dragging ends
                 // still redraw, so the last marker state is cleared.
@@ -580,10 +580,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             // All drawing is skipped while the animation's visible flag is set; this matches the
             // inversion in OnUpdateNeeded.
             if ((this.AnimationState.IsVisible == false)) {
-                proxy = this.ClientData.cb;
-                painter = this.ClientData.GlobalData.ahg;
+                proxy = this.ClientData.PaintBuffer;
+                painter = this.ClientData.GlobalData.DrawingContext;
                 this.FillBoundsRect(this.Bounds, tmp_backColor, GlobalContext);
-                surroundingRect = __globalContext.Visuelembase.Cg(this.ClientData.GlobalData.ahg.CloneShape(tmp_backColor, GlobalContext), GlobalContext);
+                surroundingRect = __globalContext.Visuelembase.ComputeQuadBounds(this.ClientData.GlobalData.DrawingContext.CloneShape(tmp_backColor, GlobalContext), GlobalContext);
                 frame = ((ElementStateArrayStruct)(this.Region.__getDeepCopy(GlobalContext)));
                 tmp_penProps.Foreground = (this.LineColor & 4294967295);
                 tmp_penProps.Background = (this.GridColor & 4294967295);
@@ -595,8 +595,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                 }
                 tmp_lpStyle.Style = this.ZoomState.Version;
                 tmp_lpStyle.FillColor = (this.ZoomState.Level & 4294967295);
-                __globalContext.Visuelembase.Bt(frame, tmp_lpStyle.Style, GlobalContext);
-                __globalContext.Visuelembase.Bi(frame, 1, 1, 1, 1, GlobalContext);
+                __globalContext.Visuelembase.InflateCorners(frame, tmp_lpStyle.Style, GlobalContext);
+                __globalContext.Visuelembase.InsetPoints(frame, 1, 1, 1, 1, GlobalContext);
                 painter.DrawImage(frame, 0, tmp_lpStyle, tmp_penProps, this.ClientData, proxy, GlobalContext);
                 // Curves are drawn only when a profile with points is bound.
                 if ((__globalContext.Visuelembase.Clients.IsEnabled && (this.Profile != __globalContext.Visuelembase.Elements.Null))) {
@@ -707,8 +707,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             index = 0;
             short markerSize;
             markerSize = 0;
-            proxy = this.ClientData.cb;
-            painter = this.ClientData.GlobalData.ahg;
+            proxy = this.ClientData.PaintBuffer;
+            painter = this.ClientData.GlobalData.DrawingContext;
             tmp_lpStyle.Style = 2;
             tmp_penProps.Foreground = (this.GridColor & 4294967295);
             tmp_penProps2.Foreground = 4294901760L;
@@ -825,7 +825,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                     }
                 }
                 else {
-                    if ((__globalContext.Visuelembase.Bp(state, targetState, level, elementId, depth, GlobalContext) == false)) {
+                    if ((__globalContext.Visuelembase.AreCoordinatesEqual(state, targetState, level, elementId, depth, GlobalContext) == false)) {
                         if (this.IsBuildReady(GlobalContext)) {
                             matches = true;
                         }
@@ -834,7 +834,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             }
             if ((this.IsBuildReady(GlobalContext) && matches)) {
                 targetState.afq = this;
-                result = (__globalContext.Visuelembase.Bq(this.ClientData, targetState, ((VisuRectangle)(this.GetSurroundingRect(GlobalContext))), level, elementId, depth, GlobalContext) & 4294967295);
+                result = (__globalContext.Visuelembase.CalculateElementBounds(this.ClientData, targetState, ((VisuRectangle)(this.GetSurroundingRect(GlobalContext))), level, elementId, depth, GlobalContext) & 4294967295);
             }
             return result;
         }
@@ -994,8 +994,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             firstCurve.Flags = __globalContext.Visuelemcamdisplayer.CamDisplayPoint.Scale;
             secondCurve.Flags = __globalContext.Visuelemcamdisplayer.CamDisplayPoint.Scale;
             thirdCurve.Flags = __globalContext.Visuelemcamdisplayer.CamDisplayPoint.Scale;
-            proxy = this.ClientData.cb;
-            painter = this.ClientData.GlobalData.ahg;
+            proxy = this.ClientData.PaintBuffer;
+            painter = this.ClientData.GlobalData.DrawingContext;
             tmp_lpStyle.Style = this.Readings.Thickness;
             tmp_penProps.Foreground = (this.Readings.Green & 4294967295);
             tmp_penProps.Background = (this.Readings.Green & 4294967295);
@@ -1049,15 +1049,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             proxy = null;
             ElementStateArrayStruct tmp_backColor;
             tmp_backColor = new ElementStateArrayStruct(GlobalContext);
-            proxy = this.ClientData.cb;
+            proxy = this.ClientData.PaintBuffer;
             labelRect = ((VisuRectangle)(area.__getDeepCopy(GlobalContext)));
             labelRect.BottomRight.Y = ((short)((labelRect.TopLeft.Y + this.MarkerHeight)));
             __globalContext.Visuelemcamdisplayer.SwapVisuPoints(tmp_backColor, labelRect, GlobalContext);
-            this.ClientData.GlobalData.ahg.DrawGlyphs(tmp_backColor, this.TextFont, labelText.value, false, 4, true, this.ClientData, proxy, GlobalContext);
+            this.ClientData.GlobalData.DrawingContext.DrawGlyphs(tmp_backColor, this.TextFont, labelText.value, false, 4, true, this.ClientData, proxy, GlobalContext);
             labelRect = ((VisuRectangle)(area.__getDeepCopy(GlobalContext)));
             labelRect.TopLeft.Y = ((short)((labelRect.BottomRight.Y - this.MarkerHeight)));
             __globalContext.Visuelemcamdisplayer.SwapVisuPoints(tmp_backColor, labelRect, GlobalContext);
-            this.ClientData.GlobalData.ahg.DrawGlyphs(tmp_backColor, this.TextFont, labelText.value, false, 4, true, this.ClientData, proxy, GlobalContext);
+            this.ClientData.GlobalData.DrawingContext.DrawGlyphs(tmp_backColor, this.TextFont, labelText.value, false, 4, true, this.ClientData, proxy, GlobalContext);
             // Only ranges that straddle zero, where the product is negative, get a middle zero
             // label.
             if (((minValue * maxValue) < 0)) {
@@ -1074,7 +1074,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                             && ((area.BottomRight.Y - (this.MarkerHeight / 2)) > labelRect.BottomRight.Y))) {
                     labelText.__MOVE(__GlobalContext.ZeroPointZeroText);
                     __globalContext.Visuelemcamdisplayer.SwapVisuPoints(tmp_backColor, labelRect, GlobalContext);
-                    this.ClientData.GlobalData.ahg.DrawGlyphs(tmp_backColor, this.TextFont, labelText.value, false, 4, true, this.ClientData, proxy, GlobalContext);
+                    this.ClientData.GlobalData.DrawingContext.DrawGlyphs(tmp_backColor, this.TextFont, labelText.value, false, 4, true, this.ClientData, proxy, GlobalContext);
                 }
             }
         }
@@ -1087,7 +1087,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             // The error text is shown only for a non-zero code whose top bit is clear.
             if (((this.ErrorCode != 0) 
                         && ((this.ErrorCode & 2147483648L) == 0))) {
-                __globalContext.Visuelembase.ale(this.ClientData, this.Region, this.ErrorText, GlobalContext);
+                __globalContext.Visuelembase.SetElementText(this.ClientData, this.Region, this.ErrorText, GlobalContext);
             }
             return result;
         }
@@ -1106,12 +1106,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             clipRect = new VisuRectangle(GlobalContext);
             bool clipped;
             clipped = false;
-            if ((this.ClientData.GlobalData.ahg.ClipToRegion(clipRect, GlobalContext) == true)) {
+            if ((this.ClientData.GlobalData.DrawingContext.ClipToRegion(clipRect, GlobalContext) == true)) {
                 clipped = true;
             }
-            currentRect = __globalContext.Visuelembase.Cg(this.ClientData.GlobalData.ahg.CloneShape(this.Region, GlobalContext), GlobalContext);
+            currentRect = __globalContext.Visuelembase.ComputeQuadBounds(this.ClientData.GlobalData.DrawingContext.CloneShape(this.Region, GlobalContext), GlobalContext);
             if (clipped) {
-                currentRect = __globalContext.Visuelembase.Cd(currentRect, clipRect, GlobalContext);
+                currentRect = __globalContext.Visuelembase.IntersectRectangles(currentRect, clipRect, GlobalContext);
             }
             result = ((VisuRectangle)(currentRect.__getDeepCopy(GlobalContext)));
             return result;
@@ -1199,8 +1199,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             segmentStart = null;
             DataPoint segmentEnd;
             segmentEnd = null;
-            proxy = this.ClientData.cb;
-            painter = this.ClientData.GlobalData.ahg;
+            proxy = this.ClientData.PaintBuffer;
+            painter = this.ClientData.GlobalData.DrawingContext;
             tmp_lpStyle.Style = 1;
             tmp_penProps.Foreground = (this.Readings.Gray & 4294967295);
             tmp_penProps.Background = (this.Readings.Gray & 4294967295);
@@ -1363,7 +1363,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                         - 1)));
             bottomRight.Y = ((short)(((geometry.Top + geometry.Height) 
                         - 1)));
-            __globalContext.Visuelembase.Cq(topLeft, bottomRight, shape, GlobalContext);
+            __globalContext.Visuelembase.RectangleToPoints(topLeft, bottomRight, shape, GlobalContext);
             return result;
         }
         
@@ -1406,8 +1406,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             tmp_penProps2 = new ColorsStruct(GlobalContext);
             double tick;
             tick = 0;
-            proxy = this.ClientData.cb;
-            painter = this.ClientData.GlobalData.ahg;
+            proxy = this.ClientData.PaintBuffer;
+            painter = this.ClientData.GlobalData.DrawingContext;
             tmp_penProps2.Foreground = (__globalContext.Visuelemcamdisplayer.ComputeLeftOffset(this.GridColor, 10, GlobalContext) & 4294967295);
             tmp_lpStyle.Style = 1;
             tmp_wideLandR.Flags = 2;
@@ -1631,7 +1631,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             lastLabelStart = 0;
             double tickValue;
             tickValue = 0;
-            proxy = this.ClientData.cb;
+            proxy = this.ClientData.PaintBuffer;
             tickValue = (this.CursorFirst.GetMinX(GlobalContext) / this.CursorFirst.GetStepX(GlobalContext));
             // End labels are drawn only when the limit falls on a step multiple, within 1e-8.
             // Otherwise the free space runs to the area edge.
@@ -1643,7 +1643,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                 labelText.__MOVE(__ConversionFunctions.LREAL_TO_STRING((__ConversionFunctions.LREAL_TO_INT(tickValue) 
                                 * this.CursorFirst.GetStepX(GlobalContext))));
                 __globalContext.Visuelemcamdisplayer.SwapVisuPoints(tmp_backColor, labelRect, GlobalContext);
-                this.ClientData.GlobalData.ahg.DrawGlyphs(tmp_backColor, this.TextFont, labelText.value, false, 5, true, this.ClientData, proxy, GlobalContext);
+                this.ClientData.GlobalData.DrawingContext.DrawGlyphs(tmp_backColor, this.TextFont, labelText.value, false, 5, true, this.ClientData, proxy, GlobalContext);
                 firstLabelEnd = labelRect.BottomRight.X;
             }
             else {
@@ -1658,7 +1658,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                 labelText.__MOVE(__ConversionFunctions.LREAL_TO_STRING((__ConversionFunctions.LREAL_TO_INT(tickValue) 
                                 * this.CursorFirst.GetStepX(GlobalContext))));
                 __globalContext.Visuelemcamdisplayer.SwapVisuPoints(tmp_backColor, labelRect, GlobalContext);
-                this.ClientData.GlobalData.ahg.DrawGlyphs(tmp_backColor, this.TextFont, labelText.value, false, 5, true, this.ClientData, proxy, GlobalContext);
+                this.ClientData.GlobalData.DrawingContext.DrawGlyphs(tmp_backColor, this.TextFont, labelText.value, false, 5, true, this.ClientData, proxy, GlobalContext);
                 lastLabelStart = labelRect.TopLeft.X;
             }
             else {
@@ -1688,7 +1688,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                         labelRect.BottomRight.X = ((short)((this.CursorFirst.OutX + (this.MarkerHalfWidth / 2))));
                         labelText.__MOVE(__ConversionFunctions.LREAL_TO_STRING(tickValue));
                         __globalContext.Visuelemcamdisplayer.SwapVisuPoints(tmp_backColor, labelRect, GlobalContext);
-                        this.ClientData.GlobalData.ahg.DrawGlyphs(tmp_backColor, this.TextFont, labelText.value, false, 5, true, this.ClientData, proxy, GlobalContext);
+                        this.ClientData.GlobalData.DrawingContext.DrawGlyphs(tmp_backColor, this.TextFont, labelText.value, false, 5, true, this.ClientData, proxy, GlobalContext);
                     }
                 }
             }
@@ -1711,7 +1711,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             lastLabelBottom = 0;
             double tickValue;
             tickValue = 0;
-            proxy = this.ClientData.cb;
+            proxy = this.ClientData.PaintBuffer;
             tickValue = (this.CursorFirst.GetMinY(GlobalContext) / this.CursorFirst.GetStepY(GlobalContext));
             if ((System.Math.Abs((tickValue 
                                 - __ConversionFunctions.LREAL_TO_INT(tickValue))) < 1E-08)) {
@@ -1720,7 +1720,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                 labelText.__MOVE(__ConversionFunctions.LREAL_TO_STRING((__ConversionFunctions.LREAL_TO_INT(tickValue) 
                                 * this.CursorFirst.GetStepY(GlobalContext))));
                 __globalContext.Visuelemcamdisplayer.SwapVisuPoints(tmp_backColor, labelRect, GlobalContext);
-                this.ClientData.GlobalData.ahg.DrawGlyphs(tmp_backColor, this.TextFont, labelText.value, false, 6, true, this.ClientData, proxy, GlobalContext);
+                this.ClientData.GlobalData.DrawingContext.DrawGlyphs(tmp_backColor, this.TextFont, labelText.value, false, 6, true, this.ClientData, proxy, GlobalContext);
                 firstLabelTop = labelRect.TopLeft.Y;
             }
             else {
@@ -1734,7 +1734,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                 labelText.__MOVE(__ConversionFunctions.LREAL_TO_STRING((__ConversionFunctions.LREAL_TO_INT(tickValue) 
                                 * this.CursorFirst.GetStepY(GlobalContext))));
                 __globalContext.Visuelemcamdisplayer.SwapVisuPoints(tmp_backColor, labelRect, GlobalContext);
-                this.ClientData.GlobalData.ahg.DrawGlyphs(tmp_backColor, this.TextFont, labelText.value, false, 6, true, this.ClientData, proxy, GlobalContext);
+                this.ClientData.GlobalData.DrawingContext.DrawGlyphs(tmp_backColor, this.TextFont, labelText.value, false, 6, true, this.ClientData, proxy, GlobalContext);
                 lastLabelBottom = labelRect.BottomRight.Y;
             }
             else {
@@ -1763,7 +1763,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                         labelRect.TopLeft.Y = ((short)((this.CursorFirst.OutY - (this.MarkerHeight / 2))));
                         labelText.__MOVE(__ConversionFunctions.LREAL_TO_STRING(tickValue));
                         __globalContext.Visuelemcamdisplayer.SwapVisuPoints(tmp_backColor, labelRect, GlobalContext);
-                        this.ClientData.GlobalData.ahg.DrawGlyphs(tmp_backColor, this.TextFont, labelText.value, false, 6, true, this.ClientData, proxy, GlobalContext);
+                        this.ClientData.GlobalData.DrawingContext.DrawGlyphs(tmp_backColor, this.TextFont, labelText.value, false, 6, true, this.ClientData, proxy, GlobalContext);
                     }
                 }
             }
@@ -1778,7 +1778,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             ElementGeometry tmp_p2fb;
             tmp_p2fb = this.Bounds;
             short tmp_pizh;
-            tmp_pizh = __globalContext.Visuelembase.Bl(((StructElementInfo)(info)), this.AnimationState.IsVisible, this.AnimationState.IsEnabled, false, tmp_pres, tmp_p2fb, GlobalContext);
+            tmp_pizh = __globalContext.Visuelembase.ReadAccessValue(((StructElementInfo)(info)), this.AnimationState.IsVisible, this.AnimationState.IsEnabled, false, tmp_pres, tmp_p2fb, GlobalContext);
             this.ElementInfoValue = tmp_pres.value;
             result = tmp_pizh;
             return result;
@@ -1836,9 +1836,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                         // initial press from shifting the knot, and the same window decides later
                         // whether the release is reported.
                         if (((System.Environment.TickCount - this.LastInputTick) > 500)) {
-                            position = __globalContext.Visuelembase.Bv(((VisuEvent)(inputEvent)), GlobalContext);
+                            position = __globalContext.Visuelembase.GetEventPosition(((VisuEvent)(inputEvent)), GlobalContext);
                             if ((this.ActiveCurve == 0)) {
-                                position = this.ClientData.GlobalData.ahg.TransformPoint(position, GlobalContext);
+                                position = this.ClientData.GlobalData.DrawingContext.TransformPoint(position, GlobalContext);
                                 outOfRange = (this.CursorFirst.MapPointInRange(position.X, position.Y, GlobalContext) == false);
                                 // The first and last knots keep their X. An inner knot's X is
                                 // clamped between its neighbours, so knot order, which the segment
@@ -1852,7 +1852,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                             }
                             else {
                                 if ((this.ActiveCurve == 1)) {
-                                    position = this.ClientData.GlobalData.ahg.TransformPoint(position, GlobalContext);
+                                    position = this.ClientData.GlobalData.DrawingContext.TransformPoint(position, GlobalContext);
                                     this.CursorSecond.MapPointInRange(position.X, position.Y, GlobalContext);
                                     // Velocity and acceleration drags may go 1/20 of the Y span
                                     // beyond the axis, with a span of at least 1, before the drag
@@ -1868,7 +1868,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                                 }
                                 else {
                                     if ((this.ActiveCurve == 2)) {
-                                        position = this.ClientData.GlobalData.ahg.TransformPoint(position, GlobalContext);
+                                        position = this.ClientData.GlobalData.DrawingContext.TransformPoint(position, GlobalContext);
                                         this.CursorThird.MapPointInRange(position.X, position.Y, GlobalContext);
                                         tolerance = (System.Math.Max(1d, (this.CursorThird.GetMaxY(GlobalContext) - this.CursorThird.GetMinY(GlobalContext))) 
                                                     / 20d);
@@ -1884,11 +1884,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                         result = true;
                     }
                     else {
-                        if ((((VisuEvent)(inputEvent)).Kind == __globalContext.Cmpvisuhandler.HandlerConstants.akg)) {
-                            position = __globalContext.Visuelembase.Bv(((VisuEvent)(inputEvent)), GlobalContext);
-                            position = this.ClientData.GlobalData.ahg.TransformPoint(position, GlobalContext);
+                        if ((((VisuEvent)(inputEvent)).Kind == __globalContext.Cmpvisuhandler.HandlerConstants.EventMouseDown)) {
+                            position = __globalContext.Visuelembase.GetEventPosition(((VisuEvent)(inputEvent)), GlobalContext);
+                            position = this.ClientData.GlobalData.DrawingContext.TransformPoint(position, GlobalContext);
                             region = ((ElementStateArrayStruct)(this.Region.__getDeepCopy(GlobalContext)));
-                            if ((__globalContext.Visuelembase.Cl(position, region, GlobalContext) && (this.Profile != __globalContext.Visuelembase.Elements.Null))) {
+                            if ((__globalContext.Visuelembase.IsPointInShape(position, region, GlobalContext) && (this.Profile != __globalContext.Visuelembase.Elements.Null))) {
                                 if ((this.Profile.Points != __globalContext.Visuelembase.Elements.Null)) {
                                     // Curves are tried in the order position, velocity,
                                     // acceleration. ActiveCurve is set before each try, so it
@@ -1921,7 +1921,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                     // The drag ends on a release event or when the pointer leaves the range.
                     // ScaleBinding is set only if more than 500 ms have passed since the knot was
                     // picked, so a quick click does not signal a change.
-                    if ((((((VisuEvent)(inputEvent)).Kind == __globalContext.Cmpvisuhandler.HandlerConstants.akh) 
+                    if ((((((VisuEvent)(inputEvent)).Kind == __globalContext.Cmpvisuhandler.HandlerConstants.EventMouseUp) 
                                 && this.IsDragging) || outOfRange)) {
                         this.IsDragging = false;
                         result = true;

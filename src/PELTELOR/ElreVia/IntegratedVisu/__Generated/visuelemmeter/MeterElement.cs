@@ -469,13 +469,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			BindingSlot slot = null;
 			System.Int64 checksum = 0;
 			__IecString text = new __IecString();
-			if(globals.Visuelembase.ald(slotIndex, globals.Visuelembase.Clients.Counter, GlobalContext) == false) { 
+			if(globals.Visuelembase.CheckElemIndexAccess(slotIndex, globals.Visuelembase.Clients.Counter, GlobalContext) == false) { 
 				return __function_result;
 			}
 			// The checksum covers the bound array values and the error code; only a change in
 			// either triggers invalidation, so redraws of an unchanged meter are skipped.
 			checksum = (((ComputeChecksum(GlobalContext) & 4294967295L)));
-			slot = ClientData.ca.cc[(System.Int32)((System.Int32)slotIndex)];
+			slot = ClientData.ElementList.Items[(System.Int32)((System.Int32)slotIndex)];
 			if(checksum != slot.Index) { 
 				// The invalidated area is the inner track only, one pixel in from each frame line,
 				// so labels and frame are not redrawn on value changes.
@@ -483,8 +483,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				SurroundRect.TopLeft.X = (short)(Placement.Left + InnerLeft + 1);
 				SurroundRect.BottomRight.Y = (short)(Placement.Top + Placement.Height);
 				SurroundRect.BottomRight.X = (short)(Placement.Left + InnerRight - 1);
-				SurroundRect = ClientData.GlobalData.ahg.sw(SurroundRect, GlobalContext);
-				ClientData.GlobalData.bx.tf(SurroundRect, GlobalContext);
+				SurroundRect = ClientData.GlobalData.DrawingContext.CloneRegion(SurroundRect, GlobalContext);
+				ClientData.GlobalData.CurrentUpdateRects.AddRectangle(SurroundRect, GlobalContext);
 				// Stored before comparison so a second call with the same data does nothing.
 				slot.Index = (((checksum & 4294967295L)));
 				// If the area moved since the last update, the old area is invalidated too so
@@ -493,9 +493,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				if(((object)slot.Handler) != globals.Visuelembase.Elements.Null) { 
 					VisuRectangle previous = slot.Handler;
 					VisuRectangle current = SurroundRect;
-					System.Boolean isSame = globals.Visuelembase.Ca(previous, current, GlobalContext);
+					System.Boolean isSame = globals.Visuelembase.RectanglesEqual(previous, current, GlobalContext);
 					if(isSame == false) { 
-						ClientData.GlobalData.bx.tf(slot.Handler, GlobalContext);
+						ClientData.GlobalData.CurrentUpdateRects.AddRectangle(slot.Handler, GlobalContext);
 					}
 					slot.Handler = (VisuRectangle)SurroundRect.__getDeepCopy(GlobalContext);
 				}
@@ -516,7 +516,7 @@ public virtual bool DrawBaseline(VisuElementProxy proxy, IGlobalContext GlobalCo
 	Segments[0].Y = ValueY;
 	Segments[1].X = InnerRight;
 	Segments[1].Y = ValueY;
-	ClientData.GlobalData.ahg.qx(polyline, 0, TickPen, LinePen, (System.Boolean)true, (System.Boolean)false, ClientData, proxy, GlobalContext);
+	ClientData.GlobalData.DrawingContext.DrawCurve(polyline, 0, TickPen, LinePen, (System.Boolean)true, (System.Boolean)false, ClientData, proxy, GlobalContext);
 	return __function_result;
 }
 
@@ -533,7 +533,7 @@ public virtual bool ComputeBounds(VisuElementProxy proxy, VisuRectangle bounds, 
 	bounds.BottomRight.Y = (short)(Placement.Top + Placement.Height);
 	size.X = Placement.Width;
 	size.Y = Placement.Height;
-	ClientData.GlobalData.ahg.so(size, bounds, (System.Boolean)false, (System.Boolean)true, (System.Boolean)false, proxy, GlobalContext);
+	ClientData.GlobalData.DrawingContext.DrawRegion(size, bounds, (System.Boolean)false, (System.Boolean)true, (System.Boolean)false, proxy, GlobalContext);
 	return __function_result;
 }
 
@@ -585,14 +585,14 @@ public virtual bool DrawLabel(VisuElementProxy proxy, System.Int16 y, System.Cha
 		rect.TopLeft.Y = (short)(y - Labels.Height / 2);
 		rect.BottomRight.X = LeftMargin;
 		rect.BottomRight.Y = (short)(y + Labels.Height / 2);
-		globals.Visuelembase.Cq(rect.TopLeft, rect.BottomRight, area, GlobalContext);
-		ClientData.GlobalData.ahg.rz(area, Labels.Range, text, globals.Visuelembase.Clients.IsLoaded, (System.Int64)6, (System.Boolean)true, ClientData, proxy, GlobalContext);
+		globals.Visuelembase.RectangleToPoints(rect.TopLeft, rect.BottomRight, area, GlobalContext);
+		ClientData.GlobalData.DrawingContext.DrawGlyphs(area, Labels.Range, text, globals.Visuelembase.Clients.IsLoaded, (System.Int64)6, (System.Boolean)true, ClientData, proxy, GlobalContext);
 		rect.TopLeft.X = RightEdge;
 		rect.TopLeft.Y = (short)(y - Labels.Height / 2);
 		rect.BottomRight.X = Extent;
 		rect.BottomRight.Y = (short)(y + Labels.Height / 2);
-		globals.Visuelembase.Cq(rect.TopLeft, rect.BottomRight, area, GlobalContext);
-		ClientData.GlobalData.ahg.rz(area, Labels.Range, text, globals.Visuelembase.Clients.IsLoaded, (System.Int64)4, (System.Boolean)true, ClientData, proxy, GlobalContext);
+		globals.Visuelembase.RectangleToPoints(rect.TopLeft, rect.BottomRight, area, GlobalContext);
+		ClientData.GlobalData.DrawingContext.DrawGlyphs(area, Labels.Range, text, globals.Visuelembase.Clients.IsLoaded, (System.Int64)4, (System.Boolean)true, ClientData, proxy, GlobalContext);
 	}
 	return __function_result;
 }
@@ -622,12 +622,12 @@ public virtual bool DrawTicks(VisuElementProxy proxy, System.Int16 y, System.Sin
 		Segments[1].Y = __ConversionFunctions.REAL_TO_INT((float)(y - index * spacing + 0.5f));
 		polyline.Flags = (System.Int16)2;
 		polyline.Items = Segments;
-		ClientData.GlobalData.ahg.qx(polyline, 0, TickPen, LinePen, (System.Boolean)true, (System.Boolean)false, ClientData, proxy, GlobalContext);
+		ClientData.GlobalData.DrawingContext.DrawCurve(polyline, 0, TickPen, LinePen, (System.Boolean)true, (System.Boolean)false, ClientData, proxy, GlobalContext);
 		Segments[0].X = InnerRight;
 		Segments[0].Y = __ConversionFunctions.REAL_TO_INT((float)(y - index * spacing + 0.5f));
 		Segments[1].X = rightEnd;
 		Segments[1].Y = __ConversionFunctions.REAL_TO_INT((float)(y - index * spacing + 0.5f));
-		ClientData.GlobalData.ahg.qx(polyline, 0, TickPen, LinePen, (System.Boolean)true, (System.Boolean)false, ClientData, proxy, GlobalContext);
+		ClientData.GlobalData.DrawingContext.DrawCurve(polyline, 0, TickPen, LinePen, (System.Boolean)true, (System.Boolean)false, ClientData, proxy, GlobalContext);
 		index = (short)(index + 1);
 	}
 	return __function_result;
@@ -655,7 +655,7 @@ public virtual System.Int16 CalcTickLength(System.Int16 length, IGlobalContext G
 	Segments[1].Y = (short)(1 + length);
 	polyline.Flags = (System.Int16)2;
 	polyline.Items = Segments;
-	ClientData.GlobalData.ahg.su(polyline, GlobalContext);
+	ClientData.GlobalData.DrawingContext.DrawLineSegment(polyline, GlobalContext);
 	// Only the Y extent is used, so non-uniform scaling is measured vertically.
 	__function_result = (short)(Segments[1].Y - Segments[0].Y - 1);
 	if(__function_result < 1) { 
@@ -691,8 +691,8 @@ public virtual bool Paint(System.Int64 flags, IGlobalContext GlobalContext)
 	ElementStateArrayStruct area = new ElementStateArrayStruct(GlobalContext);
 	// Two paths: a fully visible element draws everything with labels; otherwise only when the
 	// dirty area intersects, and without labels, with sub-ticks only if ShowSubTicks is set.
-	if(globals.Visuelembase.Cf(flags, StaticState, GlobalContext) != false) { 
-		proxy = ClientData.cb;
+	if(globals.Visuelembase.EvaluateEdgeCondition(flags, StaticState, GlobalContext) != false) { 
+		proxy = ClientData.PaintBuffer;
 		ComputeRect(Placement, area, GlobalContext);
 		// Pen widths are scaled through the client transform so they keep at least one pixel at
 		// any zoom.
@@ -718,9 +718,9 @@ public virtual bool Paint(System.Int64 flags, IGlobalContext GlobalContext)
 			DrawTitle(proxy, GlobalContext);
 			// Closes the drawing context opened by ComputeBounds; both calls take the same size
 			// and bounds.
-			ClientData.GlobalData.ahg.sm(size, bounds, (System.Boolean)false, (System.Boolean)true, (System.Boolean)false, proxy, GlobalContext);
+			ClientData.GlobalData.DrawingContext.DrawRegionOutline(size, bounds, (System.Boolean)false, (System.Boolean)true, (System.Boolean)false, proxy, GlobalContext);
 		}
-		else if(ClientData.GlobalData.ahg.rb(area, ClientData, GlobalContext) != false) { 
+		else if(ClientData.GlobalData.DrawingContext.DrawShape(area, ClientData, GlobalContext) != false) { 
 			VisuRectangle boundsRef = new VisuRectangle(GlobalContext);
 			boundsRef = bounds;
 			VisuPoint sizeRef = new VisuPoint(GlobalContext);
@@ -738,13 +738,13 @@ public virtual bool Paint(System.Int64 flags, IGlobalContext GlobalContext)
 				DrawBars(proxy, GlobalContext);
 			}
 			DrawTitle(proxy, GlobalContext);
-			ClientData.GlobalData.ahg.sm(size, bounds, (System.Boolean)false, (System.Boolean)true, (System.Boolean)false, proxy, GlobalContext);
+			ClientData.GlobalData.DrawingContext.DrawRegionOutline(size, bounds, (System.Boolean)false, (System.Boolean)true, (System.Boolean)false, proxy, GlobalContext);
 		}
 	}
 	// Errors with the top bit of the low word set are not drawn on the element; other non-zero
 	// codes draw ErrorText over ClipBounds.
 	if((ErrorCode != 0) && ((ErrorCode & 2147483648L) == 0)) { 
-		globals.Visuelembase.ale(ClientData, ClipBounds, ErrorText, GlobalContext);
+		globals.Visuelembase.SetElementText(ClientData, ClipBounds, ErrorText, GlobalContext);
 	}
 	return __function_result;
 }
@@ -758,8 +758,8 @@ public virtual bool ContainsPoint(IVisuStructPoint point, IGlobalContext GlobalC
 	ElementStateArrayStruct screenArea = new ElementStateArrayStruct(GlobalContext);
 	ElementStateArrayStruct area = new ElementStateArrayStruct(GlobalContext);
 	ComputeRect(Placement, area, GlobalContext);
-	screenArea = ClientData.GlobalData.ahg.re(area, GlobalContext);
-	__function_result = globals.Visuelembase.Cl((VisuPoint)point, screenArea, GlobalContext);
+	screenArea = ClientData.GlobalData.DrawingContext.CloneShape(area, GlobalContext);
+	__function_result = globals.Visuelembase.IsPointInShape((VisuPoint)point, screenArea, GlobalContext);
 	return __function_result;
 }
 
@@ -826,7 +826,7 @@ public virtual bool DrawFrame(VisuElementProxy proxy, IGlobalContext GlobalConte
 	points[3].Y = BarHalfHeight;
 	polyline.Flags = (System.Int16)4;
 	polyline.Items = points;
-	ClientData.GlobalData.ahg.qx(polyline, 1, TickPen, LinePen, (System.Boolean)true, (System.Boolean)false, ClientData, proxy, GlobalContext);
+	ClientData.GlobalData.DrawingContext.DrawCurve(polyline, 1, TickPen, LinePen, (System.Boolean)true, (System.Boolean)false, ClientData, proxy, GlobalContext);
 	return __function_result;
 }
 
@@ -846,7 +846,7 @@ public virtual bool Initialize(IVisualisationIEC visualisation, IGlobalContext G
 	topLeft.Y = Placement.Top;
 	bottomRight.X = (short)(Placement.Left + Placement.Width);
 	bottomRight.Y = (short)(Placement.Top + Placement.Height);
-	globals.Visuelembase.Cq(topLeft, bottomRight, ClipBounds, GlobalContext);
+	globals.Visuelembase.RectangleToPoints(topLeft, bottomRight, ClipBounds, GlobalContext);
 	LinePen.Background = (((Scale.ForeColor & 4294967295L)));
 	LinePen.Foreground = (((Scale.ForeColor & 4294967295L)));
 	// The vertical track runs from BarHalfHeight down to TrackTop, leaving half a label height at
@@ -939,8 +939,8 @@ public virtual bool DrawThresholds(VisuElementProxy proxy, IGlobalContext Global
 					rect.TopLeft.Y = (short)(TrackTop - ScaleToPixel((short)(TrackTop - BarHalfHeight), Scale.MinValue, Scale.MaxValue, high, GlobalContext));
 					colors.Background = (((Colors.Border.Items[(System.Int32)((System.Int32)index)].ColorValue & 4294967295L)));
 					colors.Foreground = (((Colors.Border.Items[(System.Int32)((System.Int32)index)].ColorValue & 4294967295L)));
-					globals.Visuelembase.Cq(rect.TopLeft, rect.BottomRight, area, GlobalContext);
-					ClientData.GlobalData.ahg.qj(area, 0, TickPen, colors, (System.Boolean)true, ClientData, proxy, GlobalContext);
+					globals.Visuelembase.RectangleToPoints(rect.TopLeft, rect.BottomRight, area, GlobalContext);
+					ClientData.GlobalData.DrawingContext.DrawEllipse(area, 0, TickPen, colors, (System.Boolean)true, ClientData, proxy, GlobalContext);
 				}
 				index = (short)(index + 1);
 			}
@@ -956,7 +956,7 @@ public virtual IVisuStructSimpleRectangle GetSurroundingRect(IGlobalContext Glob
 	IVisuStructSimpleRectangle __function_result = new VisuRectangle(GlobalContext);
 	ElementStateArrayStruct area = new ElementStateArrayStruct(GlobalContext);
 	ComputeRect(Placement, area, GlobalContext);
-	__function_result = globals.Visuelembase.Cg(area, GlobalContext);
+	__function_result = globals.Visuelembase.ComputeQuadBounds(area, GlobalContext);
 	return __function_result;
 }
 
@@ -1001,18 +1001,18 @@ public virtual bool DrawScaleMarks(VisuElementProxy proxy, System.Boolean withLa
 		Segments[1].Y = y;
 		polyline.Flags = (System.Int16)2;
 		polyline.Items = Segments;
-		ClientData.GlobalData.ahg.qx(polyline, 0, TickPen, LinePen, (System.Boolean)true, (System.Boolean)false, ClientData, proxy, GlobalContext);
+		ClientData.GlobalData.DrawingContext.DrawCurve(polyline, 0, TickPen, LinePen, (System.Boolean)true, (System.Boolean)false, ClientData, proxy, GlobalContext);
 		Segments[0].X = InnerRight;
 		Segments[0].Y = y;
 		Segments[1].X = RightEdge;
 		Segments[1].Y = y;
-		ClientData.GlobalData.ahg.qx(polyline, 0, TickPen, LinePen, (System.Boolean)true, (System.Boolean)false, ClientData, proxy, GlobalContext);
+		ClientData.GlobalData.DrawingContext.DrawCurve(polyline, 0, TickPen, LinePen, (System.Boolean)true, (System.Boolean)false, ClientData, proxy, GlobalContext);
 		if(ShowSubTicks != false) { 
 			Segments[0].X = InnerLeft;
 			Segments[0].Y = y;
 			Segments[1].X = InnerRight;
 			Segments[1].Y = y;
-			ClientData.GlobalData.ahg.qx(polyline, 0, TickPen, LinePen, (System.Boolean)true, (System.Boolean)false, ClientData, proxy, GlobalContext);
+			ClientData.GlobalData.DrawingContext.DrawCurve(polyline, 0, TickPen, LinePen, (System.Boolean)true, (System.Boolean)false, ClientData, proxy, GlobalContext);
 		}
 		// Labels are skipped for zero-width label columns; minor ticks are drawn only in the
 		// labelled pass and never above the last major tick.
@@ -1050,7 +1050,7 @@ public virtual bool IsClipped(IGlobalContext GlobalContext)
 	bool __function_result = false;
 	VisuRectangle rect = new VisuRectangle(GlobalContext);
 	rect = (VisuRectangle)GetSurroundingRect(GlobalContext);
-	__function_result = ClientData.GlobalData.bx.ant(rect, SurroundRect, SurroundRect, GlobalContext);
+	__function_result = ClientData.GlobalData.CurrentUpdateRects.IsVisibleBehind(rect, SurroundRect, SurroundRect, GlobalContext);
 	return __function_result;
 }
 
@@ -1070,7 +1070,7 @@ public virtual bool ComputeRect(ElementGeometry geometry, ElementStateArrayStruc
 	topLeft.Y = geometry.Top;
 	bottomRight.X = (short)(geometry.Left + geometry.Width - 1);
 	bottomRight.Y = (short)(geometry.Top + geometry.Height - 1);
-	globals.Visuelembase.Cq(topLeft, bottomRight, area, GlobalContext);
+	globals.Visuelembase.RectangleToPoints(topLeft, bottomRight, area, GlobalContext);
 	return __function_result;
 }
 
@@ -1086,7 +1086,7 @@ public virtual bool HandleInput(IVisuStructEvent visuEvent, IGlobalContext Globa
 	bool __function_result = false;
 	// Input is forwarded only while at least one entry is shown.
 	if(GetSegmentCount(GlobalContext) > 0) { 
-		__function_result = globals.Visuelembase.Gv((VisuEvent)visuEvent, ClientData, Owner, GlobalContext);
+		__function_result = globals.Visuelembase.HitTestElement((VisuEvent)visuEvent, ClientData, Owner, GlobalContext);
 	}
 	return __function_result;
 }
@@ -1242,8 +1242,8 @@ public virtual bool DrawBars(VisuElementProxy proxy, IGlobalContext GlobalContex
 				// Bars with no height are skipped, e.g. a Style 0 bar whose value equals
 				// CurrentValue.
 				if(rect.BottomRight.Y > rect.TopLeft.Y) { 
-					globals.Visuelembase.Cq(rect.TopLeft, rect.BottomRight, area, GlobalContext);
-					ClientData.GlobalData.ahg.qj(area, 0, TickPen, colors, (System.Boolean)true, ClientData, proxy, GlobalContext);
+					globals.Visuelembase.RectangleToPoints(rect.TopLeft, rect.BottomRight, area, GlobalContext);
+					ClientData.GlobalData.DrawingContext.DrawEllipse(area, 0, TickPen, colors, (System.Boolean)true, ClientData, proxy, GlobalContext);
 				}
 			}
 			else { 
@@ -1283,7 +1283,7 @@ public virtual bool DrawBars(VisuElementProxy proxy, IGlobalContext GlobalContex
 						Segments[1].Y = zoneY;
 						polyline.Flags = (System.Int16)2;
 						polyline.Items = Segments;
-						ClientData.GlobalData.ahg.qx(polyline, 1, MarkerPen, colors, (System.Boolean)true, (System.Boolean)false, ClientData, proxy, GlobalContext);
+						ClientData.GlobalData.DrawingContext.DrawCurve(polyline, 1, MarkerPen, colors, (System.Boolean)true, (System.Boolean)false, ClientData, proxy, GlobalContext);
 						// Swaps to the opposite colour for the second half of the split segment.
 						if(colors.Background == Colors.BackColor) { 
 							colors.Background = (((Colors.Zone.Color & 4294967295L)));
@@ -1297,12 +1297,12 @@ public virtual bool DrawBars(VisuElementProxy proxy, IGlobalContext GlobalContex
 						// The second half runs from the crossing to the current point, which
 						// lastPoint holds because Segments[1] was overwritten above.
 						Segments[1] = (VisuPoint)lastPoint.__getDeepCopy(GlobalContext);
-						ClientData.GlobalData.ahg.qx(polyline, 1, MarkerPen, colors, (System.Boolean)true, (System.Boolean)false, ClientData, proxy, GlobalContext);
+						ClientData.GlobalData.DrawingContext.DrawCurve(polyline, 1, MarkerPen, colors, (System.Boolean)true, (System.Boolean)false, ClientData, proxy, GlobalContext);
 					}
 					else { 
 						polyline.Flags = (System.Int16)2;
 						polyline.Items = Segments;
-						ClientData.GlobalData.ahg.qx(polyline, 1, MarkerPen, colors, (System.Boolean)true, (System.Boolean)false, ClientData, proxy, GlobalContext);
+						ClientData.GlobalData.DrawingContext.DrawCurve(polyline, 1, MarkerPen, colors, (System.Boolean)true, (System.Boolean)false, ClientData, proxy, GlobalContext);
 					}
 				}
 			}
@@ -1337,7 +1337,7 @@ public virtual System.Int16 ElementInfo(IVisu_StructElementInfo info, IGlobalCon
 		// queries see it.
 		IntWrapper indexWrapper = new IntWrapper(ElementIndex);
 		ElementGeometry geometry = Placement;
-		System.Int16 result = globals.Visuelembase.Bl((StructElementInfo)info, (System.Boolean)false, (System.Boolean)false, (System.Boolean)false, indexWrapper, geometry, GlobalContext);
+		System.Int16 result = globals.Visuelembase.ReadAccessValue((StructElementInfo)info, (System.Boolean)false, (System.Boolean)false, (System.Boolean)false, indexWrapper, geometry, GlobalContext);
 		ElementIndex = indexWrapper.value;
 		__function_result = result;
 		return __function_result;
@@ -1362,8 +1362,8 @@ public virtual bool DrawTitle(VisuElementProxy proxy, IGlobalContext GlobalConte
 		rect.TopLeft.Y = BarHalfHeight;
 		rect.BottomRight.X = (short)(LeftMargin + 2 + InnerLeft - LeftMargin + Labels.Width);
 		rect.BottomRight.Y = (short)(BarHalfHeight + Labels.Height);
-		globals.Visuelembase.Cq(rect.TopLeft, rect.BottomRight, area, GlobalContext);
-		ClientData.GlobalData.ahg.rz(area, Labels.Range, caption, globals.Visuelembase.Clients.IsLoaded, (System.Int64)4, (System.Boolean)true, ClientData, proxy, GlobalContext);
+		globals.Visuelembase.RectangleToPoints(rect.TopLeft, rect.BottomRight, area, GlobalContext);
+		ClientData.GlobalData.DrawingContext.DrawGlyphs(area, Labels.Range, caption, globals.Visuelembase.Clients.IsLoaded, (System.Int64)4, (System.Boolean)true, ClientData, proxy, GlobalContext);
 	}
 	return __function_result;
 }

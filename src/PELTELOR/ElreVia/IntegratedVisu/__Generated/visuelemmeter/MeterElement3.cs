@@ -284,7 +284,7 @@ public class MeterElement3: IVisualElementIEC
         PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString VisuNamespace = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
         
         HostVisualisation = visualisation;
-        ShapeKind = __globalcontext.Visuelembase.Gi(GlobalContext);
+        ShapeKind = __globalcontext.Visuelembase.GetStyleIndex(GlobalContext);
         // The value text counts as bound when the caption field differs from the comparison value
         // E.yd. This flag decides whether layouts reserve one label width or two.
         if (!(ElementSettings.Caption.Characters == __globalcontext.Visuelembase.Elements.Null))
@@ -321,7 +321,7 @@ public class MeterElement3: IVisualElementIEC
             ClientRegistrationId = 0;
             if (ClientRegistrationId == -1)
             {
-                __globalcontext.Visuelembase.Gb(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(75, "Visu.VisuFbElemMeterBase.Initialize: Registering clientspecific data failed"), __globalcontext.Cmplog.Ku.bwl, GlobalContext);
+                __globalcontext.Visuelembase.WriteVarLog(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(75, "Visu.VisuFbElemMeterBase.Initialize: Registering clientspecific data failed"), __globalcontext.Cmplog.Ku.bwl, GlobalContext);
             } // if
         } // if
         RangeSnapshot = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterScale) ValueRange.__getDeepCopy(GlobalContext);
@@ -1310,7 +1310,7 @@ public class MeterElement3: IVisualElementIEC
         bottomRight.Y = (System.Int16) (ElementBounds.Top + ElementBounds.Height);
         // ClipShape is rebuilt from the full element bounds on every recalculation, so it follows
         // changes of ElementBounds.
-        __globalcontext.Visuelembase.Cq(topLeft, bottomRight, ClipShape, GlobalContext);
+        __globalcontext.Visuelembase.RectangleToPoints(topLeft, bottomRight, ClipShape, GlobalContext);
         // The horizontal and vertical layout routines take their wrapper arguments in a different
         // order. Each mapping here must match the parameter list of the routine it calls, or the
         // major, minor and bar values end up in the wrong fields.
@@ -1466,8 +1466,8 @@ public class MeterElement3: IVisualElementIEC
         PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct boundsShape = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
         
         FillBoundsRect(ElementBounds, boundsShape, GlobalContext);
-        clippedShape = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) ClientData.GlobalData.ahg.CloneShape(boundsShape, GlobalContext);
-        ReturnValue = (System.Boolean) (__globalcontext.Visuelembase.Cl((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point, clippedShape, GlobalContext));
+        clippedShape = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) ClientData.GlobalData.DrawingContext.CloneShape(boundsShape, GlobalContext);
+        ReturnValue = (System.Boolean) (__globalcontext.Visuelembase.IsPointInShape((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point, clippedShape, GlobalContext));
         
         return ReturnValue;
     } // ContainsPoint
@@ -1638,7 +1638,7 @@ public class MeterElement3: IVisualElementIEC
         region.BottomRight.Y = (System.Int16) (ElementBounds.Top + ElementBounds.Height);
         size.X = (System.Int16) (ElementBounds.Width);
         size.Y = (System.Int16) (ElementBounds.Height);
-        ClientData.GlobalData.ahg.DrawRegionOutline(size, region, false, true, false, proxy, GlobalContext);
+        ClientData.GlobalData.DrawingContext.DrawRegionOutline(size, region, false, true, false, proxy, GlobalContext);
         
         return ReturnValue;
     } // ComputeRectangles
@@ -1651,7 +1651,7 @@ public class MeterElement3: IVisualElementIEC
         PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct shape = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
         
         FillBoundsRect(ElementBounds, shape, GlobalContext);
-        ReturnValue = __globalcontext.Visuelembase.Cg(shape, GlobalContext);
+        ReturnValue = __globalcontext.Visuelembase.ComputeQuadBounds(shape, GlobalContext);
         
         return ReturnValue;
     } // GetSurroundingRect
@@ -1830,7 +1830,7 @@ public class MeterElement3: IVisualElementIEC
         topLeft.Y = (System.Int16) (bounds.Top);
         bottomRight.X = (System.Int16) (bounds.Left + bounds.Width - 1);
         bottomRight.Y = (System.Int16) (bounds.Top + bounds.Height - 1);
-        __globalcontext.Visuelembase.Cq(topLeft, bottomRight, shape, GlobalContext);
+        __globalcontext.Visuelembase.RectangleToPoints(topLeft, bottomRight, shape, GlobalContext);
         
         return ReturnValue;
     } // FillBoundsRect
@@ -1911,7 +1911,7 @@ public class MeterElement3: IVisualElementIEC
         
         System.Boolean ReturnValue = false;
         
-        ReturnValue = (System.Boolean) (ClientData.GlobalData.bx.ant(SurroundingRect, UpdateRect, UpdateRect, GlobalContext));
+        ReturnValue = (System.Boolean) (ClientData.GlobalData.CurrentUpdateRects.IsVisibleBehind(SurroundingRect, UpdateRect, UpdateRect, GlobalContext));
         
         return ReturnValue;
     } // IsSelectionActive
@@ -2180,7 +2180,7 @@ public class MeterElement3: IVisualElementIEC
         {
             if (IsRotated)
             {
-                gradientColor = (System.Int64) (__globalcontext.Visuelembase.Fq(colors.Background, (System.Int64) (220), GlobalContext)) & (System.Int64) (4294967295);
+                gradientColor = (System.Int64) (__globalcontext.Visuelembase.ColorAdd(colors.Background, (System.Int16) (220), GlobalContext)) & (System.Int64) (4294967295);
                 if (LayoutMode.Level2 == 0)
                 {
                     angle = (System.Int16) (90);
@@ -2241,7 +2241,7 @@ public class MeterElement3: IVisualElementIEC
         LineColor = (System.Int64) (ValueRange.Flags) & (System.Int64) (4294967295);
         // The shadow colour is always derived from LineColor, so it changes whenever
         // ValueRange.Flags changes.
-        ShadowColor2 = (System.Int64) (__globalcontext.Visuelembase.Fq(LineColor, (System.Int64) (80), GlobalContext)) & (System.Int64) (4294967295);
+        ShadowColor2 = (System.Int64) (__globalcontext.Visuelembase.ColorAdd(LineColor, (System.Int16) (80), GlobalContext)) & (System.Int64) (4294967295);
         HasShadow = ValueRange.ShowLabels;
         // The host setting can override ValueRange.ShowLabels. The override applies only when the
         // lookup returns the expected code, and only for the exact texts TRUE or FALSE. Any other
@@ -2299,12 +2299,12 @@ public class MeterElement3: IVisualElementIEC
         System.Boolean drawStatusText = true;
         System.Boolean checkPending = false;
         
-        if (__globalcontext.Visuelembase.Cf(paintFlags, IsStatic, GlobalContext) || (checkPending && HasPendingChanges(GlobalContext)) || NeedsRedraw)
+        if (__globalcontext.Visuelembase.EvaluateEdgeCondition(paintFlags, IsStatic, GlobalContext) || (checkPending && HasPendingChanges(GlobalContext)) || NeedsRedraw)
         {
-            proxy = ClientData.cb;
+            proxy = ClientData.PaintBuffer;
             this.FillBoundsRect(ElementBounds, shape, GlobalContext);
-            __globalcontext.Visuelembase.Bt(shape, look.Style, GlobalContext);
-            painter = ClientData.GlobalData.ahg;
+            __globalcontext.Visuelembase.InflateCorners(shape, look.Style, GlobalContext);
+            painter = ClientData.GlobalData.DrawingContext;
             // While a client is registered, SelectionState.IsEnabled is forced off during
             // painting. ElementInfo sets it on again on request.
             if (!(ClientRegistrationId == -1))
@@ -2314,14 +2314,14 @@ public class MeterElement3: IVisualElementIEC
             } // if
             if (this.IsSelectionActive(GlobalContext) || painter.DrawShape(shape, ClientData, GlobalContext) || NeedsRedraw)
             {
-                if (drawStatusText && !__globalcontext.Stringutils.cfi(StatusText.value, GlobalContext))
+                if (drawStatusText && !__globalcontext.Stringutils.IsEmptyString(StatusText.value, GlobalContext))
                 {
                     textNamespace = __globalcontext.Visuelemmeter.MeterTickTable.Label;
                     if (!(this.HasCustomCaption(GlobalContext)))
                     {
                         textNamespace = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(HostVisualisation.GetNamespace(GlobalContext));
                     } // if
-                    ClientData.GlobalData.ahg.DrawStringInternal(textNamespace, StatusText, shape, __globalcontext.Visuelembase.Elements.xy, textLook, (System.Int64) (0), (System.Int64) (0), true, ClientData, proxy, GlobalContext);
+                    ClientData.GlobalData.DrawingContext.DrawStringInternal(textNamespace, StatusText, shape, __globalcontext.Visuelembase.Elements.FlagBit1, textLook, (System.Int64) (0), (System.Int64) (0), true, ClientData, proxy, GlobalContext);
                 } // if
                 PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle regionCopy = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
                 regionCopy = region;
@@ -2341,7 +2341,7 @@ public class MeterElement3: IVisualElementIEC
                 // The frame is drawn after the scale so that its bands lie on top of any bar or
                 // tick that reaches the element edge.
                 this.DrawScaleFrame(painter, proxy, GlobalContext);
-                ClientData.GlobalData.ahg.DrawRegion(size, region, false, true, false, proxy, GlobalContext);
+                ClientData.GlobalData.DrawingContext.DrawRegion(size, region, false, true, false, proxy, GlobalContext);
                 if (NeedsRedraw)
                 {
                     NeedsRedraw = false;
@@ -2468,13 +2468,13 @@ public class MeterElement3: IVisualElementIEC
         System.Int16 newLength = 0;
         PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle previousRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
         
-        if (!(__globalcontext.Visuelembase.ald(clientId, __globalcontext.Visuelembase.Clients.Counter, GlobalContext)))
+        if (!(__globalcontext.Visuelembase.CheckElemIndexAccess(clientId, __globalcontext.Visuelembase.Clients.Counter, GlobalContext)))
         {
             return ReturnValue;
         } // if
         checksum = (System.Int64) (this.GetValueOffset(GlobalContext)) & (System.Int64) (4294967295);
-        slot = ClientData.ca.cc[(System.Int32) (clientId)];
-        if ((System.Boolean) (ClientData.GlobalData.ahg.ClipToRegion(clipRegion, GlobalContext)))
+        slot = ClientData.ElementList.Items[(System.Int32) (clientId)];
+        if ((System.Boolean) (ClientData.GlobalData.DrawingContext.ClipToRegion(clipRegion, GlobalContext)))
         {
             clipped = true;
         } // if
@@ -2512,7 +2512,7 @@ public class MeterElement3: IVisualElementIEC
                 oldLength = (System.Int16) (0);
             } // if
         } // if
-        proxy = ClientData.cb;
+        proxy = ClientData.PaintBuffer;
         PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle regionCopy = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
         regionCopy = region;
         PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint sizeCopy = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
@@ -2523,18 +2523,18 @@ public class MeterElement3: IVisualElementIEC
         // the current rectangle is enough.
         if (!(newLength < oldLength))
         {
-            UpdateRect = ClientData.GlobalData.ahg.CloneRegion(CurrentRect, GlobalContext);
+            UpdateRect = ClientData.GlobalData.DrawingContext.CloneRegion(CurrentRect, GlobalContext);
         } else  
         {
-            UpdateRect = ClientData.GlobalData.ahg.CloneRegion(slot.Handler, GlobalContext);
+            UpdateRect = ClientData.GlobalData.DrawingContext.CloneRegion(slot.Handler, GlobalContext);
         } // if
-        ClientData.GlobalData.ahg.DrawRegion(size, region, false, true, false, proxy, GlobalContext);
-        SurroundingRect = ClientData.GlobalData.ahg.CloneRegion((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (this.GetSurroundingRect(GlobalContext)), GlobalContext);
+        ClientData.GlobalData.DrawingContext.DrawRegion(size, region, false, true, false, proxy, GlobalContext);
+        SurroundingRect = ClientData.GlobalData.DrawingContext.CloneRegion((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (this.GetSurroundingRect(GlobalContext)), GlobalContext);
         // The slot is updated only when the checksum changes, so repeated calls with the same
         // value leave the stored rectangle as it is.
         if (!(checksum == slot.Index))
         {
-            ClientData.GlobalData.bx.tf(UpdateRect, GlobalContext);
+            ClientData.GlobalData.CurrentUpdateRects.AddRectangle(UpdateRect, GlobalContext);
             // previousRect must be copied before slot.Handler is overwritten on the next lines, or
             // the old extent would be lost.
             previousRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) slot.Handler.__getDeepCopy(GlobalContext);
@@ -2576,7 +2576,7 @@ public class MeterElement3: IVisualElementIEC
         } // if
         PELTELOR.ElreVia.ConvertedIECCode.IntWrapper reuseIndex = (PELTELOR.ElreVia.ConvertedIECCode.IntWrapper) (new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper(ElementInfoIndex));
         PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry bounds = this.ElementBounds;
-        System.Int16 infoResult = (System.Int16) (__globalcontext.Visuelembase.Bl((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info, false, false, false, reuseIndex, bounds, GlobalContext));
+        System.Int16 infoResult = (System.Int16) (__globalcontext.Visuelembase.ReadAccessValue((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info, false, false, false, reuseIndex, bounds, GlobalContext));
         ElementInfoIndex = (System.Int32) (reuseIndex.value);
         ReturnValue = (System.Int16) (infoResult);
         
@@ -2612,7 +2612,7 @@ public class MeterElement3: IVisualElementIEC
         __GlobalContext __globalcontext = (__GlobalContext)GlobalContext;
         
         System.Boolean ReturnValue = false;
-        ReturnValue = (System.Boolean) (__globalcontext.Visuelembase.Gv((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) visuEvent, ClientData, SelfElement, GlobalContext));
+        ReturnValue = (System.Boolean) (__globalcontext.Visuelembase.HitTestElement((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) visuEvent, ClientData, SelfElement, GlobalContext));
         
         return ReturnValue;
     } // HandleInput

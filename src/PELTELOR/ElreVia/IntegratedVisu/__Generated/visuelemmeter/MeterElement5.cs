@@ -507,7 +507,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			}
 			else
 			{
-				result = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__global.Visuelembase.StyleGlobals.CurrentStyle.GetDINT("Element-Meter-Meter90-Common-UnitOffset", 50, null, GlobalContext));
+				result = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__global.Visuelembase.Clients.Style.GetDINT("Element-Meter-Meter90-Common-UnitOffset", 50, null, GlobalContext));
 			}
 
 			_TMP_ret = result;
@@ -537,7 +537,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			}
 			else
 			{
-				result = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__global.Visuelembase.StyleGlobals.CurrentStyle.GetDINT("Element-Meter-Meter90-Common-NeedleMovement", 100, null, GlobalContext));
+				result = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__global.Visuelembase.Clients.Style.GetDINT("Element-Meter-Meter90-Common-NeedleMovement", 100, null, GlobalContext));
 			}
 
 
@@ -561,7 +561,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			}
 			else
 			{
-				result = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__global.Visuelembase.StyleGlobals.CurrentStyle.GetDINT("Element-Meter-Meter90-Common-LabelOffset", 50, null, GlobalContext));
+				result = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__global.Visuelembase.Clients.Style.GetDINT("Element-Meter-Meter90-Common-LabelOffset", 50, null, GlobalContext));
 			}
 
 			_TMP_ret = result;
@@ -581,7 +581,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			if
 (this.LabelStyle.Format.Name.Equals(__global.Visuelemmeter.StyleDefaults.DefaultName))
 			{
-				result = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__global.Visuelembase.StyleGlobals.CurrentStyle.GetDINT("Element-Meter-Meter90-Common-ScaleLength", 30, null, GlobalContext));
+				result = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__global.Visuelembase.Clients.Style.GetDINT("Element-Meter-Meter90-Common-ScaleLength", 30, null, GlobalContext));
 			}
 			else
 			{
@@ -592,7 +592,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				}
 				else
 				{
-					result = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__global.Visuelembase.StyleGlobals.CurrentStyle.GetDINT("Element-Meter-Meter90-Common-ScaleLength", 30, null, GlobalContext));
+					result = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__global.Visuelembase.Clients.Style.GetDINT("Element-Meter-Meter90-Common-ScaleLength", 30, null, GlobalContext));
 				}
 				;
 			}
@@ -614,7 +614,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			if
 (this.LabelStyle.Format.Name.Equals(__global.Visuelemmeter.StyleDefaults.DefaultName))
 			{
-				result = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__global.Visuelembase.StyleGlobals.CurrentStyle.GetDINT("Element-Meter-Meter90-Common-ScaleMovement", 38, null, GlobalContext));
+				result = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__global.Visuelembase.Clients.Style.GetDINT("Element-Meter-Meter90-Common-ScaleMovement", 38, null, GlobalContext));
 			}
 			else
 			{
@@ -625,7 +625,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				}
 				else
 				{
-					result = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__global.Visuelembase.StyleGlobals.CurrentStyle.GetDINT("Element-Meter-Meter90-Common-ScaleMovement", 38, null, GlobalContext));
+					result = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__global.Visuelembase.Clients.Style.GetDINT("Element-Meter-Meter90-Common-ScaleMovement", 38, null, GlobalContext));
 				}
 			}
 
@@ -783,7 +783,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				// The style-sheet divisor defaults to 20; a box of 200 by 120 then gives
 				// min(200,120)/20 = 6. A divisor of 0 from the style sheet throws
 				// DivideByZeroException.
-				divisor = (short)global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__global.Visuelembase.StyleGlobals.CurrentStyle.GetDINT("Element-Meter-Meter90-Common-OriginOffsetFactor", 20, null, GlobalContext));
+				divisor = (short)global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__global.Visuelembase.Clients.Style.GetDINT("Element-Meter-Meter90-Common-OriginOffsetFactor", 20, null, GlobalContext));
 				// Element kind 8 measures the template geometry rather than the live geometry.
 				if
 (this.ElementKind == 8)
@@ -808,7 +808,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				}
 				else
 				{
-					divisor = (short)global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__global.Visuelembase.StyleGlobals.CurrentStyle.GetDINT("Element-Meter-Meter90-Common-OriginOffsetFactor", 20, null, GlobalContext));
+					divisor = (short)global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__global.Visuelembase.Clients.Style.GetDINT("Element-Meter-Meter90-Common-OriginOffsetFactor", 20, null, GlobalContext));
 					if
 (this.ElementKind == 8)
 					{

@@ -520,7 +520,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 temp3 = this.Override.Scale.NeedleMovement;
             }
             else {
-                temp3 = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_globalcontext.Visuelembase.Styles.Current.GetDINT("Element-Potentiometer-Common-NeedleMovement", ((int)(85)), null, GlobalContext));
+                temp3 = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_globalcontext.Visuelembase.Clients.Style.GetDINT("Element-Potentiometer-Common-NeedleMovement", ((int)(85)), null, GlobalContext));
             }
             RETVAL = temp3;
             return RETVAL;
@@ -537,7 +537,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 temp4 = this.Override.Scale.LabelOffset;
             }
             else {
-                temp4 = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_globalcontext.Visuelembase.Styles.Current.GetDINT("Element-Potentiometer-Common-LabelOffset", 50, null, GlobalContext));
+                temp4 = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_globalcontext.Visuelembase.Clients.Style.GetDINT("Element-Potentiometer-Common-LabelOffset", 50, null, GlobalContext));
             }
             RETVAL = temp4;
             return RETVAL;
@@ -559,7 +559,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 // The wrapper starts at 0 and receives whatever the style lookup writes back, but
                 // that value is not used further.
                 tempParam0.value = temp7;
-                long tmp0 = _globalcontext.Visuelembase.Styles.Current.GetUDINT(temp6.GetString(), 4286578943L, tempParam0, GlobalContext);
+                long tmp0 = _globalcontext.Visuelembase.Clients.Style.GetUDINT(temp6.GetString(), 4286578943L, tempParam0, GlobalContext);
                 temp7 = tempParam0.value;
                 temp5 = (tmp0 & 4294967295L);
             }
@@ -578,14 +578,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             int RETVAL = default(int);
             int temp8 = default(int);
             if (this.LabelConfig.Format.Name.Equals(_globalcontext.Visuelemmeter.StyleDefaults.DefaultName)) {
-                temp8 = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_globalcontext.Visuelembase.Styles.Current.GetDINT("Element-Potentiometer-Common-ScaleLength", 15, null, GlobalContext));
+                temp8 = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_globalcontext.Visuelembase.Clients.Style.GetDINT("Element-Potentiometer-Common-ScaleLength", 15, null, GlobalContext));
             }
             else {
                 if ((this.Override.OverrideMode == 1)) {
                     temp8 = this.Override.Scale.ScaleLength;
                 }
                 else {
-                    temp8 = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_globalcontext.Visuelembase.Styles.Current.GetDINT("Element-Potentiometer-Common-ScaleLength", 15, null, GlobalContext));
+                    temp8 = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_globalcontext.Visuelembase.Clients.Style.GetDINT("Element-Potentiometer-Common-ScaleLength", 15, null, GlobalContext));
                 }
             }
             RETVAL = temp8;
@@ -625,14 +625,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             short RETVAL = default(short);
             short temp11 = default(short);
             if (this.LabelConfig.Format.Name.Equals(_globalcontext.Visuelemmeter.StyleDefaults.DefaultName)) {
-                temp11 = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_globalcontext.Visuelembase.Styles.Current.GetDINT("Element-Potentiometer-Common-ScaleMovement", 64, null, GlobalContext));
+                temp11 = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_globalcontext.Visuelembase.Clients.Style.GetDINT("Element-Potentiometer-Common-ScaleMovement", 64, null, GlobalContext));
             }
             else {
                 if ((this.Override.OverrideMode == 1)) {
                     temp11 = this.Override.Scale.ScaleMovement;
                 }
                 else {
-                    temp11 = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_globalcontext.Visuelembase.Styles.Current.GetDINT("Element-Potentiometer-Common-ScaleMovement", 64, null, GlobalContext));
+                    temp11 = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_globalcontext.Visuelembase.Clients.Style.GetDINT("Element-Potentiometer-Common-ScaleMovement", 64, null, GlobalContext));
                 }
             }
             RETVAL = temp11;
@@ -684,7 +684,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 temp15 = this.Override.Scale.OriginalOffset;
             }
             else {
-                temp15 = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_globalcontext.Visuelembase.Styles.Current.GetDINT("Element-Potentiometer-Common-OriginalOffset", 0, null, GlobalContext));
+                temp15 = global::PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_globalcontext.Visuelembase.Clients.Style.GetDINT("Element-Potentiometer-Common-OriginalOffset", 0, null, GlobalContext));
             }
             RETVAL = temp15;
             return RETVAL;

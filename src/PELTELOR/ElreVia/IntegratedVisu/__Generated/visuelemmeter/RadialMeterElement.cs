@@ -234,8 +234,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 // Element kind 8 draws in the plain base colours; other kinds draw a darker outer
                 // triangle and a lighter inner one, both shaded from the base background.
                 if (!(this.ElementKind == 8)) {
-                    colors.Foreground = __currGlobContext__.Visuelembase.Fq(this.BaseStyle.Background, 32, GlobalContext) & 4294967295L;
-                    colors.Background = __currGlobContext__.Visuelembase.Fq(this.BaseStyle.Background, 64, GlobalContext) & 4294967295L;
+                    colors.Foreground = __currGlobContext__.Visuelembase.ColorAdd(this.BaseStyle.Background, 32, GlobalContext) & 4294967295L;
+                    colors.Background = __currGlobContext__.Visuelembase.ColorAdd(this.BaseStyle.Background, 64, GlobalContext) & 4294967295L;
                 }
                 painter.DrawCurve(this.DrawBuffer, 0, look, colors, true, false, this.ClientData, proxy, GlobalContext);
                 this.DrawBuffer.Flags = 0;
@@ -257,7 +257,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 polar.AddPoint(points, this.Pivot, count6, GlobalContext);
                 this.DrawBuffer.Flags = count6.value;
                 if (!(this.ElementKind == 8)) {
-                    colors.Foreground = __currGlobContext__.Visuelembase.Fq(this.BaseStyle.Background, 64, GlobalContext) & 4294967295L;
+                    colors.Foreground = __currGlobContext__.Visuelembase.ColorAdd(this.BaseStyle.Background, 64, GlobalContext) & 4294967295L;
                     colors.Background = this.BaseStyle.Background & 4294967295L;
                 }
                 painter.DrawCurve(this.DrawBuffer, 0, look, colors, true, false, this.ClientData, proxy, GlobalContext);
@@ -325,10 +325,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             if (!__currGlobContext__.Visuelembase.ciz(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(visuEvent)), GlobalContext)) {
                 return result;
             }
-            point = __currGlobContext__.Visuelembase.Bv(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(visuEvent)), GlobalContext);
+            point = __currGlobContext__.Visuelembase.GetEventPosition(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(visuEvent)), GlobalContext);
             // Moves the raw event point into the element's coordinate space before the hit test
             // and the angle calculation.
-            point = this.ClientData.agg.ahg.TransformPoint(point, GlobalContext);
+            point = this.ClientData.GlobalData.DrawingContext.TransformPoint(point, GlobalContext);
             hitGeometry = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)(this.TemplateGeometry.__getDeepCopy(GlobalContext)));
             result = false;
             // Quarter and half arcs only occupy part of the template, so the hit area is cut to
@@ -377,7 +377,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 }
             }
             this.GetRectangle(hitGeometry, hitRect, GlobalContext);
-            isInside = __currGlobContext__.Visuelembase.Gw(point, hitRect, GlobalContext);
+            isInside = __currGlobContext__.Visuelembase.IsPointInCircleSegment(point, hitRect, GlobalContext);
             // The command state still sees events outside the hit area so its own state can follow
             // the pointer, but such events never count as handled.
             result = this.Pointer.HandleCommand(isInside, ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(visuEvent)), GlobalContext);
@@ -573,8 +573,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                     painter.DrawEllipse(corners, 2, look, colors, true, this.ClientData, proxy, GlobalContext);
                 }
                 else {
-                    colors.Foreground = __currGlobContext__.Visuelembase.Fq(this.BaseStyle.Background, 45, GlobalContext) & 4294967295L;
-                    colors.Background = __currGlobContext__.Visuelembase.Fq(this.BaseStyle.Background, 90, GlobalContext) & 4294967295L;
+                    colors.Foreground = __currGlobContext__.Visuelembase.ColorAdd(this.BaseStyle.Background, 45, GlobalContext) & 4294967295L;
+                    colors.Background = __currGlobContext__.Visuelembase.ColorAdd(this.BaseStyle.Background, 90, GlobalContext) & 4294967295L;
                     painter.DrawEllipse(corners, 2, look, colors, true, this.ClientData, proxy, GlobalContext);
                     // Each ring shrinks by one pixel per side so the three ellipses nest into a
                     // shaded rim around the centre.
@@ -586,7 +586,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                     corners.Entries[2].Y = ((short)(corners.Entries[2].Y - 1));
                     corners.Entries[3].X = ((short)(corners.Entries[3].X + 1));
                     corners.Entries[3].Y = ((short)(corners.Entries[3].Y - 1));
-                    colors.Foreground = __currGlobContext__.Visuelembase.Fq(this.BaseStyle.Background, 90, GlobalContext) & 4294967295L;
+                    colors.Foreground = __currGlobContext__.Visuelembase.ColorAdd(this.BaseStyle.Background, 90, GlobalContext) & 4294967295L;
                     colors.Background = this.GetZeroLong(GlobalContext) & 4294967295L;
                     painter.DrawEllipse(corners, 2, look, colors, true, this.ClientData, proxy, GlobalContext);
                     corners.Entries[0].X = ((short)(corners.Entries[0].X + 1));
@@ -598,7 +598,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                     corners.Entries[3].X = ((short)(corners.Entries[3].X + 1));
                     corners.Entries[3].Y = ((short)(corners.Entries[3].Y - 1));
                     colors.Foreground = this.BaseStyle.Background & 4294967295L;
-                    colors.Background = __currGlobContext__.Visuelembase.Fq(this.BaseStyle.Background, 160, GlobalContext) & 4294967295L;
+                    colors.Background = __currGlobContext__.Visuelembase.ColorAdd(this.BaseStyle.Background, 160, GlobalContext) & 4294967295L;
                     painter.DrawEllipse(corners, 2, look, colors, true, this.ClientData, proxy, GlobalContext);
                 }
             }

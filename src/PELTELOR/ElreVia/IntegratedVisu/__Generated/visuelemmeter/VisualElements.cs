@@ -666,7 +666,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			else
 			{
 				// DINT_TO_INT narrows the store's 32-bit value to a short.
-				value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(vScope.Visuelembase.VisuSettings.Store.GetDINT("Element-Meter-Meter180-Common-UnitOffset", 50, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)(null)), GlobalContext));
+				value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(vScope.Visuelembase.Clients.Style.GetDINT("Element-Meter-Meter180-Common-UnitOffset", 50, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)(null)), GlobalContext));
 			}
 			result = value;
 			return result;
@@ -693,7 +693,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			}
 			else
 			{
-				value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(vScope.Visuelembase.VisuSettings.Store.GetDINT("Element-Meter-Meter180-Common-NeedleMovement", 100, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)(null)), GlobalContext));
+				value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(vScope.Visuelembase.Clients.Style.GetDINT("Element-Meter-Meter180-Common-NeedleMovement", 100, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)(null)), GlobalContext));
 			}
 			result = value;
 			return result;
@@ -714,7 +714,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			}
 			else
 			{
-				value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(vScope.Visuelembase.VisuSettings.Store.GetDINT("Element-Meter-Meter180-Common-LabelOffset", 50, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)(null)), GlobalContext));
+				value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(vScope.Visuelembase.Clients.Style.GetDINT("Element-Meter-Meter180-Common-LabelOffset", 50, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)(null)), GlobalContext));
 			}
 			result = value;
 			return result;
@@ -731,7 +731,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			int value = 0;
 			if (this.LabelStyle.Format.Name.Equals(vScope.Visuelemmeter.StyleDefaults.DefaultName))
 			{
-				value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(vScope.Visuelembase.VisuSettings.Store.GetDINT("Element-Meter-Meter180-Common-ScaleLength", 30, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)(null)), GlobalContext));
+				value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(vScope.Visuelembase.Clients.Style.GetDINT("Element-Meter-Meter180-Common-ScaleLength", 30, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)(null)), GlobalContext));
 			}
 			else
 			{
@@ -741,7 +741,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				}
 				else
 				{
-					value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(vScope.Visuelembase.VisuSettings.Store.GetDINT("Element-Meter-Meter180-Common-ScaleLength", 30, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)(null)), GlobalContext));
+					value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(vScope.Visuelembase.Clients.Style.GetDINT("Element-Meter-Meter180-Common-ScaleLength", 30, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)(null)), GlobalContext));
 				}
 			}
 			result = value;
@@ -759,7 +759,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			short value = 0;
 			if (this.LabelStyle.Format.Name.Equals(vScope.Visuelemmeter.StyleDefaults.DefaultName))
 			{
-				value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(vScope.Visuelembase.VisuSettings.Store.GetDINT("Element-Meter-Meter180-Common-ScaleMovement", 40, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)(null)), GlobalContext));
+				value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(vScope.Visuelembase.Clients.Style.GetDINT("Element-Meter-Meter180-Common-ScaleMovement", 40, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)(null)), GlobalContext));
 			}
 			else
 			{
@@ -769,7 +769,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				}
 				else
 				{
-					value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(vScope.Visuelembase.VisuSettings.Store.GetDINT("Element-Meter-Meter180-Common-ScaleMovement", 40, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)(null)), GlobalContext));
+					value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(vScope.Visuelembase.Clients.Style.GetDINT("Element-Meter-Meter180-Common-ScaleMovement", 40, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)(null)), GlobalContext));
 				}
 			}
 			result = value;
@@ -913,7 +913,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			{
 				// The store value is the divisor in the integer divisions below, so it must not be
 				// zero, or the division throws DivideByZeroException.
-				factor = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(vScope.Visuelembase.VisuSettings.Store.GetDINT("Element-Meter-Meter180-Common-OriginOffsetFactor", 13, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)(null)), GlobalContext));
+				factor = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(vScope.Visuelembase.Clients.Style.GetDINT("Element-Meter-Meter180-Common-OriginOffsetFactor", 13, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)(null)), GlobalContext));
 				// Element kind 8 measures against TemplateGeometry; every other kind uses the live
 				// Geometry.
 				if ((this.ElementKind == 8))
@@ -965,7 +965,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 				}
 				else
 				{
-					factor = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(vScope.Visuelembase.VisuSettings.Store.GetDINT("Element-Meter-Meter180-Common-OriginOffsetFactor", 13, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)(null)), GlobalContext));
+					factor = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(vScope.Visuelembase.Clients.Style.GetDINT("Element-Meter-Meter180-Common-OriginOffsetFactor", 13, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)(null)), GlobalContext));
 					if ((this.ElementKind == 8))
 					{
 						if (((this.Settings2.Orientation == 0) 

@@ -191,7 +191,7 @@ public override System.Boolean GetUpdateRects(System.Int16 level, PELTELOR.ElreV
 	__Generated.visuelembase.ElementStateArrayStruct shrunkRegion = new __Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 	// The frame works only on levels accepted by ald with Ct.bw. Other levels return at once,
 	// without touching the slots.
-	if (glob.Visuelembase.ald(level, glob.Visuelembase.Clients.Counter, GlobalContext) == false)
+	if (glob.Visuelembase.CheckElemIndexAccess(level, glob.Visuelembase.Clients.Counter, GlobalContext) == false)
 	{
 		return GetUpdateRects;
 	}
@@ -199,11 +199,11 @@ public override System.Boolean GetUpdateRects(System.Int16 level, PELTELOR.ElreV
 	// which is stored with the same mask below. If the checksum equals the stored value for this
 	// level, the frame's own invalidation is skipped entirely and only the child is visited.
 	checksum = this.ComputeChecksum(GlobalContext) & 4294967295L;
-	slot = ClientData.ca.cc[(System.Int32)level];
+	slot = ClientData.ElementList.Items[(System.Int32)level];
 	if (!(checksum == slot.Index))
 	{
 		glob.Visuelembase.eov(GlobalContext);
-		if (ClientData.GlobalData.ahg.rt(clipRect, GlobalContext))
+		if (ClientData.GlobalData.DrawingContext.ClipToRegion(clipRect, GlobalContext))
 		{
 			hasClip = true;
 		}
@@ -217,7 +217,7 @@ public override System.Boolean GetUpdateRects(System.Int16 level, PELTELOR.ElreV
 			if (SelectedIndex >= 0 && SelectedIndex < Children.Count)
 			{
 				childSize = (__Generated.cmpvisuhandler.VisuPoint)Children.Children[SelectedIndex].GetSize(GlobalContext);
-				rect = glob.Visuelembase.Cg(Region, GlobalContext);
+				rect = glob.Visuelembase.ComputeQuadBounds(Region, GlobalContext);
 				// Overflow stays zero on an axis where the child fits, so that axis is not shrunk.
 				overflow.X = (short)0;
 				overflow.Y = (short)0;
@@ -235,29 +235,29 @@ public override System.Boolean GetUpdateRects(System.Int16 level, PELTELOR.ElreV
 					// A deep copy is shrunk so that Region itself is never modified by the
 					// invalidation pass.
 					shrunkRegion = (__Generated.visuelembase.ElementStateArrayStruct)Region.__getDeepCopy(GlobalContext);
-					glob.Visuelembase.Bi(shrunkRegion, 0, 0, (short)(-overflow.Y), (short)(-overflow.X), GlobalContext);
-					rect = glob.Visuelembase.Cg(ClientData.GlobalData.ahg.re(shrunkRegion, GlobalContext), GlobalContext);
+					glob.Visuelembase.InsetPoints(shrunkRegion, 0, 0, (short)(-overflow.Y), (short)(-overflow.X), GlobalContext);
+					rect = glob.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(shrunkRegion, GlobalContext), GlobalContext);
 				}
 				else
 				{
-					rect = glob.Visuelembase.Cg(ClientData.GlobalData.ahg.re(Region, GlobalContext), GlobalContext);
+					rect = glob.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(Region, GlobalContext), GlobalContext);
 				}
 			}
 		}
 		else
 		{
-			rect = glob.Visuelembase.Cg(ClientData.GlobalData.ahg.re(Region, GlobalContext), GlobalContext);
+			rect = glob.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(Region, GlobalContext), GlobalContext);
 		}
 		// The rectangle is first normalised with no line width, then clipped, then widened by
 		// LineWidth. Doing it in this order keeps the frame border inside the invalidated area
 		// even when the clip would cut it off.
-		glob.Visuelembase.Bu(rect, 0, GlobalContext);
+		glob.Visuelembase.InflateBox(rect, 0, GlobalContext);
 		if (hasClip)
 		{
-			rect = glob.Visuelembase.Cd(rect, clipRect, GlobalContext);
+			rect = glob.Visuelembase.IntersectRectangles(rect, clipRect, GlobalContext);
 		}
-		glob.Visuelembase.Bu(rect, LineWidth, GlobalContext);
-		ClientData.GlobalData.bx.tf(rect, GlobalContext);
+		glob.Visuelembase.InflateBox(rect, LineWidth, GlobalContext);
+		ClientData.GlobalData.CurrentUpdateRects.AddRectangle(rect, GlobalContext);
 		// The checksum is stored only after the new area has been invalidated. If it were stored
 		// earlier, a later pass would see a match and skip an update that never happened.
 		slot.Index = checksum & 4294967295L;
@@ -268,10 +268,10 @@ public override System.Boolean GetUpdateRects(System.Int16 level, PELTELOR.ElreV
 		{
 			__Generated.cmpvisuhandler.VisuRectangle param0 = (__Generated.cmpvisuhandler.VisuRectangle)slot.Handler;
 			__Generated.cmpvisuhandler.VisuRectangle param1 = (__Generated.cmpvisuhandler.VisuRectangle)rect;
-			System.Boolean unchanged = (System.Boolean)glob.Visuelembase.Ca(param0, param1, GlobalContext);
+			System.Boolean unchanged = (System.Boolean)glob.Visuelembase.RectanglesEqual(param0, param1, GlobalContext);
 			if (unchanged == false)
 			{
-				ClientData.GlobalData.bx.tf(slot.Handler, GlobalContext);
+				ClientData.GlobalData.CurrentUpdateRects.AddRectangle(slot.Handler, GlobalContext);
 			}
 			slot.Handler = (__Generated.cmpvisuhandler.VisuRectangle)rect.__getDeepCopy(GlobalContext);
 		}
@@ -291,16 +291,16 @@ public override System.Boolean GetUpdateRects(System.Int16 level, PELTELOR.ElreV
 			// built for the old child is reused.
 			glob.Visuelembase.Visu_FctSetByteFlag(param2, glob.Visuelembase.Bj.bwv, GlobalContext);
 			ClientData.Flags = param2.value;
-			ClientData.GlobalData.cjp.ClearElements(GlobalContext);
-			glob.Visuelembase.czp(ClientData, (System.Boolean)false, GlobalContext);
+			ClientData.GlobalData.Timers.ClearElements(GlobalContext);
+			glob.Visuelembase.PaintBackground(ClientData, (System.Boolean)false, GlobalContext);
 			// The old child is told it is being hidden, with non-recursive element info, before
 			// its area is computed.
 			this.SendElementInfo(this.GetClientIndex(GlobalContext), (System.Boolean)false, (System.Boolean)false, GlobalContext);
-			frameRect = glob.Visuelembase.Cg(ClientData.GlobalData.ahg.re(Region, GlobalContext), GlobalContext);
+			frameRect = glob.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(Region, GlobalContext), GlobalContext);
 			oldRect = (__Generated.cmpvisuhandler.VisuRectangle)(object)((PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC)Children.Children[this.GetClientIndex(GlobalContext)]).GetSurroundingRect(GlobalContext);
 			// Both surrounding rects are shrunk by 2 on every side before use. They are then
 			// mapped through the child transform between UpdateChildRect and ApplyChildRect.
-			glob.Visuelembase.deo(oldRect, (System.Int16)(-2), (System.Int16)(-2), (System.Int16)(-2), (System.Int16)(-2), GlobalContext);
+			glob.Visuelembase.OffsetRect(oldRect, (System.Int16)(-2), (System.Int16)(-2), (System.Int16)(-2), (System.Int16)(-2), GlobalContext);
 			// SelectedIndex is briefly set to the old client index because UpdateChildRect
 			// computes the transform from SelectedIndex. The old child's area is therefore mapped
 			// with the old child's geometry. It is restored right afterwards.
@@ -308,7 +308,7 @@ public override System.Boolean GetUpdateRects(System.Int16 level, PELTELOR.ElreV
 			SelectedIndex = this.GetClientIndex(GlobalContext);
 			this.UpdateChildRect(null, GlobalContext);
 			__Generated.cmpvisuhandler.VisuRectangle param3 = (__Generated.cmpvisuhandler.VisuRectangle)oldRect;
-			ClientData.GlobalData.ahg.sx(param3, GlobalContext);
+			ClientData.GlobalData.DrawingContext.sx(param3, GlobalContext);
 			this.ApplyChildRect(null, GlobalContext);
 			SelectedIndex = savedIndex;
 			// Areas that stay inside the frame rect are covered by the frame invalidation below.
@@ -316,29 +316,29 @@ public override System.Boolean GetUpdateRects(System.Int16 level, PELTELOR.ElreV
 			System.Boolean oldContained = (System.Boolean)this.IsRectContained((__Generated.cmpvisuhandler.VisuRectangle)frameRect, (__Generated.cmpvisuhandler.VisuRectangle)oldRect, GlobalContext);
 			if (oldContained == false)
 			{
-				ClientData.GlobalData.bx.tf(oldRect, GlobalContext);
+				ClientData.GlobalData.CurrentUpdateRects.AddRectangle(oldRect, GlobalContext);
 			}
 			newRect = (__Generated.cmpvisuhandler.VisuRectangle)(object)((PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC)Children.Children[SelectedIndex]).GetSurroundingRect(GlobalContext);
-			glob.Visuelembase.deo(newRect, (System.Int16)(-2), (System.Int16)(-2), (System.Int16)(-2), (System.Int16)(-2), GlobalContext);
+			glob.Visuelembase.OffsetRect(newRect, (System.Int16)(-2), (System.Int16)(-2), (System.Int16)(-2), (System.Int16)(-2), GlobalContext);
 			this.UpdateChildRect(null, GlobalContext);
 			__Generated.cmpvisuhandler.VisuRectangle param4 = (__Generated.cmpvisuhandler.VisuRectangle)newRect;
-			ClientData.GlobalData.ahg.sx(param4, GlobalContext);
+			ClientData.GlobalData.DrawingContext.sx(param4, GlobalContext);
 			this.ApplyChildRect(null, GlobalContext);
 			System.Boolean newContained = (System.Boolean)this.IsRectContained((__Generated.cmpvisuhandler.VisuRectangle)frameRect, (__Generated.cmpvisuhandler.VisuRectangle)newRect, GlobalContext);
 			if (newContained == false)
 			{
-				ClientData.GlobalData.bx.tf(newRect, GlobalContext);
+				ClientData.GlobalData.CurrentUpdateRects.AddRectangle(newRect, GlobalContext);
 			}
 			// The client index is written only after both old and new areas are known. Writing it
 			// earlier would make the check above equal and hide the old child's area.
 			this.SetClientIndex(SelectedIndex, GlobalContext);
 			// The new child gets flag E.yl set to 1, and is then told it is visible.
-			Children.Children[SelectedIndex].SetVisuFlagsInternal(glob.Visuelembase.Elements.yl, (System.Int64)1, GlobalContext);
+			Children.Children[SelectedIndex].SetVisuFlagsInternal(glob.Visuelembase.Elements.ExtraBit5, (System.Int64)1, GlobalContext);
 			this.SendElementInfo(this.GetClientIndex(GlobalContext), (System.Boolean)true, (System.Boolean)false, GlobalContext);
 			this.UpdateChildRect(null, GlobalContext);
 			// The whole frame rect is invalidated with the child transform active, so the newly
 			// shown child is fully redrawn.
-			ClientData.GlobalData.bx.tf(frameRect, GlobalContext);
+			ClientData.GlobalData.CurrentUpdateRects.AddRectangle(frameRect, GlobalContext);
 			this.ApplyChildRect(null, GlobalContext);
 			glob.Visuelembase.eoz(ClientData, null, GlobalContext);
 		}
@@ -473,7 +473,7 @@ public virtual System.Boolean HandleScrollInput(PELTELOR.ElreVia.IntegratedVisu.
 	if (!object.ReferenceEquals(ScrollBar, glob.Visuelembase.Elements.Null))
 	{
 		__Generated.cmpvisuhandler.VisuEvent param0 = (__Generated.cmpvisuhandler.VisuEvent)inputEvent;
-		System.Boolean isScrollEvent = (System.Boolean)glob.Visuelembase.ddq(ScrollBar.State, param0, GlobalContext);
+		System.Boolean isScrollEvent = (System.Boolean)glob.Visuelembase.MatchesInputFlags(ScrollBar.State, param0, GlobalContext);
 		if ((isScrollEvent == true))
 		{
 			__Generated.cmpvisuhandler.VisuEvent param1 = (__Generated.cmpvisuhandler.VisuEvent)inputEvent;
@@ -772,16 +772,16 @@ public virtual __Generated.cmpvisuhandler.VisuRectangle GetInnerRect(PELTELOR.El
 	__Generated.cmpvisuhandler.VisuRectangle GetInnerRect = new __Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 	System.Int16 startInset = (short)0;
 	System.Int16 endInset = (short)0;
-	GetInnerRect = glob.Visuelembase.Cg(Region, GlobalContext);
+	GetInnerRect = glob.Visuelembase.ComputeQuadBounds(Region, GlobalContext);
 	if ((IsCentered == true))
 	{
 		startInset = (short)((LineWidth + 1) / 2);
 		endInset = (short)(LineWidth / 2);
-		glob.Visuelembase.deo(GetInnerRect, startInset, startInset, endInset, endInset, GlobalContext);
+		glob.Visuelembase.OffsetRect(GetInnerRect, startInset, startInset, endInset, endInset, GlobalContext);
 	}
 	else
 	{
-		glob.Visuelembase.deo(GetInnerRect, (System.Int16)1, (System.Int16)1, (System.Int16)(-2), (System.Int16)(-2), GlobalContext);
+		glob.Visuelembase.OffsetRect(GetInnerRect, (System.Int16)1, (System.Int16)1, (System.Int16)(-2), (System.Int16)(-2), GlobalContext);
 	}
 	return GetInnerRect;
 }
@@ -849,15 +849,15 @@ public override System.Boolean BuildVisuObject(PELTELOR.ElreVia.IntegratedVisu._
 	{
 		outerRegion = (__Generated.visuelembase.ElementStateArrayStruct)Region.__getDeepCopy(GlobalContext);
 		innerRegion = (__Generated.visuelembase.ElementStateArrayStruct)outerRegion.__getDeepCopy(GlobalContext);
-		proxy = ClientData.cb;
+		proxy = ClientData.PaintBuffer;
 		if (state.afv == depth)
 		{
-			glob.Visuelembase.Bt(outerRegion, look.Style, GlobalContext);
+			glob.Visuelembase.InflateCorners(outerRegion, look.Style, GlobalContext);
 			// The inner region is inset by the same amount on all four sides.
-			glob.Visuelembase.Bi(innerRegion, inset, inset, inset, inset, GlobalContext);
-			if (ClientData.GlobalData.ahg.rb((__Generated.visuelembase.ElementStateArrayStruct)outerRegion, ClientData, GlobalContext))
+			glob.Visuelembase.InsetPoints(innerRegion, inset, inset, inset, inset, GlobalContext);
+			if (ClientData.GlobalData.DrawingContext.DrawShape((__Generated.visuelembase.ElementStateArrayStruct)outerRegion, ClientData, GlobalContext))
 			{
-				ClientData.GlobalData.ahg.qj((__Generated.visuelembase.ElementStateArrayStruct)innerRegion, 0, look, colors, (System.Boolean)true, ClientData, proxy, GlobalContext);
+				ClientData.GlobalData.DrawingContext.DrawEllipse((__Generated.visuelembase.ElementStateArrayStruct)innerRegion, 0, look, colors, (System.Boolean)true, ClientData, proxy, GlobalContext);
 			}
 		}
 		else
@@ -937,7 +937,7 @@ public virtual void HandleDragInput(PELTELOR.ElreVia.IntegratedVisu.__Generated.
 	inputEvent = (__Generated.cmpvisuhandler.VisuEvent)processor.Command;
 	if ((processor.HasPositionData == true))
 	{
-		core = ClientData.GlobalData.ahg.bio(GlobalContext);
+		core = ClientData.GlobalData.DrawingContext.bio(GlobalContext);
 		// The factor is GetShortLimit(1000)/1000, so a core returning 1000 divides by 1.0 and
 		// returns the pan unchanged. A return of 2000 halves it.
 		factor = (float)(core.GetShortLimit(1000, GlobalContext) / 1000f);
@@ -953,7 +953,7 @@ public virtual void HandleDragInput(PELTELOR.ElreVia.IntegratedVisu.__Generated.
 			// ApplyChanges runs with the child transform pushed, so gesture coordinates are in
 			// child space.
 			this.UpdateChildRect(null, GlobalContext);
-			processor.ApplyChanges(ClientData.GlobalData.ahg.bio(GlobalContext), GlobalContext);
+			processor.ApplyChanges(ClientData.GlobalData.DrawingContext.bio(GlobalContext), GlobalContext);
 			this.ApplyChildRect(null, GlobalContext);
 			distance.X = (short)(processor.Values.cgl.ws.X - processor.Values.cgl.bju.X);
 			distance.Y = (short)(processor.Values.cgl.ws.Y - processor.Values.cgl.bju.Y);
@@ -977,7 +977,7 @@ public virtual void HandleDragInput(PELTELOR.ElreVia.IntegratedVisu.__Generated.
 		this.ApplyScrollOffset((__Generated.cmpvisuhandler.VisuPoint)delta, GlobalContext);
 		this.RefreshScrollBars(GlobalContext);
 		// The element list is cleared after scrolling so it is rebuilt with the new offset.
-		ClientData.GlobalData.cjp.ClearElements(GlobalContext);
+		ClientData.GlobalData.Timers.ClearElements(GlobalContext);
 	}
 }
 public virtual void NotifyClientDataChanged(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
@@ -1076,7 +1076,7 @@ public override System.Int64 MeasureVisuObject(PELTELOR.ElreVia.IntegratedVisu._
 	}
 	else
 	{
-		System.Boolean isHit = (System.Boolean)glob.Visuelembase.Bp(searchState, resultState, elementIndex, elementId, depth, GlobalContext);
+		System.Boolean isHit = (System.Boolean)glob.Visuelembase.AreCoordinatesEqual(searchState, resultState, elementIndex, elementId, depth, GlobalContext);
 		if (isHit == false && (this.IsBuildReady(GlobalContext) == true))
 		{
 			found = (System.Boolean)true;
@@ -1107,7 +1107,7 @@ public override System.Int64 MeasureVisuObject(PELTELOR.ElreVia.IntegratedVisu._
 	if (!(this.IsBuildReady(GlobalContext) == false || found == false))
 	{
 		resultState.afq = this;
-		MeasureVisuObject = glob.Visuelembase.Bq(ClientData, resultState, (__Generated.cmpvisuhandler.VisuRectangle)(object)this.GetSurroundingRect(GlobalContext), elementIndex, elementId, depth, GlobalContext) & 4294967295L;
+		MeasureVisuObject = glob.Visuelembase.CalculateElementBounds(ClientData, resultState, (__Generated.cmpvisuhandler.VisuRectangle)(object)this.GetSurroundingRect(GlobalContext), elementIndex, elementId, depth, GlobalContext) & 4294967295L;
 	}
 	return MeasureVisuObject;
 }
@@ -1167,14 +1167,14 @@ public override System.Int16 ElementInfo(PELTELOR.ElreVia.VisuGenerated.IVisu_St
 		{
 			IntWrapper param0 = new IntWrapper(ElementInfoValue);
 			__Generated.visuelembase.ElementGeometry param1 = Bounds;
-			System.Int16 infoResult = (System.Int16)glob.Visuelembase.Bl((__Generated.visuelembase.StructElementInfo)nd, (System.Boolean)CurrentState.IsVisible, (System.Boolean)CurrentState.IsEnabled, (!object.ReferenceEquals(input, glob.Visuelembase.Elements.Null) && inputInactive == false), (IntWrapper)param0, (__Generated.visuelembase.ElementGeometry)param1, GlobalContext);
+			System.Int16 infoResult = (System.Int16)glob.Visuelembase.ReadAccessValue((__Generated.visuelembase.StructElementInfo)nd, (System.Boolean)CurrentState.IsVisible, (System.Boolean)CurrentState.IsEnabled, (!object.ReferenceEquals(input, glob.Visuelembase.Elements.Null) && inputInactive == false), (IntWrapper)param0, (__Generated.visuelembase.ElementGeometry)param1, GlobalContext);
 			ElementInfoValue = param0.value;
 			ElementInfo = (System.Int16)infoResult;
 		}
 		else if (requested == glob.Visuelembase.ElementInfo2.zd)
 		{
 			__Generated.visuelembase.ElementGeometry param2 = Bounds;
-			System.Int16 geometryResult = (System.Int16)glob.Visuelembase.Gf((__Generated.visuelembase.StructElementInfo)nd, (__Generated.visuelembase.ElementGeometry)param2, GlobalContext);
+			System.Int16 geometryResult = (System.Int16)glob.Visuelembase.CopyRefData((__Generated.visuelembase.StructElementInfo)nd, (__Generated.visuelembase.ElementGeometry)param2, GlobalContext);
 			ElementInfo = (System.Int16)geometryResult;
 		}
 		else if (requested == glob.Visuelembase.ElementInfo2.bjf)
@@ -1214,7 +1214,7 @@ public virtual System.Boolean ApplyChildRect(PELTELOR.ElreVia.IntegratedVisu.__G
 	rect = (__Generated.cmpvisuhandler.VisuRectangle)this.GetElementRect(GlobalContext);
 	if (!object.ReferenceEquals(proxy, glob.Visuelembase.Elements.Null) && DisplayMode == glob.Visuelembase.Gh.bww)
 	{
-		screenRect = (__Generated.cmpvisuhandler.VisuRectangle)ClientData.GlobalData.ahg.sw((__Generated.cmpvisuhandler.VisuRectangle)rect, GlobalContext);
+		screenRect = (__Generated.cmpvisuhandler.VisuRectangle)ClientData.GlobalData.DrawingContext.CloneRegion((__Generated.cmpvisuhandler.VisuRectangle)rect, GlobalContext);
 		proxy.WriteRect((__Generated.cmpvisuhandler.VisuRectangle)screenRect, GlobalContext);
 	}
 	__Generated.cmpvisuhandler.VisuRectangle param0 = (__Generated.cmpvisuhandler.VisuRectangle)rect;
@@ -1232,7 +1232,7 @@ public virtual System.Boolean ApplyChildRect(PELTELOR.ElreVia.IntegratedVisu.__G
 		// Second half of the pair started by UpdateChildRect. It uses the same rect computation so
 		// both calls agree on the transform. In scroll mode with a proxy, the screen rect is
 		// written back through the proxy.
-		ClientData.GlobalData.ahg.sn((__Generated.cmpvisuhandler.VisuPoint)size, (__Generated.cmpvisuhandler.VisuRectangle)rect, (System.Boolean)(DisplayMode == glob.Visuelembase.Gh.bwy), (System.Boolean)scale, (System.Boolean)clip, (System.Int16)this.GetLineWidth(GlobalContext), (__Generated.visuelembase.VisuElementProxy)proxy, GlobalContext);
+		ClientData.GlobalData.DrawingContext.sn((__Generated.cmpvisuhandler.VisuPoint)size, (__Generated.cmpvisuhandler.VisuRectangle)rect, (System.Boolean)(DisplayMode == glob.Visuelembase.Gh.bwy), (System.Boolean)scale, (System.Boolean)clip, (System.Int16)this.GetLineWidth(GlobalContext), (__Generated.visuelembase.VisuElementProxy)proxy, GlobalContext);
 	}
 	return ApplyChildRect;
 }
@@ -1366,7 +1366,7 @@ public virtual System.Boolean UpdateChildRect(PELTELOR.ElreVia.IntegratedVisu.__
 	rect = (__Generated.cmpvisuhandler.VisuRectangle)this.GetElementRect(GlobalContext);
 	if (!object.ReferenceEquals(proxy, glob.Visuelembase.Elements.Null) && DisplayMode == glob.Visuelembase.Gh.bww)
 	{
-		screenRect = (__Generated.cmpvisuhandler.VisuRectangle)ClientData.GlobalData.ahg.sw((__Generated.cmpvisuhandler.VisuRectangle)rect, GlobalContext);
+		screenRect = (__Generated.cmpvisuhandler.VisuRectangle)ClientData.GlobalData.DrawingContext.CloneRegion((__Generated.cmpvisuhandler.VisuRectangle)rect, GlobalContext);
 		proxy.SetBounds((__Generated.cmpvisuhandler.VisuRectangle)screenRect, GlobalContext);
 	}
 	__Generated.cmpvisuhandler.VisuRectangle param0 = (__Generated.cmpvisuhandler.VisuRectangle)rect;
@@ -1382,7 +1382,7 @@ public virtual System.Boolean UpdateChildRect(PELTELOR.ElreVia.IntegratedVisu.__
 		// Pushes the child transform (size, target rect, scale and clip flags, line width) onto
 		// the handler. Callers must follow each call with ApplyChildRect once the child work is
 		// done.
-		ClientData.GlobalData.ahg.rk((__Generated.cmpvisuhandler.VisuPoint)size, (__Generated.cmpvisuhandler.VisuRectangle)rect, (System.Boolean)(DisplayMode == glob.Visuelembase.Gh.bwy), (System.Boolean)scale, (System.Boolean)clip, (System.Int16)this.GetLineWidth(GlobalContext), (__Generated.visuelembase.VisuElementProxy)proxy, GlobalContext);
+		ClientData.GlobalData.DrawingContext.rk((__Generated.cmpvisuhandler.VisuPoint)size, (__Generated.cmpvisuhandler.VisuRectangle)rect, (System.Boolean)(DisplayMode == glob.Visuelembase.Gh.bwy), (System.Boolean)scale, (System.Boolean)clip, (System.Int16)this.GetLineWidth(GlobalContext), (__Generated.visuelembase.VisuElementProxy)proxy, GlobalContext);
 	}
 	return UpdateChildRect;
 }
@@ -1421,7 +1421,7 @@ public override System.Boolean Initialize(PELTELOR.ElreVia.VisuGenerated.IVisual
 		ClientDataId = 0;
 		if (ClientDataId == -1)
 		{
-			glob.Visuelembase.Gb(new __Generated.__Predefined.__IecString(67, "Visu.VisuFbFrame.Initialize: Registering clientspecific data failed"), glob.Cmplog.Ku.bwl, GlobalContext);
+			glob.Visuelembase.WriteVarLog(new __Generated.__Predefined.__IecString(67, "Visu.VisuFbFrame.Initialize: Registering clientspecific data failed"), glob.Cmplog.Ku.bwl, GlobalContext);
 		}
 	}
 	if (DisplayMode == glob.Visuelembase.Gh.bww)
@@ -1431,7 +1431,7 @@ public override System.Boolean Initialize(PELTELOR.ElreVia.VisuGenerated.IVisual
 			ScrollClientId = 0;
 			if (ScrollClientId == -1)
 			{
-				glob.Visuelembase.Gb(new __Generated.__Predefined.__IecString(68, "Visu.VisuFbFrame.Initialize: Registering clientspecific data2 failed"), glob.Cmplog.Ku.bwl, GlobalContext);
+				glob.Visuelembase.WriteVarLog(new __Generated.__Predefined.__IecString(68, "Visu.VisuFbFrame.Initialize: Registering clientspecific data2 failed"), glob.Cmplog.Ku.bwl, GlobalContext);
 			}
 		}
 		if (ScrollEventId == -1 && glob.Visuelembase.Clients.IsEnabled == true)
@@ -1439,7 +1439,7 @@ public override System.Boolean Initialize(PELTELOR.ElreVia.VisuGenerated.IVisual
 			ScrollEventId = 0;
 			if (ScrollEventId == -1)
 			{
-				glob.Visuelembase.Gb(new __Generated.__Predefined.__IecString(68, "Visu.VisuFbFrame.Initialize: Registering clientspecific data3 failed"), glob.Cmplog.Ku.bwl, GlobalContext);
+				glob.Visuelembase.WriteVarLog(new __Generated.__Predefined.__IecString(68, "Visu.VisuFbFrame.Initialize: Registering clientspecific data3 failed"), glob.Cmplog.Ku.bwl, GlobalContext);
 			}
 		}
 	}
@@ -1463,7 +1463,7 @@ public virtual System.Int32 GetAdditionalClientDataSize(PELTELOR.ElreVia.Convert
 {
 	__GlobalContext glob = (__GlobalContext)GlobalContext;
 	System.Int32 GetAdditionalClientDataSize = (System.Int32)0;
-	GetAdditionalClientDataSize = (System.Int32)glob.Visuelembase.epc(Children.Children, Children.Count, GlobalContext);
+	GetAdditionalClientDataSize = (System.Int32)glob.Visuelembase.GetMaxClientDataSize(Children.Children, Children.Count, GlobalContext);
 	return GetAdditionalClientDataSize;
 }
 /// <summary>
@@ -1490,7 +1490,7 @@ public virtual System.Boolean LogFrameMessage(PELTELOR.ElreVia.IntegratedVisu.__
 	__GlobalContext glob = (__GlobalContext)GlobalContext;
 	message = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString)message.__getDeepCopy();
 	System.Boolean LogFrameMessage = (System.Boolean)false;
-	glob.Visuelembase.Ge(new __Generated.__Predefined.__IecString(7, "Frame: "), (__Generated.__Predefined.__IecString)FrameName, __Generated.__Predefined.__IecString.__CONCAT(", ", message), __Generated.__Predefined.__ConversionFunctions.INT_TO_STRING((System.Int16)code), glob.Cmplog.Ku.bwj, GlobalContext);
+	glob.Visuelembase.AppendAndReport(new __Generated.__Predefined.__IecString(7, "Frame: "), (__Generated.__Predefined.__IecString)FrameName, __Generated.__Predefined.__IecString.__CONCAT(", ", message), __Generated.__Predefined.__ConversionFunctions.INT_TO_STRING((System.Int16)code), glob.Cmplog.Ku.bwj, GlobalContext);
 	return LogFrameMessage;
 }
 public virtual System.Boolean CheckFrameName(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString name, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
@@ -1503,7 +1503,7 @@ public virtual __Generated.cmpvisuhandler.VisuRectangle GetElementRect(PELTELOR.
 {
 	__GlobalContext glob = (__GlobalContext)GlobalContext;
 	__Generated.cmpvisuhandler.VisuRectangle GetElementRect = new __Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
-	GetElementRect = (__Generated.cmpvisuhandler.VisuRectangle)glob.Visuelembase.Cg(Region, GlobalContext);
+	GetElementRect = (__Generated.cmpvisuhandler.VisuRectangle)glob.Visuelembase.ComputeQuadBounds(Region, GlobalContext);
 	return GetElementRect;
 }
 /// <summary>
@@ -1705,7 +1705,7 @@ public virtual System.Boolean UnregisterFrame(System.Boolean inCopyCode, PELTELO
 	System.Int16 result = (short)0;
 	if ((inCopyCode == false))
 	{
-		if (!glob.Stringutils.cfi(FrameName.value, GlobalContext))
+		if (!glob.Stringutils.IsEmptyString(FrameName.value, GlobalContext))
 		{
 			frameManager = glob.Visuelembase.Clients.ActiveStore.aei(GlobalContext);
 			if (!object.ReferenceEquals(frameManager, glob.Visuelembase.Elements.Null))

@@ -847,50 +847,50 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             CpP[1].Y = CpP[0].Y; 
             CpGrp.Flags = (short) 2; 
             CpGrp.Items = CpP; 
-            ClientData.GlobalData.ahg.qx(CpGrp, (short) 1, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.DrawCurve(CpGrp, (short) 1, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             CpP[0].X = rect.Entries[0].X; 
             CpP[0].Y = (short) (rect.Entries[0].Y + Layout.Height / 2); 
             CpP[1].X = (short) (CpP[0].X + 1 + delta); 
             CpP[1].Y = (short) (CpP[0].Y + 1 + delta); 
-            ThisGlobalContext.Visuelembase.Cq(CpP[0], CpP[1], CpRect, GlobalContext); 
+            ThisGlobalContext.Visuelembase.RectangleToPoints(CpP[0], CpP[1], CpRect, GlobalContext); 
             // Each corner is a 90 degree arc inside a (delta + 1)-square box built by Cq. The
             // start angles 180, 90, 0 and 270 pick the corner, and this first one is the top-left.
-            ClientData.GlobalData.ahg.auq(CpRect, (long) 180, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.auq(CpRect, (long) 180, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             CpP[0].X = rect.Entries[0].X; 
             CpP[0].Y = (short) (CpP[0].Y + delta - 1); 
             CpP[1].X = CpP[0].X; 
             CpP[1].Y = (short) (rect.Entries[3].Y + 1 - delta); 
-            ClientData.GlobalData.ahg.qx(CpGrp, (short) 1, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.DrawCurve(CpGrp, (short) 1, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             CpP[0].X = CpP[1].X; 
             CpP[0].Y = (short) (CpP[1].Y - 2); 
             CpP[1].X = (short) (CpP[0].X + 1 + delta); 
             CpP[1].Y = (short) (CpP[0].Y + 1 + delta); 
-            ThisGlobalContext.Visuelembase.Cq(CpP[0], CpP[1], CpRect, GlobalContext); 
-            ClientData.GlobalData.ahg.auq(CpRect, (long) 90, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ThisGlobalContext.Visuelembase.RectangleToPoints(CpP[0], CpP[1], CpRect, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.auq(CpRect, (long) 90, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             CpP[0].X = (short) (rect.Entries[0].X + delta - 1); 
             CpP[0].Y = rect.Entries[2].Y; 
             CpP[1].X = (short) (rect.Entries[2].X + 1 - delta); 
             CpP[1].Y = rect.Entries[2].Y; 
-            ClientData.GlobalData.ahg.qx(CpGrp, (short) 1, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.DrawCurve(CpGrp, (short) 1, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             CpP[0].X = (short) (CpP[1].X - 2); 
             CpP[0].Y = (short) (CpP[1].Y - 1 - delta); 
             CpP[1].X = (short) (CpP[0].X + 1 + delta); 
             CpP[1].Y = (short) (CpP[0].Y + 1 + delta); 
-            ThisGlobalContext.Visuelembase.Cq(CpP[0], CpP[1], CpRect, GlobalContext); 
-            ClientData.GlobalData.ahg.auq(CpRect, (long) 0, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ThisGlobalContext.Visuelembase.RectangleToPoints(CpP[0], CpP[1], CpRect, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.auq(CpRect, (long) 0, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             CpP[0].X = rect.Entries[2].X; 
             // The right edge starts delta - 1 below the caption midline, so it meets the top-right
             // arc instead of overlapping it.
             CpP[0].Y = (short) (rect.Entries[0].Y + Layout.Height / 2 - 1 + delta); 
             CpP[1].X = rect.Entries[2].X; 
             CpP[1].Y = (short) (rect.Entries[3].Y + 1 - delta); 
-            ClientData.GlobalData.ahg.qx(CpGrp, (short) 1, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.DrawCurve(CpGrp, (short) 1, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             CpP[0].X = (short) (CpP[0].X - 1 - delta); 
             CpP[0].Y = (short) (CpP[0].Y + 1 - delta); 
             CpP[1].X = (short) (CpP[0].X + 1 + delta); 
             CpP[1].Y = (short) (CpP[0].Y + 1 + delta); 
-            ThisGlobalContext.Visuelembase.Cq(CpP[0], CpP[1], CpRect, GlobalContext); 
-            ClientData.GlobalData.ahg.auq(CpRect, (long) 270, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ThisGlobalContext.Visuelembase.RectangleToPoints(CpP[0], CpP[1], CpRect, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.auq(CpRect, (long) 270, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             // The top-right segment starts after the caption opening, at x + 10 + Width. It is
             // clamped to right - 5 so a caption wider than the box cannot push the start past the
             // corner. For example, x = 100, Width = 53, right = 140 gives min(163, 135) = 135.
@@ -898,7 +898,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             CpP[0].Y = (short) (rect.Entries[0].Y + Layout.Height / 2); 
             CpP[1].X = (short) (rect.Entries[2].X + 1 - delta); 
             CpP[1].Y = CpP[0].Y; 
-            ClientData.GlobalData.ahg.qx(CpGrp, (short) 1, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.DrawCurve(CpGrp, (short) 1, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             return ret;
         }
 
@@ -940,7 +940,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                 // the caption text. For example, ahb = 10 gives 10 / 2.5 = 4, so 10 - 4 = 6 per
                 // unit; with Bs returning 8 the width is 5 + 6 * 8 = 53. The result is narrowed to
                 // a short by DINT_TO_INT.
-                Layout.Width = __ConversionFunctions.DINT_TO_INT((5 + (TextStyleCopy.Format.ahb - __ConversionFunctions.REAL_TO_DINT((float)(TextStyleCopy.Format.ahb / ARITHTMP))) * ThisGlobalContext.Visuelembase.Bs(TextElement.Text, GlobalContext))); 
+                Layout.Width = __ConversionFunctions.DINT_TO_INT((5 + (TextStyleCopy.Format.ahb - __ConversionFunctions.REAL_TO_DINT((float)(TextStyleCopy.Format.ahb / ARITHTMP))) * ThisGlobalContext.Visuelembase.GetStringLength(TextElement.Text, GlobalContext))); 
             }
             return ret;
         }
@@ -979,26 +979,26 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             // The caption is measured only when bit value 4 is set in paintFlags. paintEnabled is
             // always true here, so that flag is the only gate.
             if (!(((paintFlags & 4L) == 0) || (!paintEnabled))) {
-                proxy = ClientData.cb;
+                proxy = ClientData.PaintBuffer;
                 // The result of aui is stored in PaintState only while MinIndex is 0 or below.
                 // After HandleInput raises MinIndex to at least 1, PaintState keeps its last
                 // value.
                 if(Interaction.MinIndex <= 0) {
-                    PaintState = ClientData.GlobalData.ahg.aui(TextStyleCopy.Format, TextElement.Text, ThisGlobalContext.Visuelembase.Clients.IsLoaded, proxy, GlobalContext) ; 
+                    PaintState = ClientData.GlobalData.DrawingContext.aui(TextStyleCopy.Format, TextElement.Text, ThisGlobalContext.Visuelembase.Clients.IsLoaded, proxy, GlobalContext) ; 
                 }
             }
             // The toggle is switched on only if it is not already on, and done records that this
             // call did it. Nested or outer callers that had already set it are then left
             // untouched.
-            if((CurrentState.IsEnabled) && !ClientData.GlobalData.ahg.bil(GlobalContext)) { ClientData.GlobalData.ahg.bim((bool)true, GlobalContext); done = (bool) true;  }
+            if((CurrentState.IsEnabled) && !ClientData.GlobalData.DrawingContext.bil(GlobalContext)) { ClientData.GlobalData.DrawingContext.bim((bool)true, GlobalContext); done = (bool) true;  }
             base.Paint(paintFlags, GlobalContext); 
             // This undoes the toggle only when this method set it, so the base paint runs with it
             // on and the state afterwards matches the state before.
-            if(done) { ClientData.GlobalData.ahg.bim((bool)false, GlobalContext);  done = (bool) false;  }
+            if(done) { ClientData.GlobalData.DrawingContext.bim((bool)false, GlobalContext);  done = (bool) false;  }
             // The error overlay is drawn only when an error code is set and its top bit
             // (2147483648, bit 31) is clear. A code with bit 31 set is stored but never shown. The
             // overlay is drawn after the base paint, so it sits on top of the element.
-            if((ErrorCode7 != 0L) && ((ErrorCode7 & 2147483648L) == 0L)) { ThisGlobalContext.Visuelembase.ale(ClientData, BoundingRect, ErrorText2, GlobalContext); }
+            if((ErrorCode7 != 0L) && ((ErrorCode7 & 2147483648L) == 0L)) { ThisGlobalContext.Visuelembase.SetElementText(ClientData, BoundingRect, ErrorText2, GlobalContext); }
             return ret;
         }
 
@@ -1043,7 +1043,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             look.Style = (short) 2; 
             rect = (ElementStateArrayStruct) BoundingRect.__getDeepCopy(GlobalContext);
             clipRect = rect;
-            ClientData.GlobalData.ahg.rc(clipRect, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.rc(clipRect, GlobalContext); 
             P[0].X = (short) (rect.Entries[0].X + 9); 
             P[0].Y = (short) (rect.Entries[0].Y + Layout.Height / 2); 
             P[1].X = (short) (rect.Entries[0].X + 1); 
@@ -1060,7 +1060,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             P[5].Y = P[4].Y; 
             polygon.Flags = (short) 6; 
             polygon.Items = P; 
-            ClientData.GlobalData.ahg.qx(polygon, (short) 1, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.DrawCurve(polygon, (short) 1, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             return ret;
         }
 
@@ -1080,7 +1080,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             // Interaction is the shared sentinel object yd, which is compared by reference, not by
             // value.
             if ((((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind == ThisGlobalContext.Cmpvisuhandler.HandlerConstants.awi) && ((object)Interaction != ThisGlobalContext.Visuelembase.Elements.Null) && inputEnabled) {
-                if(ThisGlobalContext.Visuelembase.Gh((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent, PaintState, range, GlobalContext)) {
+                if(ThisGlobalContext.Visuelembase.ComputeTextExtent((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent, PaintState, range, GlobalContext)) {
                     // The range filled in by Gh is deep-copied, so the local range object is not
                     // shared with Interaction.
                     Interaction = (ShortRangeState) range.__getDeepCopy(GlobalContext);
@@ -1114,7 +1114,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                     // the element has a non-negative index, and the event kind is akj. A negative
                     // ElementIndex marks the element as having no own handler slot.
                     if(!((int)ElementIndex < (int)0)) {
-                        if(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind == ThisGlobalContext.Cmpvisuhandler.HandlerConstants.akj) {
+                        if(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind == ThisGlobalContext.Cmpvisuhandler.HandlerConstants.EventMouseMove) {
                             ret = input.HandleMouseEvent((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent, ClientData, this, ElementIndex, GlobalContext) ; 
                         }
                     }
@@ -1131,7 +1131,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                         // In grouped mode the child is dispatched through esh with the group entry
                         // that bcz yields for this element and child index, instead of calling the
                         // child directly.
-                        ret = ThisGlobalContext.Visuelembase.esh((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent, ChildElements.VisualElements[(int)index], ElementGroup.bcz(ElementIndex, index, GlobalContext), GlobalContext) ;
+                        ret = ThisGlobalContext.Visuelembase.HandleElementInput((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent, ChildElements.VisualElements[(int)index], ElementGroup.bcz(ElementIndex, index, GlobalContext), GlobalContext) ;
                         if(ret) {
                             ret = (bool) true;
                             break;
@@ -1169,9 +1169,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             look.Style = (short) 1; 
             rect = (ElementStateArrayStruct) BoundingRect.__getDeepCopy(GlobalContext);
             ElementStateArrayStruct clipRect = rect;
-            ClientData.GlobalData.ahg.rc(clipRect, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.rc(clipRect, GlobalContext); 
             DrawInnerFrame(proxy, rect, look, colors, GlobalContext); 
-            color = ThisGlobalContext.Visuelembase.Fq(DrawColor, (long) 64, GlobalContext) & 4294967295L; 
+            color = ThisGlobalContext.Visuelembase.ColorAdd(DrawColor, (long) 64, GlobalContext) & 4294967295L; 
             colors.Background = color & 4294967295L; 
             colors.Foreground = color & 4294967295L; 
             DrawRoundedBorder(proxy, rect, look, colors, GlobalContext); 
@@ -1194,13 +1194,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             if (ClientSlotA == -1 && ThisGlobalContext.Visuelembase.Clients.IsEnabled) {
                 ClientSlotA = 0; 
                 if(ClientSlotA == -1) {
-                    ThisGlobalContext.Visuelembase.Gb( new __IecString( 70, "Visu.VisuFbGroupBox.Initialize: Registering clientspecific data failed"), ThisGlobalContext.Cmplog.Ku.bwl, GlobalContext); 
+                    ThisGlobalContext.Visuelembase.WriteVarLog( new __IecString( 70, "Visu.VisuFbGroupBox.Initialize: Registering clientspecific data failed"), ThisGlobalContext.Cmplog.Ku.bwl, GlobalContext); 
                 }
             }
             if (ClientSlotB == -1 && ThisGlobalContext.Visuelembase.Clients.IsEnabled) {
                 ClientSlotB = 0; 
                 if(ClientSlotB == -1) {
-                    ThisGlobalContext.Visuelembase.Gb( new __IecString( 70, "Visu.VisuFbGroupBox.Initialize: Registering clientspecific data failed"), ThisGlobalContext.Cmplog.Ku.bwl, GlobalContext); 
+                    ThisGlobalContext.Visuelembase.WriteVarLog( new __IecString( 70, "Visu.VisuFbGroupBox.Initialize: Registering clientspecific data failed"), ThisGlobalContext.Cmplog.Ku.bwl, GlobalContext); 
                 }
             }
             return ret;
@@ -1217,7 +1217,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             colors = (ColorsStruct) colors.__getDeepCopy(GlobalContext);
             bool ret = (bool) false;
             short type = (short) 0;
-            type = ThisGlobalContext.Visuelembase.Gi(GlobalContext); 
+            type = ThisGlobalContext.Visuelembase.GetStyleIndex(GlobalContext); 
             if (type == 0) {
                 DrawBevelShape(proxy, GlobalContext); 
             }
@@ -1260,7 +1260,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             look.Style = (short) 1; 
             rect = (ElementStateArrayStruct) BoundingRect.__getDeepCopy(GlobalContext);
             clipRect = rect;
-            ClientData.GlobalData.ahg.rc(clipRect, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.rc(clipRect, GlobalContext); 
             P[0].X = (short) (rect.Entries[0].X + 9); 
             P[0].Y = (short) (rect.Entries[0].Y + Layout.Height / 2); 
             P[1].X = (short) (rect.Entries[0].X + 1); 
@@ -1281,8 +1281,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             P[7].Y = P[6].Y; 
             polygon.Flags = (short) 8; 
             polygon.Items = P; 
-            ClientData.GlobalData.ahg.qx(polygon, (short) 1, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
-            color = ThisGlobalContext.Visuelembase.Fq(DrawColor, (long) 64, GlobalContext) & 4294967295L; 
+            ClientData.GlobalData.DrawingContext.DrawCurve(polygon, (short) 1, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            color = ThisGlobalContext.Visuelembase.ColorAdd(DrawColor, (long) 64, GlobalContext) & 4294967295L; 
             colors.Background = color & 4294967295L; 
             colors.Foreground = color & 4294967295L; 
             P[0].X = (short) (rect.Entries[0].X + 9); 
@@ -1300,7 +1300,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             // Setting Flags to 6 limits the second pass to the six points just rewritten. Entries
             // 6 and 7 keep their first-pass values.
             polygon.Flags = (short) 6; 
-            ClientData.GlobalData.ahg.qx(polygon, (short) 1, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.DrawCurve(polygon, (short) 1, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             return ret;
         }
 
@@ -1332,7 +1332,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             ElementStateArrayStruct rect = new ElementStateArrayStruct(GlobalContext);
             rect = (ElementStateArrayStruct) BoundingRect.__getDeepCopy(GlobalContext);
             ElementStateArrayStruct clipRect = rect;
-            ClientData.GlobalData.ahg.rc(clipRect, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.rc(clipRect, GlobalContext); 
             rect.Entries[0].X = (short) (rect.Entries[0].X + 10); 
             rect.Entries[0].Y = rect.Entries[0].Y; 
             rect.Entries[2].X = (short) (rect.Entries[0].X + Layout.Width); 
@@ -1343,7 +1343,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             rect.Entries[3].Y = rect.Entries[2].Y; 
             // FontStyle and FontSize are combined with a bitwise OR into a single argument, so
             // their bits must not overlap.
-            ClientData.GlobalData.ahg.aul(rect, TextStyleCopy.Format, text, ThisGlobalContext.Visuelembase.Clients.IsLoaded, (TextStyleCopy.FontStyle | TextStyleCopy.FontSize), (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.aul(rect, TextStyleCopy.Format, text, ThisGlobalContext.Visuelembase.Clients.IsLoaded, (TextStyleCopy.FontStyle | TextStyleCopy.FontSize), (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             return ret;
         }
 
@@ -1371,43 +1371,43 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             CpP[1].Y = CpP[0].Y; 
             CpGrp.Flags = (short) 2; 
             CpGrp.Items = CpP; 
-            ClientData.GlobalData.ahg.qx(CpGrp, (short) 1, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.DrawCurve(CpGrp, (short) 1, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             CpP[0].X = CpP[1].X; 
             CpP[0].Y = CpP[1].Y; 
             CpP[1].Y = rect.Entries[3].Y; 
-            ClientData.GlobalData.ahg.qx(CpGrp, (short) 1, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.DrawCurve(CpGrp, (short) 1, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             CpP[0].X = (short) (rect.Entries[2].X - 1); 
             CpP[0].Y = (short) (rect.Entries[0].Y + Layout.Height / 2 + 1); 
             CpP[1].X = (short) (rect.Entries[2].X - 1); 
             CpP[1].Y = (short) (rect.Entries[3].Y - 1); 
-            ClientData.GlobalData.ahg.qx(CpGrp, (short) 1, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.DrawCurve(CpGrp, (short) 1, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             // The segment after the caption follows the same clamp as the outer border: x + 10 +
             // Width, but never past right - 5.
             CpP[0].X = System.Math.Min((short) (rect.Entries[0].X + 9 + 1 + Layout.Width), (short) (rect.Entries[2].X - delta)); 
             CpP[0].Y = (short) (rect.Entries[0].Y + Layout.Height / 2 + 1); 
             CpP[1].X = (short) (rect.Entries[2].X - 1); 
             CpP[1].Y = CpP[0].Y; 
-            ClientData.GlobalData.ahg.qx(CpGrp, (short) 1, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.DrawCurve(CpGrp, (short) 1, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             // The corner arcs after this call are placed using the rectangle as adjusted by Bi,
             // not the original one.
-            ThisGlobalContext.Visuelembase.Bi(rect, (short) 1, (short) 0, (short) -1, (short) 0, GlobalContext); 
+            ThisGlobalContext.Visuelembase.InsetPoints(rect, (short) 1, (short) 0, (short) -1, (short) 0, GlobalContext); 
             CpP[0].X = rect.Entries[0].X; 
             CpP[0].Y = (short) (rect.Entries[3].Y - 1 - delta); 
             CpP[1].X = (short) (CpP[0].X + 1 + delta); 
             CpP[1].Y = (short) (CpP[0].Y + 1 + delta); 
-            ThisGlobalContext.Visuelembase.Cq(CpP[0], CpP[1], CpRect, GlobalContext); 
-            ClientData.GlobalData.ahg.auq(CpRect, (long) 90, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ThisGlobalContext.Visuelembase.RectangleToPoints(CpP[0], CpP[1], CpRect, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.auq(CpRect, (long) 90, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             CpP[0].X = (short) (rect.Entries[0].X + delta - 1); 
             CpP[0].Y = rect.Entries[2].Y; 
             CpP[1].X = (short) (rect.Entries[2].X + 1 - delta); 
             CpP[1].Y = rect.Entries[2].Y; 
-            ClientData.GlobalData.ahg.qx(CpGrp, (short) 1, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.DrawCurve(CpGrp, (short) 1, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             CpP[0].X = (short) (CpP[1].X - 2); 
             CpP[0].Y = (short) (CpP[1].Y - 1 - delta); 
             CpP[1].X = (short) (CpP[0].X + 1 + delta); 
             CpP[1].Y = (short) (CpP[0].Y + 1 + delta); 
-            ThisGlobalContext.Visuelembase.Cq(CpP[0], CpP[1], CpRect, GlobalContext); 
-            ClientData.GlobalData.ahg.auq(CpRect, (long) 0, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ThisGlobalContext.Visuelembase.RectangleToPoints(CpP[0], CpP[1], CpRect, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.auq(CpRect, (long) 0, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             return ret;
         }
 

@@ -908,26 +908,26 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			bool hasClipRect=false;
 			long checksum=0;
 			// Returns without invalidating anything when ald rejects this client index.
-			if (!__globCtx.Visuelembase.ald(clientIndex, __globCtx.Visuelembase.Clients.Counter, GlobalContext)) {
+			if (!__globCtx.Visuelembase.CheckElemIndexAccess(clientIndex, __globCtx.Visuelembase.Clients.Counter, GlobalContext)) {
 				return result;
 			}
 			// The checksum is cut to its low 32 bits because slot.Index is stored with the same
 			// mask further down; without it, a checksum with high bits set would never match and
 			// the element would be invalidated on every call.
 			checksum=ComputeChecksum(GlobalContext)&(long)(4294967295);
-			slot=this.ClientData.ca.cc[(int)clientIndex];
+			slot=this.ClientData.ElementList.Items[(int)clientIndex];
 			// Nothing is invalidated while the checksum equals the one stored for this client, so
 			// only an element whose animated state changed costs a redraw.
 			if (!(((long)(checksum))==((long)(slot.Index)))) {
 				// Area is recomputed for rotation when zl is off, or when there is no move
 				// animation and the base angle is non-zero.
 				if ((!(__globCtx.Visuelembase.Clients.IsEnabled))||(((object)this.MoveAnimation)==(__globCtx.Visuelembase.Elements.Null))&&((int)(this.BaseValues.Angle)!=0)) {
-					__globCtx.Visuelembase.Cn(this.Area, this.BaseValues.Angle, this.ScrollOffset, GlobalContext);
+					__globCtx.Visuelembase.TransformQuadPoints(this.Area, this.BaseValues.Angle, this.ScrollOffset, GlobalContext);
 				}
-				if (this.ClientData.GlobalData.ahg.rt(clipRect, GlobalContext)) {
+				if (this.ClientData.GlobalData.DrawingContext.ClipToRegion(clipRect, GlobalContext)) {
 					hasClipRect=true;
 				}
-				updateRect=__globCtx.Visuelembase.Cg(this.ClientData.GlobalData.ahg.re(this.Area, GlobalContext), GlobalContext);
+				updateRect=__globCtx.Visuelembase.ComputeQuadBounds(this.ClientData.GlobalData.DrawingContext.CloneShape(this.Area, GlobalContext), GlobalContext);
 				// The bottom-right corner is pushed out by one in both directions, so the
 				// invalidated rectangle reaches one past the last covered coordinate; for example
 				// (10,10)-(49,29) becomes (10,10)-(50,30).
@@ -936,19 +936,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				// The clip rectangle is applied only if rt reported one, so an unclipped element
 				// invalidates its full bounding box.
 				if (hasClipRect) {
-					updateRect=__globCtx.Visuelembase.Cd(updateRect, clipRect, GlobalContext);
+					updateRect=__globCtx.Visuelembase.IntersectRectangles(updateRect, clipRect, GlobalContext);
 				}
 				// The new area is invalidated first, then the previous area too if it differs, so
 				// a moved or shrunk button also repaints the place it has left.
-				this.ClientData.GlobalData.bx.tf(updateRect, GlobalContext);
+				this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(updateRect, GlobalContext);
 				// The stored checksum keeps the same 32-bit mask as the comparison above; changing
 				// one side alone breaks the equality test.
 				slot.Index=((long)(checksum))&(long)(4294967295);
 				VisuRectangle previousRect=slot.Handler;
 				VisuRectangle newRect=updateRect;
-				bool rectsMatch=__globCtx.Visuelembase.Ca(previousRect, newRect, GlobalContext);
+				bool rectsMatch=__globCtx.Visuelembase.RectanglesEqual(previousRect, newRect, GlobalContext);
 				if (!rectsMatch) {
-					this.ClientData.GlobalData.bx.tf(slot.Handler, GlobalContext);
+					this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(slot.Handler, GlobalContext);
 				}
 				// A deep copy is stored so that later changes to updateRect cannot alter the
 				// rectangle remembered for this client.
@@ -962,8 +962,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			point=(VisuPoint)Convert.ChangeType(((VisuPoint)point).__getDeepCopy(GlobalContext), typeof(VisuPoint));
 			bool result=false;
 			ElementStateArrayStruct rect=new ElementStateArrayStruct (GlobalContext);
-			rect=this.ClientData.GlobalData.ahg.re(this.Area, GlobalContext);
-			result=__globCtx.Visuelembase.Cl((VisuPoint)point, rect, GlobalContext);
+			rect=this.ClientData.GlobalData.DrawingContext.CloneShape(this.Area, GlobalContext);
+			result=__globCtx.Visuelembase.IsPointInShape((VisuPoint)point, rect, GlobalContext);
 			return result;
 		}
 		public virtual bool SetStaticState(IGlobalContext GlobalContext) {
@@ -1008,14 +1008,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				this.CurrentValue=(this.Colors.MaskLow)&(long)(4294967295);
 				topLeft.X=((short)(this.BaseValues.Left));
 				topLeft.Y=((short)(this.BaseValues.Top));
-				this.DisplayMode=(__globCtx.Visuelembase.Gi(GlobalContext));
+				this.DisplayMode=(__globCtx.Visuelembase.GetStyleIndex(GlobalContext));
 				ApplyLineMode(GlobalContext);
 				this.DynamicPosition=(DisplayAttributes)Convert.ChangeType(this.DynamicPlacement.__getDeepCopy(GlobalContext), typeof(DisplayAttributes));
 				this.IsDynamicPositionActive=this.DynamicPositionEnabled;
 				// There are two corner conventions: below the version threshold the bottom-right
 				// is inclusive, otherwise it is exclusive. With Left 10 and Width 40 the right
 				// edge is 49 or 50.
-				if ((this.ClientData.GlobalData.aho)<(__globCtx.Cmpvisuhandler.HandlerConstants.ala)) {
+				if ((this.ClientData.GlobalData.ClientPaintVersion)<(__globCtx.Cmpvisuhandler.HandlerConstants.ala)) {
 					bottomRight.X=((short)(((int)(this.BaseValues.Left))+((int)((int)((int)(this.BaseValues.Width))-(int)(1)))));
 					bottomRight.Y=((short)(((int)(this.BaseValues.Top))+((int)((int)((int)(this.BaseValues.Height))-(int)(1)))));
 				}
@@ -1023,7 +1023,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 					bottomRight.X=((short)(((int)(this.BaseValues.Left))+(int)(this.BaseValues.Width)));
 					bottomRight.Y=((short)(((int)(this.BaseValues.Top))+(int)(this.BaseValues.Height)));
 				}
-				__globCtx.Visuelembase.Cq(topLeft, bottomRight, this.Area, GlobalContext);
+				__globCtx.Visuelembase.RectangleToPoints(topLeft, bottomRight, this.Area, GlobalContext);
 				this.NeedsRedraw=false;
 			}
 			// SelectionState is given the current highlight, commits it and hands back the result,
@@ -1121,7 +1121,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 		public virtual char[] GetTooltip(IGlobalContext GlobalContext) {
 			__GlobalContext __globCtx=((__GlobalContext)GlobalContext);
 			char[] result=null;
-			result=__globCtx.Visuelembase.Bm(this.Tooltip, this.Texts.AltText, GlobalContext);
+			result=__globCtx.Visuelembase.ResolveDisplayText(this.Tooltip, this.Texts.AltText, GlobalContext);
 			// Any non-zero error code replaces the normal tooltip with the converted error text,
 			// whatever the value of bit 31.
 			if ((unchecked((ulong)(this.ErrorCode)))!=((ulong)(unchecked((ulong)(0))))) {
@@ -1148,18 +1148,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			if ((!((bool)(this.CurrentState.IsVisible)))) {
 				movedRect=(ElementStateArrayStruct)Convert.ChangeType(this.Area.__getDeepCopy(GlobalContext), typeof(ElementStateArrayStruct));
 				inflatedRect=(ElementStateArrayStruct)Convert.ChangeType(movedRect.__getDeepCopy(GlobalContext), typeof(ElementStateArrayStruct));
-				__globCtx.Visuelembase.Bt(movedRect, look.Style, GlobalContext);
-				__globCtx.Visuelembase.Bi(inflatedRect, inflate, inflate, inflate, inflate, GlobalContext);
+				__globCtx.Visuelembase.InflateCorners(movedRect, look.Style, GlobalContext);
+				__globCtx.Visuelembase.InsetPoints(inflatedRect, inflate, inflate, inflate, inflate, GlobalContext);
 				// The background is drawn on the area inflated equally on all four sides by
 				// inflate.
-				this.ClientData.GlobalData.ahg.qj(inflatedRect, 0, look, colors, true, this.ClientData, this.ClientData.cb, GlobalContext);
+				this.ClientData.GlobalData.DrawingContext.DrawEllipse(inflatedRect, 0, look, colors, true, this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
 				// Text is skipped when the border colour equals 1, and also when the text is
 				// empty.
 				if (!((look.BorderColor)==(__ConversionFunctions.DINT_TO_DWORD(1)))) {
-					if ((__globCtx.Visuelembase.Bs(this.Texts.Text, GlobalContext))>(0)) {
+					if ((__globCtx.Visuelembase.GetStringLength(this.Texts.Text, GlobalContext))>(0)) {
 						if ((!(((object)this.Tooltip)==(__globCtx.Visuelembase.Elements.Null)))) {
 							tooltipText=__globCtx.Visuelembase.Clients.ScratchChars;
-							tooltipId=(__globCtx.Visuelembase.Elements.ye)&(long)(4294967295);
+							tooltipId=(__globCtx.Visuelembase.Elements.StateOff)&(long)(4294967295);
 							// The tooltip animation fills Texts and returns the text and id. Texts
 							// is then replaced by a deep copy of its buffer.
 							this.Tooltip.Buffer=this.Texts;
@@ -1172,7 +1172,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 							tooltipText=this.Tooltip.Text;
 							tooltipId=this.Tooltip.Extra;
 						}
-						this.ClientData.GlobalData.ahg.rz(this.Area, this.CachedDisplayInfo.Format, this.Texts.Text, __globCtx.Visuelembase.Clients.IsLoaded, (int)(this.CachedDisplayInfo.FontStyle)|(int)(this.CachedDisplayInfo.FontSize), true, this.ClientData, this.ClientData.cb, GlobalContext);
+						this.ClientData.GlobalData.DrawingContext.DrawGlyphs(this.Area, this.CachedDisplayInfo.Format, this.Texts.Text, __globCtx.Visuelembase.Clients.IsLoaded, (int)(this.CachedDisplayInfo.FontStyle)|(int)(this.CachedDisplayInfo.FontSize), true, this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
 					}
 				}
 			}
@@ -1247,17 +1247,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			short padBottom=0;
 			FontStruct font=new FontStruct (GlobalContext);
 			if ((!((bool)(this.CurrentState.IsVisible)))) {
-				if (__globCtx.Visuelembase.Cf(updateRegion, false, GlobalContext)) {
+				if (__globCtx.Visuelembase.EvaluateEdgeCondition(updateRegion, false, GlobalContext)) {
 					// Render data is refreshed during painting only when zl is false; otherwise it
 					// comes from Update or Initialize.
 					if ((!(__globCtx.Visuelembase.Clients.IsEnabled))) {
 						UpdateRenderData(GlobalContext);
 					}
-					proxy=this.ClientData.cb;
+					proxy=this.ClientData.PaintBuffer;
 					clipRect=(ElementStateArrayStruct)Convert.ChangeType(this.Area.__getDeepCopy(GlobalContext), typeof(ElementStateArrayStruct));
 					// Painting is skipped when rb rejects the area after Bt has adjusted it.
-					__globCtx.Visuelembase.Bt(clipRect, 1, GlobalContext);
-					if (this.ClientData.GlobalData.ahg.rb(clipRect, this.ClientData, GlobalContext)) {
+					__globCtx.Visuelembase.InflateCorners(clipRect, 1, GlobalContext);
+					if (this.ClientData.GlobalData.DrawingContext.DrawShape(clipRect, this.ClientData, GlobalContext)) {
 						// Buttons with at most one line take this branch, and lineCount keeps its
 						// initial 0.
 						if (!((int)(this.MaxLines)>(1))) {
@@ -1277,7 +1277,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 								// Fq with 220.
 								if ((((bool)(this.IsFlashing))||(((bool)(this.IsValueChanged))))) {
 									firstColor=(this.CurrentValue)&(long)(4294967295);
-									secondColor=(__globCtx.Visuelembase.Fq(firstColor, 220, GlobalContext))&(long)(4294967295);
+									secondColor=(__globCtx.Visuelembase.ColorAdd(firstColor, 220, GlobalContext))&(long)(4294967295);
 									fillColor=(secondColor)&(long)(4294967295);
 								}
 								 else {
@@ -1288,7 +1288,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 								// The dynamic look draws with the colours and line settings copied
 								// from DynamicPlacement in Update, not with the live
 								// DynamicPlacement values.
-								__globCtx.Visuelembase.Clients.ElementFactory.aso(this.Area, this.IsHighlighted, isHorizontal, this.IsEnabled, this.MaxLines, firstColor, secondColor, this.DynamicPosition.LineWidth, lineOffset, this.DynamicPosition.FillPattern, this.DynamicPosition.LineCap, this.DynamicPosition.LineJoin, fillColor, true, this.ClientData, this.ClientData.cb, GlobalContext);
+								__globCtx.Visuelembase.Clients.ElementFactory.aso(this.Area, this.IsHighlighted, isHorizontal, this.IsEnabled, this.MaxLines, firstColor, secondColor, this.DynamicPosition.LineWidth, lineOffset, this.DynamicPosition.FillPattern, this.DynamicPosition.LineCap, this.DynamicPosition.LineJoin, fillColor, true, this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
 							}
 							 else {
 								__globCtx.Visuelembase.Clients.ElementFactory.amx(this.Area, this.IsHighlighted, isHorizontal, this.IsEnabled, true, this.ClientData, this.RenderData, false, GlobalContext);
@@ -1301,7 +1301,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 								lineOffset.Y=((short)(this.DynamicPosition.LineWeight));
 								if ((((bool)(this.IsFlashing))||(((bool)(this.IsValueChanged))))) {
 									firstColor=(this.CurrentValue)&(long)(4294967295);
-									secondColor=(__globCtx.Visuelembase.Fq(firstColor, 220, GlobalContext))&(long)(4294967295);
+									secondColor=(__globCtx.Visuelembase.ColorAdd(firstColor, 220, GlobalContext))&(long)(4294967295);
 									fillColor=(secondColor)&(long)(4294967295);
 								}
 								 else {
@@ -1309,12 +1309,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 									secondColor=(this.DynamicPosition.ColorMask)&(long)(4294967295);
 									fillColor=(this.DynamicPosition.FillMask)&(long)(4294967295);
 								}
-								__globCtx.Visuelembase.Clients.ElementFactory.aso(this.Area, this.IsHighlighted, isHorizontal, this.IsEnabled, this.MaxLines, firstColor, secondColor, this.DynamicPosition.LineWidth, lineOffset, this.DynamicPosition.FillPattern, this.DynamicPosition.LineCap, this.DynamicPosition.LineJoin, fillColor, true, this.ClientData, this.ClientData.cb, GlobalContext);
+								__globCtx.Visuelembase.Clients.ElementFactory.aso(this.Area, this.IsHighlighted, isHorizontal, this.IsEnabled, this.MaxLines, firstColor, secondColor, this.DynamicPosition.LineWidth, lineOffset, this.DynamicPosition.FillPattern, this.DynamicPosition.LineCap, this.DynamicPosition.LineJoin, fillColor, true, this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
 							}
 							 else {
 								// Mode 0 and any mode not listed here fall back to Bk.
 								if ((int)(this.DisplayMode)==(0)) {
-									__globCtx.Visuelembase.Bk(this.ClientData, proxy, this.CurrentValue, this.MaxLines, this.IsHighlighted, this.Area, GlobalContext);
+									__globCtx.Visuelembase.RenderElement(this.ClientData, proxy, this.CurrentValue, this.MaxLines, this.IsHighlighted, this.Area, GlobalContext);
 								}
 								 else {
 									if ((int)(this.DisplayMode)==(2)) {
@@ -1323,72 +1323,72 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 										// Mode 2 uses gradient type 0, with the current colour as
 										// the second colour and the Fq-derived colour as the
 										// first.
-										firstColor=(__globCtx.Visuelembase.Fq(secondColor, 220, GlobalContext))&(long)(4294967295);
-										__globCtx.Visuelembase.Clients.ElementFactory.aso(this.Area, this.IsHighlighted, isHorizontal, this.IsEnabled, this.MaxLines, firstColor, secondColor, 90, lineOffset, gradientType, 0, 0, secondColor, true, this.ClientData, this.ClientData.cb, GlobalContext);
+										firstColor=(__globCtx.Visuelembase.ColorAdd(secondColor, 220, GlobalContext))&(long)(4294967295);
+										__globCtx.Visuelembase.Clients.ElementFactory.aso(this.Area, this.IsHighlighted, isHorizontal, this.IsEnabled, this.MaxLines, firstColor, secondColor, 90, lineOffset, gradientType, 0, 0, secondColor, true, this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
 									}
 									 else {
 										if ((int)(this.DisplayMode)==(4)) {
 											gradientType=((short)(2));
 											secondColor=(this.CurrentValue)&(long)(4294967295);
-											firstColor=(__globCtx.Visuelembase.Fq(secondColor, 220, GlobalContext))&(long)(4294967295);
+											firstColor=(__globCtx.Visuelembase.ColorAdd(secondColor, 220, GlobalContext))&(long)(4294967295);
 											// Mode 4 uses gradient type 2 and passes the two
 											// colours in swapped order compared with mode 2, so
 											// the derived colour is also the fill.
-											__globCtx.Visuelembase.Clients.ElementFactory.aso(this.Area, this.IsHighlighted, isHorizontal, this.IsEnabled, this.MaxLines, secondColor, firstColor, 90, lineOffset, gradientType, 0, 0, firstColor, true, this.ClientData, this.ClientData.cb, GlobalContext);
+											__globCtx.Visuelembase.Clients.ElementFactory.aso(this.Area, this.IsHighlighted, isHorizontal, this.IsEnabled, this.MaxLines, secondColor, firstColor, 90, lineOffset, gradientType, 0, 0, firstColor, true, this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
 										}
 										 else {
-											__globCtx.Visuelembase.Bk(this.ClientData, proxy, this.CurrentValue, this.MaxLines, this.IsHighlighted, this.Area, GlobalContext);
+											__globCtx.Visuelembase.RenderElement(this.ClientData, proxy, this.CurrentValue, this.MaxLines, this.IsHighlighted, this.Area, GlobalContext);
 										}
 									}
 								}
 							}
 						}
 						// The caption is drawn only when cfi reports false for it.
-						if ((!((bool)(__globCtx.Stringutils.cfi(this.Caption.value, GlobalContext))))) {
+						if ((!((bool)(__globCtx.Stringutils.IsEmptyString(this.Caption.value, GlobalContext))))) {
 							textFlags=0;
 							// afi 0 and 1 select their own flag, and every other value falls
 							// through to xz.
 							if ((int)(this.TextStyle.afi)==(0)) {
-								textFlags=(textFlags|__globCtx.Visuelembase.Elements.xx)&(long)(4294967295);
+								textFlags=(textFlags|__globCtx.Visuelembase.Elements.FlagBit0)&(long)(4294967295);
 							}
 							 else {
 								if ((int)(this.TextStyle.afi)==(1)) {
-									textFlags=(textFlags|__globCtx.Visuelembase.Elements.xy)&(long)(4294967295);
+									textFlags=(textFlags|__globCtx.Visuelembase.Elements.FlagBit1)&(long)(4294967295);
 								}
 								 else {
-									textFlags=(textFlags|__globCtx.Visuelembase.Elements.xz)&(long)(4294967295);
+									textFlags=(textFlags|__globCtx.Visuelembase.Elements.FlagBit2)&(long)(4294967295);
 								}
 							}
 							// yb is always added; yc is added only when bbw is set.
-							textFlags=(textFlags|__globCtx.Visuelembase.Elements.yb)&(long)(4294967295);
+							textFlags=(textFlags|__globCtx.Visuelembase.Elements.FlagBit4)&(long)(4294967295);
 							if ((((bool)(this.TextStyle.bbw)))) {
-								textFlags=(textFlags|__globCtx.Visuelembase.Elements.yc)&(long)(4294967295);
+								textFlags=(textFlags|__globCtx.Visuelembase.Elements.FlagBit5)&(long)(4294967295);
 							}
 							// bby values other than 0, 1 or 2 add no flag for this axis.
 							if ((int)(this.TextStyle.bby)==(0)) {
-								textFlags=(textFlags|__globCtx.Visuelembase.Elements.baz)&(long)(4294967295);
+								textFlags=(textFlags|__globCtx.Visuelembase.Elements.StyleBit0)&(long)(4294967295);
 							}
 							 else {
 								if ((int)(this.TextStyle.bby)==(1)) {
-									textFlags=(textFlags|__globCtx.Visuelembase.Elements.bba)&(long)(4294967295);
+									textFlags=(textFlags|__globCtx.Visuelembase.Elements.StyleBit1)&(long)(4294967295);
 								}
 								 else {
 									if ((int)(this.TextStyle.bby)==(2)) {
-										textFlags=(textFlags|__globCtx.Visuelembase.Elements.bbb)&(long)(4294967295);
+										textFlags=(textFlags|__globCtx.Visuelembase.Elements.StyleBit2)&(long)(4294967295);
 									}
 								}
 							}
 							// bbz recognises only 0, 4 and 8; other values add no flag.
 							if ((int)(this.TextStyle.bbz)==(0)) {
-								textFlags=(textFlags|__globCtx.Visuelembase.Elements.bbc)&(long)(4294967295);
+								textFlags=(textFlags|__globCtx.Visuelembase.Elements.StyleBit3)&(long)(4294967295);
 							}
 							 else {
 								if ((int)(this.TextStyle.bbz)==(4)) {
-									textFlags=(textFlags|__globCtx.Visuelembase.Elements.bbd)&(long)(4294967295);
+									textFlags=(textFlags|__globCtx.Visuelembase.Elements.StyleBit4)&(long)(4294967295);
 								}
 								 else {
 									if ((int)(this.TextStyle.bbz)==(8)) {
-										textFlags=(textFlags|__globCtx.Visuelembase.Elements.bbe)&(long)(4294967295);
+										textFlags=(textFlags|__globCtx.Visuelembase.Elements.StyleBit5)&(long)(4294967295);
 									}
 								}
 							}
@@ -1396,27 +1396,27 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 							// The text rectangle is inset by lineCount on two sides and by
 							// lineCount+1 on the other two. lineCount stays 0 for single-line
 							// buttons, which gives 0,0,1,1; MaxLines 3 gives 3,3,4,4.
-							__globCtx.Visuelembase.Bi(textRect, lineCount, lineCount, ((short)(((int)(lineCount))+(int)(1))), ((short)(((int)(lineCount))+(int)(1))), GlobalContext);
+							__globCtx.Visuelembase.InsetPoints(textRect, lineCount, lineCount, ((short)(((int)(lineCount))+(int)(1))), ((short)(((int)(lineCount))+(int)(1))), GlobalContext);
 							// A highlighted, pressed button shifts its text by one unit in both
 							// axes, so the caption appears to move with the button.
 							pressedOffset=this.IsHighlighted?(short)(1):(short)(0);
-							__globCtx.Visuelembase.Br(textRect, pressedOffset, pressedOffset, GlobalContext);
+							__globCtx.Visuelembase.MoveElementPoints(textRect, pressedOffset, pressedOffset, GlobalContext);
 							// The border width is applied only when positive, so zero or negative
 							// values leave the text rectangle as it is.
 							if ((int)(this.BorderWidth)>(0)) {
-								__globCtx.Visuelembase.Bi(textRect, this.BorderWidth, this.BorderWidth, this.BorderWidth, this.BorderWidth, GlobalContext);
+								__globCtx.Visuelembase.InsetPoints(textRect, this.BorderWidth, this.BorderWidth, this.BorderWidth, this.BorderWidth, GlobalContext);
 							}
-							this.ClientData.GlobalData.ahg.ry(new __IecString (this.Visualisation.GetNamespace(GlobalContext)), this.Caption, textRect, textFlags, look, 0, this.TextStyle.bbx, true, this.ClientData, proxy, GlobalContext);
+							this.ClientData.GlobalData.DrawingContext.ry(new __IecString (this.Visualisation.GetNamespace(GlobalContext)), this.Caption, textRect, textFlags, look, 0, this.TextStyle.bbx, true, this.ClientData, proxy, GlobalContext);
 						}
-						if ((__globCtx.Visuelembase.Bs(this.Texts.Text, GlobalContext))>(0)) {
+						if ((__globCtx.Visuelembase.GetStringLength(this.Texts.Text, GlobalContext))>(0)) {
 							textRect=(ElementStateArrayStruct)Convert.ChangeType(this.Area.__getDeepCopy(GlobalContext), typeof(ElementStateArrayStruct));
-							__globCtx.Visuelembase.Bi(textRect, lineCount, lineCount, ((short)(((int)(lineCount))+(int)(1))), ((short)(((int)(lineCount))+(int)(1))), GlobalContext);
+							__globCtx.Visuelembase.InsetPoints(textRect, lineCount, lineCount, ((short)(((int)(lineCount))+(int)(1))), ((short)(((int)(lineCount))+(int)(1))), GlobalContext);
 							pressedOffset=this.IsHighlighted?(short)(1):(short)(0);
-							__globCtx.Visuelembase.Br(textRect, pressedOffset, pressedOffset, GlobalContext);
+							__globCtx.Visuelembase.MoveElementPoints(textRect, pressedOffset, pressedOffset, GlobalContext);
 							// Padding is considered only when at least one side is positive, and
 							// only sides that match the caption's alignment are used.
 							if ((((((((int)(this.PaddingLeft)>(0))||((int)(this.PaddingTop)>(0)))||((int)(this.PaddingRight)>(0)))||((int)(this.PaddingBottom)>((int)0))))!=(false))) {
-								if ((!((bool)(__globCtx.Stringutils.cfi(this.Caption.value, GlobalContext))))) {
+								if ((!((bool)(__globCtx.Stringutils.IsEmptyString(this.Caption.value, GlobalContext))))) {
 									if ((int)(this.TextStyle.bby)==(0)) {
 										padLeft=this.PaddingLeft;
 									}
@@ -1450,10 +1450,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 								}
 								// The arguments are passed in the order right, left, bottom, top.
 								// Swapping them moves the padding to the opposite edges.
-								__globCtx.Visuelembase.Bi(textRect, padRight, padLeft, padBottom, padTop, GlobalContext);
+								__globCtx.Visuelembase.InsetPoints(textRect, padRight, padLeft, padBottom, padTop, GlobalContext);
 							}
 							ElementTextsStruct texts=this.Texts;
-							char[] graphicText=__globCtx.Visuelembase.Bo(this.Tooltip, texts, GlobalContext);
+							char[] graphicText=__globCtx.Visuelembase.ResolveElementText(this.Tooltip, texts, GlobalContext);
 							displayText=graphicText;
 							font=(FontStruct)Convert.ChangeType(this.CachedDisplayInfo.Format.__getDeepCopy(GlobalContext), typeof(FontStruct));
 							// Only display mode 8 overrides the font colour when highlighted,
@@ -1463,7 +1463,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 									font.Color=(this.HighlightColor)&(long)(4294967295);
 								}
 							}
-							this.ClientData.GlobalData.ahg.rz(textRect, font, displayText, __globCtx.Visuelembase.Clients.IsLoaded, (int)(this.CachedDisplayInfo.FontStyle)|(int)(this.CachedDisplayInfo.FontSize), true, this.ClientData, proxy, GlobalContext);
+							this.ClientData.GlobalData.DrawingContext.DrawGlyphs(textRect, font, displayText, __globCtx.Visuelembase.Clients.IsLoaded, (int)(this.CachedDisplayInfo.FontStyle)|(int)(this.CachedDisplayInfo.FontSize), true, this.ClientData, proxy, GlobalContext);
 						}
 					}
 				}
@@ -1472,7 +1472,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			// example, 0x00000005 is marked but 0x80000005 is not, although both still reach the
 			// tooltip and the checksum.
 			if ((!(((long)(this.ErrorCode))==((long)(unchecked((long)(0)))))&&((this.ErrorCode&2147483648L)==(unchecked((long)(0)))))) {
-				__globCtx.Visuelembase.ale(this.ClientData, this.Area, this.ErrorText, GlobalContext);
+				__globCtx.Visuelembase.SetElementText(this.ClientData, this.Area, this.ErrorText, GlobalContext);
 			}
 			return result;
 		}
@@ -1492,7 +1492,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			bool result=false;
 			this.Visualisation=visualisation;
 			this.CurrentValue=(this.Colors.MaskLow)&(long)(4294967295);
-			this.DisplayMode=(__globCtx.Visuelembase.Gi(GlobalContext));
+			this.DisplayMode=(__globCtx.Visuelembase.GetStyleIndex(GlobalContext));
 			// Mode 8 reads its secondary and highlight colours from settings, using the given
 			// literal colours when the settings are absent.
 			if ((int)(this.DisplayMode)==(8)) {
@@ -1537,7 +1537,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 		public virtual IVisuStructSimpleRectangle GetSurroundingRect(IGlobalContext GlobalContext) {
 			__GlobalContext __globCtx=((__GlobalContext)GlobalContext);
 			IVisuStructSimpleRectangle result=new VisuRectangle (GlobalContext);
-			result=__globCtx.Visuelembase.Cg(this.Area, GlobalContext);
+			result=__globCtx.Visuelembase.ComputeQuadBounds(this.Area, GlobalContext);
 			return result;
 		}
 		public virtual bool SetRenderValue(long value, IGlobalContext GlobalContext) {
@@ -1615,7 +1615,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				IntWrapper indexRef=new IntWrapper(this.ElementIndex);
 				ElementGeometry geometry=this.BaseValues;
 				bool isActive=((!(((object)this.InputHandler)==(__globCtx.Visuelembase.Elements.Null)))&&(((bool)isInactive)==(false)));
-				short status=__globCtx.Visuelembase.Bl((StructElementInfo)info, (bool)this.CurrentState.IsVisible, (bool)this.CurrentState.IsEnabled, isActive, indexRef, geometry, GlobalContext);
+				short status=__globCtx.Visuelembase.ReadAccessValue((StructElementInfo)info, (bool)this.CurrentState.IsVisible, (bool)this.CurrentState.IsEnabled, isActive, indexRef, geometry, GlobalContext);
 				this.ElementIndex=indexRef.value;
 				result=(status);
 			}
@@ -1650,7 +1650,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			}
 			// The text part is always included, even with no DynamicText, so changes to the
 			// resolved texts alone also cause a redraw.
-			partChecksum=(__globCtx.Visuelembase.Bn(this.DynamicText, this.Texts, GlobalContext))&(long)(4294967295);
+			partChecksum=(__globCtx.Visuelembase.ComputeChecksum(this.DynamicText, this.Texts, GlobalContext))&(long)(4294967295);
 			result=(__globCtx.Visuelembase.VisuFctAddChecksum(result, partChecksum, GlobalContext))&(long)(4294967295);
 			includeClientState=true;
 			// The client flag enters the checksum only while an input handler is present, so

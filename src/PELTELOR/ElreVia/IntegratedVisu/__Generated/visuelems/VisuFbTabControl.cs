@@ -306,7 +306,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.dataserverinterfaces.DataServerNode node                          = null                        ;
 			
 			// Levels this element does not take part in are skipped without touching the slot.
-			if ( ! __gc__.Visuelembase.ald ( level , __gc__.Visuelembase.Clients.Counter , GlobalContext ) )
+			if ( ! __gc__.Visuelembase.CheckElemIndexAccess ( level , __gc__.Visuelembase.Clients.Counter , GlobalContext ) )
 				 return GetUpdateRects ;
 			
 			
@@ -315,34 +315,34 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			checksum = ( ComputeChecksum ( GlobalContext ) & 0xFFFFFFFF );
 			// Each level has its own slot, so the checksum and last rectangle are tracked
 			// separately per level.
-			slot = ClientData.ca.cc [ level ];
+			slot = ClientData.ElementList.Items [ level ];
 			
 			if ( ! ( checksum == slot.Index ) ){
 				__gc__.Visuelembase.eov ( GlobalContext );
 				
-				if ( ClientData.GlobalData.ahg.rt ( clipRect , GlobalContext ) ){
+				if ( ClientData.GlobalData.DrawingContext.ClipToRegion ( clipRect , GlobalContext ) ){
 					
 					hasClip = true;
 				}
 				// The update rectangle is the element region in screen coordinates. It is first
 				// passed to Bu with 0, then clipped, then passed to Bu again with
 				// redrawState.Style.
-				updateRect = __gc__.Visuelembase.Cg ( ClientData.GlobalData.ahg.re ( Region , GlobalContext ) , GlobalContext );
-				__gc__.Visuelembase.Bu ( updateRect , (short)0 , GlobalContext );
+				updateRect = __gc__.Visuelembase.ComputeQuadBounds ( ClientData.GlobalData.DrawingContext.CloneShape ( Region , GlobalContext ) , GlobalContext );
+				__gc__.Visuelembase.InflateBox ( updateRect , (short)0 , GlobalContext );
 				if ( hasClip ){
 					
-					updateRect = __gc__.Visuelembase.Cd ( updateRect , clipRect , GlobalContext );
+					updateRect = __gc__.Visuelembase.IntersectRectangles ( updateRect , clipRect , GlobalContext );
 				}
-				__gc__.Visuelembase.Bu ( updateRect , redrawState.Style , GlobalContext );
+				__gc__.Visuelembase.InflateBox ( updateRect , redrawState.Style , GlobalContext );
 				// Invalidates the new area. The slot checksum is updated only after this, so a
 				// failure before here retries on the next pass.
-				ClientData.GlobalData.bx.tf ( updateRect , GlobalContext );
+				ClientData.GlobalData.CurrentUpdateRects.AddRectangle ( updateRect , GlobalContext );
 				
 				slot.Index = checksum;
 				
 				// If the element moved, the old rectangle is also invalidated so no stale pixels
 				// stay behind. A deep copy is stored because updateRect is rebuilt on every call.
-				if ( ! ( slot.Handler == __gc__.Visuelembase.Elements.Null ) ) {PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle previous ; PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle current ; bool same ; previous = slot.Handler;current = updateRect;same = __gc__.Visuelembase.Ca ( previous , current , GlobalContext );if ( ! (same ) ){  ClientData.GlobalData.bx.tf ( slot.Handler , GlobalContext );}; slot.Handler = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(updateRect.__getDeepCopy(GlobalContext))) ; }
+				if ( ! ( slot.Handler == __gc__.Visuelembase.Elements.Null ) ) {PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle previous ; PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle current ; bool same ; previous = slot.Handler;current = updateRect;same = __gc__.Visuelembase.RectanglesEqual ( previous , current , GlobalContext );if ( ! (same ) ){  ClientData.GlobalData.CurrentUpdateRects.AddRectangle ( slot.Handler , GlobalContext );}; slot.Handler = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(updateRect.__getDeepCopy(GlobalContext))) ; }
 				return GetUpdateRects ;
 				
 			} else {
@@ -355,7 +355,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 					// new page (SelectedIndex) with aff 1. The steps below must keep that order so
 					// the old page is notified before the new one.
 					if ( ! ( GetClientIndex (GlobalContext )== SelectedIndex ) ){
-						ClientData.GlobalData.cjp.bkg(GlobalContext);
+						ClientData.GlobalData.Timers.bkg(GlobalContext);
 						info.Recursive = true;
 						info.Param1 = 2L;
 						info.RequestedInfo = __gc__.Visuelembase.ElementInfo2.yy;
@@ -375,7 +375,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 								otherVisu = Children.Children [(int)visuIndex ];
 								otherName.__MOVE ( otherVisu.GetName ( false , GlobalContext ) );
 								
-								if ( __gc__.Visuelembase.dia ( itemName , otherName , GlobalContext ) == 0 ){
+								if ( __gc__.Visuelembase.CompareStrings ( itemName , otherName , GlobalContext ) == 0 ){
 									
 									sameNameCount++;
 								}
@@ -417,7 +417,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 						
 						// Flags the new page through SetVisuFlagsInternal with E.yl before it
 						// receives its ElementInfo.
-						visu.SetVisuFlagsInternal(__gc__.Visuelembase.Elements.yl, 1L, GlobalContext);
+						visu.SetVisuFlagsInternal(__gc__.Visuelembase.Elements.ExtraBit5, 1L, GlobalContext);
 						info.Param1 = 1L;
 						
 						((PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC)visu).ElementInfo((PELTELOR.ElreVia.VisuGenerated.IVisu_StructElementInfo)info, GlobalContext );
@@ -427,8 +427,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 						}
 						// The whole region is invalidated after a switch because the headers and
 						// the content both change.
-						redrawRect = __gc__.Visuelembase.Cg ( ClientData.GlobalData.ahg.re ( Region , GlobalContext ) , GlobalContext );
-						ClientData.GlobalData.bx.tf ( redrawRect , GlobalContext );
+						redrawRect = __gc__.Visuelembase.ComputeQuadBounds ( ClientData.GlobalData.DrawingContext.CloneShape ( Region , GlobalContext ) , GlobalContext );
+						ClientData.GlobalData.CurrentUpdateRects.AddRectangle ( redrawRect , GlobalContext );
 						
 						__gc__.Visuelembase.eoz ( ClientData , null , GlobalContext );
 						
@@ -564,11 +564,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			corner.Y = (short)((int)Bounds.Top+(int)Bounds.Height);
 			origin.X = Bounds.Left;
 			origin.Y = Bounds.Top;
-			__gc__.Visuelembase.Cq ( origin , corner , Region , GlobalContext );
+			__gc__.Visuelembase.RectangleToPoints ( origin , corner , Region , GlobalContext );
 			// The content starts below the header. For example, Top 20 and tabHeaderHeight 22 give
 			// a content top of 42, with the same corner as Region.
 			origin.Y = (short)((int)Bounds.Top+(int)tabHeaderHeight);
-			__gc__.Visuelembase.Cq ( origin , corner , contentRect , GlobalContext );
+			__gc__.Visuelembase.RectangleToPoints ( origin , corner , contentRect , GlobalContext );
 			if ( ! ( IsStatic ) ){
 				// While IsVisible is set, the bound value is not read and the child is not
 				// updated.
@@ -654,7 +654,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			rect = GetElementRect ( GlobalContext );
 			
 			// Shrinks only the right and bottom edges by one pixel, relative to the element rect.
-			__gc__.Visuelembase.deo ( rect , (short)0 , (short)0 , (short)-1 , (short)-1 , GlobalContext ) ;
+			__gc__.Visuelembase.OffsetRect ( rect , (short)0 , (short)0 , (short)-1 , (short)-1 , GlobalContext ) ;
 			return rect                  ;
 		}
 		
@@ -691,13 +691,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			if ( ! ( CurrentState.IsVisible ) ){
 				rect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(Region.__getDeepCopy(GlobalContext)));
 				innerRect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(rect.__getDeepCopy(GlobalContext)));
-				proxy = ClientData.cb;
+				proxy = ClientData.PaintBuffer;
 				if ( state.afv == depth ) {
 					
-					__gc__.Visuelembase.Bt ( rect , look.Style , GlobalContext );
-					__gc__.Visuelembase.Bi ( innerRect , inset , inset , inset , inset , GlobalContext );
-					if ( ClientData.GlobalData.ahg.rb ( rect , ClientData , GlobalContext ) ){
-						ClientData.GlobalData.ahg.qj ( innerRect , 0 , look , colors , true , ClientData , proxy , GlobalContext );
+					__gc__.Visuelembase.InflateCorners ( rect , look.Style , GlobalContext );
+					__gc__.Visuelembase.InsetPoints ( innerRect , inset , inset , inset , inset , GlobalContext );
+					if ( ClientData.GlobalData.DrawingContext.DrawShape ( rect , ClientData , GlobalContext ) ){
+						ClientData.GlobalData.DrawingContext.DrawEllipse ( innerRect , 0 , look , colors , true , ClientData , proxy , GlobalContext );
 					}
 				} else if ( SelectedIndex >= (short)0 && SelectedIndex < Children.Count ){
 					
@@ -784,7 +784,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 					forwardToChild = true;
 				}
 			} else {
-				if ( ! ( __gc__.Visuelembase.Bp ( state , outState , elementIndex , elementId , depth , GlobalContext ) ) && IsBuildReady ( GlobalContext ) ){
+				if ( ! ( __gc__.Visuelembase.AreCoordinatesEqual ( state , outState , elementIndex , elementId , depth , GlobalContext ) ) && IsBuildReady ( GlobalContext ) ){
 					handleSelf = true;
 				} else {
 					forwardToChild = true;
@@ -811,7 +811,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			// the child returned.
 			if ( IsBuildReady ( GlobalContext ) && handleSelf ){
 				outState.afq = this;
-				result = ( __gc__.Visuelembase.Bq ( ClientData , outState , ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)GetSurroundingRect(GlobalContext)) , elementIndex , elementId , depth , GlobalContext ) & 0xFFFFFFFF );
+				result = ( __gc__.Visuelembase.CalculateElementBounds ( ClientData , outState , ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)GetSurroundingRect(GlobalContext)) , elementIndex , elementId , depth , GlobalContext ) & 0xFFFFFFFF );
 			}
 			
 			return result                  ;
@@ -844,11 +844,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				headerFrame.tw = ( fillColor & 0xFFFFFFFF );
 				// The other modes shade fillColor with Fq at 182, 43 and 161 to get the light and
 				// dark edges of the frames.
-				headerFrame.lh = ( __gc__.Visuelembase.Fq ( headerFrame.tw , (int)182 , GlobalContext ) & 0xFFFFFFFF );
-				headerFrame.afj = ( __gc__.Visuelembase.Fq ( headerFrame.tw , (int)43 , GlobalContext ) & 0xFFFFFFFF );
-				tabFrame.tw = ( __gc__.Visuelembase.Fq ( fillColor , (int)161 , GlobalContext ) & 0xFFFFFFFF );
-				tabFrame.lh = ( __gc__.Visuelembase.Fq ( fillColor , (int)182 , GlobalContext ) & 0xFFFFFFFF );
-				tabFrame.afj = ( __gc__.Visuelembase.Fq ( fillColor , (int)43 , GlobalContext ) & 0xFFFFFFFF );
+				headerFrame.lh = ( __gc__.Visuelembase.ColorAdd( headerFrame.tw , (int)182 , GlobalContext ) & 0xFFFFFFFF );
+				headerFrame.afj = ( __gc__.Visuelembase.ColorAdd( headerFrame.tw , (int)43 , GlobalContext ) & 0xFFFFFFFF );
+				tabFrame.tw = ( __gc__.Visuelembase.ColorAdd( fillColor , (int)161 , GlobalContext ) & 0xFFFFFFFF );
+				tabFrame.lh = ( __gc__.Visuelembase.ColorAdd( fillColor , (int)182 , GlobalContext ) & 0xFFFFFFFF );
+				tabFrame.afj = ( __gc__.Visuelembase.ColorAdd( fillColor , (int)43 , GlobalContext ) & 0xFFFFFFFF );
 				activeBrush.Background = ( __gc__.Visuelembase.Elements.ColorBlack & 0xFFFFFFFF );
 				activeBrush.Foreground = ( __gc__.Visuelembase.Elements.ColorBlack & 0xFFFFFFFF );
 				inactiveBrush.Background = ( __gc__.Visuelembase.Elements.ColorGray & 0xFFFFFFFF );
@@ -949,7 +949,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				colors.Foreground = ( headerFrame.tw & 0xFFFFFFFF );
 				look.FillColor = ( redrawState.Color & 0xFFFFFFFF );
 				look.Style = (short)(redrawState.Style);
-				proxy = ClientData.cb;
+				proxy = ClientData.PaintBuffer;
 				// Draws the full control only while SelectedIndex is below tabItems.Selected.
 				// Otherwise only a placeholder text is drawn in the content area.
 				if ( SelectedIndex < tabItems.Selected ){
@@ -959,7 +959,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 					clipBounds.Width = (short)((int)clipBounds.Width+(int)1);
 					clipBounds.Height = (short)((int)clipBounds.Height+(int)1);
 					SetBoundsFromRect ( clipBounds , clipRect , GlobalContext );
-					ClientData.GlobalData.ahg.auk ( clipRect , proxy , GlobalContext );
+					ClientData.GlobalData.DrawingContext.auk ( clipRect , proxy , GlobalContext );
 					// Header cells sit 2 px below the top edge and are tabHeaderHeight+1 high.
 					// clipBounds.Left starts at Bounds.Left and advances by tabWidth for each
 					// cell.
@@ -1004,20 +1004,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 					clipBounds.Left = Bounds.Left;
 					
 					testRect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(contentRect.__getDeepCopy(GlobalContext)));
-					ClientData.GlobalData.ahg.rc ( testRect , GlobalContext );
+					ClientData.GlobalData.DrawingContext.rc ( testRect , GlobalContext );
 					// Painting the content frame is skipped when it is outside the current invalid
 					// area. The child page is then painted only under the paint-flag rules below.
-					if ( ClientData.GlobalData.bx.tj ( testRect , GlobalContext ) ){
+					if ( ClientData.GlobalData.CurrentUpdateRects.IsPointCovered ( testRect , GlobalContext ) ){
 						paintChild = true;
 						if ( displayMode == (short)0 ){
 							
 							__gc__.Visuelembase.Clients.ElementFactory.amx ( contentRect , false , true , false , true , ClientData , headerFrame , false , GlobalContext );
 						} else if ( displayMode == (short)8 ){
 							colors.Foreground = ( fillColor & 0xFFFFFFFF );
-							ClientData.GlobalData.ahg.qj ( contentRect , 0 , look , colors , true , ClientData , proxy , GlobalContext );
+							ClientData.GlobalData.DrawingContext.DrawEllipse ( contentRect , 0 , look , colors , true , ClientData , proxy , GlobalContext );
 						} else {
-							colors.Foreground = ( __gc__.Visuelembase.Fq ( colors.Background , 64 , GlobalContext ) & 0xFFFFFFFF );
-							ClientData.GlobalData.ahg.qj ( contentRect , 0 , look , colors , true , ClientData , proxy , GlobalContext );
+							colors.Foreground = ( __gc__.Visuelembase.ColorAdd( colors.Background , 64 , GlobalContext ) & 0xFFFFFFFF );
+							ClientData.GlobalData.DrawingContext.DrawEllipse ( contentRect , 0 , look , colors , true , ClientData , proxy , GlobalContext );
 							colors.Foreground = ( colors.Background & 0xFFFFFFFF );
 						}
 					}
@@ -1048,9 +1048,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 					tabRect.Entries [2].X = tabRect.Entries [2].X;
 					
 					testRect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(tabRect.__getDeepCopy(GlobalContext)));
-					ClientData.GlobalData.ahg.rc ( testRect , GlobalContext );
-					if ( ClientData.GlobalData.bx.tj ( testRect , GlobalContext ) ){
-						ClientData.GlobalData.ahg.qj ( tabRect , 0 , look , colors , true , ClientData , proxy , GlobalContext );
+					ClientData.GlobalData.DrawingContext.rc ( testRect , GlobalContext );
+					if ( ClientData.GlobalData.CurrentUpdateRects.IsPointCovered ( testRect , GlobalContext ) ){
+						ClientData.GlobalData.DrawingContext.DrawEllipse ( tabRect , 0 , look , colors , true , ClientData , proxy , GlobalContext );
 					}
 					clipBounds.Left = Bounds.Left;
 					// Scroll arrows are drawn only on overflow, in the area computed by
@@ -1060,8 +1060,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 						AdjustTabBounds ( tabRect , false , false , GlobalContext ) ;
 						
 						testRect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(tabRect.__getDeepCopy(GlobalContext)));
-						ClientData.GlobalData.ahg.rc ( testRect , GlobalContext );
-						if ( ClientData.GlobalData.bx.tj ( testRect , GlobalContext ) ){
+						ClientData.GlobalData.DrawingContext.rc ( testRect , GlobalContext );
+						if ( ClientData.GlobalData.CurrentUpdateRects.IsPointCovered ( testRect , GlobalContext ) ){
 							PaintScrollButtons ( tabRect , headerFrame , GlobalContext );
 						}
 					}
@@ -1103,7 +1103,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 						if ( paintChild ){
 							
 							((PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC)Children.Children [(int)SelectedIndex ]).Paint((long)196616, GlobalContext);
-							ClientData.GlobalData.ahg.ru ( GlobalContext );
+							ClientData.GlobalData.DrawingContext.ru ( GlobalContext );
 						}
 						if ( paintNormal ){
 							
@@ -1114,9 +1114,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 					}
 					if ( IsScrollEnabled ( GlobalContext ) ){
 						
-						scrollArea = __gc__.Visuelembase.Cg ( contentRect , GlobalContext );
+						scrollArea = __gc__.Visuelembase.ComputeQuadBounds ( contentRect , GlobalContext );
 						
-						scrollClip = ClientData.GlobalData.ahg.sw ( scrollArea , GlobalContext );
+						scrollClip = ClientData.GlobalData.DrawingContext.CloneRegion ( scrollArea , GlobalContext );
 						
 						// Scroll bars are clipped to the content area. The previous proxy bounds
 						// are written back afterwards.
@@ -1126,7 +1126,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 						// first.
 						if ( ScrollAxes [(int)SelectedIndex ].HasHorizontal && ScrollAxes [(int)SelectedIndex ].HasVertical ){
 							
-							ClientData.GlobalData.ahg.rv ( LayoutRect , 0 , scrollLook , colors , ClientData , proxy , GlobalContext );
+							ClientData.GlobalData.DrawingContext.rv ( LayoutRect , 0 , scrollLook , colors , ClientData , proxy , GlobalContext );
 							
 							HorizontalBar.Paint ( paintFlags , GlobalContext ) ;
 							
@@ -1141,22 +1141,22 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 						proxy.WriteRect ( scrollClip , GlobalContext );
 					}
 					// Removes the clip that was set before the headers were drawn.
-					ClientData.GlobalData.ahg.auw ( clipRect , proxy , GlobalContext );
+					ClientData.GlobalData.DrawingContext.auw ( clipRect , proxy , GlobalContext );
 					
 				} else {
 					// The placeholder is drawn only on the pass (static or dynamic) that matches
 					// IsStatic.
 					if ( ( __gc__.Visuelembase.Dn ( paintFlags , GlobalContext )== !(IsStatic))|| ( __gc__.Visuelembase.Do ( paintFlags , GlobalContext )== IsStatic) ){
 						
-						ClientData.GlobalData.ahg.rv ( contentRect , 0 , look , colors , ClientData , proxy , GlobalContext );
+						ClientData.GlobalData.DrawingContext.rv ( contentRect , 0 , look , colors , ClientData , proxy , GlobalContext );
 						
-						ClientData.GlobalData.ahg.DrawText ( contentRect , textProps.Format , placeholder.value , false , (short)(textProps.FontStyle|textProps.FontSize), ClientData , proxy , GlobalContext );
+						ClientData.GlobalData.DrawingContext.DrawText ( contentRect , textProps.Format , placeholder.value , false , (short)(textProps.FontStyle|textProps.FontSize), ClientData , proxy , GlobalContext );
 					}
 				}
 			}
 			// Bit 31 set suppresses the error display even when errorState is nonzero.
 			if ( ! ( errorState == 0x00000000 ) && ( ( errorState & 0x80000000 ) == 0x00000000 ) ){
-				__gc__.Visuelembase.ale ( ClientData , contentRect , errorText , GlobalContext ) ;
+				__gc__.Visuelembase.SetElementText ( ClientData , contentRect , errorText , GlobalContext ) ;
 			}
 			return Paint                 ;
 		}
@@ -1187,7 +1187,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			long        colorResult                  = (long)0                ;
 			
 			Visualisation = visualisation;
-			displayMode = ( __gc__.Visuelembase.Gi ( GlobalContext ) );
+			displayMode = ( __gc__.Visuelembase.GetStyleIndex ( GlobalContext ) );
 			
 			labelFormat.FontStyle = (short)0;
 			labelFormat.Format = ( (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FontStruct)__gc__.Visuelembase.Clients.Style.GetFont(__gc__.Visuelems.UiElementAccess.FontStandard.GetString(), (PELTELOR.ElreVia.VisuGenerated.IVisuStructFont)defaultFont, (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext) );
@@ -1237,13 +1237,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			if ( ClientDataId == -1 && __gc__.Visuelembase.Clients.IsEnabled ){
 				
 				ClientDataId = (int)0;
-				if ( ClientDataId == -1 ) {__gc__.Visuelembase.Gb ( new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ( 72 , "Visu.VisuFbTabControl.Initialize: Registering clientspecific data failed" ) , __gc__.Cmplog.Ku.bwl , GlobalContext ) ; }
+				if ( ClientDataId == -1 ) {__gc__.Visuelembase.WriteVarLog ( new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ( 72 , "Visu.VisuFbTabControl.Initialize: Registering clientspecific data failed" ) , __gc__.Cmplog.Ku.bwl , GlobalContext ) ; }
 			}
 			
 			if ( clientDataHandle == -1 && __gc__.Visuelembase.Clients.IsEnabled ){
 				
 				clientDataHandle = (int)0;
-				if ( clientDataHandle == -1 ) {__gc__.Visuelembase.Gb ( new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ( 72 , "Visu.VisuFbTabControl.Initialize: Registering clientspecific data failed" ) , __gc__.Cmplog.Ku.bwl , GlobalContext ) ; }
+				if ( clientDataHandle == -1 ) {__gc__.Visuelembase.WriteVarLog ( new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ( 72 , "Visu.VisuFbTabControl.Initialize: Registering clientspecific data failed" ) , __gc__.Cmplog.Ku.bwl , GlobalContext ) ; }
 			}
 			
 			// The two extra scroll ids are set up only for DisplayMode 3.
@@ -1252,13 +1252,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				if ( ScrollClientId == -1 && __gc__.Visuelembase.Clients.IsEnabled ){
 					
 					ScrollClientId = (int)0;
-					if ( ScrollClientId == -1 ) {__gc__.Visuelembase.Gb ( new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ( 73 , "Visu.VisuFbTabControl.Initialize: Registering clientspecific data2 failed" ) , __gc__.Cmplog.Ku.bwl , GlobalContext ) ; }
+					if ( ScrollClientId == -1 ) {__gc__.Visuelembase.WriteVarLog ( new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ( 73 , "Visu.VisuFbTabControl.Initialize: Registering clientspecific data2 failed" ) , __gc__.Cmplog.Ku.bwl , GlobalContext ) ; }
 				}
 				
 				if ( ScrollEventId == -1 && __gc__.Visuelembase.Clients.IsEnabled ){
 					
 					ScrollEventId = (int)0;
-					if ( ScrollEventId == -1 ) {__gc__.Visuelembase.Gb ( new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ( 73 , "Visu.VisuFbTabControl.Initialize: Registering clientspecific data3 failed" ) , __gc__.Cmplog.Ku.bwl , GlobalContext ) ; }
+					if ( ScrollEventId == -1 ) {__gc__.Visuelembase.WriteVarLog ( new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ( 73 , "Visu.VisuFbTabControl.Initialize: Registering clientspecific data3 failed" ) , __gc__.Cmplog.Ku.bwl , GlobalContext ) ; }
 				}
 			}
 			// Children are initialised before tabHeaderHeight is set, so a child must not rely on
@@ -1322,9 +1322,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			
 			// The child area is contentRect inset by innerMargin on every side. With margin 2, a
 			// 400-wide content area leaves 396.
-			rect = __gc__.Visuelembase.Cg ( contentRect , GlobalContext );
+			rect = __gc__.Visuelembase.ComputeQuadBounds ( contentRect , GlobalContext );
 			
-			__gc__.Visuelembase.deo ( rect , innerMargin , innerMargin , innerMargin , innerMargin , GlobalContext ) ;
+			__gc__.Visuelembase.OffsetRect ( rect , innerMargin , innerMargin , innerMargin , innerMargin , GlobalContext ) ;
 			return rect                  ;
 		}
 		
@@ -1351,7 +1351,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			short        removeResult                  = (short)0                 ;
 			
 			if ( ! ( shuttingDown ) ){
-				if ( ! ( __gc__.Stringutils.cfi ( FrameName.value, GlobalContext ) ) ){
+				if ( ! ( __gc__.Stringutils.IsEmptyString ( FrameName.value, GlobalContext ) ) ){
 					frameManager = __gc__.Visuelembase.Clients.ActiveStore.aei ( GlobalContext );
 					if ( ! ( frameManager == __gc__.Visuelembase.Elements.Null ) ){
 						removeResult = frameManager.RemoveFrame ( FrameName , GlobalContext );
@@ -1471,11 +1471,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			char[]     text;
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct testRect                         = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct (GlobalContext);
 			
-			proxy = ClientData.cb;
+			proxy = ClientData.PaintBuffer;
 			testRect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(tabRect.__getDeepCopy(GlobalContext)));
 			
-			ClientData.GlobalData.ahg.rc ( testRect , GlobalContext );
-			if ( ! ( ClientData.GlobalData.bx.tj ( testRect , GlobalContext ) ) ){
+			ClientData.GlobalData.DrawingContext.rc ( testRect , GlobalContext );
+			if ( ! ( ClientData.GlobalData.CurrentUpdateRects.IsPointCovered ( testRect , GlobalContext ) ) ){
 				return result                     ;
 			}
 			if ( displayMode == (short)8 ){
@@ -1489,15 +1489,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			image = GetTabTitle ( index , GlobalContext );
 			if ( ! ( image == __gc__.Visuelembase.Elements.Null ) ){
 				
-				imageFlags = ( __gc__.Visuelembase.Elements.xx & 0xFFFFFFFF );
+				imageFlags = ( __gc__.Visuelembase.Elements.FlagBit0 & 0xFFFFFFFF );
 				imageRect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(tabRect.__getDeepCopy(GlobalContext)));
 				// The image area is a square as wide as the tab is high, inset by 2 at the top and
 				// left and 3 at the bottom and right.
 				imageRect.Entries [1].X = (short)((int)((int)imageRect.Entries [0].X+(int)imageRect.Entries [3].Y)-(int)imageRect.Entries [0].Y);
 				imageRect.Entries [2].X = (short)((int)((int)imageRect.Entries [0].X+(int)imageRect.Entries [3].Y)-(int)imageRect.Entries [0].Y);
-				__gc__.Visuelembase.Bi ( imageRect , (short)2 , (short)2 , (short)3 , (short)3 , GlobalContext ) ;
+				__gc__.Visuelembase.InsetPoints ( imageRect , (short)2 , (short)2 , (short)3 , (short)3 , GlobalContext ) ;
 				
-				ClientData.GlobalData.ahg.ry ( new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ( Visualisation.GetNamespace(GlobalContext) ) , image , imageRect , imageFlags , look , 0 , 0 , true , ClientData , proxy , GlobalContext );
+				ClientData.GlobalData.DrawingContext.ry ( new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ( Visualisation.GetNamespace(GlobalContext) ) , image , imageRect , imageFlags , look , 0 , 0 , true , ClientData , proxy , GlobalContext );
 			}
 			if ( ! ( image == __gc__.Visuelembase.Elements.Null ) ){
 				// The text then starts right after the square, so the title does not overlap the
@@ -1509,9 +1509,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			text = GetTabText ( index , GlobalContext );
 			if ( ! ( text == __gc__.Visuelembase.Elements.Null ) ){
 				
-				__gc__.Visuelembase.Bi ( tabRect , (short)2 , (short)2 , (short)2 , (short)2 , GlobalContext ) ;
+				__gc__.Visuelembase.InsetPoints ( tabRect , (short)2 , (short)2 , (short)2 , (short)2 , GlobalContext ) ;
 				
-				ClientData.GlobalData.ahg.rz ( tabRect , textProps.Format , text , __gc__.Visuelembase.Clients.IsLoaded , (short)(labelFormat.FontStyle|labelFormat.FontSize|(short)__gc__.Visuelembase.Elements.avn), true , ClientData , proxy , GlobalContext );
+				ClientData.GlobalData.DrawingContext.DrawGlyphs ( tabRect , textProps.Format , text , __gc__.Visuelembase.Clients.IsLoaded , (short)(labelFormat.FontStyle|labelFormat.FontSize|(short)__gc__.Visuelembase.Elements.StyleBit6), true , ClientData , proxy , GlobalContext );
 			}
 			
 			return result                  ;
@@ -1543,7 +1543,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			origin.Y = (short)(geometry.Top);
 			corner.X = (short)((int)((int)geometry.Left+(int)geometry.Width)-(int)1);
 			corner.Y = (short)((int)((int)geometry.Top+(int)geometry.Height)-(int)1);
-			__gc__.Visuelembase.Cq ( origin , corner , rect , GlobalContext ) ;
+			__gc__.Visuelembase.RectangleToPoints ( origin , corner , rect , GlobalContext ) ;
 			return result                  ;
 		}
 		
@@ -1592,12 +1592,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				HandleInput = true;
 				return HandleInput ;
 			}
-			point = __gc__.Visuelembase.Bv ( (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent , GlobalContext ) ;
+			point = __gc__.Visuelembase.GetEventPosition ( (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent , GlobalContext ) ;
 			
-			point = ClientData.GlobalData.ahg.sy ( point , GlobalContext ) ;
+			point = ClientData.GlobalData.DrawingContext.TransformPoint ( point , GlobalContext ) ;
 			// Only the two event kinds akg and akh are hit-tested. Other events go straight to the
 			// input handler or the page.
-			if ( ( ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind ) == __gc__.Cmpvisuhandler.HandlerConstants.akg || ( ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind ) == __gc__.Cmpvisuhandler.HandlerConstants.akh ){
+			if ( ( ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind ) == __gc__.Cmpvisuhandler.HandlerConstants.EventMouseDown || ( ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind ) == __gc__.Cmpvisuhandler.HandlerConstants.EventMouseUp ){
 				if ( IsScrollEnabled ( GlobalContext ) ){
 					// The check reads CombinedBar twice, so HorizontalBar is tried only together
 					// with CombinedBar.
@@ -1632,10 +1632,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 					// The arrow flag is cleared on any hit and set again only on akg when a
 					// further step is possible. The first visible tab moves by one and is clamped
 					// at 0.
-					if ( __gc__.Visuelembase.Cl ( point , buttonRect , GlobalContext ) ){
+					if ( __gc__.Visuelembase.IsPointInShape ( point , buttonRect , GlobalContext ) ){
 						
 						SetScrollLeftEnabled ( false , GlobalContext ) ;
-						if ( ( ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind ) == __gc__.Cmpvisuhandler.HandlerConstants.akg ){
+						if ( ( ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind ) == __gc__.Cmpvisuhandler.HandlerConstants.EventMouseDown ){
 							if ( GetCurrentTab ( GlobalContext ) != 0 ){
 								
 								SetScrollLeftEnabled ( true , GlobalContext ) ;
@@ -1649,10 +1649,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 					}
 					
 					AdjustTabBounds ( buttonRect , false , true , GlobalContext ) ;
-					if ( __gc__.Visuelembase.Cl ( point , buttonRect , GlobalContext ) ){
+					if ( __gc__.Visuelembase.IsPointInShape ( point , buttonRect , GlobalContext ) ){
 						
 						SetScrollRightEnabled ( false , GlobalContext ) ;
-						if ( ( ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind ) == __gc__.Cmpvisuhandler.HandlerConstants.akg ){
+						if ( ( ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind ) == __gc__.Cmpvisuhandler.HandlerConstants.EventMouseDown ){
 							if ( GetCurrentTab ( GlobalContext ) < (int)((int)Children.Count-(int)GetVisibleTabCount (true , GlobalContext )) ){
 								
 								SetScrollRightEnabled ( true , GlobalContext ) ;
@@ -1677,7 +1677,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 					for (tabIndex = (short)0; tabIndex <= (short)((int)Children.Count-1); tabIndex++) { // INT
 						
 						SetRectangleBounds ( clipBounds , buttonRect , GlobalContext );
-						if ( __gc__.Visuelembase.Cl ( point , buttonRect , GlobalContext ) && __gc__.Visuelembase.Cl ( point , frameRect , GlobalContext ) ){
+						if ( __gc__.Visuelembase.IsPointInShape ( point , buttonRect , GlobalContext ) && __gc__.Visuelembase.IsPointInShape ( point , frameRect , GlobalContext ) ){
 							if ( ! ( ValueSource == __gc__.Visuelembase.Elements.Null ) ){
 								// A click writes the absolute page index (cell plus first visible
 								// tab) to the bound variable. Update then switches the page.
@@ -1721,7 +1721,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			// The default handler is used only when no input handler is configured at all.
 			if ( ! ( HandleInput ) && ( InputHandler == __gc__.Visuelembase.Elements.Null ) ){
 				
-				HandleInput = __gc__.Visuelembase.Gv ( (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent , ClientData , Target , GlobalContext );
+				HandleInput = __gc__.Visuelembase.HitTestElement ( (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent , ClientData , Target , GlobalContext );
 			}
 			return HandleInput                  ;
 		}

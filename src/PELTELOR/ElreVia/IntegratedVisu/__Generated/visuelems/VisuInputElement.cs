@@ -95,7 +95,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			visuelembase.ElementGeometry geometry = Bounds;
 			// Bl may rewrite the info value through the IntWrapper, and the next line writes it
 			// back, so ElementInfo can change ElementInfoValue as a side effect.
-			retVal = globals.Visuelembase.Bl((visuelembase.StructElementInfo)info, !IsVisible, !IsInputEnabled, input != globals.Visuelembase.Elements.Null && !minSet, infoValue, geometry, GlobalContext);
+			retVal = globals.Visuelembase.ReadAccessValue((visuelembase.StructElementInfo)info, !IsVisible, !IsInputEnabled, input != globals.Visuelembase.Elements.Null && !minSet, infoValue, geometry, GlobalContext);
 			ElementInfoValue = infoValue.value;
 
 			if (((visuelembase.StructElementInfo)info).RequestedInfo == globals.Visuelembase.ElementInfo2.zd)
@@ -132,7 +132,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			}
 			else
 			{
-				if (!globals.Visuelembase.Bp(state, resultState, level, id, depth, GlobalContext))
+				if (!globals.Visuelembase.AreCoordinatesEqual(state, resultState, level, id, depth, GlobalContext))
 				{
 					if (IsBuildReady(GlobalContext))
 						inside = true;
@@ -146,7 +146,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 					// The hit element is recorded in resultState before Bq computes the result
 					// from the surrounding rectangle.
 					resultState.afq = this;
-					retVal = globals.Visuelembase.Bq(ClientData, resultState, (cmpvisuhandler.VisuRectangle)GetSurroundingRect(GlobalContext), level, id, depth, GlobalContext) & 0xFFFFFFFF;
+					retVal = globals.Visuelembase.CalculateElementBounds(ClientData, resultState, (cmpvisuhandler.VisuRectangle)GetSurroundingRect(GlobalContext), level, id, depth, GlobalContext) & 0xFFFFFFFF;
 				}
 			return retVal;
 		}

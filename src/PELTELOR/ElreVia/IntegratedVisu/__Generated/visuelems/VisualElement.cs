@@ -990,7 +990,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             // The texts always contribute to the checksum, even when dynamicTexts is null.
             // errorState is added last and unmasked, so a change in the error also triggers a
             // redraw.
-            partChecksum = (globals.Visuelembase.Bn(this.dynamicTexts, this.texts, GlobalContext) & 4294967295);
+            partChecksum = (globals.Visuelembase.ComputeChecksum(this.dynamicTexts, this.texts, GlobalContext) & 4294967295);
             checksum = (globals.Visuelembase.VisuFctAddChecksum(checksum, partChecksum, GlobalContext) & 4294967295);
             checksum = globals.Visuelembase.VisuFctAddChecksum(checksum, this.errorState, GlobalContext);
             return checksum;
@@ -1016,7 +1016,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 if (((this.inputHandler == globals.Visuelembase.Elements.Null) 
                             || (passThrough == true))) {
                     if ((this.metrics.BorderColor == PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_DWORD(0))) {
-                        handled = globals.Visuelembase.Gv(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(inputEvent)), this.clientData, this, GlobalContext);
+                        handled = globals.Visuelembase.HitTestElement(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(inputEvent)), this.clientData, this, GlobalContext);
                     }
                 }
             }
@@ -1051,7 +1051,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 // exclusive. With Left = 10 and Width = 100, X becomes 109 in the first branch and
                 // 110 in the second. This reads clientData, so SetClientData must have been called
                 // before Update.
-                if ((this.clientData.GlobalData.aho < globals.Cmpvisuhandler.HandlerConstants.ala)) {
+                if ((this.clientData.GlobalData.ClientPaintVersion < globals.Cmpvisuhandler.HandlerConstants.ala)) {
                     bottomRight.X = ((short)((this.position.Left + (this.position.Width - 1))));
                     bottomRight.Y = ((short)((this.position.Top + (this.position.Height - 1))));
                 }
@@ -1059,7 +1059,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                     bottomRight.X = ((short)((this.position.Left + this.position.Width)));
                     bottomRight.Y = ((short)((this.position.Top + this.position.Height)));
                 }
-                globals.Visuelembase.Cq(topLeft, bottomRight, this.region, GlobalContext);
+                globals.Visuelembase.RectangleToPoints(topLeft, bottomRight, this.region, GlobalContext);
                 // The derived geometry and colours are recomputed only while this flag is true.
                 // Each attached binding or animation below sets it again, so an animated element
                 // rebuilds every cycle and a static one rebuilds only once.
@@ -1149,13 +1149,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 // Cf decides from paintFlags and isStatic whether this pass draws the element. The
                 // clip test uses a copy of region adjusted by Bt for the Style, so region itself
                 // stays unchanged.
-                if ((globals.Visuelembase.Cf(paintFlags, this.isStatic, GlobalContext) == true)) {
-                    Destination = this.clientData.cb;
+                if ((globals.Visuelembase.EvaluateEdgeCondition(paintFlags, this.isStatic, GlobalContext) == true)) {
+                    Destination = this.clientData.PaintBuffer;
                     Name = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(this.region.__getDeepCopy(GlobalContext)));
-                    globals.Visuelembase.Bt(Name, this.metrics.Style, GlobalContext);
-                    if ((this.clientData.GlobalData.ahg.rb(Name, this.clientData, GlobalContext) == true)) {
+                    globals.Visuelembase.InflateCorners(Name, this.metrics.Style, GlobalContext);
+                    if ((this.clientData.GlobalData.DrawingContext.DrawShape(Name, this.clientData, GlobalContext) == true)) {
                         if ((this.isAnimating == false)) {
-                            this.clientData.GlobalData.ahg.qj(this.region, this.drawMode, this.metrics, this.range, true, this.clientData, Destination, GlobalContext);
+                            this.clientData.GlobalData.DrawingContext.DrawEllipse(this.region, this.drawMode, this.metrics, this.range, true, this.clientData, Destination, GlobalContext);
                         }
                         else {
                             if (((this.isToggled == true) 
@@ -1165,7 +1165,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                                 // by Fq with 220. Otherwise both come from the bounds snapshot
                                 // taken in Update.
                                 Offset = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)(this.range.__getDeepCopy(GlobalContext)));
-                                OffsetModuloValue = (globals.Visuelembase.Fq(Offset.Background, 220, GlobalContext) & 4294967295);
+                                OffsetModuloValue = (globals.Visuelembase.ColorAdd(Offset.Background, 220, GlobalContext) & 4294967295);
                                 OffsetModuloValue_forBounds = (OffsetModuloValue & 4294967295);
                             }
                             else {
@@ -1176,21 +1176,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                             }
                             Position.X = this.boundsSnapshot.LineStyle;
                             Position.Y = this.boundsSnapshot.LineWeight;
-                            this.clientData.GlobalData.ahg.atz(this.region, this.drawMode, this.metrics, Offset, OffsetModuloValue, this.boundsSnapshot.LineWidth, Position, this.boundsSnapshot.FillPattern, true, true, this.boundsSnapshot.LineCap, this.boundsSnapshot.LineJoin, OffsetModuloValue_forBounds, this.clientData, this.clientData.cb, GlobalContext);
+                            this.clientData.GlobalData.DrawingContext.atz(this.region, this.drawMode, this.metrics, Offset, OffsetModuloValue, this.boundsSnapshot.LineWidth, Position, this.boundsSnapshot.FillPattern, true, true, this.boundsSnapshot.LineCap, this.boundsSnapshot.LineJoin, OffsetModuloValue_forBounds, this.clientData, this.clientData.PaintBuffer, GlobalContext);
                         }
                         // The label is drawn only when the text has a positive length. When Ct.bbh
                         // is set it goes through the namespace-aware call; otherwise the text is
                         // converted through textLookup first.
-                        if ((globals.Visuelembase.Bs(this.texts.Text, GlobalContext) > 0)) {
+                        if ((globals.Visuelembase.GetStringLength(this.texts.Text, GlobalContext) > 0)) {
                             if (globals.Visuelembase.Clients.IsReady) {
-                                this.clientData.GlobalData.ahg.bcm(this.region, this.activeTextStyle.Format, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(this.visualisation.GetNamespace(GlobalContext)), this.primaryText, this.texts.Text, globals.Visuelembase.Clients.IsLoaded, (this.activeTextStyle.FontStyle | this.activeTextStyle.FontSize), this.clientData, Destination, GlobalContext);
+                                this.clientData.GlobalData.DrawingContext.bcm(this.region, this.activeTextStyle.Format, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(this.visualisation.GetNamespace(GlobalContext)), this.primaryText, this.texts.Text, globals.Visuelembase.Clients.IsLoaded, (this.activeTextStyle.FontStyle | this.activeTextStyle.FontSize), this.clientData, Destination, GlobalContext);
                             }
                             else {
                                 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct elementTexts = this.texts;
-                                char[] convertedText = globals.Visuelembase.Bo(this.textLookup, elementTexts, GlobalContext);
+                                char[] convertedText = globals.Visuelembase.ResolveElementText(this.textLookup, elementTexts, GlobalContext);
                                 text = convertedText;
-                                this.clientData.GlobalData.ahg.rz(this.region, this.activeTextStyle.Format, text, globals.Visuelembase.Clients.IsLoaded, ((this.activeTextStyle.FontStyle | this.activeTextStyle.FontSize) 
-                                                | globals.Visuelembase.Elements.biy), true, this.clientData, Destination, GlobalContext);
+                                this.clientData.GlobalData.DrawingContext.DrawGlyphs(this.region, this.activeTextStyle.Format, text, globals.Visuelembase.Clients.IsLoaded, ((this.activeTextStyle.FontStyle | this.activeTextStyle.FontSize) 
+                                                | globals.Visuelembase.Elements.AlignCenter), true, this.clientData, Destination, GlobalContext);
                             }
                         }
                     }
@@ -1201,7 +1201,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             // visibility checks above.
             if (((this.errorState != 0) 
                         && ((this.errorState & 2147483648) == 0))) {
-                globals.Visuelembase.ale(this.clientData, this.region, this.errorText, GlobalContext);
+                globals.Visuelembase.SetElementText(this.clientData, this.region, this.errorText, GlobalContext);
             }
             return result;
         }
@@ -1209,7 +1209,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
         public virtual PELTELOR.ElreVia.VisuGenerated.IVisuStructSimpleRectangle GetSurroundingRect(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext globals = ((__GlobalContext)(GlobalContext));
             PELTELOR.ElreVia.VisuGenerated.IVisuStructSimpleRectangle rect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
-            rect = globals.Visuelembase.Cg(this.region, GlobalContext);
+            rect = globals.Visuelembase.ComputeQuadBounds(this.region, GlobalContext);
             return rect;
         }
 
@@ -1227,11 +1227,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             long checksum = 0;
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct bounds = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
             if ((this.isStatic == false)) {
-                if ((globals.Visuelembase.ald(slotIndex, globals.Visuelembase.Clients.Counter, GlobalContext) == false)) {
+                if ((globals.Visuelembase.CheckElemIndexAccess(slotIndex, globals.Visuelembase.Clients.Counter, GlobalContext) == false)) {
                     return result;
                 }
                 checksum = (this.ComputeChecksum(GlobalContext) & 4294967295);
-                slot = this.clientData.ca.cc[slotIndex];
+                slot = this.clientData.ElementList.Items[slotIndex];
                 // The slot stores the checksum from the last time this element was invalidated. A
                 // region is reported only when the checksum has changed, so an unchanged element
                 // costs no redraw.
@@ -1242,39 +1242,39 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                     if (((globals.Visuelembase.Clients.IsEnabled == false) 
                                 || ((this.primaryAnimation == globals.Visuelembase.Elements.Null) 
                                 && (this.position.Angle != 0)))) {
-                        globals.Visuelembase.Cn(this.region, this.position.Angle, this.origin, GlobalContext);
+                        globals.Visuelembase.TransformQuadPoints(this.region, this.position.Angle, this.origin, GlobalContext);
                     }
-                    if ((this.clientData.GlobalData.ahg.rt(clipRect, GlobalContext) == true)) {
+                    if ((this.clientData.GlobalData.DrawingContext.ClipToRegion(clipRect, GlobalContext) == true)) {
                         hasClip = true;
                     }
-                    bounds = this.clientData.GlobalData.ahg.re(this.region, GlobalContext);
-                    updateRect = globals.Visuelembase.Cg(bounds, GlobalContext);
-                    globals.Visuelembase.Bu(updateRect, this.metrics.Style, GlobalContext);
+                    bounds = this.clientData.GlobalData.DrawingContext.CloneShape(this.region, GlobalContext);
+                    updateRect = globals.Visuelembase.ComputeQuadBounds(bounds, GlobalContext);
+                    globals.Visuelembase.InflateBox(updateRect, this.metrics.Style, GlobalContext);
                     PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle rectArg = updateRect;
                     PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct boundsArg = bounds;
-                    globals.Visuelembase.Hy(1, rectArg, boundsArg, GlobalContext);
+                    globals.Visuelembase.ApplyNegativeOffset(1, rectArg, boundsArg, GlobalContext);
                     // In draw mode 2 with a Style greater than 1, the rectangle is adjusted by -1
                     // in its last two components before clipping.
                     if (((this.drawMode == 2) 
                                 && (this.metrics.Style > 1))) {
-                        globals.Visuelembase.deo(updateRect, 0, 0, -1, -1, GlobalContext);
+                        globals.Visuelembase.OffsetRect(updateRect, 0, 0, -1, -1, GlobalContext);
                     }
                     if ((hasClip == true)) {
-                        updateRect = globals.Visuelembase.Cd(updateRect, clipRect, GlobalContext);
+                        updateRect = globals.Visuelembase.IntersectRectangles(updateRect, clipRect, GlobalContext);
                     }
-                    this.clientData.GlobalData.bx.tf(updateRect, GlobalContext);
+                    this.clientData.GlobalData.CurrentUpdateRects.AddRectangle(updateRect, GlobalContext);
                     // The checksum is stored only after the rectangle has been reported, so the
                     // next call compares against the state that was actually invalidated.
                     slot.Index = (checksum & 4294967295);
                     if ((slot.Handler != globals.Visuelembase.Elements.Null)) {
                         PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle previousRect = slot.Handler;
                         PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle currentRect = updateRect;
-                        bool isSame = globals.Visuelembase.Ca(previousRect, currentRect, GlobalContext);
+                        bool isSame = globals.Visuelembase.RectanglesEqual(previousRect, currentRect, GlobalContext);
                         // When the element has moved or resized, the area it occupied before is
                         // also invalidated, so the old image gets cleared. The slot then keeps its
                         // own copy of the new rectangle for the next comparison.
                         if ((isSame == false)) {
-                            this.clientData.GlobalData.bx.tf(slot.Handler, GlobalContext);
+                            this.clientData.GlobalData.CurrentUpdateRects.AddRectangle(slot.Handler, GlobalContext);
                         }
                         slot.Handler = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(updateRect.__getDeepCopy(GlobalContext)));
                     }
@@ -1300,17 +1300,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             if ((this.currentFlags.IsVisible != true)) {
                 clipRegion = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(this.region.__getDeepCopy(GlobalContext)));
                 drawRegion = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(clipRegion.__getDeepCopy(GlobalContext)));
-                globals.Visuelembase.Bt(clipRegion, look.Style, GlobalContext);
-                globals.Visuelembase.Bi(drawRegion, margin, margin, margin, margin, GlobalContext);
-                if ((this.clientData.GlobalData.ahg.rb(clipRegion, this.clientData, GlobalContext) == true)) {
-                    this.clientData.GlobalData.ahg.qj(drawRegion, this.drawMode, look, colors, true, this.clientData, this.clientData.cb, GlobalContext);
+                globals.Visuelembase.InflateCorners(clipRegion, look.Style, GlobalContext);
+                globals.Visuelembase.InsetPoints(drawRegion, margin, margin, margin, margin, GlobalContext);
+                if ((this.clientData.GlobalData.DrawingContext.DrawShape(clipRegion, this.clientData, GlobalContext) == true)) {
+                    this.clientData.GlobalData.DrawingContext.DrawEllipse(drawRegion, this.drawMode, look, colors, true, this.clientData, this.clientData.PaintBuffer, GlobalContext);
                     // The label is skipped when look.BorderColor is 1. When a textLookup is
                     // attached, its refreshed buffer replaces this.texts.
                     if ((look.BorderColor != PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_DWORD(1))) {
-                        if ((globals.Visuelembase.Bs(this.texts.Text, GlobalContext) > 0)) {
+                        if ((globals.Visuelembase.GetStringLength(this.texts.Text, GlobalContext) > 0)) {
                             if ((this.textLookup != globals.Visuelembase.Elements.Null)) {
                                 convertedText = globals.Visuelembase.Clients.ScratchChars;
-                                textLength = (globals.Visuelembase.Elements.ye & 4294967295);
+                                textLength = (globals.Visuelembase.Elements.StateOff & 4294967295);
                                 this.textLookup.Buffer = this.texts;
                                 this.textLookup.Text = convertedText;
                                 this.textLookup.Extra = textLength;
@@ -1321,7 +1321,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                                 convertedText = this.textLookup.Text;
                                 textLength = this.textLookup.Extra;
                             }
-                            this.clientData.GlobalData.ahg.rz(this.region, this.activeTextStyle.Format, this.texts.Text, globals.Visuelembase.Clients.IsLoaded, (this.activeTextStyle.FontStyle | this.activeTextStyle.FontSize), true, this.clientData, this.clientData.cb, GlobalContext);
+                            this.clientData.GlobalData.DrawingContext.DrawGlyphs(this.region, this.activeTextStyle.Format, this.texts.Text, globals.Visuelembase.Clients.IsLoaded, (this.activeTextStyle.FontStyle | this.activeTextStyle.FontSize), true, this.clientData, this.clientData.PaintBuffer, GlobalContext);
                         }
                     }
                 }
@@ -1450,7 +1450,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
         public virtual char[] GetTooltip(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext globals = ((__GlobalContext)(GlobalContext));
             char[] tooltip = null;
-            tooltip = globals.Visuelembase.Bm(this.textLookup, this.texts.AltText, GlobalContext);
+            tooltip = globals.Visuelembase.ResolveDisplayText(this.textLookup, this.texts.AltText, GlobalContext);
             if ((this.errorState != 0)) {
                 tooltip = globals.Visuelembase.Visu_FctGetErrorTextConverted(this.errorState, GlobalContext);
             }
@@ -1478,7 +1478,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             }
             PELTELOR.ElreVia.ConvertedIECCode.IntWrapper indexWrapper = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper(this.elementIndex);
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry geometry = this.position;
-            short infoResult = globals.Visuelembase.Bl(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)(elementInfo)), this.currentFlags.IsVisible, this.currentFlags.IsEnabled, ((this.inputHandler != globals.Visuelembase.Elements.Null) 
+            short infoResult = globals.Visuelembase.ReadAccessValue(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)(elementInfo)), this.currentFlags.IsVisible, this.currentFlags.IsEnabled, ((this.inputHandler != globals.Visuelembase.Elements.Null) 
                             && (passThrough == false)), indexWrapper, geometry, GlobalContext);
             this.elementIndex = indexWrapper.value;
             result = infoResult;
@@ -1496,13 +1496,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct drawRegion = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
             if (((this.drawMode == 0) 
                         || (this.drawMode == 1))) {
-                drawRegion = this.clientData.GlobalData.ahg.re(this.region, GlobalContext);
-                contains = globals.Visuelembase.Cl(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(point)), drawRegion, GlobalContext);
+                drawRegion = this.clientData.GlobalData.DrawingContext.CloneShape(this.region, GlobalContext);
+                contains = globals.Visuelembase.IsPointInShape(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(point)), drawRegion, GlobalContext);
             }
             else {
                 if ((this.drawMode == 2)) {
-                    drawRegion = this.clientData.GlobalData.ahg.re(this.region, GlobalContext);
-                    contains = globals.Visuelembase.Gw(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(point)), drawRegion, GlobalContext);
+                    drawRegion = this.clientData.GlobalData.DrawingContext.CloneShape(this.region, GlobalContext);
+                    contains = globals.Visuelembase.IsPointInCircleSegment(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(point)), drawRegion, GlobalContext);
                 }
             }
             return contains;

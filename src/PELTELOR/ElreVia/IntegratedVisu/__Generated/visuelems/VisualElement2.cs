@@ -1123,7 +1123,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             }
             // Static and dynamic texts are hashed together, so DynamicTexts may be null at this
             // point.
-            partial = (context.Visuelembase.TextsChecksum(this.DynamicTexts, this.TextData, GlobalContext) & 4294967295);
+            partial = (context.Visuelembase.ComputeChecksum(this.DynamicTexts, this.TextData, GlobalContext) & 4294967295);
             checksum = (context.Visuelembase.VisuFctAddChecksum(checksum, partial, GlobalContext) & 4294967295);
             partial = (base.ComputeChecksum(GlobalContext) & 4294967295);
             checksum = (context.Visuelembase.VisuFctAddChecksum(checksum, partial, GlobalContext) & 4294967295);
@@ -1161,17 +1161,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             {
                 clipRect = ((ElementStateArrayStruct)(this.Region.__getDeepCopy(GlobalContext)));
                 frameRect = ((ElementStateArrayStruct)(clipRect.__getDeepCopy(GlobalContext)));
-                proxy = this.ClientData.Proxy;
+                proxy = this.ClientData.PaintBuffer;
                 // At the frame's own level only the frame border is drawn. Deeper levels are
                 // delegated to the selected child screen's element at index state.ValuesA[level +
                 // 1].
                 if ((state.Level == level))
                 {
-                    context.Visuelembase.AdjustForLineWidth(clipRect, look.Style, GlobalContext);
+                    context.Visuelembase.InflateCorners(clipRect, look.Style, GlobalContext);
                     context.Visuelembase.InflateRect(frameRect, margin, margin, margin, margin, GlobalContext);
-                    if (this.ClientData.GlobalData.Renderer.IsRectVisible(clipRect, this.ClientData, GlobalContext))
+                    if (this.ClientData.GlobalData.DrawingContext.IsRectVisible(clipRect, this.ClientData, GlobalContext))
                     {
-                        this.ClientData.GlobalData.Renderer.DrawFrame(frameRect, 0, look, colors, true, this.ClientData, proxy, GlobalContext);
+                        this.ClientData.GlobalData.DrawingContext.DrawFrame(frameRect, 0, look, colors, true, this.ClientData, proxy, GlobalContext);
                     }
                 }
                 else
@@ -1219,7 +1219,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             if (((this.SelectedIndex >= 0) 
                         && (this.SelectedIndex < this.Children.Count)))
             {
-                proxy = this.ClientData.Proxy;
+                proxy = this.ClientData.PaintBuffer;
                 childRect = ((VisuRectangle)(((IVisualElementIEC)(this.Children.Children[this.SelectedIndex])).GetSurroundingRect(GlobalContext)));
                 // The child extent is clamped so that it always includes the origin. For example,
                 // a child whose content starts at (20, 30) is treated as starting at (0, 0).
@@ -1239,9 +1239,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 // active. ApplyChildRect must come after the conversions.
                 this.UpdateChildRect(proxy, GlobalContext);
                 VisuRectangle transformedChild = childRect;
-                this.ClientData.GlobalData.Renderer.ToParentRect(transformedChild, GlobalContext);
+                this.ClientData.GlobalData.DrawingContext.ToParentRect(transformedChild, GlobalContext);
                 VisuRectangle transformedSize = sizeRect;
-                this.ClientData.GlobalData.Renderer.ToParentRect(transformedSize, GlobalContext);
+                this.ClientData.GlobalData.DrawingContext.ToParentRect(transformedSize, GlobalContext);
                 this.ApplyChildRect(proxy, GlobalContext);
                 // The result is the union of the child's content and its declared size, grown only
                 // to the right and bottom. A content box of 100 by 80 with a size of 120 by 60
@@ -1280,15 +1280,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             long childFlags = 0L;
             if ((this.CurrentState.IsVisible != true))
             {
-                proxy = this.ClientData.Proxy;
+                proxy = this.ClientData.PaintBuffer;
                 rect = ((ElementStateArrayStruct)(this.Region.__getDeepCopy(GlobalContext)));
-                context.Visuelembase.AdjustForLineWidth(rect, this.Value.Style, GlobalContext);
+                context.Visuelembase.InflateCorners(rect, this.Value.Style, GlobalContext);
                 // As in OnUpdateNeeded, the colours are limited to 32 bits before they reach the
                 // renderer.
                 colors.Foreground = (this.CurrentValue & 4294967295);
                 look.FillColor = (this.Value.Color & 4294967295);
                 look.Style = this.Value.Style;
-                proxy = this.ClientData.Proxy;
+                proxy = this.ClientData.PaintBuffer;
                 if (((this.SelectedIndex >= 0) 
                             && (this.SelectedIndex < this.Children.Count)))
                 {
@@ -1303,7 +1303,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                     paintBackground = false;
                     paintForeground = true;
                     isDirty = false;
-                    if ((this.NeedsLayout && this.ClientData.GlobalData.Renderer.IsRectVisible(this.Region, this.ClientData, GlobalContext)))
+                    if ((this.NeedsLayout && this.ClientData.GlobalData.DrawingContext.IsRectVisible(this.Region, this.ClientData, GlobalContext)))
                     {
                         isDirty = true;
                     }
@@ -1345,7 +1345,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                     if (paintBackground)
                     {
                         ((IVisualElementIEC)(this.Children.Children[this.SelectedIndex])).Paint(196616, GlobalContext);
-                        this.ClientData.GlobalData.Renderer.EndBackground(GlobalContext);
+                        this.ClientData.GlobalData.DrawingContext.EndBackground(GlobalContext);
                     }
                     if (paintForeground)
                     {
@@ -1367,14 +1367,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                     if (this.IsCentered)
                     {
                         look.BorderColor = 1;
-                        this.ClientData.GlobalData.Renderer.DrawRectangle(rect, 0, look, colors, this.ClientData, proxy, GlobalContext);
+                        this.ClientData.GlobalData.DrawingContext.DrawRectangle(rect, 0, look, colors, this.ClientData, proxy, GlobalContext);
                     }
-                    if ((context.Visuelembase.TextLength(this.TextData.Text, GlobalContext) > 0))
+                    if ((context.Visuelembase.GetStringLength(this.TextData.Text, GlobalContext) > 0))
                     {
                         ElementTextsStruct texts = this.TextData;
-                        char[] displayText = context.Visuelembase.GetDisplayText(this.DynamicText, texts, GlobalContext);
+                        char[] displayText = context.Visuelembase.ResolveElementText(this.DynamicText, texts, GlobalContext);
                         text = displayText;
-                        this.ClientData.GlobalData.Renderer.DrawLabel(
+                        this.ClientData.GlobalData.DrawingContext.DrawLabel(
                                     this.Region, 
                                     this.ActiveFont.Format, 
                                     text, 
@@ -1390,15 +1390,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                     // different bar instance.
                     if (this.IsScrollEnabled(GlobalContext))
                     {
-                        frameRect = context.Visuelembase.ToRectangle(this.Region, GlobalContext);
-                        deviceRect = this.ClientData.GlobalData.Renderer.ToDeviceRect(frameRect, GlobalContext);
+                        frameRect = context.Visuelembase.ComputeQuadBounds(this.Region, GlobalContext);
+                        deviceRect = this.ClientData.GlobalData.DrawingContext.CloneRegion(frameRect, GlobalContext);
                         proxy.SetBounds(deviceRect, GlobalContext);
                         // ScrollAxes is indexed by SelectedIndex, so it needs an entry for each
                         // child screen.
                         if ((this.ScrollAxes[this.SelectedIndex].HasHorizontal && this.ScrollAxes[this.SelectedIndex].HasVertical))
                         {
                             colors.Background = (this.CurrentValue & 4294967295);
-                            this.ClientData.GlobalData.Renderer.DrawRectangle(this.LayoutRect, 0, barLook, colors, this.ClientData, proxy, GlobalContext);
+                            this.ClientData.GlobalData.DrawingContext.DrawRectangle(this.LayoutRect, 0, barLook, colors, this.ClientData, proxy, GlobalContext);
                             this.HorizontalBar.Paint(paintFlags, GlobalContext);
                             this.CombinedBar.Paint(paintFlags, GlobalContext);
                         }
@@ -1429,8 +1429,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                     if (((context.Visuelembase.IsDynamicPaint(paintFlags, GlobalContext) == (this.IsStatic != true)) 
                                 || (context.Visuelembase.IsStaticPaint(paintFlags, GlobalContext) == this.IsStatic)))
                     {
-                        this.ClientData.GlobalData.Renderer.DrawRectangle(this.Region, 0, look, colors, this.ClientData, proxy, GlobalContext);
-                        this.ClientData.GlobalData.Renderer.DrawText(
+                        this.ClientData.GlobalData.DrawingContext.DrawRectangle(this.Region, 0, look, colors, this.ClientData, proxy, GlobalContext);
+                        this.ClientData.GlobalData.DrawingContext.DrawText(
                                     this.Region, 
                                     textProperties.Format, 
                                     placeholder.value, 
@@ -1439,12 +1439,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                                     this.ClientData, 
                                     proxy, 
                                     GlobalContext);
-                        if ((context.Visuelembase.TextLength(this.TextData.Text, GlobalContext) > 0))
+                        if ((context.Visuelembase.GetStringLength(this.TextData.Text, GlobalContext) > 0))
                         {
                             ElementTextsStruct labelTexts = this.TextData;
-                            char[] labelText = context.Visuelembase.GetDisplayText(this.DynamicText, labelTexts, GlobalContext);
+                            char[] labelText = context.Visuelembase.ResolveElementText(this.DynamicText, labelTexts, GlobalContext);
                             text = labelText;
-                            this.ClientData.GlobalData.Renderer.DrawLabel(
+                            this.ClientData.GlobalData.DrawingContext.DrawLabel(
                                         this.Region, 
                                         this.ActiveFont.Format, 
                                         text, 
@@ -1465,7 +1465,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                         != 0) 
                         && ((this.ErrorCode & 2147483648) == 0)))
             {
-                context.Visuelembase.DrawErrorState(this.ClientData, this.Region, this.ErrorText, GlobalContext);
+                context.Visuelembase.SetElementText(this.ClientData, this.Region, this.ErrorText, GlobalContext);
             }
             return result;
         }
@@ -1695,7 +1695,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             __GlobalContext context = (__GlobalContext)GlobalContext;
             // GetTooltipText always replaces the empty starting array.
             char[] tooltip = new char[0];
-            tooltip = context.Visuelembase.GetTooltipText(this.DynamicText, this.TextData.AltText, GlobalContext);
+            tooltip = context.Visuelembase.ResolveDisplayText(this.DynamicText, this.TextData.AltText, GlobalContext);
             // Any nonzero error code replaces the tooltip, including codes with bit 31 set that
             // Paint does not mark. The text is converted from the code, not taken from ErrorText.
             if ((this.ErrorCode != 0))
@@ -1770,7 +1770,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 {
                     // In other modes the frame is the target only when the path does not match and
                     // the frame is ready for input. Otherwise the input is forwarded.
-                    if ((context.Visuelembase.IsPathMatch(state, resultState, elementIndex, elementId, level, GlobalContext) != true) 
+                    if ((context.Visuelembase.AreCoordinatesEqual(state, resultState, elementIndex, elementId, level, GlobalContext) != true) 
                                 && (this.IsBuildReady(GlobalContext) == true))
                     {
                         isTarget = true;
@@ -1788,7 +1788,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                                 && (this.SelectedIndex < this.Children.Count)) 
                                 && forwardToChild) == true))
                 {
-                    proxy = this.ClientData.Proxy;
+                    proxy = this.ClientData.PaintBuffer;
                     this.UpdateChildRect(proxy, GlobalContext);
                     ShortWrapper elementCountWrapper = new ShortWrapper(((short)(0)));
                     IVisualElementIEC[] elementArray = this.Children.Children[this.SelectedIndex].GetElementArray(elementCountWrapper, GlobalContext);
@@ -1834,7 +1834,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 resultState.Handler = this;
                 // The hit area registered for input is the surrounding rectangle, which covers the
                 // whole child content and not just Region.
-                result = (context.Visuelembase.RegisterInputTarget(this.ClientData, resultState, ((VisuRectangle)(this.GetSurroundingRect(GlobalContext))), elementIndex, elementId, level, GlobalContext) & 4294967295);
+                result = (context.Visuelembase.CalculateElementBounds(this.ClientData, resultState, ((VisuRectangle)(this.GetSurroundingRect(GlobalContext))), elementIndex, elementId, level, GlobalContext) & 4294967295);
             }
             return result;
         }

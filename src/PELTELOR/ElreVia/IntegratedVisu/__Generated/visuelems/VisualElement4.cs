@@ -1054,31 +1054,31 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             StructElementInfo nd = new StructElementInfo(GlobalContext);
             // Stops early when ald rejects the slot index, so ClientData.ca.cc is never indexed
             // out of range from here.
-            if (!globals.Visuelembase.ald(wMoreToDo, globals.Visuelembase.Clients.Counter, GlobalContext))
+            if (!globals.Visuelembase.CheckElemIndexAccess(wMoreToDo, globals.Visuelembase.Clients.Counter, GlobalContext))
             {
                 return retVal;
             }
             // The checksum is cut to 32 bits before it is compared with and stored in slot.Index;
             // for example, 0x1_0000_0005 is kept as 5.
             jChecksum = (this.ComputeChecksum(GlobalContext) & 4294967295L);
-            slot = this.ClientData.ca.cc[(int)wMoreToDo];
+            slot = this.ClientData.ElementList.Items[(int)wMoreToDo];
             if ((jChecksum != slot.Index))
             {
                 globals.Visuelembase.eov(GlobalContext);
-                if (this.ClientData.GlobalData.ahg.rt(rectTargetDPlus, GlobalContext))
+                if (this.ClientData.GlobalData.DrawingContext.ClipToRegion(rectTargetDPlus, GlobalContext))
                 {
                     bNewTargetDPlus = true;
                 }
                 // The changed area is the current bounding rectangle. When rt reports a target
                 // rectangle, that rectangle is merged in as well.
-                rectChanged = globals.Visuelembase.Cg(this.ClientData.GlobalData.ahg.re(this.BoundingRect, GlobalContext), GlobalContext);
-                globals.Visuelembase.Bu(rectChanged, 0, GlobalContext);
+                rectChanged = globals.Visuelembase.ComputeQuadBounds(this.ClientData.GlobalData.DrawingContext.CloneShape(this.BoundingRect, GlobalContext), GlobalContext);
+                globals.Visuelembase.InflateBox(rectChanged, 0, GlobalContext);
                 if (bNewTargetDPlus)
                 {
-                    rectChanged = globals.Visuelembase.Cd(rectChanged, rectTargetDPlus, GlobalContext);
+                    rectChanged = globals.Visuelembase.IntersectRectangles(rectChanged, rectTargetDPlus, GlobalContext);
                 }
-                globals.Visuelembase.Bu(rectChanged, this.ElementDisplay.Style, GlobalContext);
-                this.ClientData.GlobalData.bx.tf(rectChanged, GlobalContext);
+                globals.Visuelembase.InflateBox(rectChanged, this.ElementDisplay.Style, GlobalContext);
+                this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(rectChanged, GlobalContext);
                 slot.Index = (jChecksum & 4294967295L);
                 // The rectangle invalidated on the previous change is also invalidated again when
                 // it differs from the new one, so the area the element moved away from is redrawn
@@ -1087,10 +1087,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 {
                     VisuRectangle rectPrevious = slot.Handler;
                     VisuRectangle rectNew = rectChanged;
-                    bool bIdentical = globals.Visuelembase.Ca(rectPrevious, rectNew, GlobalContext);
+                    bool bIdentical = globals.Visuelembase.RectanglesEqual(rectPrevious, rectNew, GlobalContext);
                     if ((!bIdentical))
                     {
-                        this.ClientData.GlobalData.bx.tf(slot.Handler, GlobalContext);
+                        this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(slot.Handler, GlobalContext);
                     }
                     slot.Handler = ((VisuRectangle)(rectChanged.__getDeepCopy(GlobalContext)));
                 }
@@ -1162,8 +1162,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             p = ((VisuPoint)(((VisuPoint)(p)).__getDeepCopy(GlobalContext)));
             bool retVal = false;
             ElementStateArrayStruct actRectClient = new ElementStateArrayStruct(GlobalContext);
-            actRectClient = this.ClientData.GlobalData.ahg.re(this.BoundingRect, GlobalContext);
-            retVal = globals.Visuelembase.Cl(((VisuPoint)(p)), actRectClient, GlobalContext);
+            actRectClient = this.ClientData.GlobalData.DrawingContext.CloneShape(this.BoundingRect, GlobalContext);
+            retVal = globals.Visuelembase.IsPointInShape(((VisuPoint)(p)), actRectClient, GlobalContext);
             return retVal;
         }
         
@@ -1172,8 +1172,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             __GlobalContext globals = (__GlobalContext)GlobalContext;
             bool retVal = false;
             VisuRectangle rect = new VisuRectangle(GlobalContext);
-            rect = globals.Visuelembase.Cg(this.BoundingRect, GlobalContext);
-            this.ClientData.GlobalData.ahg.sn(this.MaxExtent, rect, (this.FillMode == 0), (this.FillMode == 2), this.IsEnabled, this.GetInputValue(GlobalContext), proxy, GlobalContext);
+            rect = globals.Visuelembase.ComputeQuadBounds(this.BoundingRect, GlobalContext);
+            this.ClientData.GlobalData.DrawingContext.sn(this.MaxExtent, rect, (this.FillMode == 0), (this.FillMode == 2), this.IsEnabled, this.GetInputValue(GlobalContext), proxy, GlobalContext);
             return retVal;
         }
         
@@ -1246,7 +1246,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             // Width 1000 gives -32536.
             pEnd.X = ((short)((this.PositionOffset.Left + this.PositionOffset.Width)));
             pEnd.Y = ((short)((this.PositionOffset.Top + this.PositionOffset.Height)));
-            globals.Visuelembase.Cq(pBase, pEnd, this.BoundingRect, GlobalContext);
+            globals.Visuelembase.RectangleToPoints(pBase, pEnd, this.BoundingRect, GlobalContext);
             translator = this.Visualisation.GetTranslator(GlobalContext);
             translator.GetLanguageText(((IVisuStructElementTexts)(this.TextElement)), ((IVisuStructDynamicTexts)(this.LanguageTexts)), this.Visualisation.GetNamespace(GlobalContext), this.PrimaryText, this.SecondaryText, GlobalContext);
             // Animations are skipped for static elements, but children are still updated.
@@ -1336,7 +1336,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             rectText = ((ElementStateArrayStruct)(this.BoundingRect.__getDeepCopy(GlobalContext)));
             // The text flags passed are the bitwise OR of FontStyle and FontSize, the same
             // combination GetTextProperties reports.
-            this.ClientData.GlobalData.ahg.rz(rectText, this.TextStyleCopy.Format, pucText, globals.Visuelembase.Clients.IsLoaded, (this.TextStyleCopy.FontStyle | this.TextStyleCopy.FontSize), true, this.ClientData, proxy, GlobalContext);
+            this.ClientData.GlobalData.DrawingContext.DrawGlyphs(rectText, this.TextStyleCopy.Format, pucText, globals.Visuelembase.Clients.IsLoaded, (this.TextStyleCopy.FontStyle | this.TextStyleCopy.FontSize), true, this.ClientData, proxy, GlobalContext);
             return retVal;
         }
         
@@ -1349,7 +1349,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             bool retVal = false;
             ElementStateArrayStruct rectFrame = new ElementStateArrayStruct(GlobalContext);
             rectFrame = ((ElementStateArrayStruct)(this.BoundingRect.__getDeepCopy(GlobalContext)));
-            this.ClientData.GlobalData.ahg.rv(rectFrame, 0, look, colors, this.ClientData, proxy, GlobalContext);
+            this.ClientData.GlobalData.DrawingContext.rv(rectFrame, 0, look, colors, this.ClientData, proxy, GlobalContext);
             return retVal;
         }
         
@@ -1366,7 +1366,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             {
                 if (this.IsEnabled)
                 {
-                    container.SetRegion(globals.Visuelembase.Cg(this.BoundingRect, GlobalContext), GlobalContext);
+                    container.SetRegion(globals.Visuelembase.ComputeQuadBounds(this.BoundingRect, GlobalContext), GlobalContext);
                 }
                 this.BeginRender(null, GlobalContext);
                 // codes is always null here; ChildElements.Codes is not passed.
@@ -1374,7 +1374,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 this.EndRender(null, GlobalContext);
                 if (this.IsEnabled)
                 {
-                    container.RefreshRegion(globals.Visuelembase.Cg(this.BoundingRect, GlobalContext), GlobalContext);
+                    container.RefreshRegion(globals.Visuelembase.ComputeQuadBounds(this.BoundingRect, GlobalContext), GlobalContext);
                 }
             }
             return retVal;
@@ -1411,17 +1411,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             {
                 rectClip = ((ElementStateArrayStruct)(this.BoundingRect.__getDeepCopy(GlobalContext)));
                 rectFrame = ((ElementStateArrayStruct)(rectClip.__getDeepCopy(GlobalContext)));
-                proxy = this.ClientData.cb;
+                proxy = this.ClientData.PaintBuffer;
                 // At the level where the path ends, this element draws its own frame, grown by
                 // wGrow on all four sides. At deeper levels it hands off to the child that
                 // state.ValuesA selects at level wLevel + 1.
                 if ((state.afv == wLevel))
                 {
-                    globals.Visuelembase.Bt(rectClip, look.Style, GlobalContext);
-                    globals.Visuelembase.Bi(rectFrame, wGrow, wGrow, wGrow, wGrow, GlobalContext);
-                    if (this.ClientData.GlobalData.ahg.rb(rectClip, this.ClientData, GlobalContext))
+                    globals.Visuelembase.InflateCorners(rectClip, look.Style, GlobalContext);
+                    globals.Visuelembase.InsetPoints(rectFrame, wGrow, wGrow, wGrow, wGrow, GlobalContext);
+                    if (this.ClientData.GlobalData.DrawingContext.DrawShape(rectClip, this.ClientData, GlobalContext))
                     {
-                        this.ClientData.GlobalData.ahg.qj(rectFrame, 0, look, colors, true, this.ClientData, proxy, GlobalContext);
+                        this.ClientData.GlobalData.DrawingContext.DrawEllipse(rectFrame, 0, look, colors, true, this.ClientData, proxy, GlobalContext);
                     }
                 }
                 else
@@ -1547,7 +1547,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             }
             else
             {
-                if (((!globals.Visuelembase.Bp(stateIn, stateOut, wX, wY, wLevel, GlobalContext)) 
+                if (((!globals.Visuelembase.AreCoordinatesEqual(stateIn, stateOut, wX, wY, wLevel, GlobalContext)) 
                             && this.IsBuildReady(GlobalContext)))
                 {
                     bHit = true;
@@ -1581,7 +1581,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             if ((this.IsBuildReady(GlobalContext) && bHit))
             {
                 stateOut.afq = this;
-                retVal = (globals.Visuelembase.Bq(this.ClientData, stateOut, ((VisuRectangle)(this.GetSurroundingRect(GlobalContext))), wX, wY, wLevel, GlobalContext) & 4294967295L);
+                retVal = (globals.Visuelembase.CalculateElementBounds(this.ClientData, stateOut, ((VisuRectangle)(this.GetSurroundingRect(GlobalContext))), wX, wY, wLevel, GlobalContext) & 4294967295L);
             }
             return retVal;
         }
@@ -1625,7 +1625,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 colors.Foreground = (this.DrawColor & 4294967295L);
                 look.FillColor = (this.ElementDisplay.Color & 4294967295L);
                 look.Style = this.ElementDisplay.Style;
-                proxy = this.ClientData.cb;
+                proxy = this.ClientData.PaintBuffer;
                 look.BorderColor = 1L;
                 if ((this.ChildElements.ElementCount > 0))
                 {
@@ -1649,15 +1649,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                     }
                     this.EndRender(proxy, GlobalContext);
                     rectClip = ((ElementStateArrayStruct)(this.BoundingRect.__getDeepCopy(GlobalContext)));
-                    if (this.ClientData.GlobalData.ahg.rb(rectClip, this.ClientData, GlobalContext))
+                    if (this.ClientData.GlobalData.DrawingContext.DrawShape(rectClip, this.ClientData, GlobalContext))
                     {
                         if (this.ShowsDynamicPosition)
                         {
                             this.DrawDynamicColors(proxy, look, colors, GlobalContext);
                         }
-                        if ((globals.Visuelembase.Bs(this.TextElement.Text, GlobalContext) > 0))
+                        if ((globals.Visuelembase.GetStringLength(this.TextElement.Text, GlobalContext) > 0))
                         {
-                            pucText = globals.Visuelembase.Bo(this.ActionBinding, this.TextElement, GlobalContext);
+                            pucText = globals.Visuelembase.ResolveElementText(this.ActionBinding, this.TextElement, GlobalContext);
                             this.DrawText(pucText, proxy, GlobalContext);
                         }
                     }
@@ -1673,9 +1673,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                         {
                             this.DrawDynamicColors(proxy, look, colors, GlobalContext);
                         }
-                        if ((globals.Visuelembase.Bs(this.TextElement.Text, GlobalContext) > 0))
+                        if ((globals.Visuelembase.GetStringLength(this.TextElement.Text, GlobalContext) > 0))
                         {
-                            pucText = globals.Visuelembase.Bo(this.ActionBinding, this.TextElement, GlobalContext);
+                            pucText = globals.Visuelembase.ResolveElementText(this.ActionBinding, this.TextElement, GlobalContext);
                             this.DrawText(pucText, proxy, GlobalContext);
                         }
                     }
@@ -1686,7 +1686,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             if (((this.ErrorCode != 0L) 
                         && ((this.ErrorCode & 2147483648L) == 0L)))
             {
-                globals.Visuelembase.ale(this.ClientData, this.BoundingRect, this.ErrorText, GlobalContext);
+                globals.Visuelembase.SetElementText(this.ClientData, this.BoundingRect, this.ErrorText, GlobalContext);
             }
             return retVal;
         }
@@ -1732,8 +1732,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             __GlobalContext globals = (__GlobalContext)GlobalContext;
             bool retVal = false;
             VisuRectangle rect = new VisuRectangle(GlobalContext);
-            rect = globals.Visuelembase.Cg(this.BoundingRect, GlobalContext);
-            this.ClientData.GlobalData.ahg.rk(this.MaxExtent, rect, (this.FillMode == 0), (this.FillMode == 2), this.IsEnabled, this.GetInputValue(GlobalContext), proxy, GlobalContext);
+            rect = globals.Visuelembase.ComputeQuadBounds(this.BoundingRect, GlobalContext);
+            this.ClientData.GlobalData.DrawingContext.rk(this.MaxExtent, rect, (this.FillMode == 0), (this.FillMode == 2), this.IsEnabled, this.GetInputValue(GlobalContext), proxy, GlobalContext);
             return retVal;
         }
         
@@ -1762,7 +1762,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
         {
             __GlobalContext globals = (__GlobalContext)GlobalContext;
             char[] retVal = null;
-            retVal = globals.Visuelembase.Bm(this.ActionBinding, this.TextElement.AltText, GlobalContext);
+            retVal = globals.Visuelembase.ResolveDisplayText(this.ActionBinding, this.TextElement.AltText, GlobalContext);
             // A non-zero error code replaces the normal tooltip text.
             if ((this.ErrorCode != 0L))
             {
@@ -1820,7 +1820,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             jIndex = 0;
             for (; (jIndex <= (this.ChildElements.ElementCount - 1)); jIndex++)
             {
-                dwSize = (dwSize + globals.Visuelembase.epf(this.ChildElements.VisualElements[jIndex], GlobalContext));
+                dwSize = (dwSize + globals.Visuelembase.GetElementClientDataSize(this.ChildElements.VisualElements[jIndex], GlobalContext));
             }
             retVal = dwSize;
             return retVal;
@@ -1899,7 +1899,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                     {
                         if (this.IsInGroup)
                         {
-                            retVal = globals.Visuelembase.esh(((VisuEvent)(vk)), this.ChildElements.VisualElements[jIndex], this.ElementGroup.IsOutOfRange(this.ElementIndex, jIndex, GlobalContext), GlobalContext);
+                            retVal = globals.Visuelembase.HandleElementInput(((VisuEvent)(vk)), this.ChildElements.VisualElements[jIndex], this.ElementGroup.IsOutOfRange(this.ElementIndex, jIndex, GlobalContext), GlobalContext);
                             if (retVal)
                             {
                                 break;
@@ -1972,7 +1972,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 ElementGeometry geometry = this.PositionOffset;
                 // This element is reported as accepting input only when a handler exists and the
                 // handler does not report ali for it.
-                short result = globals.Visuelembase.Bl(info, this.CurrentState.IsVisible, this.CurrentState.IsEnabled, ((!object.ReferenceEquals(this.InputHandler, globals.Visuelembase.Elements.Null)) && (!bInputBlocked)), elementIndex, geometry, GlobalContext);
+                short result = globals.Visuelembase.ReadAccessValue(info, this.CurrentState.IsVisible, this.CurrentState.IsEnabled, ((!object.ReferenceEquals(this.InputHandler, globals.Visuelembase.Elements.Null)) && (!bInputBlocked)), elementIndex, geometry, GlobalContext);
                 this.ElementIndex = elementIndex.value;
                 retVal = result;
             }
@@ -2017,7 +2017,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             {
                 retVal = (globals.Visuelembase.VisuFctAddChecksum(retVal, this.ActionBinding.GetChecksum(GlobalContext), GlobalContext) & 4294967295L);
             }
-            jChecksum2 = (globals.Visuelembase.Bn(this.LanguageTexts, this.TextElement, GlobalContext) & 4294967295L);
+            jChecksum2 = (globals.Visuelembase.ComputeChecksum(this.LanguageTexts, this.TextElement, GlobalContext) & 4294967295L);
             retVal = (globals.Visuelembase.VisuFctAddChecksum(retVal, jChecksum2, GlobalContext) & 4294967295L);
             retVal = globals.Visuelembase.VisuFctAddChecksum(retVal, this.ErrorCode, GlobalContext);
             return retVal;

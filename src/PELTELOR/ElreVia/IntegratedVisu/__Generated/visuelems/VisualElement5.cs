@@ -862,7 +862,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			
 			if (!IsStatic)
 			{
-				if (!__varGlobal.Visuelembase.ald (slotIndex, __varGlobal.Visuelembase.Clients.Counter, GlobalContext))
+				if (!__varGlobal.Visuelembase.CheckElemIndexAccess (slotIndex, __varGlobal.Visuelembase.Clients.Counter, GlobalContext))
 				{
 					return returnValue;
 				} // End of if
@@ -871,7 +871,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 				// down, so both sides of the comparison stay in the same range. If a new result
 				// differs only above bit 31, it is treated as unchanged.
 				checksum = (long) (this.ComputeChecksum (GlobalContext) & 0xFFFFFFFF);
-				slot = ClientData.ca.cc [(int)(slotIndex)];
+				slot = ClientData.ElementList.Items [(int)(slotIndex)];
 				// Invalidation work runs only when the checksum of the element's animations, texts
 				// and error code differs from the one recorded for this slot. An unchanged element
 				// therefore adds no redraw area.
@@ -883,13 +883,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 					// Update instead, by adding Placement.Angle to the transform.
 					if (!__varGlobal.Visuelembase.Clients.IsEnabled || (AnimationData == __varGlobal.Visuelembase.Elements.Null && Placement.Angle != (short)(0)))
 					{
-						__varGlobal.Visuelembase.Cn (Bounds, Placement.Angle, OriginPoint, GlobalContext);
+						__varGlobal.Visuelembase.TransformQuadPoints (Bounds, Placement.Angle, OriginPoint, GlobalContext);
 					} // End of if
-					if (ClientData.GlobalData.ahg.rt (clipRect, GlobalContext))
+					if (ClientData.GlobalData.DrawingContext.ClipToRegion (clipRect, GlobalContext))
 					{
 						hasClip = (bool) true;
 					} // End of if
-					rect = __varGlobal.Visuelembase.Cg (ClientData.GlobalData.ahg.re (Bounds, GlobalContext), GlobalContext);
+					rect = __varGlobal.Visuelembase.ComputeQuadBounds (ClientData.GlobalData.DrawingContext.CloneShape (Bounds, GlobalContext), GlobalContext);
 					// The rectangle is widened by the line width so that thick strokes fall inside
 					// the redraw area. When GlobalData.cjo is set, two more pixels are added; an
 					// Offset of 3 then widens the rectangle by 5.
@@ -898,14 +898,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 					{
 						lineWidth += (short)(2);
 					} // End of if
-					__varGlobal.Visuelembase.Bu (rect, lineWidth, GlobalContext);
+					__varGlobal.Visuelembase.InflateBox (rect, lineWidth, GlobalContext);
 					// Clipping is applied only after the rectangle has been widened. The widened
 					// edges are therefore also kept inside the clip area.
 					if (hasClip)
 					{
-						rect = __varGlobal.Visuelembase.Cd (rect, clipRect, GlobalContext);
+						rect = __varGlobal.Visuelembase.IntersectRectangles (rect, clipRect, GlobalContext);
 					} // End of if
-					ClientData.GlobalData.bx.tf (rect, GlobalContext);
+					ClientData.GlobalData.CurrentUpdateRects.AddRectangle (rect, GlobalContext);
 					slot.Index = (long) (checksum & 0xFFFFFFFF);
 					// If this slot already holds a rectangle from an earlier pass, that area is
 					// invalidated as well when it differs from the new one. This ensures the spot
@@ -914,10 +914,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 					{
 						VisuRectangle oldRect = slot.Handler;
 						VisuRectangle newRect = rect;
-						bool isSame = (bool) __varGlobal.Visuelembase.Ca (oldRect, newRect, GlobalContext);
+						bool isSame = (bool) __varGlobal.Visuelembase.RectanglesEqual (oldRect, newRect, GlobalContext);
 						if (!isSame)
 						{
-							ClientData.GlobalData.bx.tf (slot.Handler, GlobalContext);
+							ClientData.GlobalData.CurrentUpdateRects.AddRectangle (slot.Handler, GlobalContext);
 						} // End of if
 						// A deep copy is stored, so the slot keeps its own rectangle and later
 						// changes to rect cannot alter it.
@@ -963,8 +963,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			polygon.Items[1].Y = (short)((point1).Y + halfWidth);
 			polygon.Items[2].Y = (short)((point2).Y + halfWidth);
 			polygon.Items[3].Y = (short)((point2).Y - halfWidth);
-			ClientData.GlobalData.ahg.su (polygon, GlobalContext);
-			returnValue = (bool) __varGlobal.Visuelembase.Cm ((VisuPoint)(point), polygon, GlobalContext);
+			ClientData.GlobalData.DrawingContext.DrawLineSegment (polygon, GlobalContext);
+			returnValue = (bool) __varGlobal.Visuelembase.IsPointInPolygon ((VisuPoint)(point), polygon, GlobalContext);
 			return returnValue;
 		} // End of method ContainsPoint
 		
@@ -1025,7 +1025,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 				bottomRight.Y =(short)(Placement.Top + Placement.Height);
 				// Bounds is rebuilt from the placement rectangle. With Left 10, Top 20, Width 100
 				// and Height 5, the corners span (10, 20) to (110, 25).
-				__varGlobal.Visuelembase.Cq (topLeft, bottomRight, Bounds, GlobalContext);
+				__varGlobal.Visuelembase.RectangleToPoints (topLeft, bottomRight, Bounds, GlobalContext);
 				NeedsRefresh = (bool) false;
 			} // End of if
 			// Texts are translated on every Update, not only on refresh, because DynamicTexts may
@@ -1131,7 +1131,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 		{
 			__GlobalContext __varGlobal = (__GlobalContext) GlobalContext;
 			char[] returnValue = null ;
-			returnValue = (char[]) __varGlobal.Visuelembase.Bm (ActionData, TextElements.AltText, GlobalContext);
+			returnValue = (char[]) __varGlobal.Visuelembase.ResolveDisplayText (ActionData, TextElements.AltText, GlobalContext);
 			// A non-zero error code replaces the normal tooltip with the converted error text.
 			if ((errorCode != 0L))
 			{
@@ -1176,10 +1176,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			if (!(CurrentState.IsVisible))
 			{
 				boundsCopy = (__Generated.visuelembase.ElementStateArrayStruct) Bounds.__getDeepCopy (GlobalContext);
-				__varGlobal.Visuelembase.Bt (boundsCopy, look.Style, GlobalContext);
+				__varGlobal.Visuelembase.InflateCorners (boundsCopy, look.Style, GlobalContext);
 				// The widened copy decides whether the line is drawn at all. The unwidened Bounds
 				// are what get drawn.
-				if (ClientData.GlobalData.ahg.rb (boundsCopy, ClientData, GlobalContext))
+				if (ClientData.GlobalData.DrawingContext.DrawShape (boundsCopy, ClientData, GlobalContext))
 				{
 					if (IsFlipped)
 					{
@@ -1189,7 +1189,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 					{
 						shapeKind = (short) (3);
 					} // End of if-else
-					ClientData.GlobalData.ahg.qj (Bounds, shapeKind, (__Generated.visuelembase.ElementLookStruct) look, (__Generated.visuelembase.ColorsStruct) colors, (bool) true, ClientData, ClientData.cb, GlobalContext);
+					ClientData.GlobalData.DrawingContext.DrawEllipse (Bounds, shapeKind, (__Generated.visuelembase.ElementLookStruct) look, (__Generated.visuelembase.ColorsStruct) colors, (bool) true, ClientData, ClientData.PaintBuffer, GlobalContext);
 				} // End of if
 			} // End of if
 			return returnValue;
@@ -1235,12 +1235,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			{
 				// Cf decides from the paint flags and the static state whether this pass draws the
 				// element.
-				if (__varGlobal.Visuelembase.Cf (paintFlags, (bool) IsStatic, GlobalContext))
+				if (__varGlobal.Visuelembase.EvaluateEdgeCondition (paintFlags, (bool) IsStatic, GlobalContext))
 				{
-					proxy = (__Generated.visuelembase.VisuElementProxy) ClientData.cb;
+					proxy = (__Generated.visuelembase.VisuElementProxy) ClientData.PaintBuffer;
 					boundsCopy = (__Generated.visuelembase.ElementStateArrayStruct) Bounds.__getDeepCopy (GlobalContext);
-					__varGlobal.Visuelembase.Bt (boundsCopy, (short) Offset, GlobalContext);
-					if (ClientData.GlobalData.ahg.rb (boundsCopy, ClientData, GlobalContext))
+					__varGlobal.Visuelembase.InflateCorners (boundsCopy, (short) Offset, GlobalContext);
+					if (ClientData.GlobalData.DrawingContext.DrawShape (boundsCopy, ClientData, GlobalContext))
 					{
 						if (IsFlipped)
 						{
@@ -1261,22 +1261,22 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 						// corners.
 						boundsCopy = (__Generated.visuelembase.ElementStateArrayStruct) Bounds.__getDeepCopy (GlobalContext);
 						this.NormalizeBounds (boundsCopy, GlobalContext);
-						ClientData.GlobalData.ahg.qj (boundsCopy, shapeKind, look, colors, (bool) true, ClientData, proxy, GlobalContext);
+						ClientData.GlobalData.DrawingContext.DrawEllipse (boundsCopy, shapeKind, look, colors, (bool) true, ClientData, proxy, GlobalContext);
 						// Text is drawn only when Bs reports a positive length, so an empty text
 						// costs no text call.
-						if (__varGlobal.Visuelembase.Bs (TextElements.Text, GlobalContext) > 0)
+						if (__varGlobal.Visuelembase.GetStringLength (TextElements.Text, GlobalContext) > 0)
 						{
 							// Ct.bbh selects between passing the label and namespace for drawing,
 							// and resolving the text through ActionData first.
 							if (__varGlobal.Visuelembase.Clients.IsReady)
 							{
-								ClientData.GlobalData.ahg.bcm (Bounds, RenderStateCopy.Format, new __Predefined.__IecString (Visualisation.GetNamespace (GlobalContext)), LabelText, (char[]) TextElements.Text, __varGlobal.Visuelembase.Clients.IsLoaded, (short) (RenderStateCopy.FontStyle | RenderStateCopy.FontSize), ClientData, proxy, GlobalContext);
+								ClientData.GlobalData.DrawingContext.bcm (Bounds, RenderStateCopy.Format, new __Predefined.__IecString (Visualisation.GetNamespace (GlobalContext)), LabelText, (char[]) TextElements.Text, __varGlobal.Visuelembase.Clients.IsLoaded, (short) (RenderStateCopy.FontStyle | RenderStateCopy.FontSize), ClientData, proxy, GlobalContext);
 							}
 							else
 							{
 								__Generated.visuelembase.ElementTextsStruct texts = TextElements;
-								displayText = (char[]) __varGlobal.Visuelembase.Bo (ActionData, texts, GlobalContext);
-								ClientData.GlobalData.ahg.rz (Bounds, RenderStateCopy.Format, (char[]) displayText, __varGlobal.Visuelembase.Clients.IsLoaded, (short) (RenderStateCopy.FontStyle | RenderStateCopy.FontSize), (bool) true, ClientData, proxy, GlobalContext);
+								displayText = (char[]) __varGlobal.Visuelembase.ResolveElementText (ActionData, texts, GlobalContext);
+								ClientData.GlobalData.DrawingContext.DrawGlyphs (Bounds, RenderStateCopy.Format, (char[]) displayText, __varGlobal.Visuelembase.Clients.IsLoaded, (short) (RenderStateCopy.FontStyle | RenderStateCopy.FontSize), (bool) true, ClientData, proxy, GlobalContext);
 							} // End of if-else
 						} // End of if
 					} // End of if
@@ -1286,7 +1286,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			// is clear. Codes with that bit set leave the drawing unchanged.
 			if (!(errorCode == 0L) && ((errorCode & 2147483648) == 0))
 			{
-				__varGlobal.Visuelembase.ale (ClientData, Bounds, (string) errorText, GlobalContext);
+				__varGlobal.Visuelembase.SetElementText (ClientData, Bounds, (string) errorText, GlobalContext);
 			} // End of if
 			return returnValue;
 		} // End of method Paint
@@ -1296,7 +1296,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			__GlobalContext __varGlobal = (__GlobalContext) GlobalContext;
 			IVisuStructSimpleRectangle returnValue = new __Generated.cmpvisuhandler.VisuRectangle (GlobalContext);
 			// The surrounding rectangle is derived from the current, possibly animated, Bounds.
-			returnValue = (IVisuStructSimpleRectangle) __varGlobal.Visuelembase.Cg (Bounds, GlobalContext);
+			returnValue = (IVisuStructSimpleRectangle) __varGlobal.Visuelembase.ComputeQuadBounds (Bounds, GlobalContext);
 			return returnValue;
 		} // End of method GetSurroundingRect
 		
@@ -1352,7 +1352,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 				// The enclosing rectangle is swapped so that TopLeft is never greater than
 				// BottomRight. For example, x values of 80 and 20 become 20 and 80, and Cq then
 				// rebuilds the four corners from the sorted points.
-				rect = __varGlobal.Visuelembase.Ci (area.Entries, (short)(4), GlobalContext);
+				rect = __varGlobal.Visuelembase.GetBoundingRectangle (area.Entries, (short)(4), GlobalContext);
 				if (rect.BottomRight.X < rect.TopLeft.X)
 				{
 					tmp = (short) (rect.BottomRight.X);
@@ -1365,7 +1365,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 					rect.BottomRight.Y = (short) (rect.TopLeft.Y);
 					rect.TopLeft.Y = (short) (tmp);
 				} // End of if
-				__varGlobal.Visuelembase.Cq ((VisuPoint) rect.TopLeft, (VisuPoint) rect.BottomRight, area, GlobalContext);
+				__varGlobal.Visuelembase.RectangleToPoints ((VisuPoint) rect.TopLeft, (VisuPoint) rect.BottomRight, area, GlobalContext);
 				return returnValue;
 			} // End of if-else
 		} // End of method NormalizeBounds
@@ -1459,7 +1459,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 				// ElementIndex.
 				IntWrapper indexWrapper = new IntWrapper (ElementIndex);
 				__Generated.visuelembase.ElementGeometry placement = Placement;
-				short result = (short) (__varGlobal.Visuelembase.Bl ((__Generated.visuelembase.StructElementInfo) info, (bool) CurrentState.IsVisible, (bool) CurrentState.IsEnabled, (bool) ((handler != __varGlobal.Visuelembase.Elements.Null) && (!noInputHandler)), indexWrapper, placement, GlobalContext));
+				short result = (short) (__varGlobal.Visuelembase.ReadAccessValue ((__Generated.visuelembase.StructElementInfo) info, (bool) CurrentState.IsVisible, (bool) CurrentState.IsEnabled, (bool) ((handler != __varGlobal.Visuelembase.Elements.Null) && (!noInputHandler)), indexWrapper, placement, GlobalContext));
 				ElementIndex = indexWrapper.value;
 				returnValue = (short) result;
 				return returnValue;
@@ -1513,7 +1513,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			{
 				returnValue = (long) ((long) (__varGlobal.Visuelembase.VisuFctAddChecksum (returnValue, (long) (SecondLimit.cs (GlobalContext)), GlobalContext)) & 0xFFFFFFFF);
 			} // End of if
-			partialSum = (long) ((long) (__varGlobal.Visuelembase.Bn (DynamicTexts, TextElements, GlobalContext)) & 0xFFFFFFFF);
+			partialSum = (long) ((long) (__varGlobal.Visuelembase.ComputeChecksum (DynamicTexts, TextElements, GlobalContext)) & 0xFFFFFFFF);
 			returnValue = (long) ((long) (__varGlobal.Visuelembase.VisuFctAddChecksum (returnValue, (long) (partialSum), GlobalContext)) & 0xFFFFFFFF);
 			// The error code is added last and without the 32-bit mask that the other steps use. A
 			// new error therefore forces a redraw on its own.

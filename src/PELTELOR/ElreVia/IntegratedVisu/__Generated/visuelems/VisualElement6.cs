@@ -908,7 +908,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                 ComputeChecksum = (GlobalContext_cast.Visuelembase.VisuFctAddChecksum(ComputeChecksum, this.BindingInfo.GetChecksum(GlobalContext), GlobalContext) & 0xFFFFFFFF);
             }
             // The text contribution is always added, whether or not DynamicTexts exists.
-            temp = (GlobalContext_cast.Visuelembase.Bn(this.DynamicTexts, this.Texts, GlobalContext) & 0xFFFFFFFF);
+            temp = (GlobalContext_cast.Visuelembase.ComputeChecksum(this.DynamicTexts, this.Texts, GlobalContext) & 0xFFFFFFFF);
             ComputeChecksum = (GlobalContext_cast.Visuelembase.VisuFctAddChecksum(ComputeChecksum, temp, GlobalContext) & 0xFFFFFFFF);
             if ((this.ConfigInfo != GlobalContext_cast.Visuelembase.Elements.Null)) {
                 ComputeChecksum = (GlobalContext_cast.Visuelembase.VisuFctAddChecksum(ComputeChecksum, this.ConfigInfo.cs(GlobalContext), GlobalContext) & 0xFFFFFFFF);
@@ -944,7 +944,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                 }
                 if (((this.InputHandler == GlobalContext_cast.Visuelembase.Elements.Null) 
                             || bValid)) {
-                    HandleInput = GlobalContext_cast.Visuelembase.Gv(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(visuEvent)), this.ClientData, this, GlobalContext);
+                    HandleInput = GlobalContext_cast.Visuelembase.HitTestElement(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(visuEvent)), this.ClientData, this, GlobalContext);
                 }
             }
             return HandleInput;
@@ -976,7 +976,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                 // The lower-right corner is inclusive (Left+Width-1) for client versions below
                 // Fd.ala and exclusive above them. For example, Left=10 and Width=20 give X=29 in
                 // the first case and X=30 in the second.
-                if ((this.ClientData.GlobalData.aho < GlobalContext_cast.Cmpvisuhandler.HandlerConstants.ala)) {
+                if ((this.ClientData.GlobalData.ClientPaintVersion < GlobalContext_cast.Cmpvisuhandler.HandlerConstants.ala)) {
                     RoundPoint.X = ((short)((this.Geometry.Left 
                                     + (this.Geometry.Width - 1))));
                     RoundPoint.Y = ((short)((this.Geometry.Top 
@@ -986,7 +986,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                     RoundPoint.X = ((short)((this.Geometry.Left + this.Geometry.Width)));
                     RoundPoint.Y = ((short)((this.Geometry.Top + this.Geometry.Height)));
                 }
-                GlobalContext_cast.Visuelembase.Cq(SE2, RoundPoint, this.Bounds, GlobalContext);
+                GlobalContext_cast.Visuelembase.RectangleToPoints(SE2, RoundPoint, this.Bounds, GlobalContext);
                 this.NeedsRefresh = false;
             }
             xLangTranslator = this.Visualisation.GetTranslator(GlobalContext);
@@ -1068,28 +1068,28 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             if ((this.CurrentState.IsVisible == false)) {
                 // Cf decides from paintTime and the static flag whether this element is painted in
                 // the current pass.
-                if (GlobalContext_cast.Visuelembase.Cf(paintTime, this.IsStatic, GlobalContext)) {
-                    pDiagArea = this.ClientData.cb;
+                if (GlobalContext_cast.Visuelembase.EvaluateEdgeCondition(paintTime, this.IsStatic, GlobalContext)) {
+                    pDiagArea = this.ClientData.PaintBuffer;
                     localArea = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(this.Bounds.__getDeepCopy(GlobalContext)));
-                    GlobalContext_cast.Visuelembase.Bt(localArea, this.DisplayInfo.Style, GlobalContext);
+                    GlobalContext_cast.Visuelembase.InflateCorners(localArea, this.DisplayInfo.Style, GlobalContext);
                     // The frame and text are drawn only when rb reports that the area is in the
                     // client's visible region.
-                    if (this.ClientData.GlobalData.ahg.rb(localArea, this.ClientData, GlobalContext)) {
+                    if (this.ClientData.GlobalData.DrawingContext.DrawShape(localArea, this.ClientData, GlobalContext)) {
                         dwCsum = (this.GetAccessFlags(GlobalContext) & 0xFFFFFFFF);
-                        this.ClientData.GlobalData.ahg.ry(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(this.Visualisation.GetNamespace(GlobalContext)), this.PreviousLabel, this.Bounds, dwCsum, this.DisplayInfo, this.ElapsedTime, this.ExtraFlags, true, this.ClientData, pDiagArea, GlobalContext);
+                        this.ClientData.GlobalData.DrawingContext.ry(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(this.Visualisation.GetNamespace(GlobalContext)), this.PreviousLabel, this.Bounds, dwCsum, this.DisplayInfo, this.ElapsedTime, this.ExtraFlags, true, this.ClientData, pDiagArea, GlobalContext);
                         // Text is drawn only when the text has a nonzero length, so an empty text
                         // draws only the frame.
-                        if ((GlobalContext_cast.Visuelembase.Bs(this.Texts.Text, GlobalContext) > 0)) {
+                        if ((GlobalContext_cast.Visuelembase.GetStringLength(this.Texts.Text, GlobalContext) > 0)) {
                             // The Ct.bbh switch chooses between drawing the language text directly
                             // and converting it first through BindingInfo with Bo.
                             if (GlobalContext_cast.Visuelembase.Clients.IsReady) {
-                                this.ClientData.GlobalData.ahg.bcm(this.Bounds, this.RenderState.Format, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(this.Visualisation.GetNamespace(GlobalContext)), this.PrimaryText, this.Texts.Text, GlobalContext_cast.Visuelembase.Clients.IsLoaded, (this.RenderState.FontStyle | this.RenderState.FontSize), this.ClientData, pDiagArea, GlobalContext);
+                                this.ClientData.GlobalData.DrawingContext.bcm(this.Bounds, this.RenderState.Format, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(this.Visualisation.GetNamespace(GlobalContext)), this.PrimaryText, this.Texts.Text, GlobalContext_cast.Visuelembase.Clients.IsLoaded, (this.RenderState.FontStyle | this.RenderState.FontSize), this.ClientData, pDiagArea, GlobalContext);
                             }
                             else {
                                 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct elementTexts = this.Texts;
-                                char[] convertedText = GlobalContext_cast.Visuelembase.Bo(this.BindingInfo, elementTexts, GlobalContext);
+                                char[] convertedText = GlobalContext_cast.Visuelembase.ResolveElementText(this.BindingInfo, elementTexts, GlobalContext);
                                 str = convertedText;
-                                this.ClientData.GlobalData.ahg.rz(this.Bounds, this.RenderState.Format, str, GlobalContext_cast.Visuelembase.Clients.IsLoaded, (this.RenderState.FontStyle | (this.RenderState.FontSize | GlobalContext_cast.Visuelembase.Elements.biy)), true, this.ClientData, pDiagArea, GlobalContext);
+                                this.ClientData.GlobalData.DrawingContext.DrawGlyphs(this.Bounds, this.RenderState.Format, str, GlobalContext_cast.Visuelembase.Clients.IsLoaded, (this.RenderState.FontStyle | (this.RenderState.FontSize | GlobalContext_cast.Visuelembase.Elements.AlignCenter)), true, this.ClientData, pDiagArea, GlobalContext);
                             }
                         }
                     }
@@ -1100,7 +1100,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             // message.
             if (((this.ErrorCode != 0) 
                         && ((this.ErrorCode & 0x80000000) == 0))) {
-                GlobalContext_cast.Visuelembase.ale(this.ClientData, this.Bounds, this.ErrorText, GlobalContext);
+                GlobalContext_cast.Visuelembase.SetElementText(this.ClientData, this.Bounds, this.ErrorText, GlobalContext);
             }
             return Paint;
         }
@@ -1109,7 +1109,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
         public virtual PELTELOR.ElreVia.VisuGenerated.IVisuStructSimpleRectangle GetSurroundingRect(IGlobalContext GlobalContext) {
             __GlobalContext GlobalContext_cast = ((__GlobalContext)(GlobalContext));
             PELTELOR.ElreVia.VisuGenerated.IVisuStructSimpleRectangle GetSurroundingRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
-            GetSurroundingRect = GlobalContext_cast.Visuelembase.Cg(this.Bounds, GlobalContext);
+            GetSurroundingRect = GlobalContext_cast.Visuelembase.ComputeQuadBounds(this.Bounds, GlobalContext);
             return GetSurroundingRect;
         }
         
@@ -1126,9 +1126,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             // Static elements never invalidate their area here; they are drawn once and then left
             // alone.
             if ((this.IsStatic == false)) {
-                if (GlobalContext_cast.Visuelembase.ald(layer, GlobalContext_cast.Visuelembase.Clients.Counter, GlobalContext)) {
+                if (GlobalContext_cast.Visuelembase.CheckElemIndexAccess(layer, GlobalContext_cast.Visuelembase.Clients.Counter, GlobalContext)) {
                     csum = (this.ComputeChecksum(GlobalContext) & 0xFFFFFFFF);
-                    aLayerCsum = this.ClientData.ca.cc[((int)(layer))];
+                    aLayerCsum = this.ClientData.ElementList.Items[((int)(layer))];
                     // The area is invalidated only when the checksum differs from the one stored
                     // for this layer; an unchanged element returns without marking anything for
                     // redraw.
@@ -1140,19 +1140,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                         if ((GlobalContext_cast.Visuelembase.Clients.IsEnabled == false) 
                                     || ((this.ValueAnimation == GlobalContext_cast.Visuelembase.Elements.Null) 
                                     && (this.Geometry.Angle != ((short)(0))))) {
-                            GlobalContext_cast.Visuelembase.Cn(this.Bounds, this.Geometry.Angle, this.Origin, GlobalContext);
+                            GlobalContext_cast.Visuelembase.TransformQuadPoints(this.Bounds, this.Geometry.Angle, this.Origin, GlobalContext);
                         }
-                        if (this.ClientData.GlobalData.ahg.rt(localShadowRect, GlobalContext)) {
+                        if (this.ClientData.GlobalData.DrawingContext.ClipToRegion(localShadowRect, GlobalContext)) {
                             hasShadow = true;
                         }
-                        area = this.ClientData.GlobalData.ahg.re(this.Bounds, GlobalContext);
-                        newrect = GlobalContext_cast.Visuelembase.Cg(area, GlobalContext);
-                        GlobalContext_cast.Visuelembase.Bu(newrect, this.DisplayInfo.Style, GlobalContext);
-                        GlobalContext_cast.Visuelembase.Hy(((short)(2)), newrect, area, GlobalContext);
+                        area = this.ClientData.GlobalData.DrawingContext.CloneShape(this.Bounds, GlobalContext);
+                        newrect = GlobalContext_cast.Visuelembase.ComputeQuadBounds(area, GlobalContext);
+                        GlobalContext_cast.Visuelembase.InflateBox(newrect, this.DisplayInfo.Style, GlobalContext);
+                        GlobalContext_cast.Visuelembase.ApplyNegativeOffset(((short)(2)), newrect, area, GlobalContext);
                         if (hasShadow) {
-                            newrect = GlobalContext_cast.Visuelembase.Cd(newrect, localShadowRect, GlobalContext);
+                            newrect = GlobalContext_cast.Visuelembase.IntersectRectangles(newrect, localShadowRect, GlobalContext);
                         }
-                        this.ClientData.GlobalData.bx.tf(newrect, GlobalContext);
+                        this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(newrect, GlobalContext);
                         // The new checksum is stored only after the new rectangle has been
                         // invalidated, so the next call compares against the state that was last
                         // drawn.
@@ -1163,9 +1163,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                         if ((aLayerCsum.Handler != GlobalContext_cast.Visuelembase.Elements.Null)) {
                             PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle previousRect = aLayerCsum.Handler;
                             PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle currentRect = newrect;
-                            bool isSameRect = GlobalContext_cast.Visuelembase.Ca(previousRect, currentRect, GlobalContext);
+                            bool isSameRect = GlobalContext_cast.Visuelembase.RectanglesEqual(previousRect, currentRect, GlobalContext);
                             if ((isSameRect == false)) {
-                                this.ClientData.GlobalData.bx.tf(aLayerCsum.Handler, GlobalContext);
+                                this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(aLayerCsum.Handler, GlobalContext);
                             }
                             aLayerCsum.Handler = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(newrect.__getDeepCopy(GlobalContext)));
                         }
@@ -1196,10 +1196,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                 // This is a local copy, so setting the border colour does not change the caller's
                 // alignment.
                 localAlignmentRect.BorderColor = 1;
-                GlobalContext_cast.Visuelembase.Bt(modArea, alignment.Style, GlobalContext);
+                GlobalContext_cast.Visuelembase.InflateCorners(modArea, alignment.Style, GlobalContext);
                 // The area to invalidate is widened by limit on all four sides.
-                GlobalContext_cast.Visuelembase.Bi(invalidArea, limit, limit, limit, limit, GlobalContext);
-                this.ClientData.GlobalData.ahg.qj(invalidArea, 0, localAlignmentRect, colors, true, this.ClientData, this.ClientData.cb, GlobalContext);
+                GlobalContext_cast.Visuelembase.InsetPoints(invalidArea, limit, limit, limit, limit, GlobalContext);
+                this.ClientData.GlobalData.DrawingContext.DrawEllipse(invalidArea, 0, localAlignmentRect, colors, true, this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
             }
             return BuildVisuObject;
         }
@@ -1281,40 +1281,40 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             // 1 or 2 and FrameStyle 4 or 8 each add one more flag, and other values add nothing.
             // The result is kept to 32 bits.
             if ((this.FillMode == ((short)(0)))) {
-                GetAccessFlags = (GlobalContext_cast.Visuelembase.Elements.xx & 0xFFFFFFFF);
+                GetAccessFlags = (GlobalContext_cast.Visuelembase.Elements.FlagBit0 & 0xFFFFFFFF);
             }
             else {
                 if ((this.FillMode == ((short)(1)))) {
-                    GetAccessFlags = (GlobalContext_cast.Visuelembase.Elements.xy & 0xFFFFFFFF);
+                    GetAccessFlags = (GlobalContext_cast.Visuelembase.Elements.FlagBit1 & 0xFFFFFFFF);
                 }
                 else {
-                    GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.Elements.xz) & 0xFFFFFFFF);
+                    GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.Elements.FlagBit2) & 0xFFFFFFFF);
                 }
             }
             if (this.HasFocusFlag) {
-                GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.Elements.ya) & 0xFFFFFFFF);
+                GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.Elements.FlagBit3) & 0xFFFFFFFF);
             }
             if (this.HasEditFlag) {
-                GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.Elements.yb) & 0xFFFFFFFF);
+                GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.Elements.FlagBit4) & 0xFFFFFFFF);
             }
             if (this.HasHiddenFlag) {
-                GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.Elements.yc) & 0xFFFFFFFF);
+                GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.Elements.FlagBit5) & 0xFFFFFFFF);
             }
             if ((this.PressMode == ((short)(1)))) {
-                GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.Elements.bba) & 0xFFFFFFFF);
+                GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.Elements.StyleBit1) & 0xFFFFFFFF);
             }
             else {
                 if ((this.PressMode == ((short)(2)))) {
-                    GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.Elements.bbb) 
+                    GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.Elements.StyleBit2) 
                                 & 0xFFFFFFFF);
                 }
             }
             if ((this.FrameStyle == ((short)(4)))) {
-                GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.Elements.bbd) & 0xFFFFFFFF);
+                GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.Elements.StyleBit4) & 0xFFFFFFFF);
             }
             else {
                 if ((this.FrameStyle == ((short)(8)))) {
-                    GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.Elements.bbe) 
+                    GetAccessFlags = ((GetAccessFlags | GlobalContext_cast.Visuelembase.Elements.StyleBit5) 
                                 & 0xFFFFFFFF);
                 }
             }
@@ -1344,7 +1344,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
         public virtual char[] GetTooltip(IGlobalContext GlobalContext) {
             __GlobalContext GlobalContext_cast = ((__GlobalContext)(GlobalContext));
             char[] TooltipString = null;
-            TooltipString = GlobalContext_cast.Visuelembase.Bm(this.BindingInfo, this.Texts.AltText, GlobalContext);
+            TooltipString = GlobalContext_cast.Visuelembase.ResolveDisplayText(this.BindingInfo, this.Texts.AltText, GlobalContext);
             // When an error is set, its error text replaces the normal tooltip.
             if ((this.ErrorCode != 0)) {
                 TooltipString = GlobalContext_cast.Visuelembase.Visu_FctGetErrorTextConverted(this.ErrorCode, GlobalContext);
@@ -1365,7 +1365,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             // written back to InputIndex afterwards.
             IntWrapper inputIndexRef = new IntWrapper(this.InputIndex);
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry geometry = this.Geometry;
-            short result = GlobalContext_cast.Visuelembase.Bl(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)(info)), this.CurrentState.IsVisible, this.CurrentState.IsEnabled, ((this.InputHandler != GlobalContext_cast.Visuelembase.Elements.Null) 
+            short result = GlobalContext_cast.Visuelembase.ReadAccessValue(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)(info)), this.CurrentState.IsVisible, this.CurrentState.IsEnabled, ((this.InputHandler != GlobalContext_cast.Visuelembase.Elements.Null) 
                             && (InputValid == false)), inputIndexRef, geometry, GlobalContext);
             this.InputIndex = inputIndexRef.value;
             ElementInfo = result;
@@ -1379,8 +1379,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             point = ((IVisuStructPoint)(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(point)).__getDeepCopy(GlobalContext)));
             bool ContainsPoint = false;
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct visuelemArea = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
-            visuelemArea = this.ClientData.GlobalData.ahg.re(this.Bounds, GlobalContext);
-            ContainsPoint = GlobalContext_cast.Visuelembase.Cl(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(point)), visuelemArea, GlobalContext);
+            visuelemArea = this.ClientData.GlobalData.DrawingContext.CloneShape(this.Bounds, GlobalContext);
+            ContainsPoint = GlobalContext_cast.Visuelembase.IsPointInShape(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(point)), visuelemArea, GlobalContext);
             return ContainsPoint;
         }
         

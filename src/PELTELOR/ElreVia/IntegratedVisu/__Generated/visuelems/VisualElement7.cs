@@ -992,7 +992,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			cs=(long)__GlobalContextInstance.Visuelembase.VisuFctAddChecksum(cs,(long)this.AngleAnimation.GetChecksum(GlobalContext),GlobalContext) & 4294967295;
 			}
 			
-			visuFctAddChecksumRetVal=(long)__GlobalContextInstance.Visuelembase.Bn(this.DynamicTexts,this.ElementTexts,GlobalContext) & 4294967295;
+			visuFctAddChecksumRetVal=(long)__GlobalContextInstance.Visuelembase.ComputeChecksum(this.DynamicTexts,this.ElementTexts,GlobalContext) & 4294967295;
 			cs=(long)__GlobalContextInstance.Visuelembase.VisuFctAddChecksum(cs,visuFctAddChecksumRetVal,GlobalContext) & 4294967295;
 			cs=(long)__GlobalContextInstance.Visuelembase.VisuFctAddChecksum(cs,this.ErrorState,GlobalContext);
 			return cs;
@@ -1021,7 +1021,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			
 			if((__GlobalContextInstance.Visuelembase.Elements.Null == this.InputHandler) || res_GetElementInfo_Access){
 			if(!(this.IsFullRedraw)){
-			__HandleInput=__GlobalContextInstance.Visuelembase.Gv((cmpvisuhandler.VisuEvent)(object)visuEvent,this.ClientData,this,GlobalContext);
+			__HandleInput=__GlobalContextInstance.Visuelembase.HitTestElement((cmpvisuhandler.VisuEvent)(object)visuEvent,this.ClientData,this,GlobalContext);
 			}
 			}
 			}
@@ -1056,7 +1056,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			this.UseDynamicState=(bool)this.IsPreviousVisible;
 			// The corner points are computed from Placement here only. Later changes to Placement
 			// take effect after the next refresh.
-			__GlobalContextInstance.Visuelembase.Hj(this.Placement,this.Corners,GlobalContext);
+			__GlobalContextInstance.Visuelembase.ComputeBounds(this.Placement,this.Corners,GlobalContext);
 			this.NeedsRefresh=false;
 			}
 			
@@ -1150,22 +1150,22 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			long trans_bg=(long)0;
 			cmpvisuhandler.VisuPoint mDPoint=new cmpvisuhandler.VisuPoint(GlobalContext);
 			if(!(this.CurrentState.IsVisible)){//MAIN STATEMENT
-			if(__GlobalContextInstance.Visuelembase.Cf(paintFlags,this.IsStatic,GlobalContext)){			
-			renderer=(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy)this.ClientData.cb;
+			if(__GlobalContextInstance.Visuelembase.EvaluateEdgeCondition(paintFlags,this.IsStatic,GlobalContext)){			
+			renderer=(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy)this.ClientData.PaintBuffer;
 			myRect=(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)this.Corners.__getDeepCopy(GlobalContext);
 			// Bt adjusts the copied rectangle for the line style in Extent.Style, so Corners
 			// itself stays unchanged.
-			__GlobalContextInstance.Visuelembase.Bt(myRect, this.Extent.Style, GlobalContext);
-			if(this.ClientData.GlobalData.ahg.rb(myRect,this.ClientData,GlobalContext)){			
+			__GlobalContextInstance.Visuelembase.InflateCorners(myRect, this.Extent.Style, GlobalContext);
+			if(this.ClientData.GlobalData.DrawingContext.DrawShape(myRect,this.ClientData,GlobalContext)){			
 			if(this.IsFullRedraw){			
 			{
-				this.ClientData.GlobalData.ahg.atw(myRect,this.Angle,this.Sweep,(byte)0,this.Extent, this.Value,this.ClientData, renderer,GlobalContext);
+				this.ClientData.GlobalData.DrawingContext.atw(myRect,this.Angle,this.Sweep,(byte)0,this.Extent, this.Value,this.ClientData, renderer,GlobalContext);
 			}
 			
 			} else {//ELSE TO AN IF STATEMENT
 			if(!(this.UseDynamicState)){			
 			{
-				this.ClientData.GlobalData.ahg.atw(myRect,this.Angle,this.Sweep,(byte)1,this.Extent, this.Value,this.ClientData, renderer,GlobalContext);
+				this.ClientData.GlobalData.DrawingContext.atw(myRect,this.Angle,this.Sweep,(byte)1,this.Extent, this.Value,this.ClientData, renderer,GlobalContext);
 			}
 			
 			} else {//ELSE TO AN IF STATEMENT
@@ -1173,7 +1173,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			myEl_ControlParams=(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)this.Value.__getDeepCopy(GlobalContext);
 			// While Comparator highlights the element, the fill is derived from the background
 			// through Fq with 220 instead of the configured masks.
-			trans_obj=(long) __GlobalContextInstance.Visuelembase.Fq(myEl_ControlParams.Background, (long)220, GlobalContext) & 4294967295;			
+			trans_obj=(long) __GlobalContextInstance.Visuelembase.ColorAdd(myEl_ControlParams.Background, (long)220, GlobalContext) & 4294967295;			
 			trans_bg=(long)trans_obj & 4294967295;			
 			} else {//ELSE TO AN IF STATEMENT
 			myEl_ControlParams.Background=(long)this.PreviousGeometry.AlphaMask & 4294967295;
@@ -1185,7 +1185,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			mDPoint.X=(short)this.PreviousGeometry.LineStyle;
 			mDPoint.Y=(short)this.PreviousGeometry.LineWeight;
 			{
-				this.ClientData.GlobalData.ahg.aun(myRect,this.Angle,this.Sweep,(byte)1,this.Extent, myEl_ControlParams,trans_obj, (short) this.PreviousGeometry.LineWidth, mDPoint, this.PreviousGeometry.FillPattern, this.PreviousGeometry.LineCap, this.PreviousGeometry.LineJoin, trans_bg, true, true, false,this.ClientData, this.ClientData.cb,GlobalContext);
+				this.ClientData.GlobalData.DrawingContext.aun(myRect,this.Angle,this.Sweep,(byte)1,this.Extent, myEl_ControlParams,trans_obj, (short) this.PreviousGeometry.LineWidth, mDPoint, this.PreviousGeometry.FillPattern, this.PreviousGeometry.LineCap, this.PreviousGeometry.LineJoin, trans_bg, true, true, false,this.ClientData, this.ClientData.PaintBuffer,GlobalContext);
 			}
 			
 			}
@@ -1198,14 +1198,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 				if(Visuelem_Access.Bs(this.ElementTexts.Text,GlobalContext) > 0){
 				if(Visuelem_Access.Ct.bbh){
 					{
-					this.ClientData.GlobalData.ahg.bcm(myRect,this.CurrentFont.Format,new __Generated.__Predefined.__IecString(this.Visualisation.GetNamespace(GlobalContext)),this.PrimaryText,this.ElementTexts.Text,Visuelem_Access.Ct.zm,(long)(this.CurrentFont.FontStyle | this.CurrentFont.FontSize),this.ClientData,renderer,GlobalContext);
+					this.ClientData.GlobalData.DrawingContext.bcm(myRect,this.CurrentFont.Format,new __Generated.__Predefined.__IecString(this.Visualisation.GetNamespace(GlobalContext)),this.PrimaryText,this.ElementTexts.Text,Visuelem_Access.Ct.zm,(long)(this.CurrentFont.FontStyle | this.CurrentFont.FontSize),this.ClientData,renderer,GlobalContext);
 					}
 				} else {
 					{
 					visuelembase.ElementTextsStruct visuelem_Eg_Access_Inst=this.ElementTexts;
 					char[] visuFctGetRelativeStringRetVal=Visuelem_Access.Bo(this.TextBinding, visuelem_Eg_Access_Inst,GlobalContext);
 					toShow=visuFctGetRelativeStringRetVal;
-					this.ClientData.GlobalData.ahg.rz(myRect,this.CurrentFont.Format,toShow,Visuelem_Access.Ct.zm,(long)(this.CurrentFont.FontStyle | this.CurrentFont.FontSize),(bool)true,this.ClientData,renderer,GlobalContext);
+					this.ClientData.GlobalData.DrawingContext.DrawGlyphs(myRect,this.CurrentFont.Format,toShow,Visuelem_Access.Ct.zm,(long)(this.CurrentFont.FontStyle | this.CurrentFont.FontSize),(bool)true,this.ClientData,renderer,GlobalContext);
 					}
 				}
 				}
@@ -1221,7 +1221,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			// reports the error.
 			if(!(this.ErrorState == (long)0) && (0 ==(this.ErrorState & 2147483648)) ){			
 			{
-				__GlobalContextInstance.Visuelembase.ale(this.ClientData,this.Corners,this.ErrorText,GlobalContext);
+				__GlobalContextInstance.Visuelembase.SetElementText(this.ClientData,this.Corners,this.ErrorText,GlobalContext);
 			}
 			
 			}
@@ -1233,7 +1233,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 		{
 			__GlobalContext __GlobalContextInstance = (__GlobalContext)GlobalContext;					
 			PELTELOR.ElreVia.VisuGenerated.IVisuStructSimpleRectangle __GetSurroundingRect = new cmpvisuhandler.VisuRectangle(GlobalContext);
-			__GetSurroundingRect=__GlobalContextInstance.Visuelembase.Cg(this.Corners,GlobalContext);
+			__GetSurroundingRect=__GlobalContextInstance.Visuelembase.ComputeQuadBounds(this.Corners,GlobalContext);
 			return __GetSurroundingRect;
 		}
 		
@@ -1258,23 +1258,23 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			if(!(this.IsStatic)){			
 			// If ald rejects the buffer index, the method returns before ClientData.ca.cc is
 			// indexed.
-			if(!__GlobalContextInstance.Visuelembase.ald(bufferIndex,__GlobalContextInstance.Visuelembase.Clients.Counter,GlobalContext)){
+			if(!__GlobalContextInstance.Visuelembase.CheckElemIndexAccess(bufferIndex,__GlobalContextInstance.Visuelembase.Clients.Counter,GlobalContext)){
 			return __GetUpdateRects;
 			}
 			hBufferCurrent=(long) this.GetChecksum(GlobalContext) & 4294967295;
-			dataObj=this.ClientData.ca.cc[(int)bufferIndex];
+			dataObj=this.ClientData.ElementList.Items[(int)bufferIndex];
 			if(!(hBufferCurrent == dataObj.Index)){			
 			// When Children is absent, the Placement rotation is applied to the corners here,
 			// because no transform does it during Update.
 			if((! __GlobalContextInstance.Visuelembase.Clients.IsEnabled) || ((__GlobalContextInstance.Visuelembase.Elements.Null == this.Children) && (this.Placement.Angle != 0))){			
 			{
-				__GlobalContextInstance.Visuelembase.Cn(this.Corners,this.Placement.Angle,this.Offset,GlobalContext);
+				__GlobalContextInstance.Visuelembase.TransformQuadPoints(this.Corners,this.Placement.Angle,this.Offset,GlobalContext);
 			}
 			
 			}
 			
 			{				
-				var rectInvalidateClientRetVal=this.ClientData.GlobalData.ahg.rt(outRect,GlobalContext);
+				var rectInvalidateClientRetVal=this.ClientData.GlobalData.DrawingContext.ClipToRegion(outRect,GlobalContext);
 				bUpdateOutRect = rectInvalidateClientRetVal;
 			}
 			
@@ -1286,9 +1286,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			s=(short)2;
 			}
 			{
-				cmpvisuhandler.VisuRectangle VisuFctGetSurroundingRectRetVal = __GlobalContextInstance.Visuelembase.Cg(this.Corners, GlobalContext);
+				cmpvisuhandler.VisuRectangle VisuFctGetSurroundingRectRetVal = __GlobalContextInstance.Visuelembase.ComputeQuadBounds(this.Corners, GlobalContext);
 				prevRect = (cmpvisuhandler.VisuRectangle)(object)VisuFctGetSurroundingRectRetVal;				
-				__GlobalContextInstance.Visuelembase.deo((cmpvisuhandler.VisuRectangle)prevRect,(short) -s,(short) -s,(short) -s,(short) -s,GlobalContext);
+				__GlobalContextInstance.Visuelembase.OffsetRect((cmpvisuhandler.VisuRectangle)prevRect,(short) -s,(short) -s,(short) -s,(short) -s,GlobalContext);
 			}
 			
 			myRect.Entries[(int)0].X=(short)prevRect.TopLeft.X;
@@ -1300,24 +1300,24 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			myRect.Entries[(int)3].X=(short)prevRect.TopLeft.X;
 			myRect.Entries[(int)3].Y=(short)prevRect.BottomRight.Y;
 			{
-				myRect = this.ClientData.GlobalData.ahg.re(myRect,GlobalContext);
+				myRect = this.ClientData.GlobalData.DrawingContext.CloneShape(myRect,GlobalContext);
 			}
 			
 			{				
-				var VisuFctGetSurroundingRectRetVal = __GlobalContextInstance.Visuelembase.Cg(myRect, GlobalContext);
+				var VisuFctGetSurroundingRectRetVal = __GlobalContextInstance.Visuelembase.ComputeQuadBounds(myRect, GlobalContext);
 				currRect = (cmpvisuhandler.VisuRectangle)(object)VisuFctGetSurroundingRectRetVal;
 			}
 			
 			if(bUpdateOutRect){			
 			{
-				cmpvisuhandler.VisuRectangle visuFctMergeRectsRetVal = __GlobalContextInstance.Visuelembase.Cd(currRect,outRect,GlobalContext);
+				cmpvisuhandler.VisuRectangle visuFctMergeRectsRetVal = __GlobalContextInstance.Visuelembase.IntersectRectangles(currRect,outRect,GlobalContext);
 				currRect = visuFctMergeRectsRetVal;
 			}
 			
 			}
 			
 			{
-				this.ClientData.GlobalData.bx.tf(currRect,GlobalContext);
+				this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(currRect,GlobalContext);
 			}
 			
 			// The new checksum is stored before the old rectangle is compared, so the same state
@@ -1328,10 +1328,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			{				
 				VisuFctMergeRectsRetVal = (cmpvisuhandler.VisuRectangle)dataObj.Handler;
 				cmpvisuhandler.VisuRectangle VisuFctMergeRectsRetVal1 = (cmpvisuhandler.VisuRectangle)currRect;
-				var displayOptimDelRetVal = __GlobalContextInstance.Visuelembase.Ca(VisuFctMergeRectsRetVal,VisuFctMergeRectsRetVal1,GlobalContext);
+				var displayOptimDelRetVal = __GlobalContextInstance.Visuelembase.RectanglesEqual(VisuFctMergeRectsRetVal,VisuFctMergeRectsRetVal1,GlobalContext);
 				if((bool)(!displayOptimDelRetVal)){				
 				{
-					this.ClientData.GlobalData.bx.tf(dataObj.Handler,GlobalContext);
+					this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(dataObj.Handler,GlobalContext);
 				}
 				
 				}
@@ -1432,7 +1432,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 		{
 			__GlobalContext __GlobalContextInstance = (__GlobalContext)GlobalContext;					
 			char[] __GetTooltip = null;						
-			__GetTooltip=__GlobalContextInstance.Visuelembase.Bm(this.TextBinding,this.ElementTexts.AltText,GlobalContext);
+			__GetTooltip=__GlobalContextInstance.Visuelembase.ResolveDisplayText(this.TextBinding,this.ElementTexts.AltText,GlobalContext);
 			if(!(this.ErrorState == (long)0)){			
 			__GetTooltip=__GlobalContextInstance.Visuelembase.Visu_FctGetErrorTextConverted(this.ErrorState,GlobalContext);
 			}
@@ -1463,7 +1463,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			PELTELOR.ElreVia.ConvertedIECCode.IntWrapper amp_refTemp= new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper(this.ElementIndex);
 			visuelembase.ElementGeometry visuelem_Eo_RefTemp_IP=this.Placement;
 			{
-				short visuelemInfoRetVal = __GlobalContextInstance.Visuelembase.Bl((visuelembase.StructElementInfo)(object)elementInfo, (bool)(this.CurrentState.IsVisible), (bool)(this.CurrentState.IsEnabled), (bool) !(__GlobalContextInstance.Visuelembase.Elements.Null == inputItemHandle) && !res_GetElementInfo_Access, amp_refTemp, visuelem_Eo_RefTemp_IP, GlobalContext);
+				short visuelemInfoRetVal = __GlobalContextInstance.Visuelembase.ReadAccessValue((visuelembase.StructElementInfo)(object)elementInfo, (bool)(this.CurrentState.IsVisible), (bool)(this.CurrentState.IsEnabled), (bool) !(__GlobalContextInstance.Visuelembase.Elements.Null == inputItemHandle) && !res_GetElementInfo_Access, amp_refTemp, visuelem_Eo_RefTemp_IP, GlobalContext);
 				
 				this.ElementIndex = amp_refTemp.value;
 				__ElementInfo = visuelemInfoRetVal;
@@ -1567,11 +1567,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			{				
 				// The hit test uses the same relative rectangle conversion that GetUpdateRects
 				// uses.
-				var VisuFctGetRelativeRectRetVal = this.ClientData.GlobalData.ahg.re(this.Corners, GlobalContext);
+				var VisuFctGetRelativeRectRetVal = this.ClientData.GlobalData.DrawingContext.CloneShape(this.Corners, GlobalContext);
 				myRect = (VisuFctGetRelativeRectRetVal);
 			}
 			{				
-				var VisuFctContainsPointRetVal = __GlobalContextInstance.Visuelembase.Cl((cmpvisuhandler.VisuPoint)point, myRect, GlobalContext);
+				var VisuFctContainsPointRetVal = __GlobalContextInstance.Visuelembase.IsPointInShape((cmpvisuhandler.VisuPoint)point, myRect, GlobalContext);
 				__ContainsPoint = (VisuFctContainsPointRetVal);
 			}
 			return __ContainsPoint;

@@ -168,18 +168,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 			// The result is taken before the x offset is added, so it stays in unshifted
 			// coordinates.
 			result = RowWindow.LastRow;
-			RowWindow.FirstRow = (System.Int16)((int)RowWindow.FirstRow + ((int)bounds.Entries[__globalcontext.Visuelembase.Elements.LeftIndex].vf));
-			RowWindow.LastRow = (System.Int16)((int)RowWindow.LastRow + ((int)bounds.Entries[__globalcontext.Visuelembase.Elements.LeftIndex].vf));
+			RowWindow.FirstRow = (System.Int16)((int)RowWindow.FirstRow + ((int)bounds.Entries[__globalcontext.Visuelembase.Elements.LeftIndex].X));
+			RowWindow.LastRow = (System.Int16)((int)RowWindow.LastRow + ((int)bounds.Entries[__globalcontext.Visuelembase.Elements.LeftIndex].X));
 			// The first row starts one unit below the top edge of bounds.
-			top = (System.Int16)((int)bounds.Entries[__globalcontext.Visuelembase.Elements.LeftIndex].vg + 1);
-			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.LeftIndex].vf = RowWindow.FirstRow;
-			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.BottomIndex].vf = RowWindow.FirstRow;
-			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.RightIndex].vf = RowWindow.LastRow;
-			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.TopIndex].vf = RowWindow.LastRow;
-			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.LeftIndex].vg = top;
-			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.RightIndex].vg = top;
-			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.BottomIndex].vg = (System.Int16)((int)top + rowHeight);
-			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.TopIndex].vg = (System.Int16)((int)top + rowHeight);
+			top = (System.Int16)((int)bounds.Entries[__globalcontext.Visuelembase.Elements.LeftIndex].Y + 1);
+			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.LeftIndex].X = RowWindow.FirstRow;
+			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.BottomIndex].X = RowWindow.FirstRow;
+			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.RightIndex].X = RowWindow.LastRow;
+			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.TopIndex].X = RowWindow.LastRow;
+			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.LeftIndex].Y = top;
+			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.RightIndex].Y = top;
+			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.BottomIndex].Y = (System.Int16)((int)top + rowHeight);
+			RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.TopIndex].Y = (System.Int16)((int)top + rowHeight);
 			// With skipFirstRow set, every cached row moves down one row height, which leaves
 			// space for a header row.
 			if (skipFirstRow) {
@@ -194,10 +194,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 				// With top 5, rowHeight 12 and skipFirstRow set, row 2 starts at 5 + (2+1)*12 =
 				// 41.
 				rowTop = (System.Int16)((int)top + (((int)rowIndex + rowOffset) * rowHeight));
-				RowWindow.RowCache[rowIndex].Entries[__globalcontext.Visuelembase.Elements.LeftIndex].vg = rowTop;
-				RowWindow.RowCache[rowIndex].Entries[__globalcontext.Visuelembase.Elements.RightIndex].vg = rowTop;
-				RowWindow.RowCache[rowIndex].Entries[__globalcontext.Visuelembase.Elements.BottomIndex].vg = (System.Int16)((int)rowTop + rowHeight);
-				RowWindow.RowCache[rowIndex].Entries[__globalcontext.Visuelembase.Elements.TopIndex].vg = (System.Int16)((int)rowTop + rowHeight);
+				RowWindow.RowCache[rowIndex].Entries[__globalcontext.Visuelembase.Elements.LeftIndex].Y = rowTop;
+				RowWindow.RowCache[rowIndex].Entries[__globalcontext.Visuelembase.Elements.RightIndex].Y = rowTop;
+				RowWindow.RowCache[rowIndex].Entries[__globalcontext.Visuelembase.Elements.BottomIndex].Y = (System.Int16)((int)rowTop + rowHeight);
+				RowWindow.RowCache[rowIndex].Entries[__globalcontext.Visuelembase.Elements.TopIndex].Y = (System.Int16)((int)rowTop + rowHeight);
 				rowIndex++;
 			}
 			return result;
@@ -238,7 +238,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 			if (ClientDataId == (System.Int32)(-1)) {
 				ClientDataId = (System.Int32)0;
 				if (ClientDataId == (System.Int32)(-1)) {
-					__globalcontext.Visuelembase.Gb(new __IecString(78, (System.String)"Visu.VisuFbAlarmTableColumn.Initialize: Registering clientspecific data failed"), __globalcontext.Cmplog.Ku.bwl, GlobalContext);
+					__globalcontext.Visuelembase.WriteVarLog(new __IecString(78, (System.String)"Visu.VisuFbAlarmTableColumn.Initialize: Registering clientspecific data failed"), __globalcontext.Cmplog.Ku.bwl, GlobalContext);
 				}
 			}
 		}
@@ -318,11 +318,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 				}
 				height = (System.Int16)((int)rowHeight * __ConversionFunctions.USINT_TO_INT(factor));
 				// With per-row heights, the first row starts at the bottom edge of the template.
-				rowTop = (System.Int16)((int)RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.BottomIndex].vg + offset);
-				CachedRow.Entries[__globalcontext.Visuelembase.Elements.LeftIndex].vg = rowTop;
-				CachedRow.Entries[__globalcontext.Visuelembase.Elements.RightIndex].vg = rowTop;
-				CachedRow.Entries[__globalcontext.Visuelembase.Elements.BottomIndex].vg = (System.Int16)((int)rowTop + height);
-				CachedRow.Entries[__globalcontext.Visuelembase.Elements.TopIndex].vg = (System.Int16)((int)rowTop + height);
+				rowTop = (System.Int16)((int)RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.BottomIndex].Y + offset);
+				CachedRow.Entries[__globalcontext.Visuelembase.Elements.LeftIndex].Y = rowTop;
+				CachedRow.Entries[__globalcontext.Visuelembase.Elements.RightIndex].Y = rowTop;
+				CachedRow.Entries[__globalcontext.Visuelembase.Elements.BottomIndex].Y = (System.Int16)((int)rowTop + height);
+				CachedRow.Entries[__globalcontext.Visuelembase.Elements.TopIndex].Y = (System.Int16)((int)rowTop + height);
 				result = CachedRow;
 			} else {
 				if (!(rowIndex > __globalcontext.Visuelemsalarm.AlarmDataTable.MaxRows)) {
@@ -332,11 +332,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 					// Rows past the cache get (rowIndex + 1) row heights below the template top,
 					// the same as skipFirstRow in LayoutRows. The plain offset is not reproduced
 					// here.
-					rowTop = (System.Int16)((int)RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.LeftIndex].vg + (((int)rowIndex + 1) * rowHeight));
-					CachedRow.Entries[__globalcontext.Visuelembase.Elements.LeftIndex].vg = rowTop;
-					CachedRow.Entries[__globalcontext.Visuelembase.Elements.RightIndex].vg = rowTop;
-					CachedRow.Entries[__globalcontext.Visuelembase.Elements.BottomIndex].vg = (System.Int16)((int)rowTop + rowHeight);
-					CachedRow.Entries[__globalcontext.Visuelembase.Elements.TopIndex].vg = (System.Int16)((int)rowTop + rowHeight);
+					rowTop = (System.Int16)((int)RowWindow.TemplateRow.Entries[__globalcontext.Visuelembase.Elements.LeftIndex].Y + (((int)rowIndex + 1) * rowHeight));
+					CachedRow.Entries[__globalcontext.Visuelembase.Elements.LeftIndex].Y = rowTop;
+					CachedRow.Entries[__globalcontext.Visuelembase.Elements.RightIndex].Y = rowTop;
+					CachedRow.Entries[__globalcontext.Visuelembase.Elements.BottomIndex].Y = (System.Int16)((int)rowTop + rowHeight);
+					CachedRow.Entries[__globalcontext.Visuelembase.Elements.TopIndex].Y = (System.Int16)((int)rowTop + rowHeight);
 					result = CachedRow;
 				}
 			}

@@ -798,12 +798,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 		    {
 		      // Text was replaced with a deep copy of textProperties at the top of the method.
 		      // This write therefore changes only this layout's copy, not the caller's object.
-		      this.Text.Format.ahd = _TMP18 & 4294967295;
+		      this.Text.Format.Color = _TMP18 & 4294967295;
 		    }
 		    {
 		      // SelectionFill takes the font colour just stored in Text.Format.ahd, and its
 		      // Foreground copies the Background. Both must follow the write above.
-		      this.SelectionFill.Background = this.Text.Format.ahd & 4294967295;
+		      this.SelectionFill.Background = this.Text.Format.Color & 4294967295;
 		    }
 		    {
 		      this.SelectionFill.Foreground = this.SelectionFill.Background & 4294967295;
@@ -819,7 +819,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 		    }
 		    LongWrapper _TMP25  =  new LongWrapper();
 		    _TMP25.value = colorState;
-		    System.Int64 _TMP26  =  Global.Visuelembase.Clients.Style.GetColor(Global.Visuelems.Ui.dtw.GetString(), 4292137160, _TMP25, GlobalContext);
+		    System.Int64 _TMP26  =  Global.Visuelembase.Clients.Style.GetColor(Global.Visuelems.UiElementAccess.ElementControlColor.GetString(), 4292137160, _TMP25, GlobalContext);
 		    colorState = _TMP25.value;
 		    color = _TMP26 & 4294967295;
 		    // The calculator turns one colour into an upper and a lower result. These feed three
@@ -857,7 +857,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 		  this.RowLayout.Style = 1;
 		  LongWrapper _TMP32  =  new LongWrapper();
 		  _TMP32.value = colorState;
-		  System.Int64 _TMP33  =  Global.Visuelembase.Clients.Style.GetColor(Global.Visuelems.Ui.dtw.GetString(), Global.Visuelembase.Elements.ColorLightGray, _TMP32, GlobalContext);
+		  System.Int64 _TMP33  =  Global.Visuelembase.Clients.Style.GetColor(Global.Visuelems.UiElementAccess.ElementControlColor.GetString(), Global.Visuelembase.Elements.ColorLightGray, _TMP32, GlobalContext);
 		  colorState = _TMP32.value;
 		  color = _TMP33 & 4294967295;
 		  // BackColor and FrameFill.Background share this one lookup. GetBackColorValue returns

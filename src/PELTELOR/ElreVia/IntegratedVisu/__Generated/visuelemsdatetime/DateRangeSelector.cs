@@ -423,7 +423,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
                 line.Entries[(int)context.Visuelembase.Elements.RightIndex] = (cmpvisuhandler.VisuPoint) end.__getDeepCopy(GlobalContext);
                 line.Entries[(int)context.Visuelembase.Elements.TopIndex] = (cmpvisuhandler.VisuPoint) end.__getDeepCopy(GlobalContext);
             }
-            Owner.GlobalData.ahg.DrawImage(line,context.Visuelemsdatetime.DateTimeConfig.Priority,look,colors,Owner,proxy,GlobalContext);
+            Owner.GlobalData.DrawingContext.DrawImage(line,context.Visuelemsdatetime.DateTimeConfig.Priority,look,colors,Owner,proxy,GlobalContext);
         }
 
         /// <summary>
@@ -462,11 +462,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             colors = (visuinterfaces.LongPair) colors.__getDeepCopy(GlobalContext);
             look = (visuinterfaces.MixedRecord) look.__getDeepCopy(GlobalContext);
             layout.IsVisible = visible;
-            layout.AnchorElement.Foreground = colors.qv & (long)0xFFFFFFFF;
-            layout.AnchorElement.Background = colors.agp & (long)0xFFFFFFFF;
-            layout.DisplayElement.Style = look.vi;
-            layout.DisplayElement.BorderColor = look.agw & (long)0xFFFFFFFF;
-            layout.DisplayElement.FillColor = look.agx & (long)0xFFFFFFFF;
+            layout.AnchorElement.Foreground = colors.First & (long)0xFFFFFFFF;
+            layout.AnchorElement.Background = colors.Second & (long)0xFFFFFFFF;
+            layout.DisplayElement.Style = look.ShortValue1;
+            layout.DisplayElement.BorderColor = look.LongValue1 & (long)0xFFFFFFFF;
+            layout.DisplayElement.FillColor = look.LongValue2 & (long)0xFFFFFFFF;
         }
 
         /// <summary>
@@ -495,7 +495,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             top.Y = (short) (bounds.Top + 1);
             bottom.X = top.X;
             bottom.Y = (short) (bounds.Top + bounds.Height - 1);
-            DrawLine(Owner.cb,look,colors,top,bottom,GlobalContext);
+            DrawLine(Owner.PaintBuffer,look,colors,top,bottom,GlobalContext);
             look = elementProvider.GetSeparatorTiming(GlobalContext);
             if( context.Visuelemsdatetime.HasDateChanged(flags,GlobalContext)) {
                 colors = elementProvider.GetAccentElement(GlobalContext);
@@ -503,7 +503,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             else {
                 colors = elementProvider.GetBorderElement(GlobalContext);
             }
-            Owner.GlobalData.ahg.DrawImage(marker,1,look,colors,Owner,Owner.cb,GlobalContext);
+            Owner.GlobalData.DrawingContext.DrawImage(marker,1,look,colors,Owner,Owner.PaintBuffer,GlobalContext);
             if( displayMode != 8) {
                 if( context.Visuelemsdatetime.HasDateChanged(flags,GlobalContext)) {
                     colors = elementProvider.GetAccentElement(GlobalContext);
@@ -520,10 +520,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
                     top.Y = (short) (centerY - layout.YearValue / 3);
                     bottom.X = top.X;
                     bottom.Y = (short) (centerY + layout.YearValue / 3);
-                    DrawLine(Owner.cb,elementProvider.GetMarkerTiming(GlobalContext),elementProvider.GetTrailColor(GlobalContext),top,bottom,GlobalContext);
+                    DrawLine(Owner.PaintBuffer,elementProvider.GetMarkerTiming(GlobalContext),elementProvider.GetTrailColor(GlobalContext),top,bottom,GlobalContext);
                     top.X = (short) (x + layout.MonthValue / 4);
                     bottom.X = top.X;
-                    DrawLine(Owner.cb,elementProvider.GetMarkerTiming(GlobalContext),elementProvider.GetTrailColor(GlobalContext),top,bottom,GlobalContext);
+                    DrawLine(Owner.PaintBuffer,elementProvider.GetMarkerTiming(GlobalContext),elementProvider.GetTrailColor(GlobalContext),top,bottom,GlobalContext);
                 }
             }
         }
@@ -576,7 +576,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
                 }
             }
             polygon.Items = points;
-            Owner.GlobalData.ahg.DrawPolygon(polygon,0,look,colors,Owner,Owner.cb,GlobalContext);
+            Owner.GlobalData.DrawingContext.DrawPolygon(polygon,0,look,colors,Owner,Owner.PaintBuffer,GlobalContext);
         }
 
         /// <summary>
@@ -592,7 +592,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             start.Y = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)from.Y);
             end.X = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)to.X);
             end.Y = (short)(start.Y - PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)layout.SeriesData.MinRange.Scale));
-            DrawLine(Owner.cb,elementProvider.GetEndTiming(GlobalContext),elementProvider.GetFillElement(GlobalContext),start,end,GlobalContext);
+            DrawLine(Owner.PaintBuffer,elementProvider.GetEndTiming(GlobalContext),elementProvider.GetFillElement(GlobalContext),start,end,GlobalContext);
         }
 
         /// <summary>
@@ -774,15 +774,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             topLeft.Y = layout.ShadowElement.Entries[first].Y;
             bottomRight.X = ConvertToPixel(timeRange.StartRange.MidTicks,GlobalContext);
             bottomRight.Y = layout.ShadowElement.Entries[last].Y;
-            context.Visuelembase.Cq(topLeft,bottomRight,timeRange.StartRange.StartMarker,GlobalContext);
+            context.Visuelembase.RectangleToPoints(topLeft,bottomRight,timeRange.StartRange.StartMarker,GlobalContext);
             startX = topLeft.X;
             endX = bottomRight.X;
             topLeft.X = layout.ShadowElement.Entries[first].X;
             bottomRight.X = startX;
-            context.Visuelembase.Cq(topLeft,bottomRight,timeRange.StartRange.EndMarker,GlobalContext);
+            context.Visuelembase.RectangleToPoints(topLeft,bottomRight,timeRange.StartRange.EndMarker,GlobalContext);
             topLeft.X = endX;
             bottomRight.X = layout.ShadowElement.Entries[last].X;
-            context.Visuelembase.Cq(topLeft,bottomRight,timeRange.StartRange.CurrentMarker,GlobalContext);
+            context.Visuelembase.RectangleToPoints(topLeft,bottomRight,timeRange.StartRange.CurrentMarker,GlobalContext);
             centerY = (short) (bounds.Top + bounds.Height / 2);
             topLeft.Y = (short) (centerY - layout.YearValue / 2);
             bottomRight.Y = (short) (centerY + layout.YearValue / 2);
@@ -792,12 +792,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
                 if( updateStart) {
                     topLeft.X = (short) (timeRange.StartRange.StartMarker.Entries[first].X - layout.MonthValue / 2);
                     bottomRight.X = (short) (timeRange.StartRange.StartMarker.Entries[first].X + layout.MonthValue / 2);
-                    context.Visuelembase.Cq(topLeft,bottomRight,dragState.PrimaryState.BodyElement,GlobalContext);
+                    context.Visuelembase.RectangleToPoints(topLeft,bottomRight,dragState.PrimaryState.BodyElement,GlobalContext);
                 }
                 if( updateEnd) {
                     topLeft.X = (short) (timeRange.StartRange.StartMarker.Entries[second].X - layout.MonthValue / 2);
                     bottomRight.X = (short) (timeRange.StartRange.StartMarker.Entries[second].X + layout.MonthValue / 2);
-                    context.Visuelembase.Cq(topLeft,bottomRight,dragState.PrimaryState.FooterElement,GlobalContext);
+                    context.Visuelembase.RectangleToPoints(topLeft,bottomRight,dragState.PrimaryState.FooterElement,GlobalContext);
                 }
             }
         }
@@ -913,7 +913,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
                 end.X = start.X;
                 // Ticks use the minor length, one third of the caption height.
                 end.Y = (short)(start.Y - PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)layout.SeriesData.MaxRange.Scale));
-                DrawLine(Owner.cb,elementProvider.GetLastTiming(GlobalContext),elementProvider.GetEdgeColor(GlobalContext),start,end,GlobalContext);
+                DrawLine(Owner.PaintBuffer,elementProvider.GetLastTiming(GlobalContext),elementProvider.GetEdgeColor(GlobalContext),start,end,GlobalContext);
             }
         }
 
@@ -952,14 +952,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             cmpvisuhandler.VisuRectangle area = new cmpvisuhandler.VisuRectangle(GlobalContext);
             short border = 0;
             ElementLookStruct selectionLook = new ElementLookStruct(GlobalContext);
-            area = context.Visuelembase.Cg(Owner.GlobalData.ahg.CloneShape(shape,GlobalContext),GlobalContext);
+            area = context.Visuelembase.ComputeQuadBounds(Owner.GlobalData.DrawingContext.CloneShape(shape,GlobalContext),GlobalContext);
             border = look.Style;
             if( layout.IsVisible) {
                 selectionLook = (ElementLookStruct) elementProvider.CloneLeadingTiming(GlobalContext).__getDeepCopy(GlobalContext);
                 border += selectionLook.Style;
             }
-            context.Visuelembase.Bu(area,border,GlobalContext);
-            Owner.GlobalData.bx.tf(area,GlobalContext);
+            context.Visuelembase.InflateBox(area,border,GlobalContext);
+            Owner.GlobalData.CurrentUpdateRects.AddRectangle(area,GlobalContext);
         }
 
         /// <summary>
@@ -1008,7 +1008,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             __GlobalContext context = (__GlobalContext) GlobalContext;
             cmpvisuhandler.VisuPoint bottomRight = new cmpvisuhandler.VisuPoint(GlobalContext);
             cmpvisuhandler.VisuPoint topLeft = new cmpvisuhandler.VisuPoint(GlobalContext);
-            flags.IsDirty = context.Visuelembase.Cl(dragState.Handler,shape,GlobalContext);
+            flags.IsDirty = context.Visuelembase.IsPointInShape(dragState.Handler,shape,GlobalContext);
             if( flags.IsDirty) {
                 flags.Offset = dragState.Handler.X;
                 flags.Index = flags.Offset;
@@ -1016,7 +1016,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
                 topLeft.Y = bounds.Top;
                 bottomRight.X = timeRange.StartRange.StartMarker.Entries[(int)context.Visuelembase.Elements.TopIndex].X;
                 bottomRight.Y = (short) (bounds.Top + bounds.Height);
-                context.Visuelembase.Cq(topLeft,bottomRight,dragState.PrimaryState.HeaderElement,GlobalContext);
+                context.Visuelembase.RectangleToPoints(topLeft,bottomRight,dragState.PrimaryState.HeaderElement,GlobalContext);
             }
             else {
                 flags.IsActive = false;
@@ -1176,13 +1176,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             // changed since the last layout.
             SetAutoScroll(timeScale == 1,GlobalContext);
             if( (object) linkedPlot == context.Visuelembase.Elements.Null) {
-                BindDataSource(isActive,context.Visuelembase.knd(elementProvider.CloneStartColor(GlobalContext),GlobalContext),context.Visuelembase.kne(elementProvider.CloneLeadingTiming(GlobalContext),GlobalContext),GlobalContext);
+                BindDataSource(isActive,context.Visuelembase.CopyPosition(elementProvider.CloneStartColor(GlobalContext),GlobalContext),context.Visuelembase.CopyBounds(elementProvider.CloneLeadingTiming(GlobalContext),GlobalContext),GlobalContext);
             }
             topLeft.X = bounds.Left;
             topLeft.Y = bounds.Top;
             bottomRight.X = (short) (bounds.Left + bounds.Width - 1);
             bottomRight.Y = (short) (bounds.Top + bounds.Height - 1);
-            context.Visuelembase.Cq(topLeft,bottomRight,elementRect,GlobalContext);
+            context.Visuelembase.RectangleToPoints(topLeft,bottomRight,elementRect,GlobalContext);
             short left = elementRect.Entries[first].X;
             short right = elementRect.Entries[second].X;
             short top = elementRect.Entries[first].Y;
@@ -1198,76 +1198,76 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
                 topLeft.Y = (short) (top + button);
                 bottomRight.X = (short) (topLeft.X + button);
                 bottomRight.Y = bottom;
-                context.Visuelembase.Cq(topLeft,bottomRight,layout.YearElement,GlobalContext);
+                context.Visuelembase.RectangleToPoints(topLeft,bottomRight,layout.YearElement,GlobalContext);
                 topLeft.X += shift;
                 bottomRight.X += shift;
-                context.Visuelembase.Cq(topLeft,bottomRight,layout.MonthElement,GlobalContext);
+                context.Visuelembase.RectangleToPoints(topLeft,bottomRight,layout.MonthElement,GlobalContext);
             }
             topLeft.X = (short) (left + 1 + leftExtra);
             topLeft.Y = (short) (top + button);
             bottomRight.X = (short) (topLeft.X + button);
             bottomRight.Y = bottom;
-            context.Visuelembase.Cq(topLeft,bottomRight,layout.DayElement,GlobalContext);
+            context.Visuelembase.RectangleToPoints(topLeft,bottomRight,layout.DayElement,GlobalContext);
             topLeft.X -= shift;
             bottomRight.X -= shift;
-            context.Visuelembase.Cq(topLeft,bottomRight,layout.HourElement,GlobalContext);
+            context.Visuelembase.RectangleToPoints(topLeft,bottomRight,layout.HourElement,GlobalContext);
             topLeft.X += (short) (2 * shift);
             bottomRight.X += (short) (2 * shift);
-            context.Visuelembase.Cq(topLeft,bottomRight,layout.MinuteElement,GlobalContext);
+            context.Visuelembase.RectangleToPoints(topLeft,bottomRight,layout.MinuteElement,GlobalContext);
             topLeft.X = (short) (left + 1 + button + leftExtra);
             bottomRight.X = (short) (topLeft.X + button);
-            context.Visuelembase.Cq(topLeft,bottomRight,layout.SecondElement,GlobalContext);
+            context.Visuelembase.RectangleToPoints(topLeft,bottomRight,layout.SecondElement,GlobalContext);
 
             // buttons on the right side
             if( visibilityFlags.IsHorizontal) {
                 bottomRight.X = (short) (right - 1);
                 topLeft.X = (short) (bottomRight.X - button);
-                context.Visuelembase.Cq(topLeft,bottomRight,layout.OffsetElement,GlobalContext);
+                context.Visuelembase.RectangleToPoints(topLeft,bottomRight,layout.OffsetElement,GlobalContext);
                 topLeft.X -= shift;
                 bottomRight.X -= shift;
-                context.Visuelembase.Cq(topLeft,bottomRight,layout.PrefixElement,GlobalContext);
+                context.Visuelembase.RectangleToPoints(topLeft,bottomRight,layout.PrefixElement,GlobalContext);
             }
             bottomRight.X = (short) (right - 1 - rightExtra);
             topLeft.X = (short) (bottomRight.X - button);
-            context.Visuelembase.Cq(topLeft,bottomRight,layout.DateTextElement,GlobalContext);
+            context.Visuelembase.RectangleToPoints(topLeft,bottomRight,layout.DateTextElement,GlobalContext);
             topLeft.X += shift;
             bottomRight.X += shift;
-            context.Visuelembase.Cq(topLeft,bottomRight,layout.TimeTextElement,GlobalContext);
+            context.Visuelembase.RectangleToPoints(topLeft,bottomRight,layout.TimeTextElement,GlobalContext);
             topLeft.X -= (short) (2 * shift);
             bottomRight.X -= (short) (2 * shift);
-            context.Visuelembase.Cq(topLeft,bottomRight,layout.LabelElement,GlobalContext);
+            context.Visuelembase.RectangleToPoints(topLeft,bottomRight,layout.LabelElement,GlobalContext);
             bottomRight.X = (short) (right - 1 - button - rightExtra);
             topLeft.X = (short) (bottomRight.X - button);
-            context.Visuelembase.Cq(topLeft,bottomRight,layout.DayNameElement,GlobalContext);
+            context.Visuelembase.RectangleToPoints(topLeft,bottomRight,layout.DayNameElement,GlobalContext);
 
             // scroll area, axis and caption
             topLeft.X = (short) (left + 1 + 2 * button + leftExtra);
             bottomRight.X = (short) (right - 1 - 2 * button - rightExtra);
-            context.Visuelembase.Cq(topLeft,bottomRight,layout.ShadowElement,GlobalContext);
+            context.Visuelembase.RectangleToPoints(topLeft,bottomRight,layout.ShadowElement,GlobalContext);
             topLeft.Y = top;
             bottomRight.Y = (short) (top + button);
-            context.Visuelembase.Cq(topLeft,bottomRight,layout.ClockElement,GlobalContext);
+            context.Visuelembase.RectangleToPoints(topLeft,bottomRight,layout.ClockElement,GlobalContext);
             topLeft.X = left;
             bottomRight.X = right;
-            context.Visuelembase.Cq(topLeft,bottomRight,layout.CaptionElement,GlobalContext);
+            context.Visuelembase.RectangleToPoints(topLeft,bottomRight,layout.CaptionElement,GlobalContext);
 
             // show-all button
             topLeft.X = (short) (right - 1 - button);
             topLeft.Y = top;
             bottomRight.X = (short) (right - 1);
             bottomRight.Y = (short) (topLeft.Y + button);
-            context.Visuelembase.Cq(topLeft,bottomRight,layout.SuffixElement,GlobalContext);
+            context.Visuelembase.RectangleToPoints(topLeft,bottomRight,layout.SuffixElement,GlobalContext);
             topLeft.X += (short) (shift * 2);
             bottomRight.X += (short) (shift * 2);
-            context.Visuelembase.Cq(topLeft,bottomRight,layout.ColorElement,GlobalContext);
+            context.Visuelembase.RectangleToPoints(topLeft,bottomRight,layout.ColorElement,GlobalContext);
             topLeft.X -= (short) (2 * shift * 2);
             bottomRight.X -= (short) (2 * shift * 2);
-            context.Visuelembase.Cq(topLeft,bottomRight,layout.FontElement,GlobalContext);
+            context.Visuelembase.RectangleToPoints(topLeft,bottomRight,layout.FontElement,GlobalContext);
             topLeft.X = (short) (right - 1 - button + shift * 2);
             topLeft.Y = (short) (top + shift * 2);
             bottomRight.X = (short) (right - 1 - 1 - shift * 2);
             bottomRight.Y = (short) (top + button - shift * 2);
-            context.Visuelembase.Cq(topLeft,bottomRight,layout.BorderElement,GlobalContext);
+            context.Visuelembase.RectangleToPoints(topLeft,bottomRight,layout.BorderElement,GlobalContext);
 
             // axis configuration
             layout.SeriesData.AxisKind = 0;
@@ -1315,7 +1315,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
                 return;
             }
             if( ! layout.InputJoinElement.bkp) {
-                Owner.GlobalData.ahg.DrawImage(elementRect,0,layout.DisplayElement,layout.AnchorElement,Owner,Owner.cb,GlobalContext);
+                Owner.GlobalData.DrawingContext.DrawImage(elementRect,0,layout.DisplayElement,layout.AnchorElement,Owner,Owner.PaintBuffer,GlobalContext);
                 return;
             }
             start.X = timeRange.StartRange.StartMarker.Entries[(int)context.Visuelembase.Elements.LeftIndex].X;
@@ -1328,7 +1328,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
                 start.Y = bounds.Top;
                 end.Y = bounds.Top;
             }
-            DrawLine(Owner.cb,layout.DisplayElement,layout.AnchorElement,start,end,GlobalContext);
+            DrawLine(Owner.PaintBuffer,layout.DisplayElement,layout.AnchorElement,start,end,GlobalContext);
         }
 
         /// <summary>
@@ -1338,7 +1338,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
         /// </summary>
         public virtual void DrawTimeCursor(bool pressed,IGlobalContext GlobalContext) {
             __GlobalContext context = (__GlobalContext) GlobalContext;
-            visuelembase.VisuElement painter = Owner.GlobalData.ahg;
+            visuelembase.VisuElement painter = Owner.GlobalData.DrawingContext;
             ElementLookStruct look = new ElementLookStruct(GlobalContext);
             ColorsStruct colors = new ColorsStruct(GlobalContext);
             visuelembase.LineDrawer lineDrawer = new visuelembase.LineDrawer(GlobalContext);
@@ -1372,7 +1372,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
                 else {
                     colors = (ColorsStruct) elementProvider.CloneMainColor(GlobalContext).__getDeepCopy(GlobalContext);
                 }
-                painter.DrawEllipse(ellipse,0,look,colors,true,Owner,Owner.cb,GlobalContext);
+                painter.DrawEllipse(ellipse,0,look,colors,true,Owner,Owner.PaintBuffer,GlobalContext);
                 return;
             }
             long baseColor = context.Visuelembase.Elements.ColorGray & (long)0xFFFFFFFF;
@@ -1381,7 +1381,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             short[] offsets = { -3, 0, 3 };
             foreach(short offset in offsets) {
                 // dark part of the grip line
-                color = context.Visuelembase.Fq(baseColor,85,GlobalContext) & (long)0xFFFFFFFF;
+                color = context.Visuelembase.ColorAdd(baseColor,85,GlobalContext) & (long)0xFFFFFFFF;
                 colors.Background = color;
                 colors.Foreground = color;
                 start.X = (short) (centerX + offset);
@@ -1393,7 +1393,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
                 end.X = (short) (end.X + 1);
                 lineDrawer.DrawLine(start,end,colors,look,painter,Owner,GlobalContext);
                 // light part of the grip line
-                color = context.Visuelembase.Fq(color,163,GlobalContext) & (long)0xFFFFFFFF;
+                color = context.Visuelembase.ColorAdd(color,163,GlobalContext) & (long)0xFFFFFFFF;
                 colors.Background = color;
                 colors.Foreground = color;
                 start.X = (short) (start.X + 1);
@@ -1440,7 +1440,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             textBox.Entries[(int)context.Visuelembase.Elements.BottomIndex].Y = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)position.Y);
             textBox.Entries[(int)context.Visuelembase.Elements.TopIndex].X = textRight;
             textBox.Entries[(int)context.Visuelembase.Elements.TopIndex].Y = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)position.Y);
-            Owner.GlobalData.ahg.DrawText(textBox,textStyle.Format,text,enabled,textStyle.FontStyle | textStyle.FontSize,Owner,Owner.cb,GlobalContext);
+            Owner.GlobalData.DrawingContext.DrawText(textBox,textStyle.Format,text,enabled,textStyle.FontStyle | textStyle.FontSize,Owner,Owner.PaintBuffer,GlobalContext);
         }
 
         public virtual void DrawTick(int tickIndex,IPlotLayout plotLayout,PlotPoint origin,PlotPoint direction,IGlobalContext GlobalContext) {
@@ -1478,6 +1478,336 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             char[] result = null;
             result = null;
             return  result;
+        }
+
+        /// <summary>
+        /// The start of the whole view (ViewStart), the left end of what the trend may show.
+        /// </summary>
+        public virtual long GetTimeOffset(IGlobalContext GlobalContext) {
+            long result = 0L;
+            result = timeRange.StartRange.ViewStart;
+            return result;
+        }
+
+        /// <summary>
+        /// The end of the whole view (ViewEnd), the right end of what the trend may show.
+        /// </summary>
+        public virtual long GetTimeStamp(IGlobalContext GlobalContext) {
+            long result = 0L;
+            result = timeRange.StartRange.ViewEnd;
+            return result;
+        }
+
+        /// <summary>
+        /// Passes the selection (MinTicks..MidTicks) to the linked chart, when one is set.
+        /// </summary>
+        public virtual void NotifyRangeChanged(IGlobalContext GlobalContext) {
+            __GlobalContext context = (__GlobalContext) GlobalContext;
+            if( (object) linkedPlot != context.Visuelembase.Elements.Null) {
+                linkedPlot.SetTimeRange(timeRange.StartRange.MinTicks,timeRange.StartRange.MidTicks,GlobalContext);
+            }
+        }
+
+        public virtual FPlot.IVisuStructPlotAxisConfig GetConfiguration(IGlobalContext GlobalContext) {
+            FPlot.IVisuStructPlotAxisConfig result = null;
+            result = layout.SeriesData;
+            return result;
+        }
+
+        /// <summary>
+        /// The axis runs along the scroll area, which is DayValue pixels wide.
+        /// </summary>
+        public virtual float GetLength(IGlobalContext GlobalContext) {
+            float result = 0f;
+            result = (float) layout.DayValue;
+            return result;
+        }
+
+        public virtual long GetMinVal2(IGlobalContext GlobalContext) {
+            long result = 0L;
+            result = timeRange.StartRange.RangeStart;
+            return result;
+        }
+
+        public virtual long GetMaxVal2(IGlobalContext GlobalContext) {
+            long result = 0L;
+            result = timeRange.StartRange.RangeEnd;
+            return result;
+        }
+
+        public virtual long GetRange2(IGlobalContext GlobalContext) {
+            long result = 0L;
+            result = timeRange.StartRange.RangeEnd - timeRange.StartRange.RangeStart;
+            return result;
+        }
+
+        /// <summary>
+        /// The axis origin, set at the end of RebuildLayout.
+        /// </summary>
+        public virtual FPlot.IVisuStructVector GetPos(IGlobalContext GlobalContext) {
+            FPlot.IVisuStructVector result = null;
+            result = (PlotPoint) layout.PlotAxisElement.__getDeepCopy(GlobalContext);
+            return result;
+        }
+
+        /// <summary>
+        /// The tick step is always searched from the range and the pixel length; the spacing in
+        /// SeriesData is only a placeholder.
+        /// </summary>
+        public virtual bool IsTickMarkFixedDistance(IGlobalContext GlobalContext) {
+            bool result = false;
+            return result;
+        }
+
+        /// <summary>
+        /// A handle of -1 means not registered. It is set to 0 here, so SetClientData then hooks
+        /// dragState into the change detector.
+        /// </summary>
+        public virtual bool Initialize(IVisualisationIEC visualisation,IGlobalContext GlobalContext) {
+            bool result = false;
+            if( clientDataState == -1) {
+                clientDataState = 0;
+            }
+            elementProvider.Initialize(displayMode,GlobalContext);
+            RebuildLayout(GlobalContext);
+            NormalizeRange(GlobalContext);
+            DrawRangeMarkers(true,true,GlobalContext);
+            return result;
+        }
+
+        /// <summary>
+        /// Recomputes the geometry each cycle, so changed bounds and ranges are seen before the
+        /// next paint and hit test.
+        /// </summary>
+        public virtual bool Update(IGlobalContext GlobalContext) {
+            bool result = false;
+            RebuildLayout(GlobalContext);
+            NormalizeRange(GlobalContext);
+            DrawRangeMarkers(true,true,GlobalContext);
+            return result;
+        }
+
+        public virtual bool ContainsPoint(IVisuStructPoint point,IGlobalContext GlobalContext) {
+            cmpvisuhandler.VisuPoint position = (cmpvisuhandler.VisuPoint) point;
+            bool result = false;
+            result = position.X >= bounds.Left && position.X <= bounds.Left + bounds.Width && position.Y >= bounds.Top && position.Y <= bounds.Top + bounds.Height;
+            return result;
+        }
+
+        public virtual short ElementInfo(IVisu_StructElementInfo info,IGlobalContext GlobalContext) {
+            __GlobalContext context = (__GlobalContext) GlobalContext;
+            short result = 0;
+            IntWrapper textIndex = new IntWrapper(-1);
+            result = context.Visuelembase.ReadAccessValue((StructElementInfo) info,false,false,false,textIndex,new ElementGeometry(GlobalContext),GlobalContext);
+            return result;
+        }
+
+        public virtual IVisuStructSimpleRectangle GetSurroundingRect(IGlobalContext GlobalContext) {
+            cmpvisuhandler.VisuRectangle result = new cmpvisuhandler.VisuRectangle(GlobalContext);
+            result.TopLeft.X = bounds.Left;
+            result.TopLeft.Y = bounds.Top;
+            result.BottomRight.X = (short) (bounds.Left + bounds.Width);
+            result.BottomRight.Y = (short) (bounds.Top + bounds.Height);
+            return result;
+        }
+
+        /// <summary>
+        /// Style and size are OR-combined into one flag word and masked to 32 bits.
+        /// </summary>
+        public virtual bool GetTextProperties(IVisuStructFont font,LongWrapper textFlags,LongWrapper flags,IGlobalContext GlobalContext) {
+            bool result = false;
+            ((FontStruct) font).__MOVE(textStyle.Format,GlobalContext);
+            textFlags.value = ((long) (textStyle.FontStyle | textStyle.FontSize)) & (long)0xFFFFFFFF;
+            return result;
+        }
+
+        public virtual char[] GetTooltip(IGlobalContext GlobalContext) {
+            __GlobalContext context = (__GlobalContext) GlobalContext;
+            char[] result = null;
+            if( errorCode != 0L) {
+                result = context.Visuelembase.Visu_FctGetErrorTextConverted(errorCode,GlobalContext);
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Draws the frame, the scroll area with the time axis, the selection with its grip and
+        /// handles, and the scroll buttons. Each button looks pressed while its state flag is set.
+        /// </summary>
+        public virtual bool Paint(long flags,IGlobalContext GlobalContext) {
+            __GlobalContext context = (__GlobalContext) GlobalContext;
+            bool result = false;
+            visuelembase.VisuElement painter = Owner.GlobalData.DrawingContext;
+            DateFieldState state = dragState.PrimaryState;
+            bool bodyPressed = context.Visuelemsdatetime.HasDateChanged(state.DayFlags,GlobalContext);
+            BeginPaint(GlobalContext);
+            DrawSelection(GlobalContext);
+            painter.DrawImage(layout.ShadowElement,1,elementProvider.CloneSecondTiming(GlobalContext),elementProvider.CloneBackgroundElement(GlobalContext),Owner,Owner.PaintBuffer,GlobalContext);
+            axis.DrawAxis(axisConfigurationProvider,plotPositionProvider,GlobalContext);
+            painter.DrawImage(timeRange.StartRange.StartMarker,1,elementProvider.GetSeparatorTiming(GlobalContext),CreateElementShape(isActive,bodyPressed,GlobalContext),Owner,Owner.PaintBuffer,GlobalContext);
+            DrawTimeCursor(bodyPressed,GlobalContext);
+            DrawMarker(timeRange.StartRange.StartMarker.Entries[(int)context.Visuelembase.Elements.LeftIndex].X,state.MonthFlags,state.BodyElement,GlobalContext);
+            DrawMarker(timeRange.StartRange.StartMarker.Entries[(int)context.Visuelembase.Elements.RightIndex].X,state.YearFlags,state.FooterElement,GlobalContext);
+            if( visibilityFlags.IsVertical) {
+                PaintButton(layout.YearElement,state.IsVisible,2,GlobalContext);
+            }
+            PaintButton(layout.DayElement,state.IsEditing,2,GlobalContext);
+            PaintButton(layout.SecondElement,state.IsFocused,2,GlobalContext);
+            PaintButton(layout.DayNameElement,state.IsReadOnly,3,GlobalContext);
+            PaintButton(layout.DateTextElement,state.IsValid,3,GlobalContext);
+            if( visibilityFlags.IsHorizontal) {
+                PaintButton(layout.OffsetElement,state.IsPressed,3,GlobalContext);
+            }
+            PaintButton(layout.BorderElement,state.IsPending,0,GlobalContext);
+            EndPaint(GlobalContext);
+            return result;
+        }
+
+        /// <summary>
+        /// One scroll button: its body in the element look and a bar pointing in direction (2 left,
+        /// 3 right, 0 centred).
+        /// </summary>
+        public virtual void PaintButton(ElementStateArrayStruct shape,bool pressed,short direction,IGlobalContext GlobalContext) {
+            ColorsStruct colors = CreateElementShape(isActive,pressed,GlobalContext);
+            Owner.GlobalData.DrawingContext.DrawImage(shape,1,elementProvider.GetSeparatorTiming(GlobalContext),colors,Owner,Owner.PaintBuffer,GlobalContext);
+            DrawMarkerPolygon(shape,pressed,elementProvider.GetSubtitleColor(GlobalContext),direction,GlobalContext);
+        }
+
+        /// <summary>
+        /// Moves the selection by shift ticks, kept inside the view, and reports it through
+        /// SetVisibleRange.
+        /// </summary>
+        public virtual void MoveSelection(long shift,IGlobalContext GlobalContext) {
+            TimeRange range = timeRange.StartRange;
+            if( range.MinTicks + shift < range.ViewStart) {
+                shift = range.ViewStart - range.MinTicks;
+            }
+            if( range.MidTicks + shift > range.ViewEnd) {
+                shift = range.ViewEnd - range.MidTicks;
+            }
+            SetVisibleRange(range.MinTicks + shift,range.MidTicks + shift,false,GlobalContext);
+        }
+
+        /// <summary>
+        /// Mouse down starts a drag on a handle or on the selection, or presses a button. Mouse
+        /// move turns the pixel delta of an active drag into ticks. Mouse up ends every drag and
+        /// releases the buttons. The left buttons move the selection earlier (to the view start,
+        /// by the major step, by the minor step), the right ones later, and the last one shows the
+        /// whole view. A click beside the selection pages by one selection width.
+        /// </summary>
+        public virtual bool HandleInput(IVisuStructEvent visuEvent,IGlobalContext GlobalContext) {
+            __GlobalContext context = (__GlobalContext) GlobalContext;
+            cmpvisuhandler.VisuEvent input = (cmpvisuhandler.VisuEvent) visuEvent;
+            bool result = false;
+            DateFieldState state = dragState.PrimaryState;
+            TimeRange range = timeRange.StartRange;
+            ShortWrapper delta = new ShortWrapper();
+            long ticks = 0L;
+            long width = range.MidTicks - range.MinTicks;
+            dragState.Handler = context.Visuelembase.GetEventPosition(input,GlobalContext);
+            if( input.Kind == context.Cmpvisuhandler.HandlerConstants.EventMouseDown) {
+                // Handles are tested before the body, so a click on an edge resizes the selection.
+                if( TestDrag(dragState.Handler,state.BodyElement,state.MonthFlags,GlobalContext)) {
+                    result = true;
+                }
+                else if( TestDrag(dragState.Handler,state.FooterElement,state.YearFlags,GlobalContext)) {
+                    result = true;
+                }
+                else if( TestDrag(dragState.Handler,range.StartMarker,state.DayFlags,GlobalContext)) {
+                    result = true;
+                }
+                else if( visibilityFlags.IsVertical && context.Visuelembase.IsPointInShape(dragState.Handler,layout.YearElement,GlobalContext)) {
+                    state.IsVisible = true;
+                    MoveSelection(range.ViewStart - range.MinTicks,GlobalContext);
+                    result = true;
+                }
+                else if( context.Visuelembase.IsPointInShape(dragState.Handler,layout.DayElement,GlobalContext)) {
+                    state.IsEditing = true;
+                    MoveSelection(-range.SelectedTicks,GlobalContext);
+                    result = true;
+                }
+                else if( context.Visuelembase.IsPointInShape(dragState.Handler,layout.SecondElement,GlobalContext)) {
+                    state.IsFocused = true;
+                    MoveSelection(-range.CursorTicks,GlobalContext);
+                    result = true;
+                }
+                else if( context.Visuelembase.IsPointInShape(dragState.Handler,layout.DayNameElement,GlobalContext)) {
+                    state.IsReadOnly = true;
+                    MoveSelection(range.CursorTicks,GlobalContext);
+                    result = true;
+                }
+                else if( context.Visuelembase.IsPointInShape(dragState.Handler,layout.DateTextElement,GlobalContext)) {
+                    state.IsValid = true;
+                    MoveSelection(range.SelectedTicks,GlobalContext);
+                    result = true;
+                }
+                else if( visibilityFlags.IsHorizontal && context.Visuelembase.IsPointInShape(dragState.Handler,layout.OffsetElement,GlobalContext)) {
+                    state.IsPressed = true;
+                    MoveSelection(range.ViewEnd - range.MidTicks,GlobalContext);
+                    result = true;
+                }
+                else if( context.Visuelembase.IsPointInShape(dragState.Handler,layout.BorderElement,GlobalContext)) {
+                    state.IsPending = true;
+                    SetVisibleRange(range.ViewStart,range.ViewEnd,false,GlobalContext);
+                    result = true;
+                }
+                else if( context.Visuelembase.IsPointInShape(dragState.Handler,range.EndMarker,GlobalContext)) {
+                    state.IsChanged = true;
+                    MoveSelection(-width,GlobalContext);
+                    result = true;
+                }
+                else if( context.Visuelembase.IsPointInShape(dragState.Handler,range.CurrentMarker,GlobalContext)) {
+                    state.IsSelected = true;
+                    MoveSelection(width,GlobalContext);
+                    result = true;
+                }
+            }
+            else if( input.Kind == context.Cmpvisuhandler.HandlerConstants.EventMouseMove && layout.DayValue > 0) {
+                if( ComputeDragDelta(dragState.Handler,state.MonthFlags,delta,GlobalContext)) {
+                    ticks = delta.value * (range.RangeEnd - range.RangeStart) / layout.DayValue;
+                    // The start handle may not pass the end of the selection nor leave the view.
+                    range.MinTicks = System.Math.Max(range.ViewStart,System.Math.Min(range.MinTicks + ticks,range.MidTicks));
+                    if( isDragLimited) {
+                        ShiftRange(true,false,GlobalContext);
+                    }
+                    NormalizeRange(GlobalContext);
+                    DrawRangeMarkers(true,false,GlobalContext);
+                    NotifyRangeChanged(GlobalContext);
+                    result = true;
+                }
+                else if( ComputeDragDelta(dragState.Handler,state.YearFlags,delta,GlobalContext)) {
+                    ticks = delta.value * (range.RangeEnd - range.RangeStart) / layout.DayValue;
+                    range.MidTicks = System.Math.Min(range.ViewEnd,System.Math.Max(range.MidTicks + ticks,range.MinTicks));
+                    if( isDragLimited) {
+                        ShiftRange(false,true,GlobalContext);
+                    }
+                    NormalizeRange(GlobalContext);
+                    DrawRangeMarkers(false,true,GlobalContext);
+                    NotifyRangeChanged(GlobalContext);
+                    result = true;
+                }
+                else if( ComputeDragDelta(dragState.Handler,state.DayFlags,delta,GlobalContext)) {
+                    ticks = delta.value * (range.RangeEnd - range.RangeStart) / layout.DayValue;
+                    MoveSelection(ticks,GlobalContext);
+                    result = true;
+                }
+            }
+            else if( input.Kind == context.Cmpvisuhandler.HandlerConstants.EventMouseUp) {
+                result = context.Visuelemsdatetime.HasDateChanged(state.MonthFlags,GlobalContext) || context.Visuelemsdatetime.HasDateChanged(state.YearFlags,GlobalContext) || context.Visuelemsdatetime.HasDateChanged(state.DayFlags,GlobalContext);
+                ResetDragFlags(state.MonthFlags,GlobalContext);
+                ResetDragFlags(state.YearFlags,GlobalContext);
+                ResetDragFlags(state.DayFlags,GlobalContext);
+                state.IsVisible = false;
+                state.IsEditing = false;
+                state.IsFocused = false;
+                state.IsReadOnly = false;
+                state.IsValid = false;
+                state.IsPressed = false;
+                state.IsPending = false;
+                state.IsChanged = false;
+                state.IsSelected = false;
+            }
+            return result;
         }
 
         public virtual IVisuStructPlotAxisConfigWrapper __unusedPlaceholder() { return null; }

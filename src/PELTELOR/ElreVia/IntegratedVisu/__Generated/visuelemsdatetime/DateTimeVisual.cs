@@ -370,7 +370,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
                 colorFlagWrapper.value = colorFlag;
                 // The numeric argument goes with the key on the same call. Keep each pair together
                 // when editing.
-                long timestampColor = globals.Visuelembase.Clients.Style.GetColor(globals.Visuelembase.StyleKeys.dub.GetString(), 4290690750L, colorFlagWrapper, GlobalContext);
+                long timestampColor = globals.Visuelembase.Clients.Style.GetColor(globals.Visuelembase.StyleKeys.ScrollbarButtonColorKey.GetString(), 4290690750L, colorFlagWrapper, GlobalContext);
                 colorFlag = colorFlagWrapper.value;
                 // The mask keeps only the low 32 bits, so a negative long such as -1 is stored as
                 // 4294967295. Every color assignment in this method follows the same 0..4294967295
@@ -378,13 +378,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
                 this.TimestampValue = timestampColor & 4294967295L;
                 PELTELOR.ElreVia.ConvertedIECCode.LongWrapper colorFlagWrapper3=new PELTELOR.ElreVia.ConvertedIECCode.LongWrapper();
                 colorFlagWrapper3.value = colorFlag;
-                long seedColor = globals.Visuelembase.Clients.Style.GetColor(globals.Visuelembase.StyleKeys.dud.GetString(), 4293322470L, colorFlagWrapper3, GlobalContext);
+                long seedColor = globals.Visuelembase.Clients.Style.GetColor(globals.Visuelembase.StyleKeys.ScrollbarBackgroundClickColorKey.GetString(), 4293322470L, colorFlagWrapper3, GlobalContext);
                 colorFlag = colorFlagWrapper3.value;
                 // ColorSeed must be assigned before MainColor below, because MainColor copies it.
                 this.ColorSeed = seedColor & 4294967295L;
                 PELTELOR.ElreVia.ConvertedIECCode.LongWrapper colorFlagWrapper5=new PELTELOR.ElreVia.ConvertedIECCode.LongWrapper();
                 colorFlagWrapper5.value = colorFlag;
-                long secondsColor = globals.Visuelembase.Clients.Style.GetColor(globals.Visuelembase.StyleKeys.due.GetString(), 4288059030L, colorFlagWrapper5, GlobalContext);
+                long secondsColor = globals.Visuelembase.Clients.Style.GetColor(globals.Visuelembase.StyleKeys.ScrollbarKnobColorKey.GetString(), 4288059030L, colorFlagWrapper5, GlobalContext);
                 colorFlag = colorFlagWrapper5.value;
                 this.Seconds = secondsColor & 4294967295L;
                 PELTELOR.ElreVia.ConvertedIECCode.LongWrapper colorFlagWrapper7=new PELTELOR.ElreVia.ConvertedIECCode.LongWrapper();
@@ -399,7 +399,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
                 this.HighlightColor.Foreground = this.HighlightColor.Background & 4294967295L;
                 PELTELOR.ElreVia.ConvertedIECCode.LongWrapper colorFlagWrapper9=new PELTELOR.ElreVia.ConvertedIECCode.LongWrapper();
                 colorFlagWrapper9.value = colorFlag;
-                long foreColor = globals.Visuelembase.Clients.Style.GetColor(globals.Visuelembase.StyleKeys.duc.GetString(), 4283453520L, colorFlagWrapper9, GlobalContext);
+                long foreColor = globals.Visuelembase.Clients.Style.GetColor(globals.Visuelembase.StyleKeys.ScrollbarScrollAreaColorKey.GetString(), 4283453520L, colorFlagWrapper9, GlobalContext);
                 colorFlag = colorFlagWrapper9.value;
                 // ForeColor.Foreground must be set before ForeColor.Background, MarkerColor and,
                 // through MarkerColor, BackgroundColor.Foreground, which all copy it in this
@@ -423,7 +423,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
                 // the calculator and from globals.Visuelembase.Elements.
                 PELTELOR.ElreVia.ConvertedIECCode.LongWrapper defaultWrapper=new PELTELOR.ElreVia.ConvertedIECCode.LongWrapper();
                 defaultWrapper.value = colorFlag;
-                long defaultColor = globals.Visuelembase.Clients.Style.GetColor(globals.Visuelembase.StyleKeys.dtv.GetString(), 4292137160L, defaultWrapper, GlobalContext);
+                long defaultColor = globals.Visuelembase.Clients.Style.GetColor(globals.Visuelembase.StyleKeys.BackgroundColorKey.GetString(), 4292137160L, defaultWrapper, GlobalContext);
                 colorFlag = defaultWrapper.value;
                 // Foreground must be stored before it is fed to the calculator as SourceKey.
                 this.ForeColor.Foreground = defaultColor & 4294967295L;

@@ -402,8 +402,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 			
 			// Area is held in logical coordinates and the point arrives in device coordinates, so
 			// Area is converted before the test.
-			re_pos = Client.GlobalData.Renderer.ToDevice(Area, GlobalContext);
-			ret = GG.Visuelembase.IsPointInRect((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point, re_pos, GlobalContext);
+			re_pos = Client.GlobalData.DrawingContext.CloneShape(Area, GlobalContext);
+			ret = GG.Visuelembase.IsPointInShape((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point, re_pos, GlobalContext);
 			return ret;
 		}
 		/// <summary>
@@ -440,9 +440,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 			look = (ElementLookStruct) look.__getDeepCopy(GlobalContext);
 			
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle inv = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
-			inv = GG.Visuelembase.ToSimpleRectangle(Client.GlobalData.Renderer.ToDevice(rect, GlobalContext), GlobalContext);
+			inv = GG.Visuelembase.ComputeQuadBounds(Client.GlobalData.DrawingContext.CloneShape(rect, GlobalContext), GlobalContext);
 			GG.Visuelembase.ApplyLineStyle(inv, look.Style, GlobalContext);
-			Client.GlobalData.Invalidator.Invalidate(inv, GlobalContext);
+			Client.GlobalData.CurrentUpdateRects.AddRectangle(inv, GlobalContext);
 		}
 		
 		/// <summary>
@@ -461,7 +461,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 				if (Orientation == 0) {
 					// Rough caption width: 5 + (size - size/2.5) * length. For example, a size of
 					// 10 and 6 characters gives 5 + (10 - 4) * 6 = 41.
-					States.Start.Kind = __Predefined.__ConversionFunctions.DINT_TO_INT(5 + (Font.Format.Size - __Predefined.__ConversionFunctions.REAL_TO_DINT(Font.Format.Size / diffTxtArrow)) * GG.Visuelembase.GetTextLength(Text.Buffer, GlobalContext));
+					States.Start.Kind = __Predefined.__ConversionFunctions.DINT_TO_INT(5 + (Font.Format.Size - __Predefined.__ConversionFunctions.REAL_TO_DINT(Font.Format.Size / diffTxtArrow)) * GG.Visuelembase.GetStringLength(Text.Buffer, GlobalContext));
 				} else {
 					States.Start.Kind = Font.Format.Size;
 				}
@@ -548,9 +548,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 			// without drawing.
 			if (0 != ((long) (flags & 4))) {
 				if (States.Start.Kind <= 0) {
-					textLength = GG.Stringutils.Length(Text.Buffer, GlobalContext);
+					textLength = GG.Stringutils.GetCharArrayLength(Text.Buffer, GlobalContext);
 					if (textLength > 0) {
-						States.Flags = Client.GlobalData.Renderer.MeasureText(Font.Format, Text.Buffer, mod, Client.DrawContext, GlobalContext);
+						States.Flags = Client.GlobalData.DrawingContext.MeasureText(Font.Format, Text.Buffer, mod, Client.PaintBuffer, GlobalContext);
 					} else {
 						States.Start.Kind = 1;
 					}
@@ -558,7 +558,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 				}
 			}
 			if (Options.IsEnabled) {
-				Client.GlobalData.Renderer.DrawRectangle(Area, 0, Options.DisplayOffset, Options.DisplayAnchor, Client, Client.DrawContext, GlobalContext);
+				Client.GlobalData.DrawingContext.DrawImage(Area, 0, Options.DisplayOffset, Options.DisplayAnchor, Client, Client.PaintBuffer, GlobalContext);
 			}
 			
 			if (Orientation == 0) {
@@ -567,7 +567,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 				textFlags = 1;
 			}
 			
-			Client.GlobalData.Renderer.DrawText(Area, Font.Format, Text.Buffer, mod, textFlags, Client, Client.DrawContext, GlobalContext);
+			Client.GlobalData.DrawingContext.DrawText(Area, Font.Format, Text.Buffer, mod, textFlags, Client, Client.PaintBuffer, GlobalContext);
 			// The loop bound is computed in short, so a Count of 0 gives -1 and no buttons are
 			// drawn.
 			for (c = 0;((c) <= ((short) (Items.Units.ItemCount-1)));c++) {
@@ -583,13 +583,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 			}
 			if (Items.Enabled) {
 				itemRect = GetItemRect(Items.Units.ItemCount, GlobalContext);
-				txt = GG.Visuelembase.GetLocalizedText(GG.Visuelemsdatetime.DateTimeState.TypeName, msg, GlobalContext);
+				txt = GG.Visuelembase.GetDynamicText(GG.Visuelemsdatetime.DateTimeState.TypeName, msg, GlobalContext);
 				DrawItem(itemRect, txt, SelectionState.From.IsValid, mod, GlobalContext);
 			}
 			// Values with the high bit 0x80000000 set are not drawn as an error overlay here, but
 			// GetTooltip still returns their text.
 			if ((ErrorState != 0L) && ((ErrorState & 2147483648L) == 0)) {
-				GG.Visuelembase.DrawErrorState(Client, Area, ErrorText, GlobalContext);
+				GG.Visuelembase.SetElementText(Client, Area, ErrorText, GlobalContext);
 			}
 			return ret;
 		}
@@ -625,7 +625,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 				bottomRight.X = (short) (Area.Entries [GG.Visuelembase.Elements.RightIndex].X - 1 - Margin);
 				bottomRight.Y = y;
 			}
-			GG.Visuelembase.RectFromPoints(topLeft, bottomRight, rect, GlobalContext);
+			GG.Visuelembase.RectangleToPoints(topLeft, bottomRight, rect, GlobalContext);
 			ret = (ElementStateArrayStruct) rect.__getDeepCopy(GlobalContext);
 			return ret;
 		}
@@ -635,11 +635,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 			Options.IsEnabled = enabled;
 			// Colour and anchor values are masked to 32 bits, so sign-extended values keep only
 			// their low bits.
-			Options.DisplayAnchor.First = anchor.First & 4294967295;
-			Options.DisplayAnchor.Second = anchor.Second & 4294967295;
-			Options.DisplayOffset.Style = offset.Style;
-			Options.DisplayOffset.BorderColor = offset.BorderColor & 4294967295;
-			Options.DisplayOffset.FillColor = offset.FillColor & 4294967295;
+			Options.DisplayAnchor.Foreground = anchor.First & 4294967295;
+			Options.DisplayAnchor.Background = anchor.Second & 4294967295;
+			Options.DisplayOffset.Style = offset.ShortValue1;
+			Options.DisplayOffset.BorderColor = offset.LongValue1 & 4294967295;
+			Options.DisplayOffset.FillColor = offset.LongValue2 & 4294967295;
 		}
 		public virtual char[] GetText(IGlobalContext GlobalContext) {
 			__GlobalContext GG = (__GlobalContext) GlobalContext;
@@ -675,7 +675,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 			__GlobalContext GG = (__GlobalContext) GlobalContext;
 			IVisuStructSimpleRectangle ret = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 			
-			ret = GG.Visuelembase.ToSimpleRectangle(Area, GlobalContext);
+			ret = GG.Visuelembase.ComputeQuadBounds(Area, GlobalContext);
 			return ret;
 		}
 		/// <summary>
@@ -742,11 +742,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 			// A text-extent reply stores the measured caption length in logical units along the
 			// main axis; GetItemRect uses it to offset the buttons.
 			if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) visuEvent).Kind == GG.Cmpvisuhandler.EventKind.TextExtent) {
-				GG.Visuelembase.GetTextExtent((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) visuEvent, States.Flags, regPos, GlobalContext);
-				min = Client.GlobalData.Renderer.ToLogical(min, GlobalContext);
+				GG.Visuelembase.ComputeTextExtent((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) visuEvent, States.Flags, regPos, GlobalContext);
+				min = Client.GlobalData.DrawingContext.TransformPoint(min, GlobalContext);
 				max.X = regPos.MinIndex;
 				max.Y = regPos.MaxIndex;
-				max = Client.GlobalData.Renderer.ToLogical(max, GlobalContext);
+				max = Client.GlobalData.DrawingContext.TransformPoint(max, GlobalContext);
 				if (Orientation == 0) {
 					States.Start.Kind = (short) (max.X - min.X);
 				} else {
@@ -754,15 +754,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 				}
 			} else {
 				me = GG.Visuelembase.GetEventPosition((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) visuEvent, GlobalContext);
-				me = Client.GlobalData.Renderer.ToLogical(me, GlobalContext);
-				if (GG.Visuelembase.IsPointInRect(me, Area, GlobalContext) && (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) visuEvent).Kind == GG.Cmpvisuhandler.EventKind.MouseDown)) {
+				me = Client.GlobalData.DrawingContext.TransformPoint(me, GlobalContext);
+				if (GG.Visuelembase.IsPointInShape(me, Area, GlobalContext) && (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) visuEvent).Kind == GG.Cmpvisuhandler.HandlerConstants.EventMouseDown)) {
 					bCatched = false;
 					k = 0;
 					// The first button hit wins. Only MouseDown inside Area is handled, and
 					// returning true marks the event as consumed.
 					while ((k < Items.Units.ItemCount) && ! bCatched) {
 						itemRect = GetItemRect(k, GlobalContext);
-						if (GG.Visuelembase.IsPointInRect(me, itemRect, GlobalContext)) {
+						if (GG.Visuelembase.IsPointInShape(me, itemRect, GlobalContext)) {
 							bCatched = true;
 						} else {
 							k = (short) (k + 1);
@@ -776,7 +776,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 						ret = true;
 					} else if (Items.Enabled) {
 						itemRect = GetItemRect(Items.Units.ItemCount, GlobalContext);
-						if (GG.Visuelembase.IsPointInRect(me, itemRect, GlobalContext)) {
+						if (GG.Visuelembase.IsPointInShape(me, itemRect, GlobalContext)) {
 							SelectionState.From.IsValid = true;
 							SelectionState.From.Ticks = NoSelectionValue;
 							ret = true;
@@ -803,7 +803,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 			int piIdxInText = -1;
 			IntWrapper _piIdxInText = new IntWrapper(piIdxInText);
 			ElementGeometry _pInsertPnt = pInsertPnt;
-			ret = GG.Visuelembase.FillElementInfo((StructElementInfo) info, false, false, false, _piIdxInText, _pInsertPnt, GlobalContext);
+			ret = GG.Visuelembase.ReadAccessValue((StructElementInfo) info, false, false, false, _piIdxInText, _pInsertPnt, GlobalContext);
 			piIdxInText = _piIdxInText.value;
 			return ret;
 		}
@@ -818,7 +818,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 			// bottom-right, Left+Width-1.
 			min.X = (short) ((Bounds.Left + Bounds.Width)-1);
 			min.Y = (short) ((Bounds.Top + Bounds.Height)-1);
-			GG.Visuelembase.RectFromPoints(max, min, Area, GlobalContext);
+			GG.Visuelembase.RectangleToPoints(max, min, Area, GlobalContext);
 			if (Orientation == 0) {
 				Options.Mode = Bounds.Height;
 			} else {
@@ -831,9 +831,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 			SetAutoScroll(DisplayMode == 1, GlobalContext);
 			// The marker style is bound only when no listener is attached.
 			if ((object) ValueHandler == GG.Visuelembase.Elements.Null) {
-				BindDataSource(ShowMarker, GG.Visuelembase.ToLongPair(Style.GetAnchorCopy(GlobalContext), GlobalContext), GG.Visuelembase.ToMixedRecord(Style.GetOffsetCopy(GlobalContext), GlobalContext), GlobalContext);
+				BindDataSource(ShowMarker, GG.Visuelembase.CopyPosition(Style.GetAnchorCopy(GlobalContext), GlobalContext), GG.Visuelembase.CopyBounds(Style.GetOffsetCopy(GlobalContext), GlobalContext), GlobalContext);
 			}
-			ColorMode = GG.Visuelembase.GetColorMode(GlobalContext);
+			ColorMode = GG.Visuelembase.GetStyleIndex(GlobalContext);
 			// Palette colours are used only in colour mode 8; other modes use the button painter's
 			// defaults.
 			if (ColorMode == 8) {
@@ -865,7 +865,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 			if (ColorMode == 8) {
 				colors = (LongTriple) TextColors.__getDeepCopy(GlobalContext);
 				// The third colour is the first colour shaded by 60.
-				colors.Third = GG.Visuelembase.ShadeColor(colors.First, 60, GlobalContext) & 4294967295L;
+				colors.Third = GG.Visuelembase.ColorAdd(colors.First, 60, GlobalContext) & 4294967295L;
 				GG.Visuelembase.Services.ButtonPainter.DrawButton(rect, highlighted, bActiveFlat, false, false, Client, colors, false, GlobalContext);
 			} else {
 				GG.Visuelembase.Services.ButtonPainter.DrawButton(rect, highlighted, bActiveFlat, false, false, Client, defaultColors, true, GlobalContext);
@@ -876,7 +876,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 					font.Color = HighlightColor & 4294967295;
 				}
 			}
-			Client.GlobalData.Renderer.DrawText(rect, font, text, modified, 5L, Client, Client.DrawContext, GlobalContext);
+			Client.GlobalData.DrawingContext.DrawText(rect, font, text, modified, 5L, Client, Client.PaintBuffer, GlobalContext);
 		}
 		public virtual void NotifyValueHandler(IGlobalContext GlobalContext) {
 			__GlobalContext GG = (__GlobalContext) GlobalContext;

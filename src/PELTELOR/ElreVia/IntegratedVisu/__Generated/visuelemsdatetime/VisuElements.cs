@@ -424,7 +424,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             __GlobalContext cnt = (__GlobalContext)GlobalContext;
             bool result;
             
-            result = (first.Entries[(int)cnt.Visuelembase.Elements.LeftIndex].vf != second.Entries[(int)cnt.Visuelembase.Elements.LeftIndex].vf || !(first.Entries[(int)cnt.Visuelembase.Elements.RightIndex].vf == second.Entries[(int)cnt.Visuelembase.Elements.RightIndex].vf));
+            result = (first.Entries[(int)cnt.Visuelembase.Elements.LeftIndex].X != second.Entries[(int)cnt.Visuelembase.Elements.LeftIndex].X || !(first.Entries[(int)cnt.Visuelembase.Elements.RightIndex].X == second.Entries[(int)cnt.Visuelembase.Elements.RightIndex].X));
             
             return result;
         }

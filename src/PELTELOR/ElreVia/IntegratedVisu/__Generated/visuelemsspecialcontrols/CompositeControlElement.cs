@@ -366,14 +366,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 			{
 			 // The segment outlines are copied into Slot0 to Slot7 on every update. OnPaint draws
 			 // from the slots, so a layout change takes effect only after this method runs.
-			 __Globals.Visuelembase.Cb(Segments[0], Slot0, GlobalContext);
-			 __Globals.Visuelembase.Cb(Segments[1], Slot1, GlobalContext);
-			 __Globals.Visuelembase.Cb(Segments[2], Slot2, GlobalContext);
-			 __Globals.Visuelembase.Cb(Segments[3], Slot3, GlobalContext);
-			 __Globals.Visuelembase.Cb(Segments[4], Slot4, GlobalContext);
-			 __Globals.Visuelembase.Cb(Segments[5], Slot5, GlobalContext);
-			 __Globals.Visuelembase.Cb(Segments[6], Slot6, GlobalContext);
-			 __Globals.Visuelembase.Cb(Segments[7], Slot7, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Segments[0], Slot0, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Segments[1], Slot1, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Segments[2], Slot2, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Segments[3], Slot3, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Segments[4], Slot4, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Segments[5], Slot5, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Segments[6], Slot6, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Segments[7], Slot7, GlobalContext);
 			 // When Animation is set, Settings is passed through it and replaced by a deep copy of
 			 // the result. Visibility then follows the refreshed Settings. Without an animation
 			 // the element is always visible.
@@ -565,7 +565,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 			// The corners are inclusive. With Left=5 and Width=10, the right X is 5+10-1 = 14.
 			pos_right_buttom.X = (short)(qk.Left + qk.Width - (short)1);
 			pos_right_buttom.Y = (short)(qk.Top + qk.Height - (short)1);
-			__Globals.Visuelembase.Cq(pos_left_top, pos_right_buttom, bdu, GlobalContext);
+			__Globals.Visuelembase.RectangleToPoints(pos_left_top, pos_right_buttom, bdu, GlobalContext);
 			return returnVal;
 		}
 		
@@ -625,110 +625,110 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 			 // The slot is copied into ScratchControl, and that copy is what gets drawn. Each slot
 			 // is copied right before its own draw call, so the copy must stay paired with the
 			 // call that follows it.
-			 __Globals.Visuelembase.Cb(Slot0, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot0, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			 fillparams.Background = (long)(uint)(colors.BorderColor);
-			 __Globals.Visuelembase.Cb(Slot1, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot1, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			 fillparams.Background = (long)(uint)(colors.ShadowColor);
-			 __Globals.Visuelembase.Cb(Slot2, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot2, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			 fillparams.Background = (long)(uint)(colors.BorderColor);
-			 __Globals.Visuelembase.Cb(Slot3, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot3, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			 fillparams.Background = (long)(uint)(colors.ForegroundColor);
-			 __Globals.Visuelembase.Cb(Slot4, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot4, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			 fillparams.Background = (long)(uint)(colors.DisabledColor);
-			 __Globals.Visuelembase.Cb(Slot5, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot5, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			 fillparams.Background = (long)(uint)(colors.HighlightColor);
-			 __Globals.Visuelembase.Cb(Slot6, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot6, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			 fillparams.Background = (long)(uint)(colors.BackgroundColor);
-			 __Globals.Visuelembase.Cb(Slot7, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot7, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			}
 			if (FrameCounter % 4 == 1)
 			{
 			 fillparams.Background = (long)(uint)(colors.BorderColor);
-			 __Globals.Visuelembase.Cb(Slot0, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot0, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			 fillparams.Background = (long)(uint)(colors.BorderColor);
-			 __Globals.Visuelembase.Cb(Slot1, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot1, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			 fillparams.Background = (long)(uint)(colors.BorderColor);
-			 __Globals.Visuelembase.Cb(Slot2, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot2, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			 fillparams.Background = (long)(uint)(colors.ShadowColor);
-			 __Globals.Visuelembase.Cb(Slot3, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot3, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			 fillparams.Background = (long)(uint)(colors.ForegroundColor);
-			 __Globals.Visuelembase.Cb(Slot4, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot4, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			 fillparams.Background = (long)(uint)(colors.ForegroundColor);
-			 __Globals.Visuelembase.Cb(Slot5, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot5, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			 fillparams.Background = (long)(uint)(colors.BackgroundColor);
-			 __Globals.Visuelembase.Cb(Slot6, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot6, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			 fillparams.Background = (long)(uint)(colors.HighlightColor);
-			 __Globals.Visuelembase.Cb(Slot7, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot7, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			}
 			if (FrameCounter % 4 == 2)
 			{
 			 fillparams.Background = (long)(uint)(colors.ShadowColor);
-			 __Globals.Visuelembase.Cb(Slot0, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot0, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			 fillparams.Background = (long)(uint)(colors.BorderColor);
-			 __Globals.Visuelembase.Cb(Slot1, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot1, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			 fillparams.Background = (long)(uint)(colors.BorderColor);
-			 __Globals.Visuelembase.Cb(Slot2, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot2, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			 fillparams.Background = (long)(uint)(colors.BorderColor);
-			 __Globals.Visuelembase.Cb(Slot3, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot3, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			 fillparams.Background = (long)(uint)(colors.ForegroundColor);
-			 __Globals.Visuelembase.Cb(Slot4, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot4, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			 fillparams.Background = (long)(uint)(colors.ForegroundColor);
-			 __Globals.Visuelembase.Cb(Slot5, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot5, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			 fillparams.Background = (long)(uint)(colors.BackgroundColor);
-			 __Globals.Visuelembase.Cb(Slot6, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot6, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			 fillparams.Background = (long)(uint)(colors.BackgroundColor);
-			 __Globals.Visuelembase.Cb(Slot7, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot7, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			}
 			if (FrameCounter % 4 == 3)
 			{
 			 fillparams.Background = (long)(uint)(colors.BorderColor);
-			 __Globals.Visuelembase.Cb(Slot0, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot0, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			 fillparams.Background = (long)(uint)(colors.ShadowColor);
-			 __Globals.Visuelembase.Cb(Slot1, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot1, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			 fillparams.Background = (long)(uint)(colors.BorderColor);
-			 __Globals.Visuelembase.Cb(Slot2, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot2, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			 fillparams.Background = (long)(uint)(colors.BorderColor);
-			 __Globals.Visuelembase.Cb(Slot3, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot3, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			 fillparams.Background = (long)(uint)(colors.DisabledColor);
-			 __Globals.Visuelembase.Cb(Slot4, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot4, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			 fillparams.Background = (long)(uint)(colors.ForegroundColor);
-			 __Globals.Visuelembase.Cb(Slot5, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot5, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			 fillparams.Background = (long)(uint)(colors.BackgroundColor);
-			 __Globals.Visuelembase.Cb(Slot6, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot6, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			 fillparams.Background = (long)(uint)(colors.BackgroundColor);
-			 __Globals.Visuelembase.Cb(Slot7, ScratchControl, GlobalContext);
-			 ClientData.agg.ahg.qx(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.cb, GlobalContext);
+			 __Globals.Visuelembase.CopyPolygon(Slot7, ScratchControl, GlobalContext);
+			 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchControl, 0, pwDC_tmp, fillparams, (bool)true, false, ClientData, ClientData.PaintBuffer, GlobalContext);
 			}
 			return returnVal;
 		}

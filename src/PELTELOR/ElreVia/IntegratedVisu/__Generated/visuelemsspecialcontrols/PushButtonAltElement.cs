@@ -448,7 +448,7 @@ TextWhenTrue.__MOVE(__IecString.__CONCAT(CreateEmptyString(GlobalContext), "-On"
 TextWhenFalse.__MOVE(__IecString.__CONCAT(CreateEmptyString(GlobalContext), "-Off"));
 // FalseText is the default, so an absent setting keeps the pushed style off.
 __strOutput.__MOVE(__GlobalContext.FalseText);
-__func____strResult = new __IecString(__globalContext.Visuelembase.SettingsProvider.Settings.GetString(__globalContext.Visuelemsspecialcontrols.SwitchImageSet.PushSwitchLedImage.GetString(), __strOutput.GetString(), null, GlobalContext));
+__func____strResult = new __IecString(__globalContext.Visuelembase.Clients.Style.GetString(__globalContext.Visuelemsspecialcontrols.SwitchImageSet.PushSwitchLedImage.GetString(), __strOutput.GetString(), null, GlobalContext));
 // Case-sensitive, so "true" does not count.
 if (__func____strResult.Equals("TRUE"))
 {

@@ -455,7 +455,7 @@ TextWhenTrue.__MOVE(__IecString.__CONCAT(CreateEmptyString(GlobalContext), "-On"
 TextWhenFalse.__MOVE(__IecString.__CONCAT(CreateEmptyString(GlobalContext), "-Off"));
 // FalseText is the default, so a missing setting leaves the pushed style off.
 __strOutput.__MOVE(__GlobalContext.FalseText);
-__func____strResult = new __IecString(__globalContext.Visuelembase.SettingsProvider.Settings.GetString(__globalContext.Visuelemsspecialcontrols.SwitchImageSet.PushSwitchImage.GetString(), __strOutput.GetString(), null, GlobalContext));
+__func____strResult = new __IecString(__globalContext.Visuelembase.Clients.Style.GetString(__globalContext.Visuelemsspecialcontrols.SwitchImageSet.PushSwitchImage.GetString(), __strOutput.GetString(), null, GlobalContext));
 // Exact comparison, so "true" or "True" does not enable the pushed style.
 if (__func____strResult.Equals("TRUE"))
 {

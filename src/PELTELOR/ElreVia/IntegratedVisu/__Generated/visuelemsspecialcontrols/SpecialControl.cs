@@ -337,7 +337,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 			if (Data.HasFrame) {
 				// The result is kept to 32 bits. For example, flags 0x1_0000_0001 with the style
 				// bit 0x10 give 0x11.
-				result = (flags | __globalcontext.Visuelembase.Constants.StyleFlag) & 4294967295L;
+				result = (flags | __globalcontext.Visuelembase.Elements.FlagBit5) & 4294967295L;
 			} else {
 				result = flags & 4294967295L;
 			}

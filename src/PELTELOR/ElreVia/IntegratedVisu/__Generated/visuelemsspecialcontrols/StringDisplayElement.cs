@@ -87,12 +87,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
       long textFlags=0L;
       __IecString textNamespace=null;
       proxy=
-        ClientData.cb;
+        ClientData.PaintBuffer;
       // UpdateBounds works on a deep copy of Bounds, so the element's own geometry is never
       // changed while painting; only region receives the computed rectangle.
       UpdateBounds(Bounds,region,GlobalContext);
       painter=
-        ClientData.agg.ahg;
+        ClientData.GlobalData.DrawingContext;
       // Text and look are set up only when DrawShape returns true; otherwise nothing further is
       // drawn and the method still returns false.
       if(painter.DrawShape(region,ClientData,GlobalContext))
@@ -120,7 +120,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
           // fallback leaves the chosen text in place.
           if(GetIndex(GlobalContext)==0&&ShouldUseFallback(GlobalContext))
           {
-            if(GlobalContextQ.Stringutils.bzu
+            if(GlobalContextQ.Stringutils.GetCharArrayLength
               (FallbackText.value,
               GlobalContext)>0)
             {
@@ -157,7 +157,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
       __GlobalContext GlobalContextQ = (__GlobalContext)GlobalContext;
       long ret = 0L;
       ret=
-        (long)((long)((long)((long)((long)flags)|((long)((long)GlobalContextQ.Visuelembase.Elements.yc)))&((long)4294967295L)));
+        (long)((long)((long)((long)((long)flags)|((long)((long)GlobalContextQ.Visuelembase.Elements.FlagBit5)))&((long)4294967295L)));
       return ret;
     }
     public virtual long GetDefaultFlags(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
@@ -228,37 +228,37 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
       if(settings.Alignment==(short)(2))
       {
         ret=
-          (long)((long)((long)((long)GlobalContextQ.Visuelembase.Elements.xz)&((long)4294967295L)));
+          (long)((long)((long)((long)GlobalContextQ.Visuelembase.Elements.FlagBit2)&((long)4294967295L)));
       }
       else if(settings.Alignment==(short)(1))
       {
         ret=
-          (long)((long)((long)((long)GlobalContextQ.Visuelembase.Elements.xy)&((long)4294967295L)));
+          (long)((long)((long)((long)GlobalContextQ.Visuelembase.Elements.FlagBit1)&((long)4294967295L)));
       }
       else
       {
         ret=
-          (long)((long)((long)((long)GlobalContextQ.Visuelembase.Elements.xx)&((long)4294967295L)));
+          (long)((long)((long)((long)GlobalContextQ.Visuelembase.Elements.FlagBit0)&((long)4294967295L)));
       }
       if(settings.OffsetX==(short)(1))
       {
         ret=
-          (long)((long)((long)((long)((long)ret)|((long)((long)GlobalContextQ.Visuelembase.Elements.bba)))&((long)4294967295L)));
+          (long)((long)((long)((long)((long)ret)|((long)((long)GlobalContextQ.Visuelembase.Elements.StyleBit1)))&((long)4294967295L)));
       }
       else if(settings.OffsetX==(short)(2))
       {
         ret=
-          (long)((long)((long)((long)((long)ret)|((long)((long)GlobalContextQ.Visuelembase.Elements.bbb)))&((long)4294967295L)));
+          (long)((long)((long)((long)((long)ret)|((long)((long)GlobalContextQ.Visuelembase.Elements.StyleBit2)))&((long)4294967295L)));
       }
       if(settings.OffsetY==(long)(4L))
       {
         ret=
-          (long)((long)((long)((long)((long)ret)|((long)((long)GlobalContextQ.Visuelembase.Elements.bbd)))&((long)4294967295L)));
+          (long)((long)((long)((long)((long)ret)|((long)((long)GlobalContextQ.Visuelembase.Elements.StyleBit4)))&((long)4294967295L)));
       }
       else if(settings.OffsetY==(long)(8L))
       {
         ret=
-          (long)((long)((long)((long)((long)ret)|((long)((long)GlobalContextQ.Visuelembase.Elements.bbe)))&((long)4294967295L)));
+          (long)((long)((long)((long)((long)ret)|((long)((long)GlobalContextQ.Visuelembase.Elements.StyleBit5)))&((long)4294967295L)));
       }
       return ret;
     }
@@ -295,7 +295,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
         (short)((short)((short)(geometry.Left+geometry.Width)-(short)(1)));
       bottomRight.Y=
         (short)((short)((short)(geometry.Top+geometry.Height)-(short)(1)));
-      GlobalContextQ.Visuelembase.Cq
+      GlobalContextQ.Visuelembase.RectangleToPoints
         (topLeft,bottomRight,region,GlobalContext);
       return ret;
     }

@@ -127,7 +127,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 			visuelembase.ElementStateArrayStruct Result = new visuelembase.ElementStateArrayStruct(GlobalContext);
 			
 			this.UpdateBounds(this.Bounds, Result, GlobalContext);
-			GetSurroundingRect = _GlobalContext.Visuelembase.Cg(Result, GlobalContext);
+			GetSurroundingRect = _GlobalContext.Visuelembase.ComputeQuadBounds(Result, GlobalContext);
 			
 			return GetSurroundingRect;
 		}
@@ -214,8 +214,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 			visuelembase.ElementStateArrayStruct ResultElem = new visuelembase.ElementStateArrayStruct(GlobalContext);
 			
 			this.UpdateBounds(this.Bounds, ResultElem, GlobalContext);
-			elementRect = this.ClientData.GlobalData.ahg.re(ResultElem, GlobalContext);
-			ContainsPoint = _GlobalContext.Visuelembase.Cl((cmpvisuhandler.VisuPoint)point, elementRect, GlobalContext);
+			elementRect = this.ClientData.GlobalData.DrawingContext.CloneShape(ResultElem, GlobalContext);
+			ContainsPoint = _GlobalContext.Visuelembase.IsPointInShape((cmpvisuhandler.VisuPoint)point, elementRect, GlobalContext);
 			
 			return ContainsPoint;
 		}
@@ -243,14 +243,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 					{
 						// The event position is converted to element coordinates before the hit
 						// test against the bounds just computed.
-						point = _GlobalContext.Visuelembase.Bv((cmpvisuhandler.VisuEvent)inputEvent, GlobalContext);
-						point = this.ClientData.GlobalData.ahg.sy(point, GlobalContext);
+						point = _GlobalContext.Visuelembase.GetEventPosition((cmpvisuhandler.VisuEvent)inputEvent, GlobalContext);
+						point = this.ClientData.GlobalData.DrawingContext.TransformPoint(point, GlobalContext);
 						this.UpdateBounds(this.Bounds, elementRect, GlobalContext);
 						
 						// Release branch: the bound value is written from IsOn only if a press was
 						// recorded before. IsOn always returns false, so this writes false on
 						// release.
-						if (((cmpvisuhandler.VisuEvent)inputEvent).Kind == _GlobalContext.Cmpvisuhandler.HandlerConstants.akh
+						if (((cmpvisuhandler.VisuEvent)inputEvent).Kind == _GlobalContext.Cmpvisuhandler.HandlerConstants.EventMouseUp
 							&& this.IsToggled == true)
 						{
 							if (this.GetCondition(GlobalContext) != _GlobalContext.Visuelembase.Elements.Null)
@@ -267,11 +267,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 							this.IsToggled = false;
 						}
 						
-						if (_GlobalContext.Visuelembase.Cl(point, elementRect, GlobalContext))
+						if (_GlobalContext.Visuelembase.IsPointInShape(point, elementRect, GlobalContext))
 						{
 							// Press branch for index 1: IsOn always returns false, so a press
 							// writes true.
-							if (((cmpvisuhandler.VisuEvent)inputEvent).Kind == _GlobalContext.Cmpvisuhandler.HandlerConstants.akg)
+							if (((cmpvisuhandler.VisuEvent)inputEvent).Kind == _GlobalContext.Cmpvisuhandler.HandlerConstants.EventMouseDown)
 							{
 								if (this.GetCondition(GlobalContext) != _GlobalContext.Visuelembase.Elements.Null)
 								{
@@ -291,13 +291,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 					}
 					else
 					{
-						point = _GlobalContext.Visuelembase.Bv((cmpvisuhandler.VisuEvent)inputEvent, GlobalContext);
-						point = this.ClientData.GlobalData.ahg.sy(point, GlobalContext);
+						point = _GlobalContext.Visuelembase.GetEventPosition((cmpvisuhandler.VisuEvent)inputEvent, GlobalContext);
+						point = this.ClientData.GlobalData.DrawingContext.TransformPoint(point, GlobalContext);
 						this.UpdateBounds(this.Bounds, elementRect, GlobalContext);
 						
-						if (((cmpvisuhandler.VisuEvent)inputEvent).Kind == _GlobalContext.Cmpvisuhandler.HandlerConstants.akg)
+						if (((cmpvisuhandler.VisuEvent)inputEvent).Kind == _GlobalContext.Cmpvisuhandler.HandlerConstants.EventMouseDown)
 						{
-							if (_GlobalContext.Visuelembase.Cl(point, elementRect, GlobalContext))
+							if (_GlobalContext.Visuelembase.IsPointInShape(point, elementRect, GlobalContext))
 							{
 								if (this.GetCondition(GlobalContext) != _GlobalContext.Visuelembase.Elements.Null)
 								{
@@ -312,7 +312,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 						
 						// A release clears the pressed flag wherever the pointer is, so dragging
 						// off the element still releases it.
-						if (((cmpvisuhandler.VisuEvent)inputEvent).Kind == _GlobalContext.Cmpvisuhandler.HandlerConstants.akh
+						if (((cmpvisuhandler.VisuEvent)inputEvent).Kind == _GlobalContext.Cmpvisuhandler.HandlerConstants.EventMouseUp
 							&& this.IsToggled == true)
 						{
 							this.IsToggled = false;
@@ -357,7 +357,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 			
 			// Below the client threshold the bottom-right corner is inclusive. For example, Left
 			// 10 and Width 20 give X 29 instead of 30.
-			if (this.ClientData.GlobalData.aho < _GlobalContext.Cmpvisuhandler.HandlerConstants.ala)
+			if (this.ClientData.GlobalData.ClientPaintVersion < _GlobalContext.Cmpvisuhandler.HandlerConstants.ala)
 			{
 				// The short casts wrap silently if Left plus Width goes past 32767.
 				bottomRight.X = (short)(this.Bounds.Left + this.Bounds.Width - 1);
@@ -369,7 +369,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 				bottomRight.Y = (short)(this.Bounds.Top + this.Bounds.Height);
 			}
 			
-			_GlobalContext.Visuelembase.Cq(topLeft, bottomRight, this.Region, GlobalContext);
+			_GlobalContext.Visuelembase.RectangleToPoints(topLeft, bottomRight, this.Region, GlobalContext);
 			this.TooltipElement.AltText = this.LayoutSource.ScratchBuffer;
 			
 			if (this.IsStatic == false)
@@ -411,7 +411,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 			{
 				IntWrapper elementInfo = new IntWrapper(this.ElementInfoValue);
 				visuelembase.ElementGeometry bounds = this.Bounds;
-				short Result = _GlobalContext.Visuelembase.Bl(info, this.ElementState.IsVisible, this.ElementState.IsEnabled, !bVSTCompliantCalculation, elementInfo, bounds, GlobalContext);
+				short Result = _GlobalContext.Visuelembase.ReadAccessValue(info, this.ElementState.IsVisible, this.ElementState.IsEnabled, !bVSTCompliantCalculation, elementInfo, bounds, GlobalContext);
 				
 				// Bl may change the element info through the wrapper, so the value is written back
 				// to the field.
@@ -535,34 +535,34 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 			long un32OwnCS = 0L;
 			
 			// Returns at once, with nothing redrawn, when this client does not pass the ald check.
-			if (_GlobalContext.Visuelembase.ald(clientId, _GlobalContext.Visuelembase.Clients.Counter, GlobalContext) == false)
+			if (_GlobalContext.Visuelembase.CheckElemIndexAccess(clientId, _GlobalContext.Visuelembase.Clients.Counter, GlobalContext) == false)
 			{
 				return GetUpdateRects;
 			}
 			
 			un32OwnCS = this.ComputeChecksum(GlobalContext) & 0xFFFFFFFFL;
 			
-			Info = this.ClientData.ca.cc[clientId];
+			Info = this.ClientData.ElementList.Items[clientId];
 			// Info.Index holds the last checksum seen for this client; only a change causes a
 			// redraw.
 			if (un32OwnCS != Info.Index)
 			{
-				if (this.ClientData.GlobalData.ahg.rt(Oldrect, GlobalContext))
+				if (this.ClientData.GlobalData.DrawingContext.ClipToRegion(Oldrect, GlobalContext))
 				{
 					bChecksumDiffers = true;
 				}
 				
 				this.UpdateBounds(this.Bounds, Result, GlobalContext);
-				Newrect = _GlobalContext.Visuelembase.Cg(this.ClientData.GlobalData.ahg.re(Result, GlobalContext), GlobalContext);
-				_GlobalContext.Visuelembase.Bu(Newrect, this.BoundsElementRef.Style, GlobalContext);
+				Newrect = _GlobalContext.Visuelembase.ComputeQuadBounds(this.ClientData.GlobalData.DrawingContext.CloneShape(Result, GlobalContext), GlobalContext);
+				_GlobalContext.Visuelembase.InflateBox(Newrect, this.BoundsElementRef.Style, GlobalContext);
 				
 				if (bChecksumDiffers)
 				{
 					// When the old rectangle is valid, it is merged with the new one so that the
 					// area the element left is redrawn too.
-					Newrect = _GlobalContext.Visuelembase.Cd(Newrect, Oldrect, GlobalContext);
+					Newrect = _GlobalContext.Visuelembase.IntersectRectangles(Newrect, Oldrect, GlobalContext);
 				}
-				this.ClientData.GlobalData.bx.tf(Newrect, GlobalContext);
+				this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(Newrect, GlobalContext);
 				// The checksum is stored only after the rectangle is queued, so a failure earlier
 				// in this block leaves the next call to retry.
 				Info.Index = un32OwnCS & 0xFFFFFFFFL;
@@ -570,13 +570,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 				if (Info.Handler != _GlobalContext.Visuelembase.Elements.Null)
 				{
 				 	visuelembase.BindingSlot slot = Info;
-					bool Result1 = _GlobalContext.Visuelembase.Ca(slot.Handler, Newrect, GlobalContext);
+					bool Result1 = _GlobalContext.Visuelembase.RectanglesEqual(slot.Handler, Newrect, GlobalContext);
 	
 					if (!Result1)
 					{
 						// If the rectangle stored for this slot is not covered by the new one, it
 						// is queued separately before it is replaced.
-						this.ClientData.GlobalData.bx.tf(Info.Handler, GlobalContext);
+						this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(Info.Handler, GlobalContext);
 					}
 	
 					Info.Handler = (cmpvisuhandler.VisuRectangle)Newrect.__getDeepCopy(GlobalContext);
@@ -605,15 +605,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 				this.UpdateBounds(this.Bounds, elementRect, GlobalContext);
 				inflatedRect = (visuelembase.ElementStateArrayStruct)elementRect.__getDeepCopy(GlobalContext);
 				
-				_GlobalContext.Visuelembase.Bt(elementRect, look.Style, GlobalContext);
+				_GlobalContext.Visuelembase.InflateCorners(elementRect, look.Style, GlobalContext);
 				
 				// Only the drawn rectangle is grown by inflate on all four sides; the visibility
 				// test uses the style-adjusted rectangle that is not grown.
-				_GlobalContext.Visuelembase.Bi(inflatedRect, inflate, inflate, inflate, inflate, GlobalContext);
+				_GlobalContext.Visuelembase.InsetPoints(inflatedRect, inflate, inflate, inflate, inflate, GlobalContext);
 					
-				if (this.ClientData.GlobalData.ahg.rb(elementRect, this.ClientData, GlobalContext))
+				if (this.ClientData.GlobalData.DrawingContext.DrawShape(elementRect, this.ClientData, GlobalContext))
 				{
-					this.ClientData.GlobalData.ahg.qj(inflatedRect, 0, look, colors, true, this.ClientData, this.ClientData.cb, GlobalContext);
+					this.ClientData.GlobalData.DrawingContext.DrawEllipse(inflatedRect, 0, look, colors, true, this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
 				}
 			}
 			return BuildVisuObject;
@@ -671,7 +671,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 			}
 			else
 			{
-				if (!_GlobalContext.Visuelembase.Bp(clientState, elementState, version, code, position, GlobalContext))
+				if (!_GlobalContext.Visuelembase.AreCoordinatesEqual(clientState, elementState, version, code, position, GlobalContext))
 				{
 					if (this.IsBuildReady(GlobalContext))
 					{
@@ -684,7 +684,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 				&& boImplCalculation)
 			{
 				elementState.afq = this;
-				MeasureVisuObject = ((uint) _GlobalContext.Visuelembase.Bq(this.ClientData, elementState, (cmpvisuhandler.VisuRectangle)this.GetSurroundingRect(GlobalContext), version, code, position, GlobalContext)) & 0xFFFFFFFFL;
+				MeasureVisuObject = ((uint) _GlobalContext.Visuelembase.CalculateElementBounds(this.ClientData, elementState, (cmpvisuhandler.VisuRectangle)this.GetSurroundingRect(GlobalContext), version, code, position, GlobalContext)) & 0xFFFFFFFFL;
 			}
 			
 			return MeasureVisuObject;

@@ -439,14 +439,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
             // The background ellipse is skipped only when Priority is 5 and Mode is 1 together.
             if(Op.NotEqual(((Int32) ActiveVisuState.Priority), ((Int32) 5)) || Op.NotEqual(((Int32) ActiveVisuState.Mode), ((Int32) 1)))
             {
-                proxy = ClientData.cb;
+                proxy = ClientData.PaintBuffer;
                 look.Style = ActiveVisuState.Enabled;
                 // Mode and Priority are 16-bit values used here as 32-bit colours.
                 look.BorderColor = Op.LAnd(((Int64) ActiveVisuState.Mode), 4294967295L);
                 look.FillColor = Op.LAnd(((Int64) ActiveVisuState.Priority), 4294967295L);
                 colors.Background = Op.LAnd(((Int64) PrimaryState.ColorEnd), 4294967295L);
                 colors.Foreground = Op.LAnd(((Int64) PrimaryState.ColorStart), 4294967295L);
-                ClientData.GlobalData.ahg.DrawEllipse(Region, 1, look, colors, true, ClientData, proxy, GlobalContext);
+                ClientData.GlobalData.DrawingContext.DrawEllipse(Region, 1, look, colors, true, ClientData, proxy, GlobalContext);
             } // if(...== false)
             else
             {
@@ -510,10 +510,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
             ColorsStruct colors = new ColorsStruct(GlobalContext);
             Int16 s = 0;
             ElementStateArrayStruct segment = new ElementStateArrayStruct(GlobalContext);
-            proxy = ClientData.cb;
-            painter = ClientData.GlobalData.ahg;
+            proxy = ClientData.PaintBuffer;
+            painter = ClientData.GlobalData.DrawingContext;
             look.Style = StatusCode;
-            colors.Background = Op.LAnd(__GlobalContextVar.Visuelembase.Fq(AnchorPoint.Background, 235, GlobalContext), 4294967295L);
+            colors.Background = Op.LAnd(__GlobalContextVar.Visuelembase.ColorAdd(AnchorPoint.Background, 235, GlobalContext), 4294967295L);
             colors.Foreground = Op.LAnd(colors.Background, 4294967295L);
             s = ((Int16) 0);
             do
@@ -525,18 +525,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
                 if(Op.Equal(((Int32) s), ((Int32) 1)) || Op.Equal(((Int32) s), ((Int32) 2)) || 
                     Op.Equal(((Int32) s), ((Int32) 7)) || Op.Equal(((Int32) s), ((Int32) 8)))
                 {
-                    ClientData.GlobalData.ahg.DrawEllipse(segment, 3, look, colors, true, ClientData, proxy, GlobalContext);
+                    ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 3, look, colors, true, ClientData, proxy, GlobalContext);
                 } // if(...)
                 else
                 {
                     if(Op.Equal(((Int32) s), ((Int32) 4)) || Op.Equal(((Int32) s), ((Int32) 5)) || 
                         Op.Equal(((Int32) s), ((Int32) 10)) || Op.Equal(((Int32) s), ((Int32) 11)))
                     {
-                        ClientData.GlobalData.ahg.DrawEllipse(segment, 4, look, colors, true, ClientData, proxy, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 4, look, colors, true, ClientData, proxy, GlobalContext);
                     } // if(...)
                     else
                     {
-                        ClientData.GlobalData.ahg.DrawEllipse(segment, 3, look, colors, true, ClientData, proxy, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 3, look, colors, true, ClientData, proxy, GlobalContext);
                     } // if(...) {...} else {...}
                 } // if(...) {...} else {...}
                 s = ((Int16) (s + 1));
@@ -559,7 +559,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
                 RegistrationHandle = 0;
                 if(Op.Equal(((Int32) RegistrationHandle), ((Int32) (-1))))
                 {
-                    __GlobalContextVar.Visuelembase.Gb(
+                    __GlobalContextVar.Visuelembase.WriteVarLog(
                         new __Predefined.__IecString(75, "Visu.VisuFbWaitingFlower.Initialize: Registering clientspecific data failed"), 
                         ((Int64) 0), GlobalContext);
                 }
@@ -592,20 +592,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
             Int32 index = 0;
             Int32 phase = 0;
             ElementStateArrayStruct segment = new ElementStateArrayStruct(GlobalContext);
-            proxy = ClientData.cb;
-            painter = ClientData.GlobalData.ahg;
+            proxy = ClientData.PaintBuffer;
+            painter = ClientData.GlobalData.DrawingContext;
             look.Style = StatusCode;
             // The second argument drops from 218 to 148, one step for each spoke further behind
             // the current one.
-            color5.Background = Op.LAnd(__GlobalContextVar.Visuelembase.Fq(AnchorPoint.Background, 218, GlobalContext), 4294967295L);
+            color5.Background = Op.LAnd(__GlobalContextVar.Visuelembase.ColorAdd(AnchorPoint.Background, 218, GlobalContext), 4294967295L);
             color5.Foreground = Op.LAnd(color5.Background, 4294967295L);
-            color4.Background = Op.LAnd(__GlobalContextVar.Visuelembase.Fq(AnchorPoint.Background, 203, GlobalContext), 4294967295L);
+            color4.Background = Op.LAnd(__GlobalContextVar.Visuelembase.ColorAdd(AnchorPoint.Background, 203, GlobalContext), 4294967295L);
             color4.Foreground = Op.LAnd(color4.Background, 4294967295L);
-            color3.Background = Op.LAnd(__GlobalContextVar.Visuelembase.Fq(AnchorPoint.Background, 188, GlobalContext), 4294967295L);
+            color3.Background = Op.LAnd(__GlobalContextVar.Visuelembase.ColorAdd(AnchorPoint.Background, 188, GlobalContext), 4294967295L);
             color3.Foreground = Op.LAnd(color3.Background, 4294967295L);
-            color2.Background = Op.LAnd(__GlobalContextVar.Visuelembase.Fq(AnchorPoint.Background, 168, GlobalContext), 4294967295L);
+            color2.Background = Op.LAnd(__GlobalContextVar.Visuelembase.ColorAdd(AnchorPoint.Background, 168, GlobalContext), 4294967295L);
             color2.Foreground = Op.LAnd(color2.Background, 4294967295L);
-            color1.Background = Op.LAnd(__GlobalContextVar.Visuelembase.Fq(AnchorPoint.Background, 148, GlobalContext), 4294967295L);
+            color1.Background = Op.LAnd(__GlobalContextVar.Visuelembase.ColorAdd(AnchorPoint.Background, 148, GlobalContext), 4294967295L);
             color1.Foreground = Op.LAnd(color1.Background, 4294967295L);
             color0.Background = Op.LAnd(AnchorPoint.Background, 4294967295L);
             color0.Foreground = Op.LAnd(AnchorPoint.Background, 4294967295L);
@@ -620,18 +620,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
             if(Op.Equal(((Int32) index), ((Int32) 1)) || Op.Equal(((Int32) index), ((Int32) 2)) || 
                 Op.Equal(((Int32) index), ((Int32) 7)) || Op.Equal(((Int32) index), ((Int32) 8)))
             {
-                ClientData.GlobalData.ahg.DrawEllipse(segment, 3, look, color0, true, ClientData, proxy, GlobalContext);
+                ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 3, look, color0, true, ClientData, proxy, GlobalContext);
             } // if(...)
             else
             {
                 if(Op.Equal(((Int32) index), ((Int32) 4)) || Op.Equal(((Int32) index), ((Int32) 5)) || 
                     Op.Equal(((Int32) index), ((Int32) 10)) || Op.Equal(((Int32) index), ((Int32) 11)))
                 {
-                    ClientData.GlobalData.ahg.DrawEllipse(segment, 4, look, color0, true, ClientData, proxy, GlobalContext);
+                    ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 4, look, color0, true, ClientData, proxy, GlobalContext);
                 } // if(...)
                 else
                 {
-                    ClientData.GlobalData.ahg.DrawEllipse(segment, 3, look, color0, true, ClientData, proxy, GlobalContext);
+                    ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 3, look, color0, true, ClientData, proxy, GlobalContext);
                 } // if(...) {...} else {...}
             } // if(...) {...} else {...}
             // Each later block draws spoke phase - k. When that is negative, it draws 12 + phase -
@@ -643,18 +643,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
                 if(Op.Equal(((Int32) index), ((Int32) 1)) || Op.Equal(((Int32) index), ((Int32) 2)) || 
                     Op.Equal(((Int32) index), ((Int32) 7)) || Op.Equal(((Int32) index), ((Int32) 8)))
                 {
-                    ClientData.GlobalData.ahg.DrawEllipse(segment, 3, look, color1, true, ClientData, proxy, GlobalContext);
+                    ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 3, look, color1, true, ClientData, proxy, GlobalContext);
                 } // if(...)
                 else
                 {
                     if(Op.Equal(((Int32) index), ((Int32) 4)) || Op.Equal(((Int32) index), ((Int32) 5)) || 
                         Op.Equal(((Int32) index), ((Int32) 10)) || Op.Equal(((Int32) index), ((Int32) 11)))
                     {
-                        ClientData.GlobalData.ahg.DrawEllipse(segment, 4, look, color1, true, ClientData, proxy, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 4, look, color1, true, ClientData, proxy, GlobalContext);
                     } // if(...)
                     else
                     {
-                        ClientData.GlobalData.ahg.DrawEllipse(segment, 3, look, color1, true, ClientData, proxy, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 3, look, color1, true, ClientData, proxy, GlobalContext);
                     } // if(...) {...} else {...}
                 } // if(...) {...} else {...}
             } // if(...)
@@ -663,7 +663,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
                 // Wrapped spokes are written out with their shapes fixed. They must keep the same
                 // shape rule as the computed branch: 11 and 10 use 4, and 9, 8 and 7 use 3.
                 segment = (ElementStateArrayStruct) LineSegments[11].__getDeepCopy(GlobalContext);
-                ClientData.GlobalData.ahg.DrawEllipse(segment, 4, look, color1, true, ClientData, proxy, GlobalContext);
+                ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 4, look, color1, true, ClientData, proxy, GlobalContext);
             } // if(...) {...} else {...}
             if(Op.GreaterThan(((Int32) phase), ((Int32) 1)))
             {
@@ -672,18 +672,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
                 if(Op.Equal(((Int32) index), ((Int32) 1)) || Op.Equal(((Int32) index), ((Int32) 2)) || 
                     Op.Equal(((Int32) index), ((Int32) 7)) || Op.Equal(((Int32) index), ((Int32) 8)))
                 {
-                    ClientData.GlobalData.ahg.DrawEllipse(segment, 3, look, color2, true, ClientData, proxy, GlobalContext);
+                    ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 3, look, color2, true, ClientData, proxy, GlobalContext);
                 } // if(...)
                 else
                 {
                     if(Op.Equal(((Int32) index), ((Int32) 4)) || Op.Equal(((Int32) index), ((Int32) 5)) || 
                         Op.Equal(((Int32) index), ((Int32) 10)) || Op.Equal(((Int32) index), ((Int32) 11)))
                     {
-                        ClientData.GlobalData.ahg.DrawEllipse(segment, 4, look, color2, true, ClientData, proxy, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 4, look, color2, true, ClientData, proxy, GlobalContext);
                     } // if(...)
                     else
                     {
-                        ClientData.GlobalData.ahg.DrawEllipse(segment, 3, look, color2, true, ClientData, proxy, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 3, look, color2, true, ClientData, proxy, GlobalContext);
                     } // if(...) {...} else {...}
                 } // if(...) {...} else {...}
             } // if(...)
@@ -692,12 +692,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
                 if(Op.Equal(((Int32) phase), ((Int32) 1)))
                 {
                     segment = (ElementStateArrayStruct) LineSegments[11].__getDeepCopy(GlobalContext);
-                    ClientData.GlobalData.ahg.DrawEllipse(segment, 4, look, color2, true, ClientData, proxy, GlobalContext);
+                    ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 4, look, color2, true, ClientData, proxy, GlobalContext);
                 } // if(...)
                 else
                 {
                     segment = (ElementStateArrayStruct) LineSegments[10].__getDeepCopy(GlobalContext);
-                    ClientData.GlobalData.ahg.DrawEllipse(segment, 4, look, color2, true, ClientData, proxy, GlobalContext);
+                    ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 4, look, color2, true, ClientData, proxy, GlobalContext);
                 } // if(...) {...} else {...}
             } // if(...) {...} else {...}
             if(Op.GreaterThan(((Int32) phase), ((Int32) 2)))
@@ -707,18 +707,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
                 if(Op.Equal(((Int32) index), ((Int32) 1)) || Op.Equal(((Int32) index), ((Int32) 2)) || 
                     Op.Equal(((Int32) index), ((Int32) 7)) || Op.Equal(((Int32) index), ((Int32) 8)))
                 {
-                    ClientData.GlobalData.ahg.DrawEllipse(segment, 3, look, color3, true, ClientData, proxy, GlobalContext);
+                    ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 3, look, color3, true, ClientData, proxy, GlobalContext);
                 } // if(...)
                 else
                 {
                     if(Op.Equal(((Int32) index), ((Int32) 4)) || Op.Equal(((Int32) index), ((Int32) 5)) || 
                         Op.Equal(((Int32) index), ((Int32) 10)) || Op.Equal(((Int32) index), ((Int32) 11)))
                     {
-                        ClientData.GlobalData.ahg.DrawEllipse(segment, 4, look, color3, true, ClientData, proxy, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 4, look, color3, true, ClientData, proxy, GlobalContext);
                     } // if(...)
                     else
                     {
-                        ClientData.GlobalData.ahg.DrawEllipse(segment, 3, look, color3, true, ClientData, proxy, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 3, look, color3, true, ClientData, proxy, GlobalContext);
                     } // if(...) {...} else {...}
                 } // if(...) {...} else {...}
             } // if(...)
@@ -727,19 +727,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
                 if(Op.Equal(((Int32) phase), ((Int32) 2)))
                 {
                     segment = (ElementStateArrayStruct) LineSegments[11].__getDeepCopy(GlobalContext);
-                    ClientData.GlobalData.ahg.DrawEllipse(segment, 4, look, color3, true, ClientData, proxy, GlobalContext);
+                    ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 4, look, color3, true, ClientData, proxy, GlobalContext);
                 } // if(...)
                 else
                 {
                     if(Op.Equal(((Int32) phase), ((Int32) 1)))
                     {
                         segment = (ElementStateArrayStruct) LineSegments[10].__getDeepCopy(GlobalContext);
-                        ClientData.GlobalData.ahg.DrawEllipse(segment, 4, look, color3, true, ClientData, proxy, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 4, look, color3, true, ClientData, proxy, GlobalContext);
                     } // if(...)
                     else
                     {
                         segment = (ElementStateArrayStruct) LineSegments[9].__getDeepCopy(GlobalContext);
-                        ClientData.GlobalData.ahg.DrawEllipse(segment, 3, look, color3, true, ClientData, proxy, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 3, look, color3, true, ClientData, proxy, GlobalContext);
                     } // if(...) {...} else {...}
                 } // if(...) {...} else {...}
             } // if(...) {...} else {...}
@@ -750,18 +750,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
                 if(Op.Equal(((Int32) index), ((Int32) 1)) || Op.Equal(((Int32) index), ((Int32) 2)) || 
                     Op.Equal(((Int32) index), ((Int32) 7)) || Op.Equal(((Int32) index), ((Int32) 8)))
                 {
-                    ClientData.GlobalData.ahg.DrawEllipse(segment, 3, look, color4, true, ClientData, proxy, GlobalContext);
+                    ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 3, look, color4, true, ClientData, proxy, GlobalContext);
                 } // if(...)
                 else
                 {
                     if(Op.Equal(((Int32) index), ((Int32) 4)) || Op.Equal(((Int32) index), ((Int32) 5)) || 
                         Op.Equal(((Int32) index), ((Int32) 10)) || Op.Equal(((Int32) index), ((Int32) 11)))
                     {
-                        ClientData.GlobalData.ahg.DrawEllipse(segment, 4, look, color4, true, ClientData, proxy, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 4, look, color4, true, ClientData, proxy, GlobalContext);
                     } // if(...)
                     else
                     {
-                        ClientData.GlobalData.ahg.DrawEllipse(segment, 3, look, color4, true, ClientData, proxy, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 3, look, color4, true, ClientData, proxy, GlobalContext);
                     } // if(...) {...} else {...}
                 } // if(...) {...} else {...}
             } // if(...)
@@ -770,26 +770,26 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
                 if(Op.Equal(((Int32) phase), ((Int32) 3)))
                 {
                     segment = (ElementStateArrayStruct) LineSegments[11].__getDeepCopy(GlobalContext);
-                    ClientData.GlobalData.ahg.DrawEllipse(segment, 4, look, color4, true, ClientData, proxy, GlobalContext);
+                    ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 4, look, color4, true, ClientData, proxy, GlobalContext);
                 } // if(...)
                 else
                 {
                     if(Op.Equal(((Int32) phase), ((Int32) 2)))
                     {
                         segment = (ElementStateArrayStruct) LineSegments[10].__getDeepCopy(GlobalContext);
-                        ClientData.GlobalData.ahg.DrawEllipse(segment, 4, look, color4, true, ClientData, proxy, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 4, look, color4, true, ClientData, proxy, GlobalContext);
                     } // if(...)
                     else
                     {
                         if(Op.Equal(((Int32) phase), ((Int32) 1)))
                         {
                             segment = (ElementStateArrayStruct) LineSegments[9].__getDeepCopy(GlobalContext);
-                            ClientData.GlobalData.ahg.DrawEllipse(segment, 3, look, color4, true, ClientData, proxy, GlobalContext);
+                            ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 3, look, color4, true, ClientData, proxy, GlobalContext);
                         } // if(...)
                         else
                         {
                             segment = (ElementStateArrayStruct) LineSegments[8].__getDeepCopy(GlobalContext);
-                            ClientData.GlobalData.ahg.DrawEllipse(segment, 3, look, color4, true, ClientData, proxy, GlobalContext);
+                            ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 3, look, color4, true, ClientData, proxy, GlobalContext);
                         } // if(...) {...} else {...}
                     } // if(...) {...} else {...}
                 } // if(...) {...} else {...}
@@ -801,18 +801,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
                 if(Op.Equal(((Int32) index), ((Int32) 1)) || Op.Equal(((Int32) index), ((Int32) 2)) || 
                     Op.Equal(((Int32) index), ((Int32) 7)) || Op.Equal(((Int32) index), ((Int32) 8)))
                 {
-                    ClientData.GlobalData.ahg.DrawEllipse(segment, 3, look, color5, true, ClientData, proxy, GlobalContext);
+                    ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 3, look, color5, true, ClientData, proxy, GlobalContext);
                 } // if(...)
                 else
                 {
                     if(Op.Equal(((Int32) index), ((Int32) 4)) || Op.Equal(((Int32) index), ((Int32) 5)) || 
                         Op.Equal(((Int32) index), ((Int32) 10)) || Op.Equal(((Int32) index), ((Int32) 11)))
                     {
-                        ClientData.GlobalData.ahg.DrawEllipse(segment, 4, look, color5, true, ClientData, proxy, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 4, look, color5, true, ClientData, proxy, GlobalContext);
                     } // if(...)
                     else
                     {
-                        ClientData.GlobalData.ahg.DrawEllipse(segment, 3, look, color5, true, ClientData, proxy, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 3, look, color5, true, ClientData, proxy, GlobalContext);
                     } // if(...) {...} else {...}
                 } // if(...) {...} else {...}
             } // if(...)
@@ -821,33 +821,33 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
                 if(Op.Equal(((Int32) phase), ((Int32) 4)))
                 {
                     segment = (ElementStateArrayStruct) LineSegments[11].__getDeepCopy(GlobalContext);
-                    ClientData.GlobalData.ahg.DrawEllipse(segment, 4, look, color5, true, ClientData, proxy, GlobalContext);
+                    ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 4, look, color5, true, ClientData, proxy, GlobalContext);
                 } // if(...)
                 else
                 {
                     if(Op.Equal(((Int32) phase), ((Int32) 3)))
                     {
                         segment = (ElementStateArrayStruct) LineSegments[10].__getDeepCopy(GlobalContext);
-                        ClientData.GlobalData.ahg.DrawEllipse(segment, 4, look, color5, true, ClientData, proxy, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 4, look, color5, true, ClientData, proxy, GlobalContext);
                     } // if(...)
                     else
                     {
                         if(Op.Equal(((Int32) phase), ((Int32) 2)))
                         {
                             segment = (ElementStateArrayStruct) LineSegments[9].__getDeepCopy(GlobalContext);
-                            ClientData.GlobalData.ahg.DrawEllipse(segment, 3, look, color5, true, ClientData, proxy, GlobalContext);
+                            ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 3, look, color5, true, ClientData, proxy, GlobalContext);
                         } // if(...)
                         else
                         {
                             if(Op.Equal(((Int32) phase), ((Int32) 1)))
                             {
                                 segment = (ElementStateArrayStruct) LineSegments[8].__getDeepCopy(GlobalContext);
-                                ClientData.GlobalData.ahg.DrawEllipse(segment, 3, look, color5, true, ClientData, proxy, GlobalContext);
+                                ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 3, look, color5, true, ClientData, proxy, GlobalContext);
                             } // if(...)
                             else
                             {
                                 segment = (ElementStateArrayStruct) LineSegments[7].__getDeepCopy(GlobalContext);
-                                ClientData.GlobalData.ahg.DrawEllipse(segment, 3, look, color5, true, ClientData, proxy, GlobalContext);
+                                ClientData.GlobalData.DrawingContext.DrawEllipse(segment, 3, look, color5, true, ClientData, proxy, GlobalContext);
                             } // if(...) {...} else {...}
                         } // if(...) {...} else {...}
                     } // if(...) {...} else {...}
@@ -899,7 +899,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
                 InnerPoints[0].Y = ((Int16) (OuterPoints[0].Y + spikeLength));
                 // The straight spokes 0, 3, 6 and 9 use Visuelembase.Cq. The slanted ones use
                 // BuildDiagonalPoints or BuildAlternatePoints.
-                __GlobalContextVar.Visuelembase.Cq(OuterPoints[0], InnerPoints[0], LineSegments[0], GlobalContext);
+                __GlobalContextVar.Visuelembase.RectangleToPoints(OuterPoints[0], InnerPoints[0], LineSegments[0], GlobalContext);
                 OuterPoints[1].X = ((Int16) (OuterPoints[0].X + offsetLong));
                 OuterPoints[1].Y = ((Int16) (OuterPoints[0].Y + offsetShort));
                 InnerPoints[1].X = ((Int16) (InnerPoints[0].X + innerOffsetLong));
@@ -914,7 +914,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
                 OuterPoints[3].Y = centerY;
                 InnerPoints[3].X = ((Int16) (centerX + outerGap));
                 InnerPoints[3].Y = centerY;
-                __GlobalContextVar.Visuelembase.Cq(OuterPoints[3], InnerPoints[3], LineSegments[3], GlobalContext);
+                __GlobalContextVar.Visuelembase.RectangleToPoints(OuterPoints[3], InnerPoints[3], LineSegments[3], GlobalContext);
                 OuterPoints[4].X = ((Int16) (OuterPoints[3].X - offsetShort));
                 OuterPoints[4].Y = ((Int16) (OuterPoints[3].Y + offsetLong));
                 InnerPoints[4].X = ((Int16) (centerX + outerGap - innerOffsetShort));
@@ -931,7 +931,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
                 OuterPoints[6].Y = ((Int16) (centerY + spikeLength + outerGap));
                 InnerPoints[6].X = OuterPoints[6].X;
                 InnerPoints[6].Y = ((Int16) (centerY + outerGap));
-                __GlobalContextVar.Visuelembase.Cq(OuterPoints[6], InnerPoints[6], LineSegments[6], GlobalContext);
+                __GlobalContextVar.Visuelembase.RectangleToPoints(OuterPoints[6], InnerPoints[6], LineSegments[6], GlobalContext);
                 OuterPoints[7].X = ((Int16) (OuterPoints[6].X - offsetLong));
                 OuterPoints[7].Y = ((Int16) (OuterPoints[6].Y - offsetShort));
                 InnerPoints[7].X = ((Int16) (InnerPoints[6].X - innerOffsetLong));
@@ -947,7 +947,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
                 OuterPoints[9].Y = centerY;
                 InnerPoints[9].X = ((Int16) (centerX - outerGap));
                 InnerPoints[9].Y = centerY;
-                __GlobalContextVar.Visuelembase.Cq(OuterPoints[9], InnerPoints[9], LineSegments[9], GlobalContext);
+                __GlobalContextVar.Visuelembase.RectangleToPoints(OuterPoints[9], InnerPoints[9], LineSegments[9], GlobalContext);
                 OuterPoints[10].X = ((Int16) (OuterPoints[9].X + offsetShort));
                 OuterPoints[10].Y = ((Int16) (OuterPoints[9].Y - offsetLong));
                 InnerPoints[10].X = ((Int16) (InnerPoints[9].X + innerOffsetShort));
@@ -1023,7 +1023,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
             bottomRight.X = ((Int16) (geometry.Left + geometry.Width - 1));
             bottomRight.Y = ((Int16) (geometry.Top + geometry.Height - 1));
             // Calculation of the bound box.
-            __GlobalContextVar.Visuelembase.Cq(topLeft, bottomRight, box, GlobalContext);
+            __GlobalContextVar.Visuelembase.RectangleToPoints(topLeft, bottomRight, box, GlobalContext);
             return result;
         } // DrawBoundingBox()
 

@@ -47,6 +47,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 		/// COMBO_ARRAY.EM_CallMethodClipCtrlDown combo_array.EM_CALLMETHODCLIPCTRLDOWN
 		/// </summary>
 		public System.Int16 Option6 = (System.Int16)6;
+
+		/// <summary>
+		/// Call type that follows EM_CallMethodClipCtrlDown; the table sends it to ask the call
+		/// handler for the text of the selected cell (TableElement, SelectedText).
+		/// </summary>
+		public System.Int16 ghc = (System.Int16)7;
 		   
 		/// <summary>
 		/// COMBO_ARRAY.EM_CallMethodCell combo_array.EM_CALLMETHODCELL

@@ -132,13 +132,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             TextColor = (tmp.TextColor); 
             SelectionStyle = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties)(tmp.SelectionStyle.__getDeepCopy(GlobalContext));
             DisplayMode = (tmp.DisplayMode); 
-            gjp = (tmp.gjp); 
-            gjq = (tmp.gjq); 
-            fbf = (tmp.fbf); 
-            gjr = (tmp.gjr); 
-            gjs = (tmp.gjs); 
-            gjt = (tmp.gjt); 
-            gju = (tmp.gju); 
+            CornerColor = (tmp.CornerColor); 
+            FrameColor = (tmp.FrameColor); 
+            ShadowDarkColor = (tmp.ShadowDarkColor); 
+            ShadowLightColor = (tmp.ShadowLightColor); 
+            LineColor = (tmp.LineColor); 
+            GridColor = (tmp.GridColor); 
+            MaxColumnCount = (tmp.MaxColumnCount); 
             VisibleRowLimit = (tmp.VisibleRowLimit); 
             IsPrinting = (tmp.IsPrinting); 
             FocusIndex = (tmp.FocusIndex); 
@@ -483,7 +483,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 if (values.ContainsKey(generated_id))
                 {
                     value = values[generated_id];
-                    Grid.gyl = System.Convert.ToInt64(value);
+                    Grid.Tag = System.Convert.ToInt64(value);
                 }
                 generated_id = 72808681L;
                 if (values.ContainsKey(generated_id))
@@ -1199,7 +1199,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             textProperties = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties) (textProperties.__getDeepCopy(GlobalContext)));
             titleProperties = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties) (titleProperties.__getDeepCopy(GlobalContext)));
             ColumnSet.Elements[(column)].TrySetBounds(textProperties, GlobalContext);
-            ColumnSet.Elements[(column)].gyp(titleProperties, GlobalContext);
+            ColumnSet.Elements[(column)].TrySetTextProperties(titleProperties, GlobalContext);
             result = true;
             return result;
         }
@@ -1994,10 +1994,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             // handler throws here.
                             if (found)
                             {
-                                ElementCallData.CallType = (Globals.Visuelemswincontrols.AckSettings.ggy);
+                                ElementCallData.CallType = (Globals.Visuelemswincontrols.AckSettings.Option3);
                                 ElementCallData.Column = column;
                                 ElementCallData.Row = row;
-                                ElementCallData.MethodId = (Globals.Visuelemswincontrols.AckSettings.ghe);
+                                ElementCallData.MethodId = (Globals.Visuelemswincontrols.AckSettings.Level1);
                                 ElementCallHandler.ElementCall(this, Visualisation, (object) (ElementCallData), GlobalContext);
                             };
                         };

@@ -253,13 +253,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 if (values.ContainsKey(id))
                 {
                     value = values[id];
-                    this.Items.Elements.fdy = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.VisualElement2[])(value));
+                    this.Items.Elements.Items = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.VisualElement2[])(value));
                 }
                 id = 1124813175L;
                 if (values.ContainsKey(id))
                 {
                     value = values[id];
-                    this.Items.Elements.fdz = System.Convert.ToInt16(value);
+                    this.Items.Elements.Count = System.Convert.ToInt16(value);
                 }
                 id = 4010712728L;
                 if (values.ContainsKey(id))
@@ -423,7 +423,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             char[] GetTooltip = null;
             // The tooltip comes from the item at SelectedIndex. A non-zero ErrorCode replaces it
             // with the error text.
-            GetTooltip = this.Items.Elements.fdy[this.SelectedIndex].GetTooltip(GlobalContext);
+            GetTooltip = this.Items.Elements.Items[this.SelectedIndex].GetTooltip(GlobalContext);
             if ((this.ErrorCode != 0L))
             {
                 GetTooltip = h.Visuelembase.Visu_FctGetErrorTextConverted(this.ErrorCode, GlobalContext);
@@ -440,7 +440,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct visibleRegion = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy = null;
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.LookStruct look = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.LookStruct(GlobalContext);
-            long drawFlags = h.Visuelembase.Elements.xy;
+            long drawFlags = h.Visuelembase.Elements.FlagBit1;
             long dwColor = 0L;
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry itemGeometry = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry(GlobalContext);
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry textGeometry = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry(GlobalContext);
@@ -449,7 +449,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct elementRegion = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
             PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle clipRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
             PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle itemRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
-            proxy = this.ClientData.cb;
+            proxy = this.ClientData.PaintBuffer;
             this.GetElementBounds(this.Bounds, region, GlobalContext);
             visibleRegion = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(region.__getDeepCopy(GlobalContext)));
             // With animation, clipRect is built from corners 0 and 2 of the element region. Items
@@ -461,23 +461,23 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 clipRect.BottomRight.X = visibleRegion.Entries[2].X;
                 clipRect.BottomRight.Y = visibleRegion.Entries[2].Y;
             }
-            painter = this.ClientData.GlobalData.ahg;
+            painter = this.ClientData.GlobalData.DrawingContext;
             if (painter.DrawShape(region, this.ClientData, GlobalContext))
             {
                 // Nothing is painted for the items when the list is empty, because fdy[0] is read
                 // only after this count check.
-                if ((this.Items.Elements.fdz > 0)) {
+                if ((this.Items.Elements.Count > 0)) {
                     this.GetElementBounds(this.Bounds, elementRegion, GlobalContext);
-                    elementRect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(h.Visuelembase.Cg(this.ClientData.GlobalData.ahg.CloneShape(elementRegion, GlobalContext), GlobalContext)));
+                    elementRect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(h.Visuelembase.ComputeQuadBounds(this.ClientData.GlobalData.DrawingContext.CloneShape(elementRegion, GlobalContext), GlobalContext)));
                     look.Style = ((short)(1));
                     look.Color = 0L;
-                    textGeometry = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)(this.Items.Elements.fdy[0].Position.__getDeepCopy(GlobalContext)));
-                    textGeometry.Left = ((short)((this.Items.Elements.fdy[0].Position.Left + this.Items.Elements.fdy[0].Position.Height) + 5));
-                    textGeometry.Width = ((short)((this.Items.Elements.fdy[0].Position.Width - this.Items.Elements.fdy[0].Position.Height) - 5));
+                    textGeometry = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)(this.Items.Elements.Items[0].Position.__getDeepCopy(GlobalContext)));
+                    textGeometry.Left = ((short)((this.Items.Elements.Items[0].Position.Left + this.Items.Elements.Items[0].Position.Height) + 5));
+                    textGeometry.Width = ((short)((this.Items.Elements.Items[0].Position.Width - this.Items.Elements.Items[0].Position.Height) - 5));
                     this.ItemIndex = 0;
-                    while ((this.ItemIndex <= (this.Items.Elements.fdz - 1)))
+                    while ((this.ItemIndex <= (this.Items.Elements.Count - 1)))
                     {
-                        itemGeometry = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)(this.Items.Elements.fdy[this.ItemIndex].Position.__getDeepCopy(GlobalContext)));
+                        itemGeometry = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)(this.Items.Elements.Items[this.ItemIndex].Position.__getDeepCopy(GlobalContext)));
                         // Each item's marker is drawn as a square, with its width set equal to its
                         // height.
                         itemGeometry.Width = itemGeometry.Height;
@@ -521,21 +521,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                                 }
                             }
                             this.GetElementBounds(itemGeometry, region, GlobalContext);
-                            drawFlags = ((drawFlags | h.Visuelembase.Elements.yc) & 4294967295L);
+                            drawFlags = ((drawFlags | h.Visuelembase.Elements.FlagBit5) & 4294967295L);
                             dwColor = 4278255360L;
                             painter.DrawStringInternal(h.Visuelembase.Clients.ScratchTextAlt, this.StyleName, region, drawFlags, look, 0L, dwColor, true, this.ClientData, proxy, GlobalContext);
                             // Text is drawn only for items with a non-empty text. It starts just
                             // right of the square marker with a 5-pixel gap. For example, Left 10
                             // and Height 24 give a text Left of 39 and a width reduced by 29.
-                            if ((h.Visuelembase.Bs(this.Items.Elements.fdy[this.ItemIndex].GetText(GlobalContext), GlobalContext) > 0))
+                            if ((h.Visuelembase.GetStringLength(this.Items.Elements.Items[this.ItemIndex].GetText(GlobalContext), GlobalContext) > 0))
                             {
-                                textGeometry = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)(this.Items.Elements.fdy[this.ItemIndex].Position.__getDeepCopy(GlobalContext)));
+                                textGeometry = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)(this.Items.Elements.Items[this.ItemIndex].Position.__getDeepCopy(GlobalContext)));
                                 textGeometry.Width = ((short)((textGeometry.Width - textGeometry.Height) - 5));
-                                textGeometry.Left = ((short)((this.Items.Elements.fdy[this.ItemIndex].Position.Left + this.Items.Elements.fdy[this.ItemIndex].Position.Height) + 5));
+                                textGeometry.Left = ((short)((this.Items.Elements.Items[this.ItemIndex].Position.Left + this.Items.Elements.Items[this.ItemIndex].Position.Height) + 5));
                                 this.GetElementBounds(textGeometry, region, GlobalContext);
                                 // The alignment argument ORs the horizontal code (0, 1 or 2) with
                                 // the vertical code (0, 4 or 8).
-                                painter.DrawGlyphs(region, this.TextStyle.Format, this.Items.Elements.fdy[this.ItemIndex].GetText(GlobalContext), h.Visuelembase.Clients.IsLoaded, (this.TextStyle.FontStyle | this.TextStyle.FontSize), true, this.ClientData, proxy, GlobalContext);
+                                painter.DrawGlyphs(region, this.TextStyle.Format, this.Items.Elements.Items[this.ItemIndex].GetText(GlobalContext), h.Visuelembase.Clients.IsLoaded, (this.TextStyle.FontStyle | this.TextStyle.FontSize), true, this.ClientData, proxy, GlobalContext);
                             }
                         }
                         this.ItemIndex = ((short)((this.ItemIndex + 1)));
@@ -551,7 +551,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             PELTELOR.ElreVia.VisuGenerated.IVisuStructSimpleRectangle GetSurroundingRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct region = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
             this.GetElementBounds(this.Bounds, region, GlobalContext);
-            GetSurroundingRect = h.Visuelembase.Cg(region, GlobalContext);
+            GetSurroundingRect = h.Visuelembase.ComputeQuadBounds(region, GlobalContext);
             return GetSurroundingRect;
         }
         
@@ -621,7 +621,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             // Depending on how aho compares with ala, the bottom-right corner is either inclusive
             // (minus one) or exclusive. The region stored in Region therefore differs by one pixel
             // between the two cases.
-            if ((this.ClientData.GlobalData.aho < h.Cmpvisuhandler.HandlerConstants.ala))
+            if ((this.ClientData.GlobalData.ClientPaintVersion < h.Cmpvisuhandler.HandlerConstants.ala))
             {
                 bottomRight.X = ((short)(((this.Bounds.Left + this.Bounds.Width) - 1)));
                 bottomRight.Y = ((short)(((this.Bounds.Top + this.Bounds.Height) - 1)));
@@ -644,7 +644,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     this.UpdateTextFormat(GlobalContext);
                 }
             }
-            h.Visuelembase.Cq(topLeft, bottomRight, this.Region, GlobalContext);
+            h.Visuelembase.RectangleToPoints(topLeft, bottomRight, this.Region, GlobalContext);
             if ((!this.IsStatic))
             {
                 // The interaction flags are refreshed into InteractionData through Interaction. A
@@ -661,9 +661,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 if ((!this.InteractionData.IsVisible))
                 {
                     i = ((short)(0));
-                    while ((i <= (this.Items.Elements.fdz - 1)))
+                    while ((i <= (this.Items.Elements.Count - 1)))
                     {
-                        this.Items.Elements.fdy[i].Translate(this.Visualisation, GlobalContext);
+                        this.Items.Elements.Items[i].Translate(this.Visualisation, GlobalContext);
                         i = ((short)((i + 1)));
                     }
                 }
@@ -679,7 +679,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             GetElementStatus = h.Visuelembase.ElementInfo2.zi;
             if ((h.Visuelembase.ElementInfo2.bjf == nd.RequestedInfo))
             {
-                nd.aff = (__ConversionFunctions.BOOL_TO_DWORD(this.InteractionData.IsEnabled) & 4294967295L);
+                nd.Param1 = (__ConversionFunctions.BOOL_TO_DWORD(this.InteractionData.IsEnabled) & 4294967295L);
                 GetElementStatus = h.Visuelembase.ElementInfo2.zf;
                 return GetElementStatus;
             }
@@ -704,14 +704,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     hFoundLineNo = ach[(adc + 1)];
                     // Line numbers from 0 through fdz inclusive are accepted.
                     if (((hFoundLineNo >= 0) 
-                                && (hFoundLineNo <= this.Items.Elements.fdz)))
+                                && (hFoundLineNo <= this.Items.Elements.Count)))
                     {
                         uy.afq = this;
-                        HandleSelectionStep = (h.Visuelembase.Bq(this.ClientData, uy, ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(this.GetSurroundingRect(GlobalContext))), 
+                        HandleSelectionStep = (h.Visuelembase.CalculateElementBounds(this.ClientData, uy, ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(this.GetSurroundingRect(GlobalContext))), 
                                         ada, adb, adc, GlobalContext) & 4294967295L);
-                        this.GetElementBounds(this.Items.Elements.fdy[hFoundLineNo].Position, lineRegion, GlobalContext);
-                        lineRect = h.Visuelembase.Cg(lineRegion, GlobalContext);
-                        h.Visuelembase.Bq(this.ClientData, uy, lineRect, hFoundLineNo, hFoundLineNo, ((short)((adc + 1))), GlobalContext);
+                        this.GetElementBounds(this.Items.Elements.Items[hFoundLineNo].Position, lineRegion, GlobalContext);
+                        lineRect = h.Visuelembase.ComputeQuadBounds(lineRegion, GlobalContext);
+                        h.Visuelembase.CalculateElementBounds(this.ClientData, uy, lineRect, hFoundLineNo, hFoundLineNo, ((short)((adc + 1))), GlobalContext);
                         this.FocusedIndex = hFoundLineNo;
                         // aay is returned after both the whole element and the focused line have
                         // been registered with Bq.
@@ -748,24 +748,24 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             {
                 if ((!this.InteractionData.IsEnabled))
                 {
-                    point = h.Visuelembase.Bv(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(vk)), GlobalContext);
-                    point = this.ClientData.GlobalData.ahg.TransformPoint(point, GlobalContext);
+                    point = h.Visuelembase.GetEventPosition(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(vk)), GlobalContext);
+                    point = this.ClientData.GlobalData.DrawingContext.TransformPoint(point, GlobalContext);
                     // For an event of kind akg, a hit on an item, or on the whole region when
                     // animated, records IsPressed and ends handling. The value itself is written
                     // on the akh event.
-                    if ((((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(vk)).Kind == h.Cmpvisuhandler.HandlerConstants.akg))
+                    if ((((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(vk)).Kind == h.Cmpvisuhandler.HandlerConstants.EventMouseDown))
                     {
-                        if ((this.Items.Elements.fdz > 0))
+                        if ((this.Items.Elements.Count > 0))
                         {
                             if ((this.IndexVariable != h.Visuelembase.Elements.Null))
                             {
                                 if ((!this.IsAnimated))
                                 {
                                     this.ItemIndex = 0;
-                                    while ((this.ItemIndex <= (this.Items.Elements.fdz - 1)))
+                                    while ((this.ItemIndex <= (this.Items.Elements.Count - 1)))
                                     {
-                                        this.GetElementBounds(this.Items.Elements.fdy[this.ItemIndex].Position, itemRegion, GlobalContext);
-                                        if ((h.Visuelembase.Cl(point, itemRegion, GlobalContext) != false))
+                                        this.GetElementBounds(this.Items.Elements.Items[this.ItemIndex].Position, itemRegion, GlobalContext);
+                                        if ((h.Visuelembase.IsPointInShape(point, itemRegion, GlobalContext) != false))
                                         {
                                             this.IsPressed = true;
                                             HandleInput = true;
@@ -776,7 +776,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                                 }
                                 else
                                 {
-                                    if ((h.Visuelembase.Cl(point, this.Region, GlobalContext) != false))
+                                    if ((h.Visuelembase.IsPointInShape(point, this.Region, GlobalContext) != false))
                                     {
                                         this.IsPressed = true;
                                         HandleInput = true;
@@ -789,19 +789,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     // For an event of kind akh, the index variable is written only if IsPressed
                     // was set and the point is over an item. IsPressed and FocusedIndex are then
                     // reset.
-                    if ((((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(vk)).Kind == h.Cmpvisuhandler.HandlerConstants.akh))
+                    if ((((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(vk)).Kind == h.Cmpvisuhandler.HandlerConstants.EventMouseUp))
                     {
-                        if ((this.Items.Elements.fdz > 0))
+                        if ((this.Items.Elements.Count > 0))
                         {
                             if ((this.IndexVariable != h.Visuelembase.Elements.Null))
                             {
                                 this.ItemIndex = 0;
-                                while ((this.ItemIndex <= (this.Items.Elements.fdz - 1)))
+                                while ((this.ItemIndex <= (this.Items.Elements.Count - 1)))
                                 {
                                     if ((this.IsPressed == true))
                                     {
-                                        this.GetElementBounds(this.Items.Elements.fdy[this.ItemIndex].Position, itemRegion, GlobalContext);
-                                        if ((h.Visuelembase.Cl(point, itemRegion, GlobalContext) != false))
+                                        this.GetElementBounds(this.Items.Elements.Items[this.ItemIndex].Position, itemRegion, GlobalContext);
+                                        if ((h.Visuelembase.IsPointInShape(point, itemRegion, GlobalContext) != false))
                                         {
                                             this.IndexVariable.SetValue(this.ItemIndex, GlobalContext);
                                             this.ChangeCount = ((short)((this.ChangeCount + 1)));
@@ -833,10 +833,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         if ((!(this.ElementInfoValue < 0)))
                         {
                             this.ItemIndex = 0;
-                            while ((this.ItemIndex <= (this.Items.Elements.fdz - 1)))
+                            while ((this.ItemIndex <= (this.Items.Elements.Count - 1)))
                             {
-                                this.GetElementBounds(this.Items.Elements.fdy[this.ItemIndex].Position, itemRegion, GlobalContext);
-                                if ((h.Visuelembase.Cl(point, itemRegion, GlobalContext) != false))
+                                this.GetElementBounds(this.Items.Elements.Items[this.ItemIndex].Position, itemRegion, GlobalContext);
+                                if ((h.Visuelembase.IsPointInShape(point, itemRegion, GlobalContext) != false))
                                 {
                                     if ((!(this.SelectedIndex == this.ItemIndex)))
                                     {
@@ -1005,7 +1005,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         this.Margin = this.BorderOverride;
                     }
                 }
-                if ((this.Items.Elements.fdz > 0))
+                if ((this.Items.Elements.Count > 0))
                 {
                     // Calculations for grid orientation
                     if ((this.ColumnCount < 1))
@@ -1014,9 +1014,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     }
                     else
                     {
-                        if ((this.ColumnCount > this.Items.Elements.fdz))
+                        if ((this.ColumnCount > this.Items.Elements.Count))
                         {
-                            this.ColumnCount = this.Items.Elements.fdz;
+                            this.ColumnCount = this.Items.Elements.Count;
                         }
                     }
                     // Each cell's horizontal extent is the element width split evenly across the
@@ -1025,18 +1025,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     this.ItemHeight = ((short)((this.Bounds.Width / this.ColumnCount)));
                     // k is the number of rows, rounded up. For example, 7 items in 3 columns gives
                     // 7 / 3 = 2 with remainder 1, so k becomes 3.
-                    k = ((short)((this.Items.Elements.fdz / this.ColumnCount)));
-                    if (((this.Items.Elements.fdz % this.ColumnCount) != 0))
+                    k = ((short)((this.Items.Elements.Count / this.ColumnCount)));
+                    if (((this.Items.Elements.Count % this.ColumnCount) != 0))
                     {
                         k = ((short)((k + 1)));
                     }
                     // Item 0 is always placed at the element's top-left, shifted down by its own
                     // PixelOffset. Every other item is positioned relative to a neighbour that was
                     // placed before it, so item 0 must be set first.
-                    this.Items.Elements.fdy[0].Position.Top = ((short)((this.Bounds.Top + this.Items.Elements.fdy[0].PixelOffset)));
-                    this.Items.Elements.fdy[0].Position.Left = this.Bounds.Left;
-                    this.Items.Elements.fdy[0].Position.Height = this.ItemWidth;
-                    this.Items.Elements.fdy[0].Position.Width = this.ItemHeight;
+                    this.Items.Elements.Items[0].Position.Top = ((short)((this.Bounds.Top + this.Items.Elements.Items[0].PixelOffset)));
+                    this.Items.Elements.Items[0].Position.Left = this.Bounds.Left;
+                    this.Items.Elements.Items[0].Position.Height = this.ItemWidth;
+                    this.Items.Elements.Items[0].Position.Width = this.ItemHeight;
                     hekUsedItemCnt = 1;
                     hekStartVal = 1;
                     hekFirstLine = false;
@@ -1053,10 +1053,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             // 100 and a start at Left 10, the items are at Left 10, 110 and 210.
                             while ((j <= (this.ColumnCount - 1)))
                             {
-                                this.Items.Elements.fdy[((this.ItemIndex - 1) * this.ColumnCount) + j].Position.Top = this.Items.Elements.fdy[(((this.ItemIndex - 1) * this.ColumnCount) + j) - 1].Position.Top;
-                                this.Items.Elements.fdy[((this.ItemIndex - 1) * this.ColumnCount) + j].Position.Left = ((short)(((this.Items.Elements.fdy[(((this.ItemIndex - 1) * this.ColumnCount) + j) - 1].Position.Left + this.ItemHeight))));
-                                this.Items.Elements.fdy[((this.ItemIndex - 1) * this.ColumnCount) + j].Position.Height = this.ItemWidth;
-                                this.Items.Elements.fdy[((this.ItemIndex - 1) * this.ColumnCount) + j].Position.Width = this.ItemHeight;
+                                this.Items.Elements.Items[((this.ItemIndex - 1) * this.ColumnCount) + j].Position.Top = this.Items.Elements.Items[(((this.ItemIndex - 1) * this.ColumnCount) + j) - 1].Position.Top;
+                                this.Items.Elements.Items[((this.ItemIndex - 1) * this.ColumnCount) + j].Position.Left = ((short)(((this.Items.Elements.Items[(((this.ItemIndex - 1) * this.ColumnCount) + j) - 1].Position.Left + this.ItemHeight))));
+                                this.Items.Elements.Items[((this.ItemIndex - 1) * this.ColumnCount) + j].Position.Height = this.ItemWidth;
+                                this.Items.Elements.Items[((this.ItemIndex - 1) * this.ColumnCount) + j].Position.Width = this.ItemHeight;
                                 // hekUsedItemCnt counts the items placed in the last row. The loop
                                 // stops once that count reaches the remainder, so no slot is
                                 // filled past the last item.
@@ -1064,7 +1064,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                                 {
                                     hekUsedItemCnt = ((short)((hekUsedItemCnt + 1)));
                                 }
-                                if (((hekUsedItemCnt == (this.Items.Elements.fdz % this.ColumnCount)) 
+                                if (((hekUsedItemCnt == (this.Items.Elements.Count % this.ColumnCount)) 
                                             && (k == this.ItemIndex)))
                                 {
                                     break;
@@ -1077,15 +1077,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             // from 210 back to 10.
                             if ((this.ItemIndex != k))
                             {
-                                this.Items.Elements.fdy[(this.ItemIndex * this.ColumnCount)].Position.Top = ((short)(((this.Items.Elements.fdy[((this.ItemIndex * this.ColumnCount) - 1)].Position.Top + this.ItemWidth) + this.Items.Elements.fdy[(this.ItemIndex * this.ColumnCount)].PixelOffset)));
-                                this.Items.Elements.fdy[(this.ItemIndex * this.ColumnCount)].Position.Left = ((short)((this.Items.Elements.fdy[((this.ItemIndex * this.ColumnCount) - 1)].Position.Left - ((this.ColumnCount - 1) * this.ItemHeight))));
-                                this.Items.Elements.fdy[(this.ItemIndex * this.ColumnCount)].Position.Height = this.ItemWidth;
-                                this.Items.Elements.fdy[(this.ItemIndex * this.ColumnCount)].Position.Width = this.ItemHeight;
+                                this.Items.Elements.Items[(this.ItemIndex * this.ColumnCount)].Position.Top = ((short)(((this.Items.Elements.Items[((this.ItemIndex * this.ColumnCount) - 1)].Position.Top + this.ItemWidth) + this.Items.Elements.Items[(this.ItemIndex * this.ColumnCount)].PixelOffset)));
+                                this.Items.Elements.Items[(this.ItemIndex * this.ColumnCount)].Position.Left = ((short)((this.Items.Elements.Items[((this.ItemIndex * this.ColumnCount) - 1)].Position.Left - ((this.ColumnCount - 1) * this.ItemHeight))));
+                                this.Items.Elements.Items[(this.ItemIndex * this.ColumnCount)].Position.Height = this.ItemWidth;
+                                this.Items.Elements.Items[(this.ItemIndex * this.ColumnCount)].Position.Width = this.ItemHeight;
                                 // If exactly one item is left over, the next row holds only its
                                 // first cell. The loop stops here because that row has nothing
                                 // more to fill.
                                 if ((((k - 1) == this.ItemIndex) 
-                                            && ((this.Items.Elements.fdz % this.ColumnCount) == 1)))
+                                            && ((this.Items.Elements.Count % this.ColumnCount) == 1)))
                                 {
                                     break;
                                 }
@@ -1106,17 +1106,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                                 while ((i <= (k - 1)))
                                 {
                                     hekStartVal = ((short)((hekStartVal + 1)));
-                                    this.Items.Elements.fdy[((this.ItemIndex - 1) * k) + i].Position.Top = ((short)(((this.Items.Elements.fdy[(((this.ItemIndex - 1) * k) + i) - 1].Position.Top + this.ItemWidth) + this.Items.Elements.fdy[((this.ItemIndex - 1) * k) + i].PixelOffset)));
-                                    this.Items.Elements.fdy[((this.ItemIndex - 1) * k) + i].Position.Left = this.Items.Elements.fdy[(((this.ItemIndex - 1) * k) + i) - 1].Position.Left;
-                                    this.Items.Elements.fdy[((this.ItemIndex - 1) * k) + i].Position.Height = this.ItemWidth;
-                                    this.Items.Elements.fdy[((this.ItemIndex - 1) * k) + i].Position.Width = this.ItemHeight;
+                                    this.Items.Elements.Items[((this.ItemIndex - 1) * k) + i].Position.Top = ((short)(((this.Items.Elements.Items[(((this.ItemIndex - 1) * k) + i) - 1].Position.Top + this.ItemWidth) + this.Items.Elements.Items[((this.ItemIndex - 1) * k) + i].PixelOffset)));
+                                    this.Items.Elements.Items[((this.ItemIndex - 1) * k) + i].Position.Left = this.Items.Elements.Items[(((this.ItemIndex - 1) * k) + i) - 1].Position.Left;
+                                    this.Items.Elements.Items[((this.ItemIndex - 1) * k) + i].Position.Height = this.ItemWidth;
+                                    this.Items.Elements.Items[((this.ItemIndex - 1) * k) + i].Position.Width = this.ItemHeight;
                                     // hekUsedItemCnt counts the items in the last column. The loop
                                     // stops when that count equals the item count modulo k.
                                     if ((this.ItemIndex == this.ColumnCount))
                                     {
                                         hekUsedItemCnt = ((short)((hekUsedItemCnt + 1)));
                                     }
-                                    if (((hekUsedItemCnt == (this.Items.Elements.fdz % k)) 
+                                    if (((hekUsedItemCnt == (this.Items.Elements.Count % k)) 
                                                 && (this.ItemIndex == this.ColumnCount)))
                                     {
                                         break;
@@ -1129,22 +1129,22 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             // of the item before it.
                             if ((this.ItemIndex != this.ColumnCount))
                             {
-                                this.Items.Elements.fdy[hekStartVal].Position.Top = ((short)((this.Bounds.Top + this.Items.Elements.fdy[hekStartVal].PixelOffset)));
-                                this.Items.Elements.fdy[hekStartVal].Position.Left = ((short)((this.Items.Elements.fdy[(hekStartVal - 1)].Position.Left + this.ItemHeight)));
-                                this.Items.Elements.fdy[hekStartVal].Position.Height = this.ItemWidth;
-                                this.Items.Elements.fdy[hekStartVal].Position.Width = this.ItemHeight;
+                                this.Items.Elements.Items[hekStartVal].Position.Top = ((short)((this.Bounds.Top + this.Items.Elements.Items[hekStartVal].PixelOffset)));
+                                this.Items.Elements.Items[hekStartVal].Position.Left = ((short)((this.Items.Elements.Items[(hekStartVal - 1)].Position.Left + this.ItemHeight)));
+                                this.Items.Elements.Items[hekStartVal].Position.Height = this.ItemWidth;
+                                this.Items.Elements.Items[hekStartVal].Position.Width = this.ItemHeight;
                                 hekStartVal = ((short)((hekStartVal + 1)));
                                 // When one item is left over, the last column holds only its head
                                 // cell. The loop stops after placing it.
                                 if (((this.ItemIndex == (this.ColumnCount - 1)) 
-                                            && ((this.Items.Elements.fdz % k) == 1)))
+                                            && ((this.Items.Elements.Count % k) == 1)))
                                 {
                                     break;
                                 }
                                 // Once the items left exactly fill the remaining column heads,
                                 // hekFirstLine is set. After that, each later column gets only its
                                 // head cell and no cells below it.
-                                if ((((this.Items.Elements.fdz - hekStartVal) 
+                                if ((((this.Items.Elements.Count - hekStartVal) 
                                             == (this.ColumnCount - this.ItemIndex) - 1) 
                                             && (hekFirstLine == false)))
                                 {
@@ -1171,8 +1171,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct transformed = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct region = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
             this.GetElementBounds(this.Bounds, region, GlobalContext);
-            transformed = this.ClientData.GlobalData.ahg.CloneShape(region, GlobalContext);
-            ContainsPoint = h.Visuelembase.Cl(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(sz)), transformed, GlobalContext);
+            transformed = this.ClientData.GlobalData.DrawingContext.CloneShape(region, GlobalContext);
+            ContainsPoint = h.Visuelembase.IsPointInShape(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(sz)), transformed, GlobalContext);
             return ContainsPoint;
         }
         
@@ -1195,30 +1195,30 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             long checksum = 0L;
             // Update rectangles are produced only when ald accepts slot acb. For any other slot,
             // nothing is invalidated.
-            if ((!h.Visuelembase.ald(acb, h.Visuelembase.Clients.Counter, GlobalContext)))
+            if ((!h.Visuelembase.CheckElemIndexAccess(acb, h.Visuelembase.Clients.Counter, GlobalContext)))
             {
                 return ry;
             }
             checksum = (this.ComputeChecksum(GlobalContext) & 4294967295L);
-            slot = this.ClientData.ca.cc[acb];
+            slot = this.ClientData.ElementList.Items[acb];
             // slot.Index holds the checksum from the last invalidation. A match means nothing that
             // affects the drawing has changed, so no area is reported.
             if ((checksum != slot.Index))
             {
-                if (this.ClientData.GlobalData.ahg.ClipToRegion(clipRect, GlobalContext))
+                if (this.ClientData.GlobalData.DrawingContext.ClipToRegion(clipRect, GlobalContext))
                 {
                     clipped = true;
                 }
                 this.GetElementBounds(this.Bounds, region, GlobalContext);
-                updateRect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(h.Visuelembase.Cg(this.ClientData.GlobalData.ahg.CloneShape(region, GlobalContext), GlobalContext)));
+                updateRect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(h.Visuelembase.ComputeQuadBounds(this.ClientData.GlobalData.DrawingContext.CloneShape(region, GlobalContext), GlobalContext)));
                 // The bounds are passed through Bu with DrawState.Style before being reported, and
                 // are clipped only if ClipToRegion returned true.
-                h.Visuelembase.Bu(updateRect, this.DrawState.Style, GlobalContext);
+                h.Visuelembase.InflateBox(updateRect, this.DrawState.Style, GlobalContext);
                 if (clipped)
                 {
-                    updateRect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(h.Visuelembase.Cd(updateRect, clipRect, GlobalContext)));
+                    updateRect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(h.Visuelembase.IntersectRectangles(updateRect, clipRect, GlobalContext)));
                 }
-                this.ClientData.GlobalData.bx.tf(updateRect, GlobalContext);
+                this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(updateRect, GlobalContext);
                 // The new checksum is stored only after the rectangle has been reported. This way,
                 // an unchanged state on the next call reports nothing.
                 slot.Index = (checksum & 4294967295L);
@@ -1229,9 +1229,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     // If the previous rectangle differs from the current one, it is invalidated as
                     // well, so the area the element used to cover is repainted. A copy of the
                     // current rectangle is then kept for the next comparison.
-                    bool r = h.Visuelembase.Ca(previousRect, currentRect, GlobalContext);
+                    bool r = h.Visuelembase.RectanglesEqual(previousRect, currentRect, GlobalContext);
                     if ((!r)) {
-                        this.ClientData.GlobalData.bx.tf(slot.Handler, GlobalContext);
+                        this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(slot.Handler, GlobalContext);
                     }
                     slot.Handler = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(updateRect.__getDeepCopy(GlobalContext)));
                 }
@@ -1253,13 +1253,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 // The line to frame is read from ux.ValuesB[adc + 1]. The frame region is inset by
                 // adf on every side before the ellipse is drawn.
                 hTmp = ux.ValuesB[(adc + 1)];
-                this.GetElementBounds(this.Items.Elements.fdy[hTmp].Position, region, GlobalContext);
+                this.GetElementBounds(this.Items.Elements.Items[hTmp].Position, region, GlobalContext);
                 frameRegion = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(region.__getDeepCopy(GlobalContext)));
-                h.Visuelembase.Bt(region, ade.Style, GlobalContext);
-                h.Visuelembase.Bi(frameRegion, adf, adf, adf, adf, GlobalContext);
-                if (this.ClientData.GlobalData.ahg.DrawShape(region, this.ClientData, GlobalContext))
+                h.Visuelembase.InflateCorners(region, ade.Style, GlobalContext);
+                h.Visuelembase.InsetPoints(frameRegion, adf, adf, adf, adf, GlobalContext);
+                if (this.ClientData.GlobalData.DrawingContext.DrawShape(region, this.ClientData, GlobalContext))
                 {
-                    this.ClientData.GlobalData.ahg.DrawEllipse(frameRegion, 0, ade, add, true, this.ClientData, this.ClientData.cb, GlobalContext);
+                    this.ClientData.GlobalData.DrawingContext.DrawEllipse(frameRegion, 0, ade, add, true, this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
                 }
             }
             return BuildVisuObject;
@@ -1276,19 +1276,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             if (this.IsBuildReady(GlobalContext))
             {
                 // If Bp fails there is no current line, so focus starts at line 0.
-                if (h.Visuelembase.Bp(ux, uy, ada, adb, adc, GlobalContext))
+                if (h.Visuelembase.AreCoordinatesEqual(ux, uy, ada, adb, adc, GlobalContext))
                 {
                     hFoundLineNo = ux.ValuesB[(adc + 1)];
                     if ((acf == h.Visuelembase.InputActions.aam))
                     {
                         // Scroll down
                         if (((hFoundLineNo >= 0) 
-                                    && (hFoundLineNo <= this.Items.Elements.fdz)))
+                                    && (hFoundLineNo <= this.Items.Elements.Count)))
                         {
                             // Moving down from the last line, for example line 4 of 5, returns aaz
                             // and drops focus, so navigation can leave the list. Otherwise the
                             // line moves down by one and abd is returned.
-                            if ((hFoundLineNo == (this.Items.Elements.fdz - 1)))
+                            if ((hFoundLineNo == (this.Items.Elements.Count - 1)))
                             {
                                 hekLocalRetVal = (h.Visuelembase.InputActions.aaz & 4294967295L);
                                 this.ChangeCount = ((short)((this.ChangeCount + 1)));
@@ -1309,7 +1309,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         {
                             // Scroll up
                             if (((hFoundLineNo >= 0) 
-                                        && (hFoundLineNo <= this.Items.Elements.fdz)))
+                                        && (hFoundLineNo <= this.Items.Elements.Count)))
                             {
                                 // Moving up from line 0 returns aaz and drops focus. Otherwise the
                                 // line moves up by one.
@@ -1333,8 +1333,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 else
                 {
                     hFoundLineNo = 0;
-                    this.GetElementBounds(this.Items.Elements.fdy[hFoundLineNo].Position, lineRegion, GlobalContext);
-                    lineRect = h.Visuelembase.Cg(lineRegion, GlobalContext);
+                    this.GetElementBounds(this.Items.Elements.Items[hFoundLineNo].Position, lineRegion, GlobalContext);
+                    lineRect = h.Visuelembase.ComputeQuadBounds(lineRegion, GlobalContext);
                     this.HasFocus = true;
                 }
             }
@@ -1348,9 +1348,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             if (((hekLocalRetVal == h.Visuelembase.InputActions.aay) 
                         || (hekLocalRetVal == h.Visuelembase.InputActions.abd)))
             {
-                h.Visuelembase.Bq(this.ClientData, uy, ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(this.GetSurroundingRect(GlobalContext))), ada, adb, adc, GlobalContext);
+                h.Visuelembase.CalculateElementBounds(this.ClientData, uy, ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(this.GetSurroundingRect(GlobalContext))), ada, adb, adc, GlobalContext);
                 uy.afq = this;
-                h.Visuelembase.Bq(this.ClientData, uy, lineRect, hFoundLineNo, hFoundLineNo, ((short)((adc + 1))), GlobalContext);
+                h.Visuelembase.CalculateElementBounds(this.ClientData, uy, lineRect, hFoundLineNo, hFoundLineNo, ((short)((adc + 1))), GlobalContext);
                 this.FocusedIndex = hFoundLineNo;
             }
             else
@@ -1379,7 +1379,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             // past it.
             bottomRight.X = ((short)(((qk.Left + qk.Width) - 1)));
             bottomRight.Y = ((short)(((qk.Top + qk.Height) - 1)));
-            h.Visuelembase.Cq(topLeft, bottomRight, bdu, GlobalContext);
+            h.Visuelembase.RectangleToPoints(topLeft, bottomRight, bdu, GlobalContext);
             return GetElementBounds;
         }
         

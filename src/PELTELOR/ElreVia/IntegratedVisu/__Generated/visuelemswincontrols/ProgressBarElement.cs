@@ -466,7 +466,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         	q.Y = Bounds.Top;
         	// Depending on this comparison, the lower-right corner is either inclusive (minus 1)
         	// or exclusive.
-        	if(ClientData.GlobalData.aho < __globalContext.Cmpvisuhandler.HandlerConstants.ala)
+        	if(ClientData.GlobalData.ClientPaintVersion < __globalContext.Cmpvisuhandler.HandlerConstants.ala)
         	{
         		p.X = (short) (Bounds.Left + Bounds.Width - 1);
         		p.Y = (short) (Bounds.Top + Bounds.Height - 1);
@@ -476,7 +476,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         		p.X = (short) (Bounds.Left + Bounds.Width);
         		p.Y = (short) (Bounds.Top + Bounds.Height);
         	}
-        	__globalContext.Visuelembase.Cq(q, p, LocalRect, GlobalContext);
+        	__globalContext.Visuelembase.RectangleToPoints(q, p, LocalRect, GlobalContext);
         	// Static elements skip the animation refresh, so CachedState keeps its last value.
         	if(!IsStatic)
         	{
@@ -550,9 +550,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         	bool result = false;
         	ElementStateArrayStruct w = new ElementStateArrayStruct(GlobalContext);
         	ElementStateArrayStruct aaa = new ElementStateArrayStruct(GlobalContext);
-        	__globalContext.Visuelembase.Hj(Bounds, aaa, GlobalContext);
-        	w = ClientData.GlobalData.ahg.CloneShape(aaa, GlobalContext);
-        	result = __globalContext.Visuelembase.Cl((VisuPoint) sz, w, GlobalContext);
+        	__globalContext.Visuelembase.ComputeBounds(Bounds, aaa, GlobalContext);
+        	w = ClientData.GlobalData.DrawingContext.CloneShape(aaa, GlobalContext);
+        	result = __globalContext.Visuelembase.IsPointInShape((VisuPoint) sz, w, GlobalContext);
         	return result;
         } // End-Of: 'bool ContainsPoint'
 
@@ -577,11 +577,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         	// overlay below is handled outside it.
         	if(!CachedState.IsVisible)
         	{
-        		if(__globalContext.Visuelembase.Cf(nb, IsStatic, GlobalContext))
+        		if(__globalContext.Visuelembase.EvaluateEdgeCondition(nb, IsStatic, GlobalContext))
         		{
-        			bg_zgraphicssettings = ClientData.cb;
-        			__globalContext.Visuelembase.Hj(Bounds, aaa, GlobalContext);
-        			bg = ClientData.GlobalData.ahg;
+        			bg_zgraphicssettings = ClientData.PaintBuffer;
+        			__globalContext.Visuelembase.ComputeBounds(Bounds, aaa, GlobalContext);
+        			bg = ClientData.GlobalData.DrawingContext;
         			if(bg.DrawShape(aaa, ClientData, GlobalContext))
         			{
         				// Style 8 leaves out the offset second outline drawn one pixel down and
@@ -592,13 +592,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         					bbi = (ElementGeometry) Bounds.__getDeepCopy(GlobalContext);
         					bbi.Left = (short) (bbi.Left + 1);
         					bbi.Top = (short) (bbi.Top + 1);
-        					__globalContext.Visuelembase.Hj(bbi, aaa, GlobalContext);
-        					ClientData.GlobalData.ahg.DrawEllipse(aaa, 1, u, w, true, ClientData, bg_zgraphicssettings, GlobalContext);
+        					__globalContext.Visuelembase.ComputeBounds(bbi, aaa, GlobalContext);
+        					ClientData.GlobalData.DrawingContext.DrawEllipse(aaa, 1, u, w, true, ClientData, bg_zgraphicssettings, GlobalContext);
         				}
         				if(ElementStyle != 8)
         				u.BorderColor = 1;
-        				__globalContext.Visuelembase.Hj(Bounds, aaa, GlobalContext);
-        				ClientData.GlobalData.ahg.DrawEllipse(aaa, 1, u, OutlineBrush, true, ClientData, bg_zgraphicssettings, GlobalContext);
+        				__globalContext.Visuelembase.ComputeBounds(Bounds, aaa, GlobalContext);
+        				ClientData.GlobalData.DrawingContext.DrawEllipse(aaa, 1, u, OutlineBrush, true, ClientData, bg_zgraphicssettings, GlobalContext);
         				u.BorderColor = 0;
         				if(HasProgressBar)
         				{
@@ -614,8 +614,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         						for (;
         						!(axj > FilledBars); axj++)
         						{
-        							__globalContext.Visuelembase.Hj(nrt, aaa, GlobalContext);
-        							ClientData.GlobalData.ahg.DrawEllipse(aaa, 1, u, FillBrush, true, ClientData, bg_zgraphicssettings, GlobalContext);
+        							__globalContext.Visuelembase.ComputeBounds(nrt, aaa, GlobalContext);
+        							ClientData.GlobalData.DrawingContext.DrawEllipse(aaa, 1, u, FillBrush, true, ClientData, bg_zgraphicssettings, GlobalContext);
         							nrt.Left = (short) (nrt.Left + nrt.Width + 2);
         						}
         					}
@@ -636,14 +636,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         							nrt.Height = (short) ((Bounds.Height - 4));
         							nrt.Width = FilledSegments;
         						}
-        						__globalContext.Visuelembase.Hj(nrt, aaa, GlobalContext);
-        						ClientData.GlobalData.ahg.DrawEllipse(aaa, 1, u, FillBrush, true, ClientData, bg_zgraphicssettings, GlobalContext);
+        						__globalContext.Visuelembase.ComputeBounds(nrt, aaa, GlobalContext);
+        						ClientData.GlobalData.DrawingContext.DrawEllipse(aaa, 1, u, FillBrush, true, ClientData, bg_zgraphicssettings, GlobalContext);
         					}
         				}
-        				if(__globalContext.Visuelembase.Bs(TextData.Text, GlobalContext) > 0)
+        				if(__globalContext.Visuelembase.GetStringLength(TextData.Text, GlobalContext) > 0)
         				{
         					bbi = (ElementGeometry) Bounds.__getDeepCopy(GlobalContext);
-        					__globalContext.Visuelembase.Hj(bbi, aaa, GlobalContext);
+        					__globalContext.Visuelembase.ComputeBounds(bbi, aaa, GlobalContext);
         					bg.DrawGlyphs(aaa, TextFormat.Format, TextContent.Buffer, __globalContext.Visuelembase.Clients.IsLoaded, TextFormat.FontStyle | TextFormat.FontSize, true, ClientData, bg_zgraphicssettings, GlobalContext);
         				}
         			}
@@ -653,7 +653,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         	// only for nonzero.
         	if(ErrorCode != 0 && ((ErrorCode & 0x80000000) == 0 ))
         	{
-        		__globalContext.Visuelembase.ale(ClientData, LocalRect, ErrorText, GlobalContext);
+        		__globalContext.Visuelembase.SetElementText(ClientData, LocalRect, ErrorText, GlobalContext);
         	}
         	return result;
         } // End-Of: 'bool Paint'
@@ -666,8 +666,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         	__GlobalContext __globalContext = (__GlobalContext) GlobalContext;
         	IVisuStructSimpleRectangle result = new VisuRectangle(GlobalContext);
         	ElementStateArrayStruct aaa = new ElementStateArrayStruct(GlobalContext);
-        	__globalContext.Visuelembase.Hj(Bounds, aaa, GlobalContext);
-        	result = __globalContext.Visuelembase.Cg(aaa, GlobalContext);
+        	__globalContext.Visuelembase.ComputeBounds(Bounds, aaa, GlobalContext);
+        	result = __globalContext.Visuelembase.ComputeQuadBounds(aaa, GlobalContext);
         	return result;
         } // End-Of: 'IVisuStructSimpleRectangle GetSurroundingRect'
 
@@ -685,39 +685,39 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         	bool zerrordisplayPresent = false;
         	long zuniquevalue = 0;
         	// Leaves the method without marking anything when this check on acb fails.
-        	if(!__globalContext.Visuelembase.ald(acb, __globalContext.Visuelembase.Clients.Counter, GlobalContext))
+        	if(!__globalContext.Visuelembase.CheckElemIndexAccess(acb, __globalContext.Visuelembase.Clients.Counter, GlobalContext))
         	return result;
         	zuniquevalue = (ComputeChecksum(GlobalContext) & 0xffffffff);
-        	bu = ClientData.ca.cc[System.Convert.ToInt32((acb))];
+        	bu = ClientData.ElementList.Items[System.Convert.ToInt32((acb))];
         	// The area is only invalidated when the checksum differs from the one stored in the
         	// slot for acb.
         	if(zuniquevalue != bu.Index)
         	{
-        		if(ClientData.GlobalData.ahg.ClipToRegion(zupdaterectBkp, GlobalContext))
+        		if(ClientData.GlobalData.DrawingContext.ClipToRegion(zupdaterectBkp, GlobalContext))
         		{
         			zerrordisplayPresent = true;
         		}
-        		zupdaterect = __globalContext.Visuelembase.Cg(ClientData.GlobalData.ahg.CloneShape(LocalRect, GlobalContext), GlobalContext);
-        		__globalContext.Visuelembase.Bu(zupdaterect, ClipState.Style, GlobalContext);
+        		zupdaterect = __globalContext.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(LocalRect, GlobalContext), GlobalContext);
+        		__globalContext.Visuelembase.InflateBox(zupdaterect, ClipState.Style, GlobalContext);
         		if(zerrordisplayPresent)
         		{
         			// When an error display is present, its region is combined with the element's
         			// area.
-        			zupdaterect = (VisuRectangle) __globalContext.Visuelembase.Cd((VisuRectangle) zupdaterect, (VisuRectangle) zupdaterectBkp, GlobalContext);
+        			zupdaterect = (VisuRectangle) __globalContext.Visuelembase.IntersectRectangles((VisuRectangle) zupdaterect, (VisuRectangle) zupdaterectBkp, GlobalContext);
         		}
-        		ClientData.GlobalData.bx.tf(zupdaterect, GlobalContext);
+        		ClientData.GlobalData.CurrentUpdateRects.AddRectangle(zupdaterect, GlobalContext);
         		// Storing the new checksum stops the same state from being invalidated again.
         		bu.Index = zuniquevalue & 0xffffffff;
         		if((object) bu.Handler != __globalContext.Visuelembase.Elements.Null)
         		{
         			VisuRectangle zold = (VisuRectangle) bu.Handler;
         			VisuRectangle znew = (VisuRectangle) zupdaterect;
-        			bool zsame = (__globalContext.Visuelembase.Ca(zold, znew, GlobalContext));
+        			bool zsame = (__globalContext.Visuelembase.RectanglesEqual(zold, znew, GlobalContext));
         			// If the area has moved, the previous rectangle is invalidated too so no stale
         			// pixels remain.
         			if(! zsame)
         			{
-        				ClientData.GlobalData.bx.tf(bu.Handler, GlobalContext);
+        				ClientData.GlobalData.CurrentUpdateRects.AddRectangle(bu.Handler, GlobalContext);
         			}
         			bu.Handler = (VisuRectangle) zupdaterect.__getDeepCopy(GlobalContext);
         		}
@@ -750,7 +750,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         	Visualisation = adv;
         	// The style read here controls the colour setup below and the frame and fill drawing
         	// in Paint.
-        	ElementStyle = (short) __globalContext.Visuelembase.Gi(GlobalContext);
+        	ElementStyle = (short) __globalContext.Visuelembase.GetStyleIndex(GlobalContext);
         	// The label text refers to the same buffer as TextContent.Buffer.
         	TextData.Text = TextContent.Buffer;
         	TextFormat.Format = (FontStruct) __globalContext.Visuelembase.Clients.Style.GetFont(__globalContext.Visuelemswincontrols.ElementStyleKeys.FontStandard.GetString(), FontInfo, default(LongWrapper), GlobalContext);
@@ -769,7 +769,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         	else
         	{
         		FillBrush.Background = (long) ((long) __globalContext.Visuelembase.Clients.Style.GetColor(__globalContext.Visuelemswincontrols.ElementStyleKeys.ProgressbarColor.GetString(), dwq, default(LongWrapper), GlobalContext) & 0xffffffff);
-        		FillBrush.Foreground = ((__globalContext.Visuelembase.Fq((FillBrush.Background), 192, GlobalContext)) & 0xffffffff);
+        		FillBrush.Foreground = ((__globalContext.Visuelembase.ColorAdd((FillBrush.Background), 192, GlobalContext)) & 0xffffffff);
         		dwq = 4285032552;
         		OutlineBrush.Foreground = (long) ((long) __globalContext.Visuelembase.Clients.Style.GetColor(__globalContext.Visuelemswincontrols.ElementStyleKeys.ProgressbarFrameColor.GetString(), dwq, default(LongWrapper), GlobalContext) & 0xffffffff);
         	}
@@ -860,7 +860,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         	}
         	ConvertedIECCode.IntWrapper elementVariantWrapper = new IntWrapper(ElementInfoIndex);
         	ElementGeometry zncoord = Bounds;
-        	result = __globalContext.Visuelembase.Bl(((StructElementInfo) nd), false, false, false, elementVariantWrapper, zncoord, GlobalContext);
+        	result = __globalContext.Visuelembase.ReadAccessValue(((StructElementInfo) nd), false, false, false, elementVariantWrapper, zncoord, GlobalContext);
         	ElementInfoIndex = elementVariantWrapper.value;
         	return result;
         } // End-Of: 'short ElementInfo'
@@ -873,7 +873,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         	__GlobalContext __globalContext = (__GlobalContext) GlobalContext;
         	bool result = false;
         	// Input is forwarded with OwnerElement, which __init sets to this element itself.
-        	result = __globalContext.Visuelembase.Gv(((VisuEvent) vk), ClientData, OwnerElement, GlobalContext);
+        	result = __globalContext.Visuelembase.HitTestElement(((VisuEvent) vk), ClientData, OwnerElement, GlobalContext);
         	return result;
         } // End-Of: 'bool HandleInput'
 

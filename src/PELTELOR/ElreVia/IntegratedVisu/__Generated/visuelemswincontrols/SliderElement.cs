@@ -477,17 +477,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             bool usesOldRect = false;
             long visuElementHashOld = 0L;
 
-            if (!(_globalcontext.Visuelembase.ald(clientIndex, _globalcontext.Visuelembase.Clients.Counter, GlobalContext)))
+            if (!(_globalcontext.Visuelembase.CheckElemIndexAccess(clientIndex, _globalcontext.Visuelembase.Clients.Counter, GlobalContext)))
                 return retValue;
 
             // The checksum is reduced to 32 bits to match the stored Index. The update area is
             // invalidated only when the checksum changed since the last call for this client.
             visuElementHashOld = (this.ComputeChecksum(GlobalContext) & 4294967295U);
-            cloneElement = ClientData.ca.cc[clientIndex];
+            cloneElement = ClientData.ElementList.Items[clientIndex];
 
             if (!(visuElementHashOld == cloneElement.Index))
             {
-                if (ClientData.GlobalData.ahg.ClipToRegion(oldSurroundRect, GlobalContext))
+                if (ClientData.GlobalData.DrawingContext.ClipToRegion(oldSurroundRect, GlobalContext))
                 {
                     usesOldRect = true;
                 }
@@ -496,16 +496,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 
                 // The new update area is the element's bounding box with the viewport style
                 // applied. It is merged with the clip region when one exists.
-                newSurroundRect = _globalcontext.Visuelembase.Cg(ClientData.GlobalData.ahg.CloneShape(cloneOldSurroundRect, GlobalContext), GlobalContext);
+                newSurroundRect = _globalcontext.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(cloneOldSurroundRect, GlobalContext), GlobalContext);
 
-                _globalcontext.Visuelembase.Bu(newSurroundRect, Viewport.Style, GlobalContext);
+                _globalcontext.Visuelembase.InflateBox(newSurroundRect, Viewport.Style, GlobalContext);
 
                 if (usesOldRect)
                 {
-                    newSurroundRect = _globalcontext.Visuelembase.Cd(newSurroundRect, oldSurroundRect, GlobalContext);
+                    newSurroundRect = _globalcontext.Visuelembase.IntersectRectangles(newSurroundRect, oldSurroundRect, GlobalContext);
                 }
 
-                ClientData.GlobalData.bx.tf(newSurroundRect, GlobalContext);
+                ClientData.GlobalData.CurrentUpdateRects.AddRectangle(newSurroundRect, GlobalContext);
 
                 cloneElement.Index = (visuElementHashOld & 4294967295U);
 
@@ -515,11 +515,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 {
                     VisuRectangle __obj1 = cloneElement.Handler;
                     VisuRectangle __obj2 = newSurroundRect;
-                    bool cond1 = _globalcontext.Visuelembase.Ca(__obj1, __obj2, GlobalContext);
+                    bool cond1 = _globalcontext.Visuelembase.RectanglesEqual(__obj1, __obj2, GlobalContext);
 
                     if (!(cond1))
                     {
-                        ClientData.GlobalData.bx.tf(cloneElement.Handler, GlobalContext);
+                        ClientData.GlobalData.CurrentUpdateRects.AddRectangle(cloneElement.Handler, GlobalContext);
                     }
 
                     cloneElement.Handler = (VisuRectangle)newSurroundRect.__getDeepCopy(GlobalContext);
@@ -540,9 +540,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 
             FillBoundingRect(Bounds, cloneOldSurroundRect, GlobalContext);
 
-            surround = ClientData.GlobalData.ahg.CloneShape(cloneOldSurroundRect, GlobalContext);
+            surround = ClientData.GlobalData.DrawingContext.CloneShape(cloneOldSurroundRect, GlobalContext);
 
-            retValue = _globalcontext.Visuelembase.Cl((VisuPoint)point, surround, GlobalContext);
+            retValue = _globalcontext.Visuelembase.IsPointInShape((VisuPoint)point, surround, GlobalContext);
 
             return retValue;
         }
@@ -560,11 +560,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             // local coordinates, and skin 8 draws it as two round parts.
             if ((SkinStyle == 1))
             {
-                rect.Entries[0] = ClientData.GlobalData.ahg.TransformPoint(rect.Entries[0], GlobalContext);
-                rect.Entries[1] = ClientData.GlobalData.ahg.TransformPoint(rect.Entries[1], GlobalContext);
-                rect.Entries[2] = ClientData.GlobalData.ahg.TransformPoint(rect.Entries[2], GlobalContext);
-                rect.Entries[3] = ClientData.GlobalData.ahg.TransformPoint(rect.Entries[3], GlobalContext);
-                rect = (ElementStateArrayStruct)ClientData.GlobalData.ahg.CloneShape(rect, GlobalContext);
+                rect.Entries[0] = ClientData.GlobalData.DrawingContext.TransformPoint(rect.Entries[0], GlobalContext);
+                rect.Entries[1] = ClientData.GlobalData.DrawingContext.TransformPoint(rect.Entries[1], GlobalContext);
+                rect.Entries[2] = ClientData.GlobalData.DrawingContext.TransformPoint(rect.Entries[2], GlobalContext);
+                rect.Entries[3] = ClientData.GlobalData.DrawingContext.TransformPoint(rect.Entries[3], GlobalContext);
+                rect = (ElementStateArrayStruct)ClientData.GlobalData.DrawingContext.CloneShape(rect, GlobalContext);
                 _globalcontext.Visuelembase.Clients.ElementFactory.amx(rect, (this.IsDragging || this.PointerOverThumb), (Options.RowOffset == 0), true, true, ClientData, ColorScheme, true, GlobalContext);
             }
             else
@@ -586,7 +586,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     {
                         colors.Background = (ColorScheme.tw & 4294967295U);
                         colors.Foreground = (ColorScheme.tw & 4294967295U);
-                        ClientData.GlobalData.ahg.DrawEllipse(rect, 2, look, colors, true, ClientData, proxy, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.DrawEllipse(rect, 2, look, colors, true, ClientData, proxy, GlobalContext);
                         if ((IsDragging || PointerOverThumb))
                         {
                             colors.Background = (ColorScheme.lh & 4294967295U);
@@ -598,7 +598,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             colors.Foreground = (ColorScheme.afj & 4294967295U);
                         }
                         ShrinkRectangle(rect, GlobalContext);
-                        ClientData.GlobalData.ahg.DrawEllipse(rect, 2, look, colors, true, ClientData, proxy, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.DrawEllipse(rect, 2, look, colors, true, ClientData, proxy, GlobalContext);
                     }
                     else
                     {
@@ -611,7 +611,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             // MeasureVisuObject use what was last shown, not the position being calculated.
             ThumbDrawRect = (ElementStateArrayStruct)ThumbRect.__getDeepCopy(GlobalContext);
             ElementStateArrayStruct __obj1 = ThumbDrawRect;
-            ClientData.GlobalData.ahg.NotifyShape(__obj1, GlobalContext);
+            ClientData.GlobalData.DrawingContext.NotifyShape(__obj1, GlobalContext);
         }
 
         public virtual bool SetInitialRect(VisuElementProxy proxy, VisuRectangle clipRect, VisuPoint size, IGlobalContext GlobalContext)
@@ -628,7 +628,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             size.X = Bounds.Width;
             size.Y = Bounds.Height;
 
-            ClientData.GlobalData.ahg.DrawRegionOutline(size, clipRect, false, true, false, proxy, GlobalContext);
+            ClientData.GlobalData.DrawingContext.DrawRegionOutline(size, clipRect, false, true, false, proxy, GlobalContext);
 
             return retValue;
         }
@@ -720,13 +720,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 if (_globalcontext.Visuelembase.Clients.IsLoaded)
                 {
                     ValueFormatter.TextBuffer = TranslatedText.value;
-                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.AckSettings.fed & 4294967295U);
+                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.AckSettings.TimeoutMs & 4294967295U);
                     ValueFormatter.BufferPrintf(ValueText.Text, GlobalContext);
                 }
                 else
                 {
                     ValueFormatter.TextBuffer = PlainText.value;
-                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.AckSettings.fec & 4294967295U);
+                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.AckSettings.DelayMs & 4294967295U);
                     ValueFormatter.Printf(ValueText.Text, GlobalContext);
                 }
                 label = ValueFormatter.TextBuffer;
@@ -795,15 +795,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             ElementLookStruct cloneCircleLineColor = new ElementLookStruct(GlobalContext);
 
             // get saved data
-            proxy = ClientData.cb;
+            proxy = ClientData.PaintBuffer;
 
             // build surroundings
             FillBoundingRect(Bounds, cloneOldSurroundRect, GlobalContext);
             cloneNewSurroundRect = (ElementStateArrayStruct)cloneOldSurroundRect.__getDeepCopy(GlobalContext);
 
-            _globalcontext.Visuelembase.Bt(cloneOldSurroundRect, Viewport.Style, GlobalContext);
+            _globalcontext.Visuelembase.InflateCorners(cloneOldSurroundRect, Viewport.Style, GlobalContext);
 
-            heapStack = ClientData.GlobalData.ahg;
+            heapStack = ClientData.GlobalData.DrawingContext;
 
             // calculate clipping region to check for drawing area
             if (heapStack.DrawShape(cloneOldSurroundRect, ClientData, GlobalContext))
@@ -882,7 +882,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 heapStack.DrawRegion(__arg4, __arg3, false, true, false, proxy, GlobalContext);
 
                 // draw text
-                if (_globalcontext.Visuelembase.Bs(LabelText.Text, GlobalContext) > 0)
+                if (_globalcontext.Visuelembase.GetStringLength(LabelText.Text, GlobalContext) > 0)
                 {
                     heapStack.DrawGlyphs(cloneNewSurroundRect, TextFormat.Format, LabelText.Text, _globalcontext.Visuelembase.Clients.IsLoaded, (TextFormat.FontStyle | TextFormat.FontSize), true, ClientData, proxy, GlobalContext);
                 }
@@ -900,7 +900,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             VisuRectangle clipRect = new VisuRectangle(GlobalContext);
 
             // build clipping area
-            clipRect = _globalcontext.Visuelembase.Cg(ThumbRect, GlobalContext);
+            clipRect = _globalcontext.Visuelembase.ComputeQuadBounds(ThumbRect, GlobalContext);
 
             container.FindElementIndex(128, clipRect, GlobalContext);
 
@@ -953,16 +953,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             {
                 cloneOldSurroundRect = (ElementStateArrayStruct)ThumbRect.__getDeepCopy(GlobalContext);
                 ElementStateArrayStruct __obj1 = cloneOldSurroundRect;
-                ClientData.GlobalData.ahg.NotifyShape(__obj1, GlobalContext);
+                ClientData.GlobalData.DrawingContext.NotifyShape(__obj1, GlobalContext);
                 handindicator = (ElementStateArrayStruct)ThumbDrawRect.__getDeepCopy(GlobalContext);
                 cloneNewSurroundRect = (ElementStateArrayStruct)handindicator.__getDeepCopy(GlobalContext);
-                _globalcontext.Visuelembase.Bt(handindicator, look.Style, GlobalContext);
+                _globalcontext.Visuelembase.InflateCorners(handindicator, look.Style, GlobalContext);
 
-                _globalcontext.Visuelembase.Bi(cloneNewSurroundRect, margin, margin, margin, margin, GlobalContext);
+                _globalcontext.Visuelembase.InsetPoints(cloneNewSurroundRect, margin, margin, margin, margin, GlobalContext);
 
-                if ((ClientData.GlobalData.ahg.DrawShape(handindicator, ClientData, GlobalContext)))
+                if ((ClientData.GlobalData.DrawingContext.DrawShape(handindicator, ClientData, GlobalContext)))
                 {
-                    ClientData.GlobalData.ahg.DrawEllipse(cloneNewSurroundRect, 0, look, colors, true, ClientData, ClientData.cb, GlobalContext);
+                    ClientData.GlobalData.DrawingContext.DrawEllipse(cloneNewSurroundRect, 0, look, colors, true, ClientData, ClientData.PaintBuffer, GlobalContext);
                 }
             }
 
@@ -999,7 +999,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             }
             else if ((callbackKind == _globalcontext.Visuelembase.InputActions.aam) || (callbackKind == _globalcontext.Visuelembase.InputActions.aan))
             {
-                if ((!(_globalcontext.Visuelembase.Bp(oldState, newState, row, cellId, cellIndex, GlobalContext))))
+                if ((!(_globalcontext.Visuelembase.AreCoordinatesEqual(oldState, newState, row, cellId, cellIndex, GlobalContext))))
                 {
                     if ((IsBuildReady(GlobalContext)))
                     {
@@ -1018,7 +1018,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             {
                 if ((Options.RowOffset == 0))
                 {
-                    if ((_globalcontext.Visuelembase.Bp(oldState, newState, row, cellId, cellIndex, GlobalContext)))
+                    if ((_globalcontext.Visuelembase.AreCoordinatesEqual(oldState, newState, row, cellId, cellIndex, GlobalContext)))
                     {
                         if ((IsBuildReady(GlobalContext)))
                         {
@@ -1067,7 +1067,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             {
                 if ((Options.RowOffset == 0))
                 {
-                    if ((_globalcontext.Visuelembase.Bp(oldState, newState, row, cellId, cellIndex, GlobalContext)))
+                    if ((_globalcontext.Visuelembase.AreCoordinatesEqual(oldState, newState, row, cellId, cellIndex, GlobalContext)))
                     {
                         if ((IsBuildReady(GlobalContext)))
                         {
@@ -1116,7 +1116,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 // the scale's orientation.
                 if ((Options.RowOffset == 1))
                 {
-                    if ((_globalcontext.Visuelembase.Bp(oldState, newState, row, cellId, cellIndex, GlobalContext)))
+                    if ((_globalcontext.Visuelembase.AreCoordinatesEqual(oldState, newState, row, cellId, cellIndex, GlobalContext)))
                     {
                         if ((IsBuildReady(GlobalContext)))
                         {
@@ -1162,7 +1162,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             {
                 if ((Options.RowOffset == 1))
                 {
-                    if ((_globalcontext.Visuelembase.Bp(oldState, newState, row, cellId, cellIndex, GlobalContext)))
+                    if ((_globalcontext.Visuelembase.AreCoordinatesEqual(oldState, newState, row, cellId, cellIndex, GlobalContext)))
                     {
                         if ((IsBuildReady(GlobalContext)))
                         {
@@ -1215,8 +1215,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             if ((IsBuildReady(GlobalContext) && handled))
             {
                 newState.afq = this;
-                VisuRectangle __rc1 = _globalcontext.Visuelembase.Cg(ThumbDrawRect, GlobalContext);
-                retValue = _globalcontext.Visuelembase.Bq(ClientData, newState, __rc1, row, cellId, cellIndex, GlobalContext) & 4294967295U;
+                VisuRectangle __rc1 = _globalcontext.Visuelembase.ComputeQuadBounds(ThumbDrawRect, GlobalContext);
+                retValue = _globalcontext.Visuelembase.CalculateElementBounds(ClientData, newState, __rc1, row, cellId, cellIndex, GlobalContext) & 4294967295U;
             }
 
             retValue = result & 4294967295U;
@@ -1438,13 +1438,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 if (_globalcontext.Visuelembase.Clients.IsLoaded)
                 {
                     ValueFormatter.TextBuffer = TranslatedText.value;
-                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.AckSettings.fed & 4294967295U);
+                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.AckSettings.TimeoutMs & 4294967295U);
                     ValueFormatter.BufferPrintf(ValueText.Text, GlobalContext);
                 }
                 else
                 {
                     ValueFormatter.TextBuffer = PlainText.value;
-                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.AckSettings.fec & 4294967295U);
+                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.AckSettings.DelayMs & 4294967295U);
                     ValueFormatter.Printf(ValueText.Text, GlobalContext);
                 }
                 label = ValueFormatter.TextBuffer;
@@ -1550,13 +1550,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 if (_globalcontext.Visuelembase.Clients.IsLoaded)
                 {
                     ValueFormatter.TextBuffer = TranslatedText.value;
-                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.AckSettings.fed & 4294967295U);
+                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.AckSettings.TimeoutMs & 4294967295U);
                     ValueFormatter.BufferPrintf(ValueText.Text, GlobalContext);
                 }
                 else
                 {
                     ValueFormatter.TextBuffer = PlainText.value;
-                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.AckSettings.fec & 4294967295U);
+                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.AckSettings.DelayMs & 4294967295U);
                     ValueFormatter.Printf(ValueText.Text, GlobalContext);
                 }
                 label = ValueFormatter.TextBuffer;
@@ -1653,13 +1653,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 if (_globalcontext.Visuelembase.Clients.IsLoaded)
                 {
                     ValueFormatter.TextBuffer = TranslatedText.value;
-                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.AckSettings.fed & 4294967295U);
+                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.AckSettings.TimeoutMs & 4294967295U);
                     ValueFormatter.BufferPrintf(ValueText.Text, GlobalContext);
                 }
                 else
                 {
                     ValueFormatter.TextBuffer = PlainText.value;
-                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.AckSettings.fec & 4294967295U);
+                    ValueFormatter.TextVersion = (_globalcontext.Visuelemswincontrols.AckSettings.DelayMs & 4294967295U);
                     ValueFormatter.Printf(ValueText.Text, GlobalContext);
                 }
                 label = ValueFormatter.TextBuffer;
@@ -1716,7 +1716,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             FillBoundingRect(Bounds, rect, GlobalContext);
 
             // build return rectangle
-            retValue = _globalcontext.Visuelembase.Cg(rect, GlobalContext);
+            retValue = _globalcontext.Visuelembase.ComputeQuadBounds(rect, GlobalContext);
 
             return retValue;
         }
@@ -1755,16 +1755,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 // variant adds the filled part up to the thumb from MarkRect.
                 if (highlight)
                 {
-                    colors.Foreground = (_globalcontext.Visuelembase.Fq(colors.Foreground, 215, GlobalContext) & 4294967295U);
+                    colors.Foreground = (_globalcontext.Visuelembase.ColorAdd(colors.Foreground, 215, GlobalContext) & 4294967295U);
                     colors.Background = (colors.Foreground & 4294967295U);
                     AdjustRectForFocus(rect, GlobalContext);
                 }
-                ClientData.GlobalData.ahg.DrawEllipse(rect, 1, look, colors, true, ClientData, proxy, GlobalContext);
+                ClientData.GlobalData.DrawingContext.DrawEllipse(rect, 1, look, colors, true, ClientData, proxy, GlobalContext);
                 if ((highlight == false))
                 {
                     colors.Foreground = (ColorScheme.lh & 4294967295U);
                     colors.Background = (ColorScheme.lh & 4294967295U);
-                    ClientData.GlobalData.ahg.DrawEllipse(MarkRect, 1, look, colors, true, ClientData, proxy, GlobalContext);
+                    ClientData.GlobalData.DrawingContext.DrawEllipse(MarkRect, 1, look, colors, true, ClientData, proxy, GlobalContext);
                 }
             }
             else
@@ -1777,7 +1777,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 colors.Background = (DrawStyle.Background & 4294967295U);
                 if (highlight)
                 {
-                    colors.Foreground = (_globalcontext.Visuelembase.Fq(DrawStyle.Background, 90, GlobalContext) & 4294967295U);
+                    colors.Foreground = (_globalcontext.Visuelembase.ColorAdd(DrawStyle.Background, 90, GlobalContext) & 4294967295U);
                     colors.Background = (colors.Foreground & 4294967295U);
                 }
                 // After the two opposite shifts the first ellipse lies one pixel up and left of
@@ -1791,19 +1791,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 rect.Entries[2].Y = (System.Int16)((rect.Entries[2].Y - 1));
                 rect.Entries[3].X = (System.Int16)((rect.Entries[3].X - 1));
                 rect.Entries[3].Y = (System.Int16)((rect.Entries[3].Y - 1));
-                ClientData.GlobalData.ahg.DrawEllipse(rect, 0, look, colors, true, ClientData, proxy, GlobalContext);
-                colors.Background = (_globalcontext.Visuelembase.Fq(DrawStyle.Background, 220, GlobalContext) & 4294967295U);
+                ClientData.GlobalData.DrawingContext.DrawEllipse(rect, 0, look, colors, true, ClientData, proxy, GlobalContext);
+                colors.Background = (_globalcontext.Visuelembase.ColorAdd(DrawStyle.Background, 220, GlobalContext) & 4294967295U);
                 colors.Foreground = (colors.Background & 4294967295U);
                 if (highlight)
                 {
-                    colors.Foreground = (_globalcontext.Visuelembase.Fq(DrawStyle.Background, 170, GlobalContext) & 4294967295U);
+                    colors.Foreground = (_globalcontext.Visuelembase.ColorAdd(DrawStyle.Background, 170, GlobalContext) & 4294967295U);
                     colors.Background = (colors.Foreground & 4294967295U);
                 }
                 rect.Entries[0].X = (System.Int16)((rect.Entries[0].X + 1));
                 rect.Entries[0].Y = (System.Int16)((rect.Entries[0].Y + 1));
                 rect.Entries[1].Y = (System.Int16)((rect.Entries[1].Y + 1));
                 rect.Entries[3].X = (System.Int16)((rect.Entries[3].X + 1));
-                ClientData.GlobalData.ahg.DrawEllipse(rect, 0, look, colors, true, ClientData, proxy, GlobalContext);
+                ClientData.GlobalData.DrawingContext.DrawEllipse(rect, 0, look, colors, true, ClientData, proxy, GlobalContext);
             }
         }
 
@@ -1857,7 +1857,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             retValue = _globalcontext.Visuelembase.ElementInfo2.zi;
             if ((_globalcontext.Visuelembase.ElementInfo2.bjf == info.RequestedInfo))
             {
-                info.aff = (__ConversionFunctions.BOOL_TO_DWORD(ElementState.IsEnabled) & 4294967295U);
+                info.Param1 = (__ConversionFunctions.BOOL_TO_DWORD(ElementState.IsEnabled) & 4294967295U);
                 retValue = _globalcontext.Visuelembase.ElementInfo2.zf;
                 return retValue;
             }
@@ -1880,7 +1880,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             p2.X = (System.Int16)(geometry.Left + geometry.Width - 1);
             p2.Y = (System.Int16)(geometry.Top + geometry.Height - 1);
 
-            _globalcontext.Visuelembase.Cq(p1, p2, rect, GlobalContext);
+            _globalcontext.Visuelembase.RectangleToPoints(p1, p2, rect, GlobalContext);
             return retValue;
         }
 
@@ -2063,29 +2063,29 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 {
                     // Time and duration are read only for these two event kinds. For other events
                     // they stay 0.
-                    if ((((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.HandlerConstants.akn) || (((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.HandlerConstants.akm))
+                    if ((((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.HandlerConstants.EventKeyUp) || (((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.HandlerConstants.EventKeyDown))
                     {
-                        perf = (((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.HandlerConstants.akn);
+                        perf = (((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.HandlerConstants.EventKeyUp);
                         key = ((VisuEvent)visuEvent).Time & 4294967295U;
                         key2 = ((VisuEvent)visuEvent).Duration & 4294967295U;
                     }
                     // The event point is transformed and made relative to the element's top-left,
                     // matching the local coordinates of HitArea and ThumbRect.
-                    __return = ClientData.GlobalData.ahg.TransformPoint(_globalcontext.Visuelembase.Bv((VisuEvent)visuEvent, GlobalContext), GlobalContext);
+                    __return = ClientData.GlobalData.DrawingContext.TransformPoint(_globalcontext.Visuelembase.GetEventPosition((VisuEvent)visuEvent, GlobalContext), GlobalContext);
                     __return.X = (System.Int16)((__return.X - Bounds.Left));
                     __return.Y = (System.Int16)((__return.Y - Bounds.Top));
                     VisuEvent __stp0 = (VisuEvent)visuEvent;
                     bool cond1 = ClientData.InputData.bnh.bma(this, __stp0, GlobalContext);
-                    if (((_globalcontext.Visuelembase.Cl(__return, HitArea, GlobalContext) || cond1)))
+                    if (((_globalcontext.Visuelembase.IsPointInShape(__return, HitArea, GlobalContext) || cond1)))
                     {
                         LastPointerPoint = (VisuPoint)__return.__getDeepCopy(GlobalContext);
                         // On press the direction flags are reset first, so an earlier click cannot
                         // add a second direction. A press off the thumb arms a click-step that is
                         // applied on release.
-                        if ((((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.HandlerConstants.akg))
+                        if ((((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.HandlerConstants.EventMouseDown))
                         {
                             ClearDirectionFlags(GlobalContext);
-                            PointerOverThumb = _globalcontext.Visuelembase.Cl(LastPointerPoint, ThumbRect, GlobalContext);
+                            PointerOverThumb = _globalcontext.Visuelembase.IsPointInShape(LastPointerPoint, ThumbRect, GlobalContext);
                             if ((PointerOverThumb == false))
                             {
                                 PendingDrag = true;
@@ -2095,7 +2095,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             VisuEvent __stp1 = (VisuEvent)visuEvent;
                             ClientData.InputData.bnh.blv(__gp0, __stp1, GlobalContext);
                         }
-                        else if ((((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.HandlerConstants.akh))
+                        else if ((((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.HandlerConstants.EventMouseUp))
                         {
                             VisuEvent __stp2 = (VisuEvent)visuEvent;
                             bool cond2 = ClientData.InputData.bnh.blt(this, __stp2, GlobalContext);
@@ -2113,14 +2113,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                                 }
                             }
                         }
-                        else if (((((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.HandlerConstants.akj) && PointerOverThumb))
+                        else if (((((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.HandlerConstants.EventMouseMove) && PointerOverThumb))
                         {
                             IsDragging = true;
                         }
                     }
                     else
                     {
-                        if ((((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.HandlerConstants.akh))
+                        if ((((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.HandlerConstants.EventMouseUp))
                         {
                             VisuEvent __stp3 = (VisuEvent)visuEvent;
                             bool cond3 = ClientData.InputData.bnh.blt(this, __stp3, GlobalContext);
@@ -2135,7 +2135,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         PendingDrag = false;
                     }
                 }
-                retValue = _globalcontext.Visuelembase.Gv((VisuEvent)visuEvent, ClientData, Target, GlobalContext);
+                retValue = _globalcontext.Visuelembase.HitTestElement((VisuEvent)visuEvent, ClientData, Target, GlobalContext);
             }
 
             return retValue;
@@ -2167,7 +2167,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 
             // Below this client level the region uses inclusive corners, like FillBoundingRect.
             // Otherwise it reaches one pixel further to the right and bottom.
-            if ((ClientData.GlobalData.aho < _globalcontext.Cmpvisuhandler.HandlerConstants.ala))
+            if ((ClientData.GlobalData.ClientPaintVersion < _globalcontext.Cmpvisuhandler.HandlerConstants.ala))
             {
                 point.X = (short)(Bounds.Left + Bounds.Width - 1);
                 point.Y = (short)(Bounds.Top + Bounds.Height - 1);
@@ -2178,7 +2178,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 point.Y = (short)(Bounds.Top + Bounds.Height);
             }
 
-            _globalcontext.Visuelembase.Cq(point1, point, Region, GlobalContext);
+            _globalcontext.Visuelembase.RectangleToPoints(point1, point, Region, GlobalContext);
 
             // handle member-styleobject
             if (((NestedElement) == _globalcontext.Visuelembase.Elements.Null) == false)
@@ -2328,7 +2328,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             // zero-sized element keeps NeedsLayout true and is laid out on a later call.
             if ((((this.NeedsLayout) && (Bounds.Height != 0)) && (Bounds.Width != 0)))
             {
-                SkinStyle = _globalcontext.Visuelembase.Gi(GlobalContext);
+                SkinStyle = _globalcontext.Visuelembase.GetStyleIndex(GlobalContext);
                 TextFormat.Format = (FontStruct)_globalcontext.Visuelembase.Clients.Style.GetFont(_globalcontext.Visuelemswincontrols.ElementStyleKeys.FontStandard.GetString(), cloneFont, (LongWrapper)null, GlobalContext);
                 if ((SkinStyle == 8))
                 {
@@ -2346,8 +2346,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 {
                     colorSurface = 4292137160U;
                     ColorScheme.tw = (_globalcontext.Visuelembase.Clients.Style.GetColor(_globalcontext.Visuelemswincontrols.ElementStyleKeys.ElementControlColor.GetString(), colorSurface, (LongWrapper)null, GlobalContext) & 4294967295U);
-                    ColorScheme.afj = (_globalcontext.Visuelembase.Fq(ColorScheme.tw, 80, GlobalContext) & 4294967295U);
-                    ColorScheme.lh = (_globalcontext.Visuelembase.Fq(ColorScheme.tw, 180, GlobalContext) & 4294967295U);
+                    ColorScheme.afj = (_globalcontext.Visuelembase.ColorAdd(ColorScheme.tw, 80, GlobalContext) & 4294967295U);
+                    ColorScheme.lh = (_globalcontext.Visuelembase.ColorAdd(ColorScheme.tw, 180, GlobalContext) & 4294967295U);
                     DrawStyle.Background = (_globalcontext.Visuelembase.Clients.Style.GetColor(_globalcontext.Visuelemswincontrols.ElementStyleKeys.ElementFrameColor.GetString(), colorSurface, (LongWrapper)null, GlobalContext) & 4294967295U);
                     DrawStyle.Foreground = (DrawStyle.Background & 4294967295U);
                 }

@@ -566,8 +566,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 		char[] valueText;
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct segmentRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString outOfRangeText = new  PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString("--");
-			proxy = ClientData.cb;
-			painter = ClientData.GlobalData.ahg;
+			proxy = ClientData.PaintBuffer;
+			painter = ClientData.GlobalData.DrawingContext;
 			//provide clean rectangle for all elements (remove multiple rectangle transformations for all elements)
 			ComputeSegmentRect(Parts[3], segmentRect, GlobalContext);
 			h.Visuelembase.Clients.ElementFactory.apj(segmentRect, true, ClientData, NormalBrush, false, GlobalContext);
@@ -639,14 +639,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			// straight to the default handler below.
 			if (!Status.IsVisible) { // enabled ?
 				if (!Status.IsEnabled) { // edit-mode ?
-					mousePos = h.Visuelembase.Bv((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent, GlobalContext); // get mouse position
-					mousePos = ClientData.GlobalData.ahg.TransformPoint(mousePos, GlobalContext); // get position wrt to local page
+					mousePos = h.Visuelembase.GetEventPosition((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent, GlobalContext); // get mouse position
+					mousePos = ClientData.GlobalData.DrawingContext.TransformPoint(mousePos, GlobalContext); // get position wrt to local page
 					// A press on a button changes the value at once. The release only clears the
 					// pressed flag and counts a click.
-					if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent).Kind ==  h.Cmpvisuhandler.HandlerConstants.akg) { // mouse pressed
+					if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent).Kind ==  h.Cmpvisuhandler.HandlerConstants.EventMouseDown) { // mouse pressed
 						ComputeSegmentRect(Parts[1], incrementRect, GlobalContext);
 						ComputeSegmentRect(Parts[2], decrementRect, GlobalContext);
-						if (h.Visuelembase.Cl(mousePos, incrementRect, GlobalContext)) { // in increment-area
+						if (h.Visuelembase.IsPointInShape(mousePos, incrementRect, GlobalContext)) { // in increment-area
 							Increments.FlagOne = true;
 							// Without a bound value or a step variable the button is drawn
 							// pressed, but the event is left to the other handlers.
@@ -665,7 +665,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 								}
 							}
 						} else {
-							if (h.Visuelembase.Cl(mousePos, decrementRect, GlobalContext)) { // in decrement-area
+							if (h.Visuelembase.IsPointInShape(mousePos, decrementRect, GlobalContext)) { // in decrement-area
 								Increments.FlagTwo = true;
 								if (Variable !=  h.Visuelembase.Elements.Null) { // value attached ?
 									if (StepVariable !=  h.Visuelembase.Elements.Null) { // increment attached ?
@@ -678,19 +678,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 								}
 							}
 						}
-					} else if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent).Kind ==  h.Cmpvisuhandler.HandlerConstants.akh) { // mouse released
+					} else if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent).Kind ==  h.Cmpvisuhandler.HandlerConstants.EventMouseUp) { // mouse released
 						ComputeSegmentRect(Parts[1], incrementRect, GlobalContext);
 						ComputeSegmentRect(Parts[2], decrementRect, GlobalContext);
 						// A release outside both buttons leaves the pressed flags set. Only a
 						// release inside a button, or ClearIncrementState, clears them.
-						if (h.Visuelembase.Cl(mousePos, incrementRect, GlobalContext)) { // in increment-area
+						if (h.Visuelembase.IsPointInShape(mousePos, incrementRect, GlobalContext)) { // in increment-area
 							Increments.FlagOne = false;
 							// The click counter is kept to 32 bits and feeds the checksum, so each
 							// release forces a redraw of the buttons.
 							ClickCount = (ClickCount + (long)1) & 0xFFFFFFFF;
 							@_rt847_ret = true;
 						} else {
-							if (h.Visuelembase.Cl(mousePos, decrementRect, GlobalContext)) { // in decrement-area
+							if (h.Visuelembase.IsPointInShape(mousePos, decrementRect, GlobalContext)) { // in decrement-area
 								Increments.FlagTwo = false;
 								ClickCount = (ClickCount + (long)1) & 0xFFFFFFFF;
 								@_rt847_ret = true;
@@ -702,8 +702,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 					// events qualify only inside the value field. Other events, such as keys, are
 					// passed on wherever they occur.
 					if (!@_rt847_ret) { // no button hit
-						if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent).Kind ==  h.Cmpvisuhandler.HandlerConstants.akg || ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent).Kind ==  h.Cmpvisuhandler.HandlerConstants.akh) {
-							if (h.Visuelembase.Cl(mousePos, valueRect, GlobalContext)) {
+						if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent).Kind ==  h.Cmpvisuhandler.HandlerConstants.EventMouseDown || ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent).Kind ==  h.Cmpvisuhandler.HandlerConstants.EventMouseUp) {
+							if (h.Visuelembase.IsPointInShape(mousePos, valueRect, GlobalContext)) {
 								if (InputTarget !=  h.Visuelembase.Elements.Null) {
 									// A negative element index means there is no input slot, so
 									// nothing is passed on.
@@ -724,7 +724,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 				// Events that are still unhandled fall back to the shared default handler with
 				// Target.
 				if (!@_rt847_ret) { // not handled till now
-					@_rt847_ret = h.Visuelembase.Gv((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent, ClientData, Target, GlobalContext);
+					@_rt847_ret = h.Visuelembase.HitTestElement((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent, ClientData, Target, GlobalContext);
 				}
 			}
 			return @_rt847_ret;
@@ -768,8 +768,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 						} else {
 							//fill style for all other styles
 							FrameStyle.tw = NormalBrush.Foreground & 0xFFFFFFFF;
-							FrameStyle.afj = h.Visuelembase.Fq(NormalBrush.Foreground, 80, GlobalContext) & 0xFFFFFFFF;
-							FrameStyle.lh = h.Visuelembase.Fq(NormalBrush.Foreground, 180, GlobalContext) & 0xFFFFFFFF;
+							FrameStyle.afj = h.Visuelembase.ColorAdd(NormalBrush.Foreground, 80, GlobalContext) & 0xFFFFFFFF;
+							FrameStyle.lh = h.Visuelembase.ColorAdd(NormalBrush.Foreground, 180, GlobalContext) & 0xFFFFFFFF;
 						}
 					}
 				}
@@ -789,7 +789,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			if (h.Visuelembase.ElementInfo2.bjf ==info.RequestedInfo) {
 				// Only this request is answered, with the enabled flag as a 0/1 value. Other
 				// requests get the default status and leave info unchanged.
-				info.aff = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD(Status.IsEnabled) & 0xFFFFFFFF;
+				info.Param1 = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD(Status.IsEnabled) & 0xFFFFFFFF;
 				@_rt763_ret =  h.Visuelembase.ElementInfo2.zf;
 				return @_rt763_ret;
 			}
@@ -816,7 +816,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 				FrameStyle.tw = h.Visuelembase.Clients.Style.GetColor( h.Visuelemswincontrols.ElementStyleKeys.ElementControlBrightColor.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF;
 				// The frame dark shade is derived from the frame color with factor 69. Only tw and
 				// lh are set in this style, so afj keeps its earlier value.
-				FrameStyle.lh = h.Visuelembase.Fq(FrameStyle.tw, 69, GlobalContext) & 0xFFFFFFFF;
+				FrameStyle.lh = h.Visuelembase.ColorAdd(FrameStyle.tw, 69, GlobalContext) & 0xFFFFFFFF;
 				DisabledBrush.Background = NormalBrush.Background;
 				DisabledBrush.Foreground = NormalBrush.Background;
 				origcolor = 0xFF00F3FF;
@@ -837,8 +837,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 				FrameStyle.tw = h.Visuelembase.Clients.Style.GetColor( h.Visuelemswincontrols.ElementStyleKeys.ElementControlColor.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF;
 				// Two shades of the frame color are derived with factors 80 and 180 and used as
 				// the frame's shaded edges.
-				FrameStyle.afj = h.Visuelembase.Fq(FrameStyle.tw, 80, GlobalContext) & 0xFFFFFFFF;
-				FrameStyle.lh = h.Visuelembase.Fq(FrameStyle.tw, 180, GlobalContext) & 0xFFFFFFFF;
+				FrameStyle.afj = h.Visuelembase.ColorAdd(FrameStyle.tw, 80, GlobalContext) & 0xFFFFFFFF;
+				FrameStyle.lh = h.Visuelembase.ColorAdd(FrameStyle.tw, 180, GlobalContext) & 0xFFFFFFFF;
 				origcolor = 0xFFD4D0C8;
 				SecondaryBrush.Foreground = h.Visuelembase.Clients.Style.GetColor( h.Visuelemswincontrols.ElementStyleKeys.ElementFrameColor.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF;
 				origcolor = 0xFFFFFFFF;
@@ -893,9 +893,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 				// sets it to -1 when navigation ends.
 				ComputeSegmentRect(Parts[(int)ActiveSegment], segmentRect, GlobalContext);
 				frameRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) segmentRect.__getDeepCopy(GlobalContext);
-				h.Visuelembase.Bt(segmentRect, look.Style, GlobalContext);
-				h.Visuelembase.Bi(frameRect, inflate, inflate, inflate, inflate, GlobalContext);
-				ClientData.GlobalData.ahg.DrawEllipse(frameRect, 0, look, colors, true, ClientData, ClientData.cb, GlobalContext);
+				h.Visuelembase.InflateCorners(segmentRect, look.Style, GlobalContext);
+				h.Visuelembase.InsetPoints(frameRect, inflate, inflate, inflate, inflate, GlobalContext);
+				ClientData.GlobalData.DrawingContext.DrawEllipse(frameRect, 0, look, colors, true, ClientData, ClientData.PaintBuffer, GlobalContext);
 			}
 			return @_rt847_ret;
 		}
@@ -930,7 +930,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			// wait for initialization up to first usage, because the server information isn't completly set
 			if (NeedsInit && (Bounds.Height != ((short)0)) && (Bounds.Width != ((short)0))) {
 				// general stuff
-				VisuState = h.Visuelembase.Gi( GlobalContext);
+				VisuState = h.Visuelembase.GetStyleIndex( GlobalContext);
 				font_success = true; // assume that font will be found
 				// State code 1 means the configured layout replaces the themed font and alignment.
 				// The font lookup below is then skipped entirely.
@@ -1060,37 +1060,37 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 		bool result = false;
 		long checksum = 0;
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle clipRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
-			if (!h.Visuelembase.ald(clientIndex, h.Visuelembase.Clients.Counter, GlobalContext)) { // no cleaning necessary, because last object was not on window
+			if (!h.Visuelembase.CheckElemIndexAccess(clientIndex, h.Visuelembase.Clients.Counter, GlobalContext)) { // no cleaning necessary, because last object was not on window
 				return _RetVal;
 			}
 			checksum = ComputeChecksum(GlobalContext) & 0xFFFFFFFF;
-			slot = ClientData.ca.cc[clientIndex];
+			slot = ClientData.ElementList.Items[clientIndex];
 			// The update region is recomputed and invalidated only when the checksum differs from
 			// the one stored for this client. Unchanged elements cost one comparison.
 			if (checksum !=  slot.Index) {
 				// recalculate region
-				if (ClientData.GlobalData.ahg.ClipToRegion(clipRect, GlobalContext)) {
+				if (ClientData.GlobalData.DrawingContext.ClipToRegion(clipRect, GlobalContext)) {
 					result = true;
 				} // validate rvregion
 				// The region is reduced to its bounding rectangle and then widened by the line
 				// width, so that frame pixels outside the bounds are repainted too.
-				updateRect = h.Visuelembase.Cg(ClientData.GlobalData.ahg.CloneShape(Region, GlobalContext), GlobalContext); // get toggle rectangle
-				h.Visuelembase.Bu(updateRect, 0, GlobalContext);
+				updateRect = h.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(Region, GlobalContext), GlobalContext); // get toggle rectangle
+				h.Visuelembase.InflateBox(updateRect, 0, GlobalContext);
 				if (result) {
 					// When a clip region is available, the update rectangle is limited to it
 					// before it is invalidated.
-					updateRect = h.Visuelembase.Cd(updateRect, clipRect, GlobalContext);
+					updateRect = h.Visuelembase.IntersectRectangles(updateRect, clipRect, GlobalContext);
 				}
-				h.Visuelembase.Bu(updateRect, LineWidth, GlobalContext);
-				ClientData.GlobalData.bx.tf(updateRect, GlobalContext);
+				h.Visuelembase.InflateBox(updateRect, LineWidth, GlobalContext);
+				ClientData.GlobalData.CurrentUpdateRects.AddRectangle(updateRect, GlobalContext);
 				// store new region element area
 				slot.Index = (long)(checksum & 0xFFFFFFFF);
 				if (slot.Handler !=  h.Visuelembase.Elements.Null) { // clipping region exists
 					// The previous rectangle is invalidated only if it differs from the new one.
 					// This way the area the element used to occupy is cleared as well.
-					if (h.Visuelembase.Ca(slot.Handler, updateRect,GlobalContext)) { // clipping region has not changed
+					if (h.Visuelembase.RectanglesEqual(slot.Handler, updateRect,GlobalContext)) { // clipping region has not changed
 					} else {
-						ClientData.GlobalData.bx.tf(slot.Handler, GlobalContext);
+						ClientData.GlobalData.CurrentUpdateRects.AddRectangle(slot.Handler, GlobalContext);
 					}
 					slot.Handler = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) updateRect.__getDeepCopy(GlobalContext);
 				} else { // clipping region does not exist
@@ -1152,7 +1152,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			// at 90 ends at 109. A zero width puts the right corner left of the left one.
 			upr.X = (short) (geometry.Left + geometry.Width - 1);
 			upr.Y = (short) (geometry.Top + geometry.Height - 1);
-			h.Visuelembase.Cq(lwr, upr, rect, GlobalContext);
+			h.Visuelembase.RectangleToPoints(lwr, upr, rect, GlobalContext);
 			return @_rt492_ret;
 		}
 		/// <summary>
@@ -1214,9 +1214,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 				// segment for BuildVisuObject. It must stay within 0 to 3, because Parts has only
 				// four entries.
 				ComputeSegmentRect(Parts[(int)RepeatIndex], segmentRect, GlobalContext);
-				result.aft = h.Visuelembase.Cg(segmentRect, GlobalContext);
+				result.aft = h.Visuelembase.ComputeQuadBounds(segmentRect, GlobalContext);
 				result.afq = this;
-				h.Visuelembase.Bq(ClientData, result, result.aft, x, y, index, GlobalContext);
+				h.Visuelembase.CalculateElementBounds(ClientData, result, result.aft, x, y, index, GlobalContext);
 				ActiveSegment = RepeatIndex;
 				RepeatIndex = vmenu_n;
 				IsRepeating = true;

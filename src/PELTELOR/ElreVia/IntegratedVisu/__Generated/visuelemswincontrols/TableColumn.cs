@@ -87,33 +87,33 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 	/// </summary>
 	public override void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.TableColumn _0_orig = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.TableColumn)obj;
-		this.gwv = _0_orig.gwv;
-		this.gww = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)_0_orig.gww.__getDeepCopy(GlobalContext);
-		this.gwx = _0_orig.gwx;
-		this.gwy = _0_orig.gwy;
-		this.fnh = _0_orig.fnh;
-		this.gfy = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)_0_orig.gfy.__getDeepCopy(GlobalContext);
-		this.gwz = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.VisuFbElemButton)_0_orig.gwz.__getDeepCopy(GlobalContext);
-		this.gxa = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VectorTransform)_0_orig.gxa.__getDeepCopy(GlobalContext);
-		this.gxb = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.LineGeometry)_0_orig.gxb.__getDeepCopy(GlobalContext);
-		this.amm = _0_orig.amm;
-		this.ami = _0_orig.ami;
-		this.amk = _0_orig.amk;
-		this.gxc = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct)_0_orig.gxc.__getDeepCopy(GlobalContext);
-		this.gxd = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties)_0_orig.gxd.__getDeepCopy(GlobalContext);
-		this.eub = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)_0_orig.eub.__getDeepCopy(GlobalContext);
-		this.ghx = _0_orig.ghx;
-		this.gkx = _0_orig.gkx;
-		this.gxe = _0_orig.gxe;
-		this.gxf = _0_orig.gxf;
-		this.gxg = _0_orig.gxg;
-		this.gxh = _0_orig.gxh;
-		this.gxi = _0_orig.gxi;
-		this.gxj = _0_orig.gxj;
-		this.gxk = _0_orig.gxk;
-		this.gxl = _0_orig.gxl;
-		this.gxm = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties)_0_orig.gxm.__getDeepCopy(GlobalContext);
-		this.gyl = _0_orig.gyl;
+		this.LineHeight = _0_orig.LineHeight;
+		this.Area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)_0_orig.Area.__getDeepCopy(GlobalContext);
+		this.HasHeader = _0_orig.HasHeader;
+		this.HasBorder = _0_orig.HasBorder;
+		this.BottomLimit = _0_orig.BottomLimit;
+		this.Colors = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)_0_orig.Colors.__getDeepCopy(GlobalContext);
+		this.Header = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.VisuFbElemButton)_0_orig.Header.__getDeepCopy(GlobalContext);
+		this.HeaderTransform = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VectorTransform)_0_orig.HeaderTransform.__getDeepCopy(GlobalContext);
+		this.HeaderSize = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.LineGeometry)_0_orig.HeaderSize.__getDeepCopy(GlobalContext);
+		this.Visualisation = _0_orig.Visualisation;
+		this.ClientData = _0_orig.ClientData;
+		this.Visible = _0_orig.Visible;
+		this.Look = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct)_0_orig.Look.__getDeepCopy(GlobalContext);
+		this.TextProperties = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties)_0_orig.TextProperties.__getDeepCopy(GlobalContext);
+		this.RenderColors = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)_0_orig.RenderColors.__getDeepCopy(GlobalContext);
+		this.FirstVisibleIndex = _0_orig.FirstVisibleIndex;
+		this.VisibleCount = _0_orig.VisibleCount;
+		this.Caption = _0_orig.Caption;
+		this.Enabled = _0_orig.Enabled;
+		this.Anchor = _0_orig.Anchor;
+		this.LeftOffset = _0_orig.LeftOffset;
+		this.Usage = _0_orig.Usage;
+		this.Visibility = _0_orig.Visibility;
+		this.Description = _0_orig.Description;
+		this.IsButton = _0_orig.IsButton;
+		this.DefaultTextProperties = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties)_0_orig.DefaultTextProperties.__getDeepCopy(GlobalContext);
+		this.Tag = _0_orig.Tag;
 		this.TitleTexts = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct)_0_orig.TitleTexts.__getDeepCopy(GlobalContext);
 		this.DefaultText.__MOVE(_0_orig.DefaultText);
 		this.BitmapText.__MOVE(_0_orig.BitmapText);
@@ -209,7 +209,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			this.ArrayIndex = System.Convert.ToInt16(value);
 			break;
 		case "m_ilineoffset":
-			this.gyl = System.Convert.ToInt64(value);
+			this.Tag = System.Convert.ToInt64(value);
 			break;
 		}
 		} catch (Exception ex) { Console.WriteLine("Invalid assignment: key = " + key + ", value = " + value); Console.WriteLine(ex.StackTrace); }
@@ -283,7 +283,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			result = this.ArrayIndex;
 			break;
 		case "m_ilineoffset":
-			result = this.gyl;
+			result = this.Tag;
 			break;
 		default: result = null; break;
 		}
@@ -301,7 +301,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 	}
 	
 	/// <summary>
-	/// Starts from the rectangle derived from gww. It is passed to Bu with the first cell's metrics
+	/// Starts from the rectangle derived from Area. It is passed to Bu with the first cell's metrics
 	/// only when a cell exists. It is combined with the rectangle from rt only when rt reported
 	/// success. A deep copy is returned, so callers cannot change the working rectangle.
 	/// </summary>
@@ -311,18 +311,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle _2_rect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle _3_rect2 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 		bool _4_ret = false;
-		if (this.ami.GlobalData.ahg.rt(_3_rect2, GlobalContext)) {
+		if (this.ClientData.GlobalData.DrawingContext.ClipToRegion(_3_rect2, GlobalContext)) {
 			_4_ret = true;
 		}
-		_2_rect = _0_GlobalContext.Visuelembase.Cg(this.ami.GlobalData.ahg.re(this.gww, GlobalContext), GlobalContext);
+		_2_rect = _0_GlobalContext.Visuelembase.ComputeQuadBounds(this.ClientData.GlobalData.DrawingContext.CloneShape(this.Area, GlobalContext), GlobalContext);
 		// Cells[0] is read only when CellCount is positive. An empty column never touches the
 		// array.
 		if ((this.Cells != _0_GlobalContext.Visuelembase.Elements.Null)  &&  (this.CellCount > 0)) {
-			_0_GlobalContext.Visuelembase.Bu(_2_rect, this.Cells[0].metrics.vi, GlobalContext);
+			_0_GlobalContext.Visuelembase.InflateBox(_2_rect, this.Cells[0].metrics.vi, GlobalContext);
 		}
 		if (_4_ret == false) {
 		} else {
-			_2_rect = _0_GlobalContext.Visuelembase.Cd(_2_rect, _3_rect2, GlobalContext);
+			_2_rect = _0_GlobalContext.Visuelembase.IntersectRectangles(_2_rect, _3_rect2, GlobalContext);
 		}
 		_result = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)_2_rect.__getDeepCopy(GlobalContext);
 		return _result;
@@ -365,7 +365,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 		var _0_GlobalContext = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)GlobalContext;
 		bool _result = false;
 		short _1_iValueIdx = ((short)(0));
-		long _2_dwDrawFormat = _0_GlobalContext.Visuelembase.Elements.yb;
+		long _2_dwDrawFormat = _0_GlobalContext.Visuelembase.Elements.FlagBit4;
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.LookStruct _3_tDispFormat = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.LookStruct(GlobalContext);
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct _4_rect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 		short _5_iCenter = ((short)(0));
@@ -383,10 +383,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 		// is painted. This lets the overlay below reuse them.
 		if (this.IsBitmapColumn) {
 			_7_pszCellText = _0_GlobalContext.Visuelembase.Clients.ScratchChars;
-			_8_dwTitleTextState = (long)((_0_GlobalContext.Visuelembase.Elements.ye & 4294967295L));
+			_8_dwTitleTextState = (long)((_0_GlobalContext.Visuelembase.Elements.StateOff & 4294967295L));
 			_3_tDispFormat.Color = 5L;
 			if (this.BitmapConfig.IsCaptured) {
-				_2_dwDrawFormat = (long)(((_2_dwDrawFormat | _0_GlobalContext.Visuelembase.Elements.yc) & 4294967295L));
+				_2_dwDrawFormat = (long)(((_2_dwDrawFormat | _0_GlobalContext.Visuelembase.Elements.FlagBit5) & 4294967295L));
 			}
 		}
 		// Only the upper bound is checked here. The slot also has to be non-negative and within
@@ -397,25 +397,25 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 				_4_rect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)this.Cells[_1_iValueIdx].region.__getDeepCopy(GlobalContext);
 				// The cell's region is copied first, so shrinking it for the bitmap does not
 				// change the cell's stored region.
-				_0_GlobalContext.Visuelembase.Bi(_4_rect, ((short)(1)), ((short)(1)), ((short)(0)), ((short)(0)), GlobalContext);
-				// With Priority 1 the bitmap area is narrowed to a width of gwv, centred in the
-				// cell and never wider than the cell. Example: left 10, right 110, gwv 40 gives a
+				_0_GlobalContext.Visuelembase.InsetPoints(_4_rect, ((short)(1)), ((short)(1)), ((short)(0)), ((short)(0)), GlobalContext);
+				// With Priority 1 the bitmap area is narrowed to a width of LineHeight, centred in the
+				// cell and never wider than the cell. Example: left 10, right 110, LineHeight 40 gives a
 				// centre of 60. The new left is max(60-20, 10) = 40 and the new right is
 				// min(60+20, 110) = 80.
 				if (this.BitmapConfig.Priority == 1) {
 					_6_iTmp = ((short)((_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vf + (_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vf - _4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vf) / 2)));
 					// Both corners that share the left edge are moved together, so the rectangle
 					// stays rectangular.
-					_5_iCenter = ((System.Math.Max((short)(_6_iTmp - this.gwv / 2), (short)_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vf)));
+					_5_iCenter = ((System.Math.Max((short)(_6_iTmp - this.LineHeight / 2), (short)_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vf)));
 					_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vf = ((short)(_5_iCenter));
 					_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].vf = ((short)(_5_iCenter));
-					_5_iCenter = ((System.Math.Min((short)(_6_iTmp + this.gwv / 2), (short)_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vf)));
+					_5_iCenter = ((System.Math.Min((short)(_6_iTmp + this.LineHeight / 2), (short)_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vf)));
 					_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vf = ((short)(_5_iCenter));
 					_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.TopIndex)].vf = ((short)(_5_iCenter));
-					_2_dwDrawFormat = (long)(((_2_dwDrawFormat | _0_GlobalContext.Visuelembase.Elements.xx) & 4294967295L));
+					_2_dwDrawFormat = (long)(((_2_dwDrawFormat | _0_GlobalContext.Visuelembase.Elements.FlagBit0) & 4294967295L));
 				}
 				else {
-					_2_dwDrawFormat = (long)(((_2_dwDrawFormat | _0_GlobalContext.Visuelembase.Elements.xy) & 4294967295L));
+					_2_dwDrawFormat = (long)(((_2_dwDrawFormat | _0_GlobalContext.Visuelembase.Elements.FlagBit1) & 4294967295L));
 				}
 				// The lookup's buffer, text and extra state are filled in, refreshed, and then
 				// read back. The bitmap name drawn below is the text the lookup resolved, not the
@@ -432,15 +432,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 				_8_dwTitleTextState = (long)(this.Cells[_1_iValueIdx].textLookup.Extra);
 				// The transparent colour stored in BitmapConfig.Tag goes to the draw call. The
 				// transparent flag was already folded into the draw format above.
-				this.ami.GlobalData.ahg.ry(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(this.amm.GetNamespace(GlobalContext)), new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(_9_tTextInfo.Text), _4_rect, _2_dwDrawFormat, _3_tDispFormat, 0L, this.BitmapConfig.Tag, true, this.ami, this.ami.cb, GlobalContext);
+				this.ClientData.GlobalData.DrawingContext.ry(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(this.Visualisation.GetNamespace(GlobalContext)), new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(_9_tTextInfo.Text), _4_rect, _2_dwDrawFormat, _3_tDispFormat, 0L, this.BitmapConfig.Tag, true, this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
 			}
 		}
 		return _result;
 	}
 	
 	/// <summary>
-	/// Paints the background strips for all rows. When gxf is set, only the base paint runs. When
-	/// amk is not set, nothing is drawn.
+	/// Paints the background strips for all rows. When Enabled is set, only the base paint runs. When
+	/// Visible is not set, nothing is drawn.
 	/// </summary>
 	public override bool Paint(long paintContext, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		var _0_GlobalContext = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)GlobalContext;
@@ -449,56 +449,56 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct _2_tBorderFormatToUse = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct(GlobalContext);
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct _3_tColorsToUse = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct _4_rect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
-		if (this.gxf == true) {
+		if (this.Enabled == true) {
 			base.Paint(paintContext, GlobalContext);
 			return _result;
 		}
-		if (this.amk != true) {
+		if (this.Visible != true) {
 			return _result;
 		}
-		// Works on a copy of gww, so moving the row rectangle down never changes the stored
+		// Works on a copy of Area, so moving the row rectangle down never changes the stored
 		// bounds.
-		_4_rect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)this.gww.__getDeepCopy(GlobalContext);
-		// When gwx is set, the first row starts one row height (gwv) lower, leaving room for gwz,
+		_4_rect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)this.Area.__getDeepCopy(GlobalContext);
+		// When HasHeader is set, the first row starts one row height (LineHeight) lower, leaving room for Header,
 		// which is painted after the rows.
-		if (this.gwx == true) {
-			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vg + this.gwv));
-			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vg + this.gwv));
+		if (this.HasHeader == true) {
+			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vg + this.LineHeight));
+			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vg + this.LineHeight));
 		}
 		_1_i = ((short)(1));
 		// Counts rows from 1 to CellCount. Zero cells draw no rows.
 		while ((_1_i <= this.CellCount)) {
-			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vg + this.gwv));
-			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.TopIndex)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vg + this.gwv));
+			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vg + this.LineHeight));
+			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.TopIndex)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vg + this.LineHeight));
 			
-			// A row that would reach past the bottom of gww is cut off at that bottom, so the last
-			// row can be shorter than gwv.
-			if (_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].vg > this.gww.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].vg) {
-				_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].vg = ((short)(this.gww.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].vg));
-				_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.TopIndex)].vg = ((short)(this.gww.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].vg));
+			// A row that would reach past the bottom of Area is cut off at that bottom, so the last
+			// row can be shorter than LineHeight.
+			if (_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].vg > this.Area.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].vg) {
+				_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].vg = ((short)(this.Area.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].vg));
+				_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.TopIndex)].vg = ((short)(this.Area.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].vg));
 			}
-			// Alternating colours are used only when gxl is set. Otherwise the colours keep their
+			// Alternating colours are used only when IsButton is set. Otherwise the colours keep their
 			// default values.
-			if (this.gxl == true) {
-				// Here even row numbers use gxj and odd ones use gxi, with the count starting at
+			if (this.IsButton == true) {
+				// Here even row numbers use Visibility and odd ones use Usage, with the count starting at
 				// 1. UpdateCell picks from the same two colours by valueIndex.
 				if ((_1_i % 2 == 0)) {
 					// All colours are masked to 32 bits before use.
-					_3_tColorsToUse.Background = (long)(((this.gxj & 4294967295L)));
+					_3_tColorsToUse.Background = (long)(((this.Visibility & 4294967295L)));
 				}
 				else {
-					_3_tColorsToUse.Background = (long)(((this.gxi & 4294967295L)));
+					_3_tColorsToUse.Background = (long)(((this.Usage & 4294967295L)));
 				}
-				_3_tColorsToUse.Foreground = (long)(((this.gxk & 4294967295L)));
+				_3_tColorsToUse.Foreground = (long)(((this.Description & 4294967295L)));
 			}
-			this.ami.GlobalData.ahg.qj(_4_rect, ((short)(0)), _2_tBorderFormatToUse, _3_tColorsToUse, true, this.ami, this.ami.cb, GlobalContext);
+			this.ClientData.GlobalData.DrawingContext.DrawEllipse(_4_rect, ((short)(0)), _2_tBorderFormatToUse, _3_tColorsToUse, true, this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
 			// Steps down one row height for the next iteration.
-			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vg + this.gwv));
-			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vg + this.gwv));
+			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vg + this.LineHeight));
+			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vg + this.LineHeight));
 			_1_i++;
 		}
-		if (this.gwx == true) {
-			this.gwz.Paint(paintContext, GlobalContext);
+		if (this.HasHeader == true) {
+			this.Header.Paint(paintContext, GlobalContext);
 		}
 		return _result;
 	}
@@ -512,8 +512,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 		cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)cellRect.__getDeepCopy(GlobalContext);
 		bool _result = false;
 		short _1_iValueIdx = ((short)(0));
-		// Nothing happens when amk is not set or there are no cells.
-		if ((this.amk != true)  ||  (this.Cells == _0_GlobalContext.Visuelembase.Elements.Null)) {
+		// Nothing happens when Visible is not set or there are no cells.
+		if ((this.Visible != true)  ||  (this.Cells == _0_GlobalContext.Visuelembase.Elements.Null)) {
 			return _result;
 		}
 		_1_iValueIdx = ((short)(valueIndex - firstValueIndex));
@@ -540,9 +540,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			// Takes the absolute valueIndex, not the local slot, because highlighting is matched
 			// against absolute rows.
 			if (IsCellActive(valueIndex, GlobalContext) == true) {
-				this.Cells[_1_iValueIdx].elementValues.Color.Background = (long)(((this.gxg.gea & 4294967295L)));
-				if (this.gxg.gec == true) {
-					this.Cells[_1_iValueIdx].attributes.Enabled = _0_GlobalContext.Visuelemswincontrols.AckSettings.ghn;
+				this.Cells[_1_iValueIdx].elementValues.Color.Background = (long)(((this.Anchor.Handle & 4294967295L)));
+				if (this.Anchor.IsEnabled == true) {
+					this.Cells[_1_iValueIdx].attributes.Enabled = _0_GlobalContext.Visuelemswincontrols.AckSettings.Extra3;
 				}
 				else {
 					this.Cells[_1_iValueIdx].attributes.Enabled = this.Template.attributes.Enabled;
@@ -552,37 +552,37 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			this.Cells[_1_iValueIdx].textStyle = this.Template.textStyle;
 		}
 		else {
-			// Without a template, the foreground uses the alternating-row colour when gxl is set
+			// Without a template, the foreground uses the alternating-row colour when IsButton is set
 			// and the default colour otherwise.
-			if (this.gxl == true) {
-				this.Cells[_1_iValueIdx].elementValues.Color.Foreground = (long)(((this.gxk & 4294967295L)));
+			if (this.IsButton == true) {
+				this.Cells[_1_iValueIdx].elementValues.Color.Foreground = (long)(((this.Description & 4294967295L)));
 			}
 			else {
-				this.Cells[_1_iValueIdx].elementValues.Color.Foreground = (long)(((this.eub.Foreground & 4294967295L)));
+				this.Cells[_1_iValueIdx].elementValues.Color.Foreground = (long)(((this.RenderColors.Foreground & 4294967295L)));
 			}
 			// Starts as enabled. Only an active highlight with gec set can change this.
 			this.Cells[_1_iValueIdx].attributes.Enabled = ((short)(1));
 			if (IsCellActive(valueIndex, GlobalContext) == true) {
-				this.Cells[_1_iValueIdx].elementValues.Color.Background = (long)(((this.gxg.gea & 4294967295L)));
-				if (this.gxg.gec == true) {
-					this.Cells[_1_iValueIdx].attributes.Enabled = _0_GlobalContext.Visuelemswincontrols.AckSettings.ghn;
+				this.Cells[_1_iValueIdx].elementValues.Color.Background = (long)(((this.Anchor.Handle & 4294967295L)));
+				if (this.Anchor.IsEnabled == true) {
+					this.Cells[_1_iValueIdx].attributes.Enabled = _0_GlobalContext.Visuelemswincontrols.AckSettings.Extra3;
 				}
 			}
 			else {
-				if (this.gxl == true) {
-					// Even valueIndex uses gxi and odd uses gxj.
+				if (this.IsButton == true) {
+					// Even valueIndex uses Usage and odd uses Visibility.
 					if (valueIndex % 2 == 0) {
-						this.Cells[_1_iValueIdx].elementValues.Color.Background = (long)(((this.gxi & 4294967295L)));
+						this.Cells[_1_iValueIdx].elementValues.Color.Background = (long)(((this.Usage & 4294967295L)));
 					}
 					else {
-						this.Cells[_1_iValueIdx].elementValues.Color.Background = (long)(((this.gxj & 4294967295L)));
+						this.Cells[_1_iValueIdx].elementValues.Color.Background = (long)(((this.Visibility & 4294967295L)));
 					}
 				}
 				else {
-					this.Cells[_1_iValueIdx].elementValues.Color.Background = (long)(((this.eub.Background & 4294967295L)));
+					this.Cells[_1_iValueIdx].elementValues.Color.Background = (long)(((this.RenderColors.Background & 4294967295L)));
 				}
 			}
-			this.Cells[_1_iValueIdx].textStyle = this.gxd;
+			this.Cells[_1_iValueIdx].textStyle = this.TextProperties;
 			// Chooses between the two format strings using the Ct.zm flag.
 			if (_0_GlobalContext.Visuelembase.Clients.IsLoaded == true) {
 				this.Cells[_1_iValueIdx].textSource.Buffer = this.TextFormatAlt.value;
@@ -665,9 +665,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 	}
 	
 	/// <summary>
-	/// The highlight mode in gxg.geb decides when the cell counts as active. With 1, both row and
+	/// The highlight mode in Anchor.Level decides when the cell counts as active. With 1, both row and
 	/// column must match. With 2, only the row must match. With 3, only the column must match. With
-	/// 4, either one is enough. Any other mode, or no gxg, gives false.
+	/// 4, either one is enough. Any other mode, or no Anchor, gives false.
 	/// </summary>
 	public virtual bool IsCellActive(short valueIndex, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		var _0_GlobalContext = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)GlobalContext;
@@ -675,10 +675,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 		bool _1_ret = false;
 		bool _2_retRow = false;
 		bool _3_retCol = false;
-		if (this.gxg != _0_GlobalContext.Visuelembase.Elements.Null) {
-			_2_retRow = (valueIndex == this.gxg.ges(GlobalContext))  &&  this.gxg.geh(GlobalContext);
-			_3_retCol = (this.gxh == this.gxg.ger(GlobalContext))  &&  this.gxg.gej(GlobalContext);
-			if ((short)(this.gxg.geb) == 1) {
+		if (this.Anchor != _0_GlobalContext.Visuelembase.Elements.Null) {
+			_2_retRow = (valueIndex == this.Anchor.GetValueB(GlobalContext))  &&  this.Anchor.IsLocked(GlobalContext);
+			_3_retCol = (this.LeftOffset == this.Anchor.GetValueA(GlobalContext))  &&  this.Anchor.IsLatched(GlobalContext);
+			if ((short)(this.Anchor.Level) == 1) {
 				if ((bool)(!(bool)(_2_retRow))  ||  (bool)(!(bool)(_3_retCol))) {
 					_1_ret = false;
 				}
@@ -686,13 +686,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 					_1_ret = true;
 				}
 			}
-			else if ((short)(this.gxg.geb) == 3) {
+			else if ((short)(this.Anchor.Level) == 3) {
 				_1_ret = _3_retCol;
 			}
-			else if ((short)(this.gxg.geb) == 2) {
+			else if ((short)(this.Anchor.Level) == 2) {
 				_1_ret = _2_retRow;
 			}
-			else if ((short)(this.gxg.geb) == 4) {
+			else if ((short)(this.Anchor.Level) == 4) {
 				if (_2_retRow  ||  _3_retCol) {
 					_1_ret = true;
 				}
@@ -767,9 +767,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 		var _0_GlobalContext = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)GlobalContext;
 		char[] _result = null;
 		PELTELOR.ElreVia.VisuGenerated.IVisuTextTranslator _1_ivttTranslater = null;
-		_1_ivttTranslater = this.amm.GetTranslator(GlobalContext);
+		_1_ivttTranslater = this.Visualisation.GetTranslator(GlobalContext);
 		this.TitleTexts.Text = this.Title.Buffer;
-		_1_ivttTranslater.GetLanguageText(this.TitleTexts, null, this.amm.GetNamespace(GlobalContext), this.Title.Text.value, null, GlobalContext);
+		_1_ivttTranslater.GetLanguageText(this.TitleTexts, null, this.Visualisation.GetNamespace(GlobalContext), this.Title.Text.value, null, GlobalContext);
 		_result = this.TitleTexts.Text;
 		return _result;
 	}

@@ -492,7 +492,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    				element = (PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC) this.GetElementAt (((System.Int16) (this.ViewPosition.FirstVisibleColumn + column)), row, GlobalContext);
    				if (element != ((Object) context.Visuelembase.Elements.Null)) {
    					if ((builder = element as PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuObjectBuilder) != null) {
-   						cellArea = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.ahg.CloneShape (this.ContentArea, GlobalContext);
+   						cellArea = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.DrawingContext.CloneShape (this.ContentArea, GlobalContext);
    						
    						clipRect.BottomRight = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) cellArea.Entries[((System.Int32) context.Visuelembase.Elements.TopIndex)].__getDeepCopy(GlobalContext);
    						clipRect.TopLeft = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) cellArea.Entries[((System.Int32) context.Visuelembase.Elements.LeftIndex)].__getDeepCopy(GlobalContext);
@@ -500,11 +500,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    						// and column of the content area stay inside it.
    						clipRect.BottomRight.X = ((System.Int16) (clipRect.BottomRight.X + 1));
    						clipRect.BottomRight.Y = ((System.Int16) (clipRect.BottomRight.Y + 1));
-   						this.ClientData.cb.SetBounds (clipRect, GlobalContext);
+   						this.ClientData.PaintBuffer.SetBounds (clipRect, GlobalContext);
    						builder.BuildVisuObject (state, colors, look, depth, ((System.Int16) (level + 1)), flags, GlobalContext);
    						// Writes the clip back after the child has built. The child must not
    						// change it, or later elements would draw with the wrong bounds.
-   						this.ClientData.cb.WriteRect (clipRect, GlobalContext);
+   						this.ClientData.PaintBuffer.WriteRect (clipRect, GlobalContext);
    					}
    				}
    			}
@@ -531,16 +531,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext context = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)GlobalContext;
    		System.Int16 result = ((System.Int16) 0);
    		System.Int16 state = ((System.Int16) 0);
-   		if (eventKind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akg)) {
-   			state = ((System.Int16) context.Visuelemswincontrols.AckSettings.ghg);
-   		} else {if (eventKind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akh)) {
-   			state = ((System.Int16) context.Visuelemswincontrols.AckSettings.ghk);
+   		if (eventKind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.EventMouseDown)) {
+   			state = ((System.Int16) context.Visuelemswincontrols.AckSettings.Level3);
+   		} else {if (eventKind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.EventMouseUp)) {
+   			state = ((System.Int16) context.Visuelemswincontrols.AckSettings.Level7);
    		} else {if (eventKind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.aks)) {
-   			state = ((System.Int16) context.Visuelemswincontrols.AckSettings.ghe);
-   		} else {if (eventKind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akj)) {
-   			state = ((System.Int16) context.Visuelemswincontrols.AckSettings.ghj);
+   			state = ((System.Int16) context.Visuelemswincontrols.AckSettings.Level1);
+   		} else {if (eventKind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.EventMouseMove)) {
+   			state = ((System.Int16) context.Visuelemswincontrols.AckSettings.Level6);
    		} else {
-   			state = ((System.Int16) context.Visuelemswincontrols.AckSettings.ghd);
+   			state = ((System.Int16) context.Visuelemswincontrols.AckSettings.Level0);
    		}}}}
    		result = ((System.Int16) state);
    		return result;
@@ -669,7 +669,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    						if (column == ((System.Int16) 0) && !(rowVisible)) {
    							cellRect.TopLeft.Y = ((System.Int16) (cellRect.TopLeft.Y + 1));
    						}
-   						cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.ClientData.GlobalData.ahg.CloneRegion (cellRect, GlobalContext);
+   						cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.ClientData.GlobalData.DrawingContext.CloneRegion (cellRect, GlobalContext);
    						if (lastChangedColumn < ((System.Int16) 0)) {
    							rowRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) cellRect.__getDeepCopy(GlobalContext);
    							lastChangedColumn = ((System.Int16) column);
@@ -826,7 +826,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		System.Int16 right = ((System.Int16) 0);
    		// Only the event kind handled as a press here triggers header selection. The other kinds
    		// return false.
-   		if (this.HasRowHeader (GlobalContext) != false && eventKind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akg)) {
+   		if (this.HasRowHeader (GlobalContext) != false && eventKind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.EventMouseDown)) {
    			if (this.HasPageFrame (GlobalContext) != false) {
    				header = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.VisuFbElemButton) this.CreateSnapshot (GlobalContext);
    			}
@@ -843,7 +843,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    							found = true;
    							this.ViewPosition.ColumnCount = ((System.Int16) index);
    							this.SelectCellByRow (true, ((System.Int16) index), GlobalContext);
-   							this.SelectRow (false, ((System.Int16) context.Visuelemswincontrols.AckSettings.ghm), GlobalContext);
+   							this.SelectRow (false, ((System.Int16) context.Visuelemswincontrols.AckSettings.LimitHigh), GlobalContext);
    						} else {
    							index = ((System.Int16) (index + 1));
    						}
@@ -988,7 +988,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    				// offsets reset above remain.
    				if (row < columnTotal && column < visibleCount) {
    					targetState.afq = this;
-   					result = ((System.Int64) context.Visuelembase.Bq(this.ClientData, targetState, (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.GetSurroundingRect(GlobalContext), first, index, level, GlobalContext)) & 4294967295L;
+   					result = ((System.Int64) context.Visuelembase.CalculateElementBounds(this.ClientData, targetState, (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.GetSurroundingRect(GlobalContext), first, index, level, GlobalContext)) & 4294967295L;
    					// Scrolls down just far enough to put the row on the last visible line.
    					// Example: 5 visible rows and row 7 give first row 3, and row becomes 4.
    					if (!(row < this.VisibleRowCount)) {
@@ -1005,7 +1005,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    						rowsFromFirst = ((System.Int16) this.GetRowsFromFirst (GlobalContext));
    					}
    					element = (PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC) this.GetElementAt (((System.Int16) (this.ViewPosition.FirstVisibleColumn + column)), row, GlobalContext);
-   					context.Visuelembase.Bq(this.ClientData, targetState, (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) element.GetSurroundingRect(GlobalContext), cellIndex, cellIndex, ((System.Int16) (level + 1)), GlobalContext);
+   					context.Visuelembase.CalculateElementBounds(this.ClientData, targetState, (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) element.GetSurroundingRect(GlobalContext), cellIndex, cellIndex, ((System.Int16) (level + 1)), GlobalContext);
    					result = ((System.Int64) context.Visuelembase.InputActions.aay) & 4294967295L;
    				}
    			} else {
@@ -1032,7 +1032,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		topLeft.Y = ((System.Int16) this.Bounds.Top);
    		bottomRight.X = ((System.Int16) (this.Bounds.Left + this.Bounds.Width));
    		bottomRight.Y = ((System.Int16) (this.Bounds.Top + this.Bounds.Height));
-   		context.Visuelembase.Cq (topLeft, bottomRight, this.ClientArea, GlobalContext);
+   		context.Visuelembase.RectangleToPoints (topLeft, bottomRight, this.ClientArea, GlobalContext);
    		// ContentArea starts as a copy, so adjusting it never moves ClientArea.
    		this.ContentArea = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientArea.__getDeepCopy(GlobalContext);
    		this.ContentArea.Entries[((System.Int32) context.Visuelembase.Elements.LeftIndex)].X = ((System.Int16) (this.ContentArea.Entries[((System.Int32) context.Visuelembase.Elements.LeftIndex)].X + 1));
@@ -1057,7 +1057,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    			// Asks the call handler for data up to the last row implied by RowOffset and the
    			// column count.
    			this.ElementCallData.Row = ((System.Int16) (this.RowOffset + this.GetColumnCount (((System.Int16) 0), GlobalContext) - 1));
-   			this.ElementCallData.CallType = ((System.Int16) context.Visuelemswincontrols.AckSettings.ghb);
+   			this.ElementCallData.CallType = ((System.Int16) context.Visuelemswincontrols.AckSettings.Option6);
    			this.ElementCallHandler.ElementCall ((PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC) this, this.Visualisation, (System.Object) this.ElementCallData, GlobalContext);
    		}
    	}
@@ -1121,7 +1121,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    						// read it through this field.
    						this.FirstColumnSaved = ((System.Int16) this.ViewPosition.FirstVisibleRow);
    					}
-   					this.ElementCallData.CallType = ((System.Int16) context.Visuelemswincontrols.AckSettings.ggv);
+   					this.ElementCallData.CallType = ((System.Int16) context.Visuelemswincontrols.AckSettings.Option0);
    					this.ElementCallHandler.ElementCall ((PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC) this, this.Visualisation, (System.Object) this.ElementCallData, GlobalContext);
    				}
    				if (this.RightRenderer != ((Object) context.Visuelembase.Elements.Null)) {
@@ -1427,10 +1427,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		System.Int64 verticalChecksum = ((System.Int64) 0);
    		if (this.HasNoTools == false) {
    			// Clients that the shared check rejects get no update here.
-   			if (context.Visuelembase.ald (clientId, context.Visuelembase.Clients.Counter, GlobalContext) == false) {
+   			if (context.Visuelembase.CheckElemIndexAccess (clientId, context.Visuelembase.Clients.Counter, GlobalContext) == false) {
    				return result;
    			}
-   			if (this.ClientData.GlobalData.ahg.ClipToRegion (clipRect, GlobalContext) != false) {
+   			if (this.ClientData.GlobalData.DrawingContext.ClipToRegion (clipRect, GlobalContext) != false) {
    				clipped = true;
    			}
    			if (this.ElementCallHandler != ((Object) context.Visuelembase.Elements.Null) && this.GetRowCount (GlobalContext) > ((System.Int16) 0) && context.Visuelembase.Clients.IsEnabled != false) {
@@ -1536,13 +1536,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    			inputHandled = (input.GetElementInfo (this.ClientData, (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuObjectBuilder) this, this.ElementIndex, GlobalContext) == ((System.Int16) context.Visuinputs.Fg.ali));
    		}
    		if (context.Visuelembase.ElementInfo2.bjf == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info).RequestedInfo) {
-   			((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info).aff = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD (this.CurrentState.IsEnabled) & 4294967295L;
+   			((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info).Param1 = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD (this.CurrentState.IsEnabled) & 4294967295L;
    			result = ((System.Int16) context.Visuelembase.ElementInfo2.zf);
    			return result;
    		} else {
    			PELTELOR.ElreVia.ConvertedIECCode.IntWrapper elementIndexWrapper = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper(this.ElementIndex);
    			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry geometry = this.Bounds;
-   			System.Int16 infoResult = ((System.Int16) context.Visuelembase.Bl ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info, this.CurrentState.IsVisible, this.CurrentState.IsEnabled, (this.InputElement != ((Object) context.Visuelembase.Elements.Null)) && inputHandled == (false), elementIndexWrapper, geometry, GlobalContext));
+   			System.Int16 infoResult = ((System.Int16) context.Visuelembase.ReadAccessValue ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info, this.CurrentState.IsVisible, this.CurrentState.IsEnabled, (this.InputElement != ((Object) context.Visuelembase.Elements.Null)) && inputHandled == (false), elementIndexWrapper, geometry, GlobalContext));
    			this.ElementIndex = ((System.Int32) elementIndexWrapper.value);
    			result = ((System.Int16) infoResult);
    			// Runs after ElementIndex has been written back, so RecalculateLayout sees the new
@@ -1639,7 +1639,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		if (!(this.LastState.FirstVisibleRow == this.ViewPosition.FirstVisibleRow)) {
    			if (this.ElementCallHandler != ((Object) context.Visuelembase.Elements.Null)) {
    				this.ElementCallData.StartRow = ((System.Int16) this.ViewPosition.FirstVisibleRow);
-   				this.ElementCallData.CallType = ((System.Int16) context.Visuelemswincontrols.AckSettings.gha);
+   				this.ElementCallData.CallType = ((System.Int16) context.Visuelemswincontrols.AckSettings.Option5);
    				this.ElementCallHandler.ElementCall ((PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC) this, this.Visualisation, (System.Object) this.ElementCallData, GlobalContext);
    			}
    			if (this.GetRowCount (GlobalContext) > ((System.Int16) 0) && this.IsEnabled (GlobalContext) != false) {
@@ -1669,7 +1669,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    				loadEnd = ((System.Int16) ((System.Int16) (this.LastState.FirstVisibleRow - 1)));
    			}}}
    			if (this.ElementCallHandler != ((Object) context.Visuelembase.Elements.Null)) {
-   				this.ElementCallData.CallType = ((System.Int16) context.Visuelemswincontrols.AckSettings.ggz);
+   				this.ElementCallData.CallType = ((System.Int16) context.Visuelemswincontrols.AckSettings.Option4);
    				// The unload call is skipped on the first load, because there is no earlier
    				// window.
    				if (!(this.LastState.FirstVisibleRow < ((System.Int16) 0))) {
@@ -1702,15 +1702,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct area = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
    		PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC verticalBar = null;
    		PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC horizontalBar = null;
-   		if (inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akg) || false) {
+   		if (inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.EventMouseDown) || false) {
    			this.LastState.ItemCount = ((System.Int16) point.X);
    			this.LastState.SelectedIndex = ((System.Int16) point.Y);
    		}
    		 else {
-   			if (inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akj) || false) {
+   			if (inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.EventMouseMove) || false) {
    				// The stored press position is cleared unless the last state code and position
    				// match the current point.
-   				if (!(this.LastState.DefaultLimit == ((System.Int16) context.Visuelemswincontrols.AckSettings.ghg) && this.LastState.ItemCount == ((System.Int16) point.X) && this.LastState.SelectedIndex == ((System.Int16) point.Y))) {
+   				if (!(this.LastState.DefaultLimit == ((System.Int16) context.Visuelemswincontrols.AckSettings.Level3) && this.LastState.ItemCount == ((System.Int16) point.X) && this.LastState.SelectedIndex == ((System.Int16) point.Y))) {
    					this.LastState.ItemCount = ((System.Int16) 0);
    					this.LastState.SelectedIndex = ((System.Int16) 0);
    				}
@@ -1719,23 +1719,23 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		if (inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akl) || false) {
    			point.X = ((System.Int16) this.LastState.ItemCount);
    			point.Y = ((System.Int16) this.LastState.SelectedIndex);
-   			transformedPoint.__MOVE (this.ClientData.GlobalData.ahg.TransformPoint (point, GlobalContext), GlobalContext);
+   			transformedPoint.__MOVE (this.ClientData.GlobalData.DrawingContext.TransformPoint (point, GlobalContext), GlobalContext);
    			// This event kind is replayed at the stored press position and then handled as a
    			// different kind by all later code in this call.
-   			inputEvent.Kind = ((System.UInt32) context.Cmpvisuhandler.HandlerConstants.akh) & 4294967295L;
+   			inputEvent.Kind = ((System.UInt32) context.Cmpvisuhandler.HandlerConstants.EventMouseUp) & 4294967295L;
    		}
-   		if (inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akj) || false) {
+   		if (inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.EventMouseMove) || false) {
    			this.LastState.HeaderHeight = ((System.Int16) point.X);
    			this.LastState.RowHeight = ((System.Int16) point.Y);
    		}
-   		area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.ahg.CloneShape (this.ClientArea, GlobalContext);
+   		area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.DrawingContext.CloneShape (this.ClientArea, GlobalContext);
    		verticalBar = (PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC) this.VerticalScrollBar;
    		horizontalBar = (PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC) this.HorizontalScrollBar;
    		if (this.ClientData.InputData.bnh.blx (verticalBar, GlobalContext) || this.ClientData.InputData.bnh.blx (horizontalBar, GlobalContext)) {
    			return result;
    		}
    		// Capture starts for events inside the area of any kind other than a press.
-   		if (context.Visuelembase.Cl (point, area, GlobalContext) && inputEvent.Kind != ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akg) || false) {
+   		if (context.Visuelembase.IsPointInShape (point, area, GlobalContext) && inputEvent.Kind != ((System.Int64) context.Cmpvisuhandler.HandlerConstants.EventMouseDown) || false) {
    			this.ClientData.InputData.bnh.blv (this, (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) inputEvent, GlobalContext);
    			this.ClientData.InputData.bni.bme (this, (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) inputEvent, GlobalContext);
    			this.InputCaptured = true;
@@ -1822,7 +1822,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct headerArea = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
    		System.Int16 top = ((System.Int16) 0);
    		System.Int16 bottom = ((System.Int16) 0);
-   		if (this.HasHeaderRow (GlobalContext) != false && eventKind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akg)) {
+   		if (this.HasHeaderRow (GlobalContext) != false && eventKind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.EventMouseDown)) {
    			header = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.VisuFbElemButton) this.GetColumnBounds (this.ViewPosition.FirstVisibleColumn, GlobalContext);
    			headerArea = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) header.Area.__getDeepCopy(GlobalContext);
    			top = ((System.Int16) headerArea.Entries[((System.Int32) context.Visuelembase.Elements.LeftIndex)].Y);
@@ -1835,7 +1835,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    						found = true;
    						this.ViewPosition.RowCount = ((System.Int16) index);
    						this.SelectRow (true, ((System.Int16) index), GlobalContext);
-   						this.SelectCellByRow (false, ((System.Int16) context.Visuelemswincontrols.AckSettings.ghl), GlobalContext);
+   						this.SelectCellByRow (false, ((System.Int16) context.Visuelemswincontrols.AckSettings.LimitLow), GlobalContext);
    					} else {
    						index = ((System.Int16) (index + 1));
    					}
@@ -1915,12 +1915,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		System.Boolean sendEvent = true;
    		// Requires CurrentState.IsEnabled == false, following the inverted flag convention used
    		// throughout this class.
-   		if (this.ElementCallHandler != ((Object) context.Visuelembase.Elements.Null) && column != ((System.Int16) context.Visuelemswincontrols.AckSettings.ghm) && row != ((System.Int16) context.Visuelemswincontrols.AckSettings.ghl) && this.CurrentState.IsEnabled == false) {
+   		if (this.ElementCallHandler != ((Object) context.Visuelembase.Elements.Null) && column != ((System.Int16) context.Visuelemswincontrols.AckSettings.LimitHigh) && row != ((System.Int16) context.Visuelemswincontrols.AckSettings.LimitLow) && this.CurrentState.IsEnabled == false) {
    			if (this.HasCellValue (column, row, GlobalContext)) {
    				sendEvent = !(this.IsCellSelected (column, row, GlobalContext));
    			}
    			if (sendEvent != false) {
-   				this.ElementCallData.CallType = ((System.Int16) context.Visuelemswincontrols.AckSettings.ggy);
+   				this.ElementCallData.CallType = ((System.Int16) context.Visuelemswincontrols.AckSettings.Option3);
    				this.ElementCallData.Column = ((System.Int16) column);
    				this.ElementCallData.Row = ((System.Int16) row);
    				this.ElementCallData.MethodId = ((System.Int16) methodId);
@@ -1980,9 +1980,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		// The hit test runs in the drawing state of the last input, and the current state is
    		// restored right after. If the restore is left out, later drawing uses the input
    		// transform.
-   		savedTransform = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ZoomTransform) this.ClientData.GlobalData.ahg.GetDrawState (GlobalContext);
-   		this.ClientData.GlobalData.ahg.ApplyDrawState (this.LastPoint, GlobalContext);
-   		transformedPosition = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) this.ClientData.GlobalData.ahg.TransformPoint (pointerPosition, GlobalContext);
+   		savedTransform = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ZoomTransform) this.ClientData.GlobalData.DrawingContext.GetDrawState (GlobalContext);
+   		this.ClientData.GlobalData.DrawingContext.ApplyDrawState (this.LastPoint, GlobalContext);
+   		transformedPosition = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) this.ClientData.GlobalData.DrawingContext.TransformPoint (pointerPosition, GlobalContext);
    		PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper columnWrapper = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper(((System.Int16) 0));
    		PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper rowWrapper = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper(((System.Int16) 0));
    		PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__GenericWrapper cellWrapper = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__GenericWrapper();
@@ -1991,14 +1991,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		row = ((System.Int16) rowWrapper.value);
    		cell = (PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC) cellWrapper.value;
    		found = (bool) cellFound;
-   		this.ClientData.GlobalData.ahg.ApplyDrawState (savedTransform, GlobalContext);
+   		this.ClientData.GlobalData.DrawingContext.ApplyDrawState (savedTransform, GlobalContext);
    		if (found) {
    			result = this.GetCellTooltipText (column, row, GlobalContext);
    			// A cell with no tooltip falls back to the alt text.
    			found = !(result == ((Object) context.Visuelembase.Elements.Null));
    		}
    		if (!(found)) {
-   			result = context.Visuelembase.Bm(this.LabelElement, this.TextInfo.AltText, GlobalContext);
+   			result = context.Visuelembase.ResolveDisplayText(this.LabelElement, this.TextInfo.AltText, GlobalContext);
    		}
    		return result;
    	}
@@ -2051,20 +2051,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct look = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct(GlobalContext);
    		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy = null;
    		if (this.CurrentState.IsVisible == false) {
-   			if (context.Visuelembase.Cf (paintFlags, this.HasNoTools, GlobalContext)) {
-   				proxy = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy) this.ClientData.cb;
-   				if (this.ClientData.GlobalData.ahg.DrawShape (this.RowArea, this.ClientData, GlobalContext)) {
+   			if (context.Visuelembase.EvaluateEdgeCondition (paintFlags, this.HasNoTools, GlobalContext)) {
+   				proxy = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy) this.ClientData.PaintBuffer;
+   				if (this.ClientData.GlobalData.DrawingContext.DrawShape (this.RowArea, this.ClientData, GlobalContext)) {
    					if (this.HasPendingDraw != false) {
-   						area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.ahg.CloneShape (this.ContentArea, GlobalContext);
+   						area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.DrawingContext.CloneShape (this.ContentArea, GlobalContext);
    						colors.Background = ((System.UInt32) context.Visuelembase.Elements.ColorLightGray) & 4294967295L;
    						colors.Foreground = ((System.UInt32) context.Visuelembase.Elements.ColorWhite) & 4294967295L;
-   						this.ClientData.GlobalData.ahg.DrawEllipse (area, ((System.Int16) 0), look, colors, true, this.ClientData, proxy, GlobalContext);
+   						this.ClientData.GlobalData.DrawingContext.DrawEllipse (area, ((System.Int16) 0), look, colors, true, this.ClientData, proxy, GlobalContext);
    						return result;
    					}
    					// Background pass of the grid first, so the columns are drawn on top of it.
    					this.PaintGrid (false, GlobalContext);
    					if (this.ElementCallHandler != ((Object) context.Visuelembase.Elements.Null)) {
-   						area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.ahg.CloneShape (this.ContentArea, GlobalContext);
+   						area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.DrawingContext.CloneShape (this.ContentArea, GlobalContext);
    						
    						clipRect.BottomRight = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) area.Entries[((System.Int32) context.Visuelembase.Elements.TopIndex)].__getDeepCopy(GlobalContext);
    						clipRect.TopLeft = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) area.Entries[((System.Int32) context.Visuelembase.Elements.LeftIndex)].__getDeepCopy(GlobalContext);
@@ -2098,10 +2098,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    					}
    					// The label is drawn only for non-empty text. The label element can rewrite
    					// both text and flags before drawing.
-   					if (context.Visuelembase.Bs (this.TextInfo.Text, GlobalContext) > ((System.UInt32) 0)) {
+   					if (context.Visuelembase.GetStringLength (this.TextInfo.Text, GlobalContext) > ((System.UInt32) 0)) {
    						if (this.LabelElement != ((Object) context.Visuelembase.Elements.Null)) {
    							text = (System.Char[]) context.Visuelembase.Clients.ScratchChars;
-   							textFlags = ((System.Int64) context.Visuelembase.Elements.ye) & 4294967295L;
+   							textFlags = ((System.Int64) context.Visuelembase.Elements.StateOff) & 4294967295L;
    							this.LabelElement.Buffer = this.TextInfo;
    							this.LabelElement.Text = (System.Char[]) text;
    							this.LabelElement.Extra = ((System.Int64) textFlags) & 4294967295L;
@@ -2112,7 +2112,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    							text = (System.Char[]) this.LabelElement.Text;
    							textFlags = ((System.Int64) this.LabelElement.Extra) & 4294967295L;
    						}
-   						this.ClientData.GlobalData.ahg.DrawGlyphs (this.ClientArea, this.GetCurrentDisplayStyle (GlobalContext).Format, this.TextInfo.Text, context.Visuelembase.Clients.IsLoaded, this.GetCurrentDisplayStyle (GlobalContext).FontStyle | this.GetCurrentDisplayStyle (GlobalContext).FontSize, true, this.ClientData, proxy, GlobalContext);
+   						this.ClientData.GlobalData.DrawingContext.DrawGlyphs (this.ClientArea, this.GetCurrentDisplayStyle (GlobalContext).Format, this.TextInfo.Text, context.Visuelembase.Clients.IsLoaded, this.GetCurrentDisplayStyle (GlobalContext).FontStyle | this.GetCurrentDisplayStyle (GlobalContext).FontSize, true, this.ClientData, proxy, GlobalContext);
    					}
    					this.PaintSelection (paintFlags, GlobalContext);
    					if (this.ElementCallHandler != ((Object) context.Visuelembase.Elements.Null)) {
@@ -2179,12 +2179,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		// and the new one drawn.
    		if (!(this.LastState.Left == this.AnchorColumn) || !(this.LastState.Top == this.AnchorRow)) {
    			cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.GetCell (((System.Int16) (this.LastState.Left + this.LastState.Level)), this.LastState.Top, GlobalContext);
-   			context.Visuelembase.Bu (cellRect, context.Visuelemswincontrols.AckSettings.gho, GlobalContext);
-   			cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.ClientData.GlobalData.ahg.CloneRegion (cellRect, GlobalContext);
+   			context.Visuelembase.InflateBox (cellRect, context.Visuelemswincontrols.AckSettings.Extra4, GlobalContext);
+   			cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.ClientData.GlobalData.DrawingContext.CloneRegion (cellRect, GlobalContext);
    			this.InvalidateCell (cellRect, ((System.Int16) (this.LastState.Left + this.ViewPosition.FirstVisibleColumn)), this.LastState.Top, GlobalContext);
    			cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.GetCell (((System.Int16) (this.AnchorColumn + this.ViewPosition.FirstVisibleColumn)), this.AnchorRow, GlobalContext);
-   			context.Visuelembase.Bu (cellRect, context.Visuelemswincontrols.AckSettings.gho, GlobalContext);
-   			cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.ClientData.GlobalData.ahg.CloneRegion (cellRect, GlobalContext);
+   			context.Visuelembase.InflateBox (cellRect, context.Visuelemswincontrols.AckSettings.Extra4, GlobalContext);
+   			cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.ClientData.GlobalData.DrawingContext.CloneRegion (cellRect, GlobalContext);
    			this.InvalidateCell (cellRect, ((System.Int16) (this.AnchorColumn + this.ViewPosition.FirstVisibleColumn)), this.AnchorRow, GlobalContext);
    		}
    	}
@@ -2195,7 +2195,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle cellRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
    		cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.CreateCell (((System.Int16) (column + this.ViewPosition.FirstVisibleColumn)), GlobalContext);
    		if (this.HasSelectedCell (GlobalContext)) {
-   			context.Visuelembase.Bu (cellRect, context.Visuelemswincontrols.AckSettings.ghn, GlobalContext);
+   			context.Visuelembase.InflateBox (cellRect, context.Visuelemswincontrols.AckSettings.Extra3, GlobalContext);
    		}
    		this.ScrollRowRight (cellRect, column, GlobalContext);
    	}
@@ -2231,7 +2231,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    	{
    		PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext context = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)GlobalContext;
    		PELTELOR.ElreVia.VisuGenerated.IVisuStructSimpleRectangle result = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
-   		result = (PELTELOR.ElreVia.VisuGenerated.IVisuStructSimpleRectangle) context.Visuelembase.Cg (this.ClientArea, GlobalContext);
+   		result = (PELTELOR.ElreVia.VisuGenerated.IVisuStructSimpleRectangle) context.Visuelembase.ComputeQuadBounds (this.ClientArea, GlobalContext);
    		return result;
    	}
    	public virtual void SetColumnFlag(System.Int16 column, System.Boolean visible, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
@@ -2256,9 +2256,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle cellRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
    		cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.GetCell (((System.Int16) (column + this.ViewPosition.FirstVisibleColumn)), row, GlobalContext);
    		if (this.HasSelectedCell (GlobalContext)) {
-   			context.Visuelembase.Bu (cellRect, context.Visuelemswincontrols.AckSettings.ghn, GlobalContext);
+   			context.Visuelembase.InflateBox (cellRect, context.Visuelemswincontrols.AckSettings.Extra3, GlobalContext);
    		}
-   		cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.ClientData.GlobalData.ahg.CloneRegion (cellRect, GlobalContext);
+   		cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.ClientData.GlobalData.DrawingContext.CloneRegion (cellRect, GlobalContext);
    		this.InvalidateCell (cellRect, column, row, GlobalContext);
    	}
    	
@@ -2316,8 +2316,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		point = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point).__getDeepCopy(GlobalContext);
    		System.Boolean result = false;
    		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct area = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
-   		area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.ahg.CloneShape (this.ClientArea, GlobalContext);
-   		result = context.Visuelembase.Cl ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point, area, GlobalContext);
+   		area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.DrawingContext.CloneShape (this.ClientArea, GlobalContext);
+   		result = context.Visuelembase.IsPointInShape ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) point, area, GlobalContext);
    		return result;
    	}
    	
@@ -2329,7 +2329,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    	
    	public virtual void InvalidateRect(PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle rect, System.Int16 kind, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
    	{
-   		this.ClientData.GlobalData.bx.tf (rect, GlobalContext);
+   		this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle (rect, GlobalContext);
    	}
    	
    	public virtual System.Int16 GetLastRowIndex(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
@@ -2379,10 +2379,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    			// next event.
    			this.InputHandled = false;
    			this.IsPrinting = false;
-   			pointerPosition = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) context.Visuelembase.Bv (inputEvent, GlobalContext);
+   			pointerPosition = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) context.Visuelembase.GetEventPosition (inputEvent, GlobalContext);
    			if (this.VerticalScrollBar.effectiveState.IsVisible == false) {
-   				area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.ahg.CloneShape (this.VerticalScrollBar.elementBounds, GlobalContext);
-   				if (context.Visuelembase.Cl (pointerPosition, area, GlobalContext) != false) {
+   				area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.DrawingContext.CloneShape (this.VerticalScrollBar.elementBounds, GlobalContext);
+   				if (context.Visuelembase.IsPointInShape (pointerPosition, area, GlobalContext) != false) {
    					this.VerticalScrollBar.HandleInput (inputEvent, GlobalContext);
    					handledByScrollBar = true;
    					result = true;
@@ -2390,8 +2390,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    				}
    			}
    			if (this.HorizontalScrollBar.effectiveState.IsVisible == false) {
-   				area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.ahg.CloneShape (this.HorizontalScrollBar.elementBounds, GlobalContext);
-   				if (context.Visuelembase.Cl (pointerPosition, area, GlobalContext) != false) {
+   				area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.DrawingContext.CloneShape (this.HorizontalScrollBar.elementBounds, GlobalContext);
+   				if (context.Visuelembase.IsPointInShape (pointerPosition, area, GlobalContext) != false) {
    					this.HorizontalScrollBar.HandleInput (inputEvent, GlobalContext);
    					handledByScrollBar = true;
    					result = true;
@@ -2401,26 +2401,26 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    			// A click in the corner square between the bars returns without selection or
    			// forwarding.
    			if (this.HorizontalScrollVisible != false && this.VerticalScrollVisible != false) {
-   				area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.ahg.CloneShape (this.PendingRect, GlobalContext);
-   				if (context.Visuelembase.Cl (pointerPosition, area, GlobalContext) != false) {
+   				area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.DrawingContext.CloneShape (this.PendingRect, GlobalContext);
+   				if (context.Visuelembase.IsPointInShape (pointerPosition, area, GlobalContext) != false) {
    					return result;
    				}
    			}
-   			transformedPosition = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) this.ClientData.GlobalData.ahg.TransformPoint (pointerPosition, GlobalContext);
+   			transformedPosition = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) this.ClientData.GlobalData.DrawingContext.TransformPoint (pointerPosition, GlobalContext);
    			// The drawing state is saved so GetTooltip can repeat the hit test in the same
    			// transform later.
-   			this.LastPoint = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ZoomTransform) this.ClientData.GlobalData.ahg.GetDrawState (GlobalContext);
+   			this.LastPoint = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ZoomTransform) this.ClientData.GlobalData.DrawingContext.GetDrawState (GlobalContext);
    			if (false == internalCall) {
    				this.HandleCursorInput (inputEvent, pointerPosition, transformedPosition, GlobalContext);
    			}
-   			area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.ahg.CloneShape (this.ClientArea, GlobalContext);
-   			if (context.Visuelembase.Cl (pointerPosition, area, GlobalContext) != false && this.IsEnabled (GlobalContext) != false && handledByScrollBar == (false)) {
-   				transformedPosition = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) this.ClientData.GlobalData.ahg.TransformPoint (pointerPosition, GlobalContext);
+   			area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.DrawingContext.CloneShape (this.ClientArea, GlobalContext);
+   			if (context.Visuelembase.IsPointInShape (pointerPosition, area, GlobalContext) != false && this.IsEnabled (GlobalContext) != false && handledByScrollBar == (false)) {
+   				transformedPosition = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) this.ClientData.GlobalData.DrawingContext.TransformPoint (pointerPosition, GlobalContext);
    				this.IsPrinting = true;
-   				if (inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akg) || false) {
+   				if (inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.EventMouseDown) || false) {
    					PELTELOR.ElreVia.ConvertedIECCode.IntWrapper counterWrapper = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper();
    					counterWrapper.value = ((System.Int16) counter);
-   					this.ClientData.cb.SetValueAndExecute (counterWrapper, GlobalContext);
+   					this.ClientData.PaintBuffer.SetValueAndExecute (counterWrapper, GlobalContext);
    					counter = ((System.Int16) counterWrapper.value);
    				}
    				this.ElementCallData.MouseCursor = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) transformedPosition.__getDeepCopy(GlobalContext);
@@ -2437,15 +2437,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    					cellState = ((System.Int16) this.MapSelectionState (inputEvent.Kind, GlobalContext));
    					// Repeating the same event on the same cell as the last state returns early,
    					// so no duplicate events are sent.
-   					if (this.LastState.DefaultLimit == ((System.Int16) context.Visuelemswincontrols.AckSettings.ghg) && inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akj) && column == this.LastState.MinLimit && row == this.LastState.MaxLimit) {
+   					if (this.LastState.DefaultLimit == ((System.Int16) context.Visuelemswincontrols.AckSettings.Level3) && inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.EventMouseMove) && column == this.LastState.MinLimit && row == this.LastState.MaxLimit) {
    						return result;
    					}
-   					if (inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akj) || false) {
+   					if (inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.EventMouseMove) || false) {
    						cellClientData = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) cell.GetClientData (GlobalContext);
    						if (!((Object) cellClientData == context.Visuelembase.Elements.Null)) {
    							PELTELOR.ElreVia.ConvertedIECCode.IntWrapper clientCounterWrapper = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper();
    							clientCounterWrapper.value = ((System.Int16) (((System.Int16) cellClientData.InputData.afa)));
-   							this.ClientData.cb.SetValueAndExecute (clientCounterWrapper, GlobalContext);
+   							this.ClientData.PaintBuffer.SetValueAndExecute (clientCounterWrapper, GlobalContext);
    							cellClientData.InputData.afa = ((System.Int16) clientCounterWrapper.value);
    						}
    					}
@@ -2453,34 +2453,34 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    					// event for the new cell.
    					if (this.LastState.MaxLimit != row || this.LastState.MinLimit != column) {
    						if (!(internalCall)) {
-   							this.SendCellEvent (this.LastState.MaxLimit, this.LastState.MinLimit, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.ghi))), GlobalContext);
-   							this.SendCellEvent (row, column, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.ghh))), GlobalContext);
+   							this.SendCellEvent (this.LastState.MaxLimit, this.LastState.MinLimit, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.Level5))), GlobalContext);
+   							this.SendCellEvent (row, column, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.Level4))), GlobalContext);
    							result = ((System.Boolean) true);
    						}
    					} else {
    						// The same cell again: the scroll bar areas are checked once more, so a
    						// release over a bar sends no cell events.
-   						if (this.LastState.DefaultLimit == ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.ghg))) && inputEvent.Kind == ((System.Int64) (((System.Int32) context.Cmpvisuhandler.HandlerConstants.akh))) || false) {
+   						if (this.LastState.DefaultLimit == ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.Level3))) && inputEvent.Kind == ((System.Int64) (((System.Int32) context.Cmpvisuhandler.HandlerConstants.EventMouseUp))) || false) {
    							if (!(handledByScrollBar)) {
    								if (this.VerticalScrollBar.effectiveState.IsVisible != true) {
-   									area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.ahg.CloneShape (this.VerticalScrollBar.elementBounds, GlobalContext);
-   									if (context.Visuelembase.Cl (pointerPosition, area, GlobalContext)) {
+   									area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.DrawingContext.CloneShape (this.VerticalScrollBar.elementBounds, GlobalContext);
+   									if (context.Visuelembase.IsPointInShape (pointerPosition, area, GlobalContext)) {
    										handledByScrollBar = (bool) true;
    									}
    								}
    							}
    							if (!(handledByScrollBar)) {
    								if (this.HorizontalScrollBar.effectiveState.IsVisible != true) {
-   									area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.ahg.CloneShape (this.HorizontalScrollBar.elementBounds, GlobalContext);
-   									if (context.Visuelembase.Cl (pointerPosition, area, GlobalContext)) {
+   									area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.DrawingContext.CloneShape (this.HorizontalScrollBar.elementBounds, GlobalContext);
+   									if (context.Visuelembase.IsPointInShape (pointerPosition, area, GlobalContext)) {
    										handledByScrollBar = (bool) true;
    									}
    								}
    							}
    							if (!(handledByScrollBar)) {
    								if (false == internalCall) {
-   									this.SendCellEvent (row, column, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.ghk))), GlobalContext);
-   									this.SendCellEvent (row, column, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.ghf))), GlobalContext);
+   									this.SendCellEvent (row, column, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.Level7))), GlobalContext);
+   									this.SendCellEvent (row, column, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.Level2))), GlobalContext);
    									result = ((System.Boolean) true);
    								}
    							}
@@ -2492,7 +2492,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    						}
    					}
    					// Selects the cell on a press that no scroll bar handled.
-   					if (!(handledByScrollBar) && inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akg) || false) {
+   					if (!(handledByScrollBar) && inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.EventMouseDown) || false) {
    						this.SelectRow (true, column, GlobalContext);
    						this.SelectCellByRow (true, row, GlobalContext);
    					}
@@ -2509,39 +2509,39 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    						if (!cellFound) {
    							cellFound = (bool) this.SelectRowAtPoint (inputEvent.Kind, pointerPosition, transformedPosition, GlobalContext);
    						}
-   						if (!cellFound && inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akg) || false) {
+   						if (!cellFound && inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.EventMouseDown) || false) {
    							this.SelectRow (true, column, GlobalContext);
    							this.SelectCellByRow (true, row, GlobalContext);
    						}
    					}
-   					if (inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akj) || false) {
+   					if (inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.EventMouseMove) || false) {
    						PELTELOR.ElreVia.ConvertedIECCode.IntWrapper releaseWrapper = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper();
    						releaseWrapper.value = ((System.Int16) counter);
-   						this.ClientData.cb.SetValueAndExecute (releaseWrapper, GlobalContext);
+   						this.ClientData.PaintBuffer.SetValueAndExecute (releaseWrapper, GlobalContext);
    						counter = ((System.Int16) releaseWrapper.value);
    					}
    				}
    				if (!(cellFound)) {
-   					if (!(handledByScrollBar) && inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.akg) || false) {
-   						area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.ahg.CloneShape (this.ClientArea, GlobalContext);
-   						if (context.Visuelembase.Cl (pointerPosition, area, GlobalContext)) {
-   							this.SelectRow (false, ((System.Int16) context.Visuelemswincontrols.AckSettings.ghm), GlobalContext);
-   							this.SelectCellByRow (false, ((System.Int16) context.Visuelemswincontrols.AckSettings.ghl), GlobalContext);
+   					if (!(handledByScrollBar) && inputEvent.Kind == ((System.Int64) context.Cmpvisuhandler.HandlerConstants.EventMouseDown) || false) {
+   						area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.DrawingContext.CloneShape (this.ClientArea, GlobalContext);
+   						if (context.Visuelembase.IsPointInShape (pointerPosition, area, GlobalContext)) {
+   							this.SelectRow (false, ((System.Int16) context.Visuelemswincontrols.AckSettings.LimitHigh), GlobalContext);
+   							this.SelectCellByRow (false, ((System.Int16) context.Visuelemswincontrols.AckSettings.LimitLow), GlobalContext);
    						}
    					}
    					if (!(internalCall)) {
-   						this.SendCellEvent (this.LastState.MaxLimit, this.LastState.MinLimit, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.ghi))), GlobalContext);
+   						this.SendCellEvent (this.LastState.MaxLimit, this.LastState.MinLimit, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.Level5))), GlobalContext);
    					}
    					// Resets the last cell to the "no cell" markers so that the next cell entered
    					// produces an enter event.
-   					this.LastState.MinLimit = ((System.Int16) ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.ghm))));
-   					this.LastState.MaxLimit = ((System.Int16) ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.ghl))));
-   					this.LastState.DefaultLimit = ((System.Int16) ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.ghd))));
+   					this.LastState.MinLimit = ((System.Int16) ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.LimitHigh))));
+   					this.LastState.MaxLimit = ((System.Int16) ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.LimitLow))));
+   					this.LastState.DefaultLimit = ((System.Int16) ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.Level0))));
    				}
    			}
    			// Only unhandled events reach the parent.
    			if (!(result)) {
-   				result = (bool) context.Visuelembase.Gv (inputEvent, this.ClientData, this.ParentElement, GlobalContext);
+   				result = (bool) context.Visuelembase.HitTestElement (inputEvent, this.ClientData, this.ParentElement, GlobalContext);
    			}
    		}
    		return result;
@@ -2577,7 +2577,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    	
    	public virtual void InvalidateCell(PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle rect, System.Int16 column, System.Int16 row, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
    	{
-   		this.ClientData.GlobalData.bx.tf (rect, GlobalContext);
+   		this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle (rect, GlobalContext);
    	}
    	
    	public virtual PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.VisuFbElemButton GetColumnBounds(System.Int16 column, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
@@ -2625,7 +2625,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		long status = context.Visuelembase.InputActions.aay;
    		short rowsFromFirst = 0;
    		if (this.IsBuildReady(GlobalContext)) {
-   			if (context.Visuelembase.Bp(state, targetState, first, index, level, GlobalContext)) {
+   			if (context.Visuelembase.AreCoordinatesEqual(state, targetState, first, index, level, GlobalContext)) {
    				// With an active selection, movement starts from the selected cell. Otherwise it
    				// starts from the path.
    				if (this.ViewPosition.IsLocked && this.ViewPosition.IsDirty) {
@@ -2780,12 +2780,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		// Both success statuses commit. The cell must exist, otherwise the status becomes "not
    		// handled".
    		if (status == context.Visuelembase.InputActions.aay || status == context.Visuelembase.InputActions.abd) {
-   			context.Visuelembase.Bq(this.ClientData, targetState, (VisuRectangle)this.GetSurroundingRect(GlobalContext), first, index, level, GlobalContext);
+   			context.Visuelembase.CalculateElementBounds(this.ClientData, targetState, (VisuRectangle)this.GetSurroundingRect(GlobalContext), first, index, level, GlobalContext);
    			cellIndex = this.ComputeCellIndex(column, row, GlobalContext);
    			element = this.GetElementAt((short)(this.ViewPosition.FirstVisibleColumn + column), row, GlobalContext);
    			if (!((object)element == context.Visuelembase.Elements.Null)) {
    				targetState.afq = this;
-   				context.Visuelembase.Bq(this.ClientData, targetState, (VisuRectangle)element.GetSurroundingRect(GlobalContext), cellIndex, cellIndex, (short)(level + 1), GlobalContext);
+   				context.Visuelembase.CalculateElementBounds(this.ClientData, targetState, (VisuRectangle)element.GetSurroundingRect(GlobalContext), cellIndex, cellIndex, (short)(level + 1), GlobalContext);
    				this.AnchorColumn = column;
    				this.AnchorRow = row;
    				// Row and column indices are stored crosswise in ViewPosition (ColumnCount holds
@@ -3002,7 +3002,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    	
    	public virtual void InvalidateRow(VisuRectangle rect, short row, IGlobalContext GlobalContext)
    	{
-   		this.ClientData.GlobalData.bx.tf(rect, GlobalContext);
+   		this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(rect, GlobalContext);
    	}
    	
    	/// <summary>
@@ -3125,7 +3125,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		bool result = false;
    		VisuElement painter = null;
    		LineDrawer lineDrawer = new LineDrawer(GlobalContext);
-   		painter = this.ClientData.GlobalData.ahg;
+   		painter = this.ClientData.GlobalData.DrawingContext;
    		if (foreground) {
    			if (this.DisplayMode == 8) {
    				return result;
@@ -3135,7 +3135,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    			lineDrawer.DrawVerticalBar(painter, this.ClientData, (short)(this.ClientArea.Entries[(int)context.Visuelembase.Elements.RightIndex].X - 1), (short)(this.ClientArea.Entries[(int)context.Visuelembase.Elements.RightIndex].Y + 1), (short)(this.ClientArea.Entries[(int)context.Visuelembase.Elements.TopIndex].Y - 1), this.FrameColor, GlobalContext);
    			lineDrawer.DrawHorizontalBar(painter, this.ClientData, (short)(this.ClientArea.Entries[(int)context.Visuelembase.Elements.BottomIndex].Y - 1), (short)(this.ClientArea.Entries[(int)context.Visuelembase.Elements.BottomIndex].X + 1), this.ClientArea.Entries[(int)context.Visuelembase.Elements.TopIndex].X, this.FrameColor, GlobalContext);
    		} else {
-   			painter.DrawEllipse(this.ClientArea, 0, this.FrameState, this.FrameStyle, true, this.ClientData, this.ClientData.cb, GlobalContext);
+   			painter.DrawEllipse(this.ClientArea, 0, this.FrameState, this.FrameStyle, true, this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
    			if (this.DisplayMode == 8) {
    				return result;
    			}
@@ -3175,11 +3175,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		if (this.HorizontalScrollVisible && this.VerticalScrollVisible) {
    			colors.Background = this.CornerColor & 4294967295L;
    			colors.Foreground = this.CornerColor & 4294967295L;
-   			this.ClientData.GlobalData.ahg.DrawEllipse(this.PendingRect, 0, look, colors, true, this.ClientData, this.ClientData.cb, GlobalContext);
+   			this.ClientData.GlobalData.DrawingContext.DrawEllipse(this.PendingRect, 0, look, colors, true, this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
    		}
-   		pixelAligned = this.ClientData.GlobalData.ahg.GetPixelAlignment(GlobalContext);
+   		pixelAligned = this.ClientData.GlobalData.DrawingContext.GetPixelAlignment(GlobalContext);
    		if (pixelAligned) {
-   			this.ClientData.GlobalData.ahg.SetPixelAlignment(false, GlobalContext);
+   			this.ClientData.GlobalData.DrawingContext.SetPixelAlignment(false, GlobalContext);
    		}
    		if (this.VerticalScrollVisible) {
    			this.VerticalScrollBar.Paint(paintFlags, GlobalContext);
@@ -3189,7 +3189,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    			start.X = (short)(start.X - this.ScrollBarWidth);
    			start.Y = (short)(start.Y + 1);
    			end.Y = (short)(end.Y + 1);
-   			lineDrawer.DrawLine(start, end, colors, look, this.ClientData.GlobalData.ahg, this.ClientData, GlobalContext);
+   			lineDrawer.DrawLine(start, end, colors, look, this.ClientData.GlobalData.DrawingContext, this.ClientData, GlobalContext);
    		}
    		if (this.HorizontalScrollVisible) {
    			this.HorizontalScrollBar.Paint(paintFlags, GlobalContext);
@@ -3199,11 +3199,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    			end.Y = (short)(end.Y - this.ScrollBarWidth);
    			start.X = (short)(start.X + 1);
    			end.X = (short)(end.X + 1);
-   			lineDrawer.DrawLine(start, end, colors, look, this.ClientData.GlobalData.ahg, this.ClientData, GlobalContext);
+   			lineDrawer.DrawLine(start, end, colors, look, this.ClientData.GlobalData.DrawingContext, this.ClientData, GlobalContext);
    		}
    		// Restored only if it was on before, so the caller's setting is kept.
    		if (pixelAligned) {
-   			this.ClientData.GlobalData.ahg.SetPixelAlignment(true, GlobalContext);
+   			this.ClientData.GlobalData.DrawingContext.SetPixelAlignment(true, GlobalContext);
    		}
    		return result;
    	}
@@ -3357,9 +3357,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		rowRect = this.GetCell(this.LastRowIndex, row, GlobalContext);
    		rowRect.TopLeft.X = left;
    		if (this.HasSelectedCell(GlobalContext)) {
-   			context.Visuelembase.Bu(rowRect, context.Visuelemswincontrols.AckSettings.ghn, GlobalContext);
+   			context.Visuelembase.InflateBox(rowRect, context.Visuelemswincontrols.AckSettings.Extra3, GlobalContext);
    		}
-   		rowRect = this.ClientData.GlobalData.ahg.CloneRegion(rowRect, GlobalContext);
+   		rowRect = this.ClientData.GlobalData.DrawingContext.CloneRegion(rowRect, GlobalContext);
    		this.InvalidateRow(rowRect, row, GlobalContext);
    	}
    	
@@ -3479,14 +3479,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		short column = 0;
    		short bufferIndex = 0;
    		checksum = this.ComputeChecksum(GlobalContext) & 4294967295L;
-   		slot = this.ClientData.ca.cc[(int)clientId];
+   		slot = this.ClientData.ElementList.Items[(int)clientId];
    		if (!(checksum == slot.Index)) {
-   			updateRect = context.Visuelembase.Cg(this.ClientData.GlobalData.ahg.CloneShape(this.ClientArea, GlobalContext), GlobalContext);
-   			context.Visuelembase.Bu(updateRect, this.FrameState.Style, GlobalContext);
+   			updateRect = context.Visuelembase.ComputeQuadBounds(this.ClientData.GlobalData.DrawingContext.CloneShape(this.ClientArea, GlobalContext), GlobalContext);
+   			context.Visuelembase.InflateBox(updateRect, this.FrameState.Style, GlobalContext);
    			if (clipped) {
-   				updateRect = context.Visuelembase.Cd(updateRect, clipRect, GlobalContext);
+   				updateRect = context.Visuelembase.IntersectRectangles(updateRect, clipRect, GlobalContext);
    			}
-   			this.ClientData.GlobalData.bx.tf(updateRect, GlobalContext);
+   			this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(updateRect, GlobalContext);
    			slot.Index = checksum & 4294967295L;
    			row = 0;
    			for (; !(row > this.LastRowIndex); row++) {
@@ -3600,7 +3600,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    	
    	public virtual void ScrollRowRight(VisuRectangle rect, short column, IGlobalContext GlobalContext)
    	{
-   		this.ClientData.GlobalData.bx.tf(rect, GlobalContext);
+   		this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(rect, GlobalContext);
    	}
    	
    	public virtual bool IsCellSelected(short column, short row, IGlobalContext GlobalContext)
@@ -3642,12 +3642,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		short column = 0;
    		this.Visualisation = visualisation;
    		// DisplayMode must be set before InitColors, which branches on it.
-   		this.DisplayMode = context.Visuelembase.Gi(GlobalContext);
+   		this.DisplayMode = context.Visuelembase.GetStyleIndex(GlobalContext);
    		this.InitColors(GlobalContext);
    		if (this.ClientDataIndex == -1) {
    			this.ClientDataIndex = 0;
    			if (this.ClientDataIndex == -1) {
-   				context.Visuelembase.Gb(new __IecString(72, "Visu.VisuFbElemTable.Initialize Registering clientspecific data failed 3"), context.Cmplog.Ku.bwl, GlobalContext);
+   				context.Visuelembase.WriteVarLog(new __IecString(72, "Visu.VisuFbElemTable.Initialize Registering clientspecific data failed 3"), context.Cmplog.Ku.bwl, GlobalContext);
    			}
    		}
    		this.RowCount = this.GetRowCount(GlobalContext);
@@ -3658,7 +3658,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		this.ApplyRowCount(this.RowCountLimit, GlobalContext);
    		this.BackgroundFill.Background = this.BackColor & 4294967295L;
    		if (!((object)this.ElementCallHandler == context.Visuelembase.Elements.Null)) {
-   			this.ElementCallData.CallType = context.Visuelemswincontrols.AckSettings.ggx;
+   			this.ElementCallData.CallType = context.Visuelemswincontrols.AckSettings.Option2;
    			this.ElementCallHandler.ElementCall((IVisualElementIEC)this, this.Visualisation, (object)this.ElementCallData, GlobalContext);
    			if (this.GetRowCount(GlobalContext) > 0) {
    				this.MaxColumnCount = this.GetColumnCount(0, GlobalContext);
@@ -3816,20 +3816,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
     else {
    		}}}
    		cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.GetCell (((System.Int16) (this.AnchorColumn + this.ViewPosition.FirstVisibleColumn)), ((System.Int16) (this.AnchorRow - this.LastState.Depth)), GlobalContext);
-   		context.Visuelembase.Bu (cellRect, context.Visuelemswincontrols.AckSettings.gho, GlobalContext);
-   		cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.ClientData.GlobalData.ahg.CloneRegion (cellRect, GlobalContext);
+   		context.Visuelembase.InflateBox (cellRect, context.Visuelemswincontrols.AckSettings.Extra4, GlobalContext);
+   		cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.ClientData.GlobalData.DrawingContext.CloneRegion (cellRect, GlobalContext);
    		this.InvalidateCell (cellRect, ((System.Int16) (this.AnchorColumn + this.ViewPosition.FirstVisibleColumn)), ((System.Int16) (this.AnchorRow - this.LastState.Depth)), GlobalContext);
    		cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.GetCell (((System.Int16) (this.AnchorColumn + this.ViewPosition.FirstVisibleColumn)), ((System.Int16) (this.AnchorRow - this.ViewPosition.FirstVisibleRow)), GlobalContext);
-   		context.Visuelembase.Bu (cellRect, context.Visuelemswincontrols.AckSettings.gho, GlobalContext);
-   		cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.ClientData.GlobalData.ahg.CloneRegion (cellRect, GlobalContext);
+   		context.Visuelembase.InflateBox (cellRect, context.Visuelemswincontrols.AckSettings.Extra4, GlobalContext);
+   		cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.ClientData.GlobalData.DrawingContext.CloneRegion (cellRect, GlobalContext);
    		this.InvalidateCell (cellRect, ((System.Int16) (this.AnchorColumn + this.ViewPosition.FirstVisibleColumn)), ((System.Int16) (this.AnchorRow - this.ViewPosition.FirstVisibleRow)), GlobalContext);
    		cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.VerticalScrollBar.GetSurroundingRect (GlobalContext);
-   		cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.ClientData.GlobalData.ahg.CloneRegion (cellRect, GlobalContext);
-   		this.InvalidateRect (cellRect, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.ghp))), GlobalContext);
+   		cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.ClientData.GlobalData.DrawingContext.CloneRegion (cellRect, GlobalContext);
+   		this.InvalidateRect (cellRect, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.Phase0))), GlobalContext);
    		if (this.HasPageFrame (GlobalContext) != false) {
    			cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.GetFrameRect (GlobalContext);
    		}
-   		this.InvalidateRect (cellRect, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.ghq))), GlobalContext);
+   		this.InvalidateRect (cellRect, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.Phase1))), GlobalContext);
    		if (this.HasPartialRow != false) {
    			columnTotal = ((System.Int16) this.GetColumnCount (((System.Int16) 0), GlobalContext));
    			// True when exactly one of the old and new views ends at the last data row. Only then
@@ -3839,8 +3839,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    				cellRect.TopLeft.Y = ((System.Int16) cellRect.BottomRight.Y);
    				cellRect.BottomRight.X = ((System.Int16) this.ClientArea.Entries[((System.Int32) context.Visuelembase.Elements.TopIndex)].X);
    				cellRect.BottomRight.Y = ((System.Int16) this.ClientArea.Entries[((System.Int32) context.Visuelembase.Elements.TopIndex)].Y);
-   				cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.ClientData.GlobalData.ahg.CloneRegion (cellRect, GlobalContext);
-   				this.InvalidateRect (cellRect, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.ghr))), GlobalContext);
+   				cellRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.ClientData.GlobalData.DrawingContext.CloneRegion (cellRect, GlobalContext);
+   				this.InvalidateRect (cellRect, ((System.Int16) (((System.Int32) context.Visuelemswincontrols.AckSettings.Phase2))), GlobalContext);
    			}
    		}
    	}

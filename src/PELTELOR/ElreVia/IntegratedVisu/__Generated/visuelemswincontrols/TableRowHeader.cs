@@ -54,33 +54,33 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 		public override void __MOVE(object obj, IGlobalContext GlobalContext)
 		{
 			TableRowHeader source = (TableRowHeader)obj;
-			gwv = source.gwv;
-			gww = (ElementStateArrayStruct)source.gww.__getDeepCopy(GlobalContext);
-			gwx = source.gwx;
-			gwy = source.gwy;
-			fnh = source.fnh;
-			gfy = (ColorsStruct)source.gfy.__getDeepCopy(GlobalContext);
-			gwz = (VisuFbElemButton)source.gwz.__getDeepCopy(GlobalContext);
-			gxa = (VectorTransform)source.gxa.__getDeepCopy(GlobalContext);
-			gxb = (LineGeometry)source.gxb.__getDeepCopy(GlobalContext);
+			LineHeight = source.LineHeight;
+			Area = (ElementStateArrayStruct)source.Area.__getDeepCopy(GlobalContext);
+			HasHeader = source.HasHeader;
+			HasBorder = source.HasBorder;
+			BottomLimit = source.BottomLimit;
+			Colors = (ColorsStruct)source.Colors.__getDeepCopy(GlobalContext);
+			Header = (VisuFbElemButton)source.Header.__getDeepCopy(GlobalContext);
+			HeaderTransform = (VectorTransform)source.HeaderTransform.__getDeepCopy(GlobalContext);
+			HeaderSize = (LineGeometry)source.HeaderSize.__getDeepCopy(GlobalContext);
 			Visualisation = source.Visualisation;
 			ClientData = source.ClientData;
-			amk = source.amk;
-			gxc = (ElementLookStruct)source.gxc.__getDeepCopy(GlobalContext);
-			gxd = (VisuTextProperties)source.gxd.__getDeepCopy(GlobalContext);
-			eub = (ColorsStruct)source.eub.__getDeepCopy(GlobalContext);
-			ghx = source.ghx;
-			gkx = source.gkx;
-			gxe = source.gxe;
-			gxf = source.gxf;
-			gxg = source.gxg;
-			gxh = source.gxh;
-			gxi = source.gxi;
-			gxj = source.gxj;
-			gxk = source.gxk;
-			gxl = source.gxl;
-			gxm = (VisuTextProperties)source.gxm.__getDeepCopy(GlobalContext);
-			gyl = source.gyl;
+			Visible = source.Visible;
+			Look = (ElementLookStruct)source.Look.__getDeepCopy(GlobalContext);
+			TextProperties = (VisuTextProperties)source.TextProperties.__getDeepCopy(GlobalContext);
+			RenderColors = (ColorsStruct)source.RenderColors.__getDeepCopy(GlobalContext);
+			FirstVisibleIndex = source.FirstVisibleIndex;
+			VisibleCount = source.VisibleCount;
+			Caption = source.Caption;
+			Enabled = source.Enabled;
+			Anchor = source.Anchor;
+			LeftOffset = source.LeftOffset;
+			Usage = source.Usage;
+			Visibility = source.Visibility;
+			Description = source.Description;
+			IsButton = source.IsButton;
+			DefaultTextProperties = (VisuTextProperties)source.DefaultTextProperties.__getDeepCopy(GlobalContext);
+			Tag = source.Tag;
 			Layout = (ElementLookStruct)source.Layout.__getDeepCopy(GlobalContext);
 			StartNumber = source.StartNumber;
 			Column = source.Column;
@@ -106,13 +106,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 		{
 			__GlobalContext ctx = (__GlobalContext)GlobalContext;
 			VisuRectangle clip = new VisuRectangle(GlobalContext);
-			bool hasClip = ClientData.GlobalData.ahg.rt(clip, GlobalContext);
+			bool hasClip = ClientData.GlobalData.DrawingContext.ClipToRegion(clip, GlobalContext);
 			// When the handler reports a clip rectangle, the element's own region is narrowed by
 			// it; otherwise the unclipped region is returned.
-			VisuRectangle region = ctx.Visuelembase.Cg(ClientData.GlobalData.ahg.re(gww, GlobalContext), GlobalContext);
+			VisuRectangle region = ctx.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(Area, GlobalContext), GlobalContext);
 			if (hasClip)
 			{
-				region = ctx.Visuelembase.Cd(region, clip, GlobalContext);
+				region = ctx.Visuelembase.IntersectRectangles(region, clip, GlobalContext);
 			}
 			// A deep copy is returned so that callers cannot change the region built here.
 			return (VisuRectangle)region.__getDeepCopy(GlobalContext);
@@ -126,10 +126,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			cellState = (ElementStateArrayStruct)cellState.__getDeepCopy(GlobalContext);
 			bool result = false;
 			short index = 0;
-			// Row cells are updated only when amk is set, Items exists, and the label array for
+			// Row cells are updated only when Visible is set, Items exists, and the label array for
 			// the active mode exists. AltLabels counts only while Ct.zm is set, and Labels alone
 			// is enough otherwise.
-			if (amk && Items != ctx.Visuelembase.Elements.Null && (Labels != ctx.Visuelembase.Elements.Null || AltLabels != ctx.Visuelembase.Elements.Null && ctx.Visuelembase.Clients.IsLoaded))
+			if (Visible && Items != ctx.Visuelembase.Elements.Null && (Labels != ctx.Visuelembase.Elements.Null || AltLabels != ctx.Visuelembase.Elements.Null && ctx.Visuelembase.Clients.IsLoaded))
 			{
 				// Index is relative to the first visible row. For example, with firstRow 10 and
 				// row 13 it uses Items[3]; nothing here checks it against ItemCount.
@@ -140,19 +140,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 				// next line is the bottom minus the top, both cast to short.
 				Items[index].BaseValues.uc = (short)(cellState.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vf - cellState.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vf);
 				Items[index].BaseValues.ud = (short)(cellState.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg - cellState.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg);
-				Items[index].DisplayInfo = gxd;
+				Items[index].DisplayInfo = TextProperties;
 				Items[index].SetEnabled(false, GlobalContext);
-				if (gxl)
+				if (IsButton)
 				{
-					// Row parity picks the colour: even rows use gxi and odd rows use gxj. Paint
+					// Row parity picks the colour: even rows use Usage and odd rows use Visibility. Paint
 					// numbers its loop from 1, so it pairs them the other way round.
 					if (row % 2 == 0)
 					{
-						Items[index].SetRenderValue(gxi, GlobalContext);
+						Items[index].SetRenderValue(Usage, GlobalContext);
 					}
 					else
 					{
-						Items[index].SetRenderValue(gxj, GlobalContext);
+						Items[index].SetRenderValue(Visibility, GlobalContext);
 					}
 				}
 				if (ctx.Visuelembase.Clients.IsLoaded)
@@ -189,45 +189,45 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 		{
 			__GlobalContext ctx = (__GlobalContext)GlobalContext;
 			bool result = false;
-			// When gxf is set, painting is left to the base control; otherwise each number is
+			// When Enabled is set, painting is left to the base control; otherwise each number is
 			// drawn here through the shared ItemTemplate.
-			if (gxf)
+			if (Enabled)
 			{
 				base.Paint(paintHandle, GlobalContext);
 			}
 			else
 			{
-				ElementStateArrayStruct area = (ElementStateArrayStruct)gww.__getDeepCopy(GlobalContext);
+				ElementStateArrayStruct area = (ElementStateArrayStruct)Area.__getDeepCopy(GlobalContext);
 				// The area starts with zero height, with its top and bottom edges at the same y,
-				// and the loop then steps it down by gwv per row.
+				// and the loop then steps it down by LineHeight per row.
 				area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vg = area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg;
-				if (gwx)
+				if (HasHeader)
 				{
-					area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg = (short)(area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg + gwv);
-					area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vg = (short)(area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vg + gwv);
+					area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg = (short)(area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg + LineHeight);
+					area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vg = (short)(area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vg + LineHeight);
 				}
 				else
 				{
-					// Without gwx the first cell starts one pixel above the element's top edge.
+					// Without HasHeader the first cell starts one pixel above the element's top edge.
 					area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg = (short)(area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg - 1);
 					area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vg = area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg;
 				}
-				if (gwx && 0 < ItemCount)
+				if (HasHeader && 0 < ItemCount)
 				{
-					gwz.Paint(paintHandle, GlobalContext);
+					Header.Paint(paintHandle, GlobalContext);
 				}
 				// The row counter is 1-based, so the label is StartNumber + row - 1. With
 				// StartNumber 5 the first cell reads "5".
 				for (short row = 1; row <= ItemCount; row++)
 				{
-					area.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg = (short)(area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg + gwv);
-					area.Entries[(int)ctx.Visuelembase.Elements.TopIndex].vg = (short)(area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vg + gwv);
+					area.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg = (short)(area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg + LineHeight);
+					area.Entries[(int)ctx.Visuelembase.Elements.TopIndex].vg = (short)(area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vg + LineHeight);
 					// The cell's bottom edge is clamped to one pixel below the element's bottom
 					// edge, so the last row is cut off instead of overflowing.
-					if (area.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg > gww.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg + 1)
+					if (area.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg > Area.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg + 1)
 					{
-						area.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg = (short)(gww.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg + 1);
-						area.Entries[(int)ctx.Visuelembase.Elements.TopIndex].vg = (short)(gww.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg + 1);
+						area.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg = (short)(Area.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg + 1);
+						area.Entries[(int)ctx.Visuelembase.Elements.TopIndex].vg = (short)(Area.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg + 1);
 					}
 					LabelText.__MOVE(__ConversionFunctions.INT_TO_STRING((short)(StartNumber + row - 1)));
 					ItemTemplate.TextBuffers.np = LabelText.value;
@@ -239,24 +239,24 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 					ItemTemplate.BaseValues.ud = (short)(area.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg - area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg);
 					ItemBinding.Transform.ahq.vf = area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vf;
 					ItemBinding.Transform.ahq.vg = area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg;
-					if (gxl)
+					if (IsButton)
 					{
 						if (row % 2 == 0)
 						{
 							// The mask keeps the colour within the low 32 bits of the long value.
-							ItemTemplate.Colors.afx = gxj & 0xFFFFFFFFL;
+							ItemTemplate.Colors.afx = Visibility & 0xFFFFFFFFL;
 						}
 						else
 						{
-							ItemTemplate.Colors.afx = gxi & 0xFFFFFFFFL;
+							ItemTemplate.Colors.afx = Usage & 0xFFFFFFFFL;
 						}
 					}
 					ItemTemplate.Update(GlobalContext);
 					ItemTemplate.Paint(paintHandle, GlobalContext);
 					// Both edges move down one row height, so the next cell starts where this one
 					// ended.
-					area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg = (short)(area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg + gwv);
-					area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vg = (short)(area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vg + gwv);
+					area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg = (short)(area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg + LineHeight);
+					area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vg = (short)(area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vg + LineHeight);
 				}
 			}
 			return result;
@@ -329,7 +329,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 
 		public override short GetTabIndex(IGlobalContext GlobalContext)
 		{
-			return gxd.FontStyle;
+			return TextProperties.FontStyle;
 		}
 
 		public override bool SetClientData(ClientData2 clientData, IGlobalContext GlobalContext)
@@ -360,7 +360,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 
 		public override char[] GetCaption(IGlobalContext GlobalContext)
 		{
-			return gxe;
+			return Caption;
 		}
 	};
 }//end namespace visuelemswincontrols

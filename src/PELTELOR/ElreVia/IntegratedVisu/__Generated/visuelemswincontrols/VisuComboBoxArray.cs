@@ -676,30 +676,30 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle Intersection = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
             bool IntersectionBool = false;
             long newsum = 0;
-            if (false == __context.Visuelembase.ald(clientId, __context.Visuelembase.Clients.Counter, GlobalContext))
+            if (false == __context.Visuelembase.CheckElemIndexAccess(clientId, __context.Visuelembase.Clients.Counter, GlobalContext))
             {
                 return RETVAL;
             }
             // The checksum is kept to 32 bits so it compares correctly with the value stored per
             // client.
             newsum = ComputeChecksum(GlobalContext) & 4294967295;
-            psAreaStruct = ClientData.ca.cc[clientId];
+            psAreaStruct = ClientData.ElementList.Items[clientId];
             // An unchanged checksum means nothing visible changed, so no area is invalidated for
             // this client.
             if (false == (newsum == psAreaStruct.Index))
             {
-                IntersectionBool = ClientData.GlobalData.ahg.rt(Intersection, GlobalContext);
-                Rect = __context.Visuelembase.Cg(Region, GlobalContext);
+                IntersectionBool = ClientData.GlobalData.DrawingContext.ClipToRegion(Intersection, GlobalContext);
+                Rect = __context.Visuelembase.ComputeQuadBounds(Region, GlobalContext);
                 // The element region is grown by 1 pixel before it is invalidated, so the border
                 // drawn on the edge is repainted too.
-                __context.Visuelembase.Bu(Rect, 1, GlobalContext);
+                __context.Visuelembase.InflateBox(Rect, 1, GlobalContext);
                 PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle updateRect = Rect;
-                ClientData.GlobalData.ahg.sx(updateRect, GlobalContext);
+                ClientData.GlobalData.DrawingContext.sx(updateRect, GlobalContext);
                 if (IntersectionBool)
                 {
-                    Rect = __context.Visuelembase.Cd(Rect, Intersection, GlobalContext);
+                    Rect = __context.Visuelembase.IntersectRectangles(Rect, Intersection, GlobalContext);
                 }
-                ClientData.GlobalData.bx.tf(Rect, GlobalContext);
+                ClientData.GlobalData.CurrentUpdateRects.AddRectangle(Rect, GlobalContext);
                 psAreaStruct.Index = newsum & 4294967295;
                 // When the old and new areas differ, the old one is also invalidated. Otherwise a
                 // shrinking drop-down leaves stale pixels behind.
@@ -707,10 +707,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 {
                     PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle oldRect = psAreaStruct.Handler;
                     PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle newRect = Rect;
-                    bool isSame = __context.Visuelembase.Ca(oldRect, newRect, GlobalContext);
+                    bool isSame = __context.Visuelembase.RectanglesEqual(oldRect, newRect, GlobalContext);
                     if (false == isSame)
                     {
-                        ClientData.GlobalData.bx.tf(psAreaStruct.Handler, GlobalContext);
+                        ClientData.GlobalData.CurrentUpdateRects.AddRectangle(psAreaStruct.Handler, GlobalContext);
                     }
                     // A copy is stored so that later changes to Rect do not alter the remembered
                     // area.
@@ -734,7 +734,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             {
                 RETVAL = __context.Visuelembase.VisuFctAddChecksum(RETVAL, inputBinding.GetChecksum(GlobalContext), GlobalContext) & 4294967295;
             }
-            nCheckSum = __context.Visuelembase.Bn(textBinding, elementTexts, GlobalContext) & 4294967295;
+            nCheckSum = __context.Visuelembase.ComputeChecksum(textBinding, elementTexts, GlobalContext) & 4294967295;
             RETVAL = __context.Visuelembase.VisuFctAddChecksum(RETVAL, nCheckSum, GlobalContext) & 4294967295;
             // Opening the list changes the checksum, which redraws the expanded area.
             if (IsSelected)
@@ -800,13 +800,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry textRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry(GlobalContext);
             PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString temp = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
             bool drawImage = false;
-            psCA = ClientData.cb;
+            psCA = ClientData.PaintBuffer;
             area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)Region.__getDeepCopy(GlobalContext);
-            if (ClientData.GlobalData.ahg.rb(area, ClientData, GlobalContext))
+            if (ClientData.GlobalData.DrawingContext.DrawShape(area, ClientData, GlobalContext))
             {
-                hitState = ClientData.GlobalData.ahg.rw(GlobalContext);
-                __context.Visuelembase.Hj(baseRect, area, GlobalContext);
-                flags = (flags | __context.Visuelembase.Elements.xy) & 4294967295;
+                hitState = ClientData.GlobalData.DrawingContext.rw(GlobalContext);
+                __context.Visuelembase.ComputeBounds(baseRect, area, GlobalContext);
+                flags = (flags | __context.Visuelembase.Elements.FlagBit1) & 4294967295;
                 buttonRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)baseRect.__getDeepCopy(GlobalContext);
                 // The drop-down button is a square on the right end of the header, with a side
                 // equal to the header height. Example: width 120 and height 30 at Left 10 put the
@@ -880,14 +880,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         txt = temp.value;
                         drawImage = false;
                     }
-                    __context.Visuelembase.Hj(textRect, area, GlobalContext);
-                    ClientData.GlobalData.ahg.rz(area, styleCopy.Format, txt, __context.Visuelembase.Clients.IsLoaded, styleState.FontStyle | styleState.FontSize, true, ClientData, psCA, GlobalContext);
+                    __context.Visuelembase.ComputeBounds(textRect, area, GlobalContext);
+                    ClientData.GlobalData.DrawingContext.DrawGlyphs(area, styleCopy.Format, txt, __context.Visuelembase.Clients.IsLoaded, styleState.FontStyle | styleState.FontSize, true, ClientData, psCA, GlobalContext);
                     if (drawImage)
                     {
-                        if ((__context.Visuelembase.Bs(Caption.value, GlobalContext) > 0) && ShowsImage)
+                        if ((__context.Visuelembase.GetStringLength(Caption.value, GlobalContext) > 0) && ShowsImage)
                         {
-                            __context.Visuelembase.Hj(imageRect, area, GlobalContext);
-                            ClientData.GlobalData.ahg.ry(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(Visualisation.GetNamespace(GlobalContext)), Caption, area, flags, imageLook, 0L, 0L, true, ClientData, psCA, GlobalContext);
+                            __context.Visuelembase.ComputeBounds(imageRect, area, GlobalContext);
+                            ClientData.GlobalData.DrawingContext.ry(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(Visualisation.GetNamespace(GlobalContext)), Caption, area, flags, imageLook, 0L, 0L, true, ClientData, psCA, GlobalContext);
                         }
                     }
                 }
@@ -929,7 +929,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             }
             // Older handler versions treat the end point as inclusive, so 1 is subtracted. Either
             // way, 1 more is added afterwards.
-            if (ClientData.GlobalData.aho < __context.Cmpvisuhandler.HandlerConstants.ala)
+            if (ClientData.GlobalData.ClientPaintVersion < __context.Cmpvisuhandler.HandlerConstants.ala)
             {
                 endPoint.X = (short)((Frame.Left + Frame.Width) - 1);
                 endPoint.Y = (short)((Frame.Top + Frame.Height) - 1);
@@ -941,11 +941,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             }
             endPoint.Y = (short)(endPoint.Y + 1);
             endPoint.X = (short)(endPoint.X + 1);
-            __context.Visuelembase.Cq(startPoint, endPoint, Region, GlobalContext);
+            __context.Visuelembase.RectangleToPoints(startPoint, endPoint, Region, GlobalContext);
             // innerRect always covers the fully opened size, whatever the open state. Clicks use
             // it to tell whether they fall inside the list.
             Frame.Height = (short)(baseRect.Height + (VisibleRows * RowHeight) + 8);
-            if (ClientData.GlobalData.aho < __context.Cmpvisuhandler.HandlerConstants.ala)
+            if (ClientData.GlobalData.ClientPaintVersion < __context.Cmpvisuhandler.HandlerConstants.ala)
             {
                 endPoint.X = (short)((Frame.Left + Frame.Width) - 1);
                 endPoint.Y = (short)((Frame.Top + Frame.Height) - 1);
@@ -957,7 +957,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             }
             endPoint.Y = (short)(endPoint.Y + 1);
             endPoint.X = (short)(endPoint.X + 1);
-            __context.Visuelembase.Cq(startPoint, endPoint, innerRect, GlobalContext);
+            __context.Visuelembase.RectangleToPoints(startPoint, endPoint, innerRect, GlobalContext);
             if (false == IsStatic)
             {
                 if (!(inputBinding == __context.Visuelembase.Elements.Null))
@@ -1055,7 +1055,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry Position = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry(GlobalContext);
             if (IsBuildReady(GlobalContext))
             {
-                if (__context.Visuelembase.Bp(oldState, newState, startIndex, endIndex, level, GlobalContext))
+                if (__context.Visuelembase.AreCoordinatesEqual(oldState, newState, startIndex, endIndex, level, GlobalContext))
                 {
                     nIndex = HoverIndex;
                     // Step down. Inside the page the focus moves one row. The first step while
@@ -1138,8 +1138,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                                     nIndex = 0;
                                     HoverIndex = 0;
                                     HoverCount = 0;
-                                    __context.Visuelembase.Hj(baseRect, area, GlobalContext);
-                                    Rect = __context.Visuelembase.Cg(area, GlobalContext);
+                                    __context.Visuelembase.ComputeBounds(baseRect, area, GlobalContext);
+                                    Rect = __context.Visuelembase.ComputeQuadBounds(area, GlobalContext);
                                 }
                                 else if (nIndex == 0)
                                 {
@@ -1161,8 +1161,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     HoverIndex = 0;
                     HoverCount = 0;
                     nIndex = HoverIndex;
-                    __context.Visuelembase.Hj(baseRect, area, GlobalContext);
-                    Rect = __context.Visuelembase.Cg(area, GlobalContext);
+                    __context.Visuelembase.ComputeBounds(baseRect, area, GlobalContext);
+                    Rect = __context.Visuelembase.ComputeQuadBounds(area, GlobalContext);
                 }
             }
             else
@@ -1178,12 +1178,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 {
                     // The row index is 1-based here but 0-based in GetItemRect.
                     Position = GetItemRect((short)(nIndex - 1), GlobalContext);
-                    __context.Visuelembase.Hj(Position, area, GlobalContext);
-                    Rect = __context.Visuelembase.Cg(area, GlobalContext);
+                    __context.Visuelembase.ComputeBounds(Position, area, GlobalContext);
+                    Rect = __context.Visuelembase.ComputeQuadBounds(area, GlobalContext);
                 }
-                __context.Visuelembase.Bq(ClientData, newState, (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)GetSurroundingRect(GlobalContext), startIndex, endIndex, level, GlobalContext);
+                __context.Visuelembase.CalculateElementBounds(ClientData, newState, (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)GetSurroundingRect(GlobalContext), startIndex, endIndex, level, GlobalContext);
                 newState.afq = this;
-                __context.Visuelembase.Bq(ClientData, newState, Rect, nIndex, nIndex, (short)(level + 1), GlobalContext);
+                __context.Visuelembase.CalculateElementBounds(ClientData, newState, Rect, nIndex, nIndex, (short)(level + 1), GlobalContext);
                 HoverIndex = nIndex;
             }
             else
@@ -1210,13 +1210,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 nBorder = HoverIndex;
                 if (nBorder == 0)
                 {
-                    __context.Visuelembase.Hj(baseRect, area, GlobalContext);
+                    __context.Visuelembase.ComputeBounds(baseRect, area, GlobalContext);
                     updateArea = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)area.__getDeepCopy(GlobalContext);
-                    __context.Visuelembase.Bt(area, look.Style, GlobalContext);
-                    __context.Visuelembase.Bi(updateArea, borderWidth, borderWidth, borderWidth, borderWidth, GlobalContext);
-                    if (ClientData.GlobalData.ahg.rb(area, ClientData, GlobalContext))
+                    __context.Visuelembase.InflateCorners(area, look.Style, GlobalContext);
+                    __context.Visuelembase.InsetPoints(updateArea, borderWidth, borderWidth, borderWidth, borderWidth, GlobalContext);
+                    if (ClientData.GlobalData.DrawingContext.DrawShape(area, ClientData, GlobalContext))
                     {
-                        ClientData.GlobalData.ahg.qj(updateArea, 0, look, colors, true, ClientData, ClientData.cb, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.DrawEllipse(updateArea, 0, look, colors, true, ClientData, ClientData.PaintBuffer, GlobalContext);
                     }
                 }
                 else
@@ -1284,8 +1284,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             bool steppedDown = false;
             // Rebuilds the index table from rawText every time the range is recalculated, so it
             // always matches the text list currently bound to the element.
-            ArrayLength = (short)__context.Visuelembase.hhz(rawText, GlobalContext);
-            IndexMap = __context.Visuelembase.hic(rawText, GlobalContext);
+            ArrayLength = (short)__context.Visuelembase.LookupIecStringIndex(rawText, GlobalContext);
+            IndexMap = __context.Visuelembase.LookupIecStringCodes(rawText, GlobalContext);
             // With no index table there is nothing to map, and every derived field (ItemCount,
             // FirstVisibleRow, the scroll bar) keeps its previous value.
             if (IndexMap == __context.Visuelembase.Elements.Null)
@@ -1524,10 +1524,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             cookieColumnPresent = hitState.HasTransform(GlobalContext);
             if (cookieColumnPresent)
             {
-                ClientData.GlobalData.ahg.ss(hitState, GlobalContext);
+                ClientData.GlobalData.DrawingContext.ss(hitState, GlobalContext);
             }
             // The list is painted only while it is open, visible and inside the clip area.
-            if (IsSelected && IsVisible && ClientData.GlobalData.ahg.rb(area, ClientData, GlobalContext))
+            if (IsSelected && IsVisible && ClientData.GlobalData.DrawingContext.DrawShape(area, ClientData, GlobalContext))
             {
                 // Range mode builds its index table on the first paint of the open list, because
                 // rawText is filled during the update.
@@ -1538,9 +1538,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 }
                 pLogFont = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FontStruct)styleState.Format.__getDeepCopy(GlobalContext);
                 fontColor = pLogFont.Color & 4294967295;
-                psCA = ClientData.cb;
+                psCA = ClientData.PaintBuffer;
                 Position = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)baseRect.__getDeepCopy(GlobalContext);
-                ix = (ix | __context.Visuelembase.Elements.xy) & 4294967295;
+                ix = (ix | __context.Visuelembase.Elements.FlagBit1) & 4294967295;
                 // Style 8 draws no outer frame. Other styles fill the list background once here
                 // and draw the frame lines after the rows.
                 if (false == (Style == 8))
@@ -1548,8 +1548,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     RectFrame = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)baseRect.__getDeepCopy(GlobalContext);
                     RectFrame.Top = (short)(RectFrame.Top + RectFrame.Height);
                     RectFrame.Height = (short)((VisibleRows * RowHeight) + 8);
-                    __context.Visuelembase.Hj(RectFrame, area, GlobalContext);
-                    ClientData.GlobalData.ahg.qj(area, 0, ePaint, PAStruct, false, ClientData, psCA, GlobalContext);
+                    __context.Visuelembase.ComputeBounds(RectFrame, area, GlobalContext);
+                    ClientData.GlobalData.DrawingContext.DrawEllipse(area, 0, ePaint, PAStruct, false, ClientData, psCA, GlobalContext);
                 }
                 if (false == (Style == 8))
                 {
@@ -1616,8 +1616,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             PAStruct.Foreground = hoverColor & 4294967295;
                             alternateRow = true;
                         }
-                        __context.Visuelembase.Hj(RowRect, area, GlobalContext);
-                        ClientData.GlobalData.ahg.qj(area, 0, ePaint, PAStruct, false, ClientData, psCA, GlobalContext);
+                        __context.Visuelembase.ComputeBounds(RowRect, area, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.DrawEllipse(area, 0, ePaint, PAStruct, false, ClientData, psCA, GlobalContext);
                     }
                     if (!(variableBinding == __context.Visuelembase.Elements.Null))
                     {
@@ -1641,15 +1641,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                                 PAStruct.Background = activeColor & 4294967295;
                                 PAStruct.Foreground = activeColor & 4294967295;
                                 highlightText = true;
-                                __context.Visuelembase.Hj(SelectionRect, area, GlobalContext);
-                                ClientData.GlobalData.ahg.qj(area, 0, ePaint, PAStruct, false, ClientData, psCA, GlobalContext);
+                                __context.Visuelembase.ComputeBounds(SelectionRect, area, GlobalContext);
+                                ClientData.GlobalData.DrawingContext.DrawEllipse(area, 0, ePaint, PAStruct, false, ClientData, psCA, GlobalContext);
                             }
                             else
                             {
                                 PAStruct.Background = 4292927712;
                                 PAStruct.Foreground = 4292927712;
-                                __context.Visuelembase.Hj(SelectionRect, area, GlobalContext);
-                                ClientData.GlobalData.ahg.qj(area, 0, ePaint, PAStruct, false, ClientData, psCA, GlobalContext);
+                                __context.Visuelembase.ComputeBounds(SelectionRect, area, GlobalContext);
+                                ClientData.GlobalData.DrawingContext.DrawEllipse(area, 0, ePaint, PAStruct, false, ClientData, psCA, GlobalContext);
                             }
                         }
                     }
@@ -1675,15 +1675,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         {
                             imageName.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__CONCAT(stringBinding.Text, "."));
                             imageName.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__CONCAT(imageName, PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_STRING(iIndex)));
-                            __context.Visuelembase.Hj(Position, area, GlobalContext);
-                            ClientData.GlobalData.ahg.ry(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(Visualisation.GetNamespace(GlobalContext)), imageName, area, ix, ColorPaintStruct, 0L, 0L, true, ClientData, psCA, GlobalContext);
+                            __context.Visuelembase.ComputeBounds(Position, area, GlobalContext);
+                            ClientData.GlobalData.DrawingContext.ry(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(Visualisation.GetNamespace(GlobalContext)), imageName, area, ix, ColorPaintStruct, 0L, 0L, true, ClientData, psCA, GlobalContext);
                         }
-                        __context.Visuelembase.Hj(TextPosition, area, GlobalContext);
+                        __context.Visuelembase.ComputeBounds(TextPosition, area, GlobalContext);
                         if (highlightText)
                         {
                             pLogFont.Color = activeColor & 4294967295;
                         }
-                        ClientData.GlobalData.ahg.rz(area, pLogFont, txt, __context.Visuelembase.Clients.IsLoaded, styleState.FontStyle | styleState.FontSize, true, ClientData, psCA, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.DrawGlyphs(area, pLogFont, txt, __context.Visuelembase.Clients.IsLoaded, styleState.FontStyle | styleState.FontSize, true, ClientData, psCA, GlobalContext);
                         if (highlightText)
                         {
                             pLogFont.Color = fontColor & 4294967295;
@@ -1707,8 +1707,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         PAStruct.Foreground = 4291019979;
                     }
                     ePaint.BorderColor = 1;
-                    __context.Visuelembase.Hj(RectFrame, area, GlobalContext);
-                    ClientData.GlobalData.ahg.qj(area, 0, ePaint, PAStruct, true, ClientData, psCA, GlobalContext);
+                    __context.Visuelembase.ComputeBounds(RectFrame, area, GlobalContext);
+                    ClientData.GlobalData.DrawingContext.DrawEllipse(area, 0, ePaint, PAStruct, true, ClientData, psCA, GlobalContext);
                     // Draws the shade lines on the right and bottom edges, starting 8 pixels in
                     // from the corner.
                     lineVertices[0].X = (short)(RectFrame.Left + RectFrame.Width);
@@ -1718,14 +1718,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     PAStruct.Foreground = 4287662983;
                     lineData.Flags = 2;
                     lineData.Items = lineVertices;
-                    ClientData.GlobalData.ahg.su(lineData, GlobalContext);
-                    ClientData.GlobalData.ahg.qx(lineData, 0, ePaint, PAStruct, true, true, ClientData, psCA, GlobalContext);
+                    ClientData.GlobalData.DrawingContext.DrawLineSegment(lineData, GlobalContext);
+                    ClientData.GlobalData.DrawingContext.DrawCurve(lineData, 0, ePaint, PAStruct, true, true, ClientData, psCA, GlobalContext);
                     lineVertices[0].X = (short)(RectFrame.Left + 8);
                     lineVertices[0].Y = (short)(RectFrame.Top + RectFrame.Height);
                     lineVertices[1].X = (short)((RectFrame.Left + RectFrame.Width) - 1);
                     lineVertices[1].Y = (short)(RectFrame.Top + RectFrame.Height);
-                    ClientData.GlobalData.ahg.su(lineData, GlobalContext);
-                    ClientData.GlobalData.ahg.qx(lineData, 0, ePaint, PAStruct, true, true, ClientData, psCA, GlobalContext);
+                    ClientData.GlobalData.DrawingContext.DrawLineSegment(lineData, GlobalContext);
+                    ClientData.GlobalData.DrawingContext.DrawCurve(lineData, 0, ePaint, PAStruct, true, true, ClientData, psCA, GlobalContext);
                 }
                 if (ScrollBarVisible)
                 {
@@ -1739,25 +1739,25 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     if ((border > 0) && IsSelected)
                     {
                         ItemRect = GetItemRect((short)(border - 1), GlobalContext);
-                        __context.Visuelembase.Hj(ItemRect, area, GlobalContext);
+                        __context.Visuelembase.ComputeBounds(ItemRect, area, GlobalContext);
                     }
                     else
                     {
-                        __context.Visuelembase.Hj(baseRect, area, GlobalContext);
+                        __context.Visuelembase.ComputeBounds(baseRect, area, GlobalContext);
                     }
                     psRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)area.__getDeepCopy(GlobalContext);
-                    __context.Visuelembase.Bt(area, pendingDrawRect.Style, GlobalContext);
-                    __context.Visuelembase.Bi(psRect, pendingDrawWidth, pendingDrawWidth, pendingDrawWidth, pendingDrawWidth, GlobalContext);
-                    if (ClientData.GlobalData.ahg.rb(area, ClientData, GlobalContext))
+                    __context.Visuelembase.InflateCorners(area, pendingDrawRect.Style, GlobalContext);
+                    __context.Visuelembase.InsetPoints(psRect, pendingDrawWidth, pendingDrawWidth, pendingDrawWidth, pendingDrawWidth, GlobalContext);
+                    if (ClientData.GlobalData.DrawingContext.DrawShape(area, ClientData, GlobalContext))
                     {
-                        ClientData.GlobalData.ahg.qj(psRect, 0, pendingDrawRect, pendingDrawPen, true, ClientData, ClientData.cb, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.DrawEllipse(psRect, 0, pendingDrawRect, pendingDrawPen, true, ClientData, ClientData.PaintBuffer, GlobalContext);
                     }
                     HasPendingDraw = false;
                 }
                 // Restores an empty transform once the element's own zoom has been applied.
                 if (cookieColumnPresent)
                 {
-                    ClientData.GlobalData.ahg.ss(tempCookie, GlobalContext);
+                    ClientData.GlobalData.DrawingContext.ss(tempCookie, GlobalContext);
                 }
             }
         }
@@ -1769,7 +1769,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             RETVAL = __context.Visuelembase.ElementInfo2.zi;
             if (__context.Visuelembase.ElementInfo2.bjf == info.RequestedInfo)
             {
-                info.aff = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD(dynamicStateCopy.IsEnabled) & 4294967295;
+                info.Param1 = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD(dynamicStateCopy.IsEnabled) & 4294967295;
                 RETVAL = __context.Visuelembase.ElementInfo2.zf;
             }
             return RETVAL;
@@ -1793,21 +1793,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     if (nIndex >= 0 && nIndex <= VisibleRows + 1)
                     {
                         newState.afq = this;
-                        RETVAL = __context.Visuelembase.Bq(ClientData, newState, (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)GetSurroundingRect(GlobalContext), startIndex, endIndex, level, GlobalContext) & 4294967295;
+                        RETVAL = __context.Visuelembase.CalculateElementBounds(ClientData, newState, (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)GetSurroundingRect(GlobalContext), startIndex, endIndex, level, GlobalContext) & 4294967295;
                         if (nIndex == 0)
                         {
-                            __context.Visuelembase.Hj(baseRect, area, GlobalContext);
-                            Rect = __context.Visuelembase.Cg(area, GlobalContext);
-                            __context.Visuelembase.Bq(ClientData, newState, Rect, nIndex, nIndex, (short)(level + 1), GlobalContext);
+                            __context.Visuelembase.ComputeBounds(baseRect, area, GlobalContext);
+                            Rect = __context.Visuelembase.ComputeQuadBounds(area, GlobalContext);
+                            __context.Visuelembase.CalculateElementBounds(ClientData, newState, Rect, nIndex, nIndex, (short)(level + 1), GlobalContext);
                             HoverIndex = nIndex;
                             RETVAL = __context.Visuelembase.InputActions.aay & 4294967295;
                         }
                         else if (nIndex > 0 && IsSelected)
                         {
                             Position = GetItemRect((short)(nIndex - 1), GlobalContext);
-                            __context.Visuelembase.Hj(Position, area, GlobalContext);
-                            Rect = __context.Visuelembase.Cg(area, GlobalContext);
-                            __context.Visuelembase.Bq(ClientData, newState, Rect, nIndex, nIndex, (short)(level + 1), GlobalContext);
+                            __context.Visuelembase.ComputeBounds(Position, area, GlobalContext);
+                            Rect = __context.Visuelembase.ComputeQuadBounds(area, GlobalContext);
+                            __context.Visuelembase.CalculateElementBounds(ClientData, newState, Rect, nIndex, nIndex, (short)(level + 1), GlobalContext);
                             HoverIndex = nIndex;
                             // PendingIndex is 0-based and is compared with row values in
                             // HandleInput, so that a later key release selects the focused row.
@@ -1819,9 +1819,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     else if (nIndex > 0 && nIndex <= MaxIndex)
                     {
                         Position = GetItemRect((short)(nIndex - 1), GlobalContext);
-                        __context.Visuelembase.Hj(Position, area, GlobalContext);
-                        Rect = __context.Visuelembase.Cg(area, GlobalContext);
-                        __context.Visuelembase.Bq(ClientData, newState, Rect, nIndex, nIndex, (short)(level + 1), GlobalContext);
+                        __context.Visuelembase.ComputeBounds(Position, area, GlobalContext);
+                        Rect = __context.Visuelembase.ComputeQuadBounds(area, GlobalContext);
+                        __context.Visuelembase.CalculateElementBounds(ClientData, newState, Rect, nIndex, nIndex, (short)(level + 1), GlobalContext);
                         HoverIndex = nIndex;
                         PendingIndex = nIndex;
                         PendingIndex--;
@@ -1871,7 +1871,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             cursorPPStruct.Foreground = __context.Visuelembase.Clients.Style.GetColor(__context.Visuelemswincontrols.ElementStyleKeys.ElementFrameColor.GetString(), hotColor, null, GlobalContext) & 4294967295;
             cursorPPStruct.Background = __context.Visuelembase.Elements.ColorWhite & 4294967295;
             __context.Visuelembase.Clients.ElementFactory.apj(clientArea, true, ClientData, cursorPPStruct, false, GlobalContext);
-            __context.Visuelembase.Hj(buttonRect, area, GlobalContext);
+            __context.Visuelembase.ComputeBounds(buttonRect, area, GlobalContext);
             __context.Visuelembase.Clients.ElementFactory.amx(area, IsSelected, true, false, true, ClientData, fillStyle, false, GlobalContext);
             return RETVAL;
         }
@@ -1906,8 +1906,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct PAStruct = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
             PAStruct.Background = selectedColor & 4294967295;
             PAStruct.Foreground = selectedColor & 4294967295;
-            ClientData.GlobalData.ahg.qj(clientArea, 0, ePaint, PAStruct, true, ClientData, ClientData.cb, GlobalContext);
-            __context.Visuelembase.Hj(buttonRect, area, GlobalContext);
+            ClientData.GlobalData.DrawingContext.DrawEllipse(clientArea, 0, ePaint, PAStruct, true, ClientData, ClientData.PaintBuffer, GlobalContext);
+            __context.Visuelembase.ComputeBounds(buttonRect, area, GlobalContext);
             if (IsSelected)
             {
                 PAStruct.Background = activeColor & 4294967295;
@@ -1918,7 +1918,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 PAStruct.Background = selectedColor & 4294967295;
                 PAStruct.Foreground = selectedColor & 4294967295;
             }
-            ClientData.GlobalData.ahg.qj(area, 0, ePaint, PAStruct, true, ClientData, ClientData.cb, GlobalContext);
+            ClientData.GlobalData.DrawingContext.DrawEllipse(area, 0, ePaint, PAStruct, true, ClientData, ClientData.PaintBuffer, GlobalContext);
             return RETVAL;
         }
 
@@ -1968,7 +1968,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             // Input is ignored while the element is hidden or disabled through its dynamic flags.
             if (false == dynamicStateCopy.IsVisible && false == dynamicStateCopy.IsEnabled)
             {
-                p = __context.Visuelembase.Bv((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent, GlobalContext);
+                p = __context.Visuelembase.GetEventPosition((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent, GlobalContext);
                 if (ScrollBarVisible)
                 {
                     pwGenericAccessOwner = (PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC)scrollBar;
@@ -1980,9 +1980,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         return RETVAL;
                     }
                 }
-                if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind == __context.Cmpvisuhandler.HandlerConstants.akg)
+                if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind == __context.Cmpvisuhandler.HandlerConstants.EventMouseDown)
                 {
-                    oldCookie = ClientData.GlobalData.ahg.rw(GlobalContext);
+                    oldCookie = ClientData.GlobalData.DrawingContext.rw(GlobalContext);
                     if (false == oldCookie.HasTransform(GlobalContext))
                     {
                         // The element's own zoom transform is applied to map the point only when
@@ -1991,19 +1991,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     }
                     if (cookieColumnPresent)
                     {
-                        ClientData.GlobalData.ahg.ss(hitState, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.ss(hitState, GlobalContext);
                     }
-                    p = ClientData.GlobalData.ahg.sy(p, GlobalContext);
+                    p = ClientData.GlobalData.DrawingContext.TransformPoint(p, GlobalContext);
                     if (cookieColumnPresent)
                     {
-                        ClientData.GlobalData.ahg.ss(tempCookie, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.ss(tempCookie, GlobalContext);
                     }
-                    __context.Visuelembase.Hj(baseRect, area, GlobalContext);
+                    __context.Visuelembase.ComputeBounds(baseRect, area, GlobalContext);
                     // A click on the header toggles the list open or closed. A click outside
                     // innerRect closes it.
                     if (false == IsSelected)
                     {
-                        if (__context.Visuelembase.Cl(p, area, GlobalContext))
+                        if (__context.Visuelembase.IsPointInShape(p, area, GlobalContext))
                         {
                             IsSelected = true;
                             RETVAL = true;
@@ -2012,21 +2012,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     }
                     else
                     {
-                        if (__context.Visuelembase.Cl(p, area, GlobalContext))
+                        if (__context.Visuelembase.IsPointInShape(p, area, GlobalContext))
                         {
                             IsSelected = false;
                             HoverCount = 0;
                             RETVAL = true;
                             SelectionChanged = true;
                         }
-                        else if (false == __context.Visuelembase.Cl(p, innerRect, GlobalContext))
+                        else if (false == __context.Visuelembase.IsPointInShape(p, innerRect, GlobalContext))
                         {
                             IsSelected = false;
                             HoverCount = 0;
                             RETVAL = true;
                             SelectionChanged = true;
                         }
-                        else if ((!(variableBinding == __context.Visuelembase.Elements.Null)) && ((false == ScrollBarVisible) || (false == __context.Visuelembase.Cl(p, scrollBar.elementBounds, GlobalContext))))
+                        else if ((!(variableBinding == __context.Visuelembase.Elements.Null)) && ((false == ScrollBarVisible) || (false == __context.Visuelembase.IsPointInShape(p, scrollBar.elementBounds, GlobalContext))))
                         {
                             ItemPos = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)baseRect.__getDeepCopy(GlobalContext);
                             ItemPos.Top = (short)((ItemPos.Top + ItemPos.Height) + 2);
@@ -2039,13 +2039,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             }
                             for (i = FirstVisibleRow; !(i > LastVisibleRow); i++)
                             {
-                                __context.Visuelembase.Hj(ItemPos, area, GlobalContext);
+                                __context.Visuelembase.ComputeBounds(ItemPos, area, GlobalContext);
                                 itemValue = i;
                                 if ((rangeSettings.IsActive) && (!(IndexMap == __context.Visuelembase.Elements.Null)))
                                 {
                                     itemValue = IndexMap[i];
                                 }
-                                if (__context.Visuelembase.Cl(p, area, GlobalContext))
+                                if (__context.Visuelembase.IsPointInShape(p, area, GlobalContext))
                                 {
                                     variableBinding.SetValue((float)itemValue, GlobalContext);
                                     RETVAL = true;
@@ -2066,7 +2066,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         }
                     }
                 }
-                else if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind == __context.Cmpvisuhandler.HandlerConstants.akh)
+                else if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind == __context.Cmpvisuhandler.HandlerConstants.EventMouseUp)
                 {
                     // The release reports the earlier change once, so the host redraws after the
                     // click.
@@ -2084,23 +2084,23 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 // handling.
                 if (ScrollBarVisible && (false == RETVAL) && IsSelected)
                 {
-                    oldCookie = ClientData.GlobalData.ahg.rw(GlobalContext);
+                    oldCookie = ClientData.GlobalData.DrawingContext.rw(GlobalContext);
                     if (false == oldCookie.HasTransform(GlobalContext))
                     {
                         cookieColumnPresent = hitState.HasTransform(GlobalContext);
                     }
                     if (cookieColumnPresent)
                     {
-                        ClientData.GlobalData.ahg.ss(hitState, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.ss(hitState, GlobalContext);
                     }
                     RETVAL = scrollBar.HandleInput((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent, GlobalContext);
                     if (cookieColumnPresent)
                     {
-                        ClientData.GlobalData.ahg.ss(tempCookie, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.ss(tempCookie, GlobalContext);
                     }
                 }
-                __context.Visuelembase.Hj(baseRect, area, GlobalContext);
-                if (__context.Visuelembase.Cl(p, area, GlobalContext))
+                __context.Visuelembase.ComputeBounds(baseRect, area, GlobalContext);
+                if (__context.Visuelembase.IsPointInShape(p, area, GlobalContext))
                 {
                     if (false == (io == __context.Visuelembase.Elements.Null))
                     {
@@ -2139,19 +2139,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             ArrowVertArray[2].Y = ArrowVertArray[0].Y;
             Arrow.Flags = 3;
             Arrow.Items = ArrowVertArray;
-            ClientData.GlobalData.ahg.su(Arrow, GlobalContext);
+            ClientData.GlobalData.DrawingContext.DrawLineSegment(Arrow, GlobalContext);
             if (Style == 8)
             {
                 pa.Background = 4293322470;
                 pa.Foreground = 4293322470;
                 iePa.Style = 2;
-                ClientData.GlobalData.ahg.qx(Arrow, 1, iePa, pa, true, true, ClientData, ClientData.cb, GlobalContext);
+                ClientData.GlobalData.DrawingContext.DrawCurve(Arrow, 1, iePa, pa, true, true, ClientData, ClientData.PaintBuffer, GlobalContext);
             }
             else
             {
                 pa.Background = 4278190080;
                 pa.Foreground = 4278190080;
-                ClientData.GlobalData.ahg.qx(Arrow, 0, iePa, pa, true, true, ClientData, ClientData.cb, GlobalContext);
+                ClientData.GlobalData.DrawingContext.DrawCurve(Arrow, 0, iePa, pa, true, true, ClientData, ClientData.PaintBuffer, GlobalContext);
             }
             return RETVAL;
         }
@@ -2170,7 +2170,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             {
                 Visualisation = visualisation;
                 strTextName = dataText;
-                Style = __context.Visuelembase.Gi(GlobalContext);
+                Style = __context.Visuelembase.GetStyleIndex(GlobalContext);
                 fillColor = __context.Visuelembase.Clients.Style.GetColor(__context.Visuelemswincontrols.ElementStyleKeys.ElementControlColor.GetString(), hotColor, null, GlobalContext) & 4294967295;
                 if (Style == 8)
                 {
@@ -2183,8 +2183,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 else
                 {
                     fillStyle.tw = fillColor & 4294967295;
-                    fillStyle.lh = __context.Visuelembase.Fq(fillColor, 158, GlobalContext) & 4294967295;
-                    fillStyle.afj = __context.Visuelembase.Fq(fillColor, 98, GlobalContext) & 4294967295;
+                    fillStyle.lh = __context.Visuelembase.ColorAdd(fillColor, 158, GlobalContext) & 4294967295;
+                    fillStyle.afj = __context.Visuelembase.ColorAdd(fillColor, 98, GlobalContext) & 4294967295;
                 }
                 useDefaultFont = true;
                 if (UseStateBlock)

@@ -109,13 +109,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             TextColor = _2_obj.TextColor;
             SelectionStyle = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuTextProperties) _2_obj.SelectionStyle.__getDeepCopy(GlobalContext));
             DisplayMode = _2_obj.DisplayMode;
-            DisplayOptionA = _2_obj.DisplayOptionA;
-            DisplayOptionB = _2_obj.DisplayOptionB;
-            FrameFlags = _2_obj.FrameFlags;
-            DisplayOptionC = _2_obj.DisplayOptionC;
-            DisplayOptionD = _2_obj.DisplayOptionD;
-            DisplayOptionE = _2_obj.DisplayOptionE;
-            DisplayOptionF = _2_obj.DisplayOptionF;
+            CornerColor = _2_obj.CornerColor;
+            FrameColor = _2_obj.FrameColor;
+            ShadowDarkColor = _2_obj.ShadowDarkColor;
+            ShadowLightColor = _2_obj.ShadowLightColor;
+            LineColor = _2_obj.LineColor;
+            GridColor = _2_obj.GridColor;
+            MaxColumnCount = _2_obj.MaxColumnCount;
             VisibleRowLimit = _2_obj.VisibleRowLimit;
             IsPrinting = _2_obj.IsPrinting;
             FocusIndex = _2_obj.FocusIndex;
@@ -372,7 +372,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             Columns.Columns[(int) columnIndex].TrySetBounds(textProperties, GlobalContext);
 
 
-            Columns.Columns[(int) columnIndex].TrySetSelectionStyle(selectionStyle, GlobalContext);
+            Columns.Columns[(int) columnIndex].TrySetTextProperties(selectionStyle, GlobalContext);
             _retVal = true;
             return _retVal;
         }
@@ -495,7 +495,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             // Fallback colour used when the colour service has no entry for the table-background
             // name; the result is masked to 32 bits just like GetCurrentColor.
             _2VISU_DefaultRetVal = 4293454056L;
-            _retVal = (_4IGNORE_.Visuelembase.ColorService.Instance.GetColor(_4IGNORE_.Visuelemswincontrols.ColorNames.TableBackground.GetString(),
+            _retVal = (_4IGNORE_.Visuelembase.ColorService.Instance.GetColor(_4IGNORE_.Visuelemswincontrols.ElementStyleKeys.ElementBackgroundColor.GetString(),
                 _2VISU_DefaultRetVal, (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null, GlobalContext)) & 4294967295L;
             return _retVal;
         }
@@ -788,7 +788,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 
             // The label tooltip is always computed first, even when it is about to be discarded
             // because an error code is set.
-            _retVal = _4IGNORE_.Visuelembase.GetTooltipText(LabelElement, TextInfo.AltText, GlobalContext);
+            _retVal = _4IGNORE_.Visuelembase.ResolveDisplayText(LabelElement, TextInfo.AltText, GlobalContext);
 
 
             // A non-zero ErrorCode replaces the label tooltip entirely, so while an error is set

@@ -605,7 +605,7 @@ bool newRed = false;
 long __dwChecksum = 0;
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct __ER = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 
-if (!GLOBAL.Visuelembase.ald(clientIndex, GLOBAL.Visuelembase.Clients.Counter, GlobalContext)) {
+if (!GLOBAL.Visuelembase.CheckElemIndexAccess(clientIndex, GLOBAL.Visuelembase.Clients.Counter, GlobalContext)) {
 return GetUpdateRects;
 }
 
@@ -616,12 +616,12 @@ __dwChecksum = this.ComputeChecksum(GlobalContext) & 4294967295;
 
 // Each client keeps its own slot, indexed by clientIndex. clientIndex must be a valid index into
 // cc.
-__S = ClientData.ca.cc[(int)clientIndex];
+__S = ClientData.ElementList.Items[(int)clientIndex];
 
 // Update areas are reported only when the checksum differs from the one last stored for this
 // client. An unchanged element costs nothing.
 if (!(__dwChecksum == __S.Index)) {
-if (ClientData.GlobalData.ahg.rt(__SURR_FIELD, GlobalContext)) {
+if (ClientData.GlobalData.DrawingContext.ClipToRegion(__SURR_FIELD, GlobalContext)) {
 newRed = true;
 }
 
@@ -630,23 +630,23 @@ __getDeepCopy(GlobalContext);
 // While the list is closed, only the header area is invalidated. While it is open, the full
 // Region, including the list below, is used.
 if (!this.IsActive) {
-GLOBAL.Visuelembase.Hj(this.ElementBounds, __ER, GlobalContext);
+GLOBAL.Visuelembase.ComputeBounds(this.ElementBounds, __ER, GlobalContext);
 }
 
-__RED_FIELD = GLOBAL.Visuelembase.Cg(__ER, GlobalContext);
+__RED_FIELD = GLOBAL.Visuelembase.ComputeQuadBounds(__ER, GlobalContext);
 
-GLOBAL.Visuelembase.Bu(__RED_FIELD, 1, GlobalContext);
+GLOBAL.Visuelembase.InflateBox(__RED_FIELD, 1, GlobalContext);
 
 PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle __clipped = __RED_FIELD;
-ClientData.GlobalData.ahg.sx(__clipped, GlobalContext);
+ClientData.GlobalData.DrawingContext.sx(__clipped, GlobalContext);
 
 // If rt produced a surrounding rectangle, it is combined with the new area, so both the old and
 // the new extent are repainted.
 if (newRed) {
-__RED_FIELD = GLOBAL.Visuelembase.Cd(__RED_FIELD, __SURR_FIELD, GlobalContext);
+__RED_FIELD = GLOBAL.Visuelembase.IntersectRectangles(__RED_FIELD, __SURR_FIELD, GlobalContext);
 }
 
-ClientData.GlobalData.bx.tf(__RED_FIELD, GlobalContext);
+ClientData.GlobalData.CurrentUpdateRects.AddRectangle(__RED_FIELD, GlobalContext);
 // The checksum is stored only after the area has been queued. The next call then sees no change
 // until something affecting the checksum differs.
 __S.Index = __dwChecksum & 4294967295;
@@ -656,10 +656,10 @@ __S.Index = __dwChecksum & 4294967295;
 if (!(__S.Handler == GLOBAL.Visuelembase.Elements.Null)) {
 PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle sur = __S.Handler;
 PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle red = __RED_FIELD;
-bool isSurr = GLOBAL.Visuelembase.Ca(sur, red, GlobalContext);
+bool isSurr = GLOBAL.Visuelembase.RectanglesEqual(sur, red, GlobalContext);
 
 if (!isSurr)
-ClientData.GlobalData.bx.tf(__S.Handler, GlobalContext);
+ClientData.GlobalData.CurrentUpdateRects.AddRectangle(__S.Handler, GlobalContext);
 
 __S.Handler = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)__RED_FIELD.
 __getDeepCopy(GlobalContext);
@@ -766,7 +766,7 @@ PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString __noSelecDe
 PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString __noSelecValue = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString("No selection");
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct __mxScanValue = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct(GlobalContext);
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TimeValue __clientData = null;
-long __paintittx = GLOBAL.Visuelembase.Elements.yb;
+long __paintittx = GLOBAL.Visuelembase.Elements.FlagBit4;
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.LookStruct __rectFE = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.LookStruct(GlobalContext);
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct __rect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 short __iStartRow = 0;
@@ -777,16 +777,16 @@ PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString __mxKey_1 =
 PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString __mxKey_2 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(2, "%s");
 bool bMulti = true;
 
-__srf = ClientData.cb;
+__srf = ClientData.PaintBuffer;
 
 __rectTotal = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)this.Region.
 __getDeepCopy(GlobalContext);
 
-if (ClientData.GlobalData.ahg.rb(__rectTotal, ClientData, GlobalContext)) {
-this.ClipArea = ClientData.GlobalData.ahg.rw(GlobalContext);
-GLOBAL.Visuelembase.Hj(this.ElementBounds, __rectTotal, GlobalContext);
+if (ClientData.GlobalData.DrawingContext.DrawShape(__rectTotal, ClientData, GlobalContext)) {
+this.ClipArea = ClientData.GlobalData.DrawingContext.rw(GlobalContext);
+GLOBAL.Visuelembase.ComputeBounds(this.ElementBounds, __rectTotal, GlobalContext);
 
-__paintittx = (__paintittx | GLOBAL.Visuelembase.Elements.xy) & 4294967295;
+__paintittx = (__paintittx | GLOBAL.Visuelembase.Elements.FlagBit1) & 4294967295;
 
 __rektField = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)this.ElementBounds.
 __getDeepCopy(GlobalContext);
@@ -824,10 +824,10 @@ SyncSelectionFromValue(GlobalContext);
 if (!(this.ComboBoxCore.IsScrollingActive(GlobalContext))) {
 bMulti = false;
 
-GLOBAL.Visuelembase.Hj(this.ElementBounds, __rectTotal, GlobalContext);
+GLOBAL.Visuelembase.ComputeBounds(this.ElementBounds, __rectTotal, GlobalContext);
 
 __mxScanValue.Text = __noSelecValue.value;
-ClientData.GlobalData.ahg.rz(__rectTotal, this.DisplayStyleValues.Format, __mxScanValue.Text, 
+ClientData.GlobalData.DrawingContext.DrawGlyphs(__rectTotal, this.DisplayStyleValues.Format, __mxScanValue.Text, 
 			GLOBAL.Visuelembase.Clients.IsLoaded, (__fontSettingsLocal.FontStyle | this.ActiveStyle.FontSize), true, ClientData, 
 				  __srf, GlobalContext);
 }
@@ -840,7 +840,7 @@ __TextOffsetX_h = __iStartRow;
 
 // Unless the value means no row, it is shifted by RowOffset. Both branches subtract, so any
 // non-zero offset is removed.
-if (!(__iStartRow == GLOBAL.Visuelemswincontrols.AckSettings.ghl)) {
+if (!(__iStartRow == GLOBAL.Visuelemswincontrols.AckSettings.LimitLow)) {
 if (this.ComboBoxCore.RowOffset > 0)
 	__TextOffsetX_h = (short)(__TextOffsetX_h - this.ComboBoxCore.RowOffset);
 if (this.ComboBoxCore.RowOffset < 0)
@@ -872,7 +872,7 @@ __redField.Width = __iDistS;
 if (__iEndRow < 0)
 	__redField.Width = (short)(__redField.Width + __iEndRow);
 
-GLOBAL.Visuelembase.Hj(__redField, __rectTotal, GlobalContext);
+GLOBAL.Visuelembase.ComputeBounds(__redField, __rectTotal, GlobalContext);
 
 __mxScanValue.Text = __mxKey_2.value;
 
@@ -880,14 +880,14 @@ __mxScanValue.Text = this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].GetText
 if (!(__mxScanValue.Text == GLOBAL.Visuelembase.Elements.Null))
 {
 // Text is drawn only when it is non-empty.
-if (GLOBAL.Visuelembase.Bs(__mxScanValue.Text, GlobalContext) > 0)
+if (GLOBAL.Visuelembase.GetStringLength(__mxScanValue.Text, GlobalContext) > 0)
 {
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct __scanText = __mxScanValue;
-char[] __formatted = GLOBAL.Visuelembase.Bo(this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].dxc, __scanText, GlobalContext);
+char[] __formatted = GLOBAL.Visuelembase.ResolveElementText(this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].dxc, __scanText, GlobalContext);
 __mxValue = __formatted;
 __mxValue = this.ComboBoxCore.GetCellTextFromClient(__iStartRow, __iDist, __mxValue, GlobalContext);
 
-ClientData.GlobalData.ahg.rz(__rectTotal, this.DisplayStyleValues.Format, __mxValue, 
+ClientData.GlobalData.DrawingContext.DrawGlyphs(__rectTotal, this.DisplayStyleValues.Format, __mxValue, 
 			GLOBAL.Visuelembase.Clients.IsLoaded, (__fontSettingsLocal.FontStyle | this.ActiveStyle.FontSize), true, ClientData, 
 				  __srf, GlobalContext);
 } }
@@ -897,11 +897,11 @@ if (this.ComboBoxCore.Columns.Columns[__iDist].IsBitmapColumn)
 if (!(this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].dxc == GLOBAL.Visuelembase.Elements.Null))
 {
 __mxValue = GLOBAL.Visuelembase.Clients.ScratchChars;
-__value_checksum = GLOBAL.Visuelembase.Elements.ye & 4294967295;
+__value_checksum = GLOBAL.Visuelembase.Elements.StateOff & 4294967295;
 __rectFE.Color = 5L;
 
 if (this.ComboBoxCore.Columns.Columns[__iDist].BitmapConfig.bbw)
-__paintittx = (__paintittx | GLOBAL.Visuelembase.Elements.yc) & 4294967295;
+__paintittx = (__paintittx | GLOBAL.Visuelembase.Elements.FlagBit5) & 4294967295;
 
 __rect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)__rectTotal.
 __getDeepCopy(GlobalContext);
@@ -922,10 +922,10 @@ this.RowHeight / 2), __rect.Entries[GLOBAL.Visuelembase.Elements.RightIndex].X);
 __rect.Entries[GLOBAL.Visuelembase.Elements.RightIndex].X = (__iOffset1);
 __rect.Entries[GLOBAL.Visuelembase.Elements.TopIndex].X = (__iOffset1);
 
-__paintittx = (__paintittx | GLOBAL.Visuelembase.Elements.xx) & 4294967295;
+__paintittx = (__paintittx | GLOBAL.Visuelembase.Elements.FlagBit0) & 4294967295;
 }
 else
-__paintittx = (__paintittx | GLOBAL.Visuelembase.Elements.xy) & 4294967295;
+__paintittx = (__paintittx | GLOBAL.Visuelembase.Elements.FlagBit1) & 4294967295;
 
 __mxKey_h.Text = __mxKey_2.value;
 
@@ -948,11 +948,11 @@ __value_checksum = this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].dxc.Extra
 
 __mxValue = __mxKey_h.Text;
 __mxValue = this.ComboBoxCore.GetCellTextFromClient(__iStartRow, __iDist, __mxValue, GlobalContext);
-ClientData.GlobalData.ahg.ry(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(Visualisation.GetNamespace(GlobalContext)), 
+ClientData.GlobalData.DrawingContext.ry(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(Visualisation.GetNamespace(GlobalContext)), 
 															new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(__mxValue), __rect, 
 															__paintittx, __rectFE, 0, 
 															this.ComboBoxCore.Columns.Columns[__iDist].BitmapConfig.bbx, true, ClientData, 
-															ClientData.cb, GlobalContext);
+															ClientData.PaintBuffer, GlobalContext);
 }
 } }
 }
@@ -995,10 +995,10 @@ __redField.Width = __iDistS;
 if (__iEndRow < 0)
 __redField.Width = (short)(__redField.Width + __iEndRow);
 
-GLOBAL.Visuelembase.Hj(__redField, __rectTotal, GlobalContext);
+GLOBAL.Visuelembase.ComputeBounds(__redField, __rectTotal, GlobalContext);
 
 __mxScanValue.Text = __columnDefaultString.value;
-ClientData.GlobalData.ahg.rz(__rectTotal, this.DisplayStyleValues.Format, __mxScanValue.Text, 
+ClientData.GlobalData.DrawingContext.DrawGlyphs(__rectTotal, this.DisplayStyleValues.Format, __mxScanValue.Text, 
 			GLOBAL.Visuelembase.Clients.IsLoaded, (__fontSettingsLocal.FontStyle | this.ActiveStyle.FontSize), true, ClientData, 
 				  __srf, GlobalContext);
 }
@@ -1067,7 +1067,7 @@ this.VisibleRowCount = this.ConfiguredVisibleRows;
 
 // The corner point depends on the client version. For Left 10 and Width 100, older clients get X
 // 109 and newer ones get X 110. The step below then adds 1 to either value.
-if (ClientData.GlobalData.aho < GLOBAL.Cmpvisuhandler.HandlerConstants.ala) {
+if (ClientData.GlobalData.ClientPaintVersion < GLOBAL.Cmpvisuhandler.HandlerConstants.ala) {
 __realRect.X = (short)(__rect.Left + __rect.Width - 1);
 __realRect.Y = (short)(__rect.Top + __rect.Height - 1);
 }
@@ -1078,7 +1078,7 @@ __realRect.Y = (short)(__rect.Top + __rect.Height);
 
 __realRect.Y = (short)((__realRect.Y + 1));
 __realRect.X = (short)((__realRect.X + 1));
-GLOBAL.Visuelembase.Cq(__simpleRect, __realRect, this.Region, 
+GLOBAL.Visuelembase.RectangleToPoints(__simpleRect, __realRect, this.Region, 
 GlobalContext);
 
 if (!(this.IsStatic)) {
@@ -1130,7 +1130,7 @@ short __tg_y = 0;
 short __row = 0;
 
 if (IsBuildReady(GlobalContext)) {
-if (GLOBAL.Visuelembase.Bp(state, hitState, parentId, elementId, depth, GlobalContext)) {
+if (GLOBAL.Visuelembase.AreCoordinatesEqual(state, hitState, parentId, elementId, depth, GlobalContext)) {
 // InteractionState tracks keyboard focus. 0 is the header and 1 to 2 are inside the list. 3 marks
 // that focus leaves the element, and negative values store a state that was not handled.
 __col = this.InteractionState;
@@ -1205,9 +1205,9 @@ else if (__row == 0 && this.ComboBoxCore.FirstColumnSaved == 0) {
 // area becomes the new focus rectangle.
 __col = 0;
 
-GLOBAL.Visuelembase.Hj(this.ElementBounds, __er, GlobalContext);
+GLOBAL.Visuelembase.ComputeBounds(this.ElementBounds, __er, GlobalContext);
 
-__rg = GLOBAL.Visuelembase.Cg(__er, GlobalContext);
+__rg = GLOBAL.Visuelembase.ComputeQuadBounds(__er, GlobalContext);
 }
 else if (__row > 0) { 
 __row = (short)((__row - 1)); }
@@ -1239,9 +1239,9 @@ else {
 this.InteractionState = 0; 
 __col = this.InteractionState;
 
-GLOBAL.Visuelembase.Hj(this.ElementBounds, __er, GlobalContext);
+GLOBAL.Visuelembase.ComputeBounds(this.ElementBounds, __er, GlobalContext);
 
-__rg = GLOBAL.Visuelembase.Cg(__er, GlobalContext);
+__rg = GLOBAL.Visuelembase.ComputeQuadBounds(__er, GlobalContext);
 }
 }
 else
@@ -1274,19 +1274,19 @@ eventParam, parentId, elementId, depth, GlobalContext);
 
 __er = this.BuildItemInstance(__row, GlobalContext);
 
-__rg = GLOBAL.Visuelembase.Cg(__er, GlobalContext);
+__rg = GLOBAL.Visuelembase.ComputeQuadBounds(__er, GlobalContext);
 
 // ItemOffset is written only here, after the table has processed the move. It must be a valid row
 // index for BuildItemInstance.
 this.ItemOffset = __row;
 }
 
-GLOBAL.Visuelembase.Bq(ClientData, hitState, 
+GLOBAL.Visuelembase.CalculateElementBounds(ClientData, hitState, 
 (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)this.GetSurroundingRect(GlobalContext), parentId, elementId, depth, GlobalContext);
 
 hitState.afq = this;
 
-GLOBAL.Visuelembase.Bq(ClientData, hitState, __rg, __col, __col, 
+GLOBAL.Visuelembase.CalculateElementBounds(ClientData, hitState, __rg, __col, __col, 
 (short)((depth + 1)), GlobalContext);
 
 this.InteractionState = __col;
@@ -1326,21 +1326,21 @@ __col = this.InteractionState;
 // The header frame of a closed list is drawn at once. In all other cases the drawing data is kept
 // and RequestRedraw draws it after the list.
 if ((__col == 0) && (!(this.IsActive))) {
-GLOBAL.Visuelembase.Hj(this.ElementBounds, __er, GlobalContext);
+GLOBAL.Visuelembase.ComputeBounds(this.ElementBounds, __er, GlobalContext);
 
 __redRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)__er.
 __getDeepCopy(GlobalContext);
 
-GLOBAL.Visuelembase.Bt(__er, look.Style, GlobalContext);
+GLOBAL.Visuelembase.InflateCorners(__er, look.Style, GlobalContext);
 
 // The frame is inset by the line width on all four sides.
-GLOBAL.Visuelembase.Bi(__redRect, lineWidth, lineWidth, lineWidth, 
+GLOBAL.Visuelembase.InsetPoints(__redRect, lineWidth, lineWidth, lineWidth, 
 lineWidth, GlobalContext);
 
-if (ClientData.GlobalData.ahg.rb(__er, ClientData, GlobalContext)) {
-ClientData.GlobalData.ahg.qj(__redRect, 0, look, 
+if (ClientData.GlobalData.DrawingContext.DrawShape(__er, ClientData, GlobalContext)) {
+ClientData.GlobalData.DrawingContext.DrawEllipse(__redRect, 0, look, 
 colors, true, ClientData, 
-ClientData.cb, GlobalContext);
+ClientData.PaintBuffer, GlobalContext);
 }
 }
 else {
@@ -1517,7 +1517,7 @@ if (this.IsActive && this.IsVisible) {
 __fRowSelected = this.ClipArea.HasTransform(GlobalContext);
 
 if (__fRowSelected)
-	ClientData.GlobalData.ahg.ss(this.ClipArea, GlobalContext);
+	ClientData.GlobalData.DrawingContext.ss(this.ClipArea, GlobalContext);
 
 if (!(this.ValueElement == GLOBAL.Visuelembase.Elements.Null)) {
 // The table is told the current value and whether the list was just opened. The request is then
@@ -1547,7 +1547,7 @@ __changed = true;
 }
 else if (__col_i == 0) {
 // State 0 frames the header. Negative states draw nothing.
-GLOBAL.Visuelembase.Hj(this.ElementBounds, __rect, GlobalContext);
+GLOBAL.Visuelembase.ComputeBounds(this.ElementBounds, __rect, GlobalContext);
 
 __changed = true;
 }
@@ -1556,17 +1556,17 @@ if (__changed) {
 __fillRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)__rect.
 __getDeepCopy(GlobalContext);
 
-GLOBAL.Visuelembase.Bt(__rect, this.PendingStart.Style, GlobalContext);
+GLOBAL.Visuelembase.InflateCorners(__rect, this.PendingStart.Style, GlobalContext);
 
-GLOBAL.Visuelembase.Bi(__fillRect, 
+GLOBAL.Visuelembase.InsetPoints(__fillRect, 
 this.PendingAnimationValue, this.PendingAnimationValue, 
 this.PendingAnimationValue, 
 (short)(this.PendingAnimationValue + 1 + __i_rows), GlobalContext);
 
-if (ClientData.GlobalData.ahg.rb(__rect, ClientData, GlobalContext)) {
-ClientData.GlobalData.ahg.qj(__fillRect, 0, this.PendingStart, 
+if (ClientData.GlobalData.DrawingContext.DrawShape(__rect, ClientData, GlobalContext)) {
+ClientData.GlobalData.DrawingContext.DrawEllipse(__fillRect, 0, this.PendingStart, 
 this.PendingEnd, true, ClientData, 
-ClientData.cb, GlobalContext);
+ClientData.PaintBuffer, GlobalContext);
 }
 }
 
@@ -1574,7 +1574,7 @@ this.PendingAnimation = false;
 }
 
 if (__fRowSelected)
-	ClientData.GlobalData.ahg.ss(__srfSaveDev, GlobalContext);
+	ClientData.GlobalData.DrawingContext.ss(__srfSaveDev, GlobalContext);
 }
 }
 
@@ -1616,7 +1616,7 @@ retVal = __GLOBAL.Visuelembase.ElementInfo2.zi;
 if (__GLOBAL.Visuelembase.ElementInfo2.bjf == info.RequestedInfo) {
 // Only one info request is answered: the enabled flag as a 32-bit value, with result zf. Any other
 // request gets zi.
-info.aff = (__Predefined.__ConversionFunctions.BOOL_TO_DWORD
+info.Param1 = (__Predefined.__ConversionFunctions.BOOL_TO_DWORD
 (this.ActiveState.IsEnabled)) & 4294967295;
 retVal = __GLOBAL.Visuelembase.ElementInfo2.zf;
 			return retVal;
@@ -1649,16 +1649,16 @@ __col = path[depth + 1];
 if (__col >= 0 && __col <= 2) {
 hitState.afq = this;
 
-HandleColumnEvent = GLOBAL.Visuelembase.Bq(ClientData, hitState, 
+HandleColumnEvent = GLOBAL.Visuelembase.CalculateElementBounds(ClientData, hitState, 
 (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)this.GetSurroundingRect(GlobalContext), parentId, elementId, depth, GlobalContext) & 4294967295;
 
 // Target 0 focuses the header.
 if (__col == 0) {
-GLOBAL.Visuelembase.Hj(this.ElementBounds, __er, GlobalContext);
+GLOBAL.Visuelembase.ComputeBounds(this.ElementBounds, __er, GlobalContext);
 
-__rg = GLOBAL.Visuelembase.Cg(__er, GlobalContext);
+__rg = GLOBAL.Visuelembase.ComputeQuadBounds(__er, GlobalContext);
 
-GLOBAL.Visuelembase.Bq(ClientData, hitState, __rg, __col, __col, 
+GLOBAL.Visuelembase.CalculateElementBounds(ClientData, hitState, __rg, __col, __col, 
 (short)((depth + 1)), GlobalContext);
 
 this.InteractionState = __col;
@@ -1672,9 +1672,9 @@ depth, GlobalContext);
 __row = this.ComboBoxCore.GetLastRowIndex(GlobalContext);
 __er = this.BuildItemInstance(__row, GlobalContext);
 
-__rg = GLOBAL.Visuelembase.Cg(__er, GlobalContext);
+__rg = GLOBAL.Visuelembase.ComputeQuadBounds(__er, GlobalContext);
 
-GLOBAL.Visuelembase.Bq(ClientData, hitState, __rg, __col, __col, 
+GLOBAL.Visuelembase.CalculateElementBounds(ClientData, hitState, __rg, __col, __col, 
 (short)((depth + 1)), GlobalContext);
 
 this.InteractionState = __col;
@@ -1693,9 +1693,9 @@ depth, GlobalContext);
 __row = this.ComboBoxCore.GetLastRowIndex(GlobalContext);
 __er = this.BuildItemInstance(__row, GlobalContext);
 
-__rg = GLOBAL.Visuelembase.Cg(__er, GlobalContext);
+__rg = GLOBAL.Visuelembase.ComputeQuadBounds(__er, GlobalContext);
 
-GLOBAL.Visuelembase.Bq(ClientData, hitState, __rg, __col, __col, 
+GLOBAL.Visuelembase.CalculateElementBounds(ClientData, hitState, __rg, __col, __col, 
 (short)((depth + 1)), GlobalContext);
 
 this.InteractionState = __col;
@@ -1751,7 +1751,7 @@ long __backColor = 4292137160;
 __ra.Foreground = GLOBAL.Visuelembase.Clients.Style.GetColor(GLOBAL.Visuelemswincontrols.ElementStyleKeys.ElementFrameColor.GetString(), __backColor, null, GlobalContext) & 4294967295;
 __ra.Background = GLOBAL.Visuelembase.Elements.ColorWhite & 4294967295;
 GLOBAL.Visuelembase.Clients.ElementFactory.apj(rectTotal, true, ClientData, __ra, false, GlobalContext);
-GLOBAL.Visuelembase.Hj(buttonField, __er_i, GlobalContext);
+GLOBAL.Visuelembase.ComputeBounds(buttonField, __er_i, GlobalContext);
 GLOBAL.Visuelembase.Clients.ElementFactory.amx(__er_i, this.IsActive, true, false, true, ClientData, this.ColorStyleValues, 
 false, GlobalContext);
 
@@ -1797,10 +1797,10 @@ PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct __ra = new
 // colour while the list is open, and the highlight colour while it is closed.
 __ra.Background = this.HighlightColor;
 __ra.Foreground = this.HighlightColor;
-ClientData.GlobalData.ahg.qj(rectTotal, 0, __s, __ra, true, ClientData, 
-ClientData.cb, GlobalContext);
+ClientData.GlobalData.DrawingContext.DrawEllipse(rectTotal, 0, __s, __ra, true, ClientData, 
+ClientData.PaintBuffer, GlobalContext);
 
-GLOBAL.Visuelembase.Hj(buttonField, __er_i, GlobalContext);
+GLOBAL.Visuelembase.ComputeBounds(buttonField, __er_i, GlobalContext);
 
 if (this.IsActive) {
 __ra.Background = this.NormalColor;
@@ -1810,8 +1810,8 @@ else {
 __ra.Background = this.HighlightColor;
 __ra.Foreground = this.HighlightColor;
 }
-ClientData.GlobalData.ahg.qj(__er_i, 0, __s, __ra, true, ClientData, 
-ClientData.cb, GlobalContext);
+ClientData.GlobalData.DrawingContext.DrawEllipse(__er_i, 0, __s, __ra, true, ClientData, 
+ClientData.PaintBuffer, GlobalContext);
 
 return DrawSelection;
 }
@@ -1842,13 +1842,13 @@ PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct
 HandleInput = false;
 
 if (!(this.ActiveState.IsVisible) && !(this.ActiveState.IsEnabled)) {
-__pos = GLOBAL.Visuelembase.Bv((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent, GlobalContext);
+__pos = GLOBAL.Visuelembase.GetEventPosition((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent, GlobalContext);
 
 __rectTotal = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)this.Region.
 __getDeepCopy(GlobalContext);
 
 if (!(this.IsActive)) {
-GLOBAL.Visuelembase.Hj(this.ElementBounds, __rectTotal, GlobalContext);
+GLOBAL.Visuelembase.ComputeBounds(this.ElementBounds, __rectTotal, GlobalContext);
 }
 
 __S1_SurroundedVisualElement = this.ComboBoxCore.VerticalScrollBar;
@@ -1865,8 +1865,8 @@ return HandleInput;
 
 // akg events open, close or pick. akh events are passed straight to the table. All other events
 // are only passed on while the list is open and scrollable.
-if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent).Kind == GLOBAL.Cmpvisuhandler.HandlerConstants.akg) {
-__srfSave = ClientData.GlobalData.ahg.rw(GlobalContext);
+if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent).Kind == GLOBAL.Cmpvisuhandler.HandlerConstants.EventMouseDown) {
+__srfSave = ClientData.GlobalData.DrawingContext.rw(GlobalContext);
 
 // The element's own transform is applied only if none is active already, so a transform set by an
 // enclosing element is not replaced.
@@ -1875,25 +1875,25 @@ __goDef = this.ClipArea.HasTransform(GlobalContext);
 }
 
 if (__goDef) {
-ClientData.GlobalData.ahg.ss(this.ClipArea, GlobalContext);
+ClientData.GlobalData.DrawingContext.ss(this.ClipArea, GlobalContext);
 }
 
 // The position is resolved while the transform is in place. The empty transform is set again
 // immediately afterwards.
-__pos = ClientData.GlobalData.ahg.ResolveVisual(__pos, GlobalContext);
+__pos = ClientData.GlobalData.DrawingContext.TransformPoint(__pos, GlobalContext);
 
 if (__goDef) {
-ClientData.GlobalData.ahg.ss(__srfDev, GlobalContext);
+ClientData.GlobalData.DrawingContext.ss(__srfDev, GlobalContext);
 }
 
-GLOBAL.Visuelembase.Hj(this.ElementBounds, __er, GlobalContext);
+GLOBAL.Visuelembase.ComputeBounds(this.ElementBounds, __er, GlobalContext);
 
 // A press on the header of a closed list opens it and asks for the list to be rebuilt on the next
 // redraw.
 if (!(this.IsActive)) {
-GLOBAL.Visuelembase.Hj(this.ElementBounds, __rHdl, GlobalContext);
+GLOBAL.Visuelembase.ComputeBounds(this.ElementBounds, __rHdl, GlobalContext);
 
-if (GLOBAL.Visuelembase.Cl(__pos, __rHdl, GlobalContext)) {
+if (GLOBAL.Visuelembase.IsPointInShape(__pos, __rHdl, GlobalContext)) {
 this.IsActive = true;
 HandleInput = true;
 this.StateChanged = true;
@@ -1904,12 +1904,12 @@ else
 {
 // A press outside the whole open area, or on the header itself, closes the list without changing
 // the value.
-if (!(GLOBAL.Visuelembase.Cl(__pos, __rectTotal, GlobalContext))) {
+if (!(GLOBAL.Visuelembase.IsPointInShape(__pos, __rectTotal, GlobalContext))) {
 this.IsActive = false;
 HandleInput = true;
 this.StateChanged = true;
 }
-else if (GLOBAL.Visuelembase.Cl(__pos, __er, GlobalContext)) {
+else if (GLOBAL.Visuelembase.IsPointInShape(__pos, __er, GlobalContext)) {
 this.IsActive = false;
 HandleInput = true;
 this.StateChanged = true;
@@ -1919,13 +1919,13 @@ else
 // A press inside the open list is only acted on when a value variable is bound.
 if (!(this.ValueElement == GLOBAL.Visuelembase.Elements.Null)) {
 if (__goDef) {
-ClientData.GlobalData.ahg.ss(this.ClipArea, GlobalContext);
+ClientData.GlobalData.DrawingContext.ss(this.ClipArea, GlobalContext);
 }
 
 this.ComboBoxCore.HandleInput((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent, GlobalContext);
 
 if (__goDef) {
-ClientData.GlobalData.ahg.ss(__srfDev, GlobalContext);
+ClientData.GlobalData.DrawingContext.ss(__srfDev, GlobalContext);
 }
 
 // If the press went to a scroll bar, it only scrolls and does not pick a row.
@@ -1941,7 +1941,7 @@ __len = this.ComboBoxCore.GetLastRowIndex(GlobalContext);
 
 // ghl means no row was picked. Only a real row is written to the variable, and only a real row
 // closes the list.
-if (!(__len == GLOBAL.Visuelemswincontrols.AckSettings.ghl)) {
+if (!(__len == GLOBAL.Visuelemswincontrols.AckSettings.LimitLow)) {
 this.ValueElement.SetValue(__len, GlobalContext);
 this.IsActive = false;
 this.SelectedIndex = __len;
@@ -1964,7 +1964,7 @@ HandleInput = true;
 }
 }
 }
-else if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent).Kind == GLOBAL.Cmpvisuhandler.HandlerConstants.akh) {
+else if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent).Kind == GLOBAL.Cmpvisuhandler.HandlerConstants.EventMouseUp) {
 this.ComboBoxCore.HandleInput((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent, GlobalContext);
 // StateChanged is reported once and then cleared, so one open or close gives one true result.
 if (this.StateChanged) {
@@ -1980,14 +1980,14 @@ GLOBAL.Visuelembase.Clients.ActiveHandler.bbn(ClientData, GlobalContext);
 else
 {
 if (((this.IsActive) && (!(this.ValueElement == GLOBAL.Visuelembase.Elements.Null))) && (this.ComboBoxCore.HasVerticalScrollBar(GlobalContext) && (!(HandleInput)))) {
-__srfSave = ClientData.GlobalData.ahg.rw(GlobalContext);
+__srfSave = ClientData.GlobalData.DrawingContext.rw(GlobalContext);
 
 if (!(__srfSave.HasTransform(GlobalContext))) {
 __goDef = this.ClipArea.HasTransform(GlobalContext);
 }
 
 if (__goDef) {
-ClientData.GlobalData.ahg.ss(this.ClipArea, GlobalContext);
+ClientData.GlobalData.DrawingContext.ss(this.ClipArea, GlobalContext);
 }
 
 this.ComboBoxCore.HandleInput((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent, GlobalContext);
@@ -1995,16 +1995,16 @@ this.ComboBoxCore.HandleInput((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvi
 HandleInput = true;
 
 if (__goDef) {
-ClientData.GlobalData.ahg.ss(__srfDev, GlobalContext);
+ClientData.GlobalData.DrawingContext.ss(__srfDev, GlobalContext);
 }
 }
 }
 
 // Presses on the header are also passed to the input binder, but only when an element index is
 // set.
-GLOBAL.Visuelembase.Hj(this.ElementBounds, __rHdl, GlobalContext);
+GLOBAL.Visuelembase.ComputeBounds(this.ElementBounds, __rHdl, GlobalContext);
 
-if (GLOBAL.Visuelembase.Cl(__pos, __rHdl, GlobalContext)) {
+if (GLOBAL.Visuelembase.IsPointInShape(__pos, __rHdl, GlobalContext)) {
 if (!(this.InputBinder == GLOBAL.Visuelembase.Elements.Null)) {
 if (!(this.ElementInfoValue < 0)) {
 __i.HandleMouseEvent((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent, ClientData, this, this.ElementInfoValue, 
@@ -2060,7 +2060,7 @@ __VT4[2].Y = (__VT4[0].Y);
 __rs.Flags = 3;
 __rs.Items = __VT4;
 
-ClientData.GlobalData.ahg.CanAccept(__rs, GlobalContext);
+ClientData.GlobalData.DrawingContext.CanAccept(__rs, GlobalContext);
 
 // In RenderMode 8 the arrow is drawn in the fixed colour with style 2. In every other mode it is
 // drawn in the other fixed colour with the default look.
@@ -2069,15 +2069,15 @@ __ra.Background = 4293322470;
 __ra.Foreground = 4293322470;
 __rs_a.Style = 2;
 
-ClientData.GlobalData.ahg.qx(__rs, 1, __rs_a, __ra, true, true, ClientData, 
-ClientData.cb, GlobalContext);
+ClientData.GlobalData.DrawingContext.DrawCurve(__rs, 1, __rs_a, __ra, true, true, ClientData, 
+ClientData.PaintBuffer, GlobalContext);
 }
 else {
 __ra.Background = 4278190080;
 __ra.Foreground = 4278190080;
 
-ClientData.GlobalData.ahg.qx(__rs, 0, __rs_a, __ra, true, true, ClientData, 
-ClientData.cb, GlobalContext);
+ClientData.GlobalData.DrawingContext.DrawCurve(__rs, 0, __rs_a, __ra, true, true, ClientData, 
+ClientData.PaintBuffer, GlobalContext);
 }
 
 return newTopography;
@@ -2101,7 +2101,7 @@ int __paintpara1___anon0 = 0;
 if (this.NeedsInit && !(this.Bounds.Height == 0) && !(this.Bounds.Width == 0)) {
 this.Visualisation = visualisation;
 __paintpara1__value = this.EmptyText;
-this.RenderMode = GLOBAL.Visuelembase.Gi(GlobalContext);
+this.RenderMode = GLOBAL.Visuelembase.GetStyleIndex(GlobalContext);
 if (this.RenderMode == 8) {
 // In RenderMode 8, both colours come from style settings and the highlight colour feeds
 // ColorStyleValues.tw. In other modes, the normal colour and two shades derived by Fq are used.
@@ -2113,8 +2113,8 @@ else
 {
 this.NormalColor = GLOBAL.Visuelembase.Clients.Style.GetColor(GLOBAL.Visuelemswincontrols.ElementStyleKeys.ElementControlColor.GetString(), __backColor, null, GlobalContext) & 4294967295;
 this.ColorStyleValues.tw = this.NormalColor & 4294967295; 
-this.ColorStyleValues.lh = GLOBAL.Visuelembase.Fq(this.NormalColor, 158, GlobalContext) & 4294967295; 
-this.ColorStyleValues.afj = GLOBAL.Visuelembase.Fq(this.NormalColor, 98, GlobalContext) & 4294967295; 
+this.ColorStyleValues.lh = GLOBAL.Visuelembase.ColorAdd(this.NormalColor, 158, GlobalContext) & 4294967295; 
+this.ColorStyleValues.afj = GLOBAL.Visuelembase.ColorAdd(this.NormalColor, 98, GlobalContext) & 4294967295; 
 }
 // Priority 1 takes the whole text style from the header settings. Any other value keeps the
 // existing style and only loads the font from the style setting.
@@ -2233,7 +2233,7 @@ if ((this.StaticHandle == -1) && (GLOBAL.Visuelembase.Clients.IsEnabled)) {
 this.StaticHandle = 0;
 if (this.StaticHandle == -1)
 {
-GLOBAL.Visuelembase.Gb(new __Predefined.__IecString(75, 
+GLOBAL.Visuelembase.WriteVarLog(new __Predefined.__IecString(75, 
 "Visu.VisuFbComboBoxArray.Initialize: Registering clientspecific data failed"), 
 GLOBAL.Cmplog.Ku.bwl, GlobalContext); 
 }
@@ -2242,7 +2242,7 @@ if ((this.SecondaryHandle == -1) && (GLOBAL.Visuelembase.Clients.IsEnabled)) {
 this.SecondaryHandle = 0;
 if (this.SecondaryHandle == -1)
 {
-GLOBAL.Visuelembase.Gb(new __Predefined.__IecString(75, 
+GLOBAL.Visuelembase.WriteVarLog(new __Predefined.__IecString(75, 
 "Visu.VisuFbComboBoxArray.Initialize: Registering clientspecific data failed"), 
 GLOBAL.Cmplog.Ku.bwl, GlobalContext); 
 }

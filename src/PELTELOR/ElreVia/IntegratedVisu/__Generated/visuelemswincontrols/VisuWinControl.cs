@@ -307,7 +307,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 		{
 			// ClientData is read before any null check, so SetClientData must have been called
 			// before a visible control is painted.
-			if (Visible && ClientData.GlobalData.ahg.rb(Area, ClientData, GlobalContext))
+			if (Visible && ClientData.GlobalData.DrawingContext.DrawShape(Area, ClientData, GlobalContext))
 			{
 				if (HasHeader)
 				{

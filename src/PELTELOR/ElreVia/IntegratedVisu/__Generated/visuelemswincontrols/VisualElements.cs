@@ -375,14 +375,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             // When painting is suppressed nothing is computed and Region keeps its previous value.
             if (!_globalcontext.Visuelembase.Runtime.IsPaintSuppressed)
             {
-                sg = ClientData.Proxy;
+                sg = ClientData.PaintBuffer;
                 // The region is computed into the local rc and then deep-copied into Region, so
                 // Region does not share storage with rc, which InitStyle receives next.
-                _globalcontext.Visuelembase.GeometryToRegion(Bounds, rc, GlobalContext);
+                _globalcontext.Visuelembase.ComputeBounds(Bounds, rc, GlobalContext);
                 Region = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)rc.__getDeepCopy(GlobalContext);
                 // The fill colour is fixed at 1 for every paint; no animated value influences it.
                 instance.FillColor = 1;
-                _globalcontext.Visuelembase.InitStyle(rc, instance.Style, GlobalContext);
+                _globalcontext.Visuelembase.InflateCorners(rc, instance.Style, GlobalContext);
                 ClientData.Painting.Painter.PaintElement(Region, 0, instance, point, ClientData, sg, GlobalContext);
             }
             return RESULT;

@@ -473,7 +473,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			// Depending on this comparison, the bottom-right corner is either the last covered
 			// pixel or one past it. Example: Left 10, Width 20 gives X 29 in the first branch and
 			// 30 in the second.
-			if (this.ClientData.GlobalData.aho < __currentGlobalContext.Cmpvisuhandler.HandlerConstants.ala)
+			if (this.ClientData.GlobalData.ClientPaintVersion < __currentGlobalContext.Cmpvisuhandler.HandlerConstants.ala)
 			{
                 // Cast to short: the sum wraps if Left plus Width exceeds 32767.
                 rightBottom.X = (short)(this.ElementBounds.Left + this.ElementBounds.Width - 1);
@@ -484,7 +484,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 rightBottom.X = (short)(this.ElementBounds.Left + this.ElementBounds.Width);
                 rightBottom.Y = (short)(this.ElementBounds.Top + this.ElementBounds.Height);
 			}
-            __currentGlobalContext.Visuelembase.Cq(leftTop, rightBottom, this.ElementRegion, GlobalContext);
+            __currentGlobalContext.Visuelembase.RectangleToPoints(leftTop, rightBottom, this.ElementRegion, GlobalContext);
 			if (((object)this.Animation != __currentGlobalContext.Visuelembase.Elements.Null))
 			{
 				// The animation works on CurrentState and its result is copied back, so
@@ -510,8 +510,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			ElementStateArrayStruct region = new ElementStateArrayStruct(GlobalContext);
 			// The stored region is passed through re before testing, the same step GetUpdateRects
 			// uses for the redraw area.
-			region = this.ClientData.GlobalData.ahg.re(this.ElementRegion, GlobalContext);
-			currentReturnValue = __currentGlobalContext.Visuelembase.Cl((VisuPoint)point, region, GlobalContext);
+			region = this.ClientData.GlobalData.DrawingContext.CloneShape(this.ElementRegion, GlobalContext);
+			currentReturnValue = __currentGlobalContext.Visuelembase.IsPointInShape((VisuPoint)point, region, GlobalContext);
 			return currentReturnValue;
 		}
 
@@ -528,24 +528,24 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			VisuElementProxy proxy = null;
 			if (!(this.CurrentState.IsVisible))
 			{
-				if (__currentGlobalContext.Visuelembase.Cf(paintFlags, this.IsStatic, GlobalContext))
+				if (__currentGlobalContext.Visuelembase.EvaluateEdgeCondition(paintFlags, this.IsStatic, GlobalContext))
 				{
-					proxy = (VisuElementProxy)this.ClientData.cb;
+					proxy = (VisuElementProxy)this.ClientData.PaintBuffer;
 					region = (ElementStateArrayStruct)this.ElementRegion.__getDeepCopy(GlobalContext);
-					if (this.ClientData.GlobalData.ahg.rb(region, this.ClientData, GlobalContext))
+					if (this.ClientData.GlobalData.DrawingContext.DrawShape(region, this.ClientData, GlobalContext))
 					{
-						if (__currentGlobalContext.Visuelembase.Bs(this.TextData.Text, GlobalContext) > 0)
+						if (__currentGlobalContext.Visuelembase.GetStringLength(this.TextData.Text, GlobalContext) > 0)
 						{
 							// Ct.bbh selects between passing the namespace and text ids to bcm and
 							// drawing a text already resolved by Bo.
 							if (__currentGlobalContext.Visuelembase.Clients.IsReady)
 							{
-								this.ClientData.GlobalData.ahg.bcm(this.ElementRegion, this.RenderAppearance.Format, new __IecString(this.Visualisation.GetNamespace(GlobalContext)), this.TextChars, this.TextData.Text, __currentGlobalContext.Visuelembase.Clients.IsLoaded, this.RenderAppearance.FontStyle | this.RenderAppearance.FontSize, this.ClientData, proxy, GlobalContext);
+								this.ClientData.GlobalData.DrawingContext.bcm(this.ElementRegion, this.RenderAppearance.Format, new __IecString(this.Visualisation.GetNamespace(GlobalContext)), this.TextChars, this.TextData.Text, __currentGlobalContext.Visuelembase.Clients.IsLoaded, this.RenderAppearance.FontStyle | this.RenderAppearance.FontSize, this.ClientData, proxy, GlobalContext);
 							}
 							else
 							{
-								text = __currentGlobalContext.Visuelembase.Bo(null, this.TextData, GlobalContext);
-								this.ClientData.GlobalData.ahg.rz(this.ElementRegion, this.RenderAppearance.Format, text, __currentGlobalContext.Visuelembase.Clients.IsLoaded, this.RenderAppearance.FontStyle | this.RenderAppearance.FontSize, true, this.ClientData, proxy, GlobalContext);
+								text = __currentGlobalContext.Visuelembase.ResolveElementText(null, this.TextData, GlobalContext);
+								this.ClientData.GlobalData.DrawingContext.DrawGlyphs(this.ElementRegion, this.RenderAppearance.Format, text, __currentGlobalContext.Visuelembase.Clients.IsLoaded, this.RenderAppearance.FontStyle | this.RenderAppearance.FontSize, true, this.ClientData, proxy, GlobalContext);
 							}
 						}
 					}
@@ -555,7 +555,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			// such as 0x80000005 still gives a tooltip but no overlay.
 			if (this.ErrorState != 0L && (this.ErrorState & 0x80000000L) == 0L)
 			{
-				__currentGlobalContext.Visuelembase.ale(this.ClientData, this.ElementRegion, this.ErrorText, GlobalContext);
+				__currentGlobalContext.Visuelembase.SetElementText(this.ClientData, this.ElementRegion, this.ErrorText, GlobalContext);
 			}
 			return currentReturnValue;
 		}
@@ -564,7 +564,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 		{
 			__GlobalContext __currentGlobalContext = (__GlobalContext) GlobalContext;
 			IVisuStructSimpleRectangle currentReturnValue = new VisuRectangle(GlobalContext);
-			currentReturnValue = __currentGlobalContext.Visuelembase.Cg(this.ElementRegion, GlobalContext);
+			currentReturnValue = __currentGlobalContext.Visuelembase.ComputeQuadBounds(this.ElementRegion, GlobalContext);
 			return currentReturnValue;
 		}
 
@@ -584,26 +584,26 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			if (!(this.IsStatic))
 			{
 				// Returns before touching the slot when ald rejects this client.
-				if (!(__currentGlobalContext.Visuelembase.ald(clientIndex, __currentGlobalContext.Visuelembase.Clients.Counter, GlobalContext)))
+				if (!(__currentGlobalContext.Visuelembase.CheckElemIndexAccess(clientIndex, __currentGlobalContext.Visuelembase.Clients.Counter, GlobalContext)))
 				{
 					return currentReturnValue;
 				}
 				checksum = (long)this.ComputeChecksum(GlobalContext) & 0xFFFFFFFFL;
 				// clientIndex must be a valid index into cc, or the array access throws.
-				slot = this.ClientData.ca.cc[(int)clientIndex];
+				slot = this.ClientData.ElementList.Items[(int)clientIndex];
 				if (!(checksum == slot.Index))
 				{
-					if (this.ClientData.GlobalData.ahg.rt(clipRect, GlobalContext))
+					if (this.ClientData.GlobalData.DrawingContext.ClipToRegion(clipRect, GlobalContext))
 					{
 						hasClip = (System.Boolean)true;
 					}
-					updateRect = __currentGlobalContext.Visuelembase.Cg(this.ClientData.GlobalData.ahg.re(this.ElementRegion, GlobalContext), GlobalContext);
+					updateRect = __currentGlobalContext.Visuelembase.ComputeQuadBounds(this.ClientData.GlobalData.DrawingContext.CloneShape(this.ElementRegion, GlobalContext), GlobalContext);
 					if (hasClip)
 					{
 						// The clip is applied only when rt reported one.
-						updateRect = __currentGlobalContext.Visuelembase.Cd(updateRect, clipRect, GlobalContext);
+						updateRect = __currentGlobalContext.Visuelembase.IntersectRectangles(updateRect, clipRect, GlobalContext);
 					}
-					this.ClientData.GlobalData.bx.tf(updateRect, GlobalContext);
+					this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(updateRect, GlobalContext);
 					// Stored masked so the next comparison uses the same 32-bit form.
 					slot.Index = (long)checksum & 0xFFFFFFFFL;
 					// Once a rectangle has been stored, the old area is also marked when it
@@ -613,10 +613,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 					{
 						VisuRectangle previousRect = slot.Handler;
 						VisuRectangle currentRect = updateRect;
-						bool isSame = __currentGlobalContext.Visuelembase.Ca(previousRect, currentRect, GlobalContext);
+						bool isSame = __currentGlobalContext.Visuelembase.RectanglesEqual(previousRect, currentRect, GlobalContext);
 						if (!isSame)
 						{
-							this.ClientData.GlobalData.bx.tf(slot.Handler, GlobalContext);
+							this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(slot.Handler, GlobalContext);
 						}
 						slot.Handler = (VisuRectangle)updateRect.__getDeepCopy(GlobalContext);
 					}
@@ -719,7 +719,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			// Bl can change the index through the wrapper; the new value is written back to
 			// ElementIndex.
 			IntWrapper indexWrapper = new IntWrapper(this.ElementIndex);
-		    currentReturnValue = __currentGlobalContext.Visuelembase.Bl((StructElementInfo)elementInfo, this.CurrentState.IsVisible, this.CurrentState.IsEnabled, false, indexWrapper, this.ElementBounds, GlobalContext);
+		    currentReturnValue = __currentGlobalContext.Visuelembase.ReadAccessValue((StructElementInfo)elementInfo, this.CurrentState.IsVisible, this.CurrentState.IsEnabled, false, indexWrapper, this.ElementBounds, GlobalContext);
 		    this.ElementIndex = indexWrapper.value;
 		    return currentReturnValue;
 		}

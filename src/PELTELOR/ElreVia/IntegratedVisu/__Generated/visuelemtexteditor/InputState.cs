@@ -63,7 +63,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
 
       this.__init(GlobalContext);
 
-      this.IsEnabled = futureRemoveCast.Visuelembase.Gg(GlobalContext);
+      this.IsEnabled = futureRemoveCast.Visuelembase.IsAvailable(GlobalContext);
     }
 
 
@@ -100,7 +100,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
       __GlobalContext futureRemoveCast = (__GlobalContext) GlobalContext;
       bool result = false;
 
-      result = this.CompareText(text, futureRemoveCast.Visuelemtexteditor.Ack.hvy, GlobalContext);
+      result = this.CompareText(text, futureRemoveCast.Visuelemtexteditor.EditorConstants.NewLineChar, GlobalContext);
       return result;
     }
 
@@ -175,7 +175,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
       __GlobalContext futureRemoveCast = (__GlobalContext) GlobalContext;
       bool result = false;
 
-      result = this.CompareText(text, futureRemoveCast.Visuelemtexteditor.Ack.hvz, GlobalContext);
+      result = this.CompareText(text, futureRemoveCast.Visuelemtexteditor.EditorConstants.CarriageReturnChar, GlobalContext);
       return result;
     }
 
@@ -220,7 +220,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
         key = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__Rotate.rol(key, 8, 16) & (int) 65535);
       // The result is true when the key matches any one of the three constants.
       result = (bool) (
-              !(futureRemoveCast.Visuelemtexteditor.Ack.hwa != key && futureRemoveCast.Visuelemtexteditor.Ack.hvz != key) || futureRemoveCast.Visuelemtexteditor.Ack.hvy == key);
+              !(futureRemoveCast.Visuelemtexteditor.EditorConstants.SpaceChar != key && futureRemoveCast.Visuelemtexteditor.EditorConstants.CarriageReturnChar != key) || futureRemoveCast.Visuelemtexteditor.EditorConstants.NewLineChar == key);
       return result;
     }
 

@@ -239,128 +239,128 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                 key = 3844697057L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    VisuBindingsValues.Clipboard.hqj = ((string) value);
-                    VisuBindingsValues.Clipboard.ea = this;
+                    VisuBindingsValues.Clipboard.Caption = ((string) value);
+                    VisuBindingsValues.Clipboard.VisualElement = this;
                 }
                 key = 2773717400L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    VisuBindingsValues.Clipboard.hpw.VariableName = ((string) value);
-                    VisuBindingsValues.Clipboard.hpw.OwningElement = this;
+                    VisuBindingsValues.Clipboard.FirstFlagLink.VariableName = ((string) value);
+                    VisuBindingsValues.Clipboard.FirstFlagLink.OwningElement = this;
                 }
                 key = 3363031502L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    VisuBindingsValues.Clipboard.hpx.VariableName = ((string) value);
-                    VisuBindingsValues.Clipboard.hpx.OwningElement = this;
+                    VisuBindingsValues.Clipboard.SecondFlagLink.VariableName = ((string) value);
+                    VisuBindingsValues.Clipboard.SecondFlagLink.OwningElement = this;
                 }
                 key = 656806963L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    VisuBindingsValues.Clipboard.hpy.VariableName = ((string) value);
-                    VisuBindingsValues.Clipboard.hpy.OwningElement = this;
+                    VisuBindingsValues.Clipboard.ThirdFlagLink.VariableName = ((string) value);
+                    VisuBindingsValues.Clipboard.ThirdFlagLink.OwningElement = this;
                 }
                 key = 244359812L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    VisuBindingsValues.Clipboard.hpz.VariableName = ((string) value);
-                    VisuBindingsValues.Clipboard.hpz.OwningElement = this;
+                    VisuBindingsValues.Clipboard.FourthFlagLink.VariableName = ((string) value);
+                    VisuBindingsValues.Clipboard.FourthFlagLink.OwningElement = this;
                 }
                 key = 4132196440L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    VisuBindingsValues.Search.hqs = ((string) value);
-                    VisuBindingsValues.Search.ea = this;
+                    VisuBindingsValues.Search.LabelText = ((string) value);
+                    VisuBindingsValues.Search.Element = this;
                 }
                 key = 1204353502L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    VisuBindingsValues.Search.hqm.VariableName = ((string) value);
-                    VisuBindingsValues.Search.hqm.OwningElement = this;
+                    VisuBindingsValues.Search.InputBinding.VariableName = ((string) value);
+                    VisuBindingsValues.Search.InputBinding.OwningElement = this;
                 }
                 key = 3432595691L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    VisuBindingsValues.Search.hqn.VariableName = ((string) value);
-                    VisuBindingsValues.Search.hqn.OwningElement = this;
+                    VisuBindingsValues.Search.OutputBinding.VariableName = ((string) value);
+                    VisuBindingsValues.Search.OutputBinding.OwningElement = this;
                 }
                 key = 2740536970L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    VisuBindingsValues.Keyboard.hol.VariableName = ((string) value);
-                    VisuBindingsValues.Keyboard.hol.VisualElement = this;
+                    VisuBindingsValues.Keyboard.FirstLink.VariableName = ((string) value);
+                    VisuBindingsValues.Keyboard.FirstLink.VisualElement = this;
                 }
                 key = 123609923L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    VisuBindingsValues.Keyboard.hom.VariableName = ((string) value);
-                    VisuBindingsValues.Keyboard.hom.VisualElement = this;
+                    VisuBindingsValues.Keyboard.SecondLink.VariableName = ((string) value);
+                    VisuBindingsValues.Keyboard.SecondLink.VisualElement = this;
                 }
                 key = 20794913L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    VisuBindingsValues.Keyboard.hon.VariableName = ((string) value);
-                    VisuBindingsValues.Keyboard.hon.VisualElement = this;
+                    VisuBindingsValues.Keyboard.ThirdLink.VariableName = ((string) value);
+                    VisuBindingsValues.Keyboard.ThirdLink.VisualElement = this;
                 }
                 key = 1903412763L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    VisuBindingsValues.Keyboard.hoo.VariableName = ((string) value);
-                    VisuBindingsValues.Keyboard.hoo.OwningElement = this;
+                    VisuBindingsValues.Keyboard.ValueLink.VariableName = ((string) value);
+                    VisuBindingsValues.Keyboard.ValueLink.OwningElement = this;
                 }
                 key = 3040124908L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    VisuBindingsValues.Mouse.hoy.VariableName = ((string) value);
-                    VisuBindingsValues.Mouse.hoy.VisualElement = this;
+                    VisuBindingsValues.Mouse.FirstLink.VariableName = ((string) value);
+                    VisuBindingsValues.Mouse.FirstLink.VisualElement = this;
                 }
                 key = 2490138821L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    VisuBindingsValues.Mouse.hoz.VariableName = ((string) value);
-                    VisuBindingsValues.Mouse.hoz.VisualElement = this;
+                    VisuBindingsValues.Mouse.SecondLink.VariableName = ((string) value);
+                    VisuBindingsValues.Mouse.SecondLink.VisualElement = this;
                 }
                 key = 752466370L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    VisuBindingsValues.Mouse.hpa.VariableName = ((string) value);
-                    VisuBindingsValues.Mouse.hpa.VisualElement = this;
+                    VisuBindingsValues.Mouse.ThirdLink.VariableName = ((string) value);
+                    VisuBindingsValues.Mouse.ThirdLink.VisualElement = this;
                 }
                 key = 2144758302L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    VisuBindingsValues.Mouse.hpb.VariableName = ((string) value);
-                    VisuBindingsValues.Mouse.hpb.VisualElement = this;
+                    VisuBindingsValues.Mouse.FourthLink.VariableName = ((string) value);
+                    VisuBindingsValues.Mouse.FourthLink.VisualElement = this;
                 }
                 key = 3851881092L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    VisuBindingsValues.Mouse.hpc.VariableName = ((string) value);
-                    VisuBindingsValues.Mouse.hpc.VisualElement = this;
+                    VisuBindingsValues.Mouse.FifthLink.VariableName = ((string) value);
+                    VisuBindingsValues.Mouse.FifthLink.VisualElement = this;
                 }
                 key = 3768631304L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    VisuBindingsValues.Mouse.hpd.VariableName = ((string) value);
-                    VisuBindingsValues.Mouse.hpd.VisualElement = this;
+                    VisuBindingsValues.Mouse.SixthLink.VariableName = ((string) value);
+                    VisuBindingsValues.Mouse.SixthLink.VisualElement = this;
                 }
                 key = 4003330562L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    VisuBindingsValues.Mouse.hpe.VariableName = ((string) value);
-                    VisuBindingsValues.Mouse.hpe.VisualElement = this;
+                    VisuBindingsValues.Mouse.SeventhLink.VariableName = ((string) value);
+                    VisuBindingsValues.Mouse.SeventhLink.VisualElement = this;
                 }
                 key = 720702088L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    VisuBindingsValues.Mouse.hpf.VariableName = ((string) value);
-                    VisuBindingsValues.Mouse.hpf.OwningElement = this;
+                    VisuBindingsValues.Mouse.ValueLink.VariableName = ((string) value);
+                    VisuBindingsValues.Mouse.ValueLink.OwningElement = this;
                 }
                 key = 4191017272L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    VisuBindingsValues.ErrorHandling.hqw.VariableName = ((string) value);
-                    VisuBindingsValues.ErrorHandling.hqw.VisualElement = this;
+                    VisuBindingsValues.ErrorHandling.Source.VariableName = ((string) value);
+                    VisuBindingsValues.ErrorHandling.Source.VisualElement = this;
                 }
                 key = 3573892134L;
                 if (values.ContainsKey(key)) {
@@ -439,230 +439,230 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             try {
                 key = 2773717400L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Clipboard.hpw) {
-                        VisuBindingsValues.Clipboard.hpw = new OnlineVariableBinding(GlobalContext);
+                    if (null == VisuBindingsValues.Clipboard.FirstFlagLink) {
+                        VisuBindingsValues.Clipboard.FirstFlagLink = new OnlineVariableBinding(GlobalContext);
                     }
                 }
                 key = 2951001096L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Clipboard.hpw) {
-                        VisuBindingsValues.Clipboard.hpw = new OnlineVariableBinding(GlobalContext);
+                    if (null == VisuBindingsValues.Clipboard.FirstFlagLink) {
+                        VisuBindingsValues.Clipboard.FirstFlagLink = new OnlineVariableBinding(GlobalContext);
                     }
                 }
                 key = 3363031502L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Clipboard.hpx) {
-                        VisuBindingsValues.Clipboard.hpx = new OnlineVariableBinding(GlobalContext);
+                    if (null == VisuBindingsValues.Clipboard.SecondFlagLink) {
+                        VisuBindingsValues.Clipboard.SecondFlagLink = new OnlineVariableBinding(GlobalContext);
                     }
                 }
                 key = 3267685470L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Clipboard.hpx) {
-                        VisuBindingsValues.Clipboard.hpx = new OnlineVariableBinding(GlobalContext);
+                    if (null == VisuBindingsValues.Clipboard.SecondFlagLink) {
+                        VisuBindingsValues.Clipboard.SecondFlagLink = new OnlineVariableBinding(GlobalContext);
                     }
                 }
                 key = 656806963L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Clipboard.hpy) {
-                        VisuBindingsValues.Clipboard.hpy = new OnlineVariableBinding(GlobalContext);
+                    if (null == VisuBindingsValues.Clipboard.ThirdFlagLink) {
+                        VisuBindingsValues.Clipboard.ThirdFlagLink = new OnlineVariableBinding(GlobalContext);
                     }
                 }
                 key = 764490147L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Clipboard.hpy) {
-                        VisuBindingsValues.Clipboard.hpy = new OnlineVariableBinding(GlobalContext);
+                    if (null == VisuBindingsValues.Clipboard.ThirdFlagLink) {
+                        VisuBindingsValues.Clipboard.ThirdFlagLink = new OnlineVariableBinding(GlobalContext);
                     }
                 }
                 key = 244359812L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Clipboard.hpz) {
-                        VisuBindingsValues.Clipboard.hpz = new OnlineVariableBinding(GlobalContext);
+                    if (null == VisuBindingsValues.Clipboard.FourthFlagLink) {
+                        VisuBindingsValues.Clipboard.FourthFlagLink = new OnlineVariableBinding(GlobalContext);
                     }
                 }
                 key = 69699348L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Clipboard.hpz) {
-                        VisuBindingsValues.Clipboard.hpz = new OnlineVariableBinding(GlobalContext);
+                    if (null == VisuBindingsValues.Clipboard.FourthFlagLink) {
+                        VisuBindingsValues.Clipboard.FourthFlagLink = new OnlineVariableBinding(GlobalContext);
                     }
                 }
                 key = 1204353502L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Search.hqm) {
-                        VisuBindingsValues.Search.hqm = new OnlineVariableBinding(GlobalContext);
+                    if (null == VisuBindingsValues.Search.InputBinding) {
+                        VisuBindingsValues.Search.InputBinding = new OnlineVariableBinding(GlobalContext);
                     }
                 }
                 key = 1300225102L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Search.hqm) {
-                        VisuBindingsValues.Search.hqm = new OnlineVariableBinding(GlobalContext);
+                    if (null == VisuBindingsValues.Search.InputBinding) {
+                        VisuBindingsValues.Search.InputBinding = new OnlineVariableBinding(GlobalContext);
                     }
                 }
                 key = 3432595691L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Search.hqn) {
-                        VisuBindingsValues.Search.hqn = new OnlineVariableBinding(GlobalContext);
+                    if (null == VisuBindingsValues.Search.OutputBinding) {
+                        VisuBindingsValues.Search.OutputBinding = new OnlineVariableBinding(GlobalContext);
                     }
                 }
                 key = 3324929403L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Search.hqn) {
-                        VisuBindingsValues.Search.hqn = new OnlineVariableBinding(GlobalContext);
+                    if (null == VisuBindingsValues.Search.OutputBinding) {
+                        VisuBindingsValues.Search.OutputBinding = new OnlineVariableBinding(GlobalContext);
                     }
                 }
                 key = 2740536970L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Keyboard.hol) {
-                        VisuBindingsValues.Keyboard.hol = new OnlineValueElement(GlobalContext);
+                    if (null == VisuBindingsValues.Keyboard.FirstLink) {
+                        VisuBindingsValues.Keyboard.FirstLink = new OnlineValueElement(GlobalContext);
                     }
                 }
                 key = 3542147067L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Keyboard.hol) {
-                        VisuBindingsValues.Keyboard.hol = new OnlineValueElement(GlobalContext);
+                    if (null == VisuBindingsValues.Keyboard.FirstLink) {
+                        VisuBindingsValues.Keyboard.FirstLink = new OnlineValueElement(GlobalContext);
                     }
                 }
                 key = 123609923L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Keyboard.hom) {
-                        VisuBindingsValues.Keyboard.hom = new OnlineValueElement(GlobalContext);
+                    if (null == VisuBindingsValues.Keyboard.SecondLink) {
+                        VisuBindingsValues.Keyboard.SecondLink = new OnlineValueElement(GlobalContext);
                     }
                 }
                 key = 4109974792L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Keyboard.hom) {
-                        VisuBindingsValues.Keyboard.hom = new OnlineValueElement(GlobalContext);
+                    if (null == VisuBindingsValues.Keyboard.SecondLink) {
+                        VisuBindingsValues.Keyboard.SecondLink = new OnlineValueElement(GlobalContext);
                     }
                 }
                 key = 20794913L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Keyboard.hon) {
-                        VisuBindingsValues.Keyboard.hon = new OnlineValueElement(GlobalContext);
+                    if (null == VisuBindingsValues.Keyboard.ThirdLink) {
+                        VisuBindingsValues.Keyboard.ThirdLink = new OnlineValueElement(GlobalContext);
                     }
                 }
                 key = 3264013316L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Keyboard.hon) {
-                        VisuBindingsValues.Keyboard.hon = new OnlineValueElement(GlobalContext);
+                    if (null == VisuBindingsValues.Keyboard.ThirdLink) {
+                        VisuBindingsValues.Keyboard.ThirdLink = new OnlineValueElement(GlobalContext);
                     }
                 }
                 key = 1903412763L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Keyboard.hoo) {
-                        VisuBindingsValues.Keyboard.hoo = new OnlineVariableBinding(GlobalContext);
+                    if (null == VisuBindingsValues.Keyboard.ValueLink) {
+                        VisuBindingsValues.Keyboard.ValueLink = new OnlineVariableBinding(GlobalContext);
                     }
                 }
                 key = 2076500875L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Keyboard.hoo) {
-                        VisuBindingsValues.Keyboard.hoo = new OnlineVariableBinding(GlobalContext);
+                    if (null == VisuBindingsValues.Keyboard.ValueLink) {
+                        VisuBindingsValues.Keyboard.ValueLink = new OnlineVariableBinding(GlobalContext);
                     }
                 }
                 key = 3040124908L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Mouse.hoy) {
-                        VisuBindingsValues.Mouse.hoy = new OnlineValueElement(GlobalContext);
+                    if (null == VisuBindingsValues.Mouse.FirstLink) {
+                        VisuBindingsValues.Mouse.FirstLink = new OnlineValueElement(GlobalContext);
                     }
                 }
                 key = 3264824993L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Mouse.hoy) {
-                        VisuBindingsValues.Mouse.hoy = new OnlineValueElement(GlobalContext);
+                    if (null == VisuBindingsValues.Mouse.FirstLink) {
+                        VisuBindingsValues.Mouse.FirstLink = new OnlineValueElement(GlobalContext);
                     }
                 }
                 key = 2490138821L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Mouse.hoz) {
-                        VisuBindingsValues.Mouse.hoz = new OnlineValueElement(GlobalContext);
+                    if (null == VisuBindingsValues.Mouse.SecondLink) {
+                        VisuBindingsValues.Mouse.SecondLink = new OnlineValueElement(GlobalContext);
                     }
                 }
                 key = 3892455158L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Mouse.hoz) {
-                        VisuBindingsValues.Mouse.hoz = new OnlineValueElement(GlobalContext);
+                    if (null == VisuBindingsValues.Mouse.SecondLink) {
+                        VisuBindingsValues.Mouse.SecondLink = new OnlineValueElement(GlobalContext);
                     }
                 }
                 key = 752466370L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Mouse.hpa) {
-                        VisuBindingsValues.Mouse.hpa = new OnlineValueElement(GlobalContext);
+                    if (null == VisuBindingsValues.Mouse.ThirdLink) {
+                        VisuBindingsValues.Mouse.ThirdLink = new OnlineValueElement(GlobalContext);
                     }
                 }
                 key = 948458886L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Mouse.hpa) {
-                        VisuBindingsValues.Mouse.hpa = new OnlineValueElement(GlobalContext);
+                    if (null == VisuBindingsValues.Mouse.ThirdLink) {
+                        VisuBindingsValues.Mouse.ThirdLink = new OnlineValueElement(GlobalContext);
                     }
                 }
                 key = 2144758302L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Mouse.hpb) {
-                        VisuBindingsValues.Mouse.hpb = new OnlineValueElement(GlobalContext);
+                    if (null == VisuBindingsValues.Mouse.FourthLink) {
+                        VisuBindingsValues.Mouse.FourthLink = new OnlineValueElement(GlobalContext);
                     }
                 }
                 key = 3668350979L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Mouse.hpb) {
-                        VisuBindingsValues.Mouse.hpb = new OnlineValueElement(GlobalContext);
+                    if (null == VisuBindingsValues.Mouse.FourthLink) {
+                        VisuBindingsValues.Mouse.FourthLink = new OnlineValueElement(GlobalContext);
                     }
                 }
                 key = 3851881092L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Mouse.hpc) {
-                        VisuBindingsValues.Mouse.hpc = new OnlineValueElement(GlobalContext);
+                    if (null == VisuBindingsValues.Mouse.FifthLink) {
+                        VisuBindingsValues.Mouse.FifthLink = new OnlineValueElement(GlobalContext);
                     }
                 }
                 key = 2160121302L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Mouse.hpc) {
-                        VisuBindingsValues.Mouse.hpc = new OnlineValueElement(GlobalContext);
+                    if (null == VisuBindingsValues.Mouse.FifthLink) {
+                        VisuBindingsValues.Mouse.FifthLink = new OnlineValueElement(GlobalContext);
                     }
                 }
                 key = 3768631304L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Mouse.hpd) {
-                        VisuBindingsValues.Mouse.hpd = new OnlineValueElement(GlobalContext);
+                    if (null == VisuBindingsValues.Mouse.SixthLink) {
+                        VisuBindingsValues.Mouse.SixthLink = new OnlineValueElement(GlobalContext);
                     }
                 }
                 key = 2977268087L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Mouse.hpd) {
-                        VisuBindingsValues.Mouse.hpd = new OnlineValueElement(GlobalContext);
+                    if (null == VisuBindingsValues.Mouse.SixthLink) {
+                        VisuBindingsValues.Mouse.SixthLink = new OnlineValueElement(GlobalContext);
                     }
                 }
                 key = 4003330562L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Mouse.hpe) {
-                        VisuBindingsValues.Mouse.hpe = new OnlineValueElement(GlobalContext);
+                    if (null == VisuBindingsValues.Mouse.SeventhLink) {
+                        VisuBindingsValues.Mouse.SeventhLink = new OnlineValueElement(GlobalContext);
                     }
                 }
                 key = 3596868190L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Mouse.hpe) {
-                        VisuBindingsValues.Mouse.hpe = new OnlineValueElement(GlobalContext);
+                    if (null == VisuBindingsValues.Mouse.SeventhLink) {
+                        VisuBindingsValues.Mouse.SeventhLink = new OnlineValueElement(GlobalContext);
                     }
                 }
                 key = 720702088L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Mouse.hpf) {
-                        VisuBindingsValues.Mouse.hpf = new OnlineVariableBinding(GlobalContext);
+                    if (null == VisuBindingsValues.Mouse.ValueLink) {
+                        VisuBindingsValues.Mouse.ValueLink = new OnlineVariableBinding(GlobalContext);
                     }
                 }
                 key = 541208344L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.Mouse.hpf) {
-                        VisuBindingsValues.Mouse.hpf = new OnlineVariableBinding(GlobalContext);
+                    if (null == VisuBindingsValues.Mouse.ValueLink) {
+                        VisuBindingsValues.Mouse.ValueLink = new OnlineVariableBinding(GlobalContext);
                     }
                 }
                 key = 4191017272L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.ErrorHandling.hqw) {
-                        VisuBindingsValues.ErrorHandling.hqw = new OnlineValueElement(GlobalContext);
+                    if (null == VisuBindingsValues.ErrorHandling.Source) {
+                        VisuBindingsValues.ErrorHandling.Source = new OnlineValueElement(GlobalContext);
                     }
                 }
                 key = 3863662735L;
                 if (values.ContainsKey(key)) {
-                    if (null == VisuBindingsValues.ErrorHandling.hqw) {
-                        VisuBindingsValues.ErrorHandling.hqw = new OnlineValueElement(GlobalContext);
+                    if (null == VisuBindingsValues.ErrorHandling.Source) {
+                        VisuBindingsValues.ErrorHandling.Source = new OnlineValueElement(GlobalContext);
                     }
                 }
                 key = 3573892134L;
@@ -722,23 +722,23 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
 
             // Clears the error binding first, so that only a clamp performed in this call remains
             // reported.
-            VisuBindingsValues.ErrorHandling.hqx(__globalcontext.Visuelemtexteditor.Agu.ilh, GlobalContext);
+            VisuBindingsValues.ErrorHandling.HandleCode(__globalcontext.Visuelemtexteditor.CommandIds.CmdLeft, GlobalContext);
             lastFirstRow = __Predefined.__ConversionFunctions.UDINT_TO_DINT(State.BlinkPhase);
             if (line >= lastFirstRow + State.MaxVisibleColumns) {
                 line = (int)(lastFirstRow + State.MaxVisibleColumns - 1);
-                VisuBindingsValues.ErrorHandling.hqx(__globalcontext.Visuelemtexteditor.Agu.img, GlobalContext);
+                VisuBindingsValues.ErrorHandling.HandleCode(__globalcontext.Visuelemtexteditor.CommandIds.CmdZoomOut, GlobalContext);
             }
             else if (0 > line) {
                 line = (int)(0);
-                VisuBindingsValues.ErrorHandling.hqx(__globalcontext.Visuelemtexteditor.Agu.imf, GlobalContext);
+                VisuBindingsValues.ErrorHandling.HandleCode(__globalcontext.Visuelemtexteditor.CommandIds.CmdZoomIn, GlobalContext);
             }
             if (column >= MaxVisibleColumns) {
                 column = (short)(MaxVisibleColumns - 1);
-                VisuBindingsValues.ErrorHandling.hqx(__globalcontext.Visuelemtexteditor.Agu.imi, GlobalContext);
+                VisuBindingsValues.ErrorHandling.HandleCode(__globalcontext.Visuelemtexteditor.CommandIds.CmdRefresh, GlobalContext);
             }
             else if (0 > column) {
                 column = (short)(0);
-                VisuBindingsValues.ErrorHandling.hqx(__globalcontext.Visuelemtexteditor.Agu.imh, GlobalContext);
+                VisuBindingsValues.ErrorHandling.HandleCode(__globalcontext.Visuelemtexteditor.CommandIds.CmdZoomReset, GlobalContext);
             }
             // The caret column is pulled back inside the limit before it is used below.
             if (MaxVisibleColumns <= State.SelectionEndColumn) {
@@ -809,12 +809,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
         public virtual bool IsPointInside(VisuEvent evt, IGlobalContext GlobalContext){
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
             bool result = false;
-            VisuPoint tvPos = __globalcontext.Visuelembase.Bv(evt, GlobalContext);
+            VisuPoint tvPos = __globalcontext.Visuelembase.GetEventPosition(evt, GlobalContext);
             ShortWrapper bottom = new ShortWrapper((short)0);
             ElementStateArrayStruct caretBounds = BuildCaretBounds(bottom, GlobalContext);
-            ElementStateArrayStruct screenBounds = ClientData.GlobalData.ahg.re(caretBounds, GlobalContext);
+            ElementStateArrayStruct screenBounds = ClientData.GlobalData.DrawingContext.CloneShape(caretBounds, GlobalContext);
 
-            result = (bool)(__globalcontext.Visuelembase.Cl(tvPos, screenBounds, GlobalContext));
+            result = (bool)(__globalcontext.Visuelembase.IsPointInShape(tvPos, screenBounds, GlobalContext));
             return result;
         }
 
@@ -852,17 +852,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                 // with ComputeKey and then put back. They must stay paired.
                 nindex = (int)(TextLayout.ComputeKey(text, State.SelectionEndColumn, GlobalContext) & 65535);
                 TextLayout.ApplyText(text, 0, __Predefined.__ConversionFunctions.INT_TO_UDINT(State.SelectionEndColumn), GlobalContext);
-                ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.avo, ClientData, ClientData.cb, GlobalContext);
+                ClientData.GlobalData.DrawingContext.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.StyleBit7, ClientData, ClientData.PaintBuffer, GlobalContext);
                 TextLayout.PasteText(text, nindex, __Predefined.__ConversionFunctions.INT_TO_UDINT(State.SelectionEndColumn), GlobalContext);
                 DrawCaret(GlobalContext);
                 text = TrimLeadingText(text, State.SelectionEndColumn, GlobalContext);
-                ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.avp, ClientData, ClientData.cb, GlobalContext);
+                ClientData.GlobalData.DrawingContext.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.StyleBit8, ClientData, ClientData.PaintBuffer, GlobalContext);
             }
             else {
-                ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.avo, ClientData, ClientData.cb, GlobalContext);
+                ClientData.GlobalData.DrawingContext.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.StyleBit7, ClientData, ClientData.PaintBuffer, GlobalContext);
             }
             if (btestlast == true) {
-                ClientData.GlobalData.ahg.rv(State.CaretPosition, 0, look, colors, ClientData, ClientData.cb, GlobalContext);
+                ClientData.GlobalData.DrawingContext.rv(State.CaretPosition, 0, look, colors, ClientData, ClientData.PaintBuffer, GlobalContext);
             }
         }
 	
@@ -881,8 +881,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
             bool result = false;
 
-            result = (bool)((__globalcontext.Cmpvisuhandler.HandlerConstants.akm == keyEvent) && (((__globalcontext.Visuelembase.Elements.yh == modifiers) &&
-                ((CopyKeyCode == keyCode) || (CutKeyCode == keyCode))) || ((__globalcontext.Visuelembase.Elements.yf == modifiers) && (46L == keyCode))));
+            result = (bool)((__globalcontext.Cmpvisuhandler.HandlerConstants.EventKeyDown == keyEvent) && (((__globalcontext.Visuelembase.Elements.InputOption2 == modifiers) &&
+                ((CopyKeyCode == keyCode) || (CutKeyCode == keyCode))) || ((__globalcontext.Visuelembase.Elements.InputOption1 == modifiers) && (46L == keyCode))));
             return result;
         }
 
@@ -916,7 +916,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             State.IsFocused = (bool)(true);
             lastLine = __Predefined.__ConversionFunctions.UDINT_TO_DINT(State.BlinkPhase);
             if (clearError == true) {
-                VisuBindingsValues.ErrorHandling.hqx(__globalcontext.Visuelemtexteditor.Agu.ilh, GlobalContext);
+                VisuBindingsValues.ErrorHandling.HandleCode(__globalcontext.Visuelemtexteditor.CommandIds.CmdLeft, GlobalContext);
             }
             if (keyCode == 36L) {
                 LastKeyAction = (short)(2);
@@ -1045,28 +1045,28 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             bool __Local_btestnewlength = (bool)false;
 
             if (State.IsMultiLine == true) {
-                VisuBindingsValues.Keyboard.gxu((short)((GetFirstVisibleLine(GlobalContext) + GetCursorDisplayColumn(GlobalContext))), GlobalContext);
-                VisuBindingsValues.Keyboard.hor((int)((State.SelectionStartColumn + State.FirstVisibleRow)), GlobalContext);
+                VisuBindingsValues.Keyboard.SetShortValue((short)((GetFirstVisibleLine(GlobalContext) + GetCursorDisplayColumn(GlobalContext))), GlobalContext);
+                VisuBindingsValues.Keyboard.SetIntValue((int)((State.SelectionStartColumn + State.FirstVisibleRow)), GlobalContext);
             }
             lth = (long)((ComputeCursorOffset(false, GlobalContext)) & 4294967295L);
-            VisuBindingsValues.Keyboard.gxr((long)(lth), GlobalContext);
+            VisuBindingsValues.Keyboard.SetLongValue((long)(lth), GlobalContext);
             lth = (long)((TextLayout.GetOffset((long)(State.LeftMargin), GlobalContext)) & 4294967295L);
-            VisuBindingsValues.Mouse.hpi((long)(lth), GlobalContext);
+            VisuBindingsValues.Mouse.SetLongValue((long)(lth), GlobalContext);
             lth = (long)((TextLayout.GetOffset((long)(State.RightMargin), GlobalContext)) & 4294967295L);
-            VisuBindingsValues.Mouse.hpn((long)(lth), GlobalContext);
+            VisuBindingsValues.Mouse.SetSecondLongValue((long)(lth), GlobalContext);
             offh = FindLineIndex((long)(State.LeftMargin), (bool)(true), GlobalContext);
             off = GetLineIndexForPos(State.LeftMargin, offh, GlobalContext);
-            VisuBindingsValues.Mouse.hpm((int)(offh + State.FirstVisibleRow), GlobalContext);
-            VisuBindingsValues.Mouse.hph((int)(off), GlobalContext);
+            VisuBindingsValues.Mouse.SetThirdIntValue((int)(offh + State.FirstVisibleRow), GlobalContext);
+            VisuBindingsValues.Mouse.SetSecondIntValue((int)(off), GlobalContext);
             offh = FindLineIndex((long)(State.RightMargin), (bool)(false), GlobalContext);
             off = GetLineIndexForPos(State.RightMargin, offh, GlobalContext);
-            VisuBindingsValues.Mouse.hpg((int)(offh + State.FirstVisibleRow), GlobalContext);
-            VisuBindingsValues.Mouse.hpo((int)(off), GlobalContext);
+            VisuBindingsValues.Mouse.SetFirstIntValue((int)(offh + State.FirstVisibleRow), GlobalContext);
+            VisuBindingsValues.Mouse.SetFourthIntValue((int)(off), GlobalContext);
             // The primary view flag is written only when it is bound. Its value is false while
             // read-only mode applies.
             if (!((object)(VisuBindingsValues.PrimaryView) == (object)(__globalcontext.Visuelembase.Elements.Null))) {
                 if (IsReadOnlyMode(GlobalContext) == false) {
-                    __Local_btestnewlength = (bool)((State.TextBuffer.hxv == true) || (0 < State.TextBuffer.hxu));
+                    __Local_btestnewlength = (bool)((State.TextBuffer.IsTruncated == true) || (0 < State.TextBuffer.Length));
                 }
                 VisuBindingsValues.PrimaryView.SetValue(__Local_btestnewlength, GlobalContext);
             }
@@ -1140,7 +1140,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             bool result = false;
             // True only for the element that held focus on the previous update pass but no longer
             // holds it now. Both slots are shared across editors through the global context.
-            result = (object)__globalcontext.Visuelemtexteditor.__Afo__iab == (object)SelfElement && !((object)__globalcontext.Visuelemtexteditor.__Afo__iaa == (object)SelfElement);
+            result = (object)__globalcontext.Visuelemtexteditor.SecondEditedElement == (object)SelfElement && !((object)__globalcontext.Visuelemtexteditor.FirstEditedElement == (object)SelfElement);
             return result;
         }
 
@@ -1160,14 +1160,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             FlagsStruct flags = new FlagsStruct(GlobalContext);
             StructElementInfo elementInfo = (StructElementInfo)(object)info;
             IntWrapper infoValue = new IntWrapper(ElementInfoValue);
-            result = __globalcontext.Visuelembase.Bl(elementInfo, flags.IsVisible, flags.IsEnabled, false, infoValue, Bounds, GlobalContext);
+            result = __globalcontext.Visuelembase.ReadAccessValue(elementInfo, flags.IsVisible, flags.IsEnabled, false, infoValue, Bounds, GlobalContext);
             ElementInfoValue = infoValue.value;
             if (elementInfo.RequestedInfo == __globalcontext.Visuelembase.ElementInfo2.zb) {
-                ElementInfoValue = __Predefined.__ConversionFunctions.DWORD_TO_DINT(elementInfo.aff);
+                ElementInfoValue = __Predefined.__ConversionFunctions.DWORD_TO_DINT(elementInfo.Param1);
                 result = __globalcontext.Visuelembase.ElementInfo2.zf;
             }
             else if (elementInfo.RequestedInfo == __globalcontext.Visuelembase.ElementInfo2.zd) {
-                result = __globalcontext.Visuelembase.Gf(elementInfo, Bounds, GlobalContext);
+                result = __globalcontext.Visuelembase.CopyRefData(elementInfo, Bounds, GlobalContext);
                 LayoutChildElements(GlobalContext);
             }
             return result;
@@ -1189,9 +1189,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             long top = 0L;
             long swap = 0L;
             top = State.TopMargin & 4294967295L;
-            previousTop = State.CaretState.hwy & 4294967295L;
+            previousTop = State.CaretState.TopBound & 4294967295L;
             currentLine = State.LineCount & 4294967295L;
-            previousLine = State.CaretState.hsw & 4294967295L;
+            previousLine = State.CaretState.CaretLine & 4294967295L;
             if (IsOverwriteMode) {
                 if (0 != LastKeyAction) {
                     if (currentLine == previousLine) {
@@ -1210,12 +1210,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                         }
                     }
                     else if (currentLine > previousLine) {
-                        State.LeftMargin = State.CaretState.hww & 4294967295L;
+                        State.LeftMargin = State.CaretState.LeftBound & 4294967295L;
                         State.RightMargin = top & 4294967295L;
                     }
                     else {
                         State.LeftMargin = top & 4294967295L;
-                        State.RightMargin = State.CaretState.hwx & 4294967295L;
+                        State.RightMargin = State.CaretState.RightBound & 4294967295L;
                     }
                 }
             }
@@ -1241,8 +1241,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             int topLeft = (int)__globalcontext.Visuelembase.Elements.LeftIndex;
             int topRight = (int)__globalcontext.Visuelembase.Elements.RightIndex;
             if (State.ScrollX > 0.001f) {
-                ElementStateArrayStruct region = ClientData.GlobalData.ahg.re(Region, GlobalContext);
-                ElementStateArrayStruct sliderRegion = ClientData.GlobalData.ahg.re(LeftSlider.elementBounds, GlobalContext);
+                ElementStateArrayStruct region = ClientData.GlobalData.DrawingContext.CloneShape(Region, GlobalContext);
+                ElementStateArrayStruct sliderRegion = ClientData.GlobalData.DrawingContext.CloneShape(LeftSlider.elementBounds, GlobalContext);
                 State.PageUpRows = __Predefined.__ConversionFunctions.REAL_TO_INT((float)((region.Entries[topRight].X - region.Entries[topLeft].X - sliderRegion.Entries[topRight].X + sliderRegion.Entries[topLeft].X) / State.ScrollX));
             }
             State.PageDownRows = (short)(MaxVisibleColumns - State.PageUpRows);
@@ -1287,7 +1287,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             checksum = __globalcontext.Visuelembase.VisuFctAddChecksum(checksum, value, GlobalContext) & 4294967295L;
             value = RightSlider.ComputeChecksum(GlobalContext) & 4294967295L;
             checksum = __globalcontext.Visuelembase.VisuFctAddChecksum(checksum, value, GlobalContext) & 4294967295L;
-            handle = ClientData4.GetEntryHandle(State.TextBuffer.hxt, GlobalContext) & 4294967295L;
+            handle = ClientData4.GetEntryHandle(State.TextBuffer.Text, GlobalContext) & 4294967295L;
             checksum = __globalcontext.Visuelembase.VisuFctAddChecksum(checksum, __Predefined.__ConversionFunctions.DWORD_TO_UDINT(handle), GlobalContext) & 4294967295L;
             checksum = __globalcontext.Visuelembase.VisuFctAddChecksum(checksum, __Predefined.__ConversionFunctions.BOOL_TO_UDINT(State.IsReadOnly), GlobalContext) & 4294967295L;
             // The secondary view binding is folded in only when it is bound. An unbound binding is
@@ -1330,7 +1330,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             bool result = false;
             // Compares object identity with the shared focus slot, so at most one editor at a time
             // counts as focused.
-            result = (object)__globalcontext.Visuelemtexteditor.__Afo__iaa == (object)SelfElement;
+            result = (object)__globalcontext.Visuelemtexteditor.FirstEditedElement == (object)SelfElement;
             return result;
         }
 
@@ -1356,8 +1356,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             short half = (short)(width / 2);
             rect.TopLeft.X = (short)(rect.TopLeft.X - width + half);
             rect.TopLeft.Y = (short)(rect.TopLeft.Y - 4);
-            rect = ClientData.GlobalData.ahg.sw(rect, GlobalContext);
-            ClientData.GlobalData.bx.tf(rect, GlobalContext);
+            rect = ClientData.GlobalData.DrawingContext.CloneRegion(rect, GlobalContext);
+            ClientData.GlobalData.CurrentUpdateRects.AddRectangle(rect, GlobalContext);
         }
 
         public virtual void ResetCaretBlink(IGlobalContext GlobalContext) {
@@ -1377,10 +1377,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             bool result = false;
             ElementStateArrayStruct outer = (ElementStateArrayStruct)Region.__getDeepCopy(GlobalContext);
             ElementStateArrayStruct inner = (ElementStateArrayStruct)outer.__getDeepCopy(GlobalContext);
-            __globalcontext.Visuelembase.Bt(outer, look.Style, GlobalContext);
-            __globalcontext.Visuelembase.Bi(inner, lineWidth, lineWidth, lineWidth, lineWidth, GlobalContext);
-            if (ClientData.GlobalData.ahg.rb(outer, ClientData, GlobalContext)) {
-                ClientData.GlobalData.ahg.rv(inner, 0, look, colors, ClientData, ClientData.cb, GlobalContext);
+            __globalcontext.Visuelembase.InflateCorners(outer, look.Style, GlobalContext);
+            __globalcontext.Visuelembase.InsetPoints(inner, lineWidth, lineWidth, lineWidth, lineWidth, GlobalContext);
+            if (ClientData.GlobalData.DrawingContext.DrawShape(outer, ClientData, GlobalContext)) {
+                ClientData.GlobalData.DrawingContext.rv(inner, 0, look, colors, ClientData, ClientData.PaintBuffer, GlobalContext);
             }
             return result;
         }
@@ -1390,13 +1390,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             bool result = false;
             // The same test as IsShortcutKey, but for cut and Delete only, applied to the stored
             // key state.
-            result = (__globalcontext.Visuelembase.Elements.yh == State.CharWidth && CutKeyCode == State.LineHeight) || (__globalcontext.Visuelembase.Elements.yf == State.CharWidth && 46L == State.LineHeight);
+            result = (__globalcontext.Visuelembase.Elements.InputOption2 == State.CharWidth && CutKeyCode == State.LineHeight) || (__globalcontext.Visuelembase.Elements.InputOption1 == State.CharWidth && 46L == State.LineHeight);
             return result;
         }
 
         public virtual void ScrollToCaret(IGlobalContext GlobalContext) {
             SetCursorPosition((short)(GetFirstVisibleLine(GlobalContext) + State.SelectionEndColumn), State.FirstVisibleRow + State.SelectionStartColumn, GlobalContext);
-            State.CaretState.ghy = GetFirstVisibleLine(GlobalContext);
+            State.CaretState.CaretColumn = GetFirstVisibleLine(GlobalContext);
         }
 
         /// <summary>
@@ -1417,20 +1417,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             // millisecond counter, so the difference stays correct across its wrap as long as both
             // stamps come from the same counter. For example, a stamp of 1200 against a last
             // toggle at 600 gives 600 > 500, so the flag flips and 1200 becomes the new reference.
-            if (State.ModifiedStamp - State.CaretState.hws > 500L) {
+            if (State.ModifiedStamp - State.CaretState.Stamp > 500L) {
                 State.IsDirty = !State.IsDirty;
-                State.CaretState.hws = State.ModifiedStamp;
+                State.CaretState.Stamp = State.ModifiedStamp;
             }
             brush = (ColorsStruct)ColorProvider.CloneBrush(GlobalContext).__getDeepCopy(GlobalContext);
             colors.Background = brush.Background & 4294967295L;
             // Both colours come from the brush background, so the corner box is filled with no
             // visible outline.
             colors.Foreground = brush.Background & 4294967295L;
-            ClientData.GlobalData.ahg.rv(ElementBounds, 0, look, colors, ClientData, ClientData.cb, GlobalContext);
-            if (ClientData.GlobalData.ahg.rb(LeftSlider.elementBounds, ClientData, GlobalContext)) {
+            ClientData.GlobalData.DrawingContext.rv(ElementBounds, 0, look, colors, ClientData, ClientData.PaintBuffer, GlobalContext);
+            if (ClientData.GlobalData.DrawingContext.DrawShape(LeftSlider.elementBounds, ClientData, GlobalContext)) {
                 LeftSlider.Paint(context, GlobalContext);
             }
-            if (ClientData.GlobalData.ahg.rb(RightSlider.elementBounds, ClientData, GlobalContext)) {
+            if (ClientData.GlobalData.DrawingContext.DrawShape(RightSlider.elementBounds, ClientData, GlobalContext)) {
                 RightSlider.Paint(context, GlobalContext);
             }
             return result;
@@ -1455,28 +1455,28 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             long checksum = 0L;
             // Returns without any work when this client index is not accepted for updates, so
             // neither the checksum nor the snapshot is touched for it.
-            if (!__globalcontext.Visuelembase.ald(clientIndex, __globalcontext.Visuelembase.Clients.Counter, GlobalContext)) {
+            if (!__globalcontext.Visuelembase.CheckElemIndexAccess(clientIndex, __globalcontext.Visuelembase.Clients.Counter, GlobalContext)) {
                 return result;
             }
             HasPendingInput(GlobalContext);
             ProcessPendingUpdates(GlobalContext);
             checksum = ComputeChecksum(GlobalContext) & 4294967295L;
-            slot = ClientData.ca.cc[(int)clientIndex];
+            slot = ClientData.ElementList.Items[(int)clientIndex];
             // Invalidates the element when its checksum differs from the one last stored for this
             // client slot. It also invalidates on every call while this editor was the active one
             // on the previous pass and holds text, so a blinking caret keeps being redrawn even
             // when nothing else changed.
             if (checksum != slot.Index || IsActiveEditor(GlobalContext) && HasText(GlobalContext)) {
-                if (ClientData.GlobalData.ahg.rt(invalidRect, GlobalContext)) {
+                if (ClientData.GlobalData.DrawingContext.ClipToRegion(invalidRect, GlobalContext)) {
                     hasInvalidRect = true;
                 }
-                rect = __globalcontext.Visuelembase.Cg(ClientData.GlobalData.ahg.re(Region, GlobalContext), GlobalContext);
-                __globalcontext.Visuelembase.Bu(rect, 0, GlobalContext);
+                rect = __globalcontext.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(Region, GlobalContext), GlobalContext);
+                __globalcontext.Visuelembase.InflateBox(rect, 0, GlobalContext);
                 if (hasInvalidRect) {
-                    rect = __globalcontext.Visuelembase.Cd(rect, invalidRect, GlobalContext);
+                    rect = __globalcontext.Visuelembase.IntersectRectangles(rect, invalidRect, GlobalContext);
                 }
-                __globalcontext.Visuelembase.Bu(rect, LineWidth, GlobalContext);
-                ClientData.GlobalData.bx.tf(rect, GlobalContext);
+                __globalcontext.Visuelembase.InflateBox(rect, LineWidth, GlobalContext);
+                ClientData.GlobalData.CurrentUpdateRects.AddRectangle(rect, GlobalContext);
                 slot.Index = checksum & 4294967295L;
             }
             // Redraws the caret cell, and also the previous caret cell when the row or column
@@ -1484,13 +1484,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             if (IsFocusedElement(GlobalContext) && HasText(GlobalContext)) {
                 RedrawSelection(State.CaretPosition, GlobalContext);
                 if (HasPendingChanges(GlobalContext)) {
-                    RedrawSelection(State.CaretState.hwt, GlobalContext);
+                    RedrawSelection(State.CaretState.CaretPositionState, GlobalContext);
                 }
             }
             // When the selected range moved, both the old range and the new range are invalidated,
             // so the stale highlight is erased and the new one is drawn.
-            if (State.CaretState.hww != State.LeftMargin || State.CaretState.hwx != State.RightMargin) {
-                RedrawRange(State.CaretState.hww, State.CaretState.hwx, GlobalContext);
+            if (State.CaretState.LeftBound != State.LeftMargin || State.CaretState.RightBound != State.RightMargin) {
+                RedrawRange(State.CaretState.LeftBound, State.CaretState.RightBound, GlobalContext);
                 RedrawRange(State.LeftMargin, State.RightMargin, GlobalContext);
             }
             if (State.IsInsertMode) {
@@ -1500,20 +1500,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             // pass. The next pass compares against these values in HasPendingChanges,
             // SyncCursorWithBuffer, ProcessPendingUpdates and the range redraw above. They must be
             // written only after those comparisons have run.
-            State.CaretState.ghy = GetFirstVisibleLine(GlobalContext);
-            State.CaretState.hwl = State.FirstVisibleRow;
-            State.CaretState.hsw = State.LineCount & 4294967295L;
-            State.CaretState.hwo = State.SelectionStartColumn;
-            State.CaretState.hwp = State.SelectionEndColumn;
-            State.CaretState.hwt = (ElementStateArrayStruct)State.CaretPosition.__getDeepCopy(GlobalContext);
-            State.CaretState.hww = State.LeftMargin & 4294967295L;
-            State.CaretState.hwx = State.RightMargin & 4294967295L;
-            State.CaretState.hwy = State.TopMargin & 4294967295L;
-            State.CaretState.hxd = ClientData4.GetEntryHandle(State.TextBuffer.hxt, GlobalContext) & 4294967295L;
+            State.CaretState.CaretColumn = GetFirstVisibleLine(GlobalContext);
+            State.CaretState.CaretRow = State.FirstVisibleRow;
+            State.CaretState.CaretLine = State.LineCount & 4294967295L;
+            State.CaretState.AnchorColumn = State.SelectionStartColumn;
+            State.CaretState.AnchorRow = State.SelectionEndColumn;
+            State.CaretState.CaretPositionState = (ElementStateArrayStruct)State.CaretPosition.__getDeepCopy(GlobalContext);
+            State.CaretState.LeftBound = State.LeftMargin & 4294967295L;
+            State.CaretState.RightBound = State.RightMargin & 4294967295L;
+            State.CaretState.TopBound = State.TopMargin & 4294967295L;
+            State.CaretState.CaretOffset = ClientData4.GetEntryHandle(State.TextBuffer.Text, GlobalContext) & 4294967295L;
             // Copies the current focus owner into the "previous owner" slot after all redraw
             // decisions for this pass. IsActiveEditor compares the two slots, so moving this line
             // earlier would make it see the new owner as the old one.
-            __globalcontext.Visuelemtexteditor.__Afo__iab = __globalcontext.Visuelemtexteditor.__Afo__iaa;
+            __globalcontext.Visuelemtexteditor.SecondEditedElement = __globalcontext.Visuelemtexteditor.FirstEditedElement;
             return result;
         }
 
@@ -1523,7 +1523,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             ColorsStruct colors = new ColorsStruct(GlobalContext);
             colors.Background = __globalcontext.Visuelembase.Elements.ColorBlack & 4294967295L;
             colors.Foreground = __globalcontext.Visuelembase.Elements.ColorBlack & 4294967295L;
-            ClientData.GlobalData.ahg.aud(CharSpacing, __Predefined.__ConversionFunctions.REAL_TO_INT((float)State.ScrollY), 0, ItemPadding, 0, __globalcontext.Visuelembase.Elements.avq, look, colors, ClientData, ClientData.cb, GlobalContext);
+            ClientData.GlobalData.DrawingContext.aud(CharSpacing, __Predefined.__ConversionFunctions.REAL_TO_INT((float)State.ScrollY), 0, ItemPadding, 0, __globalcontext.Visuelembase.Elements.StyleBit9, look, colors, ClientData, ClientData.PaintBuffer, GlobalContext);
         }
 
         public virtual PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC[] GetElementsByCount(ShortWrapper Count, IGlobalContext GlobalContext) {
@@ -1569,20 +1569,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             int topRight = (int)__globalcontext.Visuelembase.Elements.RightIndex;
             bool handled = false;
             short bottom = 0;
-            VisuPoint position = __globalcontext.Visuelembase.Bv(evt, GlobalContext);
+            VisuPoint position = __globalcontext.Visuelembase.GetEventPosition(evt, GlobalContext);
             ShortWrapper bottomOut = new ShortWrapper((short)0);
             ElementStateArrayStruct textArea = BuildCaretBounds(bottomOut, GlobalContext);
             bottom = bottomOut.value;
-            ElementStateArrayStruct screenArea = ClientData.GlobalData.ahg.re(textArea, GlobalContext);
-            if (__globalcontext.Visuelembase.Cl(position, screenArea, GlobalContext)) {
-                VisuPoint localPosition = ClientData.GlobalData.ahg.sy(position, GlobalContext);
+            ElementStateArrayStruct screenArea = ClientData.GlobalData.DrawingContext.CloneShape(textArea, GlobalContext);
+            if (__globalcontext.Visuelembase.IsPointInShape(position, screenArea, GlobalContext)) {
+                VisuPoint localPosition = ClientData.GlobalData.DrawingContext.TransformPoint(position, GlobalContext);
                 SetCursorFromPointer(evt, localPosition.Y, GlobalContext);
                 handled = true;
             }
-            else if (evt.Kind == __globalcontext.Cmpvisuhandler.HandlerConstants.akg) {
+            else if (evt.Kind == __globalcontext.Cmpvisuhandler.HandlerConstants.EventMouseDown) {
                 SetFocusState(false, GlobalContext);
             }
-            else if (evt.Kind == __globalcontext.Cmpvisuhandler.HandlerConstants.akj) {
+            else if (evt.Kind == __globalcontext.Cmpvisuhandler.HandlerConstants.EventMouseMove) {
                 if (screenArea.Entries[topLeft].X <= position.X && position.X <= screenArea.Entries[topRight].X) {
                     if (position.Y > bottom) {
                         short y = (short)(bottom - __Predefined.__ConversionFunctions.REAL_TO_INT((float)(State.ScrollY / 2d)));
@@ -1609,7 +1609,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
             bool result = false;
             Visualisation = visualisation;
-            ClientKind = __globalcontext.Visuelembase.Gi(GlobalContext);
+            ClientKind = __globalcontext.Visuelembase.GetStyleIndex(GlobalContext);
             LayoutChildElements(GlobalContext);
             TextStyle.FontName.__MOVE(TextSettingsValues.FontName);
             // Converts the configured size by 4/3 with integer division: 12 becomes 16 and 10
@@ -1644,14 +1644,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             // The error text is drawn only for a non-zero state whose top bit (0x80000000) is
             // clear.
             if (ErrorState != 0L && (ErrorState & 2147483648L) == 0L) {
-                __globalcontext.Visuelembase.ale(ClientData, Region, ErrorText, GlobalContext);
+                __globalcontext.Visuelembase.SetElementText(ClientData, Region, ErrorText, GlobalContext);
             }
             return result;
         }
 
         public virtual __Predefined.__IecString GetVisibleText(IGlobalContext GlobalContext) {
             __Predefined.__IecString result = new __Predefined.__IecString(255);
-            result.__MOVE(FormatLineNumber((short)(State.TextBuffer.hxu + 1), GlobalContext));
+            result.__MOVE(FormatLineNumber((short)(State.TextBuffer.Length + 1), GlobalContext));
             return result;
         }
 
@@ -1687,9 +1687,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             int previousRow = 0;
             int currentRow = 0;
             currentLine = GetFirstVisibleLine(GlobalContext);
-            previousLine = State.CaretState.ghy;
+            previousLine = State.CaretState.CaretColumn;
             currentRow = State.FirstVisibleRow;
-            previousRow = State.CaretState.hwl;
+            previousRow = State.CaretState.CaretRow;
             if (currentLine != previousLine) {
                 delta = (short)(currentLine - previousLine);
                 SetCursorColumn((short)(State.SelectionEndColumn - delta), GlobalContext);
@@ -1720,9 +1720,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
         }
 
         public virtual void SetErrorAndClear(short error, IGlobalContext GlobalContext) {
-            VisuBindingsValues.ErrorHandling.hqx(error, GlobalContext);
+            VisuBindingsValues.ErrorHandling.HandleCode(error, GlobalContext);
             ResetErrorFlags(GlobalContext);
-            State.TextBuffer.hxt.__MOVE(new __Predefined.__IecString(255, ""));
+            State.TextBuffer.Text.__MOVE(new __Predefined.__IecString(255, ""));
         }
 
         public virtual short GetFirstVisibleLine(IGlobalContext GlobalContext) {
@@ -1786,14 +1786,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                 State.CaretPosition.Entries[bottomRight].X = State.CaretPosition.Entries[topRight].X;
             }
             else {
-                textWidth = ClientData.GlobalData.ahg.auv(CharSpacing, GlobalContext);
-                region = ClientData.GlobalData.ahg.re(Region, GlobalContext);
+                textWidth = ClientData.GlobalData.DrawingContext.auv(CharSpacing, GlobalContext);
+                region = ClientData.GlobalData.DrawingContext.CloneShape(Region, GlobalContext);
                 region.Entries[topLeft].X = __Predefined.__ConversionFunctions.REAL_TO_INT((float)(region.Entries[topLeft].X + displayColumn * State.ScrollX));
                 region.Entries[bottomLeft].X = region.Entries[topLeft].X;
                 region.Entries[topRight].X = (short)(region.Entries[topLeft].X + textWidth);
                 region.Entries[bottomRight].X = region.Entries[topRight].X;
                 for (short corner = 0; corner <= 3; corner++) {
-                    screen.Entries[(int)corner] = ClientData.GlobalData.ahg.sy(region.Entries[(int)corner], GlobalContext);
+                    screen.Entries[(int)corner] = ClientData.GlobalData.DrawingContext.TransformPoint(region.Entries[(int)corner], GlobalContext);
                 }
                 State.CaretPosition = (ElementStateArrayStruct)screen.__getDeepCopy(GlobalContext);
             }
@@ -1826,8 +1826,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                 rect.BottomRight.X = (short)(rect.BottomRight.X + width + half);
                 rect.TopLeft.Y = (short)(rect.TopLeft.Y - 4);
                 rect.BottomRight.Y = (short)(rect.BottomRight.Y + 4);
-                rect = ClientData.GlobalData.ahg.sw(rect, GlobalContext);
-                ClientData.GlobalData.bx.tf(rect, GlobalContext);
+                rect = ClientData.GlobalData.DrawingContext.CloneRegion(rect, GlobalContext);
+                ClientData.GlobalData.CurrentUpdateRects.AddRectangle(rect, GlobalContext);
             }
         }
 
@@ -1852,7 +1852,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             else if (index < GetFirstVisibleLine(GlobalContext) && index < State.PageUpRows) {
                 SetLineIndex(0, GlobalContext);
                 SetCursorColumn(index, GlobalContext);
-                State.CaretState.ghy = GetFirstVisibleLine(GlobalContext);
+                State.CaretState.CaretColumn = GetFirstVisibleLine(GlobalContext);
             }
             else {
                 SetLineIndex((short)(index - State.PageUpRows + 2), GlobalContext);
@@ -1902,14 +1902,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                     hit = (object)element == (object)Target;
                 }
                 else if (mode == __globalcontext.Visuelembase.InputActions.aam || mode == __globalcontext.Visuelembase.InputActions.aan) {
-                    hit = !__globalcontext.Visuelembase.Bp(current, target, position, key, slot, GlobalContext);
+                    hit = !__globalcontext.Visuelembase.AreCoordinatesEqual(current, target, position, key, slot, GlobalContext);
                 }
                 if (hit) {
                     target.afq = this;
                     target.afw = true;
                     IsFocusLocked = true;
                     SetFocusState(true, GlobalContext);
-                    result = __globalcontext.Visuelembase.Bq(ClientData, target, (VisuRectangle)(object)GetSurroundingRect(GlobalContext), position, key, slot, GlobalContext) & 4294967295L;
+                    result = __globalcontext.Visuelembase.CalculateElementBounds(ClientData, target, (VisuRectangle)(object)GetSurroundingRect(GlobalContext), position, key, slot, GlobalContext) & 4294967295L;
                 }
             }
             return result;
@@ -1924,7 +1924,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             SetLineIndex(0, GlobalContext);
             SetCursorColumn(0, GlobalContext);
             State.ScrollOffsetX = 0;
-            State.CaretState.ghy = GetFirstVisibleLine(GlobalContext);
+            State.CaretState.CaretColumn = GetFirstVisibleLine(GlobalContext);
         }
 
         public virtual void SetFocusState(bool focused, IGlobalContext GlobalContext) {
@@ -1935,14 +1935,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                 if (focused) {
                     // Taking focus overwrites the shared slot and the client's input target, which
                     // takes focus away from any other editor.
-                    __globalcontext.Visuelemtexteditor.__Afo__iaa = SelfElement;
-                    ClientData.InputData.afe.afw = focused;
-                    ClientData.InputData.afe.afq = this;
+                    __globalcontext.Visuelemtexteditor.FirstEditedElement = SelfElement;
+                    ClientData.InputData.DialogState.afw = focused;
+                    ClientData.InputData.DialogState.afq = this;
                 }
                 else if (IsFocusedElement(GlobalContext)) {
-                    __globalcontext.Visuelemtexteditor.__Afo__iaa = null;
-                    ClientData.InputData.afe.afq = null;
-                    ClientData.InputData.afe.afw = focused;
+                    __globalcontext.Visuelemtexteditor.FirstEditedElement = null;
+                    ClientData.InputData.DialogState.afq = null;
+                    ClientData.InputData.DialogState.afw = focused;
                 }
             }
         }
@@ -2056,7 +2056,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                 upperLeft.Y = Bounds.Top;
                 lowerRight.X = (short)(Bounds.Left + Bounds.Width);
                 lowerRight.Y = (short)(Bounds.Top + Bounds.Height);
-                __globalcontext.Visuelembase.Cq(upperLeft, lowerRight, Region, GlobalContext);
+                __globalcontext.Visuelembase.RectangleToPoints(upperLeft, lowerRight, Region, GlobalContext);
                 LeftSlider.orientation.bbs = 1;
                 LeftSlider.orientation.bbu = 0;
                 LeftSlider.bounds.Left = (short)(Region.Entries[topRight].X - ScrollBarWidth - 2);
@@ -2090,7 +2090,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
         /// </summary>
         public virtual bool HasPendingChanges(IGlobalContext GlobalContext) {
             bool result = false;
-            result = State.CaretState.hwo != State.SelectionStartColumn || State.CaretState.hwp != State.SelectionEndColumn;
+            result = State.CaretState.AnchorColumn != State.SelectionStartColumn || State.CaretState.AnchorRow != State.SelectionEndColumn;
             return result;
         }
 
@@ -2118,7 +2118,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             __Predefined.__IecString suffix = new __Predefined.__IecString();
             suffix.__MOVE(__Predefined.__ConversionFunctions.INT_TO_STRING(number));
             suffix.__MOVE(__Predefined.__IecString.__CONCAT(".", suffix));
-            result.__MOVE(__Predefined.__IecString.__CONCAT(State.TextBuffer.hxt, suffix));
+            result.__MOVE(__Predefined.__IecString.__CONCAT(State.TextBuffer.Text, suffix));
             return result;
         }
 
@@ -2153,23 +2153,23 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                     TryInsertChars(State.LineCount, State.MaxVisibleColumns, false, inserted, GlobalContext);
                     State.IsReadOnly = false;
                 }
-                handle = ClientData4.GetEntryHandle(State.TextBuffer.hxt, GlobalContext) & 4294967295L;
+                handle = ClientData4.GetEntryHandle(State.TextBuffer.Text, GlobalContext) & 4294967295L;
                 // Reacts only to the transition from an open entry to a closed one. The previous
                 // handle is non-zero and the current handle is zero.
-                if (0L == handle && 0L != State.CaretState.hxd) {
+                if (0L == handle && 0L != State.CaretState.CaretOffset) {
                     CanEdit(GlobalContext);
                 }
-                if (State.FirstVisibleRow != State.CaretState.hwl) {
+                if (State.FirstVisibleRow != State.CaretState.CaretRow) {
                     // The scrollbar's own scroll offset wins. Only when it reports 0 is the mode
                     // derived from how far the first row moved: a jump of more than one row is
                     // mode 6, and a single row down or up is mode 2 or mode 1.
                     scrollMode = LeftSlider.GetScrollOffset(GlobalContext);
                     if (0 == scrollMode) {
-                        if (1 < System.Math.Abs(State.FirstVisibleRow - State.CaretState.hwl)) {
+                        if (1 < System.Math.Abs(State.FirstVisibleRow - State.CaretState.CaretRow)) {
                             scrollMode = 6;
                         }
-                        else if (1 == System.Math.Abs(State.FirstVisibleRow - State.CaretState.hwl)) {
-                            if (State.FirstVisibleRow > State.CaretState.hwl) {
+                        else if (1 == System.Math.Abs(State.FirstVisibleRow - State.CaretState.CaretRow)) {
+                            if (State.FirstVisibleRow > State.CaretState.CaretRow) {
                                 scrollMode = 2;
                             }
                             else {
@@ -2177,7 +2177,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                             }
                         }
                     }
-                    if (State.FirstVisibleRow != State.CaretState.hwl) {
+                    if (State.FirstVisibleRow != State.CaretState.CaretRow) {
                         PrepareEdit(GlobalContext);
                     }
                     if (scrollMode == 2) {
@@ -2193,7 +2193,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                         // In mode 6 the buffer is advanced by the positive row delta in one call.
                         // A negative delta repeats the single-step backward scroll once per row;
                         // for example, a delta of -3 runs it three times.
-                        delta = __Predefined.__ConversionFunctions.DINT_TO_INT(State.FirstVisibleRow - State.CaretState.hwl);
+                        delta = __Predefined.__ConversionFunctions.DINT_TO_INT(State.FirstVisibleRow - State.CaretState.CaretRow);
                         if (0 < delta) {
                             ScrollSelectionBy(delta, GlobalContext);
                         }
@@ -2210,7 +2210,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             }
             // The view changed if either the first visible column or the first visible row differs
             // from the snapshot. Only then is the cursor shifted to follow the scroll.
-            viewChanged = State.CaretState.ghy != GetFirstVisibleLine(GlobalContext) || State.CaretState.hwl != State.FirstVisibleRow;
+            viewChanged = State.CaretState.CaretColumn != GetFirstVisibleLine(GlobalContext) || State.CaretState.CaretRow != State.FirstVisibleRow;
             if (viewChanged) {
                 SyncCursorWithBuffer(GlobalContext);
             }
@@ -2226,7 +2226,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                 // Marks the caret as moved when the row or column changed since the last pass, or
                 // when the view scrolled. UpdateSelectionVisuals publishes the cursor position to
                 // the keyboard bindings only while this flag is set.
-                State.IsMultiLine = !(State.CaretState.hwo == State.SelectionStartColumn && State.CaretState.hwp == State.SelectionEndColumn) ? true : viewChanged;
+                State.IsMultiLine = !(State.CaretState.AnchorColumn == State.SelectionStartColumn && State.CaretState.AnchorRow == State.SelectionEndColumn) ? true : viewChanged;
                 State.TopMargin = ComputeCursorOffset(true, GlobalContext) & 4294967295L;
                 // The bound secondary view flag drives ModeFlag: true gives 0 and false gives 1.
                 // Without a binding, ModeFlag keeps its configured value.
@@ -2250,11 +2250,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
         /// </summary>
         public virtual __Predefined.__IecString GetDisplayText(IGlobalContext GlobalContext) {
             __Predefined.__IecString result = new __Predefined.__IecString(255);
-            if (0 == State.TextBuffer.hxu) {
-                result.__MOVE(State.TextBuffer.hxt);
+            if (0 == State.TextBuffer.Length) {
+                result.__MOVE(State.TextBuffer.Text);
             }
             else {
-                result.__MOVE(FormatLineNumber(State.TextBuffer.hxu, GlobalContext));
+                result.__MOVE(FormatLineNumber(State.TextBuffer.Length, GlobalContext));
             }
             return result;
         }
@@ -2304,9 +2304,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                     rect.TopLeft.Y = (short)(Region.Entries[topLeft].Y + offset);
                     offset = (short)(lastLine * __Predefined.__ConversionFunctions.REAL_TO_INT((float)State.ScrollY) + LineOffset + LineGap);
                     rect.BottomRight.Y = (short)(Region.Entries[topLeft].Y + offset);
-                    __globalcontext.Visuelembase.Bu(rect, 4, GlobalContext);
-                    rect = ClientData.GlobalData.ahg.sw(rect, GlobalContext);
-                    ClientData.GlobalData.bx.tf(rect, GlobalContext);
+                    __globalcontext.Visuelembase.InflateBox(rect, 4, GlobalContext);
+                    rect = ClientData.GlobalData.DrawingContext.CloneRegion(rect, GlobalContext);
+                    ClientData.GlobalData.CurrentUpdateRects.AddRectangle(rect, GlobalContext);
                 }
             }
         }
@@ -2421,7 +2421,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                 line.Entries[topRight] = (VisuPoint)to.__getDeepCopy(GlobalContext);
                 line.Entries[bottomRight] = (VisuPoint)to.__getDeepCopy(GlobalContext);
             }
-            ClientData.GlobalData.ahg.rv(line, __globalcontext.Visuelemtexteditor.Ack.hwb, look, colors, ClientData, proxy, GlobalContext);
+            ClientData.GlobalData.DrawingContext.rv(line, __globalcontext.Visuelemtexteditor.EditorConstants.IndentWidth, look, colors, ClientData, proxy, GlobalContext);
         }
 
         /// <summary>
@@ -2434,8 +2434,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
             int topLeft = (int)__globalcontext.Visuelembase.Elements.LeftIndex;
             short cursorIndex = 0;
-            VisuPoint position = __globalcontext.Visuelembase.Bv(evt, GlobalContext);
-            ElementStateArrayStruct area = ClientData.GlobalData.ahg.re(Region, GlobalContext);
+            VisuPoint position = __globalcontext.Visuelembase.GetEventPosition(evt, GlobalContext);
+            ElementStateArrayStruct area = ClientData.GlobalData.DrawingContext.CloneShape(Region, GlobalContext);
             SetCursorColumn(__Predefined.__ConversionFunctions.DINT_TO_INT((int)((position.X - area.Entries[topLeft].X) / State.ScrollX)), GlobalContext);
             State.SelectionStartColumn = __Predefined.__ConversionFunctions.DINT_TO_INT((int)((y - Region.Entries[topLeft].Y) / State.ScrollY));
             State.ScrollOffsetX = 0;
@@ -2452,10 +2452,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             State.TopMargin = ComputeCursorOffset(true, GlobalContext) & 4294967295L;
             // Only the event kind checked here sets the selection anchor (BottomMargin), so other
             // pointer events extend the selection from the existing anchor.
-            if (__globalcontext.Cmpvisuhandler.HandlerConstants.akg == evt.Kind) {
+            if (__globalcontext.Cmpvisuhandler.HandlerConstants.EventMouseDown == evt.Kind) {
                 State.BottomMargin = State.TopMargin & 4294967295L;
                 State.IsFocused = true;
-                VisuBindingsValues.ErrorHandling.hqx(__globalcontext.Visuelemtexteditor.Agu.ilh, GlobalContext);
+                VisuBindingsValues.ErrorHandling.HandleCode(__globalcontext.Visuelemtexteditor.CommandIds.CmdLeft, GlobalContext);
                 SetFocusState(true, GlobalContext);
             }
             // Orders anchor and caret so that LeftMargin <= RightMargin.
@@ -2513,7 +2513,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             key = TextLayout.ComputeKey(text, split, GlobalContext) & 65535;
             TextLayout.ApplyText(text, 0, __Predefined.__ConversionFunctions.INT_TO_UDINT(split), GlobalContext);
             TextStyle.Color = ColorProvider.GetSelectionFontColor(GlobalContext) & 4294967295L;
-            ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.avo, ClientData, ClientData.cb, GlobalContext);
+            ClientData.GlobalData.DrawingContext.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.StyleBit7, ClientData, ClientData.PaintBuffer, GlobalContext);
             TextLayout.PasteText(text, key, __Predefined.__ConversionFunctions.INT_TO_UDINT(split), GlobalContext);
             caretMode = 0;
             if (IsCaretVisible(GlobalContext) && line == State.SelectionStartColumn) {
@@ -2523,7 +2523,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             DrawCaretBox(area, false, false, caretMode, GlobalContext);
             text = TrimLeadingText(text, split, GlobalContext);
             TextStyle.Color = textColor & 4294967295L;
-            ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.avp, ClientData, ClientData.cb, GlobalContext);
+            ClientData.GlobalData.DrawingContext.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.StyleBit8, ClientData, ClientData.PaintBuffer, GlobalContext);
             return result;
         }
 
@@ -2580,7 +2580,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             ColorsStruct colors = new ColorsStruct(GlobalContext);
             VisuPoint from = null;
             VisuPoint to = null;
-            proxy = ClientData.cb;
+            proxy = ClientData.PaintBuffer;
             look.BorderColor = 0L;
             look.FillColor = 1L;
             if (ClientKind == 8) {
@@ -2594,7 +2594,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             else {
                 colors.Background = ColorProvider.GetFillColor(GlobalContext) & 4294967295L;
             }
-            ClientData.GlobalData.ahg.rv(Region, 0, look, colors, ClientData, proxy, GlobalContext);
+            ClientData.GlobalData.DrawingContext.rv(Region, 0, look, colors, ClientData, proxy, GlobalContext);
             look.BorderColor = 0L;
             look.FillColor = 0L;
             colors.Background = ColorProvider.GetFrameColor(GlobalContext) & 4294967295L;
@@ -2662,10 +2662,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             }
             colors.Foreground = colors.Background & 4294967295L;
             if (fill) {
-                ClientData.GlobalData.ahg.rv(area, 0, look, colors, ClientData, ClientData.cb, GlobalContext);
+                ClientData.GlobalData.DrawingContext.rv(area, 0, look, colors, ClientData, ClientData.PaintBuffer, GlobalContext);
             }
             else {
-                ClientData.GlobalData.ahg.aud((short)(area.Entries[topRight].X - area.Entries[topLeft].X), (short)(area.Entries[bottomLeft].Y - area.Entries[topLeft].Y), caretMode, 0, 0, __globalcontext.Visuelembase.Elements.avq, look, colors, ClientData, ClientData.cb, GlobalContext);
+                ClientData.GlobalData.DrawingContext.aud((short)(area.Entries[topRight].X - area.Entries[topLeft].X), (short)(area.Entries[bottomLeft].Y - area.Entries[topLeft].Y), caretMode, 0, 0, __globalcontext.Visuelembase.Elements.StyleBit9, look, colors, ClientData, ClientData.PaintBuffer, GlobalContext);
             }
         }
 
@@ -2703,7 +2703,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             TextStyle.Color = textColor & 4294967295L;
             key = TextLayout.ComputeKey(text, selectionStart, GlobalContext) & 65535;
             TextLayout.ApplyText(text, 0, __Predefined.__ConversionFunctions.INT_TO_UDINT(selectionStart), GlobalContext);
-            ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.avo, ClientData, ClientData.cb, GlobalContext);
+            ClientData.GlobalData.DrawingContext.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.StyleBit7, ClientData, ClientData.PaintBuffer, GlobalContext);
             TextLayout.PasteText(text, key, __Predefined.__ConversionFunctions.INT_TO_UDINT(selectionStart), GlobalContext);
             caretMode = 0;
             if (IsCaretVisible(GlobalContext) && selectionStart == State.SelectionEndColumn) {
@@ -2715,7 +2715,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             key = TextLayout.ComputeKey(text, (short)(selectionEnd - selectionStart), GlobalContext) & 65535;
             TextLayout.ApplyText(text, 0, __Predefined.__ConversionFunctions.INT_TO_UDINT((short)(selectionEnd - selectionStart)), GlobalContext);
             TextStyle.Color = ColorProvider.GetSelectionFontColor(GlobalContext) & 4294967295L;
-            ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.avp | __globalcontext.Visuelembase.Elements.avo, ClientData, ClientData.cb, GlobalContext);
+            ClientData.GlobalData.DrawingContext.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.StyleBit8 | __globalcontext.Visuelembase.Elements.StyleBit7, ClientData, ClientData.PaintBuffer, GlobalContext);
             TextLayout.PasteText(text, key, __Predefined.__ConversionFunctions.INT_TO_UDINT((short)(selectionEnd - selectionStart)), GlobalContext);
             caretMode = 0;
             if (IsCaretVisible(GlobalContext) && selectionEnd == State.SelectionEndColumn) {
@@ -2725,7 +2725,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             DrawCaretBox(area, false, false, caretMode, GlobalContext);
             text = TrimLeadingText(text, (short)(selectionEnd - selectionStart), GlobalContext);
             TextStyle.Color = textColor & 4294967295L;
-            ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.avp, ClientData, ClientData.cb, GlobalContext);
+            ClientData.GlobalData.DrawingContext.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.StyleBit8, ClientData, ClientData.PaintBuffer, GlobalContext);
             return result;
         }
 
@@ -2746,18 +2746,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             short column = 0;
             int targetLine = 0;
             short visibleRows = 0;
-            if (VisuBindingsValues.Keyboard.hot(GlobalContext)) {
-                column = VisuBindingsValues.Keyboard.hop(GlobalContext);
-                targetLine = VisuBindingsValues.Keyboard.hos(GlobalContext);
-                VisuBindingsValues.Keyboard.hoq(GlobalContext);
+            if (VisuBindingsValues.Keyboard.GetBoolValue(GlobalContext)) {
+                column = VisuBindingsValues.Keyboard.GetShortValue(GlobalContext);
+                targetLine = VisuBindingsValues.Keyboard.GetIntValue(GlobalContext);
+                VisuBindingsValues.Keyboard.Update(GlobalContext);
                 State.ScrollOffsetX = 0;
                 SetCursorPosition(column, targetLine, GlobalContext);
                 SetFocusState(true, GlobalContext);
             }
-            if (VisuBindingsValues.Mouse.hpl(GlobalContext)) {
-                VisuBindingsValues.ErrorHandling.hqx(__globalcontext.Visuelemtexteditor.Agu.ilh, GlobalContext);
-                lineNumber.value = VisuBindingsValues.Mouse.hpj(GlobalContext);
-                VisuBindingsValues.Mouse.hpk(GlobalContext);
+            if (VisuBindingsValues.Mouse.GetBoolValue(GlobalContext)) {
+                VisuBindingsValues.ErrorHandling.HandleCode(__globalcontext.Visuelemtexteditor.CommandIds.CmdLeft, GlobalContext);
+                lineNumber.value = VisuBindingsValues.Mouse.GetIntValue(GlobalContext);
+                VisuBindingsValues.Mouse.Update(GlobalContext);
                 // A requested line outside the text only reports an error. A visible line is
                 // selected directly. An off-page line scrolls the view so that the line becomes
                 // the first row, limited to the last scrollable first row, and returns true so the
@@ -2773,7 +2773,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                     }
                 }
                 else {
-                    VisuBindingsValues.ErrorHandling.hqx(__globalcontext.Visuelemtexteditor.Agu.imd, GlobalContext);
+                    VisuBindingsValues.ErrorHandling.HandleCode(__globalcontext.Visuelemtexteditor.CommandIds.CmdBookmark, GlobalContext);
                 }
             }
             return jumpRequested;
@@ -2786,7 +2786,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             TextStyle.Color = textColor & 4294967295L;
             key = TextLayout.ComputeKey(text, selectionStart, GlobalContext) & 65535;
             TextLayout.ApplyText(text, 0, __Predefined.__ConversionFunctions.INT_TO_UDINT(selectionStart), GlobalContext);
-            ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.avo, ClientData, ClientData.cb, GlobalContext);
+            ClientData.GlobalData.DrawingContext.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.StyleBit7, ClientData, ClientData.PaintBuffer, GlobalContext);
             TextLayout.PasteText(text, key, __Predefined.__ConversionFunctions.INT_TO_UDINT(selectionStart), GlobalContext);
             caretMode = 0;
             if (IsCaretVisible(GlobalContext) && line == State.SelectionStartColumn) {
@@ -2796,7 +2796,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             DrawCaretBox(area, true, false, caretMode, GlobalContext);
             text = TrimLeadingText(text, selectionStart, GlobalContext);
             TextStyle.Color = ColorProvider.GetSelectionFontColor(GlobalContext) & 4294967295L;
-            ClientData.GlobalData.ahg.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.avp, ClientData, ClientData.cb, GlobalContext);
+            ClientData.GlobalData.DrawingContext.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.StyleBit8, ClientData, ClientData.PaintBuffer, GlobalContext);
         }
 
         /// <summary>

@@ -246,7 +246,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
       // the calls if that chaining matters.
       textColorResult.value = methodResult;
       colorResult = (long) (
-              futureRemoveCast.Visuelembase.Clients.Style.GetColor(futureRemoveCast.Visuelems.Ui.dtw.GetString(), 4292137160L,
+              futureRemoveCast.Visuelembase.Clients.Style.GetColor(futureRemoveCast.Visuelems.UiElementAccess.ElementControlColor.GetString(), 4292137160L,
                   textColorResult, GlobalContext));
       methodResult = textColorResult.value;
       this.TextColor = (long) (

@@ -473,7 +473,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 				// Index at the end of this method. For example, 0x1_0000_0005 is stored and
 				// compared as 5.
 				lHash = ((this.ComputeChecksum(GlobalContext)) & (4294967295L)); // DWORD
-				adhData = ClientData.ca.cc[slot];
+				adhData = ClientData.ElementList.Items[slot];
 				// A cheap comparison is used only while the trace is running, no file was just
 				// created, and the last recorded status is not 3. In every other case the full
 				// element area is redrawn.
@@ -484,14 +484,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 					bDataChanged = true;
 				}
 				if ((bDataChanged)) {
-					if ((ClientData.agg.ahg.rt(clearUpdRect, GlobalContext))) {
+					if ((ClientData.GlobalData.DrawingContext.ClipToRegion(clearUpdRect, GlobalContext))) {
 						bClearAdditional = true;
 					}
-					rsr = __src.Visuelembase.Cg(ClientData.agg.ahg.re(RenderRect, GlobalContext), GlobalContext);
+					rsr = __src.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(RenderRect, GlobalContext), GlobalContext);
 					if ((bClearAdditional)) {
-						rsr = __src.Visuelembase.Cd(rsr, clearUpdRect, GlobalContext);
+						rsr = __src.Visuelembase.IntersectRectangles(rsr, clearUpdRect, GlobalContext);
 					}
-					ClientData.agg.bx.tf(rsr, GlobalContext);
+					ClientData.GlobalData.CurrentUpdateRects.AddRectangle(rsr, GlobalContext);
 				}
 				else {
 					// With no data change, only a cursor move triggers a partial update.
@@ -499,8 +499,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 						if ((!((LastPoint.X) == (PreviousPoint.X))))
 						{
 							upd_rect_ae = this.CloneAxisElement(LastPoint.X, GlobalContext);
-							rsr = __src.Visuelembase.Cg(ClientData.agg.ahg.re(upd_rect_ae, GlobalContext), GlobalContext);
-							ClientData.agg.bx.tf(rsr, GlobalContext);
+							rsr = __src.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(upd_rect_ae, GlobalContext), GlobalContext);
+							ClientData.GlobalData.CurrentUpdateRects.AddRectangle(rsr, GlobalContext);
 						}
 					}
 				}
@@ -838,7 +838,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 			// An error is painted only when ErrorState is non-zero and bit 0x80000000 is clear.
 			// For example, 5 is painted, but 0x80000005 is not.
 			if ((((ErrorState) != (0L))) && ((((ErrorState) & (((long)0x80000000u)))) == (0L))) {
-				__src.Visuelembase.ale(ClientData, RenderRect, ErrorText, GlobalContext);
+				__src.Visuelembase.SetElementText(ClientData, RenderRect, ErrorText, GlobalContext);
 			}
 			return result;
 		}
@@ -869,7 +869,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 				// The line break is written only between two lines, never before a lone cursor
 				// line.
 				if ((bTriggerVarWritten)) {
-					iActual = (__src.Visuelembase.jtw(Settings.Text, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(2, "\r\n"), iActual, PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD(Settings.BufferSize), GlobalContext)) & (4294967295L); // DWORD
+					iActual = (__src.Visuelembase.CopyIecString(Settings.Text, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(2, "\r\n"), iActual, PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD(Settings.BufferSize), GlobalContext)) & (4294967295L); // DWORD
 				}
 				LongWrapper iActualTmp3 = new LongWrapper(iActual);
 				this.WriteTimeText(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(9, "Cursor : "), cursorTime, Settings.Text, false, iActualTmp3, GlobalContext);
@@ -991,7 +991,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 			result=base.ElementInfo((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info, GlobalContext);
 			if ((((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).RequestedInfo) == (__src.Visuelembase.ElementInfo2.yy)) {
 				// IsActive is true only when aff is 1 or 3.
-				Settings.IsActive = (((((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).aff) == (1L))) || (((((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).aff) == (3L)));
+				Settings.IsActive = (((((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).Param1) == (1L))) || (((((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).Param1) == (3L)));
 				CallTraceElement(__src.Visuelemtrace.CallTypes.CallTypeFifteen, GlobalContext);
 			}
 			return result;

@@ -306,9 +306,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             System.Boolean Local_bRet = false;
             ElementStateArrayStruct Local_rect = new ElementStateArrayStruct(GlobalContext);
 
-            Local_rect = (ElementStateArrayStruct) ClientData.GlobalData.ahg.re(Region, GlobalContext);
+            Local_rect = (ElementStateArrayStruct) ClientData.GlobalData.DrawingContext.CloneShape(Region, GlobalContext);
 
-            Local_bRet = __globalContext.Visuelembase.Cl((VisuPoint) point, Local_rect, GlobalContext);
+            Local_bRet = __globalContext.Visuelembase.IsPointInShape((VisuPoint) point, Local_rect, GlobalContext);
             return Local_bRet;
         }
 
@@ -388,7 +388,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                 points.Entries[(int) __globalContext.Visuelembase.Elements.TopIndex] = (VisuPoint) end.__getDeepCopy(GlobalContext);
             }
 
-            ClientData.GlobalData.ahg.rv(points, __globalContext.Visuelemtrace.DefaultSettings.DefaultCount, look, colors, ClientData, proxy, GlobalContext);
+            ClientData.GlobalData.DrawingContext.rv(points, __globalContext.Visuelemtrace.DefaultSettings.DefaultCount, look, colors, ClientData, proxy, GlobalContext);
         }
 
         #endregion  // DrawTriangleMarker
@@ -423,7 +423,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             points[1].X = (System.Int16) ((x + Local_iSize));
             points[1].Y = (System.Int16) ((y + Local_iSize));
 
-            ClientData.GlobalData.ahg.DrawPolygon(polygon, 1, look, colors, ClientData, ClientData.cb, GlobalContext);
+            ClientData.GlobalData.DrawingContext.DrawPolygon(polygon, 1, look, colors, ClientData, ClientData.PaintBuffer, GlobalContext);
 
             // The second diagonal runs from (38,32) to (42,28).
             points[0].X = (System.Int16) ((x - Local_iSize));
@@ -431,7 +431,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             points[1].X = (System.Int16) ((x + Local_iSize));
             points[1].Y = (System.Int16) ((y - Local_iSize));
 
-            ClientData.GlobalData.ahg.DrawPolygon(polygon, 1, look, colors, ClientData, ClientData.cb, GlobalContext);
+            ClientData.GlobalData.DrawingContext.DrawPolygon(polygon, 1, look, colors, ClientData, ClientData.PaintBuffer, GlobalContext);
         }
 
         #endregion  // DrawCrossMarker
@@ -594,7 +594,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             // either case.
             if (IsVisible == true)
             {
-                ClientData.GlobalData.ahg.rv(Region, 0, Drawing.GetStartCopy(GlobalContext), Drawing.GetHeaderCopy(GlobalContext), ClientData, ClientData.cb, GlobalContext);
+                ClientData.GlobalData.DrawingContext.rv(Region, 0, Drawing.GetStartCopy(GlobalContext), Drawing.GetHeaderCopy(GlobalContext), ClientData, ClientData.PaintBuffer, GlobalContext);
             }
 
             // With channel data, only the configured channels are listed. Without it, all 25
@@ -647,7 +647,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                                 Local_ptUpperLeft.Y = (System.Int16) (((Geometry.Top + 1) + (Local_iRow - 1)*Local_iHeight));
                                 Local_ptLowerRight.X = (System.Int16) ((Local_ptUpperLeft.X + Local_iWidth));
                                 Local_ptLowerRight.Y = (System.Int16) ((Local_ptUpperLeft.Y + Local_iHeight));
-                                __globalContext.Visuelembase.Cq(Local_ptUpperLeft, Local_ptLowerRight, Local_rect,
+                                __globalContext.Visuelembase.RectangleToPoints(Local_ptUpperLeft, Local_ptLowerRight, Local_rect,
                                     GlobalContext);
                                 if (__globalContext.Visuelembase.Clients.IsEnabled)
                                 {
@@ -714,12 +714,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                                               ((float) (Local_fCorrectionFactor*Local_iWidth)))));
 
                                 /* write the text */
-                                __globalContext.Visuelembase.Cq(Local_ptUpperLeft, Local_ptLowerRight, Local_rect,
+                                __globalContext.Visuelembase.RectangleToPoints(Local_ptUpperLeft, Local_ptLowerRight, Local_rect,
                                     GlobalContext);
 
                                 /* paint the text */
-                                ClientData.GlobalData.ahg.DrawText(Local_rect, Text.Format, Local_sText.value, false, 4, ClientData,
-                                    ClientData.cb, GlobalContext);
+                                ClientData.GlobalData.DrawingContext.DrawText(Local_rect, Text.Format, Local_sText.value, false, 4, ClientData,
+                                    ClientData.PaintBuffer, GlobalContext);
                                 /* calculate the points where the arrow has to be painted */
 
                                 Local_ptArrowBottom.X = (System.Int16) ((Local_ptLowerRight.X - Local_iWidth));
@@ -745,7 +745,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                                 // draw no line.
                                 if ((((Local_iGraphType == 1) || (Local_iGraphType == 10)) || (Local_iGraphType == 8)))
                                 {
-                                    DrawTriangleMarker(ClientData.cb, Drawing.GetEndCopy(GlobalContext), Local_rgbInfo, Local_ptArrowBottom, Local_ptArrowTop,
+                                    DrawTriangleMarker(ClientData.PaintBuffer, Drawing.GetEndCopy(GlobalContext), Local_rgbInfo, Local_ptArrowBottom, Local_ptArrowTop,
                                         GlobalContext);
                                 }
                                 else
@@ -753,7 +753,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                                     if ((((Local_iGraphType == 9) || (Local_iGraphType == 4)) ||
                                          (Local_iGraphType == 11)))
                                     {
-                                        DrawWedgeMarker(ClientData.cb, Local_rgbInfo, Local_ptArrowBottom, Local_ptArrowTop, Local_iArrowLineDy,
+                                        DrawWedgeMarker(ClientData.PaintBuffer, Local_rgbInfo, Local_ptArrowBottom, Local_ptArrowTop, Local_iArrowLineDy,
                                             Local_iArrowX, GlobalContext);
                                     }
                                 }
@@ -763,12 +763,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                                 // can get both a line and a mark.
                                 if ((((Local_iGraphType == 1) || (Local_iGraphType == 5)) || (Local_iGraphType == 4)))
                                 {
-                                    DrawDiamondMarker(ClientData.cb, Local_rgbInfo, Local_iArrowX, Local_ptArrowTop.Y, GlobalContext);
+                                    DrawDiamondMarker(ClientData.PaintBuffer, Local_rgbInfo, Local_iArrowX, Local_ptArrowTop.Y, GlobalContext);
                                 }
 
                                 if ((((Local_iGraphType == 10) || (Local_iGraphType == 2)) || (Local_iGraphType == 11)))
                                 {
-                                    DrawCrossMarker(ClientData.cb, Local_rgbInfo, Local_iArrowX, Local_ptArrowTop.Y, GlobalContext);
+                                    DrawCrossMarker(ClientData.PaintBuffer, Local_rgbInfo, Local_iArrowX, Local_ptArrowTop.Y, GlobalContext);
                                 }
                             }
 
@@ -788,7 +788,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             // top bit set are kept but not shown.
             if ((ErrorCode != 0) && ((ErrorCode & 2147483648L) == 0))
             {
-                __globalContext.Visuelembase.ale(ClientData, Region, ErrorText, GlobalContext);
+                __globalContext.Visuelembase.SetElementText(ClientData, Region, ErrorText, GlobalContext);
             }
 
             return Local_bRet;
@@ -802,7 +802,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             __GlobalContext __globalContext = (__GlobalContext) GlobalContext;
             IVisuStructSimpleRectangle Local_rectRet = new VisuRectangle(GlobalContext);
 
-            Local_rectRet = __globalContext.Visuelembase.Cg(Region, GlobalContext);
+            Local_rectRet = __globalContext.Visuelembase.ComputeQuadBounds(Region, GlobalContext);
 
             return Local_rectRet;
         }
@@ -843,7 +843,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             points[3].X = (System.Int16) ((x + Local_iSize));
             points[3].Y = (y);
 
-            ClientData.GlobalData.ahg.DrawPolygon(polygon, 0, look, colors, ClientData, ClientData.cb, GlobalContext);
+            ClientData.GlobalData.DrawingContext.DrawPolygon(polygon, 0, look, colors, ClientData, ClientData.PaintBuffer, GlobalContext);
         }
 
         #endregion  // DrawDiamondMarker
@@ -909,7 +909,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             Local_ptUpperLeft.Y = Geometry.Top;
             Local_ptLowerRight.X = (System.Int16) ((Geometry.Left + Geometry.Width - 1));
             Local_ptLowerRight.Y = (System.Int16) ((Geometry.Top + Geometry.Height - 1));
-            __globalContext.Visuelembase.Cq(Local_ptUpperLeft, Local_ptLowerRight, Region, GlobalContext);
+            __globalContext.Visuelembase.RectangleToPoints(Local_ptUpperLeft, Local_ptLowerRight, Region, GlobalContext);
 
             return Local_bRet;
         }
@@ -950,7 +950,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             points[3].X = end.X;
             points[3].Y = end.Y;
 
-            ClientData.GlobalData.ahg.DrawPolygon(polygon, 1, look, colors, ClientData, ClientData.cb, GlobalContext);
+            ClientData.GlobalData.DrawingContext.DrawPolygon(polygon, 1, look, colors, ClientData, ClientData.PaintBuffer, GlobalContext);
         }
         #endregion // DrawWedgeMarker
 
@@ -982,7 +982,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             ElementGeometry Local_rectSizeOut = new ElementGeometry(GlobalContext);
             IntWrapper aal = new IntWrapper(Local_iFuncKey);
             ElementGeometry aam = Local_rectSizeOut;
-            Local_iRetVal = __globalContext.Visuelembase.Bl((StructElementInfo) (object) elementInfo, false, false, false, aal, aam,
+            Local_iRetVal = __globalContext.Visuelembase.ReadAccessValue((StructElementInfo) (object) elementInfo, false, false, false, aal, aam,
                 GlobalContext);
             Local_iFuncKey = aal.value;
             Local_rectSizeOut = aam;
@@ -1059,7 +1059,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             ElementLookStruct Local_rgbInfo = new ElementLookStruct(GlobalContext);
 
             // An element that fails this check is skipped with no work.
-            if (!(__globalContext.Visuelembase.ald(elementIndex, __globalContext.Visuelembase.Clients.Counter, GlobalContext)))
+            if (!(__globalContext.Visuelembase.CheckElemIndexAccess(elementIndex, __globalContext.Visuelembase.Clients.Counter, GlobalContext)))
             {
                 return Local_bRet;
             }
@@ -1067,33 +1067,33 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 
             Local_dwChecksum = ComputeChecksum(GlobalContext) & 4294967295L;
             /* get client element */
-            Local_klass = ClientData.ca.cc[elementIndex];
+            Local_klass = ClientData.ElementList.Items[elementIndex];
             if (Local_dwChecksum != Local_klass.Index)
             {
                 // When a pending update area exists, it is merged with this element's area below.
-                if (ClientData.GlobalData.ahg.rt(Local_rectUnion, GlobalContext))
+                if (ClientData.GlobalData.DrawingContext.ClipToRegion(Local_rectUnion, GlobalContext))
                 {
                     Local_bAvl = true;
                 }
 
-                Local_rectNewArea = __globalContext.Visuelembase.Cg(ClientData.GlobalData.ahg.re(Region, GlobalContext),
+                Local_rectNewArea = __globalContext.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(Region, GlobalContext),
                     GlobalContext);
 
                 /* increase a little bit the size to avoid defect lines */
-                __globalContext.Visuelembase.Bu(Local_rectNewArea, 0, GlobalContext);
+                __globalContext.Visuelembase.InflateBox(Local_rectNewArea, 0, GlobalContext);
 
                 if (Local_bAvl)
                 {
-                    Local_rectNewArea = __globalContext.Visuelembase.Cd(Local_rectNewArea, Local_rectUnion,
+                    Local_rectNewArea = __globalContext.Visuelembase.IntersectRectangles(Local_rectNewArea, Local_rectUnion,
                         GlobalContext);
                 }
 
                 // The area is widened again by the frame style so that a thick border is fully
                 // repainted.
                 Local_rgbInfo = (ElementLookStruct) Drawing.GetStartCopy(GlobalContext).__getDeepCopy(GlobalContext);
-                __globalContext.Visuelembase.Bu(Local_rectNewArea, Local_rgbInfo.Style, GlobalContext);
+                __globalContext.Visuelembase.InflateBox(Local_rectNewArea, Local_rgbInfo.Style, GlobalContext);
 
-                ClientData.GlobalData.bx.tf(Local_rectNewArea, GlobalContext);
+                ClientData.GlobalData.CurrentUpdateRects.AddRectangle(Local_rectNewArea, GlobalContext);
                 // The checksum is stored only after the area has been handed on. If it were stored
                 // earlier, a failure in between would hide the change.
                 Local_klass.Index = Local_dwChecksum & 4294967295L;

@@ -15,7 +15,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
     public class VisuTrendElement : TraceManagerElement, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetimeinterfaces.IDateTimeRangeSetter,
                                       PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetimeinterfaces.IDateTimeFlagSetter,
                                       PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinterfaces.IDataProvider,
-                                      IVisualElementIECGenericAccess
+                                      IVisualElementIECGenericAccess, PELTELOR.ElreVia.ConvertedIECCode.IGenericSetterProvider
     {
         
         public ElementCallTraceParams TraceData;
@@ -839,7 +839,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             if (((Bindings.SecondValueState.bkq == 2) 
                         && Bindings.SecondValueState.bkp))
             {
-                LOCAL_CTRL_BoundsNow = __global.Visuelembase.knc(ChildElements.EndDateTime.GetDataProvider(GlobalContext), GlobalContext);
+                LOCAL_CTRL_BoundsNow = __global.Visuelembase.CopyRectangle(ChildElements.EndDateTime.GetDataProvider(GlobalContext), GlobalContext);
                 LOCAL_CTRL_MinWidth = LOCAL_CTRL_BoundsNow.TopLeft.X;
             }
             else
@@ -847,7 +847,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                 if (((Bindings.ThirdValueState.bkq == 2) 
                             && Bindings.ThirdValueState.bkp))
                 {
-                    LOCAL_CTRL_BoundsNow = __global.Visuelembase.knc(ChildElements.DateTimeSource.GetDataProvider(GlobalContext), GlobalContext);
+                    LOCAL_CTRL_BoundsNow = __global.Visuelembase.CopyRectangle(ChildElements.DateTimeSource.GetDataProvider(GlobalContext), GlobalContext);
                     LOCAL_CTRL_MinWidth = LOCAL_CTRL_BoundsNow.TopLeft.X;
                 }
             }
@@ -873,7 +873,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                                 & 2147483648) 
                                 == 0)))
             {
-                __global.Visuelembase.ale(ClientData, RenderRect, ErrorText, GlobalContext);
+                __global.Visuelembase.SetElementText(ClientData, RenderRect, ErrorText, GlobalContext);
             }
             return Paint;
         }
@@ -940,7 +940,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             if (((Bindings.SecondValueState.bkq == 3) 
                         && Bindings.SecondValueState.bkp))
             {
-                LOCAL_CTRL_BoundsNow = __global.Visuelembase.knc(ChildElements.EndDateTime.GetDataProvider(GlobalContext), GlobalContext);
+                LOCAL_CTRL_BoundsNow = __global.Visuelembase.CopyRectangle(ChildElements.EndDateTime.GetDataProvider(GlobalContext), GlobalContext);
                 LOCAL_CTRL_MaxLeft = LOCAL_CTRL_BoundsNow.BottomRight.X;
             }
             else
@@ -948,7 +948,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                 if (((Bindings.ThirdValueState.bkq == 3) 
                             && Bindings.ThirdValueState.bkp))
                 {
-                    LOCAL_CTRL_BoundsNow = __global.Visuelembase.knc(ChildElements.DateTimeSource.GetDataProvider(GlobalContext), GlobalContext);
+                    LOCAL_CTRL_BoundsNow = __global.Visuelembase.CopyRectangle(ChildElements.DateTimeSource.GetDataProvider(GlobalContext), GlobalContext);
                     LOCAL_CTRL_MaxLeft = LOCAL_CTRL_BoundsNow.BottomRight.X;
                 }
             }
@@ -1093,13 +1093,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                 ChildElements.StartDateTime.AttachSetter(TimeAxisSource, GlobalContext);
                 ChildElements.StartDateTime.SetAutoScroll(true, GlobalContext);
                 ChildElements.StartDateTime.SetAbsoluteTimestamps((TimeSettings.Mode == 1), GlobalContext);
-                ChildElements.StartDateTime.BindDataSource(ShouldPaintSeries, __global.Visuelembase.knd(PlotLayout.GetTimestampCopy(GlobalContext), GlobalContext), __global.Visuelembase.kne(PlotLayout.GetCounterCopy(GlobalContext), GlobalContext), GlobalContext);
+                ChildElements.StartDateTime.BindDataSource(ShouldPaintSeries, __global.Visuelembase.CopyPosition(PlotLayout.GetTimestampCopy(GlobalContext), GlobalContext), __global.Visuelembase.CopyBounds(PlotLayout.GetCounterCopy(GlobalContext), GlobalContext), GlobalContext);
             }
             if ((ChildElements.EndDateTime != __global.Visuelembase.Elements.Null))
             {
                 ChildElements.EndDateTime.AttachFlagSetter(TimeCursorSource, GlobalContext);
                 ChildElements.EndDateTime.SetAutoScroll(true, GlobalContext);
-                ChildElements.EndDateTime.BindDataSource(false, __global.Visuelembase.knd(PlotLayout.GetTimestampCopy(GlobalContext), GlobalContext), __global.Visuelembase.kne(PlotLayout.GetCounterCopy(GlobalContext), GlobalContext), GlobalContext);
+                ChildElements.EndDateTime.BindDataSource(false, __global.Visuelembase.CopyPosition(PlotLayout.GetTimestampCopy(GlobalContext), GlobalContext), __global.Visuelembase.CopyBounds(PlotLayout.GetCounterCopy(GlobalContext), GlobalContext), GlobalContext);
             }
             return Initialize;
         }
@@ -1300,7 +1300,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             LOCAL_CTRLREAD_BoundsPeripheral2 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
             if (Bindings.FirstValueState.bkp)
             {
-                LOCAL_CTRL_BoundsNow = __global.Visuelembase.knc(ChildElements.StartDateTime.GetDataBlockView(GlobalContext), GlobalContext);
+                LOCAL_CTRL_BoundsNow = __global.Visuelembase.CopyRectangle(ChildElements.StartDateTime.GetDataBlockView(GlobalContext), GlobalContext);
                 LOCAL_CTRL_pv6.Flags = 6;
                 LOCAL_CTRL_pv6.Items = EXT_CTRL_SyV6;
                 if ((Bindings.FirstValueState.bkq == 1))
@@ -1313,7 +1313,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                     if (((Bindings.SecondValueState.bkq == 4) 
                                 && Bindings.FirstValueState.bkp))
                     {
-                        LOCAL_CTRLGET_BoundsPeripheral = __global.Visuelembase.knc(ChildElements.EndDateTime.GetDataProvider(GlobalContext), GlobalContext);
+                        LOCAL_CTRLGET_BoundsPeripheral = __global.Visuelembase.CopyRectangle(ChildElements.EndDateTime.GetDataProvider(GlobalContext), GlobalContext);
                         LOCAL_CTRL_Miny = LOCAL_CTRLGET_BoundsPeripheral.BottomRight.Y;
                     }
                     else
@@ -1340,11 +1340,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                     if (((Bindings.SecondValueState.bkq == 1) 
                                 && Bindings.FirstValueState.bkp))
                     {
-                        LOCAL_CTRLGET_BoundsPeripheral = __global.Visuelembase.knc(ChildElements.EndDateTime.GetDataProvider(GlobalContext), GlobalContext);
+                        LOCAL_CTRLGET_BoundsPeripheral = __global.Visuelembase.CopyRectangle(ChildElements.EndDateTime.GetDataProvider(GlobalContext), GlobalContext);
                         LOCAL_CTRL_FinalY = LOCAL_CTRLGET_BoundsPeripheral.TopLeft.Y;
                         if ((Bindings.ThirdValueState.bkq == 1))
                         {
-                            LOCAL_CTRLREAD_BoundsPeripheral2 = __global.Visuelembase.knc(ChildElements.DateTimeSource.GetDataProvider(GlobalContext), GlobalContext);
+                            LOCAL_CTRLREAD_BoundsPeripheral2 = __global.Visuelembase.CopyRectangle(ChildElements.DateTimeSource.GetDataProvider(GlobalContext), GlobalContext);
                             // When both children sit above, the outline stops at whichever one is
                             // higher.
                             LOCAL_CTRL_FinalY = System.Math.Min(LOCAL_CTRL_FinalY, LOCAL_CTRLREAD_BoundsPeripheral2.TopLeft.Y);
@@ -1364,11 +1364,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                     EXT_CTRL_SyV6[5].X = LOCAL_CTRL_BoundsNow.BottomRight.X;
                     EXT_CTRL_SyV6[5].Y = EXT_CTRL_SyV6[0].Y;
                 }
-                ClientData.GlobalData.ahg.DrawPolygon(LOCAL_CTRL_pv6, 1, PlotLayout.GetCounterCopy(GlobalContext), PlotLayout.GetTimestampCopy(GlobalContext), ClientData, ClientData.cb, GlobalContext);
+                ClientData.GlobalData.DrawingContext.DrawPolygon(LOCAL_CTRL_pv6, 1, PlotLayout.GetCounterCopy(GlobalContext), PlotLayout.GetTimestampCopy(GlobalContext), ClientData, ClientData.PaintBuffer, GlobalContext);
             }
             else
             {
-                ClientData.GlobalData.ahg.rv(RenderRect, 0, PlotLayout.GetCounterCopy(GlobalContext), PlotLayout.GetTimestampCopy(GlobalContext), ClientData, ClientData.cb, GlobalContext);
+                ClientData.GlobalData.DrawingContext.rv(RenderRect, 0, PlotLayout.GetCounterCopy(GlobalContext), PlotLayout.GetTimestampCopy(GlobalContext), ClientData, ClientData.PaintBuffer, GlobalContext);
             }
         }
         
@@ -1392,16 +1392,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                         || ((Enabled 
                                 && (LastPoint.X != PreviousPoint.X)) == true)))
             {
-                if (ClientData.GlobalData.ahg.rt(LOCAL_CTRL1_RectSum, GlobalContext))
+                if (ClientData.GlobalData.DrawingContext.ClipToRegion(LOCAL_CTRL1_RectSum, GlobalContext))
                 {
                     LOCAL_CTRL_UnionOK = true;
                 }
-                LOCAL_CTRL1_Sync = __global.Visuelembase.Cg(ClientData.GlobalData.ahg.re(RenderRect, GlobalContext), GlobalContext);
+                LOCAL_CTRL1_Sync = __global.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(RenderRect, GlobalContext), GlobalContext);
                 if (LOCAL_CTRL_UnionOK)
                 {
-                    LOCAL_CTRL1_Sync = __global.Visuelembase.Cd(LOCAL_CTRL1_Sync, LOCAL_CTRL1_RectSum, GlobalContext);
+                    LOCAL_CTRL1_Sync = __global.Visuelembase.IntersectRectangles(LOCAL_CTRL1_Sync, LOCAL_CTRL1_RectSum, GlobalContext);
                 }
-                ClientData.GlobalData.bx.tf(LOCAL_CTRL1_Sync, GlobalContext);
+                ClientData.GlobalData.CurrentUpdateRects.AddRectangle(LOCAL_CTRL1_Sync, GlobalContext);
             }
             PreviousState.SecondApp = ((App)(PreviousState.FirstApp.__getDeepCopy(GlobalContext)));
             if (((((TraceData.ComplexCallState == 8) 
@@ -1459,9 +1459,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
         public virtual void ResetTraceElements(IGlobalContext GlobalContext)
         {
             __GlobalContext __global = ((__GlobalContext)(GlobalContext));
-            __global.Visuelembase.Hw(ChildElements.StartDateTime, Bounds, Bindings.FirstValueState, 51, GlobalContext);
-            __global.Visuelembase.Hw(ChildElements.EndDateTime, Bounds, Bindings.SecondValueState, 244, GlobalContext);
-            __global.Visuelembase.Hw(ChildElements.DateTimeSource, Bounds, Bindings.ThirdValueState, 244, GlobalContext);
+            __global.Visuelembase.CheckSelectionHit(ChildElements.StartDateTime, Bounds, Bindings.FirstValueState, 51, GlobalContext);
+            __global.Visuelembase.CheckSelectionHit(ChildElements.EndDateTime, Bounds, Bindings.SecondValueState, 244, GlobalContext);
+            __global.Visuelembase.CheckSelectionHit(ChildElements.DateTimeSource, Bounds, Bindings.ThirdValueState, 244, GlobalContext);
         }
         
     }

@@ -55,7 +55,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 			// tests for this value.
 			this.ElementIndex = (int) -1;
 			this.Frame = new __Generated.visufplot.FPlotCursor( GlobalContext);
-			this.Input = __DataContext.Visuinputs.Tr.eau;
+			this.Input = __DataContext.Visuinputs.TriggerAccess.Element;
 			this.LastPoint = new __Generated.cmpvisuhandler.VisuPoint( GlobalContext);
 			this.PreviousPoint = new __Generated.cmpvisuhandler.VisuPoint( GlobalContext);
 			this.PlotVisible = (bool) false;
@@ -324,7 +324,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 			PELTELOR.ElreVia.VisuGenerated.IVisuStructSimpleRectangle GetSurroundingRect = (PELTELOR.ElreVia.VisuGenerated.IVisuStructSimpleRectangle)new __Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 			
 			
-			GetSurroundingRect = (__Generated.cmpvisuhandler.VisuRectangle)__DataContext.Visuelembase.Cg(this.RenderRect, GlobalContext);
+			GetSurroundingRect = (__Generated.cmpvisuhandler.VisuRectangle)__DataContext.Visuelembase.ComputeQuadBounds(this.RenderRect, GlobalContext);
 			
 			return GetSurroundingRect;
 			
@@ -346,8 +346,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 			
 			// The point is tested against the absolute rectangle that re returns, not against
 			// RenderRect directly.
-			absrct = this.ClientData.GlobalData.ahg.re(this.RenderRect, GlobalContext);
-			ContainsPoint = __DataContext.Visuelembase.Cl((__Generated.cmpvisuhandler.VisuPoint)point, absrct, GlobalContext);
+			absrct = this.ClientData.GlobalData.DrawingContext.CloneShape(this.RenderRect, GlobalContext);
+			ContainsPoint = __DataContext.Visuelembase.IsPointInShape((__Generated.cmpvisuhandler.VisuPoint)point, absrct, GlobalContext);
 			
 			return ContainsPoint;
 			
@@ -402,7 +402,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 				absrct.Entries[(int)__DataContext.Visuelembase.Elements.LeftIndex].Y =(short)( top + (lineIndex * lineHeight));
 				absrct.Entries[(int)__DataContext.Visuelembase.Elements.RightIndex].Y = absrct.Entries[(int)__DataContext.Visuelembase.Elements.LeftIndex].Y;
 				
-				this.ClientData.GlobalData.ahg.DrawText( absrct, font, text.value, (bool) false, 1L, this.ClientData, this.ClientData.cb, GlobalContext);
+				this.ClientData.GlobalData.DrawingContext.DrawText( absrct, font, text.value, (bool) false, 1L, this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
 				
 			}
 			
@@ -449,7 +449,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 			bottomRight.X = (short)(this.Bounds.Left + this.Bounds.Width - 1);
 			bottomRight.Y = (short)(this.Bounds.Top + this.Bounds.Height - 1);
 		
-			__DataContext.Visuelembase.Cq(topLeft, bottomRight, this.RenderRect, GlobalContext);
+			__DataContext.Visuelembase.RectangleToPoints(topLeft, bottomRight, this.RenderRect, GlobalContext);
 			
 			
 			if ((int) this.ClientDataHandle == -1)
@@ -457,7 +457,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 				this.ClientDataHandle = (int) 0;
 				if ( this.ClientDataHandle == -1)
 				{
-					__DataContext.Visuelembase.Gb(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(88, "Visu.VisuFbAbstractCmpTraceMgrElement.Initialize: Registering clientspecific data failed"), __DataContext.Cmplog.Ku.bwl, GlobalContext);
+					__DataContext.Visuelembase.WriteVarLog(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(88, "Visu.VisuFbAbstractCmpTraceMgrElement.Initialize: Registering clientspecific data failed"), __DataContext.Cmplog.Ku.bwl, GlobalContext);
 				}
 			}
 
@@ -561,7 +561,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 					this.SecondaryHandle = (int) 0;
 					if ( this.SecondaryHandle == -1)
 					{
-						__DataContext.Visuelembase.Gb(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(88, "Visu.VisuFbAbstractCmpTraceMgrElement.Initialize: Registering clientspecific data failed"), __DataContext.Cmplog.Ku.bwl, GlobalContext);
+						__DataContext.Visuelembase.WriteVarLog(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(88, "Visu.VisuFbAbstractCmpTraceMgrElement.Initialize: Registering clientspecific data failed"), __DataContext.Cmplog.Ku.bwl, GlobalContext);
 					}
 				}
 			}
@@ -591,24 +591,24 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 			{
 				if (!this.Measure.FlagA && !this.Measure.FlagB)
 				{
-					__DataContext.Visuelembase.jts(measurer, (bool) false, this.GetRepresentativeCharacters(GlobalContext), this.ClientData, GlobalContext);
+					__DataContext.Visuelembase.MeasureRepresentativeCharacters(measurer, (bool) false, this.GetRepresentativeCharacters(GlobalContext), this.ClientData, GlobalContext);
 					this.Measure.FlagB = (bool) true;
 				}
 			}
 			
 			// Painting goes ahead only when State.IsVisible is false and Cf accepts the flags. The
 			// drawing itself also waits for rb to accept the absolute rectangle.
-			if (!this.State.IsVisible && __DataContext.Visuelembase.Cf(flags, false, GlobalContext))
+			if (!this.State.IsVisible && __DataContext.Visuelembase.EvaluateEdgeCondition(flags, false, GlobalContext))
 			{
 			
 			
 			
-				pLayer = this.ClientData.cb;
+				pLayer = this.ClientData.PaintBuffer;
 				absrct = (__Generated.visuelembase.ElementStateArrayStruct)this.RenderRect.__getDeepCopy(GlobalContext);
-				if (this.ClientData.GlobalData.ahg.rb(absrct, this.ClientData, GlobalContext))
+				if (this.ClientData.GlobalData.DrawingContext.DrawShape(absrct, this.ClientData, GlobalContext))
 				{
 				 
-					rct = __DataContext.Visuelembase.Cg(this.ClientData.GlobalData.ahg.re(this.RenderRect,GlobalContext), GlobalContext);
+					rct = __DataContext.Visuelembase.ComputeQuadBounds(this.ClientData.GlobalData.DrawingContext.CloneShape(this.RenderRect,GlobalContext), GlobalContext);
 					
 					complexCall = this.GetComplexCall( GlobalContext);
 					
@@ -629,7 +629,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 					{
 						// The plot draws through the current client's painter, so its data source
 						// is set again on every paint.
-						this.Plot.SetDataSource(this.ClientData.GlobalData.ahg, this.ClientData, this.ClientData.cb, GlobalContext);
+						this.Plot.SetDataSource(this.ClientData.GlobalData.DrawingContext, this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
 						this.Plot.Paint( GlobalContext);
 					}
 			
@@ -690,9 +690,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 							this.ClientData, parent, this.ElementIndex, GlobalContext);
 					}
     
-					if (((__Generated.cmpvisuhandler.VisuEvent)evnt).Kind == __DataContext.Cmpvisuhandler.HandlerConstants.akj)
+					if (((__Generated.cmpvisuhandler.VisuEvent)evnt).Kind == __DataContext.Cmpvisuhandler.HandlerConstants.EventMouseMove)
 					{
-						eventPoint = __DataContext.Visuelembase.Bv( ((__Generated.cmpvisuhandler.VisuEvent)evnt), GlobalContext);
+						eventPoint = __DataContext.Visuelembase.GetEventPosition( ((__Generated.cmpvisuhandler.VisuEvent)evnt), GlobalContext);
 						p = (__Generated.cmpvisuhandler.VisuPoint)eventPoint.__getDeepCopy( GlobalContext);
 		
 						// LastPoint changes only for the event kind akj and only when the point
@@ -739,7 +739,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 			__Generated.visuelembase.ElementGeometry absrct = LayoutInfo;
 			// Bl may change the index through the wrapper, and the new value is written back to
 			// ElementIndex.
-			short ElementInfo_return = __DataContext.Visuelembase.Bl((__Generated.visuelembase.StructElementInfo)info, this.State.IsVisible, this.State.IsEnabled, false, index, absrct, GlobalContext);
+			short ElementInfo_return = __DataContext.Visuelembase.ReadAccessValue((__Generated.visuelembase.StructElementInfo)info, this.State.IsVisible, this.State.IsEnabled, false, index, absrct, GlobalContext);
 			this.ElementIndex = index.value;
 			ElementInfo = ElementInfo_return;
 			
@@ -778,9 +778,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 			// Position is passed by reference. Each append advances it, and the caller gets back
 			// the final write position. The prefix and the title are written before any entry, and
 			// a line break follows them.
-			position.value= __DataContext.Visuelembase.jtw( buffer, prefix, position.value, __ConversionFunctions.INT_TO_DWORD(bufferSize), GlobalContext);
-			position.value= __DataContext.Visuelembase.jtw( buffer, title, position.value, __ConversionFunctions.INT_TO_DWORD(bufferSize), GlobalContext);
-			position.value= __DataContext.Visuelembase.jtw( buffer, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(2, "\r\n"), position.value, __ConversionFunctions.INT_TO_DWORD(bufferSize), GlobalContext);
+			position.value= __DataContext.Visuelembase.CopyIecString( buffer, prefix, position.value, __ConversionFunctions.INT_TO_DWORD(bufferSize), GlobalContext);
+			position.value= __DataContext.Visuelembase.CopyIecString( buffer, title, position.value, __ConversionFunctions.INT_TO_DWORD(bufferSize), GlobalContext);
+			position.value= __DataContext.Visuelembase.CopyIecString( buffer, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(2, "\r\n"), position.value, __ConversionFunctions.INT_TO_DWORD(bufferSize), GlobalContext);
 			
 			continueLoop = true;
 			
@@ -809,14 +809,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 						// fits. At position 70 the sum is 107, so the next branch applies.
 						if (__ConversionFunctions.DWORD_TO_DINT(position.value) + headerLength + textLength + 7 < bufferSize)
 						{
-							position.value= __DataContext.Visuelembase.jtw( buffer, header, position.value, __ConversionFunctions.INT_TO_DWORD(bufferSize), GlobalContext);
-							position.value= __DataContext.Visuelembase.jtw( buffer, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(3, " : "), position.value, __ConversionFunctions.INT_TO_DWORD(bufferSize), GlobalContext);
-							position.value= __DataContext.Visuelembase.jtw( buffer, errorText, position.value, __ConversionFunctions.INT_TO_DWORD(bufferSize), GlobalContext);
-							position.value= __DataContext.Visuelembase.jtw( buffer, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(2, "\r\n"), position.value, __ConversionFunctions.INT_TO_DWORD(bufferSize), GlobalContext);
+							position.value= __DataContext.Visuelembase.CopyIecString( buffer, header, position.value, __ConversionFunctions.INT_TO_DWORD(bufferSize), GlobalContext);
+							position.value= __DataContext.Visuelembase.CopyIecString( buffer, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(3, " : "), position.value, __ConversionFunctions.INT_TO_DWORD(bufferSize), GlobalContext);
+							position.value= __DataContext.Visuelembase.CopyIecString( buffer, errorText, position.value, __ConversionFunctions.INT_TO_DWORD(bufferSize), GlobalContext);
+							position.value= __DataContext.Visuelembase.CopyIecString( buffer, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(2, "\r\n"), position.value, __ConversionFunctions.INT_TO_DWORD(bufferSize), GlobalContext);
 						}
 						else if (__ConversionFunctions.DWORD_TO_DINT(position.value) + 5 < bufferSize)
 						{
-							position.value= __DataContext.Visuelembase.jtw( buffer, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(5, "...\r\n"), position.value, __ConversionFunctions.INT_TO_DWORD(bufferSize), GlobalContext);
+							position.value= __DataContext.Visuelembase.CopyIecString( buffer, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(5, "...\r\n"), position.value, __ConversionFunctions.INT_TO_DWORD(bufferSize), GlobalContext);
 							continueLoop = false;
 						}
 						else

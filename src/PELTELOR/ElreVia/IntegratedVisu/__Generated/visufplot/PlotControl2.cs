@@ -99,8 +99,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
         }
         public virtual void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             PlotControl2 source = ((PlotControl2)(obj));
-            PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(((object)(source.SeriesOneValues)), ((object)(SeriesOneValues)), GlobalContext);
-            PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(((object)(source.SeriesTwoValues)), ((object)(SeriesTwoValues)), GlobalContext);
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(((long[])(source.SeriesOneValues)), ((long[])(SeriesOneValues)), GlobalContext);
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(((long[])(source.SeriesTwoValues)), ((long[])(SeriesTwoValues)), GlobalContext);
             GroupModel = ((PlotSheet)(source.GroupModel.__getDeepCopy(GlobalContext)));
             DataSource = ((DisplayDriver)(source.DataSource.__getDeepCopy(GlobalContext)));
             XAxisModel = ((PlotAxis3)(source.XAxisModel.__getDeepCopy(GlobalContext)));
@@ -246,7 +246,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
             PlotPoint origin = new PlotPoint(GlobalContext);
             // An axis that is not vertical (type 1) is only logged; the plot is still added.
             if (!(1 == axis.GetAxisType(GlobalContext))) {
-                globals.Visuelembase.Gb(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(44, "VisuFbPlot.AddPlot: Expected a vertical axis"), globals.Cmplog.Ku.bwl, GlobalContext);
+                globals.Visuelembase.WriteVarLog(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(44, "VisuFbPlot.AddPlot: Expected a vertical axis"), globals.Cmplog.Ku.bwl, GlobalContext);
             }
             origin.X = ((float)(0));
             origin.Y = ((float)(0));
@@ -290,10 +290,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
             // The X range starts at 0 to 1 until a scaler or data changes it.
             range.X = ((float)(0));
             range.Y = ((float)(1));
-            XRange.SetXRange(((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructCoordinateRange)(range)), GlobalContext);
+            XRange.SetXRange(((PlotInterval)(range)), GlobalContext);
             point.X = ((float)(100));
             point.Y = ((float)(100));
-            GroupModel.Initialize(((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(point)), ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.ICoordinateMapper)(XRange)), DisplayDriver, GlobalContext);
+            GroupModel.Initialize(((PlotPoint)(point)), ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IAxisScaler)(XRange)), DisplayDriver, GlobalContext);
             IsUpdating = ((bool)(object)(false));
             // The tick and label series use the two-element arrays filled in __init, so Count 2
             // must match their length.
@@ -312,11 +312,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
             axisConfig.Flag = ((bool)(object)(false));
             point.X = ((float)(0));
             point.Y = ((float)(0));
-            XAxisModel.Initialize(((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPlotAxisConfig)(axisConfig)), ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(point)), 1f, DisplayDriver, GlobalContext);
+            XAxisModel.Initialize(((PlotAxisConfig)(axisConfig)), ((PlotPoint)(point)), 1f, DisplayDriver, GlobalContext);
             // The same axisConfig is used again for the Y axis with only AxisKind changed, so the
             // X axis must be initialized first.
             axisConfig.AxisKind = 1;
-            YAxisModel.Initialize(((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPlotAxisConfig)(axisConfig)), ((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructVector)(point)), 1f, DisplayDriver, GlobalContext);
+            YAxisModel.Initialize(((PlotAxisConfig)(axisConfig)), ((PlotPoint)(point)), 1f, DisplayDriver, GlobalContext);
             diagramConfig.BackgroundColor = globals.Visuelembase.Elements.ColorWhite & 4294967295L;
             diagramConfig.SelectedBackgroundColor = ((long)(4294309340));
             DiagramModel.Initialize(((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructPlotDiagramConfig)(diagramConfig)), AxisX, AxisY, DisplayDriver, GlobalContext);
@@ -354,7 +354,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
             // Only a group that can measure text sets the offset from the label width at the
             // current X zoom.
             if ((measurer = (object)DiagramGroup as IPlotTextMeasurer) != null) {
-                zoom = clientData.GlobalData.ahg.GetDrawState(GlobalContext);
+                zoom = clientData.GlobalData.DrawingContext.GetDrawState(GlobalContext);
                 axisOffset = ((short)(measurer.MeasureText(approxMeasurer, text, (float)zoom.GetScaleX(GlobalContext), GlobalContext)));
             }
             // An offset of 0, either measured or because no measurer is available, falls back to
@@ -450,10 +450,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
             // Nothing is drawn while an update is open, so a half-built plot is never shown.
             if (!(((bool)(object)(IsUpdating)))) {
                 drawContext = DisplayDriver.BeginDrawing(((int)(PlotBounds.Left)), ((int)(PlotBounds.Top)), ((int)(PlotBounds.Width)), ((int)(PlotBounds.Height)), GlobalContext);
-                clip.TopLeft.vf = ((short)(PlotBounds.Left));
-                clip.TopLeft.vg = ((short)(PlotBounds.Top));
-                clip.BottomRight.vf = (short)(PlotBounds.Left + PlotBounds.Width);
-                clip.BottomRight.vg = (short)(PlotBounds.Top + PlotBounds.Height);
+                clip.TopLeft.X = ((short)(PlotBounds.Left));
+                clip.TopLeft.Y = ((short)(PlotBounds.Top));
+                clip.BottomRight.X = (short)(PlotBounds.Left + PlotBounds.Width);
+                clip.BottomRight.Y = (short)(PlotBounds.Top + PlotBounds.Height);
                 // The clip keeps diagrams and cursors inside PlotBounds. It is released again only
                 // after the cursors are drawn, so both stay clipped.
                 drawContext.AddClipRect(((PELTELOR.ElreVia.VisuGenerated.IVisuStructSimpleRectangle)(clip)), GlobalContext);
@@ -466,7 +466,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
                     PELTELOR.ElreVia.ConvertedIECCode.LongWrapper status = new PELTELOR.ElreVia.ConvertedIECCode.LongWrapper(0L);
                     PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IFCursor entry = CursorList.GetCursorAt(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_UDINT(index), status, GlobalContext);
                     cursor = entry;
-                    cursor.Draw(drawContext, Pen, ((int)(PlotBounds.Top)), GlobalContext);
+                    cursor.Draw(drawContext, Pen, ((short)(PlotBounds.Top)), GlobalContext);
                 }
                 drawContext.AddUnclipRect(((PELTELOR.ElreVia.VisuGenerated.IVisuStructSimpleRectangle)(clip)), GlobalContext);
             }

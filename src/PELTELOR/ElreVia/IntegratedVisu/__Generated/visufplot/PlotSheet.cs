@@ -99,7 +99,7 @@ public class PlotSheet : IPlotTextMeasurer, IPlotDiagramBase {
         // Zero is accepted here but rejected by Initialize; on a negative component the error is
         // logged and the old size is kept.
         if (size.X < 0.0f || size.Y < 0.0f) {
-            __GlobalContext.Visuelembase.Gb(
+            __GlobalContext.Visuelembase.WriteVarLog(
                 new __IecString(
                     36,
                     "VisuFbPlotSheet.Resize: Invalid size"
@@ -290,11 +290,11 @@ public class PlotSheet : IPlotTextMeasurer, IPlotDiagramBase {
             // Converts the diagram's float corner and size to integer pixels. Example: corner
             // (10.6, 20.2) and size (100.4, 50.0) give a rectangle from (11, 20) to (111, 70),
             // assuming REAL_TO_INT rounds to nearest.
-            LocalRECT.TopLeft.vf = __ConversionFunctions.REAL_TO_INT((float) LocalPOSITION.X);
-            LocalRECT.TopLeft.vg = __ConversionFunctions.REAL_TO_INT((float) LocalPOSITION.Y);
+            LocalRECT.TopLeft.X = __ConversionFunctions.REAL_TO_INT((float) LocalPOSITION.X);
+            LocalRECT.TopLeft.Y = __ConversionFunctions.REAL_TO_INT((float) LocalPOSITION.Y);
             // The sum is narrowed to short, so coordinates beyond the short range wrap around.
-            LocalRECT.BottomRight.vf = ((short) (LocalRECT.TopLeft.vf+__ConversionFunctions.REAL_TO_INT((float) LocalSIZE.X)));
-            LocalRECT.BottomRight.vg = ((short) (LocalRECT.TopLeft.vg+__ConversionFunctions.REAL_TO_INT((float) LocalSIZE.Y)));
+            LocalRECT.BottomRight.X = ((short) (LocalRECT.TopLeft.X+__ConversionFunctions.REAL_TO_INT((float) LocalSIZE.X)));
+            LocalRECT.BottomRight.Y = ((short) (LocalRECT.TopLeft.Y+__ConversionFunctions.REAL_TO_INT((float) LocalSIZE.Y)));
             // Curves are clipped to their own diagram's area; the matching unclip after DrawPlots
             // must stay paired with this call, or later diagrams and the axis descriptions would
             // be clipped too.
@@ -343,7 +343,7 @@ public class PlotSheet : IPlotTextMeasurer, IPlotDiagramBase {
 
         // A null axis is logged and not added, so the axes list never holds it.
         if((System.Object) axis == __GlobalContext.Visuelembase.Elements.Null) {
-            __GlobalContext.Visuelembase.Gb(
+            __GlobalContext.Visuelembase.WriteVarLog(
                 new __IecString(
                     42,
                     "VisuFbPlotSheet.AddAxis: IPlotAxis is NULL"
@@ -373,7 +373,7 @@ public class PlotSheet : IPlotTextMeasurer, IPlotDiagramBase {
         // The null scaler and the non-positive size are only logged: the values are stored anyway,
         // and a null scaler then makes ScaleAxes fail.
         if((System.Object) scaler == __GlobalContext.Visuelembase.Elements.Null) {
-            __GlobalContext.Visuelembase.Gb(
+            __GlobalContext.Visuelembase.WriteVarLog(
                 new __IecString(
                     47,
                     "VisuFbPlotSheet.Initialize: IAxisScaler is NULL"
@@ -383,7 +383,7 @@ public class PlotSheet : IPlotTextMeasurer, IPlotDiagramBase {
             );
         }
         if(((size.X <= 0.0f) || (size.Y <= 0.0f))) {
-            __GlobalContext.Visuelembase.Gb(
+            __GlobalContext.Visuelembase.WriteVarLog(
                 new __IecString(
                     40,
                     "VisuFbPlotSheet.Initialize: Invalid size"
@@ -408,7 +408,7 @@ public class PlotSheet : IPlotTextMeasurer, IPlotDiagramBase {
 
         // Logged only; a null scaler is still stored.
         if((System.Object) scaler == __GlobalContext.Visuelembase.Elements.Null) {
-            __GlobalContext.Visuelembase.Gb(
+            __GlobalContext.Visuelembase.WriteVarLog(
                 new __IecString(
                     49,
                     "VisuFbPlotSheet.ChangeScaler: IAxisScaler is NULL"
@@ -491,7 +491,7 @@ public class PlotSheet : IPlotTextMeasurer, IPlotDiagramBase {
         var __GlobalContext = (__GlobalContext) GlobalContext;
 
         if((System.Object) diagram == __GlobalContext.Visuelembase.Elements.Null) {
-            __GlobalContext.Visuelembase.Gb(
+            __GlobalContext.Visuelembase.WriteVarLog(
                 new __IecString(
                     48,
                     "VisuFbPlotSheet.AddDiagram: IPlotDiagram is NULL"

@@ -103,7 +103,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             // the drawn shape.
             if ((pointCount > this.MaxPoints))
             {
-                ((__GlobalContext)(Glob)).Visuelembase.Gb(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(59, "VisuFbDrawContext.prvDrawPolygon: Too many points specified"), ((__GlobalContext)(Glob)).Cmplog.Ku.bwl, GlobalContext);
+                ((__GlobalContext)(Glob)).Visuelembase.WriteVarLog(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(59, "VisuFbDrawContext.prvDrawPolygon: Too many points specified"), ((__GlobalContext)(Glob)).Cmplog.Ku.bwl, GlobalContext);
                 pointCount = this.MaxPoints;
             }
             _cnt = ((System.Int16)0);
@@ -197,11 +197,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             // results are narrowed from 32 to 16 bits.
             if (isWide)
             {
-                cnt = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(((__GlobalContext)(Glob)).Stringutils.bzy(text, GlobalContext))));
+                cnt = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(((__GlobalContext)(Glob)).Stringutils.GetCharArrayLengthSafe(text, GlobalContext))));
             }
             else
             {
-                cnt = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(((__GlobalContext)(Glob)).Stringutils.bzu(text, GlobalContext))));
+                cnt = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(((__GlobalContext)(Glob)).Stringutils.GetCharArrayLength(text, GlobalContext))));
             }
             states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.LeftIndex))].X = ((System.Int16)(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT(((System.Single)(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotPoint)(position)).X)))));
             states.Entries[((System.Int32)(((__GlobalContext)(Glob)).Visuelembase.Elements.LeftIndex))].Y = ((System.Int16)(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT(((System.Single)(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotPoint)(position)).Y)))));

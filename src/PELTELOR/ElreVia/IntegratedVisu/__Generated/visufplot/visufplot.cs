@@ -123,7 +123,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
       ShortWrapper measuredWidth = new ShortWrapper(((System.Int16)(0)));
       ShortWrapper measuredHeight = new ShortWrapper(((System.Int16)(0)));
       // Only the measured width is used; 32767 is passed as the Int16 upper limit.
-      __GC.Visuelembase.jgn(this.ApproxMeasurer, this.LabelCodes, text, isWide, ((System.Int16)(0)), this.LabelText, this.Precision, this.Offset, ((System.Int16)(32767)), measuredWidth, measuredHeight, GlobalContext);
+      __GC.Visuelembase.MeasureString(this.ApproxMeasurer, this.LabelCodes, text, isWide, ((System.Int16)(0)), this.LabelText, this.Precision, this.Offset, ((System.Int16)(32767)), measuredWidth, measuredHeight, GlobalContext);
       labelWidth = measuredWidth.value;
       // The width is divided by Scale to convert it to axis units. A Scale of zero, as set by
       // __init, gives an infinite or undefined result before the conversion, so Scale must be set

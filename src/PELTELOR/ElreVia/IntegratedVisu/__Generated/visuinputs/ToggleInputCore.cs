@@ -101,7 +101,7 @@ public class ToggleInputCore {
 		if (ClientHandle == -1) {
 			ClientHandle = __tmp0028.Visuelembase.Clients.aqj.mj((int)(1), GlobalContext);
 			if (ClientHandle == -1) {
-				__tmp0028.Visuelembase.Gb(new __IecString(52, "Visu_ToggleInput.Initialize: No client data returned"), __tmp0028.Cmplog.Ku.bwl, GlobalContext);
+				__tmp0028.Visuelembase.WriteVarLog(new __IecString(52, "Visu_ToggleInput.Initialize: No client data returned"), __tmp0028.Cmplog.Ku.bwl, GlobalContext);
 			}
 		}
 		return __RETVAL;

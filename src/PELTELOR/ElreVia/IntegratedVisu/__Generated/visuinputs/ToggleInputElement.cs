@@ -86,7 +86,7 @@ public class ToggleInputElement: VisuFbInput {
 		bool __RETVAL = false;
 		// Events of kind akh are never blocked, and akl only when its time is btf; all other
 		// events fall back to the base rule.
-		if (visuEvent.Kind == __tmp0006.Cmpvisuhandler.HandlerConstants.akh) {
+		if (visuEvent.Kind == __tmp0006.Cmpvisuhandler.HandlerConstants.EventMouseUp) {
 			__RETVAL = false;
 		} else if (visuEvent.Kind == __tmp0006.Cmpvisuhandler.HandlerConstants.akl && visuEvent.Time == __tmp0006.Visuelembase.Display.btf) {
 			__RETVAL = false;

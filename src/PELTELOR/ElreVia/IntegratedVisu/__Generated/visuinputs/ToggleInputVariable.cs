@@ -129,7 +129,7 @@ public class ToggleInputVariable: ToggleInputCore, PELTELOR.ElreVia.ConvertedIEC
 			myTemp.__MOVE(Variable.GetValueAsString(GlobalContext));
 			// The value is switched to false only when the text compares equal to "true"; any
 			// other text, including an unreadable one, is written back as true.
-			if (__tmp0034.Visuelembase.dia(myTemp, stTrue, GlobalContext) == 0) {
+			if (__tmp0034.Visuelembase.CompareStrings(myTemp, stTrue, GlobalContext) == 0) {
 				myTemp.__MOVE(__GlobalContext.FalseText);
 			} else {
 				myTemp.__MOVE(__GlobalContext.TrueText);

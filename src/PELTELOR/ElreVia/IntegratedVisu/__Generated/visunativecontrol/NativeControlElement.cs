@@ -181,20 +181,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             region = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
             if (this.IsVisible)
             {
-                if (__context.Visuelembase.Cf(paintFlags, this.IsStatic, GlobalContext))
+                if (__context.Visuelembase.EvaluateEdgeCondition(paintFlags, this.IsStatic, GlobalContext))
                 {
                     region = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)this.Region.__getDeepCopy(GlobalContext);
-                    __context.Visuelembase.Bt(region, this.LineWidth, GlobalContext);
+                    __context.Visuelembase.InflateCorners(region, this.LineWidth, GlobalContext);
                     // OnPaint runs only when the element is visible, the paint flags allow its
                     // static or dynamic pass, and the painter accepts the shape.
-                    if (this.ClientData.GlobalData.ahg.DrawShape(region, this.ClientData, GlobalContext))
+                    if (this.ClientData.GlobalData.DrawingContext.DrawShape(region, this.ClientData, GlobalContext))
                     {
                         Paint = this.OnPaint(paintFlags, GlobalContext);
                     }
                 }
             }
-            proxy = this.ClientData.cb;
-            painter = this.ClientData.GlobalData.ahg;
+            proxy = this.ClientData.PaintBuffer;
+            painter = this.ClientData.GlobalData.DrawingContext;
             if (__context.Visuelembase.Clients.IsEnabled)
             {
                 linePainter = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuLinePainter)painter.GetObject(__context.Visuelembase.Rr.dvm, GlobalContext);
@@ -233,10 +233,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             look = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct(GlobalContext);
             colors = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
             rect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
-            proxy = this.ClientData.cb;
-            painter = this.ClientData.GlobalData.ahg;
+            proxy = this.ClientData.PaintBuffer;
+            painter = this.ClientData.GlobalData.DrawingContext;
             rect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)this.GetSurroundingRect(GlobalContext);
-            rect = this.ClientData.GlobalData.ahg.CloneRegion(rect, GlobalContext);
+            rect = this.ClientData.GlobalData.DrawingContext.CloneRegion(rect, GlobalContext);
             name.__MOVE(this.GetElementName(GlobalContext));
             headItems = this.GetHeadItems(GlobalContext);
             middleItems = this.GetMiddleItems(GlobalContext);
@@ -363,21 +363,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             System.Boolean isClipped = default(System.Boolean);
             // clientId is used directly as an index into the per-client slots, with no bounds
             // check here.
-            slot = this.ClientData.ca.cc[((System.Int32)(clientId))];
-            if (this.ClientData.GlobalData.ahg.ClipToRegion(clipRect, GlobalContext))
+            slot = this.ClientData.ElementList.Items[((System.Int32)(clientId))];
+            if (this.ClientData.GlobalData.DrawingContext.ClipToRegion(clipRect, GlobalContext))
             {
                 isClipped = true;
             }
-            rect = __context.Visuelembase.Cg(this.ClientData.GlobalData.ahg.CloneShape(this.Region, GlobalContext), GlobalContext);
+            rect = __context.Visuelembase.ComputeQuadBounds(this.ClientData.GlobalData.DrawingContext.CloneShape(this.Region, GlobalContext), GlobalContext);
             if (isClipped == true)
             {
-                rect = __context.Visuelembase.Cd(rect, clipRect, GlobalContext);
+                rect = __context.Visuelembase.IntersectRectangles(rect, clipRect, GlobalContext);
             }
             if (slot.Handler != __context.Visuelembase.Elements.Null)
             {
                 PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle oldRect = slot.Handler;
                 PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle newRect = rect;
-                System.Boolean isEqual = __context.Visuelembase.Ca(oldRect, newRect, GlobalContext);
+                System.Boolean isEqual = __context.Visuelembase.RectanglesEqual(oldRect, newRect, GlobalContext);
                 if (!(isEqual))
                 {
                     this.rectChanged = true;
@@ -434,9 +434,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
                     // The element's own angle is added to the container transform only while the
                     // region entries are transformed. It is then subtracted again, so the
                     // container's angle is left unchanged.
-                    this.containerElement.Transform.aht = (System.Int16)(this.containerElement.Transform.aht + this.Bounds.Angle);
+                    this.containerElement.Transform.Depth = (System.Int16)(this.containerElement.Transform.Depth + this.Bounds.Angle);
                     this.containerElement.ApplyTransform(4, this.Region.Entries, point, GlobalContext);
-                    this.containerElement.Transform.aht = (System.Int16)(this.containerElement.Transform.aht - this.Bounds.Angle);
+                    this.containerElement.Transform.Depth = (System.Int16)(this.containerElement.Transform.Depth - this.Bounds.Angle);
                 }
             }
             OnUpdateNeeded = true;
@@ -525,12 +525,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             {
                 if (headItems.Data.Entries[index].ResultParameter != __context.Visuelembase.Elements.Null)
                 {
-                    headItems.Data.Entries[index].ResultParameter.alv(this, GlobalContext);
+                    headItems.Data.Entries[index].ResultParameter.BindElement(this, GlobalContext);
                 }
                 subIndex = 0;
-                for (; subIndex <= (headItems.Data.Entries[index].ParameterList.MethodParameters.ama - 1); subIndex++)
+                for (; subIndex <= (headItems.Data.Entries[index].ParameterList.MethodParameters.ElementCount - 1); subIndex++)
                 {
-                    headItems.Data.Entries[index].ParameterList.MethodParameters.aco[subIndex].alv(this, GlobalContext);
+                    headItems.Data.Entries[index].ParameterList.MethodParameters.Elements[subIndex].BindElement(this, GlobalContext);
                 }
             }
             lastIndex = (System.Int16)(middleItems.Data.Flags - 1);
@@ -539,12 +539,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             {
                 if (middleItems.Data.Entries[index].ResultParameter != __context.Visuelembase.Elements.Null)
                 {
-                    middleItems.Data.Entries[index].ResultParameter.alv(this, GlobalContext);
+                    middleItems.Data.Entries[index].ResultParameter.BindElement(this, GlobalContext);
                 }
                 subIndex = 0;
-                for (; subIndex <= (middleItems.Data.Entries[index].ParameterList.MethodParameters.ama - 1); subIndex++)
+                for (; subIndex <= (middleItems.Data.Entries[index].ParameterList.MethodParameters.ElementCount - 1); subIndex++)
                 {
-                    middleItems.Data.Entries[index].ParameterList.MethodParameters.aco[subIndex].alv(this, GlobalContext);
+                    middleItems.Data.Entries[index].ParameterList.MethodParameters.Elements[subIndex].BindElement(this, GlobalContext);
                 }
             }
             lastIndex = (System.Int16)(tailItems.Data.Flags - 1);
@@ -553,16 +553,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             {
                 if (tailItems.Data.Entries[index].ResultParameter != __context.Visuelembase.Elements.Null)
                 {
-                    tailItems.Data.Entries[index].ResultParameter.alv(this, GlobalContext);
+                    tailItems.Data.Entries[index].ResultParameter.BindElement(this, GlobalContext);
                 }
                 if (tailItems.Data.Entries[index].Call != __context.Visuelembase.Elements.Null)
                 {
-                    tailItems.Data.Entries[index].Call.alv(this, GlobalContext);
+                    tailItems.Data.Entries[index].Call.BindElement(this, GlobalContext);
                 }
                 subIndex = 0;
-                for (; subIndex <= (tailItems.Data.Entries[index].ParameterList.MethodParameters.ama - 1); subIndex++)
+                for (; subIndex <= (tailItems.Data.Entries[index].ParameterList.MethodParameters.ElementCount - 1); subIndex++)
                 {
-                    tailItems.Data.Entries[index].ParameterList.MethodParameters.aco[subIndex].alv(this, GlobalContext);
+                    tailItems.Data.Entries[index].ParameterList.MethodParameters.Elements[subIndex].BindElement(this, GlobalContext);
                 }
             }
             return Initialize;
@@ -679,28 +679,28 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             System.Int64 checksum = default(System.Int64);
             if (this.IsStatic == false)
             {
-                if (__context.Visuelembase.ald(__ConversionFunctions.INT_TO_DINT(clientId), __context.Visuelembase.Clients.Counter, GlobalContext))
+                if (__context.Visuelembase.CheckElemIndexAccess(__ConversionFunctions.INT_TO_DINT(clientId), __context.Visuelembase.Clients.Counter, GlobalContext))
                 {
                     checksum = this.ComputeChecksum(GlobalContext) & 0xffffffff;
-                    slot = this.ClientData.ca.cc[((System.Int32)(clientId))];
+                    slot = this.ClientData.ElementList.Items[((System.Int32)(clientId))];
                     // A redraw is requested only when the checksum differs from the one stored for
                     // this client. The stored value is updated right after, so unchanged frames
                     // cost nothing.
                     if (checksum != slot.Index)
                     {
                         rect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)this.BuildUpdateRect(clientId, GlobalContext);
-                        this.ClientData.GlobalData.bx.tf(rect, GlobalContext);
+                        this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(rect, GlobalContext);
                         slot.Index = checksum & 0xffffffff;
                         if (slot.Handler != __context.Visuelembase.Elements.Null)
                         {
                             PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle oldRect = slot.Handler;
                             PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle newRect = rect;
-                            System.Boolean isEqual = __context.Visuelembase.Ca(oldRect, newRect, GlobalContext);
+                            System.Boolean isEqual = __context.Visuelembase.RectanglesEqual(oldRect, newRect, GlobalContext);
                             // When the element has moved, the old rectangle is invalidated as well
                             // as the new one, so no leftover image stays on screen.
                             if (!(isEqual))
                             {
-                                this.ClientData.GlobalData.bx.tf(slot.Handler, GlobalContext);
+                                this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(slot.Handler, GlobalContext);
                             }
                             slot.Handler = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)rect.__getDeepCopy(GlobalContext);
                         }
@@ -724,7 +724,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             ElementInfo = base.ElementInfo((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo, GlobalContext);
             PELTELOR.ElreVia.ConvertedIECCode.IntWrapper infoValue = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper(this.ElementInfoValue);
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry geometry = this.Bounds;
-            ElementInfo = __context.Visuelembase.Bl((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo, this.currentState.IsVisible, this.currentState.IsEnabled, false, infoValue, geometry, GlobalContext);
+            ElementInfo = __context.Visuelembase.ReadAccessValue((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo, this.currentState.IsVisible, this.currentState.IsEnabled, false, infoValue, geometry, GlobalContext);
             this.ElementInfoValue = infoValue.value;
             headItems = this.GetHeadItems(GlobalContext);
             middleItems = this.GetMiddleItems(GlobalContext);
@@ -734,8 +734,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             tailItems = this.GetTailItems(GlobalContext);
             if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).RequestedInfo == __context.Visuelembase.ElementInfo2.anz)
             {
-                itemIndex = __ConversionFunctions.DWORD_TO_DINT(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).aff);
-                itemValue = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).afg & 0xffffffff;
+                itemIndex = __ConversionFunctions.DWORD_TO_DINT(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).Param1);
+                itemValue = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).Param2 & 0xffffffff;
                 // A negative index satisfies this test, because it is below any non-negative head
                 // count. It then reaches the head array as it stands. Only the middle and tail
                 // branches check that the local index is at least zero.
@@ -764,7 +764,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             {
                 // Only the values 1 and 3 count as a press. Any other value for these two request
                 // kinds sets clearPending, so the next paint sends the clear command.
-                pressed = (((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).aff == 1) || (((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).aff == 3);
+                pressed = (((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).Param1 == 1) || (((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).Param1 == 3);
                 if (pressed == true)
                 {
                     __context.Visuelembase.Layers.dad.daj(this.elementHandle, this.ClientData, GlobalContext);

@@ -176,27 +176,27 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol {
                 key = ((long)(3560616238));
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.containerElement.Transform.ahq.vf = Convert.ToInt16(value);
+                    this.containerElement.Transform.Handle.X = Convert.ToInt16(value);
                 }
                 key = ((long)(2738717112));
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.containerElement.Transform.ahq.vg = Convert.ToInt16(value);
+                    this.containerElement.Transform.Handle.Y = Convert.ToInt16(value);
                 }
                 key = ((long)(2277200375));
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.containerElement.Transform.ahr = Convert.ToInt16(value);
+                    this.containerElement.Transform.Index = Convert.ToInt16(value);
                 }
                 key = ((long)(1097714728));
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.containerElement.Transform.ahs = Convert.ToInt16(value);
+                    this.containerElement.Transform.Width = Convert.ToInt16(value);
                 }
                 key = ((long)(2858320360));
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.containerElement.Transform.aht = Convert.ToInt16(value);
+                    this.containerElement.Transform.Depth = Convert.ToInt16(value);
                 }
                 // The next three ids need linkedElement, created the same way.
                 key = ((long)(2880254039));
@@ -385,8 +385,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol {
             __IecString text = new __IecString();
             // The cast only changes the static type. The shared font-name value is copied into the
             // format, not referenced by it.
-            textProperties.Format.aha.__MOVE(((__IecString)(__GlobalContext.ArialFontName)));
-            textProperties.Format.ahb = ((short)(12));
+            textProperties.Format.FontName.__MOVE(((__IecString)(__GlobalContext.ArialFontName)));
+            textProperties.Format.Size = ((short)(12));
             text.__MOVE(this.GetElementName(GlobalContext));
             visuElement.DrawText(this.Region, textProperties.Format, text.value, false, ((long)(5)), this.ClientData, elementProxy, GlobalContext);
         }

@@ -132,31 +132,31 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
 				if (values.ContainsKey(keyObj))
 				{
 					valueObj = values[keyObj];
-					  containerElement.Transform.ahq.vf = System.Convert.ToInt16(valueObj);
+					  containerElement.Transform.Handle.X = System.Convert.ToInt16(valueObj);
 				}
 				keyObj = 2738717112L;
 				if (values.ContainsKey(keyObj))
 				{
 					valueObj = values[keyObj];
-					  containerElement.Transform.ahq.vg = System.Convert.ToInt16(valueObj);
+					  containerElement.Transform.Handle.Y = System.Convert.ToInt16(valueObj);
 				}
 				keyObj = 2277200375L;
 				if (values.ContainsKey(keyObj))
 				{
 					valueObj = values[keyObj];
-					  containerElement.Transform.ahr = System.Convert.ToInt16(valueObj);
+					  containerElement.Transform.Index = System.Convert.ToInt16(valueObj);
 				}
 				keyObj = 1097714728L;
 				if (values.ContainsKey(keyObj))
 				{
 					valueObj = values[keyObj];
-					  containerElement.Transform.ahs = System.Convert.ToInt16(valueObj);
+					  containerElement.Transform.Width = System.Convert.ToInt16(valueObj);
 				}
 				keyObj = 2858320360L;
 				if (values.ContainsKey(keyObj))
 				{
 					valueObj = values[keyObj];
-					  containerElement.Transform.aht = System.Convert.ToInt16(valueObj);
+					  containerElement.Transform.Depth = System.Convert.ToInt16(valueObj);
 				}
 				keyObj = 2880254039L;
 				if (values.ContainsKey(keyObj))
@@ -446,25 +446,25 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
 			boundingRect = (VisuRectangle)rect.__getDeepCopy(GlobalContext);
 			// The label area is inset by one unit on every side. A rectangle from (10,10) to
 			// (200,150) becomes (11,11) to (199,149).
-			boundingRect.TopLeft.vf = (short)( boundingRect.TopLeft.vf + 1);
-			boundingRect.TopLeft.vg = (short)( boundingRect.TopLeft.vg + 1);
-			boundingRect.BottomRight.vf = (short)( boundingRect.BottomRight.vf - 1);
-			boundingRect.BottomRight.vg = (short)( boundingRect.BottomRight.vg - 1);
-			globalContext.Visuelembase.Cq(boundingRect.TopLeft,boundingRect.BottomRight,elementState,GlobalContext);
+			boundingRect.TopLeft.X = (short)( boundingRect.TopLeft.X + 1);
+			boundingRect.TopLeft.Y = (short)( boundingRect.TopLeft.Y + 1);
+			boundingRect.BottomRight.X = (short)( boundingRect.BottomRight.X - 1);
+			boundingRect.BottomRight.Y = (short)( boundingRect.BottomRight.Y - 1);
+			globalContext.Visuelembase.RectangleToPoints(boundingRect.TopLeft,boundingRect.BottomRight,elementState,GlobalContext);
 			// Choosing the label option depends on the size of the original rectangle, not the
 			// inset one. A box of at least 128 by 128 gets one option set and any smaller box gets
 			// the other.
-			if ((rect.BottomRight.vf - rect.TopLeft.vf) >= 128 && (rect.BottomRight.vg - rect.TopLeft.vg) >= 128)
+			if ((rect.BottomRight.X - rect.TopLeft.X) >= 128 && (rect.BottomRight.Y - rect.TopLeft.Y) >= 128)
 			{
-				dwOptions = globalContext.Visuelembase.Elements.xz & 4294967295L;
+				dwOptions = globalContext.Visuelembase.Elements.FlagBit2 & 4294967295L;
 			}
 			else
 			{
-				dwOptions = globalContext.Visuelembase.Elements.xx & 4294967295L;
+				dwOptions = globalContext.Visuelembase.Elements.FlagBit0 & 4294967295L;
 			}
 			// Both extra flags are always added to the size-dependent option, and the result is
 			// masked to 32 bits.
-			dwOptions = ( dwOptions | globalContext.Visuelembase.Elements.bba | globalContext.Visuelembase.Elements.bbd) & 4294967295L;
+			dwOptions = ( dwOptions | globalContext.Visuelembase.Elements.StyleBit1 | globalContext.Visuelembase.Elements.StyleBit4) & 4294967295L;
 			element.DrawStringInternal(sTooltip,browserLabel,elementState,dwOptions,stStyle,0,0,true,ClientData,proxy,GlobalContext);
 		}
 		public override ArrayValue GetTailItems(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)

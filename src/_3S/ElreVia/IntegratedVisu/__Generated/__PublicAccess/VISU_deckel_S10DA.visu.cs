@@ -70,7 +70,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.__PublicAccess {
                 /// context, so calls must not overlap with other users of that context.
                 /// </summary>
                 public void CyclicCall() {
-            _globalContext.Visuelembase.Manager.alb(_globalContext);
+            _globalContext.Visuelembase.Manager.Execute(_globalContext);
         }
         
                 /// <summary>

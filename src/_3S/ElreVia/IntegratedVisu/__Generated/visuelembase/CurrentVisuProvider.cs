@@ -61,7 +61,7 @@ public class CurrentVisuProvider
         bool __Result = false;
         // __MOVE copies the event's contents into the caller's object, so the caller keeps using
         // its own instance, such as ClientInfo.
-        target.__MOVE(__globData.Visuelembase.Runtime.EventQueue.bvn(GlobalContext),GlobalContext);
+        target.__MOVE(__globData.Visuelembase.Runtime.EventQueue.GetNextEvent(GlobalContext),GlobalContext);
         return __Result;
     }
     public virtual void Process(IGlobalContext GlobalContext)
@@ -74,7 +74,7 @@ public class CurrentVisuProvider
     public virtual void ReleaseCurrent(IGlobalContext GlobalContext)
     {
         __GlobalContext __globData = (__GlobalContext) GlobalContext;
-        __globData.Visuelembase.Runtime.EventQueue.bvt(GlobalContext);
+        __globData.Visuelembase.Runtime.EventQueue.DequeueEvent(GlobalContext);
     }
 }
 }

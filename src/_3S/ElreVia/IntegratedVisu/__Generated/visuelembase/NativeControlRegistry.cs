@@ -102,8 +102,8 @@ public class NativeControlRegistry
             infoIndex = visuEvent.Duration & 0xFFFFFFFF;
             element = FindElement(controlId,GlobalContext);
             info.RequestedInfo = __globData.Visuelembase.ElementInfo2.anz;
-            info.aff = infoIndex & 0xFFFFFFFF;
-            info.__afg = visuEvent.Data;
+            info.Param1 = infoIndex & 0xFFFFFFFF;
+            info.Param2Object = visuEvent.Data;
             // FindElement returns null for an unknown id, and that null is not checked before this
             // call.
             element.ElementInfo((IVisu_StructElementInfo) info,GlobalContext);
@@ -160,7 +160,7 @@ public class NativeControlRegistry
             {
                 // The client is told about each of its controls with code bux before the slot is
                 // freed.
-                client.cb.ann(ClientControls[index].ControlId,__globData.Visuelembase.Display.bux,GlobalContext);
+                client.PaintBuffer.ann(ClientControls[index].ControlId,__globData.Visuelembase.Display.bux,GlobalContext);
                 ClientControls[index].InUse = false;
             }
         }
@@ -189,7 +189,7 @@ public class NativeControlRegistry
                         return __Result;
                     }
                 }
-                __globData.Visuelembase.Gb(
+                __globData.Visuelembase.WriteVarLog(
                     new __IecString(63,"Visu_FbNativeControlManager: Native contol cannot be registered"), 
                     __globData.Cmplog.Ku.bwl,GlobalContext);
             }
@@ -212,7 +212,7 @@ public class NativeControlRegistry
                     return __Result;
                 }
             }
-            __globData.Visuelembase.Gb(
+            __globData.Visuelembase.WriteVarLog(
                 new __IecString(63,"Visu_FbNativeControlManager: Native contol cannot be registered"), 
                 __globData.Cmplog.Ku.bwl,GlobalContext);
         }

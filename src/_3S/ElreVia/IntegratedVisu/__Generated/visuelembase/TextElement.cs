@@ -79,14 +79,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             }
             position.value = (System.Int16)(position.value - 1);
             temp1.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.UINT_TO_STRING(this.Clock.Year));
-            wlen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.bzu(temp1.value, GlobalContext));
+            wlen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.GetCharArrayLength(temp1.value, GlobalContext));
             // The short form goes through STRING_TO_INT and back to text, so any leading zero is
             // removed. For example, a short form of "05" becomes 5 and then "5", which is why the
             // two-character case re-pads when shortLen is 1.
             temp2.__MOVE(_execlocal.Standard.ht(temp1, 2, GlobalContext));
             temp = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.STRING_TO_INT(temp2);
             temp2.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_STRING(temp));
-            shortLen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.bzu(temp2.value, GlobalContext));
+            shortLen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.GetCharArrayLength(temp2.value, GlobalContext));
             if (width == 1) {
                 temp = (System.Int16)0;
                 while (temp <= shortLen - 1) {
@@ -136,7 +136,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             }
             position.value = (System.Int16)(position.value - 1);
             temp1.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.UINT_TO_STRING(this.Clock.SpareFieldL));
-            wlen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.bzu(temp1.value, GlobalContext));
+            wlen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.GetCharArrayLength(temp1.value, GlobalContext));
             if (width == 1) {
                 temp = (System.Int16)0;
                 while (temp <= wlen - 1) {
@@ -218,7 +218,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             SysTimeDateValue t = new SysTimeDateValue(GlobalContext);
             this.TextBuffer = source;
             if ((this.TextBuffer != _execlocal.Visuelembase.Elements.Null) && ((object)timeValue != _execlocal.Visuelembase.Elements.Null)) {
-                this.TextLength = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Visuelembase.Bs(this.TextBuffer, GlobalContext));
+                this.TextLength = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Visuelembase.GetStringLength(this.TextBuffer, GlobalContext));
                 t = timeValue.ToDateParts(GlobalContext);
                 this.Clock.Year = t.Year & 65535;
                 this.Clock.Month = t.Month & 65535;
@@ -247,7 +247,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             if (target == _execlocal.Visuelembase.Elements.Null) {
                 return RetVal;
             }
-            if (position.value + 1 > PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(_execlocal.Visuelembase.Elements.ye)) {
+            if (position.value + 1 > PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(_execlocal.Visuelembase.Elements.StateOff)) {
                 return RetVal;
             }
             {
@@ -268,10 +268,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             __GlobalContext _execlocal = (__GlobalContext)GlobalContext;
             this.TextBuffer = source;
             if (this.TextBuffer != _execlocal.Visuelembase.Elements.Null) {
-                this.TextLength = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Visuelembase.Bs(this.TextBuffer, GlobalContext));
+                this.TextLength = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Visuelembase.GetStringLength(this.TextBuffer, GlobalContext));
                 PELTELOR.ElreVia.IntegratedVisu.__Generated.systimertc.SystemTimeDate TMP0;
                 TMP0 = this.Clock;
-                _execlocal.Visuelembase.eah(TMP0, GlobalContext);
+                _execlocal.Visuelembase.FillSystemTime(TMP0, GlobalContext);
             }
         }
 
@@ -296,7 +296,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             }
             position.value = (System.Int16)(position.value - 1);
             temp1.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.UINT_TO_STRING(number));
-            wlen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.bzu(temp1.value, GlobalContext));
+            wlen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.GetCharArrayLength(temp1.value, GlobalContext));
             if (width == 1) {
                 temp = (System.Int16)0;
                 while (temp <= wlen - 1) {
@@ -339,7 +339,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             }
             position.value = (System.Int16)(position.value - 1);
             temp1.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.UINT_TO_STRING(this.Clock.Day));
-            wlen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.bzu(temp1.value, GlobalContext));
+            wlen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.GetCharArrayLength(temp1.value, GlobalContext));
             if (width == 1) {
                 temp = (System.Int16)0;
                 while (temp <= wlen - 1) {
@@ -395,7 +395,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 }
             } else if (width == 5) {
                 temp1.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.UINT_TO_STRING(this.Clock.SpareFieldK));
-                wlen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.bzu(temp1.value, GlobalContext));
+                wlen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.GetCharArrayLength(temp1.value, GlobalContext));
                 temp = (System.Int16)0;
                 while (temp <= wlen - 1) {
                     this.AppendChar(target, (System.Int16)temp1.getCharacter(temp), outPos, GlobalContext);
@@ -434,7 +434,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 hour = (System.Int16)(hour % 12);
             }
             temp1.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_STRING(hour));
-            wlen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.bzu(temp1.value, GlobalContext));
+            wlen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.GetCharArrayLength(temp1.value, GlobalContext));
             if (width == 1) {
                 temp = (System.Int16)0;
                 while (temp <= wlen - 1) {
@@ -493,9 +493,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             System.Char[] translated;
             System.Int16 wlen = (System.Int16)0;
             System.Int16 llen = (System.Int16)0;
-            wlen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.bzu(text.value, GlobalContext));
-            translated = _execlocal.Visuelembase.dsc(_execlocal.Visuelembase.Clients.SystemName.value, text.value, GlobalContext);
-            llen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Visuelembase.Bs(translated, GlobalContext));
+            wlen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.GetCharArrayLength(text.value, GlobalContext));
+            translated = _execlocal.Visuelembase.GetDynamicText(_execlocal.Visuelembase.Clients.SystemName.value, text.value, GlobalContext);
+            llen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Visuelembase.GetStringLength(translated, GlobalContext));
             if (llen > 0) {
                 this.CopyChars(translated, dest, llen, (System.Int16)0, position, GlobalContext);
             } else {
@@ -661,7 +661,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             }
             // The + 1 reserves the slot for the terminator written after the loop. For example,
             // with position 10 and length 5, slots 10–14 hold the text and slot 15 holds the 0.
-            if (position.value + length + 1 > PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(_execlocal.Visuelembase.Elements.ye)) {
+            if (position.value + length + 1 > PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(_execlocal.Visuelembase.Elements.StateOff)) {
                 return RetVal;
             }
             i = (System.Int16)0;
@@ -695,7 +695,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             }
             position.value = (System.Int16)(position.value - 1);
             temp1.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.UINT_TO_STRING(this.Clock.Month));
-            wlen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.bzu(temp1.value, GlobalContext));
+            wlen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.GetCharArrayLength(temp1.value, GlobalContext));
             if (width == 1) {
                 temp = (System.Int16)0;
                 while (temp <= wlen - 1) {

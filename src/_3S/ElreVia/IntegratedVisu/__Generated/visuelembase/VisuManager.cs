@@ -78,7 +78,7 @@ public class VisuManager
         {
             __globData.Visuelembase.Layers.cwz.__MOVE(__globData.Visuelembase.Clients.SettingsManager.GetStringValue(__globData.Visuelembase.Display.bty.GetString(), __globData.Visuelembase.Display.buh.GetString(), GlobalContext));
             __globData.Visuelembase.Layers.cxb.__MOVE(__globData.Visuelembase.Layers.cwz);
-            __globData.Stringutils.cxc(__globData.Visuelembase.Layers.cxb.value, GlobalContext);
+            __globData.Stringutils.ToLowerInPlace(__globData.Visuelembase.Layers.cxb.value, GlobalContext);
             __globData.Visuelembase.Layers.cfj = __globData.Visuelembase.Clients.SettingsManager.GetBoolValue(__globData.Visuelembase.Display.bun.GetString(), false, GlobalContext);
             __globData.Visuelembase.Context2.Handler.OnUpdate(GlobalContext);
             // NeedsInit is cleared before InitializeVisu runs, so a failed initialization is not
@@ -89,7 +89,7 @@ public class VisuManager
         }
         if (!Stopped)
         {
-            __globData.Visuelembase.Layers.cva.alb(GlobalContext);
+            __globData.Visuelembase.Layers.DefaultTimers.Refresh(GlobalContext);
             BoolWrapper stopped = new BoolWrapper(false);
             // The dispatcher can stop the visu. Once Stopped is true, no further cycle body runs,
             // even if reinit happens later.
@@ -119,7 +119,7 @@ public class VisuManager
             ShortWrapper clientId = new ShortWrapper((short) 0);
             // czh returns the client for the current event and fills clientId. A value of -1 marks
             // an event that belongs to no client.
-            ClientData2 client = __globData.Visuelembase.czh(clientEvent,clientId,GlobalContext);
+            ClientData2 client = __globData.Visuelembase.GetClientData(clientEvent,clientId,GlobalContext);
             CurrentClientId = clientId.value;
             ClientToProcess = client;
             cmpvisuhandler.VisuEvent checkEvent = ClientInfo;
@@ -136,36 +136,36 @@ public class VisuManager
                         // client is locked.
                         BoolWrapper locked = new BoolWrapper(ClientLocked);
                         ClientData2 lockClient = ClientToProcess;
-                        __globData.Visuelembase.czm(lockEvent,locked,lockClient,GlobalContext);
+                        __globData.Visuelembase.HandleFlagEvent(lockEvent,locked,lockClient,GlobalContext);
                         ClientLocked = locked.value;
                         CurrentVisu = __globData.Visuelembase.Clients.ActiveStore.ael(ClientToProcess,GlobalContext);
                         if (CurrentVisu != __globData.Visuelembase.Elements.Null)
                         {
-                            if (__globData.Visuelembase.czw(CurrentVisu,ClientToProcess,ClientInfo,GlobalContext))
+                            if (__globData.Visuelembase.DispatchVisualisationEvent(CurrentVisu,ClientToProcess,ClientInfo,GlobalContext))
                             {
-                                __globData.Visuelembase.Layers.czi.ReleaseCurrent(GlobalContext);
+                                __globData.Visuelembase.Layers.PendingChanges.ReleaseCurrent(GlobalContext);
                                 ClientHandled = true;
                             }
                             else
                             {
                                 // Flag value 4 equals VisuFlags.Locked.
-                                if (__globData.Visuelembase.dbe(ClientToProcess.Flags,4,GlobalContext))
+                                if (__globData.Visuelembase.IsFlagSet(ClientToProcess.Flags,4,GlobalContext))
                                 {
-                                    if (ClientInfo.Kind == __globData.Cmpvisuhandler.HandlerConstants.akr)
+                                    if (ClientInfo.Kind == __globData.Cmpvisuhandler.HandlerConstants.InputValue)
                                     {
                                         __globData.Visuelembase.dav(ClientToProcess,ClientInfo,GlobalContext);
                                     }
-                                    __globData.Visuelembase.Layers.czi.ReleaseCurrent(GlobalContext);
+                                    __globData.Visuelembase.Layers.PendingChanges.ReleaseCurrent(GlobalContext);
                                 }
                                 else
                                 {
-                                    __globData.Visuelembase.dbg(CurrentVisu,ClientToProcess,ClientInfo,__globData.Visuelembase.des(ClientToProcess,GlobalContext),ClientLocked,GlobalContext);
+                                    __globData.Visuelembase.RunPointerHandler(CurrentVisu,ClientToProcess,ClientInfo,__globData.Visuelembase.NeedsRedraw(ClientToProcess,GlobalContext),ClientLocked,GlobalContext);
                                 }
                             }
                         }
                         else
                         {
-                            __globData.Visuelembase.Gc(
+                            __globData.Visuelembase.WriteVarLog2(
                                 new __IecString(41,"Try to access an invalid visu by client: "), 
                                 __Predefined.__ConversionFunctions.INT_TO_STRING(CurrentClientId), 
                                 __globData.Cmplog.Ku.bwk,GlobalContext);
@@ -174,13 +174,13 @@ public class VisuManager
                         // above.
                         if (ClientLocked)
                         {
-                            ClientToProcess.GlobalData.ahg.ru(GlobalContext);
+                            ClientToProcess.GlobalData.DrawingContext.ru(GlobalContext);
                             ClientLocked = false;
                         }
                     }
                     else
                     {
-                        __globData.Visuelembase.Gc(
+                        __globData.Visuelembase.WriteVarLog2(
                             new __IecString(91,"Visu_PRG.DoVisualization: Called with invalid clientid (see infoid), so removed the client!"), 
                             __Predefined.__ConversionFunctions.INT_TO_STRING(CurrentClientId),
                             __globData.Cmplog.Ku.bwj,GlobalContext);
@@ -189,7 +189,7 @@ public class VisuManager
                 else
                 {
                     HandleInvalidClient(GlobalContext);
-                    __globData.Visuelembase.Layers.czi.ReleaseCurrent(GlobalContext);
+                    __globData.Visuelembase.Layers.PendingChanges.ReleaseCurrent(GlobalContext);
                 }
             }
             // A client whose event was not consumed still gets its regular screen update, with no
@@ -200,11 +200,11 @@ public class VisuManager
                 CurrentVisu = __globData.Visuelembase.Clients.ActiveStore.ael(CurrentClient,GlobalContext);
                 if (CurrentVisu != __globData.Visuelembase.Elements.Null)
                 {
-                    __globData.Visuelembase.dbg(CurrentVisu,CurrentClient,null,__globData.Visuelembase.des(CurrentClient,GlobalContext),false,GlobalContext);
+                    __globData.Visuelembase.RunPointerHandler(CurrentVisu,CurrentClient,null,__globData.Visuelembase.NeedsRedraw(CurrentClient,GlobalContext),false,GlobalContext);
                 }
                 else
                 {
-                    __globData.Visuelembase.Gc(
+                    __globData.Visuelembase.WriteVarLog2(
                         new __IecString(41,"Try to access an invalid visu by client: "), 
                         __Predefined.__ConversionFunctions.INT_TO_STRING(CurrentClientId),
                         __globData.Cmplog.Ku.bwk,GlobalContext);
@@ -223,7 +223,7 @@ public class VisuManager
     {
         __GlobalContext __globData = (__GlobalContext) GlobalContext;
         cmpvisuhandler.VisuEvent currentEvent = ClientInfo;
-        __globData.Visuelembase.Layers.czi.GetCurrent(currentEvent,GlobalContext);
+        __globData.Visuelembase.Layers.PendingChanges.GetCurrent(currentEvent,GlobalContext);
         // Only events of kind Fd.aog are handled here. Any other kind leaves ClientHandled
         // unchanged and the event is not released.
         if (ClientInfo.Kind == __globData.Cmpvisuhandler.HandlerConstants.aog)
@@ -244,7 +244,7 @@ public class VisuManager
             {
                 // With clients present the caller releases the event, so it is released here only
                 // when no client exists.
-                __globData.Visuelembase.Layers.czi.ReleaseCurrent(GlobalContext);
+                __globData.Visuelembase.Layers.PendingChanges.ReleaseCurrent(GlobalContext);
             }
         }
     }
@@ -256,7 +256,7 @@ public class VisuManager
         if (__globData.Visuelembase.Clients.SettingsManager == __globData.Visuelembase.Elements.Null)
         {
             Stopped = true;
-            __globData.Visuelembase.Gb(
+            __globData.Visuelembase.WriteVarLog(
                 new __IecString(48,"Visuinitialization failed, no settings available"), 
                 __globData.Cmplog.Ku.bwl,GlobalContext);
         }
@@ -300,7 +300,7 @@ public class VisuManager
             }
             __globData.Visuelembase.dnw(GlobalContext);
             __globData.Visuelembase.Clients.aad.bqa(GlobalContext);
-            __globData.Visuelembase.Layers.cva.Initialize(GlobalContext);
+            __globData.Visuelembase.Layers.DefaultTimers.Initialize(GlobalContext);
             __globData.Visuelembase.Clients.StatusCode = 2;
             __globData.Visuelembase.Clients.IsLoaded = true;
             __globData.Visuelembase.Clients.NameChars = __globData.Visuelembase.Clients.ScratchText.value;
@@ -354,15 +354,15 @@ public class VisuManager
         // then is not treated as a second reinit.
         if (NeedsInit)
         {
-            __globData.Visuelembase.Layers.cva.cvh(false,GlobalContext);
+            __globData.Visuelembase.Layers.DefaultTimers.SetDirty(false,GlobalContext);
         }
         else
         {
-            if (__globData.Visuelembase.Layers.cva.cvi(GlobalContext))
+            if (__globData.Visuelembase.Layers.DefaultTimers.IsDirty(GlobalContext))
             {
                 NeedsInit = true;
                 OnReinitialize(GlobalContext);
-                __globData.Visuelembase.Layers.cva.cvh(false,GlobalContext);
+                __globData.Visuelembase.Layers.DefaultTimers.SetDirty(false,GlobalContext);
             }
         }
     }

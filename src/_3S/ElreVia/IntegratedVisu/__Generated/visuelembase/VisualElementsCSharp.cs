@@ -591,7 +591,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             // The four fields go in through wrappers and are copied back afterwards, so caa may
             // change Column, Row, Level and Flags. Both cat calls below then use the updated
             // values, not the ones set before Calculate.
-            __globalContext.Visuelembase.caa(this.SourceKey, columnWrapper, rowWrapper, levelWrapper, flagsWrapper, GlobalContext);
+            __globalContext.Visuelembase.ColorRgbaToHls(this.SourceKey, columnWrapper, rowWrapper, levelWrapper, flagsWrapper, GlobalContext);
             this.Column = columnWrapper.value;
             this.Row = rowWrapper.value;
             this.Level = levelWrapper.value;
@@ -599,8 +599,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             // The level is split into two derived shades. Integer division truncates, so Level 10
             // gives level arguments 128 + 5 = 133 and 10 / 3 = 3; Level 1 gives 128 and 0. The sum
             // is narrowed to Int16, so Level must stay small enough that 128 + Level / 2 fits.
-            this.UpperResult = (System.UInt32)((System.UInt32)(System.UInt32)(__globalContext.Visuelembase.cat(this.Column, this.Row, ((System.Int16)((128 + (this.Level / 2)))), this.Flags, GlobalContext)));
-            this.LowerResult = (System.UInt32)((System.UInt32)(System.UInt32)(__globalContext.Visuelembase.cat(this.Column, this.Row, ((System.Int16)((this.Level / 3))), this.Flags, GlobalContext)));
+            this.UpperResult = (System.UInt32)((System.UInt32)(System.UInt32)(__globalContext.Visuelembase.ColorHlsToRgba(this.Column, this.Row, ((System.Int16)((128 + (this.Level / 2)))), this.Flags, GlobalContext)));
+            this.LowerResult = (System.UInt32)((System.UInt32)(System.UInt32)(__globalContext.Visuelembase.ColorHlsToRgba(this.Column, this.Row, ((System.Int16)((this.Level / 3))), this.Flags, GlobalContext)));
         }
         
         #endregion

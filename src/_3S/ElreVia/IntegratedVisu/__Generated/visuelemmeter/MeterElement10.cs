@@ -466,7 +466,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 value = Override.Scale.UnitOffset;
             } else {
                 value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.
-                    DINT_TO_INT(context.Visuelembase.StyleAccess.Provider.GetDINT(
+                    DINT_TO_INT(context.Visuelembase.Clients.Style.GetDINT(
                         "Element-Meter-Meter360-Common-UnitOffset", 50,
                         (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext));
             }
@@ -490,7 +490,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 value = Override.Scale.NeedleMovement;
             } else {
                 value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.
-                    DINT_TO_INT(context.Visuelembase.StyleAccess.Provider.GetDINT(
+                    DINT_TO_INT(context.Visuelembase.Clients.Style.GetDINT(
                         "Element-Meter-Meter360-Common-NeedleMovement", 100,
                         (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext));
             }
@@ -509,7 +509,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 value = Override.Scale.LabelOffset;
             } else {
                 value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.
-                    DINT_TO_INT(context.Visuelembase.StyleAccess.Provider.GetDINT(
+                    DINT_TO_INT(context.Visuelembase.Clients.Style.GetDINT(
                         "Element-Meter-Meter360-Common-LabelOffset", 50,
                         (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext));
             }
@@ -527,14 +527,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             int result = 0;
             int value = default(int);
             if (LabelStyle.Format.Name.Equals((object)context.Visuelemmeter.StyleDefaults.DefaultName)) {
-                value = context.Visuelembase.StyleAccess.Provider.GetDINT(
+                value = context.Visuelembase.Clients.Style.GetDINT(
                     "Element-Meter-Meter360-Common-ScaleLength", 30,
                     (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext);
             } else if (Override.OverrideMode == 1) {
                 value = Override.Scale.ScaleLength;
             } else {
                 value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.
-                    DINT_TO_INT(context.Visuelembase.StyleAccess.Provider.GetDINT(
+                    DINT_TO_INT(context.Visuelembase.Clients.Style.GetDINT(
                         "Element-Meter-Meter360-Common-ScaleLength", 30,
                         (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext));
             }
@@ -552,14 +552,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             short value = default(short);
             if (LabelStyle.Format.Name.Equals((object)context.Visuelemmeter.StyleDefaults.DefaultName)) {
                 value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.
-                    DINT_TO_INT(context.Visuelembase.StyleAccess.Provider.GetDINT(
+                    DINT_TO_INT(context.Visuelembase.Clients.Style.GetDINT(
                         "Element-Meter-Meter360-Common-ScaleMovement", 49,
                         (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext));
             } else if (Override.OverrideMode == 1) {
                 value = Override.Scale.ScaleMovement;
             } else {
                 value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.
-                    DINT_TO_INT(context.Visuelembase.StyleAccess.Provider.GetDINT(
+                    DINT_TO_INT(context.Visuelembase.Clients.Style.GetDINT(
                         "Element-Meter-Meter360-Common-ScaleMovement", 49,
                         (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext));
             }
@@ -620,7 +620,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             long value = default(long);
             // Only the low 32 bits of DefaultFlags are returned, so the result always lies between
             // 0 and 4294967295.
-            value = context.Visuelembase.BaseConstants.DefaultFlags & 0xFFFFFFFF;
+            value = context.Visuelembase.Elements.FlagBit0 & 0xFFFFFFFF;
             result = value & 0xFFFFFFFF;
             return result;
         }
@@ -644,7 +644,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 value = Override.Scale.OriginalOffset;
             } else {
                 value = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.
-                    DINT_TO_INT(context.Visuelembase.StyleAccess.Provider.GetDINT(
+                    DINT_TO_INT(context.Visuelembase.Clients.Style.GetDINT(
                         "Element-Meter-Meter360-Common-OriginalOffset", 0,
                         (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext));
             }

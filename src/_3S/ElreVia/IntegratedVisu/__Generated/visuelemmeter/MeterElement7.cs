@@ -368,10 +368,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			if ((this.ElementKind != 8)) {
 				if (((this.GetDialStyle(GlobalContext) == 4) || (this.GetDialStyle(GlobalContext) == 5))) {
 					colors = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct) (this.BaseStyle.__getDeepCopy(GlobalContext)));
-					colors.Foreground = h.Visuelembase.Fq(this.BaseStyle.Background, 32, GlobalContext) & 4294967295L;
-					colors.Background = h.Visuelembase.Fq(this.BaseStyle.Background, 64, GlobalContext) & 4294967295L;
+					colors.Foreground = h.Visuelembase.ColorAdd(this.BaseStyle.Background, 32, GlobalContext) & 4294967295L;
+					colors.Background = h.Visuelembase.ColorAdd(this.BaseStyle.Background, 64, GlobalContext) & 4294967295L;
 					painter.DrawEllipse(this.NeedleArea, ((short) (2)), this.FillStyle, colors, true, this.ClientData, proxy, GlobalContext);
-					colors.Foreground = h.Visuelembase.Fq(this.BaseStyle.Background, 64, GlobalContext) & 4294967295L;
+					colors.Foreground = h.Visuelembase.ColorAdd(this.BaseStyle.Background, 64, GlobalContext) & 4294967295L;
 					colors.Background = this.GetZeroLong(GlobalContext) & 4294967295L;
 					painter.DrawEllipse(this.NeedleHighlight, ((short) (2)), this.FillStyle, colors, true, this.ClientData, proxy, GlobalContext);
 				}
@@ -417,7 +417,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				}
 				PELTELOR.ElreVia.ConvertedIECCode.IntWrapper tempWrap1 = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper(this.ElementCursor);
 				PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry tempArg1 = this.Geometry;
-				short tempReturn1 = h.Visuelembase.Bl(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) ((object)(nd))), false, false, false, tempWrap1, tempArg1, GlobalContext);
+				short tempReturn1 = h.Visuelembase.ReadAccessValue(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) ((object)(nd))), false, false, false, tempWrap1, tempArg1, GlobalContext);
 				this.ElementCursor = tempWrap1.value;
 				__ret = tempReturn1;
 				return __ret;
@@ -753,7 +753,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			long __ret = ((long)(0));
 			long temp = ((long)(0));
-			temp = h.Visuelembase.Elements.xy & 4294967295L;
+			temp = h.Visuelembase.Elements.FlagBit1 & 4294967295L;
 			__ret = temp & 4294967295L;
 			return __ret;
 		}
@@ -764,8 +764,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar polar = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterPolar(GlobalContext);
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.MeterTickTable.Ticks;
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct colors = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
-			colors.Foreground = h.Visuelembase.Fq(this.BaseStyle.Background, 40, GlobalContext) & 4294967295L;
-			colors.Background = h.Visuelembase.Fq(this.BaseStyle.Background, 80, GlobalContext) & 4294967295L;
+			colors.Foreground = h.Visuelembase.ColorAdd(this.BaseStyle.Background, 40, GlobalContext) & 4294967295L;
+			colors.Background = h.Visuelembase.ColorAdd(this.BaseStyle.Background, 80, GlobalContext) & 4294967295L;
 			if (this.IsAnimated(GlobalContext)) {
 				if ((this.ElementKind != 8)) {
 					this.DrawBuffer.Flags = ((short)(0));
@@ -799,7 +799,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 					else {
 						painter.DrawCurve(this.DrawBuffer, ((short)(0)), this.FillStyle, colors, true, false, this.ClientData, proxy, GlobalContext);
 						this.DrawBuffer.Flags = ((short)(0));
-						colors.Foreground = h.Visuelembase.Fq(this.BaseStyle.Background, 80, GlobalContext) & 4294967295L;
+						colors.Foreground = h.Visuelembase.ColorAdd(this.BaseStyle.Background, 80, GlobalContext) & 4294967295L;
 						colors.Background = this.BaseStyle.Background & 4294967295L;
 						polar.SetAngle(((float)(angle)), GlobalContext);
 						polar.SetRadius(((float)((radius1 + 2d))), GlobalContext);
@@ -834,8 +834,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			}
 			this.DrawBuffer.Flags = ((short)(0));
 			if ((this.ElementKind != 8)) {
-				colors.Foreground = h.Visuelembase.Fq(this.BaseStyle.Background, 40, GlobalContext) & 4294967295L;
-				colors.Background = h.Visuelembase.Fq(this.BaseStyle.Background, 80, GlobalContext) & 4294967295L;
+				colors.Foreground = h.Visuelembase.ColorAdd(this.BaseStyle.Background, 40, GlobalContext) & 4294967295L;
+				colors.Background = h.Visuelembase.ColorAdd(this.BaseStyle.Background, 80, GlobalContext) & 4294967295L;
 				polar.SetPolar(((float)((hubSize - 1))), ((float)((angle - h.Visuelemmeter.StyleDefaults.Pi / 5d))), GlobalContext);
 				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap38 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap38.value = this.DrawBuffer.Flags;
@@ -857,7 +857,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				if ((!boundsOnly)) {
 					painter.DrawCurve(this.DrawBuffer, ((short)(0)), this.FillStyle, colors, true, false, this.ClientData, proxy, GlobalContext);
 					this.DrawBuffer.Flags = ((short)(0));
-					colors.Foreground = h.Visuelembase.Fq(this.BaseStyle.Background, 80, GlobalContext) & 4294967295L;
+					colors.Foreground = h.Visuelembase.ColorAdd(this.BaseStyle.Background, 80, GlobalContext) & 4294967295L;
 					colors.Background = this.BaseStyle.Background & 4294967295L;
 					polar.SetPolar(((float)((hubSize - 3))), ((float)((angle - h.Visuelemmeter.StyleDefaults.Pi / 5d))), GlobalContext);
 					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap41 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
@@ -929,7 +929,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			bool overrule;
 			// overrule skips painting entirely. checkTimeout is always false, so only Cf and the
 			// NeedsRedraw/ClientData test decide it.
-			if ((!h.Visuelembase.Cf(nb, this.IsStaticState, GlobalContext) && (!checkTimeout || !this.IsTimeoutPending(GlobalContext)))) {
+			if ((!h.Visuelembase.EvaluateEdgeCondition(nb, this.IsStaticState, GlobalContext) && (!checkTimeout || !this.IsTimeoutPending(GlobalContext)))) {
 				overrule = !this.NeedsRedraw || object.ReferenceEquals(this.ClientData, h.Visuelembase.Elements.Null);
 			}
 			else {
@@ -939,7 +939,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				if ((!this.IsTimeoutPending(GlobalContext) && checkTimeout)) {
 					return __ret;
 				}
-				proxy = this.ClientData.cb;
+				proxy = this.ClientData.PaintBuffer;
 				// IsRotated is always false, so the clipping region always comes from the full
 				// geometry.
 				if (this.IsRotated(GlobalContext)) {
@@ -985,26 +985,26 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				textLook.Style = ((short)(1));
 				textLook.Color = ((long) (0));
 				tempret = (tempret | this.GetFlagsValue(GlobalContext)) & 4294967295L;
-				h.Visuelembase.Bt(region, look.Style, GlobalContext);
+				h.Visuelembase.InflateCorners(region, look.Style, GlobalContext);
 				if (measureOnly) {
 					pj = this.ValueSource;
 				}
 				else {
-					pj = this.ClientData.GlobalData.ahg;
-					element = this.ClientData.GlobalData.ahg;
+					pj = this.ClientData.GlobalData.DrawingContext;
+					element = this.ClientData.GlobalData.DrawingContext;
 				}
 				painter = pj;
 				changed = this.HasChangedRect(GlobalContext);
 				cliprect = painter.DrawShape(region, this.ClientData, GlobalContext);
 				if (((changed || cliprect) || this.NeedsRedraw)) {
 					if (!measureOnly) {
-						if ((paintText && !h.Stringutils.cfi(this.CurrentText.value, GlobalContext))) {
-							tempret = (tempret | h.Visuelembase.Elements.yc) & 4294967295L;
+						if ((paintText && !h.Stringutils.IsEmptyString(this.CurrentText.value, GlobalContext))) {
+							tempret = (tempret | h.Visuelembase.Elements.FlagBit5) & 4294967295L;
 							proptext = h.Visuelemmeter.MeterTickTable.Label;
 							if (!this.IsTextOverride(GlobalContext)) {
 								proptext = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(this.VisualisationContext.GetNamespace(GlobalContext));
 							}
-							this.ClientData.GlobalData.ahg.DrawStringInternal(proptext, this.CurrentText, region, tempret, textLook, 0L, this.GetFlagBits(GlobalContext), true, this.ClientData, proxy, GlobalContext);
+							this.ClientData.GlobalData.DrawingContext.DrawStringInternal(proptext, this.CurrentText, region, tempret, textLook, 0L, this.GetFlagBits(GlobalContext), true, this.ClientData, proxy, GlobalContext);
 						}
 					}
 				}
@@ -1079,47 +1079,47 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			long curvals = ((long)(0));
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle surroundrect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle tmpscaleff = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
-			if (!h.Visuelembase.ald(acb, h.Visuelembase.Clients.Counter, GlobalContext)) {
+			if (!h.Visuelembase.CheckElemIndexAccess(acb, h.Visuelembase.Clients.Counter, GlobalContext)) {
 				return __ret;
 			}
 			curvals = this.GetElementFlags(GlobalContext) & 4294967295L;
-			rb = this.ClientData.ca.cc[((int)(acb))];
+			rb = this.ClientData.ElementList.Items[((int)(acb))];
 			// A value that crosses any range boundary forces invalidation of the whole element,
 			// because the range colours may change.
 			this.ZoomChanged = this.HasValueChanged(GlobalContext);
 			if (((curvals != rb.Index) || this.ZoomChanged)) {
 				if (this.ZoomChanged) {
 					surroundrect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) ((object)(this.GetSurroundingRect(GlobalContext))));
-					surroundrect = this.ClientData.GlobalData.ahg.CloneRegion(surroundrect, GlobalContext);
-					this.ClientData.GlobalData.bx.tf(surroundrect, GlobalContext);
+					surroundrect = this.ClientData.GlobalData.DrawingContext.CloneRegion(surroundrect, GlobalContext);
+					this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(surroundrect, GlobalContext);
 				}
-				surroundrect = this.ClientData.GlobalData.ahg.CloneRegion(this.CurrentRect, GlobalContext);
+				surroundrect = this.ClientData.GlobalData.DrawingContext.CloneRegion(this.CurrentRect, GlobalContext);
 				PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle t1 = surroundrect;
 				PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle t2 = this.CurrentRect;
-				if ((!h.Visuelembase.Ca(t1, t2, GlobalContext) && this.RepaintPending)) {
+				if ((!h.Visuelembase.RectanglesEqual(t1, t2, GlobalContext) && this.RepaintPending)) {
 					this.RectChanged = true;
 				}
 				if ((this.ValueFlags > 0)) {
 					surroundrect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (this.CurrentRect.__getDeepCopy(GlobalContext)));
-					h.Visuelembase.deo(surroundrect, -1, -1, -1, -1, GlobalContext);
+					h.Visuelembase.OffsetRect(surroundrect, -1, -1, -1, -1, GlobalContext);
 					tmpscaleff = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (surroundrect.__getDeepCopy(GlobalContext)));
-					surroundrect = this.ClientData.GlobalData.ahg.CloneRegion(surroundrect, GlobalContext);
+					surroundrect = this.ClientData.GlobalData.DrawingContext.CloneRegion(surroundrect, GlobalContext);
 				}
 				else {
 					tmpscaleff = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (this.CurrentRect.__getDeepCopy(GlobalContext)));
-					surroundrect = this.ClientData.GlobalData.ahg.CloneRegion(this.CurrentRect, GlobalContext);
+					surroundrect = this.ClientData.GlobalData.DrawingContext.CloneRegion(this.CurrentRect, GlobalContext);
 				}
-				this.ClientData.GlobalData.bx.tf(surroundrect, GlobalContext);
+				this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(surroundrect, GlobalContext);
 				// Stores the current needle value so that an unchanged value skips this work on
 				// the next call.
 				rb.Index = curvals & 4294967295L;
 				if ((!object.ReferenceEquals(rb.Handler, h.Visuelembase.Elements.Null))) {
 					PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle t3 = rb.Handler;
 					PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle t4 = tmpscaleff;
-					bool tb1 = h.Visuelembase.Ca(t3, t4, GlobalContext);
+					bool tb1 = h.Visuelembase.RectanglesEqual(t3, t4, GlobalContext);
 					if ((!tb1)) {
-						surroundrect = this.ClientData.GlobalData.ahg.CloneRegion(rb.Handler, GlobalContext);
-						this.ClientData.GlobalData.bx.tf(surroundrect, GlobalContext);
+						surroundrect = this.ClientData.GlobalData.DrawingContext.CloneRegion(rb.Handler, GlobalContext);
+						this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(surroundrect, GlobalContext);
 						rb.Handler = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (tmpscaleff.__getDeepCopy(GlobalContext)));
 					}
 				}
@@ -1270,7 +1270,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 								else {
 									this.NeedleStyle.Style = ((short) ((this.NeedleStyle.Style + 2)));
 								}
-								this.LinePen.Foreground = h.Visuelembase.Fq(this.Settings.Color, 80, GlobalContext) & 4294967295L;
+								this.LinePen.Foreground = h.Visuelembase.ColorAdd(this.Settings.Color, 80, GlobalContext) & 4294967295L;
 							}
 						}
 						else {
@@ -1286,7 +1286,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 								h.Visuelemmeter.MeterTickTable.Ticks[1] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (point2.__getDeepCopy(GlobalContext)));
 								painter.DrawCurve(this.DrawBuffer, ((short) (1)), this.NeedleStyle, this.LinePen, true, false, this.ClientData, proxy, GlobalContext);
 								this.NeedleStyle.Style = ((short) ((this.NeedleStyle.Style + 2)));
-								this.LinePen.Foreground = h.Visuelembase.Fq(this.Settings.Color, 80, GlobalContext) & 4294967295L;
+								this.LinePen.Foreground = h.Visuelembase.ColorAdd(this.Settings.Color, 80, GlobalContext) & 4294967295L;
 							}
 						}
 					}
@@ -1374,7 +1374,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 				else {
 					this.NeedleStyle.Style = ((short) ((this.NeedleStyle.Style + 1)));
 				}
-				this.LinePen.Foreground = h.Visuelembase.Fq(this.Settings.Color, 80, GlobalContext) & 4294967295L;
+				this.LinePen.Foreground = h.Visuelembase.ColorAdd(this.Settings.Color, 80, GlobalContext) & 4294967295L;
 			}
 			else {
 				this.LinePen.Foreground = this.Settings.Color & 4294967295L;
@@ -1874,7 +1874,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			short brigSize = ((short)(0));
 			float swap = ((float)(0));
 			short i = ((short)(0));
-			this.ElementKind = h.Visuelembase.Gi(GlobalContext);
+			this.ElementKind = h.Visuelembase.GetStyleIndex(GlobalContext);
 			this.Geometry = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry) (this.TemplateGeometry.__getDeepCopy(GlobalContext)));
 			if (this.IsRotated(GlobalContext)) {
 				// Except for half-circle spans of 180 degrees, a rotated dial is forced square by
@@ -1972,7 +1972,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			topLeft.Y = this.Geometry.Top;
 			bottomRight.X = ((short) ((this.Geometry.Left + this.Geometry.Width)));
 			bottomRight.Y = ((short) ((this.Geometry.Top + this.Geometry.Height)));
-			h.Visuelembase.Cq(topLeft, bottomRight, this.Bounds, GlobalContext);
+			h.Visuelembase.RectangleToPoints(topLeft, bottomRight, this.Bounds, GlobalContext);
 			// NeedleArea is a square of half-size brigSize around the pivot. The four corners are
 			// indexed through the Yb constants, so their order must match what DrawEllipse and Cq
 			// expect.
@@ -2388,7 +2388,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			p2.Y = dummy.Top;
 			p1.X = ((short) ((dummy.Left + dummy.Width - 1)));
 			p1.Y = ((short) ((dummy.Top + dummy.Height - 1)));
-			h.Visuelembase.Cq(p2, p1, target, GlobalContext);
+			h.Visuelembase.RectangleToPoints(p2, p1, target, GlobalContext);
 			return __ret;
 		}
 		
@@ -2411,15 +2411,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle rect1 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle rect2 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 			rect1 = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) ((object)(this.GetSurroundingRect(GlobalContext))));
-			rect1 = this.ClientData.GlobalData.ahg.CloneRegion(rect1, GlobalContext);
+			rect1 = this.ClientData.GlobalData.DrawingContext.CloneRegion(rect1, GlobalContext);
 			if ((this.ValueFlags > 0)) {
 				rect2 = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (this.CurrentRect.__getDeepCopy(GlobalContext)));
-				h.Visuelembase.deo(rect2, -1, -1, -1, -1, GlobalContext);
+				h.Visuelembase.OffsetRect(rect2, -1, -1, -1, -1, GlobalContext);
 			}
 			else {
 				rect2 = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (this.CurrentRect.__getDeepCopy(GlobalContext)));
 			}
-			__ret = this.ClientData.GlobalData.bx.ant(rect1, rect2, this.PreviousRect, GlobalContext);
+			__ret = this.ClientData.GlobalData.CurrentUpdateRects.IsVisibleBehind(rect1, rect2, this.PreviousRect, GlobalContext);
 			return __ret;
 		}
 		
@@ -2557,8 +2557,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[] points = h.Visuelemmeter.MeterTickTable.Ticks;
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct lineparams = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
 			y = ((float)((((float)(System.Math.Sin(((double)(arcalpha))))) * length)));
-			lineparams.Foreground = h.Visuelembase.Fq(this.BaseStyle.Background, 40, GlobalContext) & 4294967295L;
-			lineparams.Background = h.Visuelembase.Fq(this.BaseStyle.Background, 80, GlobalContext) & 4294967295L;
+			lineparams.Foreground = h.Visuelembase.ColorAdd(this.BaseStyle.Background, 40, GlobalContext) & 4294967295L;
+			lineparams.Background = h.Visuelembase.ColorAdd(this.BaseStyle.Background, 80, GlobalContext) & 4294967295L;
 			if (this.IsAnimated(GlobalContext)) {
 				if ((this.ElementKind != 8)) {
 					this.DrawBuffer.Flags = ((short)(0));
@@ -2590,7 +2590,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 					else {
 						painter.DrawCurve(this.DrawBuffer, ((short)(0)), this.FillStyle, lineparams, true, false, this.ClientData, proxy, GlobalContext);
 						this.DrawBuffer.Flags = ((short)(0));
-						lineparams.Foreground = h.Visuelembase.Fq(this.BaseStyle.Background, 80, GlobalContext) & 4294967295L;
+						lineparams.Foreground = h.Visuelembase.ColorAdd(this.BaseStyle.Background, 80, GlobalContext) & 4294967295L;
 						lineparams.Background = this.BaseStyle.Background & 4294967295L;
 						y = ((float)((y / 2d)));
 						arctan = ((float)(System.Math.Asin(((double)((y / radius1))))));
@@ -2625,8 +2625,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			}
 			this.DrawBuffer.Flags = ((short)(0));
 			if ((this.ElementKind != 8)) {
-				lineparams.Foreground = h.Visuelembase.Fq(this.BaseStyle.Background, 40, GlobalContext) & 4294967295L;
-				lineparams.Background = h.Visuelembase.Fq(this.BaseStyle.Background, 80, GlobalContext) & 4294967295L;
+				lineparams.Foreground = h.Visuelembase.ColorAdd(this.BaseStyle.Background, 40, GlobalContext) & 4294967295L;
+				lineparams.Background = h.Visuelembase.ColorAdd(this.BaseStyle.Background, 80, GlobalContext) & 4294967295L;
 				polar.SetPolar(length, ((float)((angle + arcalpha))), GlobalContext);
 				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap80 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 				tempWrap80.value = this.DrawBuffer.Flags;
@@ -2659,7 +2659,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 						arcalpha = ((float)((arcalpha / 2d)));
 					}
 					this.DrawBuffer.Flags = ((short)(0));
-					lineparams.Foreground = h.Visuelembase.Fq(this.BaseStyle.Background, 80, GlobalContext) & 4294967295L;
+					lineparams.Foreground = h.Visuelembase.ColorAdd(this.BaseStyle.Background, 80, GlobalContext) & 4294967295L;
 					lineparams.Background = this.BaseStyle.Background & 4294967295L;
 					polar.SetPolar(length, ((float)((angle + arcalpha))), GlobalContext);
 					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper tempWrap84 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
@@ -2728,8 +2728,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct rm = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct dummy = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 			this.GetRectangle(this.Geometry, dummy, GlobalContext);
-			rm = this.ClientData.GlobalData.ahg.CloneShape(dummy, GlobalContext);
-			__ret = h.Visuelembase.Cl(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) ((object)(sz))), rm, GlobalContext);
+			rm = this.ClientData.GlobalData.DrawingContext.CloneShape(dummy, GlobalContext);
+			__ret = h.Visuelembase.IsPointInShape(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) ((object)(sz))), rm, GlobalContext);
 			return __ret;
 		}
 		
@@ -2765,12 +2765,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			__ret = false;
 			if ((this.ValueFlags > 0)) {
 				rect1 = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (this.CurrentRect.__getDeepCopy(GlobalContext)));
-				h.Visuelembase.deo(rect1, -1, -1, -1, -1, GlobalContext);
+				h.Visuelembase.OffsetRect(rect1, -1, -1, -1, -1, GlobalContext);
 			}
 			else {
 				rect1 = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (this.CurrentRect.__getDeepCopy(GlobalContext)));
 			}
-			if ((h.Visuelembase.Ch(region, this.PreviousRect, GlobalContext) || h.Visuelembase.Ch(region, rect1, GlobalContext))) {
+			if ((h.Visuelembase.ElementOverlapsRectangle(region, this.PreviousRect, GlobalContext) || h.Visuelembase.ElementOverlapsRectangle(region, rect1, GlobalContext))) {
 				__ret = true;
 			}
 			return __ret;
@@ -2841,8 +2841,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			}
 			this.CurrentText.__MOVE(this.GetCurrentText(GlobalContext));
 			this.DrawBuffer.Items = h.Visuelemmeter.MeterTickTable.Ticks;
-			proxy = this.ClientData.cb;
-			painter = this.ClientData.GlobalData.ahg;
+			proxy = this.ClientData.PaintBuffer;
+			painter = this.ClientData.GlobalData.DrawingContext;
 			this.DrawDialByStyle(painter, proxy, true, GlobalContext);
 			if ((this.TickCount > ((short)(0)))) {
 				for (index = 0; !(index > this.TickCount - 1); index++) {
@@ -2971,7 +2971,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			PELTELOR.ElreVia.VisuGenerated.IVisuStructSimpleRectangle __ret = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct rect1 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 			this.GetRectangle(this.Geometry, rect1, GlobalContext);
-			__ret = h.Visuelembase.Cg(rect1, GlobalContext);
+			__ret = h.Visuelembase.ComputeQuadBounds(rect1, GlobalContext);
 			return __ret;
 		}
 		
@@ -3065,7 +3065,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 									this.LinePen.Foreground = this.Settings.Color & 4294967295L;
 									painter.DrawEllipse(marker, fillMode, this.ScaleLineStyle, this.LinePen, true, this.ClientData, proxy, GlobalContext);
 									this.ScaleLineStyle.Style = ((short) ((this.ScaleLineStyle.Style + 2)));
-									this.LinePen.Foreground = h.Visuelembase.Fq(this.Settings.Color, 80, GlobalContext) & 4294967295L;
+									this.LinePen.Foreground = h.Visuelembase.ColorAdd(this.Settings.Color, 80, GlobalContext) & 4294967295L;
 								}
 							}
 							else {
@@ -3077,7 +3077,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 									h.Visuelemmeter.MeterTickTable.Ticks[1] = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) (pn2.__getDeepCopy(GlobalContext)));
 									painter.DrawCurve(this.DrawBuffer, ((short)(1)), this.ScaleLineStyle, this.LinePen, true, false, this.ClientData, proxy, GlobalContext);
 									this.ScaleLineStyle.Style = ((short) ((this.ScaleLineStyle.Style + 2)));
-									this.LinePen.Foreground = h.Visuelembase.Fq(this.Settings.Color, 80, GlobalContext) & 4294967295L;
+									this.LinePen.Foreground = h.Visuelembase.ColorAdd(this.Settings.Color, 80, GlobalContext) & 4294967295L;
 								}
 							}
 						}
@@ -3121,7 +3121,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 		public virtual bool HandleInput(PELTELOR.ElreVia.VisuGenerated.IVisuStructEvent vk, IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			bool __ret = false;
-			__ret = h.Visuelembase.Gv(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) ((object)(vk))), this.ClientData, this.SelfElement, GlobalContext);
+			__ret = h.Visuelembase.HitTestElement(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) ((object)(vk))), this.ClientData, this.SelfElement, GlobalContext);
 			return __ret;
 		}
 		

@@ -1087,7 +1087,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             if (!IsStatic) {
                 // Leaves without touching the slot when this client does not apply. The stored
                 // checksum then stays unchanged, and the comparison happens on a later call.
-                if (!ctx.Visuelembase.ald(clientIndex, ctx.Visuelembase.Clients.Counter, GlobalContext)) {
+                if (!ctx.Visuelembase.CheckElemIndexAccess(clientIndex, ctx.Visuelembase.Clients.Counter, GlobalContext)) {
                     return result;
                 }
 
@@ -1096,32 +1096,32 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                 checksum = ComputeChecksum(GlobalContext) & 4294967295L;
                 // ClientData must already be set through SetClientData, and clientIndex must be a
                 // valid index into the slot array, or this throws.
-                slot = ClientData.ca.cc[(int)clientIndex];
+                slot = ClientData.ElementList.Items[(int)clientIndex];
                 if (!(CurrentRect.Items == ctx.Visuelembase.Elements.Null)) {
-                    ctx.Visuelembase.Cb(CurrentRect, ScratchRect, GlobalContext);
-                    ClientData.GlobalData.ahg.su(ScratchRect, GlobalContext);
+                    ctx.Visuelembase.CopyPolygon(CurrentRect, ScratchRect, GlobalContext);
+                    ClientData.GlobalData.DrawingContext.DrawLineSegment(ScratchRect, GlobalContext);
                 }
 
                 if (!(checksum == slot.Index)) {
-                    if (ClientData.GlobalData.ahg.rt(clipRect, GlobalContext)) {
+                    if (ClientData.GlobalData.DrawingContext.ClipToRegion(clipRect, GlobalContext)) {
                         hasClip = true;
                     }
 
                     if (!(CurrentRect.Items == ctx.Visuelembase.Elements.Null)) {
-                        rect = ctx.Visuelembase.By(ScratchRect, GlobalContext);
-                        ctx.Visuelembase.Bu(rect, StateValueState.Style, GlobalContext);
+                        rect = ctx.Visuelembase.ComputeBoundingBox(ScratchRect, GlobalContext);
+                        ctx.Visuelembase.InflateBox(rect, StateValueState.Style, GlobalContext);
                         // Styles above 1 pass -4 on each side. This widens or shrinks the
                         // rectangle by four units per edge, depending on what deo does with a
                         // negative value.
                         if (StateValueState.Style > 1) {
-                            ctx.Visuelembase.deo(rect, -4, -4, -4, -4, GlobalContext);
+                            ctx.Visuelembase.OffsetRect(rect, -4, -4, -4, -4, GlobalContext);
                         }
 
                         if (hasClip) {
-                            rect = ctx.Visuelembase.Cd(rect, clipRect, GlobalContext);
+                            rect = ctx.Visuelembase.IntersectRectangles(rect, clipRect, GlobalContext);
                         }
 
-                        ClientData.GlobalData.bx.tf(rect, GlobalContext);
+                        ClientData.GlobalData.CurrentUpdateRects.AddRectangle(rect, GlobalContext);
                     }
 
                     // The checksum is stored before the previous rectangle is compared, so a
@@ -1131,14 +1131,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                     // nothing old to invalidate.
                     if (!((object)slot.Handler == ctx.Visuelembase.Elements.Null)) {
                         if (hasClip) {
-                            rect = ctx.Visuelembase.Cd(rect, clipRect, GlobalContext);
+                            rect = ctx.Visuelembase.IntersectRectangles(rect, clipRect, GlobalContext);
                         }
 
                         PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle previous = slot.Handler;
                         PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle current = rect;
-                        bool unchanged = ctx.Visuelembase.Ca(previous, current, GlobalContext);
+                        bool unchanged = ctx.Visuelembase.RectanglesEqual(previous, current, GlobalContext);
                         if (!unchanged) {
-                            ClientData.GlobalData.bx.tf(slot.Handler, GlobalContext);
+                            ClientData.GlobalData.CurrentUpdateRects.AddRectangle(slot.Handler, GlobalContext);
                         }
 
                         // A copy is stored, so later changes to rect do not alter the remembered
@@ -1160,7 +1160,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
         public virtual short GetHorizontalPercent(short x, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
             short result = 0, width = 0, offset = 0, percent = 0;
-            ElementPoints = ctx.Visuelembase.Bx(CurrentRect, GlobalContext);
+            ElementPoints = ctx.Visuelembase.ComputeBoundingRect(CurrentRect, GlobalContext);
             width = (short)(ElementPoints.Entries[1].X - ElementPoints.Entries[0].X);
             offset = (short)(x - ElementPoints.Entries[0].X);
             // The product is computed as int, then cast to short. An offset beyond ±327 can wrap
@@ -1189,9 +1189,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             point = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)point).__getDeepCopy(GlobalContext);
             bool result = false;
             if (!(CurrentRect.Items == ctx.Visuelembase.Elements.Null)) {
-                ctx.Visuelembase.Cb(CurrentRect, ScratchRect, GlobalContext);
-                ClientData.GlobalData.ahg.su(ScratchRect, GlobalContext);
-                result = ctx.Visuelembase.Cm((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)point, ScratchRect, GlobalContext);
+                ctx.Visuelembase.CopyPolygon(CurrentRect, ScratchRect, GlobalContext);
+                ClientData.GlobalData.DrawingContext.DrawLineSegment(ScratchRect, GlobalContext);
+                result = ctx.Visuelembase.IsPointInPolygon((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)point, ScratchRect, GlobalContext);
             }
 
             return result;
@@ -1266,7 +1266,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                     NeedsRedraw = false;
                 }
 
-                ctx.Visuelembase.Cb(sourceRect, CurrentRect, GlobalContext);
+                ctx.Visuelembase.CopyPolygon(sourceRect, CurrentRect, GlobalContext);
             }
 
             // Value points are computed once, the first time geometry exists. Later size changes
@@ -1367,7 +1367,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
         public virtual char[] GetTooltip(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
             char[] result = null;
-            result = ctx.Visuelembase.Bm(TooltipTarget, ElementTexts.AltText, GlobalContext);
+            result = ctx.Visuelembase.ResolveDisplayText(TooltipTarget, ElementTexts.AltText, GlobalContext);
             if (ErrorCode != 0L) {
                 result = ctx.Visuelembase.Visu_FctGetErrorTextConverted(ErrorCode, GlobalContext);
             }
@@ -1392,14 +1392,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             char[] text;
             long textFlags = 0L;
             if (!ComputedState.IsVisible) {
-                ctx.Visuelembase.Cb(CurrentRect, ScratchRect, GlobalContext);
-                if (ClientData.GlobalData.ahg.sh(ScratchRect, ClientData, look.Style, GlobalContext)) {
-                    ClientData.GlobalData.ahg.qx(ScratchRect, DrawMode, look, colors, true, true, ClientData, ClientData.cb, GlobalContext);
+                ctx.Visuelembase.CopyPolygon(CurrentRect, ScratchRect, GlobalContext);
+                if (ClientData.GlobalData.DrawingContext.sh(ScratchRect, ClientData, look.Style, GlobalContext)) {
+                    ClientData.GlobalData.DrawingContext.DrawCurve(ScratchRect, DrawMode, look, colors, true, true, ClientData, ClientData.PaintBuffer, GlobalContext);
                     if (!(look.BorderColor == PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_DWORD(1))) {
-                        if (ctx.Visuelembase.Bs(ElementTexts.Text, GlobalContext) > 0) {
+                        if (ctx.Visuelembase.GetStringLength(ElementTexts.Text, GlobalContext) > 0) {
                             if (!((object)TooltipTarget == ctx.Visuelembase.Elements.Null)) {
                                 text = ctx.Visuelembase.Clients.ScratchChars;
-                                textFlags = ctx.Visuelembase.Elements.ye & 4294967295L;
+                                textFlags = ctx.Visuelembase.Elements.StateOff & 4294967295L;
                                 TooltipTarget.Buffer = ElementTexts;
                                 TooltipTarget.Text = text;
                                 TooltipTarget.Extra = textFlags;
@@ -1409,7 +1409,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                                 ElementTexts = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct)TooltipTarget.Buffer.__getDeepCopy(GlobalContext);
                             }
 
-                            ClientData.GlobalData.ahg.rz(ctx.Visuelembase.Bx(CurrentRect, GlobalContext), RuntimeData.Format, ElementTexts.Text, ctx.Visuelembase.Clients.IsLoaded, RuntimeData.FontStyle | RuntimeData.FontSize, true, ClientData, ClientData.cb, GlobalContext);
+                            ClientData.GlobalData.DrawingContext.DrawGlyphs(ctx.Visuelembase.ComputeBoundingRect(CurrentRect, GlobalContext), RuntimeData.Format, ElementTexts.Text, ctx.Visuelembase.Clients.IsLoaded, RuntimeData.FontStyle | RuntimeData.FontSize, true, ClientData, ClientData.PaintBuffer, GlobalContext);
                         }
                     }
                 }
@@ -1440,7 +1440,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
         public virtual short GetHorizontalValue(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
             short result = 0, width = 0, offset = 0;
-            ElementPoints = ctx.Visuelembase.Bx(CurrentRect, GlobalContext);
+            ElementPoints = ctx.Visuelembase.ComputeBoundingRect(CurrentRect, GlobalContext);
             width = (short)(ElementPoints.Entries[1].X - ElementPoints.Entries[0].X);
             offset = (short)((width) * (RuntimeState.LineStyle) / 100);
             result = (short)(ElementPoints.Entries[0].X + offset);
@@ -1466,14 +1466,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct colors = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct(GlobalContext);
             long frameColor = 0L, fillMask = 0L;
             if (!(CurrentRect.Items == ctx.Visuelembase.Elements.Null)) {
-                ElementPoints = ctx.Visuelembase.Bx(CurrentRect, GlobalContext);
+                ElementPoints = ctx.Visuelembase.ComputeBoundingRect(CurrentRect, GlobalContext);
                 if (!ComputedState.IsVisible) {
-                    if (ctx.Visuelembase.Cf(paintFlags, IsStatic, GlobalContext)) {
-                        proxy = ClientData.cb;
-                        ctx.Visuelembase.Cb(CurrentRect, ScratchRect, GlobalContext);
-                        if (ClientData.GlobalData.ahg.sh(ScratchRect, ClientData, StateValueState.Style, GlobalContext)) {
+                    if (ctx.Visuelembase.EvaluateEdgeCondition(paintFlags, IsStatic, GlobalContext)) {
+                        proxy = ClientData.PaintBuffer;
+                        ctx.Visuelembase.CopyPolygon(CurrentRect, ScratchRect, GlobalContext);
+                        if (ClientData.GlobalData.DrawingContext.sh(ScratchRect, ClientData, StateValueState.Style, GlobalContext)) {
                             if (!IsAnimated) {
-                                ClientData.GlobalData.ahg.qx(ScratchRect, DrawMode, StateValueState, TimeValueState, true, true, ClientData, proxy, GlobalContext);
+                                ClientData.GlobalData.DrawingContext.DrawCurve(ScratchRect, DrawMode, StateValueState, TimeValueState, true, true, ClientData, proxy, GlobalContext);
                             }
                             else {
                                 // When a bound colour is active, the frame and fill use a colour
@@ -1481,7 +1481,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                                 // Otherwise they use the configured masks.
                                 if (ValueRequiresUpdate || ValueChanged) {
                                     colors = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)TimeValueState.__getDeepCopy(GlobalContext);
-                                    frameColor = ctx.Visuelembase.Fq(colors.Background, 220, GlobalContext) & 4294967295L;
+                                    frameColor = ctx.Visuelembase.ColorAdd(colors.Background, 220, GlobalContext) & 4294967295L;
                                     fillMask = frameColor & 4294967295L;
                                 }
                                 else {
@@ -1491,21 +1491,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                                     fillMask = RuntimeState.FillMask & 4294967295L;
                                 }
 
-                                ClientData.GlobalData.ahg.aur(ScratchRect, DrawMode, StateValueState, colors, frameColor, RotationAngle, ReferencePoint, RuntimeState.FillPattern, true, RuntimeState.LineCap, RuntimeState.LineJoin, fillMask, true, true, ClientData, proxy, GlobalContext);
+                                ClientData.GlobalData.DrawingContext.aur(ScratchRect, DrawMode, StateValueState, colors, frameColor, RotationAngle, ReferencePoint, RuntimeState.FillPattern, true, RuntimeState.LineCap, RuntimeState.LineJoin, fillMask, true, true, ClientData, proxy, GlobalContext);
                             }
 
-                            if (ctx.Visuelembase.Bs(ElementTexts.Text, GlobalContext) > 0) {
+                            if (ctx.Visuelembase.GetStringLength(ElementTexts.Text, GlobalContext) > 0) {
                                 if (ctx.Visuelembase.Clients.IsReady) {
-                                    ClientData.GlobalData.ahg.bcm(ElementPoints, RuntimeData.Format, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(Visualisation.GetNamespace(GlobalContext)), PrimaryText, ElementTexts.Text, ctx.Visuelembase.Clients.IsLoaded, RuntimeData.FontStyle | RuntimeData.FontSize, ClientData, proxy, GlobalContext);
+                                    ClientData.GlobalData.DrawingContext.bcm(ElementPoints, RuntimeData.Format, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(Visualisation.GetNamespace(GlobalContext)), PrimaryText, ElementTexts.Text, ctx.Visuelembase.Clients.IsLoaded, RuntimeData.FontStyle | RuntimeData.FontSize, ClientData, proxy, GlobalContext);
                                 }
                                 else {
                                     PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct texts = ElementTexts;
-                                    char[] converted = ctx.Visuelembase.Bo(TooltipTarget, texts, GlobalContext);
+                                    char[] converted = ctx.Visuelembase.ResolveElementText(TooltipTarget, texts, GlobalContext);
                                     text = converted;
                                     // Text position follows the animated rectangle. With an active
                                     // rotation, the base rectangle is transformed rather than the
                                     // cached points.
-                                    ClientData.GlobalData.ahg.rz(GetAnimatedRect(GlobalContext), RuntimeData.Format, text, ctx.Visuelembase.Clients.IsLoaded, RuntimeData.FontStyle | RuntimeData.FontSize | ctx.Visuelembase.Elements.biy, true, ClientData, proxy, GlobalContext);
+                                    ClientData.GlobalData.DrawingContext.DrawGlyphs(GetAnimatedRect(GlobalContext), RuntimeData.Format, text, ctx.Visuelembase.Clients.IsLoaded, RuntimeData.FontStyle | RuntimeData.FontSize | ctx.Visuelembase.Elements.AlignCenter, true, ClientData, proxy, GlobalContext);
                                 }
                             }
                         }
@@ -1516,7 +1516,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             // The overlay is drawn only for non-zero codes with bit 31 clear. A code such as
             // 0x80000005 still affects the tooltip and the checksum, but draws no overlay.
             if (ErrorCode != 0L && (ErrorCode & 0x80000000) == 0L) {
-                ctx.Visuelembase.ale(ClientData, ElementPoints, ErrorText, GlobalContext);
+                ctx.Visuelembase.SetElementText(ClientData, ElementPoints, ErrorText, GlobalContext);
             }
 
             return result;
@@ -1525,7 +1525,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
         public virtual PELTELOR.ElreVia.VisuGenerated.IVisuStructSimpleRectangle GetSurroundingRect(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
             PELTELOR.ElreVia.VisuGenerated.IVisuStructSimpleRectangle result = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
-            result = ctx.Visuelembase.By(CurrentRect, GlobalContext);
+            result = ctx.Visuelembase.ComputeBoundingBox(CurrentRect, GlobalContext);
             return result;
         }
 
@@ -1568,7 +1568,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct rect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
             if (!((object)ChildAnimationElement == ctx.Visuelembase.Elements.Null)) {
                 if (ChildAnimationElement.Transform.Depth != 0) {
-                    rect = ctx.Visuelembase.Bx(BaseRect, GlobalContext);
+                    rect = ctx.Visuelembase.ComputeBoundingRect(BaseRect, GlobalContext);
                     ChildAnimationElement.ApplyTransform(4, rect.Entries, AnimationPoint, GlobalContext);
                     return rect;
                 }
@@ -1585,7 +1585,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
         public virtual short GetVerticalPercent(short y, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
             short result = 0, height = 0, offset = 0, percent = 0;
-            ElementPoints = ctx.Visuelembase.Bx(CurrentRect, GlobalContext);
+            ElementPoints = ctx.Visuelembase.ComputeBoundingRect(CurrentRect, GlobalContext);
             height = (short)(ElementPoints.Entries[3].Y - ElementPoints.Entries[0].Y);
             offset = (short)(y - ElementPoints.Entries[0].Y);
             percent = (short)(offset * 100 / height);
@@ -1629,7 +1629,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
         public virtual short GetVerticalValue(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
             short result = 0, height = 0, offset = 0;
-            ElementPoints = ctx.Visuelembase.Bx(CurrentRect, GlobalContext);
+            ElementPoints = ctx.Visuelembase.ComputeBoundingRect(CurrentRect, GlobalContext);
             height = (short)(ElementPoints.Entries[3].Y - ElementPoints.Entries[0].Y);
             offset = (short)((height) * (RuntimeState.LineWeight) / 100);
             result = (short)(ElementPoints.Entries[0].Y + offset);
@@ -1661,7 +1661,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 
                 if ((object)InputHandlerRef == ctx.Visuelembase.Elements.Null || inputInactive) {
                     if (DrawMode == 0 && StateValueState.BorderColor == PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD(0)) {
-                        result = ctx.Visuelembase.Gv((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent, ClientData, this, GlobalContext);
+                        result = ctx.Visuelembase.HitTestElement((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent, ClientData, this, GlobalContext);
                     }
                 }
             }
@@ -1689,7 +1689,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             else {
                 PELTELOR.ElreVia.ConvertedIECCode.IntWrapper index = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper(ElementIndex);
                 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry geometryRef = geometry;
-                short infoResult = ctx.Visuelembase.Bl((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info, ComputedState.IsVisible, ComputedState.IsEnabled, (object)InputHandlerRef != ctx.Visuelembase.Elements.Null && !inputInactive, index, geometryRef, GlobalContext);
+                short infoResult = ctx.Visuelembase.ReadAccessValue((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info, ComputedState.IsVisible, ComputedState.IsEnabled, (object)InputHandlerRef != ctx.Visuelembase.Elements.Null && !inputInactive, index, geometryRef, GlobalContext);
                 // Bl may assign or change the index through the wrapper, so it is written back.
                 ElementIndex = index.value;
                 result = infoResult;
@@ -1733,7 +1733,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                 checksum = ctx.Visuelembase.VisuFctAddChecksum(checksum, TooltipTarget.GetChecksum(GlobalContext), GlobalContext) & 4294967295L;
             }
 
-            textChecksum = ctx.Visuelembase.Bn(DynamicTexts, ElementTexts, GlobalContext) & 4294967295L;
+            textChecksum = ctx.Visuelembase.ComputeChecksum(DynamicTexts, ElementTexts, GlobalContext) & 4294967295L;
             checksum = ctx.Visuelembase.VisuFctAddChecksum(checksum, textChecksum, GlobalContext) & 4294967295L;
             checksum = ctx.Visuelembase.VisuFctAddChecksum(checksum, ErrorCode, GlobalContext);
             return checksum;

@@ -272,31 +272,31 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         if (values.ContainsKey(key))
           {
             value = values[key];
-            TextStyleInfo.Format.aha = new __IecString((string) value);
+            TextStyleInfo.Format.FontName = new __IecString((string) value);
           }
         key = 4253639993L;
         if (values.ContainsKey(key))
           {
             value = values[key];
-            TextStyleInfo.Format.ahb = Convert.ToInt16(value);
+            TextStyleInfo.Format.Size = Convert.ToInt16(value);
           }
         key = 2729990903L;
         if (values.ContainsKey(key))
           {
             value = values[key];
-            TextStyleInfo.Format.Flags = Convert.ToInt64(value);
+            TextStyleInfo.Format.Style = Convert.ToInt64(value);
           }
         key = 1213979116L;
         if (values.ContainsKey(key))
           {
             value = values[key];
-            TextStyleInfo.Format.ahc = Convert.ToInt64(value);
+            TextStyleInfo.Format.Weight = Convert.ToInt64(value);
           }
         key = 3488306084L;
         if (values.ContainsKey(key))
           {
             value = values[key];
-            TextStyleInfo.Format.ahd = Convert.ToInt64(value);
+            TextStyleInfo.Format.Color = Convert.ToInt64(value);
           }
         key = 1649127785L;
         if (values.ContainsKey(key))
@@ -601,7 +601,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
       // The value is the difference between the Top coordinates of two Region entries that the
       // shared indices pick out. For example, tops of 120 and 20 give 100, and the short cast
       // wraps results that are too large to fit.
-      value = (short)((Region.Entries[globalContext.Visuelembase.Elements.BottomIndex].Top) - (Region.Entries[globalContext.Visuelembase.Elements.LeftIndex].Top));
+      value = (short)((Region.Entries[globalContext.Visuelembase.Elements.BottomIndex].Y) - (Region.Entries[globalContext.Visuelembase.Elements.LeftIndex].Y));
       result = (value);
       return result;}
 

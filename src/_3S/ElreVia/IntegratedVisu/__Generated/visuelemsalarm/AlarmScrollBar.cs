@@ -438,7 +438,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
                 V_temp = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)(this.Styles.CloneBackground(GlobalContext).__getDeepCopy(GlobalContext)));
                 V_paint.Background = unchecked((V_temp.Background & 4294967295));
                 V_paint.Foreground = unchecked((V_temp.Background & 4294967295));
-                clientData.GlobalData.ahg.qj(this.HighlightShape, 0, V_drawStyle, V_paint, true, clientData, clientData.cb, GlobalContext);
+                clientData.GlobalData.DrawingContext.DrawEllipse(this.HighlightShape, 0, V_drawStyle, V_paint, true, clientData, clientData.PaintBuffer, GlobalContext);
             }
             if (this.IsVerticalBarVisible) {
                 this.VerticalScrollBar.Paint(paintContext, GlobalContext);
@@ -451,7 +451,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
                 _point1.X = ((short)((_point1.X - this.AlarmRows.GetAlarmPriority(GlobalContext))));
                 _point1.Y = ((short)((_point1.Y + ((short)(1)))));
                 _point2.Y = ((short)((_point2.Y + ((short)(1)))));
-                _drawing.DrawLine(_point1, _point2, V_paint, V_drawStyle, clientData.GlobalData.ahg, clientData, GlobalContext);
+                _drawing.DrawLine(_point1, _point2, V_paint, V_drawStyle, clientData.GlobalData.DrawingContext, clientData, GlobalContext);
             }
             if (this.IsHorizontalBarVisible) {
                 this.HorizontalScrollBar.Paint(paintContext, GlobalContext);
@@ -463,7 +463,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
                 _point2.Y = ((short)((_point2.Y - this.AlarmRows.GetAlarmPriority(GlobalContext))));
                 _point1.X = ((short)((_point1.X + ((short)(1)))));
                 _point2.X = ((short)((_point2.X + ((short)(1)))));
-                _drawing.DrawLine(_point1, _point2, V_paint, V_drawStyle, clientData.GlobalData.ahg, clientData, GlobalContext);
+                _drawing.DrawLine(_point1, _point2, V_paint, V_drawStyle, clientData.GlobalData.DrawingContext, clientData, GlobalContext);
             }
         }
         
@@ -719,22 +719,22 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
             bool __result = default(bool);
             // When ue is true on a bar's state, that bar is skipped.
             if ((this.VerticalScrollBar.effectiveState.ue == false)) {
-                area.__MOVE(clientData.GlobalData.ahg.re(this.VerticalScrollBar.elementBounds, GlobalContext), GlobalContext);
-                if (__globalContextConverted.Visuelembase.Cl(point, area, GlobalContext)) {
+                area.__MOVE(clientData.GlobalData.DrawingContext.CloneShape(this.VerticalScrollBar.elementBounds, GlobalContext), GlobalContext);
+                if (__globalContextConverted.Visuelembase.IsPointInShape(point, area, GlobalContext)) {
                     this.VerticalScrollBar.HandleInput(visuEvent, GlobalContext);
                     __result = true;
                 }
             }
             if ((this.HorizontalScrollBar.effectiveState.ue == false)) {
-                area.__MOVE(clientData.GlobalData.ahg.re(this.HorizontalScrollBar.elementBounds, GlobalContext), GlobalContext);
-                if (__globalContextConverted.Visuelembase.Cl(point, area, GlobalContext)) {
+                area.__MOVE(clientData.GlobalData.DrawingContext.CloneShape(this.HorizontalScrollBar.elementBounds, GlobalContext), GlobalContext);
+                if (__globalContextConverted.Visuelembase.IsPointInShape(point, area, GlobalContext)) {
                     this.HorizontalScrollBar.HandleInput(visuEvent, GlobalContext);
                     __result = true;
                 }
             }
             if ((this.IsHorizontalBarVisible && this.IsVerticalBarVisible)) {
-                area.__MOVE(clientData.GlobalData.ahg.re(this.HighlightShape, GlobalContext), GlobalContext);
-                if (__globalContextConverted.Visuelembase.Cl(point, area, GlobalContext)) {
+                area.__MOVE(clientData.GlobalData.DrawingContext.CloneShape(this.HighlightShape, GlobalContext), GlobalContext);
+                if (__globalContextConverted.Visuelembase.IsPointInShape(point, area, GlobalContext)) {
                     __result = true;
                     return __result;
                 }

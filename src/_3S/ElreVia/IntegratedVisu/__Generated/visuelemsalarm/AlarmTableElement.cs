@@ -288,7 +288,7 @@ header = new ElementStateArrayStruct(GlobalContext);
 short top = (short) 0;
 short bottom = (short) 0;
 short columnType = (short) 0;
-if (IsAlarmLatched(GlobalContext) && eventKind == context.Cmpvisuhandler.HandlerConstants.akg && !IsInteractionLocked(GlobalContext)){
+if (IsAlarmLatched(GlobalContext) && eventKind == context.Cmpvisuhandler.HandlerConstants.EventMouseDown && !IsInteractionLocked(GlobalContext)){
 header = CreateRowGeometry((short) RowScroller.GetScrollOffset(GlobalContext), GlobalContext);
 top = header.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y;
 bottom = header.Entries[(int) context.Visuelembase.Elements.BottomIndex].Y;
@@ -394,8 +394,8 @@ if (IsAlarmLatched(GlobalContext)){
 area.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y = (short) (area.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y + GetAlarmGroup(GlobalContext));
 area.Entries[(int) context.Visuelembase.Elements.RightIndex].Y = area.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y;
 }
-rect = (VisuRectangle) context.Visuelembase.Cg(ClientData.GlobalData.ahg.CloneShape(area, GlobalContext), GlobalContext);
-ClientData.GlobalData.bx.tf(rect, GlobalContext);
+rect = (VisuRectangle) context.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(area, GlobalContext), GlobalContext);
+ClientData.GlobalData.CurrentUpdateRects.AddRectangle(rect, GlobalContext);
 DrawFocusFrame(GlobalContext);
 }
 /// <summary>
@@ -447,7 +447,7 @@ rowCount = (short) ((IAlarmDataBlockBase2) ClientData3.AlarmDataBlock).GetCountR
 // case.
 if (row < rowCount && column < columnCount){
 newState.afq = this;
-result = (long) context.Visuelembase.Bq(ClientData, newState, (VisuRectangle) ((GetSurroundingRect(GlobalContext))), idFirst, idLast, (short) level, GlobalContext) & 0xffffffff;
+result = (long) context.Visuelembase.CalculateElementBounds(ClientData, newState, (VisuRectangle) ((GetSurroundingRect(GlobalContext))), idFirst, idLast, (short) level, GlobalContext) & 0xffffffff;
 if (row < RowScroller.__getCountVisibleRows(GlobalContext)){
 }
 else {
@@ -468,7 +468,7 @@ column--;
 cell = (ElementStateArrayStruct) GetRowGeometry((short) row, (short) (State.FirstVisibleColumn + column), GlobalContext);
 rect.TopLeft = (VisuPoint) cell.Entries[(int) context.Visuelembase.Elements.LeftIndex].__getDeepCopy(GlobalContext);
 rect.BottomRight = (VisuPoint) cell.Entries[(int) context.Visuelembase.Elements.TopIndex].__getDeepCopy(GlobalContext);
-context.Visuelembase.Bq(ClientData, newState, rect, (short) cellId, (short) cellId, (short) ((short) (level + 1)), GlobalContext);
+context.Visuelembase.CalculateElementBounds(ClientData, newState, rect, (short) cellId, (short) cellId, (short) ((short) (level + 1)), GlobalContext);
 result = (long) context.Visuelembase.InputActions.aay & 0xffffffff;
 }
 }
@@ -516,10 +516,10 @@ rect = new VisuRectangle(GlobalContext);
 if (column >= 0 && row >= 0){
 absoluteColumn = (short) (column + RowScroller.GetScrollOffset(GlobalContext));
 cell = (ElementStateArrayStruct) GetRowGeometry((short) row, (short) absoluteColumn, GlobalContext);
-rect = (VisuRectangle) context.Visuelembase.Cg(ClientData.GlobalData.ahg.CloneShape(cell, GlobalContext), GlobalContext);
+rect = (VisuRectangle) context.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(cell, GlobalContext), GlobalContext);
 // Grows the rectangle by 4 so that the focus frame drawn around the cell is repainted too.
-context.Visuelembase.Bu((VisuRectangle) rect, (short) 4, GlobalContext);
-ClientData.GlobalData.bx.tf(rect, GlobalContext);
+context.Visuelembase.InflateBox((VisuRectangle) rect, (short) 4, GlobalContext);
+ClientData.GlobalData.CurrentUpdateRects.AddRectangle(rect, GlobalContext);
 }
 }
 /// <summary>
@@ -617,12 +617,12 @@ IGlobalContext GlobalContext)
 __GlobalContext context = (__GlobalContext) GlobalContext;
 VisuRectangle rect;
 rect = new VisuRectangle(GlobalContext);
-rect = (VisuRectangle) context.Visuelembase.Cg(ClientData.GlobalData.ahg.CloneShape(Region, GlobalContext), GlobalContext);
-context.Visuelembase.Bu((VisuRectangle) rect, (short) 1, GlobalContext);
+rect = (VisuRectangle) context.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(Region, GlobalContext), GlobalContext);
+context.Visuelembase.InflateBox((VisuRectangle) rect, (short) 1, GlobalContext);
 if (clip){
-rect = (VisuRectangle) context.Visuelembase.Cd(rect, clipRect, GlobalContext);
+rect = (VisuRectangle) context.Visuelembase.IntersectRectangles(rect, clipRect, GlobalContext);
 }
-ClientData.GlobalData.bx.tf(rect, GlobalContext);
+ClientData.GlobalData.CurrentUpdateRects.AddRectangle(rect, GlobalContext);
 }
 public override bool SetClientData(
 IVisuStructClientData clientData, 
@@ -709,7 +709,7 @@ flags = new FlagsStruct(GlobalContext);
 bool active = (bool) false;
 IntWrapper infoValue = new IntWrapper(ElementInfoValue);
 ElementGeometry bounds = Bounds;
-short status = context.Visuelembase.Bl((StructElementInfo) ((StructElementInfo) info), flags.IsVisible, flags.IsEnabled, (bool) false, (IntWrapper) infoValue, bounds, GlobalContext);
+short status = context.Visuelembase.ReadAccessValue((StructElementInfo) ((StructElementInfo) info), flags.IsVisible, flags.IsEnabled, (bool) false, (IntWrapper) infoValue, bounds, GlobalContext);
 ElementInfoValue = infoValue.value;
 result = (short) status;
 // The layout request rebuilds the geometry. The other request forwards an active or inactive flag
@@ -719,7 +719,7 @@ InitializeLayout(GlobalContext);
 }
 else {
 if (context.Visuelembase.ElementInfo2.yy == ((StructElementInfo) ((StructElementInfo) info)).RequestedInfo){
-active = (bool) (((StructElementInfo) ((StructElementInfo) info)).aff == 1 || ((StructElementInfo) ((StructElementInfo) info)).aff == 3);
+active = (bool) (((StructElementInfo) ((StructElementInfo) info)).Param1 == 1 || ((StructElementInfo) ((StructElementInfo) info)).Param1 == 3);
 ClientData3.CallType = context.Visuelemsalarm.AlarmTypeTable.StatusAlarm;
 ClientData3.ReservedFlag1 = !active;
 GetElementCall(GlobalContext).ElementCall((IVisualElementIEC) this, (IVisualisationIEC) Visualisation, ClientData3, GlobalContext);
@@ -807,7 +807,7 @@ IGlobalContext GlobalContext)
 char[] result = (char[]) null;
 CharBufferString buffer;
 buffer = new CharBufferString(0, (long) 29, GlobalContext);
-buffer.AssignBuffer((char[]) TextBuffer, (long) TextLength, (long) ElementMode, GlobalContext);
+buffer.AssignBuffer((char[]) TextBuffer, (int) TextLength, (long) ElementMode, GlobalContext);
 if (columnType == (short) 0){
 buffer.FromString("Bitmap", GlobalContext);
 }
@@ -872,7 +872,7 @@ short maxLength = (short) 160;
 if (ClientData3.AlarmDataBlock != context.Visuelembase.Elements.Null){
 if (((IAlarmDataBlockBase2) ClientData3.AlarmDataBlock).HasAlarms(GlobalContext)){
 // The buffer holds 160 characters plus a terminator, which matches the 161-element array.
-buffer.AssignBuffer((char[]) chars, (long) (__ConversionFunctions.INT_TO_UINT((short) (maxLength + 1))), (long) ElementMode,
+buffer.AssignBuffer((char[]) chars, (int) (__ConversionFunctions.INT_TO_UINT((short) (maxLength + 1))), (long) ElementMode,
   GlobalContext);
 // -1 means the selected alarm is not among the visible rows. AcknowledgeSelectedAlarm relies on
 // this.
@@ -904,8 +904,8 @@ column = (short) RowScroller.GetScrollOffset(GlobalContext);
 for (; !(RowTotal - 1 < column); column = (short) (column + 1)){
 if (IsRowSelectable((short) column, GlobalContext)){
 cell = (ElementStateArrayStruct) GetRowGeometry((short) index, (short) column, GlobalContext);
-if (ClientData.GlobalData.ahg.DrawShape(cell, ClientData, GlobalContext)){
-ClientData.GlobalData.ahg.DrawImage(cell, 0, ElementStyle.CloneHeaderLayout(GlobalContext), colors, ClientData, ClientData.cb,
+if (ClientData.GlobalData.DrawingContext.DrawShape(cell, ClientData, GlobalContext)){
+ClientData.GlobalData.DrawingContext.DrawImage(cell, 0, ElementStyle.CloneHeaderLayout(GlobalContext), colors, ClientData, ClientData.PaintBuffer,
   GlobalContext);
 // The selection frame is inset by 1 pixel at the top and bottom so it sits inside the row's
 // gridlines.
@@ -915,13 +915,13 @@ frame.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y = (short) (frame.
 frame.Entries[(int) context.Visuelembase.Elements.RightIndex].Y = (short) (frame.Entries[(int) context.Visuelembase.Elements.RightIndex].Y + 1);
 frame.Entries[(int) context.Visuelembase.Elements.BottomIndex].Y = (short) (frame.Entries[(int) context.Visuelembase.Elements.BottomIndex].Y - 1);
 frame.Entries[(int) context.Visuelembase.Elements.TopIndex].Y = (short) (frame.Entries[(int) context.Visuelembase.Elements.TopIndex].Y - 1);
-ClientData.GlobalData.ahg.DrawImage(frame, 0, ElementStyle.CloneHeaderLayout(GlobalContext), colors, ClientData, ClientData.cb,
+ClientData.GlobalData.DrawingContext.DrawImage(frame, 0, ElementStyle.CloneHeaderLayout(GlobalContext), colors, ClientData, ClientData.PaintBuffer,
   GlobalContext);
 }
 text = GetCellText((short) index, (short) column, buffer, font, GlobalContext);
 if (text != context.Visuelembase.Elements.Null){
-ClientData.GlobalData.ahg.DrawText(cell, font, (char[]) text, ElementMode == 17, (long) (GetTextAlignment((short) column, GlobalContext) | (short) 4),
-  ClientData, ClientData.cb, GlobalContext);
+ClientData.GlobalData.DrawingContext.DrawText(cell, font, (char[]) text, ElementMode == 17, (long) (GetTextAlignment((short) column, GlobalContext) | (short) 4),
+  ClientData, ClientData.PaintBuffer, GlobalContext);
 }
 DrawCellValue((short) column, cell, GlobalContext);
 }
@@ -991,8 +991,8 @@ if (HasAlarmAck(GlobalContext)){
 area.Entries[(int) context.Visuelembase.Elements.LeftIndex].X = (short) (area.Entries[(int) context.Visuelembase.Elements.LeftIndex].X + GetAlarmIndex(GlobalContext));
 area.Entries[(int) context.Visuelembase.Elements.BottomIndex].X = area.Entries[(int) context.Visuelembase.Elements.LeftIndex].X;
 }
-rect = (VisuRectangle) context.Visuelembase.Cg(ClientData.GlobalData.ahg.CloneShape(area, GlobalContext), GlobalContext);
-ClientData.GlobalData.bx.tf(rect, GlobalContext);
+rect = (VisuRectangle) context.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(area, GlobalContext), GlobalContext);
+ClientData.GlobalData.CurrentUpdateRects.AddRectangle(rect, GlobalContext);
 DrawCaptionFrame(GlobalContext);
 }
 /// <summary>
@@ -1086,7 +1086,7 @@ row = (short) State.SelectedRow;
 }
 if (row >= 0 && column >= 0){
 cell = (ElementStateArrayStruct) GetRowGeometry((short) row, (short) ((short) RowScroller.GetScrollOffset(GlobalContext) + column), GlobalContext);
-ClientData.GlobalData.ahg.DrawEllipse(cell, 0, look, colors, true, ClientData, ClientData.cb, GlobalContext);
+ClientData.GlobalData.DrawingContext.DrawEllipse(cell, 0, look, colors, true, ClientData, ClientData.PaintBuffer, GlobalContext);
 }
 return result;
 }
@@ -1220,7 +1220,7 @@ points[2].X = (short) (points[2].X + cell.Entries[(int) context.Visuelembase.Ele
 points[0].Y = (short) (points[0].Y + cell.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y);
 points[1].Y = (short) (points[1].Y + cell.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y);
 points[2].Y = (short) (points[2].Y + cell.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y);
-ClientData.GlobalData.ahg.DrawPolygon(polygon, 0, ElementStyle.CloneRowLayout(GlobalContext), ElementStyle.CloneSelectionFill(GlobalContext), (ClientData2) ClientData, (VisuElementProxy) ClientData.cb,
+ClientData.GlobalData.DrawingContext.DrawPolygon(polygon, 0, ElementStyle.CloneRowLayout(GlobalContext), ElementStyle.CloneSelectionFill(GlobalContext), (ClientData2) ClientData, (VisuElementProxy) ClientData.PaintBuffer,
   GlobalContext);
 }
 /// <summary>
@@ -1233,13 +1233,13 @@ VisuPoint bottomRight;
 bottomRight = new VisuPoint(GlobalContext);
 VisuPoint topLeft;
 topLeft = new VisuPoint(GlobalContext);
-DrawMode = context.Visuelembase.Gi(GlobalContext);
+DrawMode = context.Visuelembase.GetStyleIndex(GlobalContext);
 ElementStyle.Initialize((VisuTextProperties) TextStyleInfo, (short) DrawMode, GlobalContext);
 topLeft.X = Bounds.Left;
 topLeft.Y = Bounds.Top;
 bottomRight.X = (short) (Bounds.Left + Bounds.Width);
 bottomRight.Y = (short) (Bounds.Top + Bounds.Height);
-context.Visuelembase.Cq((VisuPoint) topLeft, (VisuPoint) bottomRight, Region, GlobalContext);
+context.Visuelembase.RectangleToPoints((VisuPoint) topLeft, (VisuPoint) bottomRight, Region, GlobalContext);
 CachedRect = (ElementStateArrayStruct) Region.__getDeepCopy(GlobalContext);
 // CachedRect is the Region inset by 1 pixel at the top and left and by 2 at the right and bottom,
 // so it stays inside the drawn frame.
@@ -1330,7 +1330,7 @@ short column = (short) 0;
 IAlarmMetaObjectStub3 stub = (IAlarmMetaObjectStub3) null;
 int id = (int) 0;
 __IecString group = new __IecString();
-if (eventKind == context.Cmpvisuhandler.HandlerConstants.akg){
+if (eventKind == context.Cmpvisuhandler.HandlerConstants.EventMouseDown){
 offsetY = (short) (point.Y - Region.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y);
 if (IsAlarmLatched(GlobalContext)){
 // The header band is skipped so that offset 0 is the first data row.
@@ -1507,9 +1507,9 @@ if (!(!changed &&
       (columnType != 7 || !acknowledged) &&
       columnType != 6)){
 cell = (ElementStateArrayStruct) GetRowGeometry((short) index, (short) column, GlobalContext);
-rect = (VisuRectangle) context.Visuelembase.Cg(ClientData.GlobalData.ahg.CloneShape(cell, GlobalContext),
+rect = (VisuRectangle) context.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(cell, GlobalContext),
   GlobalContext);
-ClientData.GlobalData.bx.tf(rect, GlobalContext);
+ClientData.GlobalData.CurrentUpdateRects.AddRectangle(rect, GlobalContext);
 }
 }
 }
@@ -1736,8 +1736,8 @@ if (RowScroller.IsVerticalBarShown(GlobalContext)){
 area.Entries[(int) context.Visuelembase.Elements.RightIndex].X = (short) (area.Entries[(int) context.Visuelembase.Elements.RightIndex].X - GetAlarmPriority(GlobalContext));
 area.Entries[(int) context.Visuelembase.Elements.TopIndex].X = area.Entries[(int) context.Visuelembase.Elements.RightIndex].X;
 }
-rect = (VisuRectangle) context.Visuelembase.Cg(ClientData.GlobalData.ahg.CloneShape(area, GlobalContext), GlobalContext);
-ClientData.GlobalData.bx.tf(rect, GlobalContext);
+rect = (VisuRectangle) context.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(area, GlobalContext), GlobalContext);
+ClientData.GlobalData.CurrentUpdateRects.AddRectangle(rect, GlobalContext);
 }
 index = (short) (index + 1);
 }
@@ -1781,12 +1781,12 @@ point.X = 0;
 VisuPoint startPoint;
 startPoint = (VisuPoint) point;
 // Both ends are transformed so that the difference includes any scaling applied by the painter.
-ClientData.GlobalData.ahg.UpdatePoint((VisuPoint) startPoint, GlobalContext);
+ClientData.GlobalData.DrawingContext.UpdatePoint((VisuPoint) startPoint, GlobalContext);
 start = (short) point.X;
 point.X = GetAlarmSeverity((short) column, GlobalContext);
 VisuPoint endPoint;
 endPoint = (VisuPoint) point;
-ClientData.GlobalData.ahg.UpdatePoint((VisuPoint) endPoint, GlobalContext);
+ClientData.GlobalData.DrawingContext.UpdatePoint((VisuPoint) endPoint, GlobalContext);
 State.Offset = (short) (point.X - start);
 }
 }
@@ -1856,7 +1856,7 @@ short visibleColumns = (short) 0;
 if ((bool) IsBuildReady(GlobalContext)){
 // A false result is handled by restoring the focus cell saved in State.Style (kvp for the row, kvo
 // for the column).
-if ((bool) context.Visuelembase.Bp(state, newState, (short) idFirst, idLast, (short) level, GlobalContext)){
+if ((bool) context.Visuelembase.AreCoordinatesEqual(state, newState, (short) idFirst, idLast, (short) level, GlobalContext)){
 cellId = (short) state.ValuesB[(int) (level + 1)];
 ShortWrapper columnOut;
 columnOut = new ShortWrapper((short) 0);
@@ -1994,13 +1994,13 @@ status = (long) context.Visuelembase.InputActions.aaz & 0xffffffff;
 // After a successful move the focus rectangle is published for the table and for the cell, and the
 // new focus is stored in HeaderHeight (column) and RowHeight (row).
 if (status == context.Visuelembase.InputActions.aay || status == context.Visuelembase.InputActions.abd){
-context.Visuelembase.Bq(ClientData, newState, (VisuRectangle) ((GetSurroundingRect(GlobalContext))), idFirst, idLast, (short) level, GlobalContext);
+context.Visuelembase.CalculateElementBounds(ClientData, newState, (VisuRectangle) ((GetSurroundingRect(GlobalContext))), idFirst, idLast, (short) level, GlobalContext);
 cellId = (short) GetRowIndex((short) column, (short) row, GlobalContext);
 cell = (ElementStateArrayStruct) GetRowGeometry((short) row, (short) (State.FirstVisibleColumn + column), GlobalContext);
 rect.TopLeft = (VisuPoint) cell.Entries[(int) context.Visuelembase.Elements.LeftIndex].__getDeepCopy(GlobalContext);
 rect.BottomRight = (VisuPoint) cell.Entries[(int) context.Visuelembase.Elements.TopIndex].__getDeepCopy(GlobalContext);
 newState.afq = this;
-context.Visuelembase.Bq(ClientData, newState, rect, (short) cellId, (short) cellId, (short) ((short) (level + 1)), GlobalContext);
+context.Visuelembase.CalculateElementBounds(ClientData, newState, rect, (short) cellId, (short) cellId, (short) ((short) (level + 1)), GlobalContext);
 State.HeaderHeight = column;
 State.RowHeight = row;
 }
@@ -2067,9 +2067,9 @@ area = new ElementStateArrayStruct(GlobalContext);
 VisuRectangle rect;
 rect = new VisuRectangle(GlobalContext);
 area = (ElementStateArrayStruct) RowScroller.GetVerticalScrollBar(GlobalContext).Region.__getDeepCopy(GlobalContext);
-rect = (VisuRectangle) context.Visuelembase.Cg(ClientData.GlobalData.ahg.CloneShape(area, GlobalContext), GlobalContext);
-context.Visuelembase.Bu((VisuRectangle) rect, (short) 1, GlobalContext);
-ClientData.GlobalData.bx.tf(rect, GlobalContext);
+rect = (VisuRectangle) context.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(area, GlobalContext), GlobalContext);
+context.Visuelembase.InflateBox((VisuRectangle) rect, (short) 1, GlobalContext);
+ClientData.GlobalData.CurrentUpdateRects.AddRectangle(rect, GlobalContext);
 }
 public override char[] GetTooltip(IGlobalContext GlobalContext) {
 char[] result = (char[]) null;
@@ -2134,7 +2134,7 @@ checksum = (long) 0;
 }
 else {
 // Font name and image ID are hashed over a bounded length of 81 characters.
-checksum = (long) context.Visuelembase.dyr((char[]) __IecString.__toCharArray(options.FontName), (short) 81, GlobalContext) & 0xffffffff;
+checksum = (long) context.Visuelembase.ComputeStringHash((char[]) __IecString.__toCharArray(options.FontName), (short) 81, GlobalContext) & 0xffffffff;
 checksum = (long) context.Visuelembase.VisuFctAddChecksum((long) __ConversionFunctions.INT_TO_UDINT((short) options.FontHeight), (long) checksum,
   GlobalContext)
  & 0xffffffff;
@@ -2150,7 +2150,7 @@ checksum = (long) context.Visuelembase.VisuFctAddChecksum((long) __ConversionFun
 checksum = (long) context.Visuelembase.VisuFctAddChecksum((long) __ConversionFunctions.DWORD_TO_UDINT((long) options.BackgroundColor), (long) checksum,
   GlobalContext)
  & 0xffffffff;
-imageChecksum = (long) context.Visuelembase.dyr((char[]) __IecString.__toCharArray(options.ImageId), 81, GlobalContext) & 0xffffffff;
+imageChecksum = (long) context.Visuelembase.ComputeStringHash((char[]) __IecString.__toCharArray(options.ImageId), 81, GlobalContext) & 0xffffffff;
 checksum = (long) context.Visuelembase.VisuFctAddChecksum((long) imageChecksum, (long) checksum, GlobalContext) & 0xffffffff;
 checksum = (long) context.Visuelembase.VisuFctAddChecksum((long) __ConversionFunctions.BOOL_TO_UDINT((bool) options.Transparent), (long) checksum,
   GlobalContext)
@@ -2241,7 +2241,7 @@ if (!(0 < length)){
 text = (char[]) GetColumnHeaderText((short) GetColumnType((short) column, GlobalContext), GlobalContext);
 }
 textStyle = (VisuTextProperties) ElementStyle.CloneText(GlobalContext).__getDeepCopy(GlobalContext);
-ClientData.GlobalData.ahg.DrawText(cell, textStyle.Format, (char[]) text, ElementMode == 17, (long) (alignment | (short) 4), ClientData, ClientData.cb, GlobalContext);
+ClientData.GlobalData.DrawingContext.DrawText(cell, textStyle.Format, (char[]) text, ElementMode == 17, (long) (alignment | (short) 4), ClientData, ClientData.PaintBuffer, GlobalContext);
 if (ShouldDrawHighlight(GlobalContext) && GetColumnType((short) column, GlobalContext) == State.Mode){
 DrawSortIndicator((ElementStateArrayStruct) cell, (short) alignment, GlobalContext);
 }
@@ -2265,15 +2265,15 @@ clipRect = new VisuRectangle(GlobalContext);
 ElementStateArrayStruct area;
 area = new ElementStateArrayStruct(GlobalContext);
 VisuElementProxy proxy = (VisuElementProxy) null;
-proxy = ClientData.cb;
+proxy = ClientData.PaintBuffer;
 if ((bool) NeedsScrollbar){
-area = (ElementStateArrayStruct) ClientData.GlobalData.ahg.CloneShape(CachedRect, GlobalContext);
-ClientData.GlobalData.ahg.DrawEllipse((ElementStateArrayStruct) area, 0, ElementStyle.CloneScrollLayout(GlobalContext), ElementStyle.CloneFrameFill(GlobalContext), true, (ClientData2) ClientData, proxy, GlobalContext);
+area = (ElementStateArrayStruct) ClientData.GlobalData.DrawingContext.CloneShape(CachedRect, GlobalContext);
+ClientData.GlobalData.DrawingContext.DrawEllipse((ElementStateArrayStruct) area, 0, ElementStyle.CloneScrollLayout(GlobalContext), ElementStyle.CloneFrameFill(GlobalContext), true, (ClientData2) ClientData, proxy, GlobalContext);
 return result;
 }
 DrawSelectionFrame(false, GlobalContext);
 if ((bool) context.Visuelembase.Clients.IsEnabled){
-area = (ElementStateArrayStruct) ClientData.GlobalData.ahg.CloneShape(CachedRect, GlobalContext);
+area = (ElementStateArrayStruct) ClientData.GlobalData.DrawingContext.CloneShape(CachedRect, GlobalContext);
 clipRect.BottomRight = (VisuPoint) area.Entries[(int) context.Visuelembase.Elements.TopIndex].__getDeepCopy(GlobalContext);
 clipRect.TopLeft = (VisuPoint) area.Entries[(int) context.Visuelembase.Elements.LeftIndex].__getDeepCopy(GlobalContext);
 // Drawing is clipped to the inner rectangle so cell content cannot paint over the frame. WriteRect
@@ -2422,7 +2422,7 @@ drawer = new LineDrawer(GlobalContext);
 ElementLookStruct look;
 look = new ElementLookStruct(GlobalContext);
 long color = (long) 0;
-painter = (VisuElement) ClientData.GlobalData.ahg;
+painter = (VisuElement) ClientData.GlobalData.DrawingContext;
 if ((bool) finish){
 if (DrawMode == 8){
 return ;
@@ -2435,7 +2435,7 @@ drawer.DrawVerticalBar((VisuElement) painter, ClientData, (short) (Region.Entrie
 drawer.DrawHorizontalBar((VisuElement) painter, ClientData, (short) (Region.Entries[(int) context.Visuelembase.Elements.BottomIndex].Y - 1), (short) (Region.Entries[(int) context.Visuelembase.Elements.BottomIndex].X + 1), (short) Region.Entries[(int) context.Visuelembase.Elements.TopIndex].X, (long) color, GlobalContext);
 }
 else {
-painter.DrawEllipse((ElementStateArrayStruct) Region, 0, (ElementLookStruct) look, ElementStyle.CloneBackground(GlobalContext), true, (ClientData2) ClientData, (VisuElementProxy) ClientData.cb, GlobalContext);
+painter.DrawEllipse((ElementStateArrayStruct) Region, 0, (ElementLookStruct) look, ElementStyle.CloneBackground(GlobalContext), true, (ClientData2) ClientData, (VisuElementProxy) ClientData.PaintBuffer, GlobalContext);
 if (DrawMode == 8){
 return ;
 }
@@ -2571,10 +2571,10 @@ long verticalChecksum = (long) 0;
 short change = (short) 0;
 bool fullRedraw = (bool) false;
 bool locked = (bool) false;
-if (!(context.Visuelembase.ald((short) mode, (short) context.Visuelembase.Clients.Counter, GlobalContext))){
+if (!(context.Visuelembase.CheckElemIndexAccess((short) mode, (short) context.Visuelembase.Clients.Counter, GlobalContext))){
 return result;
 }
-if ((bool) ClientData.GlobalData.ahg.ClipToRegion(clipRect, GlobalContext)){
+if ((bool) ClientData.GlobalData.DrawingContext.ClipToRegion(clipRect, GlobalContext)){
 clipped = (bool) true;
 }
 if ((bool) context.Visuelembase.Clients.IsEnabled && GetElementCall(GlobalContext) != context.Visuelembase.Elements.Null){
@@ -2948,16 +2948,16 @@ area.Entries[(int) context.Visuelembase.Elements.BottomIndex].X = area.Entries[(
 }
 area.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y = (short) (area.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y + GetAlarmGroup(GlobalContext));
 area.Entries[(int) context.Visuelembase.Elements.RightIndex].Y = area.Entries[(int) context.Visuelembase.Elements.LeftIndex].Y;
-rect = (VisuRectangle) context.Visuelembase.Cg(ClientData.GlobalData.ahg.CloneShape(area, GlobalContext), GlobalContext);
-ClientData.GlobalData.bx.tf(rect, GlobalContext);
+rect = (VisuRectangle) context.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(area, GlobalContext), GlobalContext);
+ClientData.GlobalData.CurrentUpdateRects.AddRectangle(rect, GlobalContext);
 column = (short) RowScroller.GetScrollOffset(GlobalContext);
 for (; !(RowTotal - 1 < column); column = (short) (column + 1)){
 if (IsRowSelectable((short) column, GlobalContext)){
 if (GetColumnType(column, GlobalContext) == State.Mode || GetColumnType(column, GlobalContext) ==
     State.Style.Kind){
 area = (ElementStateArrayStruct) CreateRowGeometry((short) column, GlobalContext);
-rect = (VisuRectangle) context.Visuelembase.Cg(ClientData.GlobalData.ahg.CloneShape(area, GlobalContext), GlobalContext);
-ClientData.GlobalData.bx.tf(rect, GlobalContext);
+rect = (VisuRectangle) context.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(area, GlobalContext), GlobalContext);
+ClientData.GlobalData.CurrentUpdateRects.AddRectangle(rect, GlobalContext);
 }
 }
 }
@@ -2965,8 +2965,8 @@ if ((bool) HasAlarmAck(GlobalContext)){
 area = (ElementStateArrayStruct) Region.__getDeepCopy(GlobalContext);
 area.Entries[(int) context.Visuelembase.Elements.RightIndex].X = (short) (area.Entries[(int) context.Visuelembase.Elements.LeftIndex].X + GetAlarmIndex(GlobalContext));
 area.Entries[(int) context.Visuelembase.Elements.TopIndex].X = area.Entries[(int) context.Visuelembase.Elements.RightIndex].X;
-rect = (VisuRectangle) context.Visuelembase.Cg(ClientData.GlobalData.ahg.CloneShape(area, GlobalContext), GlobalContext);
-ClientData.GlobalData.bx.tf(rect, GlobalContext);
+rect = (VisuRectangle) context.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(area, GlobalContext), GlobalContext);
+ClientData.GlobalData.CurrentUpdateRects.AddRectangle(rect, GlobalContext);
 }
 }
 public virtual bool IsInputBlocked(IGlobalContext GlobalContext) {
@@ -3002,15 +3002,15 @@ if ((bool) MeasurePending){
 MeasureRowTextWidth(GlobalContext);
 }
 }
-position = (VisuPoint) context.Visuelembase.Bv((VisuEvent) ((VisuEvent) visuEvent), GlobalContext);
+position = (VisuPoint) context.Visuelembase.GetEventPosition((VisuEvent) ((VisuEvent) visuEvent), GlobalContext);
 if ((bool) IsInputBlocked(GlobalContext)){
 if (RowScroller.HandleInput((VisuEvent) ((VisuEvent) visuEvent), ClientData, (ElementStateArrayStruct) area, (VisuPoint) position, GlobalContext)){
 }
 else {
-localPoint = (VisuPoint) ClientData.GlobalData.ahg.TransformPoint((VisuPoint) position, GlobalContext);
-area = (ElementStateArrayStruct) ClientData.GlobalData.ahg.CloneShape(Region, GlobalContext);
-if ((bool) context.Visuelembase.Cl((VisuPoint) position, area, GlobalContext) && (bool) IsAlarmVisible(GlobalContext)){
-localPoint = (VisuPoint) ClientData.GlobalData.ahg.TransformPoint((VisuPoint) position, GlobalContext);
+localPoint = (VisuPoint) ClientData.GlobalData.DrawingContext.TransformPoint((VisuPoint) position, GlobalContext);
+area = (ElementStateArrayStruct) ClientData.GlobalData.DrawingContext.CloneShape(Region, GlobalContext);
+if ((bool) context.Visuelembase.IsPointInShape((VisuPoint) position, area, GlobalContext) && (bool) IsAlarmVisible(GlobalContext)){
+localPoint = (VisuPoint) ClientData.GlobalData.DrawingContext.TransformPoint((VisuPoint) position, GlobalContext);
 if ((bool) TryHandleRowClick(((VisuEvent) ((VisuEvent) visuEvent)).Kind, localPoint, GlobalContext)){
 result = (bool) true;
 }
@@ -3066,8 +3066,8 @@ area = new ElementStateArrayStruct(GlobalContext);
 VisuRectangle rect;
 rect = new VisuRectangle(GlobalContext);
 area = (ElementStateArrayStruct) RowScroller.GetHorizontalScrollBar(GlobalContext).Region.__getDeepCopy(GlobalContext);
-rect = (VisuRectangle) context.Visuelembase.Cg(ClientData.GlobalData.ahg.CloneShape(area, GlobalContext), GlobalContext);
-ClientData.GlobalData.bx.tf(rect, GlobalContext);
+rect = (VisuRectangle) context.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(area, GlobalContext), GlobalContext);
+ClientData.GlobalData.CurrentUpdateRects.AddRectangle(rect, GlobalContext);
 }
 public virtual short GetAlarmPriority(IGlobalContext GlobalContext) {
 short result = (short) 0;
@@ -3088,7 +3088,7 @@ IGlobalContext GlobalContext)
 __GlobalContext context = (__GlobalContext) GlobalContext;
 // The bitmap is drawn in a square one row high, centred, left-aligned or right-aligned inside the
 // cell and inset by 1 pixel.
-long drawFlags = (long) context.Visuelembase.Elements.yb | (long) context.Visuelembase.Elements.xx;
+long drawFlags = (long) context.Visuelembase.Elements.FlagBit4 | (long) context.Visuelembase.Elements.FlagBit0;
 LookStruct look;
 look = new LookStruct(GlobalContext);
 ElementStateArrayStruct area;
@@ -3099,7 +3099,7 @@ if (GetColumnType((short) column, GlobalContext) == 0){
 if (ClientData3.DisplayOptions != context.Visuelembase.Elements.Null){
 if (!(ClientData3.DisplayOptions.ImageId.Equals(""))){
 area = (ElementStateArrayStruct) cell.__getDeepCopy(GlobalContext);
-context.Visuelembase.Bi((ElementStateArrayStruct) area, (short) 1, (short) 1, (short) 0, (short) 0, GlobalContext);
+context.Visuelembase.InsetPoints((ElementStateArrayStruct) area, (short) 1, (short) 1, (short) 0, (short) 0, GlobalContext);
 if (GetTextAlignment((short) column, GlobalContext) == 1){
 center = (short) (area.Entries[(int) context.Visuelembase.Elements.LeftIndex].X + (area.Entries[(int) context.Visuelembase.Elements.RightIndex].X -
       area.Entries[(int) context.Visuelembase.Elements.LeftIndex].X) / 2);
@@ -3121,13 +3121,13 @@ area.Entries[(int) context.Visuelembase.Elements.BottomIndex].X = (short) area.E
 }
 else {
 }
-drawFlags = (long) (drawFlags | context.Visuelembase.Elements.bbd) & 0xffffffff;
+drawFlags = (long) (drawFlags | context.Visuelembase.Elements.StyleBit4) & 0xffffffff;
 if ((bool) ClientData3.DisplayOptions.Transparent){
-drawFlags = (long) (drawFlags | context.Visuelembase.Elements.yc) & 0xffffffff;
+drawFlags = (long) (drawFlags | context.Visuelembase.Elements.FlagBit5) & 0xffffffff;
 }
-ClientData.GlobalData.ahg.DrawStringPair((__IecString) new __IecString(Visualisation.GetNamespace(GlobalContext)),
+ClientData.GlobalData.DrawingContext.DrawStringPair((__IecString) new __IecString(Visualisation.GetNamespace(GlobalContext)),
   (__IecString) new __IecString(ClientData3.DisplayOptions.ImageId), (ElementStateArrayStruct) area, (long) drawFlags, (LookStruct) look, (long) 0,
-  ClientData3.DisplayOptions.TransparentColor, (ClientData2) ClientData, (VisuElementProxy) ClientData.cb, GlobalContext);
+  ClientData3.DisplayOptions.TransparentColor, (ClientData2) ClientData, (VisuElementProxy) ClientData.PaintBuffer, GlobalContext);
 }
 }
 }
@@ -3174,7 +3174,7 @@ colors = new ColorsStruct(GlobalContext);
 short maxLength = (short) 160;
 if (ClientData3.AlarmDataBlock != context.Visuelembase.Elements.Null){
 if (((IAlarmDataBlockBase2) ClientData3.AlarmDataBlock).HasAlarms(GlobalContext)){
-buffer.AssignBuffer((char[]) chars, (long) (__ConversionFunctions.INT_TO_UINT((short) (maxLength + 1))), (long) ElementMode,
+buffer.AssignBuffer((char[]) chars, (int) (__ConversionFunctions.INT_TO_UINT((short) (maxLength + 1))), (long) ElementMode,
   GlobalContext);
 index = (short) 0;
 row = (short) RowScroller.__getFirstVisibleRow(GlobalContext);
@@ -3196,7 +3196,7 @@ border.tw = (long) colors.Background & 0xffffffff;
 context.Visuelembase.Clients.ElementFactory.amx((ElementStateArrayStruct) header, false, true, false, true, ClientData, border, false, GlobalContext);
 rowNumber.__MOVE(__ConversionFunctions.INT_TO_STRING((short) row));
 buffer.FromString(rowNumber.GetString(), GlobalContext);
-ClientData.GlobalData.ahg.DrawText(header, TextStyleInfo.Format, (char[]) buffer.Buffer, ElementMode == 17, (long) 5, ClientData, ClientData.cb,
+ClientData.GlobalData.DrawingContext.DrawText(header, TextStyleInfo.Format, (char[]) buffer.Buffer, ElementMode == 17, (long) 5, ClientData, ClientData.PaintBuffer,
   GlobalContext);
 index = (short) (index + 1);
 }

@@ -271,17 +271,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
                 key = ((long)(4253639993));
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.TextStyleInfo.Format.FontHeight = System.Convert.ToInt16(value);
+                    this.TextStyleInfo.Format.Size = System.Convert.ToInt16(value);
                 }
                 key = ((long)(2729990903));
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.TextStyleInfo.Format.Flags = System.Convert.ToInt64(value);
+                    this.TextStyleInfo.Format.Style = System.Convert.ToInt64(value);
                 }
                 key = ((long)(1213979116));
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    this.TextStyleInfo.Format.CharSet = System.Convert.ToInt64(value);
+                    this.TextStyleInfo.Format.Weight = System.Convert.ToInt64(value);
                 }
                 key = ((long)(3488306084));
                 if (values.ContainsKey(key)) {
@@ -467,7 +467,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         
         public override char[] GetRowText(short columnIndex, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             char[] globalresult = null;
-            globalresult = this.ColumnList.Columns[columnIndex].Title.Chars;
+            globalresult = this.ColumnList.Columns[columnIndex].Title.Buffer;
             return globalresult;
         }
         
@@ -678,15 +678,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
                 // that cell's top-left corner. Both right corners take the old left X and both
                 // bottom corners take the old top Y. This copying must happen before TopLeft is
                 // overwritten below, or the new values would be copied instead.
-                xelback.Entries[global.Visuelembase.Elements.RightIndex].Left = xelback.Entries[global.Visuelembase.Elements.LeftIndex].Left;
-                xelback.Entries[global.Visuelembase.Elements.TopIndex].Left = xelback.Entries[global.Visuelembase.Elements.BottomIndex].Left;
-                xelback.Entries[global.Visuelembase.Elements.BottomIndex].Top = xelback.Entries[global.Visuelembase.Elements.LeftIndex].Top;
-                xelback.Entries[global.Visuelembase.Elements.TopIndex].Top = xelback.Entries[global.Visuelembase.Elements.BottomIndex].Top;
+                xelback.Entries[global.Visuelembase.Elements.RightIndex].X = xelback.Entries[global.Visuelembase.Elements.LeftIndex].X;
+                xelback.Entries[global.Visuelembase.Elements.TopIndex].X = xelback.Entries[global.Visuelembase.Elements.BottomIndex].X;
+                xelback.Entries[global.Visuelembase.Elements.BottomIndex].Y = xelback.Entries[global.Visuelembase.Elements.LeftIndex].Y;
+                xelback.Entries[global.Visuelembase.Elements.TopIndex].Y = xelback.Entries[global.Visuelembase.Elements.BottomIndex].Y;
                 // The +1 keeps the frame one pixel inside the region border.
-                xelback.Entries[global.Visuelembase.Elements.LeftIndex].Left = ((short)((this.Region.Entries[global.Visuelembase.Elements.LeftIndex].Left + 1)));
-                xelback.Entries[global.Visuelembase.Elements.BottomIndex].Left = xelback.Entries[global.Visuelembase.Elements.LeftIndex].Left;
-                xelback.Entries[global.Visuelembase.Elements.LeftIndex].Top = ((short)((this.Region.Entries[global.Visuelembase.Elements.LeftIndex].Top + 1)));
-                xelback.Entries[global.Visuelembase.Elements.RightIndex].Top = xelback.Entries[global.Visuelembase.Elements.LeftIndex].Top;
+                xelback.Entries[global.Visuelembase.Elements.LeftIndex].X = ((short)((this.Region.Entries[global.Visuelembase.Elements.LeftIndex].X + 1)));
+                xelback.Entries[global.Visuelembase.Elements.BottomIndex].X = xelback.Entries[global.Visuelembase.Elements.LeftIndex].X;
+                xelback.Entries[global.Visuelembase.Elements.LeftIndex].Y = ((short)((this.Region.Entries[global.Visuelembase.Elements.LeftIndex].Y + 1)));
+                xelback.Entries[global.Visuelembase.Elements.RightIndex].Y = xelback.Entries[global.Visuelembase.Elements.LeftIndex].Y;
                 global.Visuelembase.Runtime.Painter.DrawFrame(xelback, false, true, false, true, this.ClientData, this.ElementStyle.CloneBorder(GlobalContext), false, GlobalContext);
             }
             if (!global.Visuelembase.Runtime.IsDesignMode) {
@@ -702,19 +702,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
                     // Same shrink as for the corner cell: the right edge moves onto the row's left
                     // edge and the left edge moves to region left + 1. This leaves a strip for the
                     // row number.
-                    xelback.Entries[global.Visuelembase.Elements.RightIndex].Left = xelback.Entries[global.Visuelembase.Elements.LeftIndex].Left;
-                    xelback.Entries[global.Visuelembase.Elements.TopIndex].Left = xelback.Entries[global.Visuelembase.Elements.BottomIndex].Left;
-                    xelback.Entries[global.Visuelembase.Elements.LeftIndex].Left = ((short)((this.Region.Entries[global.Visuelembase.Elements.LeftIndex].Left + 1)));
-                    xelback.Entries[global.Visuelembase.Elements.BottomIndex].Left = xelback.Entries[global.Visuelembase.Elements.LeftIndex].Left;
+                    xelback.Entries[global.Visuelembase.Elements.RightIndex].X = xelback.Entries[global.Visuelembase.Elements.LeftIndex].X;
+                    xelback.Entries[global.Visuelembase.Elements.TopIndex].X = xelback.Entries[global.Visuelembase.Elements.BottomIndex].X;
+                    xelback.Entries[global.Visuelembase.Elements.LeftIndex].X = ((short)((this.Region.Entries[global.Visuelembase.Elements.LeftIndex].X + 1)));
+                    xelback.Entries[global.Visuelembase.Elements.BottomIndex].X = xelback.Entries[global.Visuelembase.Elements.LeftIndex].X;
                     // Extends the strip one pixel down so adjacent number cells share their border
                     // line.
-                    xelback.Entries[global.Visuelembase.Elements.TopIndex].Top = ((short)((xelback.Entries[global.Visuelembase.Elements.TopIndex].Top + 1)));
-                    xelback.Entries[global.Visuelembase.Elements.BottomIndex].Top = ((short)((xelback.Entries[global.Visuelembase.Elements.BottomIndex].Top + 1)));
+                    xelback.Entries[global.Visuelembase.Elements.TopIndex].Y = ((short)((xelback.Entries[global.Visuelembase.Elements.TopIndex].Y + 1)));
+                    xelback.Entries[global.Visuelembase.Elements.BottomIndex].Y = ((short)((xelback.Entries[global.Visuelembase.Elements.BottomIndex].Y + 1)));
                     // Clamps the last strip, which may be partial, to the region bottom so it
                     // never paints below the element.
-                    if (!(xelback.Entries[global.Visuelembase.Elements.TopIndex].Top < this.Region.Entries[global.Visuelembase.Elements.TopIndex].Top)) {
-                        xelback.Entries[global.Visuelembase.Elements.TopIndex].Top = this.Region.Entries[global.Visuelembase.Elements.TopIndex].Top;
-                        xelback.Entries[global.Visuelembase.Elements.BottomIndex].Top = this.Region.Entries[global.Visuelembase.Elements.TopIndex].Top;
+                    if (!(xelback.Entries[global.Visuelembase.Elements.TopIndex].Y < this.Region.Entries[global.Visuelembase.Elements.TopIndex].Y)) {
+                        xelback.Entries[global.Visuelembase.Elements.TopIndex].Y = this.Region.Entries[global.Visuelembase.Elements.TopIndex].Y;
+                        xelback.Entries[global.Visuelembase.Elements.BottomIndex].Y = this.Region.Entries[global.Visuelembase.Elements.TopIndex].Y;
                     }
                     // Works on a deep copy of the border style, so changing First for one row
                     // never alters the style held by ElementStyle.
@@ -731,7 +731,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
                     text.FromString(itoac.GetString(), GlobalContext);
                     // The last flag is true only when ElementMode is 17. The value 5 is passed
                     // through unchanged to the renderer.
-                    this.ClientData.GlobalData.Renderer.DrawText(xelback, this.TextStyleInfo.Format, text.Buffer, (this.ElementMode == 17L), ((uint)(5)), this.ClientData, this.ClientData.Surface, GlobalContext);
+                    this.ClientData.GlobalData.DrawingContext.DrawText(xelback, this.TextStyleInfo.Format, text.Buffer, (this.ElementMode == 17L), ((uint)(5)), this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
                     iRow = ((short)((iRow + 1)));
                 }
             }
@@ -768,11 +768,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
                             // Clamps the bottom edge of the cell to the region bottom, as in
                             // DrawColumnHeaders. Here the geometry returned by GetRowGeometry is
                             // changed directly, not a copy.
-                            if (!(xel.Entries[global.Visuelembase.Elements.TopIndex].Top < this.Region.Entries[global.Visuelembase.Elements.TopIndex].Top)) {
-                                xel.Entries[global.Visuelembase.Elements.TopIndex].Top = this.Region.Entries[global.Visuelembase.Elements.TopIndex].Top;
-                                xel.Entries[global.Visuelembase.Elements.BottomIndex].Top = this.Region.Entries[global.Visuelembase.Elements.TopIndex].Top;
+                            if (!(xel.Entries[global.Visuelembase.Elements.TopIndex].Y < this.Region.Entries[global.Visuelembase.Elements.TopIndex].Y)) {
+                                xel.Entries[global.Visuelembase.Elements.TopIndex].Y = this.Region.Entries[global.Visuelembase.Elements.TopIndex].Y;
+                                xel.Entries[global.Visuelembase.Elements.BottomIndex].Y = this.Region.Entries[global.Visuelembase.Elements.TopIndex].Y;
                             }
-                            this.ClientData.GlobalData.Renderer.FillShape(xel, ((short)(0)), this.ElementStyle.CloneHeaderLayout(GlobalContext), this.ElementStyle.GetCellFill(oldskip, line, GlobalContext), this.ClientData, this.ClientData.Surface, GlobalContext);
+                            this.ClientData.GlobalData.DrawingContext.FillShape(xel, ((short)(0)), this.ElementStyle.CloneHeaderLayout(GlobalContext), this.ElementStyle.GetCellFill(oldskip, line, GlobalContext), this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
                             row = ((short)((row + 1)));
                         }
                     }
@@ -925,7 +925,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             short height = 0;
             // The difference is computed in int and narrowed to short. A height outside the short
             // range wraps without any check.
-            height = ((short)((this.Region.Entries[global.Visuelembase.Elements.BottomIndex].Top - this.Region.Entries[global.Visuelembase.Elements.LeftIndex].Top)));
+            height = ((short)((this.Region.Entries[global.Visuelembase.Elements.BottomIndex].Y - this.Region.Entries[global.Visuelembase.Elements.LeftIndex].Y)));
             if (this.IsAlarmLatched(GlobalContext)) {
                 height -= this.GetAlarmGroup(GlobalContext);
             }

@@ -146,7 +146,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	    // Depending on this client comparison, the bottom-right corner is either inclusive or
 	    // exclusive. For Left=10 and Width=20 that gives x=29 in the first case and x=30 in the
 	    // second.
-	    if ((this.ClientData.agg.aho 
+	    if ((this.ClientData.GlobalData.ClientPaintVersion 
 			< GC.Cmpvisuhandler.HandlerConstants.ala)) {
 	        // The sum is cast to short, so a very large Left+Width wraps around instead of
 	        // failing.
@@ -158,7 +158,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	        bottomRight.Y = ((short)((this.Bounds.Top + this.Bounds.Height)));
 	    }
 	
-	    GC.Visuelembase.Cq(topLeft, bottomRight, this.Region, GlobalContext);
+	    GC.Visuelembase.RectangleToPoints(topLeft, bottomRight, this.Region, GlobalContext);
 	    this.TooltipElement.AltText = this.LayoutSource.ScratchBuffer;
 	    if ((this.IsStatic == false)) {
 	        if ((this.LinkedElement 
@@ -204,7 +204,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	    PELTELOR.ElreVia.VisuGenerated.IVisuStructSimpleRectangle rect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 	    PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct region = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 	    this.UpdateBounds(this.Bounds, region, GlobalContext);
-	    rect = GC.Visuelembase.Cg(region, GlobalContext);
+	    rect = GC.Visuelembase.ComputeQuadBounds(region, GlobalContext);
 	    return rect;
 	}
 	
@@ -221,30 +221,30 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	    PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle clipRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 	    bool hasClip = false;
 	    long checksum = 0L;
-	    if ((GC.Visuelembase.ald(clientId, GC.Visuelembase.Clients.Counter, GlobalContext) == false)) {
+	    if ((GC.Visuelembase.CheckElemIndexAccess(clientId, GC.Visuelembase.Clients.Counter, GlobalContext) == false)) {
 	        return result;
 	    }
 	
 	    checksum = (this.ComputeChecksum(GlobalContext) & 4294967295);
 	    // clientId indexes the per-client slots directly, so it must be within the range of that
 	    // array.
-	    slot = this.ClientData.ca.cc[clientId];
+	    slot = this.ClientData.ElementList.Items[clientId];
 	    if ((checksum 
 				!= slot.Index)) {
-	        if ((this.ClientData.agg.ahg.rt(clipRect, GlobalContext) == true)) {
+	        if ((this.ClientData.GlobalData.DrawingContext.ClipToRegion(clipRect, GlobalContext) == true)) {
 	            hasClip = true;
 	        }
 	
 	        this.UpdateBounds(this.Bounds, region, GlobalContext);
-	        updateRect = GC.Visuelembase.Cg(this.ClientData.agg.ahg.re(region, GlobalContext), GlobalContext);
+	        updateRect = GC.Visuelembase.ComputeQuadBounds(this.ClientData.GlobalData.DrawingContext.CloneShape(region, GlobalContext), GlobalContext);
 	        // The rectangle is adjusted for the element's style before it is clipped and
 	        // invalidated.
-	        GC.Visuelembase.Bu(updateRect, this.BoundsElementRef.Style, GlobalContext);
+	        GC.Visuelembase.InflateBox(updateRect, this.BoundsElementRef.Style, GlobalContext);
 	        if ((hasClip == true)) {
-	            updateRect = GC.Visuelembase.Cd(updateRect, clipRect, GlobalContext);
+	            updateRect = GC.Visuelembase.IntersectRectangles(updateRect, clipRect, GlobalContext);
 	        }
 	
-	        this.ClientData.agg.bx.tf(updateRect, GlobalContext);
+	        this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(updateRect, GlobalContext);
 	        // The new checksum is stored only after the invalidation, so an unchanged checksum on
 	        // a later call skips the redraw.
 	        slot.Index = (checksum & 4294967295);
@@ -254,9 +254,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	            PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle currentRect = updateRect;
 	            // If the rectangle has moved, the old area is invalidated too, so that nothing
 	            // stale is left behind.
-	            bool isEqual = GC.Visuelembase.Ca(previousRect, currentRect, GlobalContext);
+	            bool isEqual = GC.Visuelembase.RectanglesEqual(previousRect, currentRect, GlobalContext);
 	            if ((isEqual == false)) {
-	                this.ClientData.agg.bx.tf(slot.Handler, GlobalContext);
+	                this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(slot.Handler, GlobalContext);
 	            }
 	
 	            // A copy is stored so that later changes to updateRect do not alter the remembered
@@ -292,7 +292,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	        if (((this.InputHandler 
 					== GC.Visuelembase.Elements.Null) 
 					|| passOn)) {
-	            result = GC.Visuelembase.Gv(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(visuEvent)), this.ClientData, this.Target, GlobalContext);
+	            result = GC.Visuelembase.HitTestElement(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(visuEvent)), this.ClientData, this.Target, GlobalContext);
 	        }
 	
 	    }
@@ -348,8 +348,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	    PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct transformed = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 	    PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct region = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 	    this.UpdateBounds(this.Bounds, region, GlobalContext);
-	    transformed = this.ClientData.agg.ahg.re(region, GlobalContext);
-	    result = GC.Visuelembase.Cl(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(point)), transformed, GlobalContext);
+	    transformed = this.ClientData.GlobalData.DrawingContext.CloneShape(region, GlobalContext);
+	    result = GC.Visuelembase.IsPointInShape(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)(point)), transformed, GlobalContext);
 	    return result;
 	}
     }

@@ -84,33 +84,33 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         /// </summary>
         public override void __MOVE(object obj, IGlobalContext GlobalContext) {
             TableColumn2 g = (TableColumn2) obj;
-            RowHeight = g.RowHeight;
-            Rect = (visuelembase.ElementStateArrayStruct) g.Rect.__getDeepCopy(GlobalContext);
-            PositionX = g.PositionX;
-            PositionY = g.PositionY;
-            Flags = g.Flags;
-            FrameColors = (visuelembase.ColorsStruct) g.FrameColors.__getDeepCopy(GlobalContext);
-            HeaderButton = (visuelems.VisuFbElemButton) g.HeaderButton.__getDeepCopy(GlobalContext);
-            Transform = (visuelembase.VectorTransform) g.Transform.__getDeepCopy(GlobalContext);
-            Geometry = (visuelembase.LineGeometry) g.Geometry.__getDeepCopy(GlobalContext);
+            LineHeight = g.LineHeight;
+            Area = (visuelembase.ElementStateArrayStruct) g.Area.__getDeepCopy(GlobalContext);
+            HasHeader = g.HasHeader;
+            HasBorder = g.HasBorder;
+            BottomLimit = g.BottomLimit;
+            Colors = (visuelembase.ColorsStruct) g.Colors.__getDeepCopy(GlobalContext);
+            Header = (visuelems.VisuFbElemButton) g.Header.__getDeepCopy(GlobalContext);
+            HeaderTransform = (visuelembase.VectorTransform) g.HeaderTransform.__getDeepCopy(GlobalContext);
+            HeaderSize = (visuelembase.LineGeometry) g.HeaderSize.__getDeepCopy(GlobalContext);
             Visualisation = g.Visualisation;
             ClientData = g.ClientData;
-            IsInitialized = g.IsInitialized;
+            Visible = g.Visible;
             Look = (visuelembase.ElementLookStruct) g.Look.__getDeepCopy(GlobalContext);
             TextProperties = (visuelembase.VisuTextProperties) g.TextProperties.__getDeepCopy(GlobalContext);
-            Colors = (visuelembase.ColorsStruct) g.Colors.__getDeepCopy(GlobalContext);
-            Owner = g.Owner;
-            TableId = g.TableId;
-            HeaderHeight = g.HeaderHeight;
-            UseDefaultPaint = g.UseDefaultPaint;
-            Selection = g.Selection;
-            ColumnNumber = g.ColumnNumber;
-            RowColor1 = g.RowColor1;
-            RowColor2 = g.RowColor2;
-            RowForeground = g.RowForeground;
-            UseRowColors = g.UseRowColors;
-            HeaderTextProperties = (visuelembase.VisuTextProperties) g.HeaderTextProperties.__getDeepCopy(GlobalContext);
-            LineOffset = g.LineOffset;
+            RenderColors = (visuelembase.ColorsStruct) g.RenderColors.__getDeepCopy(GlobalContext);
+            FirstVisibleIndex = g.FirstVisibleIndex;
+            VisibleCount = g.VisibleCount;
+            Caption = g.Caption;
+            Enabled = g.Enabled;
+            Anchor = g.Anchor;
+            LeftOffset = g.LeftOffset;
+            Usage = g.Usage;
+            Visibility = g.Visibility;
+            Description = g.Description;
+            IsButton = g.IsButton;
+            DefaultTextProperties = (visuelembase.VisuTextProperties) g.DefaultTextProperties.__getDeepCopy(GlobalContext);
+            Tag = g.Tag;
             TextState = (visuelembase.ElementTextsStruct) g.TextState.__getDeepCopy(GlobalContext);
             HeaderText.__MOVE(g.HeaderText);
             BitmapText.__MOVE(g.BitmapText);
@@ -158,7 +158,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 else if (keyl.Equals(@"m_icountcells")) CellCount = Convert.ToInt16(value);
                 else if (keyl.Equals(@"m_arrvisufbanalyzetextvars")) TextVars = (visuelembase.TimeValue[]) value;
                 else if (keyl.Equals(@"m_iarrayindex")) ArrayIndex = Convert.ToInt16(value);
-                else if (keyl.Equals(@"m_ilineoffset")) LineOffset = Convert.ToInt64(value);
+                else if (keyl.Equals(@"m_ilineoffset")) Tag = Convert.ToInt64(value);
             } catch (Exception e) {
                 Console.WriteLine("Invalid assignment: key = " + key + ", value = " + value);
                 Console.WriteLine(e.StackTrace);
@@ -189,7 +189,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             else if (keyl.Equals(@"m_icountcells")) rtVal = CellCount;
             else if (keyl.Equals(@"m_arrvisufbanalyzetextvars")) rtVal = TextVars;
             else if (keyl.Equals(@"m_iarrayindex")) rtVal = ArrayIndex;
-            else if (keyl.Equals(@"m_ilineoffset")) rtVal = LineOffset;
+            else if (keyl.Equals(@"m_ilineoffset")) rtVal = Tag;
             return rtVal;
         }
         override public Boolean ResetState(Boolean initRetains, Boolean inCopyCode, IGlobalContext GlobalContext) {
@@ -203,17 +203,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             cmpvisuhandler.VisuRectangle rect = new cmpvisuhandler.VisuRectangle(GlobalContext);
             cmpvisuhandler.VisuRectangle clipRect = new cmpvisuhandler.VisuRectangle(GlobalContext);
             Boolean hasClip = (Boolean)false;
-            if (ClientData.GlobalData.Graphics.GetClipRect(clipRect, GlobalContext)) {
+            if (ClientData.GlobalData.DrawingContext.GetClipRect(clipRect, GlobalContext)) {
                 hasClip = (Boolean)true;
             }
-            rect = g.Visuelembase.PointsToRect(ClientData.GlobalData.Graphics.TransformRect(Rect, GlobalContext), GlobalContext);
+            rect = g.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(Area, GlobalContext), GlobalContext);
             // The region is grown by the style of the first cell, which stands for all cells. It
             // is then cut to the active clip, if one exists.
             if (Cells != g.Visuelembase.Elements.Null && CellCount > 0) {
                 g.Visuelembase.InflateRect(rect, Cells[0].metrics.Style, GlobalContext);
             }
             if ((Boolean)hasClip) {
-                rect = g.Visuelembase.IntersectRect(rect, clipRect, GlobalContext);
+                rect = g.Visuelembase.IntersectRectangles(rect, clipRect, GlobalContext);
             }
             GetClipRegion = (cmpvisuhandler.VisuRectangle) rect.__getDeepCopy(GlobalContext);
             return GetClipRegion;
@@ -277,7 +277,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     imageRect = (visuelembase.ElementStateArrayStruct) Cells[cellIndex].region.__getDeepCopy(GlobalContext);
                     // Shrinks the image area by one unit at the top left, so the bitmap does not
                     // overwrite the cell border.
-                    g.Visuelembase.AdjustRect(imageRect, 1, 1, 0, 0, GlobalContext);
+                    g.Visuelembase.InsetPoints(imageRect, 1, 1, 0, 0, GlobalContext);
                     // Draw mode 1 centres a square-ish image whose width is limited to RowHeight.
                     // For example, left 10, right 110 and RowHeight 30 give centre 60 and the span
                     // 45..75. Any other mode stretches the image to the whole cell.
@@ -285,10 +285,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         center = (Int16)((imageRect.Entries[g.Visuelembase.Elements.LeftIndex].X) + ((imageRect.Entries[g.Visuelembase.Elements.RightIndex].X - imageRect.Entries[g.Visuelembase.Elements.LeftIndex].X) / 2));
                         // Max and Min keep the narrowed span inside the original cell edges when
                         // RowHeight is wider than the cell.
-                        limit = System.Math.Max((Int16)(center - RowHeight / 2), imageRect.Entries[g.Visuelembase.Elements.LeftIndex].X);
+                        limit = System.Math.Max((Int16)(center - LineHeight / 2), imageRect.Entries[g.Visuelembase.Elements.LeftIndex].X);
                         imageRect.Entries[g.Visuelembase.Elements.LeftIndex].X = limit;
                         imageRect.Entries[g.Visuelembase.Elements.BottomIndex].X = limit;
-                        limit = System.Math.Min((Int16)(center + RowHeight / 2), imageRect.Entries[g.Visuelembase.Elements.RightIndex].X);
+                        limit = System.Math.Min((Int16)(center + LineHeight / 2), imageRect.Entries[g.Visuelembase.Elements.RightIndex].X);
                         imageRect.Entries[g.Visuelembase.Elements.RightIndex].X = limit;
                         imageRect.Entries[g.Visuelembase.Elements.TopIndex].X = limit;
                         drawFlags = (drawFlags | g.Visuelembase.Constants.DrawFlagCentered) & 0xFFFFFFFF;
@@ -307,7 +307,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     texts = (visuelembase.ElementTextsStruct) Cells[cellIndex].textLookup.Buffer.__getDeepCopy(GlobalContext);
                     imageName = Cells[cellIndex].textLookup.Text;
                     imageFlags = Cells[cellIndex].textLookup.Extra;
-                    ClientData.GlobalData.Graphics.DrawImage(new __IecString(Visualisation.GetNamespace(GlobalContext)), new __IecString(texts.Text), imageRect, drawFlags, look, 0, BitmapConfig.Tag, (Boolean)true, ClientData, ClientData.ContextId, GlobalContext);
+                    ClientData.GlobalData.DrawingContext.DrawImage(new __IecString(Visualisation.GetNamespace(GlobalContext)), new __IecString(texts.Text), imageRect, drawFlags, look, 0, BitmapConfig.Tag, (Boolean)true, ClientData, ClientData.PaintBuffer, GlobalContext);
                 }
             }
             return PaintCell;
@@ -319,40 +319,40 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             visuelembase.ElementLookStruct look = new visuelembase.ElementLookStruct(GlobalContext);
             visuelembase.ColorsStruct colors = new visuelembase.ColorsStruct(GlobalContext);
             visuelembase.ElementStateArrayStruct rowRect = new visuelembase.ElementStateArrayStruct(GlobalContext);
-            if (UseDefaultPaint) {
+            if (Enabled) {
                 base.Paint(paintFlags, GlobalContext);
             } else {
-                if (IsInitialized) {
+                if (Visible) {
                     // Works on a copy so that stepping the row rectangle down never moves Rect
                     // itself.
-                    rowRect = (visuelembase.ElementStateArrayStruct) Rect.__getDeepCopy(GlobalContext);
+                    rowRect = (visuelembase.ElementStateArrayStruct) Area.__getDeepCopy(GlobalContext);
                     row = 1;
                     // Paints CellCount bands, each RowHeight tall, from the top of Rect. A band
                     // running past the bottom of Rect is cut at that bottom. For example, with top
                     // 0, RowHeight 20 and bottom 50, the third band covers 40..50.
                     while (!(row > CellCount)){
-                        rowRect.Entries[g.Visuelembase.Elements.BottomIndex].Y = (Int16)(((Int16)((rowRect.Entries[g.Visuelembase.Elements.LeftIndex].Y) + RowHeight)));
-                        rowRect.Entries[g.Visuelembase.Elements.TopIndex].Y = (Int16)(((Int16)((rowRect.Entries[g.Visuelembase.Elements.RightIndex].Y) + RowHeight)));
-                        if (rowRect.Entries[g.Visuelembase.Elements.BottomIndex].Y > Rect.Entries[g.Visuelembase.Elements.BottomIndex].Y) {
-                            rowRect.Entries[g.Visuelembase.Elements.BottomIndex].Y = Rect.Entries[g.Visuelembase.Elements.BottomIndex].Y;
-                            rowRect.Entries[g.Visuelembase.Elements.TopIndex].Y = Rect.Entries[g.Visuelembase.Elements.BottomIndex].Y;
+                        rowRect.Entries[g.Visuelembase.Elements.BottomIndex].Y = (Int16)(((Int16)((rowRect.Entries[g.Visuelembase.Elements.LeftIndex].Y) + LineHeight)));
+                        rowRect.Entries[g.Visuelembase.Elements.TopIndex].Y = (Int16)(((Int16)((rowRect.Entries[g.Visuelembase.Elements.RightIndex].Y) + LineHeight)));
+                        if (rowRect.Entries[g.Visuelembase.Elements.BottomIndex].Y > Area.Entries[g.Visuelembase.Elements.BottomIndex].Y) {
+                            rowRect.Entries[g.Visuelembase.Elements.BottomIndex].Y = Area.Entries[g.Visuelembase.Elements.BottomIndex].Y;
+                            rowRect.Entries[g.Visuelembase.Elements.TopIndex].Y = Area.Entries[g.Visuelembase.Elements.BottomIndex].Y;
                         }
-                        if (UseRowColors) {
+                        if (IsButton) {
                             // Row numbers start at 1, so odd rows get RowColor1 and even rows get
                             // RowColor2. Without UseRowColors the default colours of colors are
                             // used.
                             if (row % 2 == 0) {
-                                colors.Background = (RowColor2) & 0xFFFFFFFF;
+                                colors.Background = (Visibility) & 0xFFFFFFFF;
                             } else {
-                                colors.Background = (RowColor1) & 0xFFFFFFFF;
+                                colors.Background = (Usage) & 0xFFFFFFFF;
                             }
-                            colors.Foreground = (RowForeground) & 0xFFFFFFFF;
+                            colors.Foreground = (Description) & 0xFFFFFFFF;
                         }
-                        ClientData.GlobalData.Graphics.DrawRectangle(rowRect, 0, look, colors, (Boolean)true, ClientData, ClientData.ContextId, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.DrawRectangle(rowRect, 0, look, colors, (Boolean)true, ClientData, ClientData.PaintBuffer, GlobalContext);
                         // The top moves by RowHeight from the previous band's unclipped top, not
                         // from the clipped bottom.
-                        rowRect.Entries[g.Visuelembase.Elements.LeftIndex].Y = (Int16)(((Int16)((rowRect.Entries[g.Visuelembase.Elements.LeftIndex].Y) + RowHeight)));
-                        rowRect.Entries[g.Visuelembase.Elements.RightIndex].Y = (Int16)(((Int16)((rowRect.Entries[g.Visuelembase.Elements.RightIndex].Y) + RowHeight)));
+                        rowRect.Entries[g.Visuelembase.Elements.LeftIndex].Y = (Int16)(((Int16)((rowRect.Entries[g.Visuelembase.Elements.LeftIndex].Y) + LineHeight)));
+                        rowRect.Entries[g.Visuelembase.Elements.RightIndex].Y = (Int16)(((Int16)((rowRect.Entries[g.Visuelembase.Elements.RightIndex].Y) + LineHeight)));
                         row++;
                     }
                 }
@@ -365,7 +365,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             cellRect = (visuelembase.ElementStateArrayStruct) cellRect.__getDeepCopy(GlobalContext);
             Boolean UpdateCell = (Boolean)false;
             Int16 cellIndex = default(Int16);
-            if ((Boolean)(IsInitialized && Cells != g.Visuelembase.Elements.Null)) {
+            if ((Boolean)(Visible && Cells != g.Visuelembase.Elements.Null)) {
                 // Same relative index as PaintCell. No bounds check is made here, so row must lie
                 // within the visible cells.
                 cellIndex = (Int16)(row - firstRow);
@@ -378,29 +378,29 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 // CellBorder is attached only while Update runs, and is cleared to null right
                 // after it.
                 Cells[cellIndex].valueBinding = CellBorder;
-                if (UseRowColors) {
-                    Cells[cellIndex].elementValues.Colors.Foreground = (RowForeground) & 0xFFFFFFFF;
+                if (IsButton) {
+                    Cells[cellIndex].elementValues.Colors.Foreground = (Description) & 0xFFFFFFFF;
                 } else {
-                    Cells[cellIndex].elementValues.Colors.Foreground = (Colors.Foreground) & 0xFFFFFFFF;
+                    Cells[cellIndex].elementValues.Colors.Foreground = (RenderColors.Foreground) & 0xFFFFFFFF;
                 }
                 Cells[cellIndex].attributes.Style = 1;
                 // A selected row overrides the alternating colours, and it gets the selection
                 // frame style only when ShowSelectionFrame is set.
                 if ((Boolean)IsSelectedCell(row, GlobalContext)) {
-                    Cells[cellIndex].elementValues.Colors.Background = (Selection.SelectionColor) & 0xFFFFFFFF;
-                    if ((Boolean) Selection.ShowSelectionFrame) {
-                        Cells[cellIndex].attributes.Style = g.Visuelemswincontrols.TableConstants.SelectedFrameStyle;
+                    Cells[cellIndex].elementValues.Colors.Background = (Anchor.Handle) & 0xFFFFFFFF;
+                    if ((Boolean) Anchor.IsEnabled) {
+                        Cells[cellIndex].attributes.Style = g.Visuelemswincontrols.AckSettings.Extra3;
                     }
                 } else {
-                    if (UseRowColors) {
+                    if (IsButton) {
                         // Here even rows take RowColor1 and odd rows take RowColor2.
                         if (row % 2 == 0) {
-                            Cells[cellIndex].elementValues.Colors.Background = (RowColor1) & 0xFFFFFFFF;
+                            Cells[cellIndex].elementValues.Colors.Background = (Usage) & 0xFFFFFFFF;
                         } else {
-                            Cells[cellIndex].elementValues.Colors.Background = (RowColor2) & 0xFFFFFFFF;
+                            Cells[cellIndex].elementValues.Colors.Background = (Visibility) & 0xFFFFFFFF;
                         }
                     } else {
-                        Cells[cellIndex].elementValues.Colors.Background = (Colors.Background) & 0xFFFFFFFF;
+                        Cells[cellIndex].elementValues.Colors.Background = (RenderColors.Background) & 0xFFFFFFFF;
                     }
                 }
                 Cells[cellIndex].textStyle = TextProperties;
@@ -462,13 +462,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             Boolean selected = (Boolean)false;
             Boolean rowSelected = (Boolean)false;
             Boolean columnSelected = (Boolean)false;
-            if ((Boolean)(Selection != g.Visuelembase.Elements.Null)) {
+            if ((Boolean)(Anchor != g.Visuelembase.Elements.Null)) {
                 // A row counts only when the selection both matches it and reports a selected row.
-                rowSelected = (Boolean)(row == Selection.GetSelectedRow(GlobalContext) && Selection.HasSelectedRow(GlobalContext));
-                columnSelected = (Boolean)((ColumnNumber == Selection.GetSelectedColumn(GlobalContext)) && Selection.HasSelectedColumn(GlobalContext));
+                rowSelected = (Boolean)(row == Anchor.GetValueB(GlobalContext) && Anchor.IsLocked(GlobalContext));
+                columnSelected = (Boolean)((LeftOffset == Anchor.GetValueA(GlobalContext)) && Anchor.IsLatched(GlobalContext));
                 // Only selection type 2 marks cells as selected; other types leave every cell
                 // unselected.
-                if ((Int32)(Selection.SelectionType) == 2) {
+                if ((Int32)(Anchor.Level) == 2) {
                     selected = (Boolean)rowSelected;
                 } else { }
             }

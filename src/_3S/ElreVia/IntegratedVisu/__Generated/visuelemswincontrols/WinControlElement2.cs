@@ -347,17 +347,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			ElementStateArrayStruct rt = new ElementStateArrayStruct(GlobalContext);
 			VisuElementProxy penlvc = null;
 			LookStruct stPen = new LookStruct(GlobalContext);
-			long dwPenStyle = ctx.Visuelembase.Elements.xy;
+			long dwPenStyle = ctx.Visuelembase.Elements.FlagBit1;
 			ElementGeometry stTempRect = new ElementGeometry(GlobalContext);
 			ElementGeometry stRealElemRect = new ElementGeometry(GlobalContext);
 			ElementStateArrayStruct stRealRenderRect = new ElementStateArrayStruct(GlobalContext);
 			VisuRectangle rbTextAttrib = new VisuRectangle(GlobalContext);
-			penlvc = ClientData.cb;
+			penlvc = ClientData.PaintBuffer;
 			ComputeRectFromBounds(Bounds, rt, GlobalContext);
-			vt = ClientData.GlobalData.ahg;
+			vt = ClientData.GlobalData.DrawingContext;
 			if (vt.DrawShape(rt, ClientData, GlobalContext)) {
 				ComputeRectFromBounds(Bounds, stRealRenderRect, GlobalContext);
-				rbTextAttrib = ctx.Visuelembase.Cg(ClientData.GlobalData.ahg.CloneShape(stRealRenderRect, GlobalContext), GlobalContext);
+				rbTextAttrib = ctx.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(stRealRenderRect, GlobalContext), GlobalContext);
 				stRealElemRect = (ElementGeometry) Bounds.__getDeepCopy(GlobalContext);
 				// The box is square, with a side equal to the element height; the caption area
 				// takes the rest of the width.
@@ -378,7 +378,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 				vt.DrawStringInternal(ctx.Visuelembase.Clients.ScratchTextAlt, StyleName, rt, dwPenStyle, stPen, 0L, 0L, true, ClientData, penlvc, GlobalContext);
 				// The caption is drawn only when the text has a length above zero, so an empty
 				// caption leaves only the box.
-				if (ctx.Visuelembase.Bs(Texts.Text, GlobalContext) > 0) {
+				if (ctx.Visuelembase.GetStringLength(Texts.Text, GlobalContext) > 0) {
 					stTempRect = (ElementGeometry) Bounds.__getDeepCopy(GlobalContext);
 					// The caption starts 5 pixels to the right of the square box. With Width 120
 					// and a box 20 wide, the caption gets Left + 25 and Width 95.
@@ -398,7 +398,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			IVisuStructSimpleRectangle GetSurroundingRect = new VisuRectangle(GlobalContext);
 			ElementStateArrayStruct rtLocal = new ElementStateArrayStruct(GlobalContext);
 			ComputeRectFromBounds(Bounds, rtLocal, GlobalContext);
-			GetSurroundingRect = ctx.Visuelembase.Cg(rtLocal, GlobalContext);
+			GetSurroundingRect = ctx.Visuelembase.ComputeQuadBounds(rtLocal, GlobalContext);
 			return GetSurroundingRect;
 		}
 		public virtual void ApplyFontAndAlignment(IGlobalContext GlobalContext) {
@@ -444,7 +444,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			// Which corner is used depends on the client version compared with a fixed threshold:
 			// older clients get an inclusive corner (Left + Width - 1), newer ones an exclusive
 			// corner (Left + Width).
-			if (ClientData.GlobalData.aho < ctx.Cmpvisuhandler.HandlerConstants.ala) {
+			if (ClientData.GlobalData.ClientPaintVersion < ctx.Cmpvisuhandler.HandlerConstants.ala) {
 				stRenderPoint.X = (short) (Bounds.Left + Bounds.Width - 1);
 				stRenderPoint.Y = (short) (Bounds.Top + Bounds.Height - 1);
 			} else {
@@ -465,7 +465,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 					ApplyFontAndAlignment(GlobalContext);
 				}
 			}
-			ctx.Visuelembase.Cq(stTempPoint, stRenderPoint, Region, GlobalContext);
+			ctx.Visuelembase.RectangleToPoints(stTempPoint, stRenderPoint, Region, GlobalContext);
 			// Caption and tooltip text are copied from the buffers on every update, so values
 			// written through SetValuesGeneric appear on the next cycle.
 			Texts.Text = TextValues.Buffer;
@@ -511,7 +511,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			short GetElementStatus = 0;
 			GetElementStatus = ctx.Visuelembase.ElementInfo2.zi;
 			if (ctx.Visuelembase.ElementInfo2.bjf == info.RequestedInfo) {
-				info.aff = __ConversionFunctions.BOOL_TO_DWORD(Status.IsEnabled) & 4294967295L;
+				info.Param1 = __ConversionFunctions.BOOL_TO_DWORD(Status.IsEnabled) & 4294967295L;
 				GetElementStatus = ctx.Visuelembase.ElementInfo2.zf;
 				return GetElementStatus;
 			} else return GetElementStatus;
@@ -527,11 +527,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			// these flags act as hide and disable requests.
 			if (!Status.IsVisible) {
 				if (!Status.IsEnabled) {
-					stPoint = ctx.Visuelembase.Bv((VisuEvent) visuEvent, GlobalContext);
-					stPoint = ClientData.GlobalData.ahg.TransformPoint(stPoint, GlobalContext);
+					stPoint = ctx.Visuelembase.GetEventPosition((VisuEvent) visuEvent, GlobalContext);
+					stPoint = ClientData.GlobalData.DrawingContext.TransformPoint(stPoint, GlobalContext);
 					ComputeRectFromBounds(Bounds, rtHit, GlobalContext);
-					if (((VisuEvent) visuEvent).Kind == ctx.Cmpvisuhandler.HandlerConstants.akh) {
-						if (ctx.Visuelembase.Cl(stPoint, rtHit, GlobalContext)) {
+					if (((VisuEvent) visuEvent).Kind == ctx.Cmpvisuhandler.HandlerConstants.EventMouseUp) {
+						if (ctx.Visuelembase.IsPointInShape(stPoint, rtHit, GlobalContext)) {
 							if (!(null == BoolBinding)) {
 								// Each hit toggles the bound value and counts a click; the count
 								// only feeds the checksum.
@@ -655,36 +655,36 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			VisuRectangle newElementRect = new VisuRectangle(GlobalContext);
 			bool fChanged = false;
 			long dwChecksum = 0L;
-			if (!ctx.Visuelembase.ald(index, ctx.Visuelembase.Clients.Counter, GlobalContext)) {
+			if (!ctx.Visuelembase.CheckElemIndexAccess(index, ctx.Visuelembase.Clients.Counter, GlobalContext)) {
 				return GetUpdateRects;
 			}
 			// The checksum is compared with the one kept in the slot; if they are equal nothing
 			// changed and no rectangle is reported.
 			dwChecksum = ComputeChecksum(GlobalContext) & 4294967295L;
-			stRectList = ClientData.ca.cc[index];
+			stRectList = ClientData.ElementList.Items[index];
 			if (dwChecksum == stRectList.Index) {
 				return GetUpdateRects;
 			}
-			if (ClientData.GlobalData.ahg.ClipToRegion(newElementRect, GlobalContext)) {
+			if (ClientData.GlobalData.DrawingContext.ClipToRegion(newElementRect, GlobalContext)) {
 				fChanged = true;
 			}
 			ComputeRectFromBounds(Bounds, rtElement, GlobalContext);
-			currentElementRect = ctx.Visuelembase.Cg(ClientData.GlobalData.ahg.CloneShape(rtElement, GlobalContext), GlobalContext);
-			ctx.Visuelembase.Bu(currentElementRect, Placement.Style, GlobalContext);
+			currentElementRect = ctx.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(rtElement, GlobalContext), GlobalContext);
+			ctx.Visuelembase.InflateBox(currentElementRect, Placement.Style, GlobalContext);
 			if (fChanged) {
-				currentElementRect = ctx.Visuelembase.Cd(currentElementRect, newElementRect, GlobalContext);
+				currentElementRect = ctx.Visuelembase.IntersectRectangles(currentElementRect, newElementRect, GlobalContext);
 			}
-			ClientData.GlobalData.bx.tf(currentElementRect, GlobalContext);
+			ClientData.GlobalData.CurrentUpdateRects.AddRectangle(currentElementRect, GlobalContext);
 			// The checksum is stored before the old rectangle is handled, so the same state does
 			// not report the same area twice.
 			stRectList.Index = dwChecksum;
 			if (!(null == stRectList.Handler)) {
 				VisuRectangle rect1 = stRectList.Handler;
-				bool fEquals = ctx.Visuelembase.Ca(rect1, currentElementRect, GlobalContext);
+				bool fEquals = ctx.Visuelembase.RectanglesEqual(rect1, currentElementRect, GlobalContext);
 				// If the element moved or resized, the old area is reported as well, so stale
 				// pixels get cleared.
 				if (!fEquals) {
-					ClientData.GlobalData.bx.tf(stRectList.Handler, GlobalContext);
+					ClientData.GlobalData.CurrentUpdateRects.AddRectangle(stRectList.Handler, GlobalContext);
 				}
 				stRectList.Handler = (VisuRectangle) currentElementRect.__getDeepCopy(GlobalContext);
 			}
@@ -702,10 +702,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			if (!Status.IsVisible) {
 				ComputeRectFromBounds(Bounds, stRectTemp, GlobalContext);
 				stRealRect = (ElementStateArrayStruct) stRectTemp.__getDeepCopy(GlobalContext);
-				ctx.Visuelembase.Bt(stRectTemp, look.Style, GlobalContext);
-				ctx.Visuelembase.Bi(stRealRect, inset, inset, inset, inset, GlobalContext);
-				if (ClientData.GlobalData.ahg.DrawShape(stRectTemp, ClientData, GlobalContext)) {
-					ClientData.GlobalData.ahg.DrawEllipse(stRealRect, 0, look, colors, true, ClientData, ClientData.cb, GlobalContext);
+				ctx.Visuelembase.InflateCorners(stRectTemp, look.Style, GlobalContext);
+				ctx.Visuelembase.InsetPoints(stRealRect, inset, inset, inset, inset, GlobalContext);
+				if (ClientData.GlobalData.DrawingContext.DrawShape(stRectTemp, ClientData, GlobalContext)) {
+					ClientData.GlobalData.DrawingContext.DrawEllipse(stRealRect, 0, look, colors, true, ClientData, ClientData.PaintBuffer, GlobalContext);
 				}
 			}
 			return BuildVisuObject;
@@ -717,8 +717,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			ElementStateArrayStruct rtRenderRect = new ElementStateArrayStruct(GlobalContext);
 			ElementStateArrayStruct stRectCurrent = new ElementStateArrayStruct(GlobalContext);
 			ComputeRectFromBounds(Bounds, stRectCurrent, GlobalContext);
-			rtRenderRect = ClientData.GlobalData.ahg.CloneShape(stRectCurrent, GlobalContext);
-			ContainsPoint = ctx.Visuelembase.Cl((VisuPoint) point, rtRenderRect, GlobalContext);
+			rtRenderRect = ClientData.GlobalData.DrawingContext.CloneShape(stRectCurrent, GlobalContext);
+			ContainsPoint = ctx.Visuelembase.IsPointInShape((VisuPoint) point, rtRenderRect, GlobalContext);
 			return ContainsPoint;
 		}
 		public virtual bool ComputeRectFromBounds(ElementGeometry geometry, ElementStateArrayStruct rect, IGlobalContext GlobalContext) {
@@ -733,7 +733,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			// at 29.
 			stRectBottomRight.X = (short) (geometry.Left + geometry.Width - 1);
 			stRectBottomRight.Y = (short) (geometry.Top + geometry.Height - 1);
-			ctx.Visuelembase.Cq(stRectTopLeft, stRectBottomRight, rect, GlobalContext);
+			ctx.Visuelembase.RectangleToPoints(stRectTopLeft, stRectBottomRight, rect, GlobalContext);
 			return ComputeRectFromBounds;
 		}
 		public virtual long MeasureVisuObject(ClientData2 clientData, VisuElementState oldState, VisuElementState newState, long mode, long option, short[] states, IVisualElementIEC element, short level, short stateValue, short stateIndex, IGlobalContext GlobalContext) {
@@ -754,7 +754,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 					}
 				}
 			} else {
-				if (!ctx.Visuelembase.Bp(oldState, newState, level, stateValue, stateIndex, GlobalContext)) {
+				if (!ctx.Visuelembase.AreCoordinatesEqual(oldState, newState, level, stateValue, stateIndex, GlobalContext)) {
 					if (IsBuildReady(GlobalContext)) {
 						fRepaint = true;
 					}
@@ -763,7 +763,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			if (IsBuildReady(GlobalContext)) {
 				if (fRepaint) {
 					newState.afq = this;
-					MeasureVisuObject = ctx.Visuelembase.Bq(ClientData, newState, (VisuRectangle) GetSurroundingRect(GlobalContext), level, stateValue, stateIndex, GlobalContext) & 4294967295L;
+					MeasureVisuObject = ctx.Visuelembase.CalculateElementBounds(ClientData, newState, (VisuRectangle) GetSurroundingRect(GlobalContext), level, stateValue, stateIndex, GlobalContext) & 4294967295L;
 				}
 			}
 			return MeasureVisuObject;

@@ -727,4 +727,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
 		public SymbolStyle() {
 		}
 	}
+
+	/// <summary>
+	/// Axis type codes as GetAxisType returns them (the AxisKind of the configuration).
+	/// </summary>
+	public class AxisTypeValue {
+		public const short AXIS_X = 0;
+		public const short AXIS_Y = 1;
+		public AxisTypeValue() {
+		}
+	}
 }

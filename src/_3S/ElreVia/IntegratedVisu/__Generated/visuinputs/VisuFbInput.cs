@@ -108,7 +108,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
                 if (retValGetVisuElementByID) {
                     pressedOnElement = ((element == capturedElement));
                 }
-                pt = GCC.Visuelembase.Bv(visuEvent, GlobalContext);
+                pt = GCC.Visuelembase.GetEventPosition(visuEvent, GlobalContext);
                 // Hit testing uses the event position; events outside the element go through the
                 // else branch below.
                 if (element.ContainsPoint(((PELTELOR.ElreVia.VisuGenerated.IVisuStructPoint)(pt)), GlobalContext)) {
@@ -182,32 +182,32 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
             }
             else {
                 hasDefaultInfo = this.HasDefaultElementInfo(clientData, element, elementId, GlobalContext);
-                if ((visuEvent.Kind == GCC.Cmpvisuhandler.HandlerConstants.akg)) {
-                    this.ExecuteMouseDown(clientData, GCC.Visuelembase.Bv(visuEvent, GlobalContext), element, elementId, GlobalContext);
+                if ((visuEvent.Kind == GCC.Cmpvisuhandler.HandlerConstants.EventMouseDown)) {
+                    this.ExecuteMouseDown(clientData, GCC.Visuelembase.GetEventPosition(visuEvent, GlobalContext), element, elementId, GlobalContext);
                     // The result is true only when the element does not report the default element
                     // info, letting default elements pass events on.
                     ret_val = !hasDefaultInfo;
                 }
-                else if ((visuEvent.Kind == GCC.Cmpvisuhandler.HandlerConstants.akh)) {
-                    this.ExecuteMouseUp(clientData, GCC.Visuelembase.Bv(visuEvent, GlobalContext), element, elementId, GlobalContext);
+                else if ((visuEvent.Kind == GCC.Cmpvisuhandler.HandlerConstants.EventMouseUp)) {
+                    this.ExecuteMouseUp(clientData, GCC.Visuelembase.GetEventPosition(visuEvent, GlobalContext), element, elementId, GlobalContext);
                     // Mouse up always reaches the delegate; a click follows only when the press
                     // began on this element, so up comes before click.
                     if (pressedOnElement) {
-                        this.ExecuteMouseClick(clientData, GCC.Visuelembase.Bv(visuEvent, GlobalContext), element, elementId, GlobalContext);
+                        this.ExecuteMouseClick(clientData, GCC.Visuelembase.GetEventPosition(visuEvent, GlobalContext), element, elementId, GlobalContext);
                     }
                     ret_val = !hasDefaultInfo;
                 }
-                else if ((visuEvent.Kind == GCC.Cmpvisuhandler.HandlerConstants.aki)) {
-                    this.ExecuteMouseDblClick(clientData, GCC.Visuelembase.Bv(visuEvent, GlobalContext), element, elementId, GlobalContext);
+                else if ((visuEvent.Kind == GCC.Cmpvisuhandler.HandlerConstants.EventMouseDoubleClick)) {
+                    this.ExecuteMouseDblClick(clientData, GCC.Visuelembase.GetEventPosition(visuEvent, GlobalContext), element, elementId, GlobalContext);
                     ret_val = !hasDefaultInfo;
                 }
-                else if ((visuEvent.Kind == GCC.Cmpvisuhandler.HandlerConstants.akj)) {
-                    this.ExecuteMouseMove(clientData, GCC.Visuelembase.Bv(visuEvent, GlobalContext), element, elementId, GlobalContext);
+                else if ((visuEvent.Kind == GCC.Cmpvisuhandler.HandlerConstants.EventMouseMove)) {
+                    this.ExecuteMouseMove(clientData, GCC.Visuelembase.GetEventPosition(visuEvent, GlobalContext), element, elementId, GlobalContext);
                     // For a default-info element a move is consumed only when the element is set
                     // and its tooltip has a length above zero; otherwise every move is consumed.
                     if (hasDefaultInfo) {
                         if ((element != GCC.Visuelembase.Elements.Null)) {
-                            if ((GCC.Visuelembase.Bs(element.GetTooltip(GlobalContext), GlobalContext) > 0)) {
+                            if ((GCC.Visuelembase.GetStringLength(element.GetTooltip(GlobalContext), GlobalContext) > 0)) {
                                 ret_val = true;
                             }
                         }
@@ -289,19 +289,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
             noTranslation = false;
             translated = false;
             // Ownership is claimed only for move events.
-            if ((visuEvent.Kind == GCC.Cmpvisuhandler.HandlerConstants.akj)) {
+            if ((visuEvent.Kind == GCC.Cmpvisuhandler.HandlerConstants.EventMouseMove)) {
                 PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent1 = visuEvent;
                 PELTELOR.ElreVia.ConvertedIECCode.IntWrapper translation = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper(0);
                 PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper translatedFlag = new PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper(false);
                 // The translation values are read twice and only the second read decides; a failed
                 // read counts as translated, so ownership is still claimed when no translation is
                 // available.
-                bool retValGetTranslationValues = GCC.Visuelembase.chv(inEvent1, translation, translatedFlag, GlobalContext);
+                bool retValGetTranslationValues = GCC.Visuelembase.ParseDurationFlags(inEvent1, translation, translatedFlag, GlobalContext);
                 translated = translatedFlag.value;
                 PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent2 = visuEvent;
                 PELTELOR.ElreVia.ConvertedIECCode.IntWrapper translation2 = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper(0);
                 PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper translatedFlag2 = new PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper(false);
-                bool retValGetTranslationValues2 = GCC.Visuelembase.chv(inEvent2, translation2, translatedFlag2, GlobalContext);
+                bool retValGetTranslationValues2 = GCC.Visuelembase.ParseDurationFlags(inEvent2, translation2, translatedFlag2, GlobalContext);
                 translated = translatedFlag2.value;
                 noTranslation = !retValGetTranslationValues2;
                 translated = (translated || noTranslation);
@@ -309,11 +309,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
                 // stored element info alone until something clears the flag.
                 if ((translated && !clientData.InputData.bbv)) {
                     if (!this.HasDefaultElementInfo(clientData, element, elementId, GlobalContext)) {
-                        point = GCC.Visuelembase.Bv(visuEvent, GlobalContext);
+                        point = GCC.Visuelembase.GetEventPosition(visuEvent, GlobalContext);
                         elementInfo.RequestedInfo = GCC.Visuelembase.ElementInfo2.za;
-                        elementInfo.__aff = point;
+                        elementInfo.Param1Object = point;
                         elementIndex = this.GetElementIndex(element, elementId, GlobalContext);
-                        elementInfo.afg = elementIndex;
+                        elementInfo.Param2 = elementIndex;
                         clientData.InputData.aez = element.ElementInfo(((PELTELOR.ElreVia.VisuGenerated.IVisu_StructElementInfo)(elementInfo)), GlobalContext);
                         // A result of zero from the element falls back to the element index, which
                         // GetElementIndex always returns as 0 here.
@@ -367,11 +367,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
             bool ret_val = false;
             // Only the two drag kinds are accepted here; both forward methods do nothing and
             // return false, yet the event still reports as applied.
-            if ((visuEvent.Kind == GCC.Cmpvisuhandler.HandlerConstants.akm)) {
+            if ((visuEvent.Kind == GCC.Cmpvisuhandler.HandlerConstants.EventKeyDown)) {
                 this.ForwardDragStart(clientData, visuEvent.Time, visuEvent.Duration, GlobalContext);
                 ret_val = true;
             }
-            else if ((visuEvent.Kind == GCC.Cmpvisuhandler.HandlerConstants.akn)) {
+            else if ((visuEvent.Kind == GCC.Cmpvisuhandler.HandlerConstants.EventKeyUp)) {
                 this.ForwardDragEnd(clientData, visuEvent.Time, visuEvent.Duration, GlobalContext);
                 ret_val = true;
             }
@@ -425,7 +425,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
                     this.ExecuteMouseLeave(clientData, element, elementId, GlobalContext);
                 }
                 else {
-                    GCC.Visuelembase.Gc(new __IecString(63, "VisuFbInputBase.prvCheckMouseOwnerShipEvents: Unknown wParam1: "), __ConversionFunctions.DWORD_TO_STRING(visuEvent.Time), GCC.Cmplog.Ku.bwj, GlobalContext);
+                    GCC.Visuelembase.WriteVarLog2(new __IecString(63, "VisuFbInputBase.prvCheckMouseOwnerShipEvents: Unknown wParam1: "), __ConversionFunctions.DWORD_TO_STRING(visuEvent.Time), GCC.Cmplog.Ku.bwj, GlobalContext);
                 }
                 ret_val = true;
             }
