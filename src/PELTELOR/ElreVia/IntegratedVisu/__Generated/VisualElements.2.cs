@@ -17,13 +17,13 @@ public long ProcessElementInput(PELTELOR.ElreVia.IntegratedVisu.__Generated.visu
 		if((builder = element as PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuObjectBuilder) != null) {
 		// The default result is set first. It is replaced only when the input is actually handled
 		// and the element bounds are calculated.
-		rc =  (long) ((typedContext.Visuelembase.InputActions.aaz) & 4294967295L); if(inputAction == (typedContext.Visuelembase.InputActions.aau)) {
+		rc =  (long) ((typedContext.Visuelembase.InputActions.CodeBetaOne) & 4294967295L); if(inputAction == (typedContext.Visuelembase.InputActions.CodeNine)) {
 		// For this action, only the touch whose id matches the slot at touchIndex is handled.
 		// touchIndex must be a valid index into touchIds.
 		if(touchIds[(int)(touchIndex)] == (touchId)) {
 		handleInput =  (bool) (true);}
 		}
-		else if(inputAction == (typedContext.Visuelembase.InputActions.aav)) {
+		else if(inputAction == (typedContext.Visuelembase.InputActions.CodeSixteen)) {
 		// This action goes only to the element that currently has focus, and only once its build
 		// is ready.
 		if(focusedElement == element) {
@@ -43,14 +43,14 @@ public long ProcessElementInput(PELTELOR.ElreVia.IntegratedVisu.__Generated.visu
 		// above, this is the only readiness check.
 		if(builder.IsBuildReady(GlobalContext) && handleInput) {
 		// The handling element is recorded in the state before its bounds are calculated.
-		currentState.afq = element;
+		currentState.Element = element;
 		rc =  (long) (typedContext.Visuelembase.CalculateElementBounds(clientData, currentState, (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)element.GetSurroundingRect(GlobalContext), inputParam, touchId, touchIndex, GlobalContext) & 4294967295L);                    
 		    }
 		}
 else {
 		// Elements that cannot build objects are rejected straight away with a separate result
 		// code.
-		rc =  (long) ((typedContext.Visuelembase.InputActions.abb) & 4294967295L);                    
+		rc =  (long) ((typedContext.Visuelembase.InputActions.CodeBetaThree) & 4294967295L);                    
 		return rc;
 		    }
 		return rc;}

@@ -151,8 +151,8 @@ __id=357335551L; if(values.ContainsKey(__id)){ __value=values[__id]; PositionRec
 __id=2422045748L; if(values.ContainsKey(__id)){ __value=values[__id]; PositionRect.Width = Convert.ToInt16(__value); }
 __id=2134141914L; if(values.ContainsKey(__id)){ __value=values[__id]; PositionRect.Height = Convert.ToInt16(__value); }
 __id=3719097617L; if(values.ContainsKey(__id)){ __value=values[__id]; PositionRect.Angle = Convert.ToInt16(__value); }
-__id=494569607L; if(values.ContainsKey(__id)){ __value=values[__id]; AnimationValue.Color.Foreground = Convert.ToInt64(__value); }
-__id=2812299069L; if(values.ContainsKey(__id)){ __value=values[__id]; AnimationValue.Color.Background = Convert.ToInt64(__value); }
+__id=494569607L; if(values.ContainsKey(__id)){ __value=values[__id]; AnimationValue.Color.ColorEnd = Convert.ToInt64(__value); }
+__id=2812299069L; if(values.ContainsKey(__id)){ __value=values[__id]; AnimationValue.Color.ColorStart = Convert.ToInt64(__value); }
 __id=135947015L; if(values.ContainsKey(__id)){ __value=values[__id]; AnimationValue.Border.Foreground = Convert.ToInt64(__value); }
 __id=493260384L; if(values.ContainsKey(__id)){ __value=values[__id]; AnimationValue.Border.Background = Convert.ToInt64(__value); }
 __id=2678395525L; if(values.ContainsKey(__id)){ __value=values[__id]; GeometryData.Enabled = Convert.ToInt16(__value); }
@@ -190,12 +190,12 @@ __id=4141274772L; if(values.ContainsKey(__id)){ __value=values[__id]; ValueBindi
 __id=55702900L; if(values.ContainsKey(__id)){ __value=values[__id]; ValueBinding.Source.Color = Convert.ToInt64(__value); }
 __id=3718999670L; if(values.ContainsKey(__id)){ __value=values[__id]; ValueBinding.Bits = Convert.ToInt64(__value); }
 __id=518523764L; if(values.ContainsKey(__id)){ __value=values[__id]; ValueBinding.Flags = Convert.ToInt32(__value); }
-__id=1999528970L; if(values.ContainsKey(__id)){ __value=values[__id]; VisibilityBinding.ct = (bool)__value; }
-__id=3450524324L; if(values.ContainsKey(__id)){ __value=values[__id]; VisibilityBinding.cu.Color.Foreground = Convert.ToInt64(__value); }
-__id=401380312L; if(values.ContainsKey(__id)){ __value=values[__id]; VisibilityBinding.cu.Color.Background = Convert.ToInt64(__value); }
-__id=3092690914L; if(values.ContainsKey(__id)){ __value=values[__id]; VisibilityBinding.cu.Border.Foreground = Convert.ToInt64(__value); }
-__id=2167032090L; if(values.ContainsKey(__id)){ __value=values[__id]; VisibilityBinding.cu.Border.Background = Convert.ToInt64(__value); }
-__id=2801311658L; if(values.ContainsKey(__id)){ __value=values[__id]; VisibilityBinding.cw = Convert.ToInt32(__value); }
+__id=1999528970L; if(values.ContainsKey(__id)){ __value=values[__id]; VisibilityBinding.Active = (bool)__value; }
+__id=3450524324L; if(values.ContainsKey(__id)){ __value=values[__id]; VisibilityBinding.ColorPair.First.Foreground = Convert.ToInt64(__value); }
+__id=401380312L; if(values.ContainsKey(__id)){ __value=values[__id]; VisibilityBinding.ColorPair.First.Background = Convert.ToInt64(__value); }
+__id=3092690914L; if(values.ContainsKey(__id)){ __value=values[__id]; VisibilityBinding.ColorPair.Second.Foreground = Convert.ToInt64(__value); }
+__id=2167032090L; if(values.ContainsKey(__id)){ __value=values[__id]; VisibilityBinding.ColorPair.Second.Background = Convert.ToInt64(__value); }
+__id=2801311658L; if(values.ContainsKey(__id)){ __value=values[__id]; VisibilityBinding.ChangeFlags = Convert.ToInt32(__value); }
 __id=2880254039L; if(values.ContainsKey(__id)){ __value=values[__id]; StateBinding.Source.IsVisible = (bool)__value; }
 __id=2496894244L; if(values.ContainsKey(__id)){ __value=values[__id]; StateBinding.Source.IsEnabled = (bool)__value; }
 __id=1992176533L; if(values.ContainsKey(__id)){ __value=values[__id]; StateBinding.Flags = Convert.ToInt32(__value); }
@@ -368,8 +368,8 @@ PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementCalculator calcu
 { ElementTexts.Text=TextBox.Buffer;}
 { ElementTexts.AltText=TextBox.ScratchBuffer;}
 {styleLiteral.__MOVE((__GlobalContext.DeepenedStyle));}
-{Coordinates.Background=AnimationValue.Color.Background & 4294967295L;}
-{Coordinates.Foreground=AnimationValue.Color.Foreground & 4294967295L;}
+{Coordinates.Background=AnimationValue.Color.ColorStart & 4294967295L;}
+{Coordinates.Foreground=AnimationValue.Color.ColorEnd & 4294967295L;}
 {BorderStyleIndex=(Int16)(StateSelector);}
 // Value 3 resolves the border style by text lookup. The translated name selects NONE (1), DEEPENED
 // (0) or RAISED (2). Any other name, including an empty result, falls back to 0.
@@ -419,10 +419,10 @@ else
 // visualisation's namespace. This must run before ComputeChecksum and Paint read ElementTexts.
 translator.GetLanguageText(ElementTexts,DynamicTextBinding,Visualisation.GetNamespace(GlobalContext),TextValue,AltTextValue, GlobalContext);}
 if(!object.ReferenceEquals(VisibilityBinding,__globalContext.Visuelembase.Elements.Null))
-{{VisibilityBinding.cv=((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)AnimationValue.Border.__getDeepCopy(GlobalContext));}
-{VisibilityBinding.cx=Coordinates;}
-{VisibilityBinding.alb(GlobalContext);}
-{Coordinates=((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)VisibilityBinding.cx.__getDeepCopy(GlobalContext));}
+{{VisibilityBinding.DefaultColors=((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)AnimationValue.Border.__getDeepCopy(GlobalContext));}
+{VisibilityBinding.Colors=Coordinates;}
+{VisibilityBinding.Refresh(GlobalContext);}
+{Coordinates=((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)VisibilityBinding.Colors.__getDeepCopy(GlobalContext));}
 }
 // The value binding changes a reference to TextStyle. The deep copy afterwards detaches TextStyle
 // from ValueBinding.Target again.
@@ -514,8 +514,8 @@ style=((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStyle)(s
 bool result=false;
 
  // Only the fill colours are copied. The border colours in style.Border are ignored here.
- colors.Background=style.Color.Background & 4294967295L;
- colors.Foreground=style.Color.Foreground & 4294967295L;
+ colors.Background=style.Color.ColorStart & 4294967295L;
+ colors.Foreground=style.Color.ColorEnd & 4294967295L;
 return result; }
 public virtual bool SetClientData( PELTELOR.ElreVia.VisuGenerated.IVisuStructClientData clientData, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
 {
@@ -529,17 +529,17 @@ public virtual long MeasureVisuObject( PELTELOR.ElreVia.IntegratedVisu.__Generat
 __GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 long result=0;
 bool isHit = false;
-{result=__globalContext.Visuelembase.InputActions.aaz & 4294967295L;}
+{result=__globalContext.Visuelembase.InputActions.CodeBetaOne & 4294967295L;}
 // Mode aau matches by the element id at position depth of indices. If depth is outside the array,
 // the access throws.
-if(mode == __globalContext.Visuelembase.InputActions.aau)
+if(mode == __globalContext.Visuelembase.InputActions.CodeNine)
 {
 if(indices[(int)depth] == elementId)
 {
 {isHit=true;}
 }
 }
-else { if(mode == __globalContext.Visuelembase.InputActions.aav)
+else { if(mode == __globalContext.Visuelembase.InputActions.CodeSixteen)
 {
 // Mode aav matches only when the element requested is this element's OwnerElement, which __init
 // sets to this.
@@ -566,7 +566,7 @@ if((this).IsBuildReady(GlobalContext))
 // element is ready.
 if(((this).IsBuildReady(GlobalContext)) && (isHit))
 {
-{newState.afq = this;}
+{newState.Element = this;}
 {result=__globalContext.Visuelembase.CalculateElementBounds(ClientData,newState,(PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(this).GetSurroundingRect(GlobalContext),level,elementId,depth, GlobalContext) & 4294967295L;}
 }
 return result; }
@@ -685,7 +685,7 @@ BorderStyleIndex = (short)(2);
 }
 else {{BorderStyleIndex = (short)(0);}}}}
 }
-{calculator.SourceKey=AnimationValue.Color.Foreground & 4294967295L;}
+{calculator.SourceKey=AnimationValue.Color.ColorEnd & 4294967295L;}
 {calculator.Calculate(GlobalContext);}
 {ContentWidth=calculator.LowerResult & 4294967295L;}
 {ContentHeight=calculator.UpperResult & 4294967295L;}
@@ -839,10 +839,10 @@ if(!object.ReferenceEquals(input,__globalContext.Visuelembase.Elements.Null) && 
 {isInactive = (input.GetElementInfo(ClientData,this,ElementIndex, GlobalContext)==__globalContext.Visuinputs.FieldGroupAccess.Start);}
 }
 // This kind of request only reports RuntimeState.IsEnabled as 0 or 1 and returns Cs.zf.
-if(__globalContext.Visuelembase.ElementInfo2.bjf == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).RequestedInfo)
+if(__globalContext.Visuelembase.ElementInfo2.Slot17 == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).RequestedInfo)
 {
 {((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).Param1=PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD(RuntimeState.IsEnabled) & 4294967295L;}
-{result=__globalContext.Visuelembase.ElementInfo2.zf;}
+{result=__globalContext.Visuelembase.ElementInfo2.Level0;}
 return result; }
 else
 {
@@ -876,7 +876,7 @@ if(!object.ReferenceEquals(PrimaryBinding,__globalContext.Visuelembase.Elements.
 }
 if(!object.ReferenceEquals(VisibilityBinding,__globalContext.Visuelembase.Elements.Null))
 {
-{result=__globalContext.Visuelembase.VisuFctAddChecksum(result,VisibilityBinding.cs(GlobalContext), GlobalContext);}
+{result=__globalContext.Visuelembase.VisuFctAddChecksum(result,VisibilityBinding.Checksum(GlobalContext), GlobalContext);}
 {result=result & 4294967295L;}
 }
 {textChecksum=__globalContext.Visuelembase.ComputeChecksum(DynamicTextBinding,ElementTexts, GlobalContext) & 4294967295L;}

@@ -445,7 +445,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				}
 				// Draw mode 1 is set only for the background fill and is restored to 0 after the
 				// rectangle is drawn. That order must be kept so later drawing is not affected.
-				clientData.GlobalData.DrawingContext.SetDrawMode(1, clientData, GlobalContext);
+				clientData.GlobalData.DrawingContext.DrawIndexedItem(1, clientData, GlobalContext);
 				colors.Foreground = context.Visuelembase.Clients.Style.GetColor("Visualization-Background-Color", 4294967295L, null, GlobalContext) & 4294967295L;
 				colors.Background = context.Visuelembase.Clients.Style.GetColor("Visualization-Background-Color", 4294967295L, null, GlobalContext) & 4294967295L;
 				look.Style = 0;
@@ -455,8 +455,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				// The negative bottom and right insets enlarge the area by 10 on those sides. For
 				// example, bounds (0,0)-(800,600) are drawn as (0,0)-(810,610).
 				context.Visuelembase.InsetPoints(points, 0, 0, -10, -10, GlobalContext);
-				clientData.GlobalData.DrawingContext.DrawRectangle(points, 0, look, colors, clientData, clientData.PaintBuffer, GlobalContext);
-				clientData.GlobalData.DrawingContext.SetDrawMode(0, clientData, GlobalContext);
+				clientData.GlobalData.DrawingContext.DrawImage(points, 0, look, colors, clientData, clientData.PaintBuffer, GlobalContext);
+				clientData.GlobalData.DrawingContext.DrawIndexedItem(0, clientData, GlobalContext);
 				return result;
 			}
 			public bool RepaintBackground(visuelembase.ClientData2 clientData, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
@@ -495,7 +495,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				}
 				// Type 4 clients have flag 4 cleared on every client-info message, even when the
 				// message is rejected later.
-				if (clientData.GlobalData.ClientType == 4)
+				if (clientData.GlobalData.Priority == 4)
 				{
 					PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper clientFlags = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
 					clientFlags.value = clientData.Flags;
@@ -512,7 +512,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 					return result;
 				}
 				// Type 4 clients send in byte order 0, and all other clients in byte order 1.
-				if (clientData.GlobalData.ClientType == 4)
+				if (clientData.GlobalData.Priority == 4)
 				{
 					byteOrder = 0;
 				}
@@ -577,7 +577,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 						{
 							clientData.GlobalData.OptionBit5 = __Predefined.__BitAccess.isBitSet(options, 5);
 						}
-						if (clientData.GlobalData.ClientType == 4)
+						if (clientData.GlobalData.Priority == 4)
 						{
 							// A set bit 2 disables the display for type 4 clients.
 							clientData.GlobalData.Display.SetEnabled(!__Predefined.__BitAccess.isBitSet(options, 2), GlobalContext);

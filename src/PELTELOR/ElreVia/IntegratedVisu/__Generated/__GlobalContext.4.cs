@@ -108,7 +108,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
                 // becomes the best one.
                 float bestDistance = 3e+38f;
                 float squaredDistance = 0;
-                currentCenter = GlobalContextChecked.Visuelembase.GetCenter(current.Bounds, GlobalContext);
+                currentCenter = GlobalContextChecked.Visuelembase.GetCenter(current.SecondRect, GlobalContext);
                 // Only CodeOne and CodeTwo resume from the element that already has focus. The
                 // other actions scan the whole level.
                 continueFromCurrent = action == GlobalContextChecked.Visuelembase.InputActions.CodeOne || action == GlobalContextChecked.Visuelembase.InputActions.CodeTwo;
@@ -190,7 +190,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
                                 }
                                 // Directional actions never return early, so every accepted
                                 // candidate competes on distance.
-                                candidateCenter = GlobalContextChecked.Visuelembase.GetCenter(next.Bounds, GlobalContext);
+                                candidateCenter = GlobalContextChecked.Visuelembase.GetCenter(next.SecondRect, GlobalContext);
                                 distance = GlobalContextChecked.Visuelembase.GetDirectionalDistance(currentCenter, candidateCenter, action, false, GlobalContext);
                                 // A candidate must lie strictly ahead of the current centre,
                                 // unless its builder answered CodeBetaFive, in which case it
@@ -430,7 +430,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
                 visualisationCount = GlobalContextChecked.Visuelembase.Clients.ActiveStore.GetVisualisationCount(GlobalContext);
                 // The count from the getter overwrites the one read just before it, because it
                 // reflects how many entries were really filled.
-                visualisationCount = GlobalContextChecked.Visuelembase.Clients.ActiveStore.GetVisualisations(visualisations, GlobalContextChecked.Visuelembase.ElementRoles.Capacity, GlobalContext);
+                visualisationCount = GlobalContextChecked.Visuelembase.Clients.ActiveStore.FindVisualisationIndex(visualisations, GlobalContextChecked.Visuelembase.ElementRoles.Capacity, GlobalContext);
                 GlobalContextChecked.Visuelembase.Clients.Depth = (int)GlobalContextChecked.Visuelembase.GetMaxElementValue(visualisations, visualisationCount, GlobalContext);
                 GlobalContextChecked.Visuelembase.Clients.Counter = (int)GlobalContextChecked.Visuelembase.Clients.Depth;
                 dialogManager = GlobalContextChecked.Visuelembase.Clients.ActiveStore.GetDialogManager(GlobalContext);
@@ -556,7 +556,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
                 {
                     // Bounds are recorded before focus is replaced, because focus is stored as a
                     // deep copy of next and the old state would be lost.
-                    next.PreviousBounds = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(current.Bounds.__getDeepCopy(GlobalContext));
+                    next.FirstRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(current.SecondRect.__getDeepCopy(GlobalContext));
                     client.InputData.FocusState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementState)(next.__getDeepCopy(GlobalContext));
                     client.InputData.FocusState.IsValid = true;
                     return __functionresult;
@@ -581,7 +581,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
                 __functionresult = (long)(((ulong)GlobalContextChecked.Visuelembase.NavigateFocus(client, elements, elementIds, elementCount, current, next, action, actionParam, idPath, sourceElement, GlobalContextChecked.Visuelembase.InputActions.NoCode, GlobalContextChecked.Visuelembase.InputActions.NoCode, 0, GlobalContext)) & 0xFFFFFFFF);
                 if (__functionresult == GlobalContextChecked.Visuelembase.InputActions.CodeAltZero)
                 {
-                    next.PreviousBounds = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(current.Bounds.__getDeepCopy(GlobalContext));
+                    next.FirstRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(current.SecondRect.__getDeepCopy(GlobalContext));
                     client.InputData.FocusState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementState)(next.__getDeepCopy(GlobalContext));
                     // Only this path records the visualisation in the focus state. Focus set by a
                     // dialog keeps whatever it held before.

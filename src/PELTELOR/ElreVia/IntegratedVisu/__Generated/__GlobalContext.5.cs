@@ -103,10 +103,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
               fs_6.Color = Convert.ToUInt32("4294967295");
               fs_6.FontName.__MOVE(__GlobalContext.ArialFontName);
               fs_6.Size = Convert.ToInt16(20);
-              ClientData.GlobalData.DrawingContext.cp(fs_4, fs_5, ClientData.PaintBuffer, GlobalContext);
-              ClientData.GlobalData.DrawingContext.sp(fs_4, fs_5, ClientData.PaintBuffer, GlobalContext);
+              ClientData.GlobalData.DrawingContext.DrawFrameOutline(fs_4, fs_5, ClientData.PaintBuffer, GlobalContext);
+              ClientData.GlobalData.DrawingContext.DrawFrame(fs_4, fs_5, ClientData.PaintBuffer, GlobalContext);
               ClientData.PaintBuffer.ou(fs_2, Convert.ToInt16(1), GlobalContext);
-              ClientData.GlobalData.DrawingContext.sq(fs_6, ClientData.PaintBuffer, GlobalContext);
+              ClientData.GlobalData.DrawingContext.DrawTextRun(fs_6, ClientData.PaintBuffer, GlobalContext);
               ClientData.PaintBuffer.ov(fs_2, fs_7.value, Convert.ToInt64(5), GlobalContext);
 	          return fs_1;
             }
@@ -314,7 +314,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
                     {
                         fs_1 = ((bool)((true)));
                         cmpvisuhandler.VisuEvent fs_3 = visuEvent;
-                        clientData.InputData.bni.bmh(element, fs_3, GlobalContext);
+                        clientData.InputData.Tracker.bmh(element, fs_3, GlobalContext);
                     }
               }
               return fs_1;
@@ -531,7 +531,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 	          System.Boolean fs_1 = false;
                 if ((Convert.ToInt32(index) >= Convert.ToInt32(maxIndex)))
                 {
-                    _3SGVAR.Visuelembase.AppendAndReport(new __ns_Predefined.__IecString(81, "Visu_FctCheckElemIndexAccess: Try to access a not allowed cliententry, access to "), __ns_Predefined.__ConversionFunctions.DINT_TO_STRING(((System.Int32)(index))), new __ns_Predefined.__IecString(11, "max index: "), __ns_Predefined.__ConversionFunctions.DINT_TO_STRING(((System.Int32)(maxIndex))), ((System.Int64)(((System.Int64)(_3SGVAR.Cmplog.LogCategories.bwl)))), GlobalContext);
+                    _3SGVAR.Visuelembase.AppendAndReport(new __ns_Predefined.__IecString(81, "Visu_FctCheckElemIndexAccess: Try to access a not allowed cliententry, access to "), __ns_Predefined.__ConversionFunctions.DINT_TO_STRING(((System.Int32)(index))), new __ns_Predefined.__IecString(11, "max index: "), __ns_Predefined.__ConversionFunctions.DINT_TO_STRING(((System.Int32)(maxIndex))), ((System.Int64)(((System.Int64)(_3SGVAR.Cmplog.LogCategories.FlagError)))), GlobalContext);
                     return fs_1;
                 }
                 fs_1 = ((bool)((true)));

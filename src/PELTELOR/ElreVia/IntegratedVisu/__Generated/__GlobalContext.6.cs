@@ -250,12 +250,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 				// bounds are derived.
 				state.ValuesA[index] = valueA;
 				state.ValuesB[index] = valueB;
-				state.afv = index;
+				state.Counter = index;
 				rectCopy = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) rect.__getDeepCopy(GlobalContext);
 				context.Visuelembase.RectangleToPoints(rectCopy.TopLeft, rectCopy.BottomRight, quad, GlobalContext);
 				PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct quadReference = quad;
-				client.GlobalData.DrawingContext.rc(quadReference, GlobalContext);
-				state.aft = context.Visuelembase.ComputeQuadBounds(quad, GlobalContext);
+				client.GlobalData.DrawingContext.NotifyShape(quadReference, GlobalContext);
+				state.SecondRect = context.Visuelembase.ComputeQuadBounds(quad, GlobalContext);
 				// The mask keeps the result within 32-bit unsigned range.
 				result = context.Visuelembase.InputActions.CodeAltZero & 4294967295L;
 				return result;
@@ -318,7 +318,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 				if (! (visuEvent == context.Visuelembase.Elements.Null)) {
 					if(visuEvent.Kind == context.Cmpvisuhandler.HandlerConstants.EventMouseDown)
 					{
-						inputRect = client.InputData.afc.boz(GlobalContext);
+						inputRect = client.InputData.EditboxInput.boz(GlobalContext);
 						eventPoint = context.Visuelembase.GetEventPosition(visuEvent, GlobalContext);
 						if (context.Visuelembase.IsPointInside(eventPoint, inputRect, GlobalContext)) {
 							result = false;
@@ -332,12 +332,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 					}
 				}
 				//(* input is done *)
-				if (client.InputData.afc.cta(GlobalContext)) {
+				if (client.InputData.EditboxInput.cta(GlobalContext)) {
 					// The input rectangle is read before ResetInput, so that the completion signal
 					// still carries it.
-					inputRect = client.InputData.afc.boz(GlobalContext);
+					inputRect = client.InputData.EditboxInput.boz(GlobalContext);
 					client.PaintBuffer.nr(context.Visuelembase.Elements.ModeNone, GlobalContext);
-					client.InputData.afc.ResetInput(GlobalContext);
+					client.InputData.EditboxInput.ResetInput(GlobalContext);
 					//(* signal input is done, output = pressed id *)
 					client.GlobalData.CurrentUpdateRects.AddRectangle(inputRect, GlobalContext);
 					result = true;
@@ -434,7 +434,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 					//(* allocate new area *)
 					destination.Items = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint[source.Flags];
 					if (destination.Items == context.Visuelembase.Elements.Null) {
-						context.Visuelembase.WriteVarLog(new __IecString(47, "VisuFctCopyPolygon: Alloc Failed, NULL returned"), context.Cmplog.LogCategories.bwl, GlobalContext);
+						context.Visuelembase.WriteVarLog(new __IecString(47, "VisuFctCopyPolygon: Alloc Failed, NULL returned"), context.Cmplog.LogCategories.FlagError, GlobalContext);
 						destination.Flags = (short) 0;
 						return result;
 					}

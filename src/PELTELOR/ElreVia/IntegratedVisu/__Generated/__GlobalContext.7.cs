@@ -90,7 +90,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				}
 				else
 				{
-					decoration.tw = color & 4294967295L;
+					decoration.First = color & 4294967295L;
 					painter.DrawDecoration(true, pressed, depth, corners, false, clientData, proxy, decoration, GlobalContext);
 				}
 				// Always returns false, on both drawing paths.
@@ -607,11 +607,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				IVisualisationDialogIEC[] dialogs = __Predefined.__ArrayCopy.__CREATE_8(new int[] { 101 }, GlobalContext);
 				System.Int16 dialogCount= 0;
 				System.Int32 size= 0;
-				visualisationCount= __theglobal.Visuelembase.Clients.ActiveStore.aej(visualisations, __theglobal.Visuelembase.ElementRoles.Capacity, GlobalContext);
+				visualisationCount= __theglobal.Visuelembase.Clients.ActiveStore.FindVisualisationIndex(visualisations, __theglobal.Visuelembase.ElementRoles.Capacity, GlobalContext);
 				// The total is the largest per-visualisation client data size plus the summed
 				// sizes of the elements in the open dialogs.
 				size= (__theglobal.Visuelembase.GetMaxClientDataSize(visualisations, visualisationCount, GlobalContext));
-				dialogManager= __theglobal.Visuelembase.Clients.ActiveStore.aeg(GlobalContext);
+				dialogManager= __theglobal.Visuelembase.Clients.ActiveStore.GetDialogManager(GlobalContext);
 				dialogCount= dialogManager.FindDialogIndex(dialogs, __theglobal.Visuelembase.ListModes.MaxItems, GlobalContext);
 				size+= __theglobal.Visuelembase.CountElements(dialogs, dialogCount, GlobalContext);
 				result = size;

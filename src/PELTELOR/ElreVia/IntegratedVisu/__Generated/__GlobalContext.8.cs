@@ -264,12 +264,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				// or GetObject returned the null object.
 				if (((clientData.GlobalData.ClientPaintVersion < GC.Cmpvisuhandler.HandlerConstants.AlignLeft) || ((object)extendedPainter == GC.Visuelembase.Elements.Null)))
 				{
-					colors.Background = stateColors.BackgroundColor & 0xFFFFFFFFL;
+					colors.Background = stateColors.First & 0xFFFFFFFFL;
 					// Pressed gives a flat fill with the highlight color. Released fills with
 					// foreground 0 and then adds bevel triangles.
 					if ((pressed == true))
 					{
-						colors.Foreground = stateColors.HighlightColor & 0xFFFFFFFFL;
+						colors.Foreground = stateColors.Second & 0xFFFFFFFFL;
 					}
 					else
 					{
@@ -289,14 +289,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 						vertices[2] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)rectangle.Entries[1].__getDeepCopy(GlobalContext);
 
 
-						colors.Foreground = stateColors.ShadowColor & 0xFFFFFFFFL;
+						colors.Foreground = stateColors.Third & 0xFFFFFFFFL;
 						clientData.GlobalData.DrawingContext.DrawPolygon(polygon,1,look,colors,clientData,proxy,GlobalContext);
 						// Highlight triangle over corners 1, 2 and 3. Corners 1 and 3 are shifted
 						// by one unit on one axis so they do not overlap the shadow's edge.
 						vertices[0] = GC.Visuelembase.OffsetPoint(rectangle.Entries[1],0,1,GlobalContext);
 						vertices[1] = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)rectangle.Entries[2].__getDeepCopy(GlobalContext);
 						vertices[2] = GC.Visuelembase.OffsetPoint(rectangle.Entries[3],1,0,GlobalContext);
-						colors.Foreground = stateColors.HighlightColor & 0xFFFFFFFFL;
+						colors.Foreground = stateColors.Second & 0xFFFFFFFFL;
 						clientData.GlobalData.DrawingContext.DrawPolygon(polygon,1,look,colors,clientData,proxy,GlobalContext);
 					}
 				}

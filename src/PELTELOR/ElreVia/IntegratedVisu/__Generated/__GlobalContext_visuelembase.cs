@@ -197,7 +197,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                 // The component name is built with length 12, which is exactly the length of
                 // "VisuElemBase". The code is taken as an unsigned 32-bit value and converted to a
                 // signed one for the log call.
-                __gc.Cmplog.WriteLogEntry(__gc.Cmplog.LogSeverities.bwd, new __IecString(12, "VisuElemBase"), __ConversionFunctions.UDINT_TO_DINT(code), 0, (0), __IecString.__CONCAT("Visu: ", message), GlobalContext);
+                __gc.Cmplog.WriteLogEntry(__gc.Cmplog.LogSeverities.MinLevel, new __IecString(12, "VisuElemBase"), __ConversionFunctions.UDINT_TO_DINT(code), 0, (0), __IecString.__CONCAT("Visu: ", message), GlobalContext);
                 return VisuElemBaseWriteVarlog;
             }
 

@@ -592,8 +592,8 @@ public class UpdateRateControl {
 		if (!UseExplicitRate) {
 			// These warnings are logged only when explicit rate use is turned off, not when it is
 			// turned on.
-			_g.Visuelembase.WriteVarLog(new __IecString(91, "Your runtime uses an explicit configuration of the update rate for the targetvisualization."), _g.Cmplog.Ku.bwk, GlobalContext);
-			_g.Visuelembase.WriteVarLog(new __IecString(98, "This prevents some optimizations and the configuration of the updaterate by the programming system"), _g.Cmplog.Ku.bwk, GlobalContext);
+			_g.Visuelembase.WriteVarLog(new __IecString(91, "Your runtime uses an explicit configuration of the update rate for the targetvisualization."), _g.Cmplog.LogCategories.FlagWarning, GlobalContext);
+			_g.Visuelembase.WriteVarLog(new __IecString(98, "This prevents some optimizations and the configuration of the updaterate by the programming system"), _g.Cmplog.LogCategories.FlagWarning, GlobalContext);
 		}
 	}
 	public virtual void Tick(IGlobalContext GlobalContext) {}

@@ -21,7 +21,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                     __globctx.Visuelembase.Visu_FctSetByteFlag(__objwr_flags_0, 2, GlobalContext);
                     clientData.Flags = __objwr_flags_0.value;
                     __globctx.Visuelembase.czo(clientData, GlobalContext);
-                    clientData.GlobalData.DrawingContext.ru(GlobalContext);
+                    clientData.GlobalData.DrawingContext.ClearHook(GlobalContext);
                     handled.value = true;
                     return result;
                 }
@@ -90,42 +90,42 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                     return result;
                 }
                 else {
-                    if (clientData.InputData.afc.cta(GlobalContext)) {
+                    if (clientData.InputData.EditboxInput.cta(GlobalContext)) {
                         // bounds is read before the result is applied or the input reset, so tf
                         // later receives the edit box rectangle as it was open.
-                        bounds = clientData.InputData.afc.boz(GlobalContext);
+                        bounds = clientData.InputData.EditboxInput.boz(GlobalContext);
                         if ((visuEvent.Time == 1)) {
-                            inputResult = clientData.InputData.afc.WriteInputString(((__Predefined.__IecString)(__globctx.Visuelembase.GetEditboxText(visuEvent, GlobalContext))).GetString(), clientData, GlobalContext);
+                            inputResult = clientData.InputData.EditboxInput.WriteInputString(((__Predefined.__IecString)(__globctx.Visuelembase.GetEditboxText(visuEvent, GlobalContext))).GetString(), clientData, GlobalContext);
                             clientData.PaintBuffer.WriteSelection(inputResult, GlobalContext);
                             // If the write result equals yo, the input is reset. Any other result
                             // goes to crf, so a rejected value can keep the box open.
                             if ((inputResult == __globctx.Visuelembase.Elements.LevelNone)) {
-                                clientData.InputData.afc.ResetInput(GlobalContext);
+                                clientData.InputData.EditboxInput.ResetInput(GlobalContext);
                             }
                             else {
-                                clientData.InputData.afc.crf(inputResult, GlobalContext);
+                                clientData.InputData.EditboxInput.crf(inputResult, GlobalContext);
                             }
                         }
                         else if ((visuEvent.Time == 2)) {
-                            clientData.InputData.afc.ResetInput(GlobalContext);
+                            clientData.InputData.EditboxInput.ResetInput(GlobalContext);
                         }
                         else if ((visuEvent.Time == 3)) {
-                            inputResult = clientData.InputData.afc.crs(((__Predefined.__IecString)(__globctx.Visuelembase.GetEditboxWideText(visuEvent, GlobalContext))).GetString(), clientData, GlobalContext);
+                            inputResult = clientData.InputData.EditboxInput.crs(((__Predefined.__IecString)(__globctx.Visuelembase.GetEditboxWideText(visuEvent, GlobalContext))).GetString(), clientData, GlobalContext);
                             clientData.PaintBuffer.WriteSelection(inputResult, GlobalContext);
                             if ((inputResult == __globctx.Visuelembase.Elements.LevelNone)) {
-                                clientData.InputData.afc.ResetInput(GlobalContext);
+                                clientData.InputData.EditboxInput.ResetInput(GlobalContext);
                             }
                             else {
-                                clientData.InputData.afc.crf(inputResult, GlobalContext);
+                                clientData.InputData.EditboxInput.crf(inputResult, GlobalContext);
                             }
                         }
                         else {
-                            __globctx.Visuelembase.WriteVarLog(new __Predefined.__IecString(143, "Visu_HandleEditboxResult: Event Editboxresult sent with an unknown input result, known are commit (return), commitw (return WSTRING) and escape"), __globctx.Cmplog.LogCategories.bwk, GlobalContext);
+                            __globctx.Visuelembase.WriteVarLog(new __Predefined.__IecString(143, "Visu_HandleEditboxResult: Event Editboxresult sent with an unknown input result, known are commit (return), commitw (return WSTRING) and escape"), __globctx.Cmplog.LogCategories.FlagWarning, GlobalContext);
                         }
                         clientData.GlobalData.CurrentUpdateRects.AddRectangle(bounds, GlobalContext);
                     }
                     else {
-                        __globctx.Visuelembase.WriteVarLog(new __Predefined.__IecString(98, "Visu_HandleEditboxResult: Event Editboxresult sent but no open Editbox is available, so do nothing"), __globctx.Cmplog.LogCategories.bwj, GlobalContext);
+                        __globctx.Visuelembase.WriteVarLog(new __Predefined.__IecString(98, "Visu_HandleEditboxResult: Event Editboxresult sent but no open Editbox is available, so do nothing"), __globctx.Cmplog.LogCategories.FlagInfo, GlobalContext);
                     }
                     return result;
                 }
@@ -143,11 +143,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                     return result;
                 }
                 else {
-                    if (clientData.InputData.afd.cuf(GlobalContext)) {
-                        clientData.InputData.afd.cud(visuEvent, GlobalContext);
+                    if (clientData.InputData.Dialog.cuf(GlobalContext)) {
+                        clientData.InputData.Dialog.cud(visuEvent, GlobalContext);
                     }
                     else {
-                        __globctx.Visuelembase.WriteVarLog(new __Predefined.__IecString(101, "Visu_HandleEditboxResult: Event FileDlgResult sent but no open FileDialog is available, so do nothing"), __globctx.Cmplog.LogCategories.bwj, GlobalContext);
+                        __globctx.Visuelembase.WriteVarLog(new __Predefined.__IecString(101, "Visu_HandleEditboxResult: Event FileDlgResult sent but no open FileDialog is available, so do nothing"), __globctx.Cmplog.LogCategories.FlagInfo, GlobalContext);
                     }
                     return result;
                 }
@@ -169,7 +169,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                 else {
                     // Mode 0 is used only when ahn is 4, which is also the case where the size
                     // comes from the settings below rather than from the event.
-                    if ((clientData.GlobalData.ahn == 4)) {
+                    if ((clientData.GlobalData.Priority == 4)) {
                         mode = 0;
                     }
                     else {
@@ -183,7 +183,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                         return result;
                     }
                     else {
-                        if ((clientData.GlobalData.ahn == 4)) {
+                        if ((clientData.GlobalData.Priority == 4)) {
                             // When ahn is 4, agn, boy and the auto-detect switch come from the
                             // client settings, and every setting defaults to false if absent.
                             clientData.Enabled = __globctx.Visuelembase.Clients.SettingsManager.GetBoolValue(((__Predefined.__IecString)(__globctx.Visuelembase.Display.BestFitVisuName)).GetString(), false, GlobalContext);
@@ -249,7 +249,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                __Predefined.__GenericWrapper __objVar_owner;
                 __objVar_owner = new __Predefined.__GenericWrapper();
                bool found;
-                found = clientData.InputData.bnh.bmc(__objVar_event, __objVar_element, __objVar_owner, GlobalContext);
+                found = clientData.InputData.Router.bmc(__objVar_event, __objVar_element, __objVar_owner, GlobalContext);
                 element = ((VisuGenerated.IVisualElementIEC)(__objVar_element.value));
                 owner = ((visuelembase.IElementOwner)(__objVar_owner.value));
                 // owner and element are used only when found is true. If found is false, both are
@@ -258,14 +258,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                     // The transform of the owner's context is installed for the element's
                     // HandleInput. The previous transform is restored right after, so later
                     // drawing uses the outer one again.
-                    previousTransform = clientData.GlobalData.DrawingContext.ss(owner.GetOwnerContext(GlobalContext), GlobalContext);
+                    previousTransform = clientData.GlobalData.DrawingContext.ApplyDrawState(owner.GetOwnerContext(GlobalContext), GlobalContext);
                     handled.value = element.HandleInput(((VisuGenerated.IVisuStructEvent)(visuEvent)), GlobalContext);
-                    clientData.GlobalData.DrawingContext.ss(previousTransform, GlobalContext);
+                    clientData.GlobalData.DrawingContext.ApplyDrawState(previousTransform, GlobalContext);
                     // blr runs only after the element has seen the event, and only for events that
                     // cuq accepts.
                     if (__globctx.Visuelembase.cuq(visuEvent, GlobalContext)) {
                         cmpvisuhandler.VisuEvent __objwrp_event_3 = visuEvent;
-                        clientData.InputData.bnh.blr(__objwrp_event_3, GlobalContext);
+                        clientData.InputData.Router.blr(__objwrp_event_3, GlobalContext);
                     }
                     result = true;
                 }
@@ -286,37 +286,37 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                 textFlags = 0;
                short valueType;
                 valueType = 0;
-                if ( !(clientData.InputData.afc.cqm(GlobalContext))) {
+                if ( !(clientData.InputData.EditboxInput.cqm(GlobalContext))) {
                     return result;
                 }
                 else {
-                    clientData.InputData.afc.csf(GlobalContext);
-                    bounds = clientData.InputData.afc.boz(GlobalContext);
+                    clientData.InputData.EditboxInput.csf(GlobalContext);
+                    bounds = clientData.InputData.EditboxInput.boz(GlobalContext);
                     PELTELOR.ElreVia.ConvertedIECCode.IntWrapper __objwr_textFlags_4 = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper();
                     __objwr_textFlags_4.value = textFlags;
-                    clientData.InputData.afc.GetTextProperties(font, __objwr_textFlags_4, GlobalContext);
+                    clientData.InputData.EditboxInput.GetTextProperties(font, __objwr_textFlags_4, GlobalContext);
                     textFlags = __objwr_textFlags_4.value;
-                    valueType = clientData.InputData.afc.GetType(GlobalContext);
-                    if ((__ConversionFunctions.INT_TO_DWORD(clientData.InputData.afc.__getInputFlags(GlobalContext)) & __ConversionFunctions.INT_TO_DWORD(1)) != 0) {
+                    valueType = clientData.InputData.EditboxInput.GetType(GlobalContext);
+                    if ((__ConversionFunctions.INT_TO_DWORD(clientData.InputData.EditboxInput.__getInputFlags(GlobalContext)) & __ConversionFunctions.INT_TO_DWORD(1)) != 0) {
                         // Below akz, a flagged box is written through WriteSlotWithLabel with font
                         // size forced to 1, whatever GetTextProperties returned.
                         if ((clientData.GlobalData.ClientPaintVersion < __globctx.Cmpvisuhandler.HandlerConstants.akz)) {
                             font.Size = 1;
-                            clientData.PaintBuffer.WriteSlotWithLabel(__globctx.Visuelembase.GetEventPosition(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.afc.crz(GlobalContext), GlobalContext);
+                            clientData.PaintBuffer.WriteSlotWithLabel(__globctx.Visuelembase.GetEventPosition(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.EditboxInput.crz(GlobalContext), GlobalContext);
                         }
                         else if ((valueType == 31)) {
-                            clientData.PaintBuffer.WriteLabelWithFlag(__globctx.Visuelembase.GetEventPosition(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.afc.csh(GlobalContext), true, GlobalContext);
+                            clientData.PaintBuffer.WriteLabelWithFlag(__globctx.Visuelembase.GetEventPosition(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.EditboxInput.csh(GlobalContext), true, GlobalContext);
                         }
                         else {
-                            clientData.PaintBuffer.WriteSlotWithFlag(__globctx.Visuelembase.GetEventPosition(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.afc.crz(GlobalContext), true, GlobalContext);
+                            clientData.PaintBuffer.WriteSlotWithFlag(__globctx.Visuelembase.GetEventPosition(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.EditboxInput.crz(GlobalContext), true, GlobalContext);
                         }
                     }
                     else {
                         if ((valueType == 31)) {
-                            clientData.PaintBuffer.WriteLabelWithFlag(__globctx.Visuelembase.GetEventPosition(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.afc.csh(GlobalContext), false, GlobalContext);
+                            clientData.PaintBuffer.WriteLabelWithFlag(__globctx.Visuelembase.GetEventPosition(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.EditboxInput.csh(GlobalContext), false, GlobalContext);
                         }
                         else {
-                            clientData.PaintBuffer.WriteSlotWithLabel(__globctx.Visuelembase.GetEventPosition(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.afc.crz(GlobalContext), GlobalContext);
+                            clientData.PaintBuffer.WriteSlotWithLabel(__globctx.Visuelembase.GetEventPosition(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.EditboxInput.crz(GlobalContext), GlobalContext);
                         }
                     }
                     return result;
@@ -357,10 +357,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                     else {
                         // cod sees every event that is not a dialog or size result before any
                         // element does.
-                        clientData.InputData.aey.cod(visuEvent, clientData.GlobalData.ahn, clientData.GlobalData.CurrentUpdateRects, GlobalContext);
+                        clientData.InputData.Tooltip.cod(visuEvent, clientData.GlobalData.Priority, clientData.GlobalData.CurrentUpdateRects, GlobalContext);
                         if (__globctx.Visuelembase.ciz(visuEvent, GlobalContext)) {
                             cmpvisuhandler.VisuEvent __objwrp_event_6 = visuEvent;
-                            clientData.InputData.bni.cnl(__objwrp_event_6, GlobalContext);
+                            clientData.InputData.Tracker.cnl(__objwrp_event_6, GlobalContext);
                         }
                         visuelembase.ClientData2 __objwrp_clientData_7 = clientData;
                         cmpvisuhandler.VisuEvent __objwrp_event_8 = visuEvent;
@@ -372,7 +372,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                         // first, then the element passed in. cnn is reached only if neither
                         // handled it.
                         if ( !(__funcarg_found)) {
-                            dialogManager = __globctx.Visuelembase.Clients.ActiveStore.aeg(GlobalContext);
+                            dialogManager = __globctx.Visuelembase.Clients.ActiveStore.GetDialogManager(GlobalContext);
                             handled = dialogManager.HandleInput(visuEvent, GlobalContext);
                             if ( !(handled)) {
                                 cmpvisuhandler.VisuEvent __objwrp_event_9 = visuEvent;
@@ -381,7 +381,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                             if ( !(handled)) {
                                 if (__globctx.Visuelembase.ciz(visuEvent, GlobalContext)) {
                                     cmpvisuhandler.VisuEvent __objwrp_event_10 = visuEvent;
-                                    clientData.InputData.bni.cnn(__objwrp_event_10, GlobalContext);
+                                    clientData.InputData.Tracker.cnn(__objwrp_event_10, GlobalContext);
                                 }
                             }
                         }
@@ -389,7 +389,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                         // While an edit box is open, either a deep copy of the event is kept in
                         // cja when options has a SlotG bit, or the edit box state is published
                         // now.
-                        if (clientData.InputData.afc.cqm(GlobalContext)) {
+                        if (clientData.InputData.EditboxInput.cqm(GlobalContext)) {
                             if ( !((__globctx.Visuelembase.Display.SlotG & options) == 0)) {
                                 // A copy is stored because the caller's event object may be reused
                                 // after this call returns.
@@ -523,7 +523,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                         PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper __objwr_fittedToHeight_11 = new PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper(false);
                         __globctx.Visuelembase.FitSizeToAspect(clientData, ((cmpvisuhandler.VisuPoint)(visualisation.GetSize(GlobalContext))), rectangle, __objwr_fittedToHeight_11, GlobalContext);
                     }
-                    clientData.GlobalData.DrawingContext.rk(((cmpvisuhandler.VisuPoint)(visualisation.GetSize(GlobalContext))), rectangle, clientData.Pending, false, false, 0, null, GlobalContext);
+                    clientData.GlobalData.DrawingContext.UpdateElement(((cmpvisuhandler.VisuPoint)(visualisation.GetSize(GlobalContext))), rectangle, clientData.Pending, false, false, 0, null, GlobalContext);
                 }
                 // The layout pass and the second rk call run only when the stored view transform
                 // is not the identity.
@@ -538,7 +538,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                     // layout's object.
                     clientData.GlobalData.Scheduler.cgj = ((visuelembase.ViewTransform)(layout.Source.__getDeepCopy(GlobalContext)));
                     rectangle = ((cmpvisuhandler.VisuRectangle)(layout.Anchor.__getDeepCopy(GlobalContext)));
-                    clientData.GlobalData.DrawingContext.rk(layout.size, layout.Bounds, true, false, false, 0, null, GlobalContext);
+                    clientData.GlobalData.DrawingContext.UpdateElement(layout.size, layout.Bounds, true, false, false, 0, null, GlobalContext);
                     return result;
                 }
             }

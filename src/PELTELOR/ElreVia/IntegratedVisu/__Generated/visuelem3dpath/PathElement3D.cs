@@ -349,17 +349,17 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 		{
 			// The checksum is computed only when the shared update flag says this client needs an
 			// update. An unchanged checksum skips invalidation.
-			if (!(__Vm.Visuelembase.NeedsUpdate(clientIndex, __Vm.Visuelembase.Settings.UpdateFlag, GlobalContext)))
+			if (!(__Vm.Visuelembase.CheckElemIndexAccess(clientIndex, __Vm.Visuelembase.Clients.Counter, GlobalContext)))
 			{
 				return __ExpDecl_GetUpdateRects;
 			}
 
 			checksum = this.ComputeChecksum(GlobalContext) & 0xFFFFFFFF;
-			slot = this.ClientData.UpdateState.Slots[clientIndex];
+			slot = this.ClientData.ElementList.Items[clientIndex];
 			if (!(checksum == slot.Index))
 			{
 				updateRect = BuildUpdateRect(clientIndex, GlobalContext);
-				__Vm.Visuelembase.InflateRect(updateRect, 0, GlobalContext);
+				__Vm.Visuelembase.InflateBox(updateRect, 0, GlobalContext);
 				this.ClientData.GlobalData.CurrentUpdateRects.AddRectangle(updateRect, GlobalContext);
 				// The new checksum is stored per client. The next call invalidates only when the
 				// drawn state has changed.
@@ -457,7 +457,7 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 		{
 			if (!(this.animationHandle == -1))
 			{
-				__Vm.Visuelembase.Settings.VarAccessHandler.Unregister(this.animationHandle, GlobalContext);
+				__Vm.Visuelembase.Clients.Pool.ReleaseSlot(this.animationHandle, GlobalContext);
 				// After unregistering, the handle is set to 0, not -1. A later call will therefore
 				// try to unregister 0.
 				this.animationHandle = 0;
@@ -542,7 +542,7 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 
 			look.Style = this.limits.Level;
 			look.FillColor = this.limits.Offset & 0xFFFFFFFF;
-			__Vm.Visuelembase.ApplyLineStyle(region, look.Style, GlobalContext);
+			__Vm.Visuelembase.InflateCorners(region, look.Style, GlobalContext);
 			// If the frame shape cannot be drawn, the surrounding rect is written through the
 			// proxy instead. drawFailed then suppresses grid, axes and the primary path, and makes
 			// the secondary path resume from its last sample.
@@ -558,7 +558,7 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 				drawFailed = true;
 			}
 
-			if (__Vm.Visuelembase.Settings.IsOnline)
+			if (__Vm.Visuelembase.Clients.IsEnabled)
 			{
 				this.geometry.SetShape(this.Region, GlobalContext);
 				// Entries 0 and 2 of the shrunken region are used as opposite corners of the clip
@@ -901,15 +901,15 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 		__GlobalContext __Vm = (__GlobalContext)GlobalContext;
 		long __ExpDecl_SetMaxMinChange = 0;
 		bool matched = false;
-		__ExpDecl_SetMaxMinChange = __Vm.Visuelembase.MeasureModes.NotHandled & 0xFFFFFFFF;
-		if (mode == __Vm.Visuelembase.MeasureModes.ByIndex)
+		__ExpDecl_SetMaxMinChange = __Vm.Visuelembase.InputActions.CodeBetaOne & 0xFFFFFFFF;
+		if (mode == __Vm.Visuelembase.InputActions.CodeNine)
 		{
 			if (values[(int)(slot)] == value)
 			{
 				matched = true;
 			}
 		}
-		else if (mode == __Vm.Visuelembase.MeasureModes.ByElement)
+		else if (mode == __Vm.Visuelembase.InputActions.CodeSixteen)
 		{
 			if ((object)element == (object)this.Target)
 			{
@@ -934,7 +934,7 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 		// NotHandled is returned.
 		if (this.IsBuildReady(GlobalContext) && matched)
 		{
-			nextState.ActiveElement = this;
+			nextState.Element = this;
 			__ExpDecl_SetMaxMinChange = __Vm.Visuelembase.CalculateElementBounds(this.ClientData, nextState, (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)GetSurroundingRect(GlobalContext), id, value, slot, GlobalContext) & 0xFFFFFFFF;
 		}
 
@@ -1172,7 +1172,7 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle elementRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle clipRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 		bool hasClip = false;
-		slot = this.ClientData.UpdateState.Slots[(int)clientIndex];
+		slot = this.ClientData.ElementList.Items[(int)clientIndex];
 		if (this.ClientData.GlobalData.DrawingContext.ClipToRegion(clipRect, GlobalContext))
 		{
 			hasClip = true;
@@ -1196,7 +1196,7 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 		long frameColorValue = 0;
 		base.Initialize(visualisation, GlobalContext); //	super call
 		// Only an element that was never registered (-1) gets handle 0, and only when online.
-		if (this.animationHandle == -1 && __Vm.Visuelembase.Settings.IsOnline)
+		if (this.animationHandle == -1 && __Vm.Visuelembase.Clients.IsEnabled)
 		{
 			this.animationHandle = 0;
 		}

@@ -362,7 +362,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
     ReportQueueFull (IGlobalContext GlobalContext)
     {
       __GlobalContext context = (__GlobalContext)GlobalContext;
-      context.Visuelembase.WriteVarLog(new __IecString(44,"Cannot add event to event queue (queue full)"), context.Cmplog.Ku.bwk, GlobalContext);
+      context.Visuelembase.WriteVarLog(new __IecString(44,"Cannot add event to event queue (queue full)"), context.Cmplog.LogCategories.FlagWarning, GlobalContext);
     }
 
     public virtual VisuEvent

@@ -136,7 +136,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             short index = 0;
             // The slot loop is inclusive up to dlk, matching the way slots are filled in
             // ProcessDialogRequests.
-            for (index = 0; (!(index > context.Visuelembase.Qv.dlk)); index = (short)(index + 1)) {
+            for (index = 0; (!(index > context.Visuelembase.ListModes.ItemsPerPage)); index = (short)(index + 1)) {
                 if (DialogSlots[index].IsBinding) {
                     DialogSlots[index].Handler.BottomRight.X = (short)(DialogSlots[index].Handler.BottomRight.X + 4);
                     DialogSlots[index].Handler.BottomRight.Y = (short)(DialogSlots[index].Handler.BottomRight.Y + 4);
@@ -181,7 +181,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             bool result = false;
             StructElementInfo elementInfo = new StructElementInfo(GlobalContext);
             IDialogInterface dialogInterface = null;
-            elementInfo.RequestedInfo = context.Visuelembase.ElementInfo2.bje;
+            elementInfo.RequestedInfo = context.Visuelembase.ElementInfo2.Slot16;
             if (!(dialog == context.Visuelembase.Elements.Null)) {
                 elementInfo.Param1Object = fileDialogInfo;
                 dialogInterface = GetClientInterface(dialog, Client, GlobalContext);
@@ -331,7 +331,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             __GlobalContext context = (__GlobalContext)GlobalContext;
             bool result = false;
             short index = 0;
-            for (index = 0; (!(index > context.Visuelembase.Qv.dlk - 1)); index = (short)(index + 1)) {
+            for (index = 0; (!(index > context.Visuelembase.ListModes.ItemsPerPage - 1)); index = (short)(index + 1)) {
                 if (!DialogRequests[index].IsBinding) {
                     DialogRequests[index].Dialog = dialog;
                     DialogRequests[index].abs = client;
@@ -390,12 +390,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             if (FileDialogActive) {
                 context.Visuelembase.Layers.cfl.ExecuteByTag(context.Visuelembase.Constants2.cyz, commandParameters, GlobalContext);
             }
-            for (requestIndex = 0; (requestIndex <= context.Visuelembase.Qv.dlk - 1); requestIndex = (short)(requestIndex + 1)) {
+            for (requestIndex = 0; (requestIndex <= context.Visuelembase.ListModes.ItemsPerPage - 1); requestIndex = (short)(requestIndex + 1)) {
                 if (DialogRequests[requestIndex].IsBinding) {
-                    Client.InputData.aez = 1;
+                    Client.InputData.Setting1 = 1;
                     if (IsRequestDue(Client, DialogRequests[requestIndex], GlobalContext)) {
-                        Client.InputData.bni.Reset(GlobalContext);
-                        Client.InputData.aey.Reset(Client.InputData, GlobalContext);
+                        Client.InputData.Tracker.Reset(GlobalContext);
+                        Client.InputData.Tooltip.Reset(Client.InputData, GlobalContext);
                         Client.GlobalData.Timers.bkg(GlobalContext);
                         // A request without flag 64 fires once: clearing IsBinding here frees the
                         // queue entry for reuse.
@@ -453,7 +453,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         // invalidate it later. The loop bound is inclusive (<= dlk) over 21
                         // holders. If no slot is free the area is dropped, and no redraw is queued
                         // for it.
-                        for (slotIndex = 0; (slotIndex <= context.Visuelembase.Qv.dlk); slotIndex = (short)(slotIndex + 1)) {
+                        for (slotIndex = 0; (slotIndex <= context.Visuelembase.ListModes.ItemsPerPage); slotIndex = (short)(slotIndex + 1)) {
                             if (!DialogSlots[slotIndex].IsBinding) {
                                 DialogSlots[slotIndex].Handler = (VisuRectangle)area.__getDeepCopy(GlobalContext);
                                 DialogSlots[slotIndex].IsBinding = true;
@@ -472,8 +472,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         // match per request.
                         for (dialogIndex = StackTop; (dialogIndex >= 0); dialogIndex = (short)(dialogIndex - 1)) {
                             if (IsCloseRequestFor(Client, DialogRequests[requestIndex], StackedDialogs[dialogIndex].Dialog, GlobalContext)) {
-                                Client.InputData.bni.Reset(GlobalContext);
-                                Client.InputData.aey.Reset(Client.InputData, GlobalContext);
+                                Client.InputData.Tracker.Reset(GlobalContext);
+                                Client.InputData.Tooltip.Reset(Client.InputData, GlobalContext);
                                 Client.GlobalData.Timers.bkg(GlobalContext);
                                 if ((DialogRequests[requestIndex].Id & 64) == 0) {
                                     DialogRequests[requestIndex].IsBinding = false;
@@ -512,7 +512,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                                 else {
                                     FitRectToSize(area, rect, size, GlobalContext);
                                 }
-                                for (slotIndex = 0; (slotIndex <= context.Visuelembase.Qv.dlk); slotIndex = (short)(slotIndex + 1)) {
+                                for (slotIndex = 0; (slotIndex <= context.Visuelembase.ListModes.ItemsPerPage); slotIndex = (short)(slotIndex + 1)) {
                                     if (!DialogSlots[slotIndex].IsBinding) {
                                         DialogSlots[slotIndex].Handler = (VisuRectangle)area.__getDeepCopy(GlobalContext);
                                         DialogSlots[slotIndex].IsBinding = true;
@@ -534,8 +534,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         }
                         for (dialogIndex = ModalTop; (dialogIndex >= 0); dialogIndex = (short)(dialogIndex - 1)) {
                             if (IsCloseRequestFor(Client, DialogRequests[requestIndex], ModalDialogs[dialogIndex].Dialog, GlobalContext)) {
-                                Client.InputData.bni.Reset(GlobalContext);
-                                Client.InputData.aey.Reset(Client.InputData, GlobalContext);
+                                Client.InputData.Tracker.Reset(GlobalContext);
+                                Client.InputData.Tooltip.Reset(Client.InputData, GlobalContext);
                                 // Unlike the stacked close path, this modal close does not reset
                                 // cjp.
                                 if ((DialogRequests[requestIndex].Id & 64) == 0) {
@@ -561,7 +561,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                                 else {
                                     FitRectToSize(area, rect, size, GlobalContext);
                                 }
-                                for (slotIndex = 0; (slotIndex <= context.Visuelembase.Qv.dlk); slotIndex = (short)(slotIndex + 1)) {
+                                for (slotIndex = 0; (slotIndex <= context.Visuelembase.ListModes.ItemsPerPage); slotIndex = (short)(slotIndex + 1)) {
                                     if (!DialogSlots[slotIndex].IsBinding) {
                                         DialogSlots[slotIndex].Handler = (VisuRectangle)area.__getDeepCopy(GlobalContext);
                                         DialogSlots[slotIndex].IsBinding = true;
@@ -592,8 +592,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             for (index = 0; (!(index > ModalTop)); index = (short)(index + 1)) {
                 if (!(ModalDialogs[index].Dialog == context.Visuelembase.Elements.Null)) {
                     dialog = ModalDialogs[index].Dialog;
-                    if (Client.InputData.DialogState.afr != context.Visuelembase.Elements.Null) {
-                        if (Client.InputData.DialogState.afr == dialog) {
+                    if (Client.InputData.DialogState.Visualisation != context.Visuelembase.Elements.Null) {
+                        if (Client.InputData.DialogState.Visualisation == dialog) {
                             ApplyDialogRect(Client.PaintBuffer, ModalDialogs[index].Dialog, ModalDialogs[index].Handler, 0L, GlobalContext);
                             context.Visuelembase.dep(ModalDialogs[index].Dialog, Client, GlobalContext);
                             UpdateDialogArea(Client.PaintBuffer, ModalDialogs[index].Dialog, ModalDialogs[index].Handler, 0L, GlobalContext);
@@ -603,8 +603,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             }
             for (index = 0; (!(index > StackTop)); index = (short)(index + 1)) {
                 dialog = StackedDialogs[index].Dialog;
-                if (Client.InputData.DialogState.afr != context.Visuelembase.Elements.Null) {
-                    if (Client.InputData.DialogState.afr == dialog) {
+                if (Client.InputData.DialogState.Visualisation != context.Visuelembase.Elements.Null) {
+                    if (Client.InputData.DialogState.Visualisation == dialog) {
                         ApplyDialogRect(Client.PaintBuffer, StackedDialogs[index].Dialog, StackedDialogs[index].Handler, StackedDialogs[index].Id, GlobalContext);
                         context.Visuelembase.dep(StackedDialogs[index].Dialog, Client, GlobalContext);
                         UpdateDialogArea(Client.PaintBuffer, StackedDialogs[index].Dialog, StackedDialogs[index].Handler, StackedDialogs[index].Id, GlobalContext);
@@ -623,7 +623,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 count = 0;
                 return count;
             }
-            for (index = 0; (!(index > context.Visuelembase.Qv.dll)); index = (short)(index + 1)) {
+            for (index = 0; (!(index > context.Visuelembase.ListModes.MaxItems)); index = (short)(index + 1)) {
                 if (!(count < maxCount)) {
                     break;
                 }
@@ -766,7 +766,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 }
                 client = (ClientData2)((IClientManager)context.Visuelembase.Clients.ClientManager).GetNextClient(GlobalContext);
             }
-            for (index = 0; (index <= context.Visuelembase.Qv.dlk - 1); index = (short)(index + 1)) {
+            for (index = 0; (index <= context.Visuelembase.ListModes.ItemsPerPage - 1); index = (short)(index + 1)) {
                 if (DialogRequests[index].IsBinding && (DialogRequests[index].Id & 64) > 0) {
                     if (!(DialogRequests[index].Timestamp > oldestTimestamp)) {
                         DialogRequests[index].IsBinding = false;
@@ -809,32 +809,32 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     if ((StackedDialogs[StackTop].Id & __ConversionFunctions.INT_TO_DWORD(4)) != 0) {
                         if (!StackedDialogs[StackTop].IsOpen) {
                             StackedDialogs[StackTop].IsOpen = true;
-                            elementInfo.RequestedInfo = context.Visuelembase.ElementInfo2.bjc;
-                            if (((IVisualElementIEC)StackedDialogs[StackTop].Dialog).ElementInfo(elementInfo, GlobalContext) == context.Visuelembase.ElementInfo2.zf) {
+                            elementInfo.RequestedInfo = context.Visuelembase.ElementInfo2.Slot14;
+                            if (((IVisualElementIEC)StackedDialogs[StackTop].Dialog).ElementInfo(elementInfo, GlobalContext) == context.Visuelembase.ElementInfo2.Level0) {
                                 ShortWrapper countWrapper = new ShortWrapper((short)0);
                                 IVisualElementIEC[] elementArray = ((IVisualisationIEC)StackedDialogs[StackTop].Dialog).GetElementArray(countWrapper, GlobalContext);
                                 elementCount = countWrapper.value;
                                 elements = elementArray;
-                                transform = Client.GlobalData.DrawingContext.rw(GlobalContext);
+                                transform = Client.GlobalData.DrawingContext.GetDrawState(GlobalContext);
                                 // Any active zoom transform is cleared while focus is set and
                                 // restored afterwards, so the focus call works in unzoomed
                                 // coordinates.
                                 if (transform.HasTransform(GlobalContext)) {
-                                    Client.GlobalData.DrawingContext.ss(emptyTransform, GlobalContext);
+                                    Client.GlobalData.DrawingContext.ApplyDrawState(emptyTransform, GlobalContext);
                                 }
                                 ApplyDialogRect(proxy, StackedDialogs[index].Dialog, StackedDialogs[index].Handler, StackedDialogs[index].Id, GlobalContext);
                                 // elementInfo.aff, filled by ElementInfo, is used as an index into
                                 // the element array without a bound check.
-                                Client.InputData.afc.cra(elements[elementInfo.Param1], Client, StackedDialogs[StackTop].Dialog, GlobalContext);
+                                Client.InputData.EditboxInput.cra(elements[elementInfo.Param1], Client, StackedDialogs[StackTop].Dialog, GlobalContext);
                                 UpdateDialogArea(proxy, StackedDialogs[index].Dialog, StackedDialogs[index].Handler, StackedDialogs[index].Id, GlobalContext);
                                 if (transform.HasTransform(GlobalContext)) {
-                                    Client.GlobalData.DrawingContext.ss(transform, GlobalContext);
+                                    Client.GlobalData.DrawingContext.ApplyDrawState(transform, GlobalContext);
                                 }
                             }
                         }
                     }
                     if ((StackedDialogs[StackTop].Id & __ConversionFunctions.INT_TO_DWORD(4)) != 0) {
-                        Client.InputData.afc.ctd(GlobalContext);
+                        Client.InputData.EditboxInput.ctd(GlobalContext);
                     }
                 }
             }
@@ -916,7 +916,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             __GlobalContext context = (__GlobalContext)GlobalContext;
             bool result = false;
             short index = 0;
-            for (index = 0; (!(index > context.Visuelembase.Qv.dlk - 1)); index = (short)(index + 1)) {
+            for (index = 0; (!(index > context.Visuelembase.ListModes.ItemsPerPage - 1)); index = (short)(index + 1)) {
                 if (!DialogRequests[index].IsBinding) {
                     DialogRequests[index].Dialog = dialog;
                     DialogRequests[index].abs = (ClientData2)client;
@@ -994,14 +994,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             if (((IVisualisationIEC)dialog).GetName(false, GlobalContext).Equals("FileOpenSave")) {
                 context.Visuelembase.Context2.czc = true;
             }
-            for (index = 0; (index <= context.Visuelembase.Qv.dll); index = (short)(index + 1)) {
+            for (index = 0; (index <= context.Visuelembase.ListModes.MaxItems); index = (short)(index + 1)) {
                 if (RegisteredDialogs[index] == context.Visuelembase.Elements.Null) {
                     RegisteredDialogs[index] = dialog;
-                    result = context.Visuelembase.Qv.dlp;
+                    result = context.Visuelembase.ListModes.NoneValue;
                     return result;
                 }
             }
-            result = context.Visuelembase.Qv.dln;
+            result = context.Visuelembase.ListModes.ErrorNegOne;
             return result;
         }
 
@@ -1058,7 +1058,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             float scale = 1.000000f;
             bool widthClipped = false;
             bool heightClipped = false;
-            anchor = Client.InputData.afc.ctc(GlobalContext);
+            anchor = Client.InputData.EditboxInput.ctc(GlobalContext);
             if (area.BottomRight.X - area.TopLeft.X > size.X) {
                 // anchor.BottomRight - width/2 gives the anchor's centre. For example, an anchor
                 // from 100 to 200 gives a centre of 150; with a size of 60, TopLeft is 120 and
@@ -1144,7 +1144,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             index = FindDialogIndex(new __IecString(name), GlobalContext);
             // The upper bound is exclusive, so a match in the last registered index (dll) is not
             // returned.
-            if (index >= 0 && index < context.Visuelembase.Qv.dll) {
+            if (index >= 0 && index < context.Visuelembase.ListModes.MaxItems) {
                 result = RegisteredDialogs[index];
             }
             return result;
@@ -1210,16 +1210,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 // assumed to have the same length.
                 elementCount = idCountWrapper.value;
                 elementIds = idArray;
-                result = context.Visuelembase.dly(client, elements, elementIds, elementCount, locator, elementEvent, includeMask, excludeMask, elementPath, callingElement, context.Visuelembase.InputActions.abj, context.Visuelembase.InputActions.abj, 0, GlobalContext) & 4294967295;
-                if (result == context.Visuelembase.InputActions.aay) {
-                    elementEvent.afr = StackedDialogs[StackTop].Dialog;
+                result = context.Visuelembase.dly(client, elements, elementIds, elementCount, locator, elementEvent, includeMask, excludeMask, elementPath, callingElement, context.Visuelembase.InputActions.NoCode, context.Visuelembase.InputActions.NoCode, 0, GlobalContext) & 4294967295;
+                if (result == context.Visuelembase.InputActions.CodeAltZero) {
+                    elementEvent.Visualisation = StackedDialogs[StackTop].Dialog;
                     found = true;
                 }
                 UpdateDialogArea(null, StackedDialogs[StackTop].Dialog, StackedDialogs[StackTop].Handler, StackedDialogs[StackTop].Id, GlobalContext);
                 // When a stacked dialog is open but nothing is hit, the result is abc, not the aaz
                 // returned when there are no dialogs at all.
                 if (!found) {
-                    result = context.Visuelembase.InputActions.abc & 4294967295;
+                    result = context.Visuelembase.InputActions.CodeBetaFour & 4294967295;
                 }
                 return result;
             }
@@ -1238,9 +1238,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         short[] idArray = ((IVisualisationIEC)dialog).GetElementIdArray(idCountWrapper, GlobalContext);
                         elementCount = idCountWrapper.value;
                         elementIds = idArray;
-                        result = context.Visuelembase.dly(client, elements, elementIds, elementCount, locator, elementEvent, includeMask, excludeMask, elementPath, callingElement, context.Visuelembase.InputActions.abj, context.Visuelembase.InputActions.abj, 0, GlobalContext) & 4294967295;
-                        if (result == context.Visuelembase.InputActions.aay) {
-                            elementEvent.afr = dialog;
+                        result = context.Visuelembase.dly(client, elements, elementIds, elementCount, locator, elementEvent, includeMask, excludeMask, elementPath, callingElement, context.Visuelembase.InputActions.NoCode, context.Visuelembase.InputActions.NoCode, 0, GlobalContext) & 4294967295;
+                        if (result == context.Visuelembase.InputActions.CodeAltZero) {
+                            elementEvent.Visualisation = dialog;
                             found = true;
                         }
                         UpdateDialogArea(null, dialog, ModalDialogs[index].Handler, 0L, GlobalContext);
@@ -1250,7 +1250,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     }
                 }
             }
-            result = context.Visuelembase.InputActions.aaz & 4294967295;
+            result = context.Visuelembase.InputActions.CodeBetaOne & 4294967295;
             return result;
         }
 
@@ -1258,14 +1258,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             __GlobalContext context = (__GlobalContext)GlobalContext;
             short result = 0;
             short index = 0;
-            for (index = 0; (index <= context.Visuelembase.Qv.dll); index = (short)(index + 1)) {
+            for (index = 0; (index <= context.Visuelembase.ListModes.MaxItems); index = (short)(index + 1)) {
                 if (RegisteredDialogs[index] == dialog) {
                     RegisteredDialogs[index] = null;
-                    result = context.Visuelembase.Qv.dlp;
+                    result = context.Visuelembase.ListModes.NoneValue;
                     return result;
                 }
             }
-            result = context.Visuelembase.Qv.dlo;
+            result = context.Visuelembase.ListModes.ErrorNegTwo;
             return result;
         }
 
@@ -1297,7 +1297,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             __GlobalContext context = (__GlobalContext)GlobalContext;
             short count = 0;
             short index = 0;
-            for (index = 0; (!(index > context.Visuelembase.Qv.dll)); index = (short)(index + 1)) {
+            for (index = 0; (!(index > context.Visuelembase.ListModes.MaxItems)); index = (short)(index + 1)) {
                 if (!(RegisteredDialogs[index] == context.Visuelembase.Elements.Null)) {
                     count = (short)(count + 1);
                 }
@@ -1339,7 +1339,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             __IecString shortName = new __IecString(255);
             __IecString searchName = new __IecString(255);
             short candidate = -1;
-            for (index = 0; (!(index > context.Visuelembase.Qv.dll)); index = (short)(index + 1)) {
+            for (index = 0; (!(index > context.Visuelembase.ListModes.MaxItems)); index = (short)(index + 1)) {
                 if (!(RegisteredDialogs[index] == context.Visuelembase.Elements.Null)) {
                     fullName.__MOVE(((IVisualisationIEC)RegisteredDialogs[index]).GetName(true, GlobalContext));
                     if (context.Visuelembase.CompareStrings(fullName, name, GlobalContext) == 0) {
@@ -1356,7 +1356,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 }
             }
             if (candidate == -1) {
-                for (index = 0; (!(index > context.Visuelembase.Qv.dll)); index = (short)(index + 1)) {
+                for (index = 0; (!(index > context.Visuelembase.ListModes.MaxItems)); index = (short)(index + 1)) {
                     if (!(RegisteredDialogs[index] == context.Visuelembase.Elements.Null)) {
                         fullName.__MOVE(((IVisualisationIEC)RegisteredDialogs[index]).GetName(false, GlobalContext));
                         if (context.Stringutils.FindSubstring(name, fullName, 0, GlobalContext) > 0) {

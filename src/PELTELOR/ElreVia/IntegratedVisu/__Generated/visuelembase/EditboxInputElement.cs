@@ -168,7 +168,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint __VA_Checks = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			bool __CF = false;
 			__CD = (ClientData2) element.GetClientData(GlobalContext);
-			__viewPosition = __CD.GlobalData.DrawingContext.rw(GlobalContext);
+			__viewPosition = __CD.GlobalData.DrawingContext.GetDrawState(GlobalContext);
 			__rect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) element.GetSurroundingRect(GlobalContext);
 			ElementRectValue.TopLeft = __viewPosition.ConvertToVisual(__rect.TopLeft, GlobalContext);
 			ElementRectValue.BottomRight = __viewPosition.ConvertToVisual(__rect.BottomRight, GlobalContext);
@@ -278,7 +278,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			ZoomTransform __viewPosition = new ZoomTransform(GlobalContext);
 			// The dialog rectangle uses the same view transform as RefreshElementText, so both
 			// rectangles share one coordinate space.
-			__viewPosition = clientData.GlobalData.DrawingContext.rw(GlobalContext);
+			__viewPosition = clientData.GlobalData.DrawingContext.GetDrawState(GlobalContext);
 			__rect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) element.GetSurroundingRect(GlobalContext);
 			DialogRect.TopLeft = __viewPosition.ConvertToVisual(__rect.TopLeft, GlobalContext);
 			DialogRect.BottomRight = __viewPosition.ConvertToVisual(__rect.BottomRight, GlobalContext);
@@ -311,7 +311,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 		{
 			__GlobalContext ___GlobalContext =((__GlobalContext)GlobalContext);
 			StructElementInfo __CI = new StructElementInfo(GlobalContext);
-			__CI.RequestedInfo = ___GlobalContext.Visuelembase.ElementInfo2.bjd;
+			__CI.RequestedInfo = ___GlobalContext.Visuelembase.ElementInfo2.Slot15;
 			// Nothing is sent when Dialog equals E.yd.
 			if (!(Dialog == ___GlobalContext.Visuelembase.Elements.Null))
 			{
@@ -568,7 +568,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				// 0xFFFFFFFF value.
 				NotifyElementState((short) -1, GlobalContext);
 
-				__dialogManager = ___GlobalContext.Visuelembase.Clients.ActiveStore.aeg(GlobalContext);
+				__dialogManager = ___GlobalContext.Visuelembase.Clients.ActiveStore.GetDialogManager(GlobalContext);
 				// The dialog is closed through the dialog manager with the stored ClientData.
 				// Dialog itself stays assigned after the close.
 				__dialogManager.CloseDialog(Dialog, ClientData, GlobalContext);

@@ -107,7 +107,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             // visualisation and the dialog manager receive the client data.
             if (((Object)(__GlobalContext.Visuinterfaces.Pc.cxt)) != __GlobalContext.Visuelembase.Elements.Null)
             {
-                mode = this.Element.GlobalData.ahn;
+                mode = this.Element.GlobalData.Priority;
                 // The value in awf is passed through cxu with the element's mode (ahn) and written
                 // back before cxx is given the result.
                 this.Element.GlobalData.awf = __GlobalContext.Visuinterfaces.Pc.cxt.cxu(this.Element.GlobalData.awf, mode, GlobalContext);
@@ -171,7 +171,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 return retVal;
             }
 
-            if (((this.PendingEvent == __GlobalContext.Visuelembase.Elements.Null) && (this.Element.GlobalData.ahn == 4)))
+            if (((this.PendingEvent == __GlobalContext.Visuelembase.Elements.Null) && (this.Element.GlobalData.Priority == 4)))
             {
                 if (!this.Element.GlobalData.cjb.p(GlobalContext))
                 {
@@ -221,7 +221,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             var index = (Int16)(0);
             var mouseEvent = new VisuEvent(GlobalContext);
             var allDown = true;
-            processor.Mode = this.Element.GlobalData.ahn;
+            processor.Mode = this.Element.GlobalData.Priority;
             processor.Command = touchEvent;
             processor.Execute(GlobalContext);
             // The processor can rewrite the command, so the local reference is replaced with the
@@ -243,7 +243,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 // no records at all.
                 if (allDown)
                 {
-                    this.Element.InputData.bni.bmg(GlobalContext);
+                    this.Element.InputData.Tracker.bmg(GlobalContext);
                 }
 
                 for (index = 0; index <= (processor.Values.cgq.bmz - 1); index++)
@@ -258,7 +258,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             {
                 // A touch event that the processor does not invalidate produces no mouse events,
                 // only a log entry.
-                __GlobalContext.Visuelembase.WriteVarLog(new __IecString(54, @"Unexpected call to ExtractAndExecuteTouchToMouseEvents"), __GlobalContext.Cmplog.Ku.bwk, GlobalContext);
+                __GlobalContext.Visuelembase.WriteVarLog(new __IecString(54, @"Unexpected call to ExtractAndExecuteTouchToMouseEvents"), __GlobalContext.Cmplog.LogCategories.FlagWarning, GlobalContext);
             }
         }
 
@@ -343,7 +343,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             var __GlobalContext = ((__GlobalContext)(GlobalContext));
             __GlobalContext.Visuelembase.ProcessInput(this.Visualisation, this.Element, visuEvent, dialogManager, userData, GlobalContext);
             // ddx runs only while the aac.adm state is abg or abi.
-            if (((__GlobalContext.Visuelembase.Clients.ActiveList.adm(GlobalContext) == __GlobalContext.Visuelembase.InputActions.abg) || __GlobalContext.Visuelembase.Clients.ActiveList.adm(GlobalContext) == __GlobalContext.Visuelembase.InputActions.abi))
+            if (((__GlobalContext.Visuelembase.Clients.ActiveList.adm(GlobalContext) == __GlobalContext.Visuelembase.InputActions.CodeGammaOne) || __GlobalContext.Visuelembase.Clients.ActiveList.adm(GlobalContext) == __GlobalContext.Visuelembase.InputActions.CodeGammaThree))
             {
                 __GlobalContext.Visuelembase.ddx(this.Element, visuEvent, GlobalContext);
             }
@@ -416,8 +416,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             var backgroundLook = new ElementLookStruct(GlobalContext);
             var states = new ElementStateArrayStruct(GlobalContext);
             var scrollRect = new VisuRectangle(GlobalContext);
-            this.Element.GlobalData.DrawingContext.ss(__GlobalContext.Visuelembase.Zoom, GlobalContext);
-            dialogManager = __GlobalContext.Visuelembase.Clients.ActiveStore.aeg(GlobalContext);
+            this.Element.GlobalData.DrawingContext.ApplyDrawState(__GlobalContext.Visuelembase.Zoom, GlobalContext);
+            dialogManager = __GlobalContext.Visuelembase.Clients.ActiveStore.GetDialogManager(GlobalContext);
             // When bit flag 4 is set, the whole method is skipped and returns false.
             if (!__GlobalContext.Visuelembase.IsFlagSet(this.Element.Flags, 4, GlobalContext))
             {
@@ -432,7 +432,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         __GlobalContext.Visuelembase.Clients.ActiveHandler.bbn(this.Element, GlobalContext);
                         __GlobalContext.Visuelembase.DetachElement(this.Element, this.Visualisation, GlobalContext);
                         this.Element.GlobalData.Scheduler.Reset(GlobalContext);
-                        this.Element.GlobalData.DrawingContext.azs(new __IecString(this.Visualisation.GetName(true, GlobalContext)), this.Element.PaintBuffer, GlobalContext);
+                        this.Element.GlobalData.DrawingContext.ShowLabel(new __IecString(this.Visualisation.GetName(true, GlobalContext)), this.Element.PaintBuffer, GlobalContext);
                         this.Element.GlobalData.Timers.bkg(GlobalContext);
                     }
 
@@ -455,7 +455,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         this.ProcessChildEvents(dialogManager, 0L, GlobalContext);
                     }
 
-                    if (this.Element.InputData.afc.cqm(GlobalContext))
+                    if (this.Element.InputData.EditboxInput.cqm(GlobalContext))
                     {
                         __GlobalContext.Visuelembase.dbc(this.Element, this.Element.GlobalData.Handler, GlobalContext);
                     }
@@ -485,11 +485,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     dialogManager.GetUpdateRects(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__GlobalContext.Visuelembase.Clients.Depth), GlobalContext);
                     if (this.IsDebugPaint)
                     {
-                        this.Element.GlobalData.DrawingContext.sc(__GlobalContext.Visuelembase.Display.bsa, new __IecString(0, @""), new __IecString(0, @""), this.Element.PaintBuffer, GlobalContext);
+                        this.Element.GlobalData.DrawingContext.SetTwoTexts(__GlobalContext.Visuelembase.Display.bsa, new __IecString(0, @""), new __IecString(0, @""), this.Element.PaintBuffer, GlobalContext);
                     }
 
                     this.PrepareForPaint(GlobalContext);
-                    if (this.Element.InputData.DialogState.afu)
+                    if (this.Element.InputData.DialogState.Active)
                     {
                         look = (ElementLookStruct)(__GlobalContext.Visuelembase.Clients.ActiveList.adk(GlobalContext).__getDeepCopy(GlobalContext));
                         // The border is Style + 1, widened by the magnitude of a negative adi. For
@@ -501,13 +501,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                             borderWidth = ((Int16)((borderWidth - __GlobalContext.Visuelembase.Clients.ActiveList.adi(GlobalContext))));
                         }
 
-                        rect = (VisuRectangle)(this.Element.InputData.DialogState.afs.__getDeepCopy(GlobalContext));
+                        rect = (VisuRectangle)(this.Element.InputData.DialogState.FirstRect.__getDeepCopy(GlobalContext));
                         __GlobalContext.Visuelembase.OffsetRect(rect, (Int16)((0 - borderWidth)), (Int16)((0 - borderWidth)), (Int16)((0 - borderWidth)), (Int16)((0 - borderWidth)), GlobalContext);
                         this.Element.GlobalData.CurrentUpdateRects.AddRectangle(rect, GlobalContext);
-                        rect = (VisuRectangle)(this.Element.InputData.DialogState.aft.__getDeepCopy(GlobalContext));
+                        rect = (VisuRectangle)(this.Element.InputData.DialogState.SecondRect.__getDeepCopy(GlobalContext));
                         __GlobalContext.Visuelembase.OffsetRect(rect, (Int16)((0 - borderWidth)), (Int16)((0 - borderWidth)), (Int16)((0 - borderWidth)), (Int16)((0 - borderWidth)), GlobalContext);
                         this.Element.GlobalData.CurrentUpdateRects.AddRectangle(rect, GlobalContext);
-                        this.Element.InputData.DialogState.afu = false;
+                        this.Element.InputData.DialogState.Active = false;
                     }
 
                     skipPaint = false;
@@ -530,12 +530,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         }
                     }
 
-                    this.Element.GlobalData.DrawingContext.aut(0L, GlobalContext);
+                    this.Element.GlobalData.DrawingContext.SetBaseTime(0L, GlobalContext);
                     ((IVisualElementIEC)(this.Visualisation)).Paint(4L, GlobalContext);
                     dialogManager.Paint(4L, GlobalContext);
                     // A positive aus result after pass 4 sets awg and skips the rest of this
                     // frame's painting.
-                    if (this.Element.GlobalData.DrawingContext.aus(this.Element.PaintBuffer, GlobalContext) > 0)
+                    if (this.Element.GlobalData.DrawingContext.GetStatus(this.Element.PaintBuffer, GlobalContext) > 0)
                     {
                         this.Element.GlobalData.awg = true;
                         skipPaint = true;
@@ -575,21 +575,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 
                             __GlobalContext.Visuelembase.RectangleToPoints(scrollRect.BottomRight, this.Element.PrimaryRect.BottomRight, states, GlobalContext);
                             __GlobalContext.Visuelembase.InsetPoints(states, 0, 0, -10, -10, GlobalContext);
-                            this.Element.GlobalData.DrawingContext.sr(1, this.Element, GlobalContext);
-                            this.Element.GlobalData.DrawingContext.bop(states, 0, backgroundLook, colors, true, this.Element, this.Element.PaintBuffer, false, GlobalContext);
-                            this.Element.GlobalData.DrawingContext.sr(0, this.Element, GlobalContext);
+                            this.Element.GlobalData.DrawingContext.DrawIndexedItem(1, this.Element, GlobalContext);
+                            this.Element.GlobalData.DrawingContext.DrawPolyLine(states, 0, backgroundLook, colors, true, this.Element, this.Element.PaintBuffer, false, GlobalContext);
+                            this.Element.GlobalData.DrawingContext.DrawIndexedItem(0, this.Element, GlobalContext);
                         }
 
                         __GlobalContext.Visuelembase.Layers.dad.dal(this.Element, GlobalContext);
                         // Scrolling is applied only when aez differs from afa, and afa then
                         // records the value that was applied.
-                        if (this.Element.InputData.aez != this.Element.InputData.afa)
+                        if (this.Element.InputData.Setting1 != this.Element.InputData.Setting2)
                         {
                             var scrollWrapper = new IntWrapper();
-                            scrollWrapper.value = this.Element.InputData.aez;
+                            scrollWrapper.value = this.Element.InputData.Setting1;
                             this.Element.PaintBuffer.nt(scrollWrapper, GlobalContext);
-                            this.Element.InputData.aez = ((Int16)(scrollWrapper.value));
-                            this.Element.InputData.afa = this.Element.InputData.aez;
+                            this.Element.InputData.Setting1 = ((Int16)(scrollWrapper.value));
+                            this.Element.InputData.Setting2 = this.Element.InputData.Setting1;
                         }
 
                         this.Element.PaintBuffer.pi(this.Element.GlobalData.CurrentUpdateRects, GlobalContext);
@@ -600,7 +600,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                             isActiveDialog = true;
                         }
 
-                        if ((((Object)(this.Element.InputData.DialogState.afr)) != __GlobalContext.Visuelembase.Elements.Null) && ((Object)(this.Element.InputData.DialogState.afr)) == ((Object)(this.Visualisation)))
+                        if ((((Object)(this.Element.InputData.DialogState.Visualisation)) != __GlobalContext.Visuelembase.Elements.Null) && ((Object)(this.Element.InputData.DialogState.Visualisation)) == ((Object)(this.Visualisation)))
                         {
                             __GlobalContext.Visuelembase.dep(this.Visualisation, this.Element, GlobalContext);
                         }
@@ -618,14 +618,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         __GlobalContext.Visuelembase.deb(this.Visualisation, this.Element, isActiveDialog, GlobalContext);
                         if (this.IsDebugPaint)
                         {
-                            this.Element.GlobalData.DrawingContext.sc(__GlobalContext.Visuelembase.Display.bsb, new __IecString(0, @""), new __IecString(0, @""), this.Element.PaintBuffer, GlobalContext);
+                            this.Element.GlobalData.DrawingContext.SetTwoTexts(__GlobalContext.Visuelembase.Display.bsb, new __IecString(0, @""), new __IecString(0, @""), this.Element.PaintBuffer, GlobalContext);
                         }
 
-                        this.Element.InputData.aey.coe(this.Element.InputData, this.Element.GlobalData.CurrentUpdateRects, this.Element.PaintBuffer, GlobalContext);
+                        this.Element.InputData.Tooltip.coe(this.Element.InputData, this.Element.GlobalData.CurrentUpdateRects, this.Element.PaintBuffer, GlobalContext);
                     }
 
                     this.Element.PaintBuffer.t(GlobalContext);
-                    if (this.Element.GlobalData.ahn == 4)
+                    if (this.Element.GlobalData.Priority == 4)
                     {
                         this.Element.GlobalData.cjb.cjh(GlobalContext);
                     }
@@ -636,7 +636,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     this.Element.GlobalData.CurrentUpdateRects.Reset(GlobalContext);
                     if (!skipPaint)
                     {
-                        activeVisualisation = __GlobalContext.Visuelembase.Clients.ActiveStore.ael(this.Element, GlobalContext);
+                        activeVisualisation = __GlobalContext.Visuelembase.Clients.ActiveStore.GetVisualisation(this.Element, GlobalContext);
                         // Flags 1 and 2 are cleared only when this visualisation is the active one
                         // for the element, so a non-active view leaves them set.
                         if (((Object)(this.Visualisation)) == ((Object)(activeVisualisation)))

@@ -65,7 +65,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             {
                 if (this.Count >= this.Capacity)
                 {
-                    __GlobalContext.Visuelembase.WriteVarLog(new __IecString(72, @"Could not register an instance for startupinitialization. No more slots!"), __GlobalContext.Cmplog.Ku.bwl, GlobalContext);
+                    __GlobalContext.Visuelembase.WriteVarLog(new __IecString(72, @"Could not register an instance for startupinitialization. No more slots!"), __GlobalContext.Cmplog.LogCategories.FlagError, GlobalContext);
                     return retVal;
                 }
 

@@ -140,7 +140,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                  ResetInput(GlobalContext);
              }
              else 
-                { __GCtx.Visuelembase.WriteVarLog(new __IecString(117, "Visu_HandleEditboxResult: Event FileDlgResult sent with an unknown input result, known are commit (return) and escape"), __GCtx.Cmplog.Ku.bwj, GlobalContext); }
+                { __GCtx.Visuelembase.WriteVarLog(new __IecString(117, "Visu_HandleEditboxResult: Event FileDlgResult sent with an unknown input result, known are commit (return) and escape"), __GCtx.Cmplog.LogCategories.FlagInfo, GlobalContext); }
                 }
             return result; }
 
@@ -155,8 +155,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
              }
              // A dialog is opened only for client type 4. For other clients nothing is shown and
              // false is returned.
-             if (client.GlobalData.ahn == 4) {
-                 if (client.GlobalData.DrawingContext.sj(title, path, kind, filters, allowMultiple, 0, 0, null, client.PaintBuffer, GlobalContext)) {
+             if (client.GlobalData.Priority == 4) {
+                 if (client.GlobalData.DrawingContext.DrawTable(title, path, kind, filters, allowMultiple, 0, 0, null, client.PaintBuffer, GlobalContext)) {
                      result = true;
                      // Result and IsPending are set only after the client accepts the request. A
                      // refused request leaves the previous state unchanged.
@@ -220,7 +220,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         /// Any change re-reads all four values and notifies listeners. Only a change of the max
         /// value marks the state dirty, and the flag stays set until SetDirty clears it.
         /// </summary>
-        public virtual void Refresh(IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; if ((CachedIndex != __GCtx.Visuelembase.Clients.Counter) || (CachedMin != __GCtx.Visuelembase.Clients.SettingsManager.GetDintValue(__GCtx.Visuelembase.Display.bpy.GetString(), __GCtx.Visuelembase.Display.bpz, GlobalContext)) || (CachedCount != __GCtx.Visuelembase.Clients.aqj.lp(GlobalContext)) || (CachedMax != __GCtx.Visuelembase.Clients.SettingsManager.GetDintValue(__GCtx.Visuelembase.Display.bua.GetString(), __GCtx.Visuelembase.Display.buj, GlobalContext))) {
+        public virtual void Refresh(IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; if ((CachedIndex != __GCtx.Visuelembase.Clients.Counter) || (CachedMin != __GCtx.Visuelembase.Clients.SettingsManager.GetDintValue(__GCtx.Visuelembase.Display.bpy.GetString(), __GCtx.Visuelembase.Display.bpz, GlobalContext)) || (CachedCount != __GCtx.Visuelembase.Clients.Pool.GetOccupiedCount(GlobalContext)) || (CachedMax != __GCtx.Visuelembase.Clients.SettingsManager.GetDintValue(__GCtx.Visuelembase.Display.bua.GetString(), __GCtx.Visuelembase.Display.buj, GlobalContext))) {
                  // This check must run before ApplyChanges. ApplyChanges overwrites CachedMax,
                  // after which the difference can no longer be seen.
                  if (CachedMax != __GCtx.Visuelembase.Clients.SettingsManager.GetDintValue(__GCtx.Visuelembase.Display.bua.GetString(), __GCtx.Visuelembase.Display.buj, GlobalContext)) {
@@ -231,7 +231,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 
         public virtual Boolean IsDirty(IGlobalContext GlobalContext) { Boolean result = false; Boolean dirty = false; dirty = Dirty; result = dirty; return result; }
 
-        public virtual Boolean Initialize(IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; Boolean result = false; CachedIndex = __GCtx.Visuelembase.Clients.Counter; CachedMin = __GCtx.Visuelembase.Clients.SettingsManager.GetDintValue(__GCtx.Visuelembase.Display.bpy.GetString(), __GCtx.Visuelembase.Display.bpz, GlobalContext); CachedCount = __GCtx.Visuelembase.Clients.aqj.lp(GlobalContext); CachedMax = __GCtx.Visuelembase.Clients.SettingsManager.GetDintValue(__GCtx.Visuelembase.Display.bua.GetString(), __GCtx.Visuelembase.Display.buj, GlobalContext); return result; }
+        public virtual Boolean Initialize(IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; Boolean result = false; CachedIndex = __GCtx.Visuelembase.Clients.Counter; CachedMin = __GCtx.Visuelembase.Clients.SettingsManager.GetDintValue(__GCtx.Visuelembase.Display.bpy.GetString(), __GCtx.Visuelembase.Display.bpz, GlobalContext); CachedCount = __GCtx.Visuelembase.Clients.Pool.GetOccupiedCount(GlobalContext); CachedMax = __GCtx.Visuelembase.Clients.SettingsManager.GetDintValue(__GCtx.Visuelembase.Display.bua.GetString(), __GCtx.Visuelembase.Display.buj, GlobalContext); return result; }
 
         /// <summary>
         /// The cache is updated before the notification, so listeners see the new values and a

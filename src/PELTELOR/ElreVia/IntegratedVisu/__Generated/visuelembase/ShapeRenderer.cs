@@ -1381,15 +1381,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             { 
 				if (useDefaultColors)
 				{ 
-                    decorationColors.tw = (long) 4292137160L; 
-                    decorationColors.lh = (long) 4293585124L; 
-                    decorationColors.afj = (long) 4283189046L; 
+                    decorationColors.First = (long) 4292137160L; 
+                    decorationColors.Second = (long) 4293585124L; 
+                    decorationColors.Third = (long) 4283189046L; 
 				} 
 				else
 				{ 
-                    decorationColors.tw = (long) controlColors.tw & 4294967295L; 
-                    decorationColors.lh = (long) controlColors.lh & 4294967295L; 
-                    decorationColors.afj = (long) controlColors.afj & 4294967295L; 
+                    decorationColors.First = (long) controlColors.First & 4294967295L; 
+                    decorationColors.Second = (long) controlColors.Second & 4294967295L; 
+                    decorationColors.Third = (long) controlColors.Third & 4294967295L; 
 				} 
                 LongTriple decoration = decorationColors; 
                 clientData.GlobalData.DrawingContext.DrawDecoration(false, pressed, 2, rectangle, alwaysVisible, clientData, clientData.PaintBuffer, decoration, GlobalContext); 
@@ -1416,7 +1416,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     } 
                     else
                     { 
-                        baseColor = (long) controlColors.tw & 4294967295L; 
+                        baseColor = (long) controlColors.First & 4294967295L; 
                     } 
                     geometry.Left = (short) (rectangle.Entries[(int)0].X); 
                     geometry.Top = (short) (rectangle.Entries[(int)0].Y); 
@@ -1476,7 +1476,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 } 
                 else
                 { 
-                    baseColor = (long) controlColors.tw & 4294967295L; 
+                    baseColor = (long) controlColors.First & 4294967295L; 
                 } 
                 // Styles 2 to 5 pass the light and base colours in opposite orders. Styles 2 and 3
                 // put light first, and styles 4 and 5 put base first and pass 2 as extra1.
@@ -1499,7 +1499,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 } 
                 else
                 { 
-                    baseColor = (long) controlColors.tw & 4294967295L; 
+                    baseColor = (long) controlColors.First & 4294967295L; 
                 } 
                 lightColor = (long) __globalcontext.Visuelembase.ColorAdd(baseColor, 220, GlobalContext) & 4294967295L; 
 				if (vertical)
@@ -1520,7 +1520,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 } 
                 else
                 { 
-                    baseColor = (long) controlColors.tw & 4294967295L; 
+                    baseColor = (long) controlColors.First & 4294967295L; 
                 } 
                 lightColor = (long) __globalcontext.Visuelembase.ColorAdd(baseColor, 220, GlobalContext) & 4294967295L; 
 				if (vertical)
@@ -1541,7 +1541,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 } 
                 else
                 { 
-                    baseColor = (long) controlColors.tw & 4294967295L; 
+                    baseColor = (long) controlColors.First & 4294967295L; 
                 } 
                 lightColor = (long) __globalcontext.Visuelembase.ColorAdd(baseColor, 220, GlobalContext) & 4294967295L; 
 				if (vertical)
@@ -1562,7 +1562,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 } 
                 else
                 { 
-                    baseColor = (long) controlColors.tw & 4294967295L; 
+                    baseColor = (long) controlColors.First & 4294967295L; 
                 } 
 				if (vertical)
 				{ 
@@ -1583,7 +1583,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 } 
                 else
                 { 
-                    baseColor = (long) controlColors.tw & 4294967295L; 
+                    baseColor = (long) controlColors.First & 4294967295L; 
                 } 
 				if (vertical)
 				{ 
@@ -1627,11 +1627,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     { 
 						if (!pressed)
 						{ 
-                            baseColor = (long) controlColors.tw & 4294967295L; 
+                            baseColor = (long) controlColors.First & 4294967295L; 
 						} 
 						else
 						{ 
-                            baseColor = (long) controlColors.afj & 4294967295L; 
+                            baseColor = (long) controlColors.Third & 4294967295L; 
 						} 
                     } 
                     geometry.Left = (short) (rectangle.Entries[(int)0].X); 
@@ -1653,7 +1653,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 						} 
 						else
 						{ 
-                            shapeColors.Foreground = (long) controlColors.lh & 4294967295L; 
+                            shapeColors.Foreground = (long) controlColors.Second & 4294967295L; 
 						} 
 					} 
                     __globalcontext.Visuelembase.ComputeBounds(geometry, shape, GlobalContext); 
@@ -1664,15 +1664,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             { 
                 if (useDefaultColors)
                 { 
-                    decorationColors.tw = (long) 4292137160L; 
-                    decorationColors.lh = (long) 4293585124L; 
-                    decorationColors.afj = (long) 4283189046L; 
+                    decorationColors.First = (long) 4292137160L; 
+                    decorationColors.Second = (long) 4293585124L; 
+                    decorationColors.Third = (long) 4283189046L; 
                 } 
                 else
                 { 
-                    decorationColors.tw = (long) controlColors.tw & 4294967295L; 
-                    decorationColors.lh = (long) controlColors.lh & 4294967295L; 
-                    decorationColors.afj = (long) controlColors.afj & 4294967295L; 
+                    decorationColors.First = (long) controlColors.First & 4294967295L; 
+                    decorationColors.Second = (long) controlColors.Second & 4294967295L; 
+                    decorationColors.Third = (long) controlColors.Third & 4294967295L; 
                 } 
                 LongTriple decoration = decorationColors; 
                 clientData.GlobalData.DrawingContext.DrawDecoration(false, pressed, 2, rectangle, alwaysVisible, clientData, clientData.PaintBuffer, decoration, GlobalContext); 

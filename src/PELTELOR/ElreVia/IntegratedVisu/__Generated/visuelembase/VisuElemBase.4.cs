@@ -613,7 +613,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             slot = ((short)(this.AllocateSlot(element, allocateEvent, GlobalContext)));
             if ((slot < 0))
             {
-                __globalContextAsT.Visuelembase.WriteVarLog(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(61, "No free space for capturing events too many parallel inputs?"), __globalContextAsT.Cmplog.Ku.bwk, GlobalContext);
+                __globalContextAsT.Visuelembase.WriteVarLog(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(61, "No free space for capturing events too many parallel inputs?"), __globalContextAsT.Cmplog.LogCategories.FlagWarning, GlobalContext);
             }
         }
         

@@ -393,9 +393,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			// before it is passed on.
 			if (this.isPixelAligned)
 			{
-				colors.tw = with.Visuelembase.ColorAdd(colors.tw, 200, GlobalContext)&0xFFFFFFFF;
-				colors.afj = with.Visuelembase.ColorAdd(colors.afj, 200, GlobalContext)&0xFFFFFFFF;
-				colors.lh = with.Visuelembase.ColorAdd(colors.lh, 200, GlobalContext)&0xFFFFFFFF;
+				colors.First = with.Visuelembase.ColorAdd(colors.First, 200, GlobalContext)&0xFFFFFFFF;
+				colors.Third = with.Visuelembase.ColorAdd(colors.Third, 200, GlobalContext)&0xFFFFFFFF;
+				colors.Second = with.Visuelembase.ColorAdd(colors.Second, 200, GlobalContext)&0xFFFFFFFF;
 			}
 			if (doDraw || this.isOverlay)
 			{
@@ -901,7 +901,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			if (!logSuppressed)
 			{
 				with.Visuelembase.SrFlag = true;
-				with.Visuelembase.WriteVarLog(new __IecString(89, "VisuFbRenderContext.SetRenderLocation called with invalid/not implemented renderlocation."), with.Cmplog.Ku.bwj, GlobalContext);
+				with.Visuelembase.WriteVarLog(new __IecString(89, "VisuFbRenderContext.SetRenderLocation called with invalid/not implemented renderlocation."), with.Cmplog.LogCategories.FlagInfo, GlobalContext);
 			}
 			// Overlay mode is on only for location 1. Every other value, including the ones just
 			// logged, turns it off.
@@ -957,15 +957,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 		{
 			__GlobalContext with = (__GlobalContext)GlobalContext;
 			object result = null;
-			if (id == with.Visuelembase.Rr.dvb)
+			if (id == with.Visuelembase.ElementRefs.Value0)
 			{
 				result = this.owner;
 			}
-			else if (id == with.Visuelembase.Rr.dvc)
+			else if (id == with.Visuelembase.ElementRefs.Value1)
 			{
 				result = this.parent;
 			}
-			else if (id == with.Visuelembase.Rr.dvm)
+			else if (id == with.Visuelembase.ElementRefs.Value11)
 			{
 				result = this.host;
 			}

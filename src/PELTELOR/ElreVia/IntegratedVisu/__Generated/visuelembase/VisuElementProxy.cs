@@ -378,7 +378,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         // extraDataSize must be below 32767. Any larger value is logged and the method returns
         // false with nothing written.
         if(!(extraDataSize < 32767L)) {
-        context.Visuelembase.WriteVarLog(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(48, "Too much additional data for opening file dialog"), context.Cmplog.Ku.bwl, GlobalContext);
+        context.Visuelembase.WriteVarLog(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(48, "Too much additional data for opening file dialog"), context.Cmplog.LogCategories.FlagError, GlobalContext);
         return result;
         }
         else {
@@ -390,7 +390,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         // Each filter must be shorter than 40 characters. The first one that is not is logged,
         // quoted in the message, and the whole request is dropped.
         if(!(filterLength < 40)) {
-        context.Visuelembase.WriteVarLog3(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(39, "Filter for open file dialog too long: '"), filters[(int) index], new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(1, "'"), context.Cmplog.Ku.bwl, GlobalContext);
+        context.Visuelembase.WriteVarLog3(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(39, "Filter for open file dialog too long: '"), filters[(int) index], new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(1, "'"), context.Cmplog.LogCategories.FlagError, GlobalContext);
         return result;
         }
         // Running total of filter text bytes, kept to 16 bits. Only the sum is needed for sizing,
@@ -1135,13 +1135,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         if(mode == simpleMode) {
         this.Channel.AddWord(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_WORD(actionIndex), GlobalContext);
         // Simple mode sends only the first source, tw, after the action index.
-        this.Channel.AddDword(sources.tw, GlobalContext);
+        this.Channel.AddDword(sources.First, GlobalContext);
         }
         else 
         if(mode == extendedMode) {
-        this.Channel.AddDword(sources.tw, GlobalContext);
-        this.Channel.AddDword(sources.lh, GlobalContext);
-        this.Channel.AddDword(sources.afj, GlobalContext);
+        this.Channel.AddDword(sources.First, GlobalContext);
+        this.Channel.AddDword(sources.Second, GlobalContext);
+        this.Channel.AddDword(sources.Third, GlobalContext);
         }
         result = this.Channel.EndCommand(GlobalContext);
         }

@@ -199,7 +199,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				while(((__GlobalContext_for_cast.Visuelembase.Elements.Null) != __LOC_pClientData) )
 				{
 					//Call switch method if client is registered for it.
-					if((((PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD(clientMask)) & ((PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD(((ClientData2)(__LOC_pClientData)).GlobalData.ahn)))) != 0 ))
+					if((((PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD(clientMask)) & ((PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD(((ClientData2)(__LOC_pClientData)).GlobalData.Priority)))) != 0 ))
 					 {
 					  // The result of each single switch is not collected. The return value stays
 					  // Success from the index check even if a client rejects the index.
@@ -402,8 +402,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				
 				idx_1 = (short)0;
 				// Counts the used slots. The upper bound of this loop comes from
-				// Visuelembase.Cu.aaf, not from MaxVisuCount.
-				for(;!(idx_1 > __GlobalContext_for_cast.Visuelembase.Cu.aaf ); idx_1++)
+				// Visuelembase.ElementRoles.Capacity, not from MaxVisuCount.
+				for(;!(idx_1 > __GlobalContext_for_cast.Visuelembase.ElementRoles.Capacity ); idx_1++)
 				{
 					if(Slots[(int)idx_1].IsUsed )
 					 {

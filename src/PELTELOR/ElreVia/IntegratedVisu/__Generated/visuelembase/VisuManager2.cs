@@ -86,7 +86,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             short index = 0;
             PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC visu = null;
             index = (short) (0 );
-            while ((int) (index ) <= ((int) (__Context.Visuelembase.Cu.aaf )))
+            while ((int) (index ) <= ((int) (__Context.Visuelembase.ElementRoles.Capacity )))
             {
                 visu = (PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC) this.Visualisations[(int) index];
                 if ((System.Object) visu != (System.Object) __Context.Visuelembase.Elements.Null)
@@ -134,7 +134,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             {
                 // A bitwise test: a client takes part when any bit of its type ahn is also set in
                 // clientTypes.
-                if ((PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD(clientTypes) & PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD(client.GlobalData.ahn)) != 0)
+                if ((PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD(clientTypes) & PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD(client.GlobalData.Priority)) != 0)
                 {
                     this.SetMainVisu(client,name.GetString(),GlobalContext);
                 }
@@ -186,12 +186,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             short __result = 0;
             short index = 0;
             index = (short) (0 );
-            while ((int) (index ) <= ((int) (__Context.Visuelembase.Cu.aaf )))
+            while ((int) (index ) <= ((int) (__Context.Visuelembase.ElementRoles.Capacity )))
             {
                 if ((System.Object) this.Visualisations[(int) index] == (System.Object) visu)
                 {
                     this.Visualisations[(int) index] = (PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC) null;
-                    __result = (short) (__Context.Visuelembase.Cu.aai );
+                    __result = (short) (__Context.Visuelembase.ElementRoles.Success );
                     this.NotifyVisuChanged(GlobalContext);
                     return __result;
                 }
@@ -199,7 +199,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 index = (short) (index + (short) (1));
             }
 
-            __result = (short) (__Context.Visuelembase.Cu.aah );
+            __result = (short) (__Context.Visuelembase.ElementRoles.Invalid );
             return __result;
         }
 
@@ -244,12 +244,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             short __result = 0;
             short index = 0;
             index = (short) (0 );
-            while ((int) (index ) <= ((int) (__Context.Visuelembase.Cu.aaf )))
+            while ((int) (index ) <= ((int) (__Context.Visuelembase.ElementRoles.Capacity )))
             {
                 if ((System.Object) this.Visualisations[(int) index] == (System.Object) __Context.Visuelembase.Elements.Null)
                 {
                     this.Visualisations[(int) index] = (PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC) visu;
-                    __result = (short) (__Context.Visuelembase.Cu.aai );
+                    __result = (short) (__Context.Visuelembase.ElementRoles.Success );
                     this.NotifyVisuChanged(GlobalContext);
                     return __result;
                 }
@@ -257,7 +257,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 index = (short) (index + (short) (1));
             }
 
-            __result = (short) (__Context.Visuelembase.Cu.aag );
+            __result = (short) (__Context.Visuelembase.ElementRoles.NotFound );
             return __result;
         }
 
@@ -277,7 +277,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString baseName = new   PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(255);
             short candidate = (short) (-1);
             index = (short) (0 );
-            short temp4=(short) (__Context.Visuelembase.Cu.aaf );
+            short temp4=(short) (__Context.Visuelembase.ElementRoles.Capacity );
             while ((int) (index ) <= ((int) temp4))
             {
                 if ((System.Object) this.Visualisations[(int) index] != (System.Object) __Context.Visuelembase.Elements.Null)
@@ -315,7 +315,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 // This fallback pass runs only when neither an exact nor a short-name match was
                 // found.
                 index = (short) (0 );
-                short temp5=(short) (__Context.Visuelembase.Cu.aaf );
+                short temp5=(short) (__Context.Visuelembase.ElementRoles.Capacity );
                 while ((int) (index ) <= ((int) temp5))
                 {
                     if ((System.Object) this.Visualisations[(int) index] != (System.Object) __Context.Visuelembase.Elements.Null)
@@ -363,7 +363,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             }
 
             index = (short) (0 );
-            while ((int) (index ) <= ((int) (__Context.Visuelembase.Cu.aaf )))
+            while ((int) (index ) <= ((int) (__Context.Visuelembase.ElementRoles.Capacity )))
             {
                 if ((int) (count ) >= ((int) (maxCount )))
                 {
@@ -410,7 +410,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC __result  = null;
             short index = 0;
             index = (short) (client.GlobalData.by.cij(GlobalContext) );
-            if ((int) (client.GlobalData.beg ) == (-1) && (int) (client.GlobalData.ahn ) == ((int) (4 )))
+            if ((int) (client.GlobalData.beg ) == (-1) && (int) (client.GlobalData.Priority ) == ((int) (4 )))
             {
                 client.GlobalData.beg = (short) index;
             }
@@ -484,7 +484,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             if ((System.Object) visu != (System.Object) __Context.Visuelembase.Elements.Null)
             {
                 index = (short) (0 );
-                while ((int) (index ) <= ((int) (__Context.Visuelembase.Cu.aaf )))
+                while ((int) (index ) <= ((int) (__Context.Visuelembase.ElementRoles.Capacity )))
                 {
                     if ((System.Object) this.Visualisations[(int) index] == (System.Object) visu)
                     {
@@ -522,7 +522,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC __result  = null;
             // The upper test is >= Cu.aaf, so index Cu.aaf falls back to slot 0 even though the
             // other loops treat it as a valid slot.
-            if ((int) (index ) < (0) || (int) (index ) >= ((int) (__Context.Visuelembase.Cu.aaf )))
+            if ((int) (index ) < (0) || (int) (index ) >= ((int) (__Context.Visuelembase.ElementRoles.Capacity )))
             {
                 __result = (PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC) this.Visualisations[(0)];
                 return __result;

@@ -156,14 +156,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 					// The transform returned here is passed back to TimeSource.ss after the hit
 					// test, so the hit test runs with the element's binding applied and the
 					// earlier state is put back afterwards.
-					transform = TimeSource.ss(Slots[slot].Element.Binding, GlobalContext);
+					transform = TimeSource.ApplyDrawState(Slots[slot].Element.Binding, GlobalContext);
 					// When the input point is no longer inside the element held by the slot, the
 					// element gets its input event and the slot is released.
 					if (!Slots[slot].Element.Element.ContainsPoint((IVisuStructPoint)__globalcontext.Visuelembase.GetEventPosition(evt, GlobalContext), GlobalContext))
 					{
 						DispatchInput(slot, GlobalContext);
 					}
-					TimeSource.ss(transform, GlobalContext);
+					TimeSource.ApplyDrawState(transform, GlobalContext);
 					// True means the slot held an element other than the shared one, whether or
 					// not the point was still inside it.
 					RouteInputPoint = true;
@@ -837,8 +837,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			_theClient.ElementList.Count = gridResolution;
 			_theClient.PaintBuffer.SetClientData(_theClient, GlobalContext);
 			
-			_theClient.InputData.bnh.Initialize(_theClient, GlobalContext);
-			_theClient.InputData.bni.Initialize(_theClient, GlobalContext);
+			_theClient.InputData.Router.Initialize(_theClient, GlobalContext);
+			_theClient.InputData.Tracker.Initialize(_theClient, GlobalContext);
 			
 			// The buffer size is read from the visualization's configuration; the byte array and
 			// its size are then handed to the client.

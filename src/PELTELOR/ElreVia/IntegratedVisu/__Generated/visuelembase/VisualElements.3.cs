@@ -119,7 +119,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             this.Colors.Background = 4294967295;
             this.Priority = (short)0;
             this.Flags = 0;
-            this.Id = __GlobalContext.Visuelembase.InputActions.abh;
+            this.Id = __GlobalContext.Visuelembase.InputActions.CodeGammaTwo;
         }
         public virtual object __getDeepCopy(IGlobalContext GlobalContext) {
             __GlobalContext __GlobalContext = (__GlobalContext)GlobalContext;
@@ -225,12 +225,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             __transientEntry = clientData.InputData.DialogState;
             __ArrayCopy.__MOVE(__31PagesOutOfReach, __transientEntry.ValuesA, GlobalContext);
             __ArrayCopy.__MOVE(__31PagesOutOfReach, __transientEntry.ValuesB, GlobalContext);
-            __transientEntry.afq = default(IVisualisationIEC);
-            __transientEntry.afr = null;
-            __transientEntry.afv = (int)-1;
-            __transientEntry.afs = (VisuRectangle)__transientEntry.aft.__getDeepCopy(GlobalContext);
-            __transientEntry.aft = (VisuRectangle)__outbuffer.__getDeepCopy(GlobalContext);
-            __transientEntry.afu = true;
+            __transientEntry.Element = default(IVisualisationIEC);
+            __transientEntry.Visualisation = null;
+            __transientEntry.Counter = (int)-1;
+            __transientEntry.FirstRect = (VisuRectangle)__transientEntry.SecondRect.__getDeepCopy(GlobalContext);
+            __transientEntry.SecondRect = (VisuRectangle)__outbuffer.__getDeepCopy(GlobalContext);
+            __transientEntry.Active = true;
             return (long)functionresult;
         }
         /// <summary>
@@ -262,9 +262,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             VisuPoint tempetAtEntry = new VisuPoint(GlobalContext);
             IVisualisationIEC pl = default(IVisualisationIEC);
             long preSschlieSung = default(long);
-            if (!((object)clientData.InputData.DialogState.afq == __GlobalContext.Visuelembase.Elements.Null ))
+            if (!((object)clientData.InputData.DialogState.Element == __GlobalContext.Visuelembase.Elements.Null ))
             {
-                __transientEntry = (IVisuDialogManager)__GlobalContext.Visuelembase.Clients.ActiveStore.aeg(GlobalContext);
+                __transientEntry = (IVisuDialogManager)__GlobalContext.Visuelembase.Clients.ActiveStore.GetDialogManager(GlobalContext);
                 __transientEntry.SetClientData((object)clientData, GlobalContext);
                 preSschlieSung = (long)visuEvent.Kind & 4294967295;
                 // Every incoming kind is reduced to one of two: akn becomes akh, and any other
@@ -281,8 +281,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 // stored in Flags is filtered out here.
                 if (!((long)this.Flags == visuEvent.Kind))
                 {
-                    pl = (IVisualisationIEC)__GlobalContext.Visuelembase.Clients.ActiveStore.ael(clientData, GlobalContext);
-                    tempetAtEntry = (VisuPoint)__GlobalContext.Visuelembase.dmr(clientData.InputData.DialogState.aft, GlobalContext);
+                    pl = (IVisualisationIEC)__GlobalContext.Visuelembase.Clients.ActiveStore.GetVisualisation(clientData, GlobalContext);
+                    tempetAtEntry = (VisuPoint)__GlobalContext.Visuelembase.dmr(clientData.InputData.DialogState.SecondRect, GlobalContext);
                     VisuEvent __entryvar0 = visuEvent;
                     __GlobalContext.Visuelembase.PackPosition(tempetAtEntry, __entryvar0, GlobalContext);
                     // An akg event is first dispatched as akj and then as akg, and the kind is
@@ -296,9 +296,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     __GlobalContext.Visuelembase.ProcessInput(pl, clientData, visuEvent, __transientEntry, (long)0, GlobalContext);
                     // The rectangle afe.aft is passed to bpa only when cqm reports true, and only
                     // after both dispatches have run.
-                    if ((bool)clientData.InputData.afc.cqm(GlobalContext))
+                    if ((bool)clientData.InputData.EditboxInput.cqm(GlobalContext))
                     {
-                        clientData.InputData.afc.bpa(clientData.InputData.DialogState.aft, GlobalContext);
+                        clientData.InputData.EditboxInput.bpa(clientData.InputData.DialogState.SecondRect, GlobalContext);
                     }
                 }
                 // The 4294967295 mask keeps the lower 32 bits, so the restored Kind is the
@@ -332,7 +332,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             __transientEntry = clientData.InputData.DialogState;
             __GlobalContext.Visuelembase.ParseElementList(propertyName, __43PagesArrayPageOutOfReach, GlobalContext);
             long __CAST3;
-            functionresult = __GlobalContext.Visuelembase.HandleElementAction(clientData, __transientEntry, __outbuffer, __GlobalContext.Visuelembase.InputActions.aau, (long)0, __43PagesArrayPageOutOfReach, default(IVisualElementIEC), GlobalContext);
+            functionresult = __GlobalContext.Visuelembase.HandleElementAction(clientData, __transientEntry, __outbuffer, __GlobalContext.Visuelembase.InputActions.CodeNine, (long)0, __43PagesArrayPageOutOfReach, default(IVisualElementIEC), GlobalContext);
             __CAST3 = functionresult;
             return __CAST3 & 4294967295;
         }
@@ -350,7 +350,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             VisuElementState __outbuffer = new VisuElementState(GlobalContext);
             __transientEntry = clientData.InputData.DialogState;
             long __CAST4;
-            functionresult = __GlobalContext.Visuelembase.HandleElementAction(clientData, __transientEntry, __outbuffer, __GlobalContext.Visuelembase.InputActions.aav, (long)0, null, element, GlobalContext);
+            functionresult = __GlobalContext.Visuelembase.HandleElementAction(clientData, __transientEntry, __outbuffer, __GlobalContext.Visuelembase.InputActions.CodeSixteen, (long)0, null, element, GlobalContext);
             __CAST4 = functionresult;
             return __CAST4 & 4294967295;
         }

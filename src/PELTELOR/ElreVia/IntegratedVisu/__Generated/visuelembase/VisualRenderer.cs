@@ -322,7 +322,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 if (!((object)global.Visuelembase.Clients.Session == global.Visuelembase.Elements.Null))
                 {
                     // Called with false before the elements and with true after them.
-                    global.Visuelembase.Clients.Session.bjh(visualisation, clientData, false, this, GlobalContext);
+                    global.Visuelembase.Clients.Session.DrawInstance(visualisation, clientData, false, this, GlobalContext);
                 }
                 this.PrepareDraw(clientData, visualisation, GlobalContext);
                 ShortWrapper countWrapper = new ShortWrapper((short)0);
@@ -332,7 +332,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 this.InsertElements(elements, count, visualisation, GlobalContext);
                 if (!((object)global.Visuelembase.Clients.Session == global.Visuelembase.Elements.Null))
                 {
-                    global.Visuelembase.Clients.Session.bjh(visualisation, clientData, true, this, GlobalContext);
+                    global.Visuelembase.Clients.Session.DrawInstance(visualisation, clientData, true, this, GlobalContext);
                 }
             }
             result = this.Detach(GlobalContext);

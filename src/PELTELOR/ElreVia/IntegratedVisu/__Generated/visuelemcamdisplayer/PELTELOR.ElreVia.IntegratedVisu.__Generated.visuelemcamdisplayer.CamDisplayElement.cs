@@ -810,14 +810,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             result = 0;
             bool matches;
             matches = false;
-            result = (__globalContext.Visuelembase.InputActions.aaz & 4294967295);
-            if ((mode == __globalContext.Visuelembase.InputActions.aau)) {
+            result = (__globalContext.Visuelembase.InputActions.CodeBetaOne & 4294967295);
+            if ((mode == __globalContext.Visuelembase.InputActions.CodeNine)) {
                 if ((elementIds[depth] == elementId)) {
                     matches = true;
                 }
             }
             else {
-                if ((mode == __globalContext.Visuelembase.InputActions.aav)) {
+                if ((mode == __globalContext.Visuelembase.InputActions.CodeSixteen)) {
                     if ((((object)(element)) == ((object)(this.Target)))) {
                         if (this.IsBuildReady(GlobalContext)) {
                             matches = true;
@@ -833,7 +833,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                 }
             }
             if ((this.IsBuildReady(GlobalContext) && matches)) {
-                targetState.afq = this;
+                targetState.Element = this;
                 result = (__globalContext.Visuelembase.CalculateElementBounds(this.ClientData, targetState, ((VisuRectangle)(this.GetSurroundingRect(GlobalContext))), level, elementId, depth, GlobalContext) & 4294967295);
             }
             return result;

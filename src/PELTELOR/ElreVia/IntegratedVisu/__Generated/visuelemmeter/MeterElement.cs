@@ -1328,8 +1328,8 @@ public virtual System.Int16 ElementInfo(IVisu_StructElementInfo info, IGlobalCon
 	__GlobalContext globals = (__GlobalContext)GlobalContext;
 	System.Int16 __function_result = 0;
 	System.Boolean handled = false;
-	if(globals.Visuelembase.ElementInfo2.zd == ((StructElementInfo)info).RequestedInfo) { 
-		__function_result = globals.Visuelembase.ElementInfo2.zf;
+	if(globals.Visuelembase.ElementInfo2.Slot9 == ((StructElementInfo)info).RequestedInfo) { 
+		__function_result = globals.Visuelembase.ElementInfo2.Level0;
 		return __function_result;
 	}
 	else { 

@@ -321,7 +321,7 @@ public class MeterElement3: IVisualElementIEC
             ClientRegistrationId = 0;
             if (ClientRegistrationId == -1)
             {
-                __globalcontext.Visuelembase.WriteVarLog(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(75, "Visu.VisuFbElemMeterBase.Initialize: Registering clientspecific data failed"), __globalcontext.Cmplog.Ku.bwl, GlobalContext);
+                __globalcontext.Visuelembase.WriteVarLog(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(75, "Visu.VisuFbElemMeterBase.Initialize: Registering clientspecific data failed"), __globalcontext.Cmplog.LogCategories.FlagError, GlobalContext);
             } // if
         } // if
         RangeSnapshot = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterScale) ValueRange.__getDeepCopy(GlobalContext);
@@ -380,7 +380,7 @@ public class MeterElement3: IVisualElementIEC
             {
                 if (!(ClientRegistrationId == -1))
                 {
-                    __globalcontext.Visuelembase.Clients.aqj.ml(ClientRegistrationId, GlobalContext);
+                    __globalcontext.Visuelembase.Clients.Pool.ReleaseSlot(ClientRegistrationId, GlobalContext);
                     ClientRegistrationId = 0;
                 } // if
             } // if
@@ -2561,11 +2561,11 @@ public class MeterElement3: IVisualElementIEC
         __GlobalContext __globalcontext = (__GlobalContext)GlobalContext;
         
         System.Int16 ReturnValue = (System.Int16) (0);
-        if (__globalcontext.Visuelembase.ElementInfo2.zd == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info).RequestedInfo)
+        if (__globalcontext.Visuelembase.ElementInfo2.Slot9 == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info).RequestedInfo)
         {
-            ReturnValue = (System.Int16) (__globalcontext.Visuelembase.ElementInfo2.zf);
+            ReturnValue = (System.Int16) (__globalcontext.Visuelembase.ElementInfo2.Level0);
             return ReturnValue;
-        } else  if (__globalcontext.Visuelembase.ElementInfo2.yy == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info).RequestedInfo)
+        } else  if (__globalcontext.Visuelembase.ElementInfo2.Slot4 == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info).RequestedInfo)
         {
             // This request turns on SelectionState, which makes GetUpdateRects reset the stored
             // rectangle on its next run.

@@ -308,7 +308,7 @@ public override System.Boolean GetUpdateRects(System.Int16 level, PELTELOR.ElreV
 			SelectedIndex = this.GetClientIndex(GlobalContext);
 			this.UpdateChildRect(null, GlobalContext);
 			__Generated.cmpvisuhandler.VisuRectangle param3 = (__Generated.cmpvisuhandler.VisuRectangle)oldRect;
-			ClientData.GlobalData.DrawingContext.sx(param3, GlobalContext);
+			ClientData.GlobalData.DrawingContext.UpdatePointPair(param3, GlobalContext);
 			this.ApplyChildRect(null, GlobalContext);
 			SelectedIndex = savedIndex;
 			// Areas that stay inside the frame rect are covered by the frame invalidation below.
@@ -322,7 +322,7 @@ public override System.Boolean GetUpdateRects(System.Int16 level, PELTELOR.ElreV
 			glob.Visuelembase.OffsetRect(newRect, (System.Int16)(-2), (System.Int16)(-2), (System.Int16)(-2), (System.Int16)(-2), GlobalContext);
 			this.UpdateChildRect(null, GlobalContext);
 			__Generated.cmpvisuhandler.VisuRectangle param4 = (__Generated.cmpvisuhandler.VisuRectangle)newRect;
-			ClientData.GlobalData.DrawingContext.sx(param4, GlobalContext);
+			ClientData.GlobalData.DrawingContext.UpdatePointPair(param4, GlobalContext);
 			this.ApplyChildRect(null, GlobalContext);
 			System.Boolean newContained = (System.Boolean)this.IsRectContained((__Generated.cmpvisuhandler.VisuRectangle)frameRect, (__Generated.cmpvisuhandler.VisuRectangle)newRect, GlobalContext);
 			if (newContained == false)
@@ -371,12 +371,12 @@ public virtual System.Int16 SendElementInfo(System.Int16 childIndex, System.Bool
 	}
 	if (toChildren)
 	{
-		info.RequestedInfo = (System.Int16)glob.Visuelembase.ElementInfo2.bbf;
+		info.RequestedInfo = (System.Int16)glob.Visuelembase.ElementInfo2.Slot13;
 		this.ReportChildInfo(info, GlobalContext);
 	}
 	else
 	{
-		info.RequestedInfo = (System.Int16)glob.Visuelembase.ElementInfo2.yy;
+		info.RequestedInfo = (System.Int16)glob.Visuelembase.ElementInfo2.Slot5;
 		((PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC)Children.Children[childIndex]).ElementInfo((PELTELOR.ElreVia.VisuGenerated.IVisu_StructElementInfo)info, GlobalContext);
 	}
 	return SendElementInfo;
@@ -850,7 +850,7 @@ public override System.Boolean BuildVisuObject(PELTELOR.ElreVia.IntegratedVisu._
 		outerRegion = (__Generated.visuelembase.ElementStateArrayStruct)Region.__getDeepCopy(GlobalContext);
 		innerRegion = (__Generated.visuelembase.ElementStateArrayStruct)outerRegion.__getDeepCopy(GlobalContext);
 		proxy = ClientData.PaintBuffer;
-		if (state.afv == depth)
+		if (state.Counter == depth)
 		{
 			glob.Visuelembase.InflateCorners(outerRegion, look.Style, GlobalContext);
 			// The inner region is inset by the same amount on all four sides.
@@ -896,7 +896,7 @@ public virtual System.Int16 ComputeElementSize(PELTELOR.ElreVia.IntegratedVisu._
 	if ((info.Recursive == true))
 	{
 		childInfo.Reset((System.Boolean)false, (System.Boolean)false, GlobalContext);
-		childInfo.RequestedInfo = (System.Int16)glob.Visuelembase.ElementInfo2.yu;
+		childInfo.RequestedInfo = (System.Int16)glob.Visuelembase.ElementInfo2.Slot1;
 		childInfo.Recursive = (System.Boolean)true;
 		i = 0;
 		for (; !(i > Children.Count - 1) ; i++)
@@ -904,14 +904,14 @@ public virtual System.Int16 ComputeElementSize(PELTELOR.ElreVia.IntegratedVisu._
 			// The answer field is reset before each child, so a child that does not answer cannot
 			// carry over the previous child's value. Only answers with the zf status are counted.
 			childInfo.Param1 = 0L;
-			if (((PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC)Children.Children[i]).ElementInfo((PELTELOR.ElreVia.VisuGenerated.IVisu_StructElementInfo)childInfo, GlobalContext) == glob.Visuelembase.ElementInfo2.zf)
+			if (((PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC)Children.Children[i]).ElementInfo((PELTELOR.ElreVia.VisuGenerated.IVisu_StructElementInfo)childInfo, GlobalContext) == glob.Visuelembase.ElementInfo2.Level0)
 			{
 				maxSize = System.Math.Max(maxSize, childInfo.Param1) & 4294967295L;
 			}
 		}
 	}
 	info.Param1 = info.Param1 + maxSize & 4294967295L;
-	ComputeElementSize = (short)glob.Visuelembase.ElementInfo2.zf;
+	ComputeElementSize = (short)glob.Visuelembase.ElementInfo2.Level0;
 	return ComputeElementSize;
 }
 /// <summary>
@@ -931,19 +931,19 @@ public virtual void HandleDragInput(PELTELOR.ElreVia.IntegratedVisu.__Generated.
 	System.Boolean hasDelta = (System.Boolean)false;
 	System.Single factor = 0f;
 	__Generated.visuelembase.IElementCore core = null;
-	processor.Mode = ClientData.GlobalData.ahn;
+	processor.Mode = ClientData.GlobalData.Priority;
 	processor.Command = (__Generated.cmpvisuhandler.VisuEvent)inputEvent;
 	processor.Execute(GlobalContext);
 	inputEvent = (__Generated.cmpvisuhandler.VisuEvent)processor.Command;
 	if ((processor.HasPositionData == true))
 	{
-		core = ClientData.GlobalData.DrawingContext.bio(GlobalContext);
+		core = ClientData.GlobalData.DrawingContext.GetActiveElement(GlobalContext);
 		// The factor is GetShortLimit(1000)/1000, so a core returning 1000 divides by 1.0 and
 		// returns the pan unchanged. A return of 2000 halves it.
 		factor = (float)(core.GetShortLimit(1000, GlobalContext) / 1000f);
-		delta.X = (System.Int16)__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)(processor.Values.cgk.Offset.X / factor));
+		delta.X = (System.Int16)__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)(processor.Values.Origin.End.X / factor));
 		factor = (float)(core.GetShortOffset(1000, GlobalContext) / 1000f);
-		delta.Y = (System.Int16)__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)(processor.Values.cgk.Offset.Y / factor));
+		delta.Y = (System.Int16)__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)(processor.Values.Origin.End.Y / factor));
 		hasDelta = (System.Boolean)true;
 	}
 	else
@@ -953,18 +953,18 @@ public virtual void HandleDragInput(PELTELOR.ElreVia.IntegratedVisu.__Generated.
 			// ApplyChanges runs with the child transform pushed, so gesture coordinates are in
 			// child space.
 			this.UpdateChildRect(null, GlobalContext);
-			processor.ApplyChanges(ClientData.GlobalData.DrawingContext.bio(GlobalContext), GlobalContext);
+			processor.ApplyChanges(ClientData.GlobalData.DrawingContext.GetActiveElement(GlobalContext), GlobalContext);
 			this.ApplyChildRect(null, GlobalContext);
-			distance.X = (short)(processor.Values.cgl.ws.X - processor.Values.cgl.bju.X);
-			distance.Y = (short)(processor.Values.cgl.ws.Y - processor.Values.cgl.bju.Y);
+			distance.X = (short)(processor.Values.Cursor.Anchor.X - processor.Values.Cursor.Location.X);
+			distance.Y = (short)(processor.Values.Cursor.Anchor.Y - processor.Values.Cursor.Location.Y);
 			zoom = (float)ScrollAxes[SelectedIndex].Ratio;
-			scaledX = (float)(distance.X * zoom * processor.Values.cgl.Scale);
-			scaledY = (float)(distance.Y * zoom * processor.Values.cgl.Scale);
+			scaledX = (float)(distance.X * zoom * processor.Values.Cursor.OffsetX);
+			scaledY = (float)(distance.Y * zoom * processor.Values.Cursor.OffsetX);
 			// delta = zoom·ws·(1−s) + zoom·s·(ws−bju). For example, with ws.X = 100, bju.X = 80,
 			// zoom 1 and s = 2, this gives −100 + 40 = −60, which NegateOffset turns into +60.
-			delta.X = (System.Int16)__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)(zoom * processor.Values.cgl.ws.X * (1d - processor.Values.cgl.Scale) + scaledX));
-			delta.Y = (System.Int16)__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)(zoom * processor.Values.cgl.ws.Y * (1d - processor.Values.cgl.Scale) + scaledY));
-			ScrollAxes[SelectedIndex].Ratio = (float)(ScrollAxes[SelectedIndex].Ratio * processor.Values.cgl.Scale);
+			delta.X = (System.Int16)__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)(zoom * processor.Values.Cursor.Anchor.X * (1d - processor.Values.Cursor.OffsetX) + scaledX));
+			delta.Y = (System.Int16)__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)(zoom * processor.Values.Cursor.Anchor.Y * (1d - processor.Values.Cursor.OffsetX) + scaledY));
+			ScrollAxes[SelectedIndex].Ratio = (float)(ScrollAxes[SelectedIndex].Ratio * processor.Values.Cursor.OffsetX);
 			hasDelta = (System.Boolean)true;
 		}
 	}
@@ -1041,17 +1041,17 @@ public override System.Int64 MeasureVisuObject(PELTELOR.ElreVia.IntegratedVisu._
 	System.Int16 count = (short)0;
 	System.Boolean found = (System.Boolean)false;
 	System.Boolean searchChildren = (System.Boolean)false;
-	MeasureVisuObject = glob.Visuelembase.InputActions.aaz & 4294967295L;
-	if (searchMode == glob.Visuelembase.InputActions.aau)
+	MeasureVisuObject = glob.Visuelembase.InputActions.CodeBetaOne & 4294967295L;
+	if (searchMode == glob.Visuelembase.InputActions.CodeNine)
 	{
 		if (idPath[depth] == elementId)
 		{
 			found = (System.Boolean)true;
-			if (depth < glob.Visuelembase.InputActions.abk)
+			if (depth < glob.Visuelembase.InputActions.DefaultCode)
 			{
 				// Below the maximum depth, the frame matches only when the path ends right after
 				// it. Otherwise the target lies inside the child.
-				found = (System.Boolean)(idPath[depth + 1] == glob.Visuelembase.InputActions.abj);
+				found = (System.Boolean)(idPath[depth + 1] == glob.Visuelembase.InputActions.NoCode);
 			}
 			if ((found == false))
 			{
@@ -1063,7 +1063,7 @@ public override System.Int64 MeasureVisuObject(PELTELOR.ElreVia.IntegratedVisu._
 			found = (System.Boolean)false;
 		}
 	}
-	else if (searchMode == glob.Visuelembase.InputActions.aav)
+	else if (searchMode == glob.Visuelembase.InputActions.CodeSixteen)
 	{
 		if (object.ReferenceEquals(searchElement, this.Target))
 		{
@@ -1101,12 +1101,12 @@ public override System.Int64 MeasureVisuObject(PELTELOR.ElreVia.IntegratedVisu._
 		// path leads through the frame.
 		resultState.ValuesA[depth] = (System.Int16)elementIndex;
 		resultState.ValuesB[depth] = (System.Int16)elementId;
-		MeasureVisuObject = glob.Visuelembase.dly(ClientData, elements, elementIds, count, searchState, resultState, searchMode, searchFlags, idPath, searchElement, elementIndex, elementId, (short)(depth + 1), GlobalContext) & 4294967295L;
+		MeasureVisuObject = glob.Visuelembase.SelectElementInDirection(ClientData, elements, elementIds, count, searchState, resultState, searchMode, searchFlags, idPath, searchElement, elementIndex, elementId, (short)(depth + 1), GlobalContext) & 4294967295L;
 		this.ApplyChildRect(null, GlobalContext);
 	}
 	if (!(this.IsBuildReady(GlobalContext) == false || found == false))
 	{
-		resultState.afq = this;
+		resultState.Element = this;
 		MeasureVisuObject = glob.Visuelembase.CalculateElementBounds(ClientData, resultState, (__Generated.cmpvisuhandler.VisuRectangle)(object)this.GetSurroundingRect(GlobalContext), elementIndex, elementId, depth, GlobalContext) & 4294967295L;
 	}
 	return MeasureVisuObject;
@@ -1121,49 +1121,49 @@ public override System.Int16 ElementInfo(PELTELOR.ElreVia.VisuGenerated.IVisu_St
 	System.Int16 ElementInfo = (short)0;
 	PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = InputHandler;
 	System.Boolean inputInactive = (System.Boolean)false;
-	ElementInfo = (System.Int16)glob.Visuelembase.ElementInfo2.zi;
+	ElementInfo = (System.Int16)glob.Visuelembase.ElementInfo2.Level3;
 	if (!object.ReferenceEquals(input, glob.Visuelembase.Elements.Null) && (ElementInfoValue >= 0))
 	{
 		inputInactive = (System.Boolean)(input.GetElementInfo(ClientData, this, ElementInfoValue, GlobalContext) == glob.Visuinputs.FieldGroupAccess.Start);
 	}
-	if (((__Generated.visuelembase.StructElementInfo)nd).RequestedInfo == glob.Visuelembase.ElementInfo2.zd)
+	if (((__Generated.visuelembase.StructElementInfo)nd).RequestedInfo == glob.Visuelembase.ElementInfo2.Slot10)
 	{
 		this.AttachVisualisation(Visualisation, GlobalContext);
 	}
 	{
 		System.Int16 requested = (System.Int16)((__Generated.visuelembase.StructElementInfo)nd).RequestedInfo;
-		if (requested == glob.Visuelembase.ElementInfo2.zb)
+		if (requested == glob.Visuelembase.ElementInfo2.Slot8)
 		{
 			// The DWORD value in aff is stored as DINT and later passed to the input handler. A
 			// negative value turns input handling off.
 			ElementInfoValue = __Generated.__Predefined.__ConversionFunctions.DWORD_TO_DINT(((__Generated.visuelembase.StructElementInfo)nd).Param1);
-			ElementInfo = (System.Int16)glob.Visuelembase.ElementInfo2.zf;
+			ElementInfo = (System.Int16)glob.Visuelembase.ElementInfo2.Level0;
 		}
-		else if (requested == glob.Visuelembase.ElementInfo2.yu)
+		else if (requested == glob.Visuelembase.ElementInfo2.Slot1)
 		{
 			ElementInfo = (System.Int16)this.ComputeElementSize((__Generated.visuelembase.StructElementInfo)nd, GlobalContext);
 		}
-		else if (requested == glob.Visuelembase.ElementInfo2.yv)
+		else if (requested == glob.Visuelembase.ElementInfo2.Slot2)
 		{
 			ElementInfo = (System.Int16)this.RegisterFrame((__Generated.visuelembase.StructElementInfo)nd, GlobalContext);
 		}
-		else if (requested == glob.Visuelembase.ElementInfo2.yw)
+		else if (requested == glob.Visuelembase.ElementInfo2.Slot3)
 		{
 			ElementInfo = (System.Int16)this.GetStateCode((__Generated.visuelembase.StructElementInfo)nd, GlobalContext);
 		}
-		else if (requested == glob.Visuelembase.ElementInfo2.yx)
+		else if (requested == glob.Visuelembase.ElementInfo2.Slot4)
 		{
 			ElementInfo = (System.Int16)this.GetElementFlags((__Generated.visuelembase.StructElementInfo)nd, GlobalContext);
 		}
-		else if (requested == glob.Visuelembase.ElementInfo2.yy)
+		else if (requested == glob.Visuelembase.ElementInfo2.Slot5)
 		{
 			ElementInfo = (System.Int16)this.ReportElementInfo((__Generated.visuelembase.StructElementInfo)nd, GlobalContext);
 		}
-		else if (requested == glob.Visuelembase.ElementInfo2.bbf)
+		else if (requested == glob.Visuelembase.ElementInfo2.Slot13)
 		{
 			ElementInfo = (System.Int16)this.ReportChildInfo((__Generated.visuelembase.StructElementInfo)nd, GlobalContext);
 		}
-		else if (requested == glob.Visuelembase.ElementInfo2.za)
+		else if (requested == glob.Visuelembase.ElementInfo2.Slot7)
 		{
 			IntWrapper param0 = new IntWrapper(ElementInfoValue);
 			__Generated.visuelembase.ElementGeometry param1 = Bounds;
@@ -1171,16 +1171,16 @@ public override System.Int16 ElementInfo(PELTELOR.ElreVia.VisuGenerated.IVisu_St
 			ElementInfoValue = param0.value;
 			ElementInfo = (System.Int16)infoResult;
 		}
-		else if (requested == glob.Visuelembase.ElementInfo2.zd)
+		else if (requested == glob.Visuelembase.ElementInfo2.Slot10)
 		{
 			__Generated.visuelembase.ElementGeometry param2 = Bounds;
 			System.Int16 geometryResult = (System.Int16)glob.Visuelembase.CopyRefData((__Generated.visuelembase.StructElementInfo)nd, (__Generated.visuelembase.ElementGeometry)param2, GlobalContext);
 			ElementInfo = (System.Int16)geometryResult;
 		}
-		else if (requested == glob.Visuelembase.ElementInfo2.bjf)
+		else if (requested == glob.Visuelembase.ElementInfo2.Slot17)
 		{
 			((__Generated.visuelembase.StructElementInfo)nd).Param1 = __Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD(CurrentState.IsEnabled) & 4294967295L;
-			ElementInfo = (System.Int16)glob.Visuelembase.ElementInfo2.zf;
+			ElementInfo = (System.Int16)glob.Visuelembase.ElementInfo2.Level0;
 		}
 	}
 	return ElementInfo;
@@ -1232,7 +1232,7 @@ public virtual System.Boolean ApplyChildRect(PELTELOR.ElreVia.IntegratedVisu.__G
 		// Second half of the pair started by UpdateChildRect. It uses the same rect computation so
 		// both calls agree on the transform. In scroll mode with a proxy, the screen rect is
 		// written back through the proxy.
-		ClientData.GlobalData.DrawingContext.sn((__Generated.cmpvisuhandler.VisuPoint)size, (__Generated.cmpvisuhandler.VisuRectangle)rect, (System.Boolean)(DisplayMode == glob.Visuelembase.Gh.bwy), (System.Boolean)scale, (System.Boolean)clip, (System.Int16)this.GetLineWidth(GlobalContext), (__Generated.visuelembase.VisuElementProxy)proxy, GlobalContext);
+		ClientData.GlobalData.DrawingContext.RenderRegionDepth((__Generated.cmpvisuhandler.VisuPoint)size, (__Generated.cmpvisuhandler.VisuRectangle)rect, (System.Boolean)(DisplayMode == glob.Visuelembase.Gh.bwy), (System.Boolean)scale, (System.Boolean)clip, (System.Int16)this.GetLineWidth(GlobalContext), (__Generated.visuelembase.VisuElementProxy)proxy, GlobalContext);
 	}
 	return ApplyChildRect;
 }
@@ -1382,7 +1382,7 @@ public virtual System.Boolean UpdateChildRect(PELTELOR.ElreVia.IntegratedVisu.__
 		// Pushes the child transform (size, target rect, scale and clip flags, line width) onto
 		// the handler. Callers must follow each call with ApplyChildRect once the child work is
 		// done.
-		ClientData.GlobalData.DrawingContext.rk((__Generated.cmpvisuhandler.VisuPoint)size, (__Generated.cmpvisuhandler.VisuRectangle)rect, (System.Boolean)(DisplayMode == glob.Visuelembase.Gh.bwy), (System.Boolean)scale, (System.Boolean)clip, (System.Int16)this.GetLineWidth(GlobalContext), (__Generated.visuelembase.VisuElementProxy)proxy, GlobalContext);
+		ClientData.GlobalData.DrawingContext.UpdateElement((__Generated.cmpvisuhandler.VisuPoint)size, (__Generated.cmpvisuhandler.VisuRectangle)rect, (System.Boolean)(DisplayMode == glob.Visuelembase.Gh.bwy), (System.Boolean)scale, (System.Boolean)clip, (System.Int16)this.GetLineWidth(GlobalContext), (__Generated.visuelembase.VisuElementProxy)proxy, GlobalContext);
 	}
 	return UpdateChildRect;
 }
@@ -1421,7 +1421,7 @@ public override System.Boolean Initialize(PELTELOR.ElreVia.VisuGenerated.IVisual
 		ClientDataId = 0;
 		if (ClientDataId == -1)
 		{
-			glob.Visuelembase.WriteVarLog(new __Generated.__Predefined.__IecString(67, "Visu.VisuFbFrame.Initialize: Registering clientspecific data failed"), glob.Cmplog.Ku.bwl, GlobalContext);
+			glob.Visuelembase.WriteVarLog(new __Generated.__Predefined.__IecString(67, "Visu.VisuFbFrame.Initialize: Registering clientspecific data failed"), glob.Cmplog.LogCategories.FlagError, GlobalContext);
 		}
 	}
 	if (DisplayMode == glob.Visuelembase.Gh.bww)
@@ -1431,7 +1431,7 @@ public override System.Boolean Initialize(PELTELOR.ElreVia.VisuGenerated.IVisual
 			ScrollClientId = 0;
 			if (ScrollClientId == -1)
 			{
-				glob.Visuelembase.WriteVarLog(new __Generated.__Predefined.__IecString(68, "Visu.VisuFbFrame.Initialize: Registering clientspecific data2 failed"), glob.Cmplog.Ku.bwl, GlobalContext);
+				glob.Visuelembase.WriteVarLog(new __Generated.__Predefined.__IecString(68, "Visu.VisuFbFrame.Initialize: Registering clientspecific data2 failed"), glob.Cmplog.LogCategories.FlagError, GlobalContext);
 			}
 		}
 		if (ScrollEventId == -1 && glob.Visuelembase.Clients.IsEnabled == true)
@@ -1439,7 +1439,7 @@ public override System.Boolean Initialize(PELTELOR.ElreVia.VisuGenerated.IVisual
 			ScrollEventId = 0;
 			if (ScrollEventId == -1)
 			{
-				glob.Visuelembase.WriteVarLog(new __Generated.__Predefined.__IecString(68, "Visu.VisuFbFrame.Initialize: Registering clientspecific data3 failed"), glob.Cmplog.Ku.bwl, GlobalContext);
+				glob.Visuelembase.WriteVarLog(new __Generated.__Predefined.__IecString(68, "Visu.VisuFbFrame.Initialize: Registering clientspecific data3 failed"), glob.Cmplog.LogCategories.FlagError, GlobalContext);
 			}
 		}
 	}
@@ -1482,7 +1482,7 @@ public virtual System.Int16 GetElementFlags(PELTELOR.ElreVia.IntegratedVisu.__Ge
 	{
 		info.Param1 = __Generated.__Predefined.__BitAccess.setBit(info.Param1, 0, 1);
 	}
-	GetElementFlags = (System.Int16)glob.Visuelembase.ElementInfo2.zf;
+	GetElementFlags = (System.Int16)glob.Visuelembase.ElementInfo2.Level0;
 	return GetElementFlags;
 }
 public virtual System.Boolean LogFrameMessage(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString message, System.Int16 code, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
@@ -1490,7 +1490,7 @@ public virtual System.Boolean LogFrameMessage(PELTELOR.ElreVia.IntegratedVisu.__
 	__GlobalContext glob = (__GlobalContext)GlobalContext;
 	message = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString)message.__getDeepCopy();
 	System.Boolean LogFrameMessage = (System.Boolean)false;
-	glob.Visuelembase.AppendAndReport(new __Generated.__Predefined.__IecString(7, "Frame: "), (__Generated.__Predefined.__IecString)FrameName, __Generated.__Predefined.__IecString.__CONCAT(", ", message), __Generated.__Predefined.__ConversionFunctions.INT_TO_STRING((System.Int16)code), glob.Cmplog.Ku.bwj, GlobalContext);
+	glob.Visuelembase.AppendAndReport(new __Generated.__Predefined.__IecString(7, "Frame: "), (__Generated.__Predefined.__IecString)FrameName, __Generated.__Predefined.__IecString.__CONCAT(", ", message), __Generated.__Predefined.__ConversionFunctions.INT_TO_STRING((System.Int16)code), glob.Cmplog.LogCategories.FlagInfo, GlobalContext);
 	return LogFrameMessage;
 }
 public virtual System.Boolean CheckFrameName(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString name, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
@@ -1596,14 +1596,14 @@ public virtual void InitializeScrollBars(PELTELOR.ElreVia.ConvertedIECCode.IGlob
 	HorizontalBar.SetVisible((System.Boolean)false, GlobalContext);
 	VerticalBar.SetVisible((System.Boolean)false, GlobalContext);
 	HorizontalOnlyBar.SetVisible((System.Boolean)false, GlobalContext);
-	HorizontalBar.orientation.bbs = (System.Int16)0;
-	HorizontalBar.orientation.bbt = (System.Int16)0;
-	HorizontalOnlyBar.orientation.bbs = (System.Int16)0;
-	HorizontalOnlyBar.orientation.bbt = (System.Int16)0;
-	CombinedBar.orientation.bbs = (System.Int16)1;
-	CombinedBar.orientation.bbu = (System.Int16)0;
-	VerticalBar.orientation.bbs = (System.Int16)1;
-	VerticalBar.orientation.bbu = (System.Int16)0;
+	HorizontalBar.orientation.StartIndex = (System.Int16)0;
+	HorizontalBar.orientation.EndIndex = (System.Int16)0;
+	HorizontalOnlyBar.orientation.StartIndex = (System.Int16)0;
+	HorizontalOnlyBar.orientation.EndIndex = (System.Int16)0;
+	CombinedBar.orientation.StartIndex = (System.Int16)1;
+	CombinedBar.orientation.StepCount = (System.Int16)0;
+	VerticalBar.orientation.StartIndex = (System.Int16)1;
+	VerticalBar.orientation.StepCount = (System.Int16)0;
 	CombinedBar.positionBinding = (__Generated.visuelembase.OwnedVariableElement)CombinedBarValue;
 	HorizontalBar.positionBinding = (__Generated.visuelembase.OwnedVariableElement)HorizontalBarValue;
 	VerticalBar.positionBinding = (__Generated.visuelembase.OwnedVariableElement)VerticalBarValue;
@@ -1622,10 +1622,10 @@ public virtual void InitializeScrollBars(PELTELOR.ElreVia.ConvertedIECCode.IGlob
 	color = (long)glob.Visuelembase.Clients.Style.GetColor(glob.Visuelems.UiElementAccess.ElementControlColor.GetString(), 4292137160L, (LongWrapper)param0, GlobalContext);
 	colorState = (long)param0.value;
 	color = color & 4294967295L;
-	CombinedBar.colorPalette.afx = color & 4294967295L;
-	HorizontalBar.colorPalette.afx = color & 4294967295L;
-	VerticalBar.colorPalette.afx = color & 4294967295L;
-	HorizontalOnlyBar.colorPalette.afx = color & 4294967295L;
+	CombinedBar.colorPalette.MaskLow = color & 4294967295L;
+	HorizontalBar.colorPalette.MaskLow = color & 4294967295L;
+	VerticalBar.colorPalette.MaskLow = color & 4294967295L;
+	HorizontalOnlyBar.colorPalette.MaskLow = color & 4294967295L;
 	CombinedBar.minimumValue = (float)0;
 	CombinedBar.maximumValue = (float)10;
 	VerticalBar.minimumValue = (float)0;
@@ -1689,7 +1689,7 @@ public virtual System.Int16 ReportChildInfo(PELTELOR.ElreVia.IntegratedVisu.__Ge
 				elements[i].ElementInfo((PELTELOR.ElreVia.VisuGenerated.IVisu_StructElementInfo)info, GlobalContext);
 			}
 		}
-		ReportChildInfo = (System.Int16)glob.Visuelembase.ElementInfo2.zf;
+		ReportChildInfo = (System.Int16)glob.Visuelembase.ElementInfo2.Level0;
 	}
 	return ReportChildInfo;
 }
@@ -1707,7 +1707,7 @@ public virtual System.Boolean UnregisterFrame(System.Boolean inCopyCode, PELTELO
 	{
 		if (!glob.Stringutils.IsEmptyString(FrameName.value, GlobalContext))
 		{
-			frameManager = glob.Visuelembase.Clients.ActiveStore.aei(GlobalContext);
+			frameManager = glob.Visuelembase.Clients.ActiveStore.GetFrameManager(GlobalContext);
 			if (!object.ReferenceEquals(frameManager, glob.Visuelembase.Elements.Null))
 			{
 				result = (System.Int16)frameManager.RemoveFrame((__Generated.__Predefined.__IecString)FrameName, GlobalContext);
@@ -1722,17 +1722,17 @@ public virtual System.Boolean UnregisterFrame(System.Boolean inCopyCode, PELTELO
 		{
 			// Each client data slot is released only when it was requested, that is, when it is
 			// not −1.
-			glob.Visuelembase.Clients.aqj.ml(ClientDataId, GlobalContext);
+			glob.Visuelembase.Clients.Pool.ReleaseSlot(ClientDataId, GlobalContext);
 			ClientDataId = 0;
 		}
 		if (!(ScrollClientId == -1))
 		{
-			glob.Visuelembase.Clients.aqj.ml(ScrollClientId, GlobalContext);
+			glob.Visuelembase.Clients.Pool.ReleaseSlot(ScrollClientId, GlobalContext);
 			ScrollClientId = 0;
 		}
 		if (!(ScrollEventId == -1))
 		{
-			glob.Visuelembase.Clients.aqj.ml(ScrollEventId, GlobalContext);
+			glob.Visuelembase.Clients.Pool.ReleaseSlot(ScrollEventId, GlobalContext);
 			ScrollEventId = 0;
 		}
 	}
@@ -2125,7 +2125,7 @@ public virtual System.Int16 GetStateCode(PELTELOR.ElreVia.IntegratedVisu.__Gener
 {
 	__GlobalContext glob = (__GlobalContext)GlobalContext;
 	System.Int16 GetStateCode = (short)0;
-	GetStateCode = (System.Int16)glob.Visuelembase.ElementInfo2.zf;
+	GetStateCode = (System.Int16)glob.Visuelembase.ElementInfo2.Level0;
 	return GetStateCode;
 }
 public virtual System.Int16 GetScrollMargin(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
@@ -2184,13 +2184,13 @@ public virtual System.Int16 RegisterFrame(PELTELOR.ElreVia.IntegratedVisu.__Gene
 	newName.__MOVE((__Generated.__Predefined.__IecString)info.Param1Object);
 	if (!(glob.Visuelembase.epz((System.Char[])newName.value, GlobalContext) > 0))
 	{
-		RegisterFrame = (System.Int16)glob.Visuelembase.ElementInfo2.zh;
+		RegisterFrame = (System.Int16)glob.Visuelembase.ElementInfo2.Level2;
 		return RegisterFrame;
 	}
-	frameManager = glob.Visuelembase.Clients.ActiveStore.aei(GlobalContext);
+	frameManager = glob.Visuelembase.Clients.ActiveStore.GetFrameManager(GlobalContext);
 	if (object.ReferenceEquals(frameManager, glob.Visuelembase.Elements.Null))
 	{
-		RegisterFrame = (System.Int16)glob.Visuelembase.ElementInfo2.zg;
+		RegisterFrame = (System.Int16)glob.Visuelembase.ElementInfo2.Level1;
 		return RegisterFrame;
 	}
 	FrameName.__MOVE((__Generated.__Predefined.__IecString)newName);
@@ -2240,7 +2240,7 @@ public virtual System.Int16 ReportElementInfo(PELTELOR.ElreVia.IntegratedVisu.__
 	{
 		((PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC)Children.Children[SelectedIndex]).ElementInfo((PELTELOR.ElreVia.VisuGenerated.IVisu_StructElementInfo)info, GlobalContext);
 	}
-	ReportElementInfo = (System.Int16)glob.Visuelembase.ElementInfo2.zf;
+	ReportElementInfo = (System.Int16)glob.Visuelembase.ElementInfo2.Level0;
 	return ReportElementInfo;
 }
 /// <summary>

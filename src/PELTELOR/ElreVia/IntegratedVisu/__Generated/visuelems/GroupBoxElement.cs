@@ -238,27 +238,27 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                 // null target throws and ends the method here.
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    TextStyle.Format.aha = new __IecString((string) value); 
+                    TextStyle.Format.FontName = new __IecString((string) value); 
                 }
                 key = 4253639993L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    TextStyle.Format.ahb = System.Convert.ToInt16(value); 
+                    TextStyle.Format.Size = System.Convert.ToInt16(value); 
                 }
                 key = 2729990903L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    TextStyle.Format.agl = System.Convert.ToInt64(value); 
+                    TextStyle.Format.Style = System.Convert.ToInt64(value); 
                 }
                 key = 1213979116L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    TextStyle.Format.ahc = System.Convert.ToInt64(value); 
+                    TextStyle.Format.Weight = System.Convert.ToInt64(value); 
                 }
                 key = 3488306084L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    TextStyle.Format.ahd = System.Convert.ToInt64(value); 
+                    TextStyle.Format.Color = System.Convert.ToInt64(value); 
                 }
                 key = 3560616238L;
                 if (values.ContainsKey(key)) {
@@ -361,27 +361,27 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                 key = 3913753950L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    ColorAnimation.Source.aha = new __IecString((string) value); 
+                    ColorAnimation.Source.FontName = new __IecString((string) value); 
                 }
                 key = 2073431371L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    ColorAnimation.Source.ahb = System.Convert.ToInt16(value); 
+                    ColorAnimation.Source.Size = System.Convert.ToInt16(value); 
                 }
                 key = 1845689383L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    ColorAnimation.Source.agl = System.Convert.ToInt64(value); 
+                    ColorAnimation.Source.Style = System.Convert.ToInt64(value); 
                 }
                 key = 4141274772L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    ColorAnimation.Source.ahc = System.Convert.ToInt64(value); 
+                    ColorAnimation.Source.Weight = System.Convert.ToInt64(value); 
                 }
                 key = 55702900L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    ColorAnimation.Source.ahd = System.Convert.ToInt64(value); 
+                    ColorAnimation.Source.Color = System.Convert.ToInt64(value); 
                 }
                 key = 3718999670L;
                 if (values.ContainsKey(key)) {
@@ -855,7 +855,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             ThisGlobalContext.Visuelembase.RectangleToPoints(CpP[0], CpP[1], CpRect, GlobalContext); 
             // Each corner is a 90 degree arc inside a (delta + 1)-square box built by Cq. The
             // start angles 180, 90, 0 and 270 pick the corner, and this first one is the top-left.
-            ClientData.GlobalData.DrawingContext.auq(CpRect, (long) 180, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.DrawSizedShapeCore(CpRect, (long) 180, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             CpP[0].X = rect.Entries[0].X; 
             CpP[0].Y = (short) (CpP[0].Y + delta - 1); 
             CpP[1].X = CpP[0].X; 
@@ -866,7 +866,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             CpP[1].X = (short) (CpP[0].X + 1 + delta); 
             CpP[1].Y = (short) (CpP[0].Y + 1 + delta); 
             ThisGlobalContext.Visuelembase.RectangleToPoints(CpP[0], CpP[1], CpRect, GlobalContext); 
-            ClientData.GlobalData.DrawingContext.auq(CpRect, (long) 90, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.DrawSizedShapeCore(CpRect, (long) 90, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             CpP[0].X = (short) (rect.Entries[0].X + delta - 1); 
             CpP[0].Y = rect.Entries[2].Y; 
             CpP[1].X = (short) (rect.Entries[2].X + 1 - delta); 
@@ -877,7 +877,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             CpP[1].X = (short) (CpP[0].X + 1 + delta); 
             CpP[1].Y = (short) (CpP[0].Y + 1 + delta); 
             ThisGlobalContext.Visuelembase.RectangleToPoints(CpP[0], CpP[1], CpRect, GlobalContext); 
-            ClientData.GlobalData.DrawingContext.auq(CpRect, (long) 0, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.DrawSizedShapeCore(CpRect, (long) 0, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             CpP[0].X = rect.Entries[2].X; 
             // The right edge starts delta - 1 below the caption midline, so it meets the top-right
             // arc instead of overlapping it.
@@ -890,7 +890,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             CpP[1].X = (short) (CpP[0].X + 1 + delta); 
             CpP[1].Y = (short) (CpP[0].Y + 1 + delta); 
             ThisGlobalContext.Visuelembase.RectangleToPoints(CpP[0], CpP[1], CpRect, GlobalContext); 
-            ClientData.GlobalData.DrawingContext.auq(CpRect, (long) 270, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.DrawSizedShapeCore(CpRect, (long) 270, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             // The top-right segment starts after the caption opening, at x + 10 + Width. It is
             // clamped to right - 5 so a caption wider than the box cannot push the start past the
             // corner. For example, x = 100, Width = 53, right = 140 gives min(163, 135) = 135.
@@ -924,7 +924,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             // with the default Depth of 5 gives 12 + 6 + 10 = 28. Every drawing method uses half
             // of this (14 here) as the y offset of the top frame line, so the line runs through
             // the middle of the caption.
-            Layout.Height = ((short) (TextStyleCopy.Format.ahb + 6 + 2 * Depth)); 
+            Layout.Height = ((short) (TextStyleCopy.Format.Size + 6 + 2 * Depth)); 
             // In this branch the width comes from the stored Interaction state rather than from
             // the font. A MinIndex of 2 or less yields a zero-width caption, and anything larger
             // adds a margin of 8.
@@ -940,7 +940,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                 // the caption text. For example, ahb = 10 gives 10 / 2.5 = 4, so 10 - 4 = 6 per
                 // unit; with Bs returning 8 the width is 5 + 6 * 8 = 53. The result is narrowed to
                 // a short by DINT_TO_INT.
-                Layout.Width = __ConversionFunctions.DINT_TO_INT((5 + (TextStyleCopy.Format.ahb - __ConversionFunctions.REAL_TO_DINT((float)(TextStyleCopy.Format.ahb / ARITHTMP))) * ThisGlobalContext.Visuelembase.GetStringLength(TextElement.Text, GlobalContext))); 
+                Layout.Width = __ConversionFunctions.DINT_TO_INT((5 + (TextStyleCopy.Format.Size - __ConversionFunctions.REAL_TO_DINT((float)(TextStyleCopy.Format.Size / ARITHTMP))) * ThisGlobalContext.Visuelembase.GetStringLength(TextElement.Text, GlobalContext))); 
             }
             return ret;
         }
@@ -954,11 +954,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             bool ret = (bool) false;
             if (!retain) {
                 if(ClientSlotA != -1) {
-                    ThisGlobalContext.Visuelembase.Clients.aqj.ml(ClientSlotA, GlobalContext); 
+                    ThisGlobalContext.Visuelembase.Clients.Pool.ReleaseSlot(ClientSlotA, GlobalContext); 
                     ClientSlotA = 0; 
                 }
                 if(ClientSlotB != -1) {
-                    ThisGlobalContext.Visuelembase.Clients.aqj.ml(ClientSlotB, GlobalContext); 
+                    ThisGlobalContext.Visuelembase.Clients.Pool.ReleaseSlot(ClientSlotB, GlobalContext); 
                     ClientSlotB = 0; 
                 }
             }
@@ -984,17 +984,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                 // After HandleInput raises MinIndex to at least 1, PaintState keeps its last
                 // value.
                 if(Interaction.MinIndex <= 0) {
-                    PaintState = ClientData.GlobalData.DrawingContext.aui(TextStyleCopy.Format, TextElement.Text, ThisGlobalContext.Visuelembase.Clients.IsLoaded, proxy, GlobalContext) ; 
+                    PaintState = ClientData.GlobalData.DrawingContext.AddTextEntry(TextStyleCopy.Format, TextElement.Text, ThisGlobalContext.Visuelembase.Clients.IsLoaded, proxy, GlobalContext) ; 
                 }
             }
             // The toggle is switched on only if it is not already on, and done records that this
             // call did it. Nested or outer callers that had already set it are then left
             // untouched.
-            if((CurrentState.IsEnabled) && !ClientData.GlobalData.DrawingContext.bil(GlobalContext)) { ClientData.GlobalData.DrawingContext.bim((bool)true, GlobalContext); done = (bool) true;  }
+            if((CurrentState.IsEnabled) && !ClientData.GlobalData.DrawingContext.GetPixelAlignment(GlobalContext)) { ClientData.GlobalData.DrawingContext.SetPixelAlignment((bool)true, GlobalContext); done = (bool) true;  }
             base.Paint(paintFlags, GlobalContext); 
             // This undoes the toggle only when this method set it, so the base paint runs with it
             // on and the state afterwards matches the state before.
-            if(done) { ClientData.GlobalData.DrawingContext.bim((bool)false, GlobalContext);  done = (bool) false;  }
+            if(done) { ClientData.GlobalData.DrawingContext.SetPixelAlignment((bool)false, GlobalContext);  done = (bool) false;  }
             // The error overlay is drawn only when an error code is set and its top bit
             // (2147483648, bit 31) is clear. A code with bit 31 set is stored but never shown. The
             // overlay is drawn after the base paint, so it sits on top of the element.
@@ -1043,7 +1043,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             look.Style = (short) 2; 
             rect = (ElementStateArrayStruct) BoundingRect.__getDeepCopy(GlobalContext);
             clipRect = rect;
-            ClientData.GlobalData.DrawingContext.rc(clipRect, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.NotifyShape(clipRect, GlobalContext); 
             P[0].X = (short) (rect.Entries[0].X + 9); 
             P[0].Y = (short) (rect.Entries[0].Y + Layout.Height / 2); 
             P[1].X = (short) (rect.Entries[0].X + 1); 
@@ -1169,9 +1169,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             look.Style = (short) 1; 
             rect = (ElementStateArrayStruct) BoundingRect.__getDeepCopy(GlobalContext);
             ElementStateArrayStruct clipRect = rect;
-            ClientData.GlobalData.DrawingContext.rc(clipRect, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.NotifyShape(clipRect, GlobalContext); 
             DrawInnerFrame(proxy, rect, look, colors, GlobalContext); 
-            color = ThisGlobalContext.Visuelembase.ColorAdd(DrawColor, (long) 64, GlobalContext) & 4294967295L; 
+            color = ThisGlobalContext.Visuelembase.ColorAdd(DrawColor, (short) 64, GlobalContext) & 4294967295L; 
             colors.Background = color & 4294967295L; 
             colors.Foreground = color & 4294967295L; 
             DrawRoundedBorder(proxy, rect, look, colors, GlobalContext); 
@@ -1194,13 +1194,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             if (ClientSlotA == -1 && ThisGlobalContext.Visuelembase.Clients.IsEnabled) {
                 ClientSlotA = 0; 
                 if(ClientSlotA == -1) {
-                    ThisGlobalContext.Visuelembase.WriteVarLog( new __IecString( 70, "Visu.VisuFbGroupBox.Initialize: Registering clientspecific data failed"), ThisGlobalContext.Cmplog.Ku.bwl, GlobalContext); 
+                    ThisGlobalContext.Visuelembase.WriteVarLog( new __IecString( 70, "Visu.VisuFbGroupBox.Initialize: Registering clientspecific data failed"), ThisGlobalContext.Cmplog.LogCategories.FlagError, GlobalContext); 
                 }
             }
             if (ClientSlotB == -1 && ThisGlobalContext.Visuelembase.Clients.IsEnabled) {
                 ClientSlotB = 0; 
                 if(ClientSlotB == -1) {
-                    ThisGlobalContext.Visuelembase.WriteVarLog( new __IecString( 70, "Visu.VisuFbGroupBox.Initialize: Registering clientspecific data failed"), ThisGlobalContext.Cmplog.Ku.bwl, GlobalContext); 
+                    ThisGlobalContext.Visuelembase.WriteVarLog( new __IecString( 70, "Visu.VisuFbGroupBox.Initialize: Registering clientspecific data failed"), ThisGlobalContext.Cmplog.LogCategories.FlagError, GlobalContext); 
                 }
             }
             return ret;
@@ -1260,7 +1260,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             look.Style = (short) 1; 
             rect = (ElementStateArrayStruct) BoundingRect.__getDeepCopy(GlobalContext);
             clipRect = rect;
-            ClientData.GlobalData.DrawingContext.rc(clipRect, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.NotifyShape(clipRect, GlobalContext); 
             P[0].X = (short) (rect.Entries[0].X + 9); 
             P[0].Y = (short) (rect.Entries[0].Y + Layout.Height / 2); 
             P[1].X = (short) (rect.Entries[0].X + 1); 
@@ -1282,7 +1282,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             polygon.Flags = (short) 8; 
             polygon.Items = P; 
             ClientData.GlobalData.DrawingContext.DrawCurve(polygon, (short) 1, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
-            color = ThisGlobalContext.Visuelembase.ColorAdd(DrawColor, (long) 64, GlobalContext) & 4294967295L; 
+            color = ThisGlobalContext.Visuelembase.ColorAdd(DrawColor, (short) 64, GlobalContext) & 4294967295L; 
             colors.Background = color & 4294967295L; 
             colors.Foreground = color & 4294967295L; 
             P[0].X = (short) (rect.Entries[0].X + 9); 
@@ -1332,7 +1332,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             ElementStateArrayStruct rect = new ElementStateArrayStruct(GlobalContext);
             rect = (ElementStateArrayStruct) BoundingRect.__getDeepCopy(GlobalContext);
             ElementStateArrayStruct clipRect = rect;
-            ClientData.GlobalData.DrawingContext.rc(clipRect, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.NotifyShape(clipRect, GlobalContext); 
             rect.Entries[0].X = (short) (rect.Entries[0].X + 10); 
             rect.Entries[0].Y = rect.Entries[0].Y; 
             rect.Entries[2].X = (short) (rect.Entries[0].X + Layout.Width); 
@@ -1343,7 +1343,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             rect.Entries[3].Y = rect.Entries[2].Y; 
             // FontStyle and FontSize are combined with a bitwise OR into a single argument, so
             // their bits must not overlap.
-            ClientData.GlobalData.DrawingContext.aul(rect, TextStyleCopy.Format, text, ThisGlobalContext.Visuelembase.Clients.IsLoaded, (TextStyleCopy.FontStyle | TextStyleCopy.FontSize), (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.DrawTextBlock(rect, TextStyleCopy.Format, text, ThisGlobalContext.Visuelembase.Clients.IsLoaded, (TextStyleCopy.FontStyle | TextStyleCopy.FontSize), (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             return ret;
         }
 
@@ -1396,7 +1396,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             CpP[1].X = (short) (CpP[0].X + 1 + delta); 
             CpP[1].Y = (short) (CpP[0].Y + 1 + delta); 
             ThisGlobalContext.Visuelembase.RectangleToPoints(CpP[0], CpP[1], CpRect, GlobalContext); 
-            ClientData.GlobalData.DrawingContext.auq(CpRect, (long) 90, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.DrawSizedShapeCore(CpRect, (long) 90, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             CpP[0].X = (short) (rect.Entries[0].X + delta - 1); 
             CpP[0].Y = rect.Entries[2].Y; 
             CpP[1].X = (short) (rect.Entries[2].X + 1 - delta); 
@@ -1407,7 +1407,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             CpP[1].X = (short) (CpP[0].X + 1 + delta); 
             CpP[1].Y = (short) (CpP[0].Y + 1 + delta); 
             ThisGlobalContext.Visuelembase.RectangleToPoints(CpP[0], CpP[1], CpRect, GlobalContext); 
-            ClientData.GlobalData.DrawingContext.auq(CpRect, (long) 0, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.DrawSizedShapeCore(CpRect, (long) 0, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             return ret;
         }
 

@@ -324,27 +324,27 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				_key=(977183128L);
 				if (values.ContainsKey(_key)) {
 					_value=values[_key];
-					this.TextStyle.afi=System.Convert.ToInt16(_value);
+					this.TextStyle.Number=System.Convert.ToInt16(_value);
 				}
 				_key=(1357176423L);
 				if (values.ContainsKey(_key)) {
 					_value=values[_key];
-					this.TextStyle.bbw=((bool)_value);
+					this.TextStyle.Flag=((bool)_value);
 				}
 				_key=(318782457L);
 				if (values.ContainsKey(_key)) {
 					_value=values[_key];
-					this.TextStyle.bbx=System.Convert.ToInt64(_value);
+					this.TextStyle.Value=System.Convert.ToInt64(_value);
 				}
 				_key=(1485826586L);
 				if (values.ContainsKey(_key)) {
 					_value=values[_key];
-					this.TextStyle.bby=System.Convert.ToInt16(_value);
+					this.TextStyle.First=System.Convert.ToInt16(_value);
 				}
 				_key=(658287759L);
 				if (values.ContainsKey(_key)) {
 					_value=values[_key];
-					this.TextStyle.bbz=System.Convert.ToInt16(_value);
+					this.TextStyle.Second=System.Convert.ToInt16(_value);
 				}
 				_key=(823443203L);
 				if (values.ContainsKey(_key)) {
@@ -577,7 +577,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				_key=(84334746L);
 				if (values.ContainsKey(_key)) {
 					_value=values[_key];
-					this.CaptionState.cq=new __IecString ((string)_value);
+					this.CaptionState.Current=new __IecString ((string)_value);
 				}
 				_key=(2831247615L);
 				if (values.ContainsKey(_key)) {
@@ -1052,9 +1052,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				}
 				if ((!((bool)(this.CurrentState.IsVisible)))) {
 					if ((!(((object)this.CaptionState)==(__globCtx.Visuelembase.Elements.Null)))) {
-						this.CaptionState.cr.__MOVE(this.Caption);
-						this.CaptionState.alb(GlobalContext);
-						this.Caption.__MOVE(this.CaptionState.cr);
+						this.CaptionState.Previous.__MOVE(this.Caption);
+						this.CaptionState.Refresh(GlobalContext);
+						this.Caption.__MOVE(this.CaptionState.Previous);
 						this.NeedsRedraw=true;
 					}
 					if ((!(((object)this.TextAnimation)==(__globCtx.Visuelembase.Elements.Null)))) {
@@ -1288,10 +1288,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 								// The dynamic look draws with the colours and line settings copied
 								// from DynamicPlacement in Update, not with the live
 								// DynamicPlacement values.
-								__globCtx.Visuelembase.Clients.ElementFactory.aso(this.Area, this.IsHighlighted, isHorizontal, this.IsEnabled, this.MaxLines, firstColor, secondColor, this.DynamicPosition.LineWidth, lineOffset, this.DynamicPosition.FillPattern, this.DynamicPosition.LineCap, this.DynamicPosition.LineJoin, fillColor, true, this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
+								__globCtx.Visuelembase.Clients.ElementFactory.RenderVariant(this.Area, this.IsHighlighted, isHorizontal, this.IsEnabled, this.MaxLines, firstColor, secondColor, this.DynamicPosition.LineWidth, lineOffset, this.DynamicPosition.FillPattern, this.DynamicPosition.LineCap, this.DynamicPosition.LineJoin, fillColor, true, this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
 							}
 							 else {
-								__globCtx.Visuelembase.Clients.ElementFactory.amx(this.Area, this.IsHighlighted, isHorizontal, this.IsEnabled, true, this.ClientData, this.RenderData, false, GlobalContext);
+								__globCtx.Visuelembase.Clients.ElementFactory.RenderControlState(this.Area, this.IsHighlighted, isHorizontal, this.IsEnabled, true, this.ClientData, this.RenderData, false, GlobalContext);
 							}
 						}
 						 else {
@@ -1309,7 +1309,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 									secondColor=(this.DynamicPosition.ColorMask)&(long)(4294967295);
 									fillColor=(this.DynamicPosition.FillMask)&(long)(4294967295);
 								}
-								__globCtx.Visuelembase.Clients.ElementFactory.aso(this.Area, this.IsHighlighted, isHorizontal, this.IsEnabled, this.MaxLines, firstColor, secondColor, this.DynamicPosition.LineWidth, lineOffset, this.DynamicPosition.FillPattern, this.DynamicPosition.LineCap, this.DynamicPosition.LineJoin, fillColor, true, this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
+								__globCtx.Visuelembase.Clients.ElementFactory.RenderVariant(this.Area, this.IsHighlighted, isHorizontal, this.IsEnabled, this.MaxLines, firstColor, secondColor, this.DynamicPosition.LineWidth, lineOffset, this.DynamicPosition.FillPattern, this.DynamicPosition.LineCap, this.DynamicPosition.LineJoin, fillColor, true, this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
 							}
 							 else {
 								// Mode 0 and any mode not listed here fall back to Bk.
@@ -1324,7 +1324,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 										// the second colour and the Fq-derived colour as the
 										// first.
 										firstColor=(__globCtx.Visuelembase.ColorAdd(secondColor, 220, GlobalContext))&(long)(4294967295);
-										__globCtx.Visuelembase.Clients.ElementFactory.aso(this.Area, this.IsHighlighted, isHorizontal, this.IsEnabled, this.MaxLines, firstColor, secondColor, 90, lineOffset, gradientType, 0, 0, secondColor, true, this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
+										__globCtx.Visuelembase.Clients.ElementFactory.RenderVariant(this.Area, this.IsHighlighted, isHorizontal, this.IsEnabled, this.MaxLines, firstColor, secondColor, 90, lineOffset, gradientType, 0, 0, secondColor, true, this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
 									}
 									 else {
 										if ((int)(this.DisplayMode)==(4)) {
@@ -1334,7 +1334,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 											// Mode 4 uses gradient type 2 and passes the two
 											// colours in swapped order compared with mode 2, so
 											// the derived colour is also the fill.
-											__globCtx.Visuelembase.Clients.ElementFactory.aso(this.Area, this.IsHighlighted, isHorizontal, this.IsEnabled, this.MaxLines, secondColor, firstColor, 90, lineOffset, gradientType, 0, 0, firstColor, true, this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
+											__globCtx.Visuelembase.Clients.ElementFactory.RenderVariant(this.Area, this.IsHighlighted, isHorizontal, this.IsEnabled, this.MaxLines, secondColor, firstColor, 90, lineOffset, gradientType, 0, 0, firstColor, true, this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
 										}
 										 else {
 											__globCtx.Visuelembase.RenderElement(this.ClientData, proxy, this.CurrentValue, this.MaxLines, this.IsHighlighted, this.Area, GlobalContext);
@@ -1348,11 +1348,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 							textFlags=0;
 							// afi 0 and 1 select their own flag, and every other value falls
 							// through to xz.
-							if ((int)(this.TextStyle.afi)==(0)) {
+							if ((int)(this.TextStyle.Number)==(0)) {
 								textFlags=(textFlags|__globCtx.Visuelembase.Elements.FlagBit0)&(long)(4294967295);
 							}
 							 else {
-								if ((int)(this.TextStyle.afi)==(1)) {
+								if ((int)(this.TextStyle.Number)==(1)) {
 									textFlags=(textFlags|__globCtx.Visuelembase.Elements.FlagBit1)&(long)(4294967295);
 								}
 								 else {
@@ -1361,33 +1361,33 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 							}
 							// yb is always added; yc is added only when bbw is set.
 							textFlags=(textFlags|__globCtx.Visuelembase.Elements.FlagBit4)&(long)(4294967295);
-							if ((((bool)(this.TextStyle.bbw)))) {
+							if ((((bool)(this.TextStyle.Flag)))) {
 								textFlags=(textFlags|__globCtx.Visuelembase.Elements.FlagBit5)&(long)(4294967295);
 							}
 							// bby values other than 0, 1 or 2 add no flag for this axis.
-							if ((int)(this.TextStyle.bby)==(0)) {
+							if ((int)(this.TextStyle.First)==(0)) {
 								textFlags=(textFlags|__globCtx.Visuelembase.Elements.StyleBit0)&(long)(4294967295);
 							}
 							 else {
-								if ((int)(this.TextStyle.bby)==(1)) {
+								if ((int)(this.TextStyle.First)==(1)) {
 									textFlags=(textFlags|__globCtx.Visuelembase.Elements.StyleBit1)&(long)(4294967295);
 								}
 								 else {
-									if ((int)(this.TextStyle.bby)==(2)) {
+									if ((int)(this.TextStyle.First)==(2)) {
 										textFlags=(textFlags|__globCtx.Visuelembase.Elements.StyleBit2)&(long)(4294967295);
 									}
 								}
 							}
 							// bbz recognises only 0, 4 and 8; other values add no flag.
-							if ((int)(this.TextStyle.bbz)==(0)) {
+							if ((int)(this.TextStyle.Second)==(0)) {
 								textFlags=(textFlags|__globCtx.Visuelembase.Elements.StyleBit3)&(long)(4294967295);
 							}
 							 else {
-								if ((int)(this.TextStyle.bbz)==(4)) {
+								if ((int)(this.TextStyle.Second)==(4)) {
 									textFlags=(textFlags|__globCtx.Visuelembase.Elements.StyleBit4)&(long)(4294967295);
 								}
 								 else {
-									if ((int)(this.TextStyle.bbz)==(8)) {
+									if ((int)(this.TextStyle.Second)==(8)) {
 										textFlags=(textFlags|__globCtx.Visuelembase.Elements.StyleBit5)&(long)(4294967295);
 									}
 								}
@@ -1406,7 +1406,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 							if ((int)(this.BorderWidth)>(0)) {
 								__globCtx.Visuelembase.InsetPoints(textRect, this.BorderWidth, this.BorderWidth, this.BorderWidth, this.BorderWidth, GlobalContext);
 							}
-							this.ClientData.GlobalData.DrawingContext.ry(new __IecString (this.Visualisation.GetNamespace(GlobalContext)), this.Caption, textRect, textFlags, look, 0, this.TextStyle.bbx, true, this.ClientData, proxy, GlobalContext);
+							this.ClientData.GlobalData.DrawingContext.DrawStringInternal(new __IecString (this.Visualisation.GetNamespace(GlobalContext)), this.Caption, textRect, textFlags, look, 0, this.TextStyle.Value, true, this.ClientData, proxy, GlobalContext);
 						}
 						if ((__globCtx.Visuelembase.GetStringLength(this.Texts.Text, GlobalContext))>(0)) {
 							textRect=(ElementStateArrayStruct)Convert.ChangeType(this.Area.__getDeepCopy(GlobalContext), typeof(ElementStateArrayStruct));
@@ -1417,23 +1417,23 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 							// only sides that match the caption's alignment are used.
 							if ((((((((int)(this.PaddingLeft)>(0))||((int)(this.PaddingTop)>(0)))||((int)(this.PaddingRight)>(0)))||((int)(this.PaddingBottom)>((int)0))))!=(false))) {
 								if ((!((bool)(__globCtx.Stringutils.IsEmptyString(this.Caption.value, GlobalContext))))) {
-									if ((int)(this.TextStyle.bby)==(0)) {
+									if ((int)(this.TextStyle.First)==(0)) {
 										padLeft=this.PaddingLeft;
 									}
 									 else {
-										if ((int)(this.TextStyle.bby)==(2)) {
+										if ((int)(this.TextStyle.First)==(2)) {
 											padTop=this.PaddingTop;
 										}
 									}
-									if ((int)(this.TextStyle.bbz)==(0)) {
+									if ((int)(this.TextStyle.Second)==(0)) {
 										padRight=this.PaddingRight;
 									}
 									 else {
-										if ((int)(this.TextStyle.bbz)==(8)) {
+										if ((int)(this.TextStyle.Second)==(8)) {
 											padBottom=this.PaddingBottom;
 										}
 									}
-									if ((int)(this.TextStyle.afi)==(2)) {
+									if ((int)(this.TextStyle.Number)==(2)) {
 										// The width (Entries[1].X - Entries[0].X) is compared with
 										// the height (Entries[2].Y - Entries[1].Y). When the
 										// rectangle is not narrower than it is tall, right and
@@ -1519,18 +1519,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			bool result=false;
 			ElementCalculator calculator=new ElementCalculator (GlobalContext);
 			// The current colour is masked to 32 bits before anything is derived from it.
-			this.RenderData.tw=(this.CurrentValue)&(long)(4294967295);
+			this.RenderData.First=(this.CurrentValue)&(long)(4294967295);
 			// Mode 8 stores the custom and secondary colours directly; all other modes derive both
 			// values from the current colour through ElementCalculator.
 			if ((this.DisplayMode)==((short)(8))) {
-				this.RenderData.lh=(this.CustomValue)&(long)(4294967295);
-				this.RenderData.afj=(this.SecondaryColor)&(long)(4294967295);
+				this.RenderData.Second=(this.CustomValue)&(long)(4294967295);
+				this.RenderData.Third=(this.SecondaryColor)&(long)(4294967295);
 			}
 			 else {
-				calculator.SourceKey=(this.RenderData.tw)&(long)(4294967295);
+				calculator.SourceKey=(this.RenderData.First)&(long)(4294967295);
 				calculator.Calculate(GlobalContext);
-				this.RenderData.lh=(calculator.UpperResult)&(long)(4294967295);
-				this.RenderData.afj=(calculator.LowerResult)&(long)(4294967295);
+				this.RenderData.Second=(calculator.UpperResult)&(long)(4294967295);
+				this.RenderData.Third=(calculator.LowerResult)&(long)(4294967295);
 			}
 			return result;
 		}
@@ -1544,7 +1544,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			bool result=false;
 			// Overwrites only the first render value; the two derived values are left until
 			// UpdateRenderData runs.
-			this.RenderData.tw=(value)&(long)(4294967295);
+			this.RenderData.First=(value)&(long)(4294967295);
 			return result;
 		}
 		public virtual bool ReleaseClientData(bool inCopy, IGlobalContext GlobalContext) {
@@ -1554,7 +1554,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				// The client data id is released only outside a copy and only when one was
 				// assigned. Afterwards it is reset to 0, not to -1.
 				if ((int)(this.ClientDataId)!=(-1)) {
-					__globCtx.Visuelembase.Clients.aqj.ml(this.ClientDataId, GlobalContext);
+					__globCtx.Visuelembase.Clients.Pool.ReleaseSlot(this.ClientDataId, GlobalContext);
 					this.ClientDataId=(0);
 				}
 			}
@@ -1605,9 +1605,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			}
 			// For the bjf request only the enabled flag is returned, as 0 or 1. Every other
 			// request goes through Bl.
-			if ((__globCtx.Visuelembase.ElementInfo2.bjf)==(((StructElementInfo)info).RequestedInfo)) {
+			if ((__globCtx.Visuelembase.ElementInfo2.Slot17)==(((StructElementInfo)info).RequestedInfo)) {
 				((StructElementInfo)info).Param1=((long)(__ConversionFunctions.BOOL_TO_DWORD(this.CurrentState.IsEnabled)))&(long)(4294967295);
-				result=(__globCtx.Visuelembase.ElementInfo2.zf);
+				result=(__globCtx.Visuelembase.ElementInfo2.Level0);
 			}
 			 else {
 				// The index is passed through a wrapper so Bl can assign it; the new value is
@@ -1627,11 +1627,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			long partChecksum=0;
 			bool includeClientState=false;
 			if ((!(((object)this.MoveAnimation)==(__globCtx.Visuelembase.Elements.Null)))) {
-				partChecksum=(this.MoveAnimation.cs(GlobalContext))&(long)(4294967295);
+				partChecksum=(this.MoveAnimation.GetChecksum(GlobalContext))&(long)(4294967295);
 				result=(__globCtx.Visuelembase.VisuFctAddChecksum(result, partChecksum, GlobalContext))&(long)(4294967295);
 			}
 			if ((!(((object)this.ScaleAnimation)==(__globCtx.Visuelembase.Elements.Null)))) {
-				result=(__globCtx.Visuelembase.VisuFctAddChecksum(result, this.ScaleAnimation.cs(GlobalContext), GlobalContext))&(long)(4294967295);
+				result=(__globCtx.Visuelembase.VisuFctAddChecksum(result, this.ScaleAnimation.GetChecksum(GlobalContext), GlobalContext))&(long)(4294967295);
 			}
 			if ((!(((object)this.SelectionState)==(__globCtx.Visuelembase.Elements.Null)))) {
 				result=(__globCtx.Visuelembase.VisuFctAddChecksum(result, this.SelectionState.Checksum(GlobalContext), GlobalContext))&(long)(4294967295);
@@ -1660,7 +1660,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				result=(__globCtx.Visuelembase.VisuFctAddChecksum(result, partChecksum, GlobalContext))&(long)(4294967295);
 			}
 			if ((!(((object)this.CaptionState)==(__globCtx.Visuelembase.Elements.Null)))) {
-				result=(__globCtx.Visuelembase.VisuFctAddChecksum(result, this.CaptionState.cs(GlobalContext), GlobalContext))&(long)(4294967295);
+				result=(__globCtx.Visuelembase.VisuFctAddChecksum(result, this.CaptionState.Checksum(GlobalContext), GlobalContext))&(long)(4294967295);
 			}
 			// ErrorCode is folded in last and without the 32-bit mask, so setting or clearing an
 			// error changes the checksum and makes GetUpdateRects invalidate the element.

@@ -211,8 +211,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				if (values.ContainsKey(2880254039L)) { __value = values[__key = 2880254039L]; DataBinding.Source.IsVisible = (bool) __value; }
 				if (values.ContainsKey(2496894244L)) { __value = values[__key = 2496894244L]; DataBinding.Source.IsEnabled = (bool) __value; }
 				if (values.ContainsKey(1992176533L)) { __value = values[__key = 1992176533L]; DataBinding.Flags = (int) System.Convert.ToInt32(__value); }
-				if (values.ContainsKey(2243351759L)) { __value = values[__key = 2243351759L]; ClientData2.ahe = (short) System.Convert.ToInt16(__value); }
-				if (values.ContainsKey(1336470337L)) { __value = values[__key = 1336470337L]; ClientData2.ahf = (short) System.Convert.ToInt16(__value); }
+				if (values.ContainsKey(2243351759L)) { __value = values[__key = 2243351759L]; ClientData2.X = (short) System.Convert.ToInt16(__value); }
+				if (values.ContainsKey(1336470337L)) { __value = values[__key = 1336470337L]; ClientData2.Y = (short) System.Convert.ToInt16(__value); }
 				if (values.ContainsKey(2831247615L)) { __value = values[__key = 2831247615L]; InputHandler = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput) __value; }
 				if (values.ContainsKey(1649127785L)) { __value = values[__key = 1649127785L]; Bounds.Left = (short) System.Convert.ToInt16(__value); }
 				if (values.ContainsKey(357335551L)) { __value = values[__key = 357335551L]; Bounds.Top = (short) System.Convert.ToInt16(__value); }
@@ -358,7 +358,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 						ClientData.GlobalData.Timers.bkg(GlobalContext);
 						info.Recursive = true;
 						info.Param1 = 2L;
-						info.RequestedInfo = __gc__.Visuelembase.ElementInfo2.yy;
+						info.RequestedInfo = __gc__.Visuelembase.ElementInfo2.Slot5;
 						
 						// The data-server node for the old page is built only when both Ux.exz and
 						// Ux.eye exist.
@@ -616,15 +616,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			halfWidth = (short)((int)((int)(buttonRect.Entries [1].X-buttonRect.Entries [0].X)/(int)2));
 			buttonRect.Entries [1].X = (short)((int)buttonRect.Entries [0].X+(int)halfWidth);
 			buttonRect.Entries [2].X = (short)((int)buttonRect.Entries [0].X+(int)halfWidth);
-			__gc__.Visuelembase.Clients.ElementFactory.amx ( buttonRect , GetScrollLeftEnabled ( GlobalContext ) , true , true , true , ClientData , frame , false , GlobalContext );
+			__gc__.Visuelembase.Clients.ElementFactory.RenderControlState ( buttonRect , GetScrollLeftEnabled ( GlobalContext ) , true , true , true , ClientData , frame , false , GlobalContext );
 			if ( GetScrollLeftEnabled ( GlobalContext ) ){
 				
-				__gc__.Visuelembase.Clients.ElementFactory.axf ( buttonRect , GetScrollLeftEnabled ( GlobalContext ) , textBrush , (short)2 , ClientData , GlobalContext );
+				__gc__.Visuelembase.Clients.ElementFactory.DrawForState ( buttonRect , GetScrollLeftEnabled ( GlobalContext ) , textBrush , (short)2 , ClientData , GlobalContext );
 			} else {
 				
 				// A disabled left arrow uses the inactive brush only when the first visible tab is
 				// already 0. Otherwise it uses the active brush.
-				__gc__.Visuelembase.Clients.ElementFactory.axf ( buttonRect , GetScrollLeftEnabled ( GlobalContext ) , ( (GetCurrentTab (GlobalContext ))== (short)0 )  ? inactiveBrush  : activeBrush , (short)2 , ClientData , GlobalContext );
+				__gc__.Visuelembase.Clients.ElementFactory.DrawForState ( buttonRect , GetScrollLeftEnabled ( GlobalContext ) , ( (GetCurrentTab (GlobalContext ))== (short)0 )  ? inactiveBrush  : activeBrush , (short)2 , ClientData , GlobalContext );
 			}
 			// All four corners move by halfWidth. The right arrow keeps the left arrow's width,
 			// even when the original width was odd.
@@ -632,15 +632,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			buttonRect.Entries [1].X = (short)((int)buttonRect.Entries [1].X+(int)halfWidth);
 			buttonRect.Entries [2].X = (short)((int)buttonRect.Entries [2].X+(int)halfWidth);
 			buttonRect.Entries [3].X = (short)((int)buttonRect.Entries [3].X+(int)halfWidth);
-			__gc__.Visuelembase.Clients.ElementFactory.amx ( buttonRect , GetScrollRightEnabled ( GlobalContext ) , true , true , true , ClientData , frame , false , GlobalContext );
+			__gc__.Visuelembase.Clients.ElementFactory.RenderControlState ( buttonRect , GetScrollRightEnabled ( GlobalContext ) , true , true , true , ClientData , frame , false , GlobalContext );
 			if ( GetScrollRightEnabled ( GlobalContext ) ){
 				
-				__gc__.Visuelembase.Clients.ElementFactory.axf ( buttonRect , GetScrollRightEnabled ( GlobalContext ) , textBrush , (short)3 , ClientData , GlobalContext );
+				__gc__.Visuelembase.Clients.ElementFactory.DrawForState ( buttonRect , GetScrollRightEnabled ( GlobalContext ) , textBrush , (short)3 , ClientData , GlobalContext );
 			} else {
 				
 				// The right arrow is greyed once no further tab can be scrolled in. For example,
 				// with 6 pages and 3 visible (with buttons), it is greyed at first tab 3 or later.
-				__gc__.Visuelembase.Clients.ElementFactory.axf ( buttonRect , GetScrollRightEnabled ( GlobalContext ) , ( GetCurrentTab (GlobalContext )>= (short)((int)Children.Count-(int)GetVisibleTabCount (true , GlobalContext )) ) ? inactiveBrush : activeBrush , (short)3 , ClientData , GlobalContext );
+				__gc__.Visuelembase.Clients.ElementFactory.DrawForState ( buttonRect , GetScrollRightEnabled ( GlobalContext ) , ( GetCurrentTab (GlobalContext )>= (short)((int)Children.Count-(int)GetVisibleTabCount (true , GlobalContext )) ) ? inactiveBrush : activeBrush , (short)3 , ClientData , GlobalContext );
 			}
 			
 			return result                  ;
@@ -692,7 +692,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				rect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(Region.__getDeepCopy(GlobalContext)));
 				innerRect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(rect.__getDeepCopy(GlobalContext)));
 				proxy = ClientData.PaintBuffer;
-				if ( state.afv == depth ) {
+				if ( state.Counter == depth ) {
 					
 					__gc__.Visuelembase.InflateCorners ( rect , look.Style , GlobalContext );
 					__gc__.Visuelembase.InsetPoints ( innerRect , inset , inset , inset , inset , GlobalContext );
@@ -756,16 +756,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			bool        handleSelf                  = (bool)false                 ;
 			bool        forwardToChild                      = (bool)false                 ;
 			
-			result = ( __gc__.Visuelembase.InputActions.aaz & 0xFFFFFFFF );
-			if ( mode == __gc__.Visuelembase.InputActions.aau ){
+			result = ( __gc__.Visuelembase.InputActions.CodeBetaOne & 0xFFFFFFFF );
+			if ( mode == __gc__.Visuelembase.InputActions.CodeNine ){
 				// If the id at this depth matches, the element handles the request itself only
 				// when the path ends here (next id is Cv.abj) or depth has reached Cv.abk.
 				// Otherwise the request goes on to the child.
 				if ( idPath [(int)depth ] == elementId ){
 					handleSelf = true;
-					if ( depth < __gc__.Visuelembase.InputActions.abk ){
+					if ( depth < __gc__.Visuelembase.InputActions.DefaultCode ){
 						
-						handleSelf = ( idPath [(int)((int)depth+(int)1) ] == __gc__.Visuelembase.InputActions.abj );
+						handleSelf = ( idPath [(int)((int)depth+(int)1) ] == __gc__.Visuelembase.InputActions.NoCode );
 					}
 					if ( ! ( handleSelf ) ){
 						
@@ -777,7 +777,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 					handleSelf = false;
 				}
 				
-			} else if ( mode == __gc__.Visuelembase.InputActions.aav ){
+			} else if ( mode == __gc__.Visuelembase.InputActions.CodeSixteen ){
 				if ( target == Target ){
 					handleSelf = true;
 				} else {
@@ -803,14 +803,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				// child's result carries the full path.
 				outState.ValuesA [(int)depth ] = ( elementIndex );
 				outState.ValuesB [(int)depth ] = ( elementId );
-				result = ( __gc__.Visuelembase.dly ( ClientData , elements , elementIds , elementCount , state , outState , mode , flags , idPath , target , elementIndex , elementId , (short)((int)depth+(int)1) , GlobalContext ) & 0xFFFFFFFF );
+				result = ( __gc__.Visuelembase.SelectElementInDirection ( ClientData , elements , elementIds , elementCount , state , outState , mode , flags , idPath , target , elementIndex , elementId , (short)((int)depth+(int)1) , GlobalContext ) & 0xFFFFFFFF );
 				
 				ApplyChildRect ( null , GlobalContext ) ;
 			}
 			// Runs after forwarding, so a request that should be handled here replaces whatever
 			// the child returned.
 			if ( IsBuildReady ( GlobalContext ) && handleSelf ){
-				outState.afq = this;
+				outState.Element = this;
 				result = ( __gc__.Visuelembase.CalculateElementBounds ( ClientData , outState , ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)GetSurroundingRect(GlobalContext)) , elementIndex , elementId , depth , GlobalContext ) & 0xFFFFFFFF );
 			}
 			
@@ -829,26 +829,26 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			// Display mode 8 uses flat colours taken directly from the style: header in fillColor,
 			// tab face in selectedTextColor, tab line in textColor.
 			if ( displayMode == (short)8 ){
-				headerFrame.tw = ( fillColor & 0xFFFFFFFF );
-				headerFrame.lh = ( fillColor & 0xFFFFFFFF );
-				headerFrame.afj = ( fillColor & 0xFFFFFFFF );
-				tabFrame.tw = ( selectedTextColor & 0xFFFFFFFF );
-				tabFrame.lh = ( textColor & 0xFFFFFFFF );
-				activeBrush.Background = ( tabFrame.tw & 0xFFFFFFFF );
-				activeBrush.Foreground = ( tabFrame.tw & 0xFFFFFFFF );
+				headerFrame.First = ( fillColor & 0xFFFFFFFF );
+				headerFrame.Second = ( fillColor & 0xFFFFFFFF );
+				headerFrame.Third = ( fillColor & 0xFFFFFFFF );
+				tabFrame.First = ( selectedTextColor & 0xFFFFFFFF );
+				tabFrame.Second = ( textColor & 0xFFFFFFFF );
+				activeBrush.Background = ( tabFrame.First & 0xFFFFFFFF );
+				activeBrush.Foreground = ( tabFrame.First & 0xFFFFFFFF );
 				inactiveBrush.Background = ( __gc__.Visuelembase.Elements.ColorGray & 0xFFFFFFFF );
 				inactiveBrush.Foreground = ( __gc__.Visuelembase.Elements.ColorGray & 0xFFFFFFFF );
 				textBrush.Background = ( __gc__.Visuelembase.Clients.Style.GetColor(__gc__.Visuelems.UiElementAccess.ElementControlHighlightColor.GetString(), 0xFF00F3FF, (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper)null, GlobalContext) & 0xFFFFFFFF );
 				textBrush.Foreground = ( textBrush.Background & 0xFFFFFFFF );
 			} else {
-				headerFrame.tw = ( fillColor & 0xFFFFFFFF );
+				headerFrame.First = ( fillColor & 0xFFFFFFFF );
 				// The other modes shade fillColor with Fq at 182, 43 and 161 to get the light and
 				// dark edges of the frames.
-				headerFrame.lh = ( __gc__.Visuelembase.ColorAdd( headerFrame.tw , (int)182 , GlobalContext ) & 0xFFFFFFFF );
-				headerFrame.afj = ( __gc__.Visuelembase.ColorAdd( headerFrame.tw , (int)43 , GlobalContext ) & 0xFFFFFFFF );
-				tabFrame.tw = ( __gc__.Visuelembase.ColorAdd( fillColor , (int)161 , GlobalContext ) & 0xFFFFFFFF );
-				tabFrame.lh = ( __gc__.Visuelembase.ColorAdd( fillColor , (int)182 , GlobalContext ) & 0xFFFFFFFF );
-				tabFrame.afj = ( __gc__.Visuelembase.ColorAdd( fillColor , (int)43 , GlobalContext ) & 0xFFFFFFFF );
+				headerFrame.Second = ( __gc__.Visuelembase.ColorAdd( headerFrame.First , (int)182 , GlobalContext ) & 0xFFFFFFFF );
+				headerFrame.Third = ( __gc__.Visuelembase.ColorAdd( headerFrame.First , (int)43 , GlobalContext ) & 0xFFFFFFFF );
+				tabFrame.First = ( __gc__.Visuelembase.ColorAdd( fillColor , (int)161 , GlobalContext ) & 0xFFFFFFFF );
+				tabFrame.Second = ( __gc__.Visuelembase.ColorAdd( fillColor , (int)182 , GlobalContext ) & 0xFFFFFFFF );
+				tabFrame.Third = ( __gc__.Visuelembase.ColorAdd( fillColor , (int)43 , GlobalContext ) & 0xFFFFFFFF );
 				activeBrush.Background = ( __gc__.Visuelembase.Elements.ColorBlack & 0xFFFFFFFF );
 				activeBrush.Foreground = ( __gc__.Visuelembase.Elements.ColorBlack & 0xFFFFFFFF );
 				inactiveBrush.Background = ( __gc__.Visuelembase.Elements.ColorGray & 0xFFFFFFFF );
@@ -945,8 +945,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			if ( ! ( CurrentState.IsVisible ) ){
 				paintChild = false;
 				
-				colors.Background = ( headerFrame.tw & 0xFFFFFFFF );
-				colors.Foreground = ( headerFrame.tw & 0xFFFFFFFF );
+				colors.Background = ( headerFrame.First & 0xFFFFFFFF );
+				colors.Foreground = ( headerFrame.First & 0xFFFFFFFF );
 				look.FillColor = ( redrawState.Color & 0xFFFFFFFF );
 				look.Style = (short)(redrawState.Style);
 				proxy = ClientData.PaintBuffer;
@@ -959,7 +959,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 					clipBounds.Width = (short)((int)clipBounds.Width+(int)1);
 					clipBounds.Height = (short)((int)clipBounds.Height+(int)1);
 					SetBoundsFromRect ( clipBounds , clipRect , GlobalContext );
-					ClientData.GlobalData.DrawingContext.auk ( clipRect , proxy , GlobalContext );
+					ClientData.GlobalData.DrawingContext.RenderRegion ( clipRect , proxy , GlobalContext );
 					// Header cells sit 2 px below the top edge and are tabHeaderHeight+1 high.
 					// clipBounds.Left starts at Bounds.Left and advances by tabWidth for each
 					// cell.
@@ -1004,14 +1004,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 					clipBounds.Left = Bounds.Left;
 					
 					testRect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(contentRect.__getDeepCopy(GlobalContext)));
-					ClientData.GlobalData.DrawingContext.rc ( testRect , GlobalContext );
+					ClientData.GlobalData.DrawingContext.NotifyShape ( testRect , GlobalContext );
 					// Painting the content frame is skipped when it is outside the current invalid
 					// area. The child page is then painted only under the paint-flag rules below.
 					if ( ClientData.GlobalData.CurrentUpdateRects.IsPointCovered ( testRect , GlobalContext ) ){
 						paintChild = true;
 						if ( displayMode == (short)0 ){
 							
-							__gc__.Visuelembase.Clients.ElementFactory.amx ( contentRect , false , true , false , true , ClientData , headerFrame , false , GlobalContext );
+							__gc__.Visuelembase.Clients.ElementFactory.RenderControlState ( contentRect , false , true , false , true , ClientData , headerFrame , false , GlobalContext );
 						} else if ( displayMode == (short)8 ){
 							colors.Foreground = ( fillColor & 0xFFFFFFFF );
 							ClientData.GlobalData.DrawingContext.DrawEllipse ( contentRect , 0 , look , colors , true , ClientData , proxy , GlobalContext );
@@ -1048,7 +1048,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 					tabRect.Entries [2].X = tabRect.Entries [2].X;
 					
 					testRect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(tabRect.__getDeepCopy(GlobalContext)));
-					ClientData.GlobalData.DrawingContext.rc ( testRect , GlobalContext );
+					ClientData.GlobalData.DrawingContext.NotifyShape ( testRect , GlobalContext );
 					if ( ClientData.GlobalData.CurrentUpdateRects.IsPointCovered ( testRect , GlobalContext ) ){
 						ClientData.GlobalData.DrawingContext.DrawEllipse ( tabRect , 0 , look , colors , true , ClientData , proxy , GlobalContext );
 					}
@@ -1060,7 +1060,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 						AdjustTabBounds ( tabRect , false , false , GlobalContext ) ;
 						
 						testRect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(tabRect.__getDeepCopy(GlobalContext)));
-						ClientData.GlobalData.DrawingContext.rc ( testRect , GlobalContext );
+						ClientData.GlobalData.DrawingContext.NotifyShape ( testRect , GlobalContext );
 						if ( ClientData.GlobalData.CurrentUpdateRects.IsPointCovered ( testRect , GlobalContext ) ){
 							PaintScrollButtons ( tabRect , headerFrame , GlobalContext );
 						}
@@ -1103,7 +1103,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 						if ( paintChild ){
 							
 							((PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC)Children.Children [(int)SelectedIndex ]).Paint((long)196616, GlobalContext);
-							ClientData.GlobalData.DrawingContext.ru ( GlobalContext );
+							ClientData.GlobalData.DrawingContext.ClearHook ( GlobalContext );
 						}
 						if ( paintNormal ){
 							
@@ -1126,7 +1126,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 						// first.
 						if ( ScrollAxes [(int)SelectedIndex ].HasHorizontal && ScrollAxes [(int)SelectedIndex ].HasVertical ){
 							
-							ClientData.GlobalData.DrawingContext.rv ( LayoutRect , 0 , scrollLook , colors , ClientData , proxy , GlobalContext );
+							ClientData.GlobalData.DrawingContext.DrawImage ( LayoutRect , 0 , scrollLook , colors , ClientData , proxy , GlobalContext );
 							
 							HorizontalBar.Paint ( paintFlags , GlobalContext ) ;
 							
@@ -1141,14 +1141,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 						proxy.WriteRect ( scrollClip , GlobalContext );
 					}
 					// Removes the clip that was set before the headers were drawn.
-					ClientData.GlobalData.DrawingContext.auw ( clipRect , proxy , GlobalContext );
+					ClientData.GlobalData.DrawingContext.RenderRegion ( clipRect , proxy , GlobalContext );
 					
 				} else {
 					// The placeholder is drawn only on the pass (static or dynamic) that matches
 					// IsStatic.
 					if ( ( __gc__.Visuelembase.Dn ( paintFlags , GlobalContext )== !(IsStatic))|| ( __gc__.Visuelembase.Do ( paintFlags , GlobalContext )== IsStatic) ){
 						
-						ClientData.GlobalData.DrawingContext.rv ( contentRect , 0 , look , colors , ClientData , proxy , GlobalContext );
+						ClientData.GlobalData.DrawingContext.DrawImage ( contentRect , 0 , look , colors , ClientData , proxy , GlobalContext );
 						
 						ClientData.GlobalData.DrawingContext.DrawText ( contentRect , textProps.Format , placeholder.value , false , (short)(textProps.FontStyle|textProps.FontSize), ClientData , proxy , GlobalContext );
 					}
@@ -1237,13 +1237,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			if ( ClientDataId == -1 && __gc__.Visuelembase.Clients.IsEnabled ){
 				
 				ClientDataId = (int)0;
-				if ( ClientDataId == -1 ) {__gc__.Visuelembase.WriteVarLog ( new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ( 72 , "Visu.VisuFbTabControl.Initialize: Registering clientspecific data failed" ) , __gc__.Cmplog.Ku.bwl , GlobalContext ) ; }
+				if ( ClientDataId == -1 ) {__gc__.Visuelembase.WriteVarLog ( new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ( 72 , "Visu.VisuFbTabControl.Initialize: Registering clientspecific data failed" ) , __gc__.Cmplog.LogCategories.FlagError , GlobalContext ) ; }
 			}
 			
 			if ( clientDataHandle == -1 && __gc__.Visuelembase.Clients.IsEnabled ){
 				
 				clientDataHandle = (int)0;
-				if ( clientDataHandle == -1 ) {__gc__.Visuelembase.WriteVarLog ( new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ( 72 , "Visu.VisuFbTabControl.Initialize: Registering clientspecific data failed" ) , __gc__.Cmplog.Ku.bwl , GlobalContext ) ; }
+				if ( clientDataHandle == -1 ) {__gc__.Visuelembase.WriteVarLog ( new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ( 72 , "Visu.VisuFbTabControl.Initialize: Registering clientspecific data failed" ) , __gc__.Cmplog.LogCategories.FlagError , GlobalContext ) ; }
 			}
 			
 			// The two extra scroll ids are set up only for DisplayMode 3.
@@ -1252,13 +1252,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				if ( ScrollClientId == -1 && __gc__.Visuelembase.Clients.IsEnabled ){
 					
 					ScrollClientId = (int)0;
-					if ( ScrollClientId == -1 ) {__gc__.Visuelembase.WriteVarLog ( new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ( 73 , "Visu.VisuFbTabControl.Initialize: Registering clientspecific data2 failed" ) , __gc__.Cmplog.Ku.bwl , GlobalContext ) ; }
+					if ( ScrollClientId == -1 ) {__gc__.Visuelembase.WriteVarLog ( new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ( 73 , "Visu.VisuFbTabControl.Initialize: Registering clientspecific data2 failed" ) , __gc__.Cmplog.LogCategories.FlagError , GlobalContext ) ; }
 				}
 				
 				if ( ScrollEventId == -1 && __gc__.Visuelembase.Clients.IsEnabled ){
 					
 					ScrollEventId = (int)0;
-					if ( ScrollEventId == -1 ) {__gc__.Visuelembase.WriteVarLog ( new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ( 73 , "Visu.VisuFbTabControl.Initialize: Registering clientspecific data3 failed" ) , __gc__.Cmplog.Ku.bwl , GlobalContext ) ; }
+					if ( ScrollEventId == -1 ) {__gc__.Visuelembase.WriteVarLog ( new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ( 73 , "Visu.VisuFbTabControl.Initialize: Registering clientspecific data3 failed" ) , __gc__.Cmplog.LogCategories.FlagError , GlobalContext ) ; }
 				}
 			}
 			// Children are initialised before tabHeaderHeight is set, so a child must not rely on
@@ -1352,7 +1352,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			
 			if ( ! ( shuttingDown ) ){
 				if ( ! ( __gc__.Stringutils.IsEmptyString ( FrameName.value, GlobalContext ) ) ){
-					frameManager = __gc__.Visuelembase.Clients.ActiveStore.aei ( GlobalContext );
+					frameManager = __gc__.Visuelembase.Clients.ActiveStore.GetFrameManager ( GlobalContext );
 					if ( ! ( frameManager == __gc__.Visuelembase.Elements.Null ) ){
 						removeResult = frameManager.RemoveFrame ( FrameName , GlobalContext );
 						if ( ! ( removeResult == __gc__.Visuelembase.ResultCodes.dhs ) ){
@@ -1364,12 +1364,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				}
 				if ( ! ( ClientDataId == -1 ) ) {
 					
-					__gc__.Visuelembase.Clients.aqj.ml ( ClientDataId , GlobalContext ) ;
+					__gc__.Visuelembase.Clients.Pool.ReleaseSlot ( ClientDataId , GlobalContext ) ;
 					ClientDataId = (int)0;
 				}
 				if ( ! ( clientDataHandle == -1 ) ) {
 					
-					__gc__.Visuelembase.Clients.aqj.ml ( clientDataHandle , GlobalContext ) ;
+					__gc__.Visuelembase.Clients.Pool.ReleaseSlot ( clientDataHandle , GlobalContext ) ;
 					clientDataHandle = (int)0;
 				}
 			}
@@ -1474,16 +1474,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			proxy = ClientData.PaintBuffer;
 			testRect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)(tabRect.__getDeepCopy(GlobalContext)));
 			
-			ClientData.GlobalData.DrawingContext.rc ( testRect , GlobalContext );
+			ClientData.GlobalData.DrawingContext.NotifyShape ( testRect , GlobalContext );
 			if ( ! ( ClientData.GlobalData.CurrentUpdateRects.IsPointCovered ( testRect , GlobalContext ) ) ){
 				return result                     ;
 			}
 			if ( displayMode == (short)8 ){
 				// Display mode 8 draws the frame without the last frame option that other modes
 				// pass.
-				__gc__.Visuelembase.Clients.ElementFactory.amx ( tabRect , false , true , false , false , ClientData , frame , false , GlobalContext );
+				__gc__.Visuelembase.Clients.ElementFactory.RenderControlState ( tabRect , false , true , false , false , ClientData , frame , false , GlobalContext );
 			} else {
-				__gc__.Visuelembase.Clients.ElementFactory.amx ( tabRect , false , true , false , true , ClientData , frame , false , GlobalContext );
+				__gc__.Visuelembase.Clients.ElementFactory.RenderControlState ( tabRect , false , true , false , true , ClientData , frame , false , GlobalContext );
 			}
 			
 			image = GetTabTitle ( index , GlobalContext );
@@ -1497,7 +1497,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				imageRect.Entries [2].X = (short)((int)((int)imageRect.Entries [0].X+(int)imageRect.Entries [3].Y)-(int)imageRect.Entries [0].Y);
 				__gc__.Visuelembase.InsetPoints ( imageRect , (short)2 , (short)2 , (short)3 , (short)3 , GlobalContext ) ;
 				
-				ClientData.GlobalData.DrawingContext.ry ( new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ( Visualisation.GetNamespace(GlobalContext) ) , image , imageRect , imageFlags , look , 0 , 0 , true , ClientData , proxy , GlobalContext );
+				ClientData.GlobalData.DrawingContext.DrawStringInternal ( new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ( Visualisation.GetNamespace(GlobalContext) ) , image , imageRect , imageFlags , look , 0 , 0 , true , ClientData , proxy , GlobalContext );
 			}
 			if ( ! ( image == __gc__.Visuelembase.Elements.Null ) ){
 				// The text then starts right after the square, so the title does not overlap the
@@ -1689,8 +1689,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 									// Without a binding, the old value of ClientData2.ahe is kept
 									// in ahf before the new index is stored. An index past the
 									// last page is ignored.
-									ClientData2.ahf = ( ClientData2.ahe );
-									ClientData2.ahe = ( newIndex );
+									ClientData2.Y = ( ClientData2.X );
+									ClientData2.X = ( newIndex );
 								}
 							}
 							HandleInput = true;

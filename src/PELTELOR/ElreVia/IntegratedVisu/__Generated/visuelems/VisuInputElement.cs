@@ -98,13 +98,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			retVal = globals.Visuelembase.ReadAccessValue((visuelembase.StructElementInfo)info, !IsVisible, !IsInputEnabled, input != globals.Visuelembase.Elements.Null && !minSet, infoValue, geometry, GlobalContext);
 			ElementInfoValue = infoValue.value;
 
-			if (((visuelembase.StructElementInfo)info).RequestedInfo == globals.Visuelembase.ElementInfo2.zd)
+			if (((visuelembase.StructElementInfo)info).RequestedInfo == globals.Visuelembase.ElementInfo2.Slot10)
 				AttachVisualisation(Visualisation, GlobalContext);
 
 			// A status other than Cs.aqd overrides the result from Bl; the AttachVisualisation
 			// step above still runs either way.
 			short status = GetElementStatus((visuelembase.StructElementInfo)info, GlobalContext);
-			if (status != globals.Visuelembase.ElementInfo2.aqd)
+			if (status != globals.Visuelembase.ElementInfo2.Level10)
 				retVal = status;
 			return retVal;
 		}
@@ -115,14 +115,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			bool inside = false;
 			// The default result is Cv.aaz masked to its low 32 bits, returned whenever the
 			// element is not hit or not ready.
-			retVal = globals.Visuelembase.InputActions.aaz & 0xFFFFFFFF;
-			if (mode == globals.Visuelembase.InputActions.aau)
+			retVal = globals.Visuelembase.InputActions.CodeBetaOne & 0xFFFFFFFF;
+			if (mode == globals.Visuelembase.InputActions.CodeNine)
 			{
 				// depth is used as an index into ids, so it must lie within the array bounds.
 				if (ids[depth] == id)
 					inside = true;
 			}
-			else if (mode == globals.Visuelembase.InputActions.aav)
+			else if (mode == globals.Visuelembase.InputActions.CodeSixteen)
 			{
 				if (element == Target)
 				{
@@ -145,7 +145,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 				{
 					// The hit element is recorded in resultState before Bq computes the result
 					// from the surrounding rectangle.
-					resultState.afq = this;
+					resultState.Element = this;
 					retVal = globals.Visuelembase.CalculateElementBounds(ClientData, resultState, (cmpvisuhandler.VisuRectangle)GetSurroundingRect(GlobalContext), level, id, depth, GlobalContext) & 0xFFFFFFFF;
 				}
 			return retVal;

@@ -244,12 +244,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 id = 494569607;
                 if (values.ContainsKey(id)) {
                     value = values[id];
-                    this.elementValues.Color.Foreground = System.Convert.ToInt64(value);
+                    this.elementValues.Color.ColorEnd = System.Convert.ToInt64(value);
                 }
                 id = 2812299069;
                 if (values.ContainsKey(id)) {
                     value = values[id];
-                    this.elementValues.Color.Background = System.Convert.ToInt64(value);
+                    this.elementValues.Color.ColorStart = System.Convert.ToInt64(value);
                 }
                 id = 135947015;
                 if (values.ContainsKey(id)) {
@@ -515,32 +515,32 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 id = 1999528970;
                 if (values.ContainsKey(id)) {
                     value = values[id];
-                    this.toggleBinding.ct = ((bool)(value));
+                    this.toggleBinding.Active = ((bool)(value));
                 }
                 id = 3450524324;
                 if (values.ContainsKey(id)) {
                     value = values[id];
-                    this.toggleBinding.cu.Color.Foreground = System.Convert.ToInt64(value);
+                    this.toggleBinding.ColorPair.First.Foreground = System.Convert.ToInt64(value);
                 }
                 id = 401380312;
                 if (values.ContainsKey(id)) {
                     value = values[id];
-                    this.toggleBinding.cu.Color.Background = System.Convert.ToInt64(value);
+                    this.toggleBinding.ColorPair.First.Background = System.Convert.ToInt64(value);
                 }
                 id = 3092690914;
                 if (values.ContainsKey(id)) {
                     value = values[id];
-                    this.toggleBinding.cu.Border.Foreground = System.Convert.ToInt64(value);
+                    this.toggleBinding.ColorPair.Second.Foreground = System.Convert.ToInt64(value);
                 }
                 id = 2167032090;
                 if (values.ContainsKey(id)) {
                     value = values[id];
-                    this.toggleBinding.cu.Border.Background = System.Convert.ToInt64(value);
+                    this.toggleBinding.ColorPair.Second.Background = System.Convert.ToInt64(value);
                 }
                 id = 2801311658;
                 if (values.ContainsKey(id)) {
                     value = values[id];
-                    this.toggleBinding.cw = System.Convert.ToInt32(value);
+                    this.toggleBinding.ChangeFlags = System.Convert.ToInt32(value);
                 }
                 id = 1271844420;
                 if (values.ContainsKey(id)) {
@@ -966,17 +966,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             if ((this.primaryAnimation != globals.Visuelembase.Elements.Null)) {
                 // Every part is masked to 32 bits before it is combined, so the result fits the
                 // 32-bit Index stored in the binding slot. For example, 0x1_0000_0005 becomes 5.
-                partChecksum = (this.primaryAnimation.cs(GlobalContext) & 4294967295);
+                partChecksum = (this.primaryAnimation.GetChecksum(GlobalContext) & 4294967295);
                 checksum = (globals.Visuelembase.VisuFctAddChecksum(checksum, partChecksum, GlobalContext) & 4294967295);
             }
             if ((this.rangeAnimation != globals.Visuelembase.Elements.Null)) {
-                checksum = (globals.Visuelembase.VisuFctAddChecksum(checksum, this.rangeAnimation.cs(GlobalContext), GlobalContext) & 4294967295);
+                checksum = (globals.Visuelembase.VisuFctAddChecksum(checksum, this.rangeAnimation.GetChecksum(GlobalContext), GlobalContext) & 4294967295);
             }
             if ((this.toggleBinding != globals.Visuelembase.Elements.Null)) {
-                checksum = (globals.Visuelembase.VisuFctAddChecksum(checksum, this.toggleBinding.cs(GlobalContext), GlobalContext) & 4294967295);
+                checksum = (globals.Visuelembase.VisuFctAddChecksum(checksum, this.toggleBinding.Checksum(GlobalContext), GlobalContext) & 4294967295);
             }
             if ((this.valueBinding != globals.Visuelembase.Elements.Null)) {
-                checksum = (globals.Visuelembase.VisuFctAddChecksum(checksum, this.valueBinding.cs(GlobalContext), GlobalContext) & 4294967295);
+                checksum = (globals.Visuelembase.VisuFctAddChecksum(checksum, this.valueBinding.Checksum(GlobalContext), GlobalContext) & 4294967295);
             }
             if ((this.visibilityBinding != globals.Visuelembase.Elements.Null)) {
                 checksum = (globals.Visuelembase.VisuFctAddChecksum(checksum, this.visibilityBinding.GetChecksum(GlobalContext), GlobalContext) & 4294967295);
@@ -1041,8 +1041,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 // Both values are masked to 32 bits, so they fit DWORD-sized colour fields.
                 this.metrics.BorderColor = (this.attributes.Mode & 4294967295);
                 this.metrics.FillColor = (this.attributes.Priority & 4294967295);
-                this.range.Background = (this.elementValues.Color.Background & 4294967295);
-                this.range.Foreground = (this.elementValues.Color.Foreground & 4294967295);
+                this.range.Background = (this.elementValues.Color.ColorStart & 4294967295);
+                this.range.Foreground = (this.elementValues.Color.ColorEnd & 4294967295);
                 topLeft.X = this.position.Left;
                 topLeft.Y = this.position.Top;
                 this.boundsSnapshot = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.DisplayAttributes)(this.currentBounds.__getDeepCopy(GlobalContext)));
@@ -1092,11 +1092,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                         // The border colours are handed over as a copy, while range is passed by
                         // reference and then copied back. This means toggleBinding can change
                         // range but never elementValues.
-                        this.toggleBinding.cv = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)(this.elementValues.Border.__getDeepCopy(GlobalContext)));
-                        this.toggleBinding.cx = this.range;
-                        this.toggleBinding.alb(GlobalContext);
-                        this.range = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)(this.toggleBinding.cx.__getDeepCopy(GlobalContext)));
-                        if ((this.toggleBinding.ct == true)) {
+                        this.toggleBinding.DefaultColors = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)(this.elementValues.Border.__getDeepCopy(GlobalContext)));
+                        this.toggleBinding.Colors = this.range;
+                        this.toggleBinding.Refresh(GlobalContext);
+                        this.range = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)(this.toggleBinding.Colors.__getDeepCopy(GlobalContext)));
+                        if ((this.toggleBinding.Active == true)) {
                             this.isToggled = true;
                         }
                         else {
@@ -1105,7 +1105,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                         // The flag is true whenever the binding left a background that differs
                         // from the configured one. Paint uses it to choose the colours taken from
                         // range over those taken from boundsSnapshot.
-                        if ((this.range.Background != this.elementValues.Color.Background)) {
+                        if ((this.range.Background != this.elementValues.Color.ColorStart)) {
                             this.isPositionChanged = true;
                         }
                         else {
@@ -1176,14 +1176,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                             }
                             Position.X = this.boundsSnapshot.LineStyle;
                             Position.Y = this.boundsSnapshot.LineWeight;
-                            this.clientData.GlobalData.DrawingContext.atz(this.region, this.drawMode, this.metrics, Offset, OffsetModuloValue, this.boundsSnapshot.LineWidth, Position, this.boundsSnapshot.FillPattern, true, true, this.boundsSnapshot.LineCap, this.boundsSnapshot.LineJoin, OffsetModuloValue_forBounds, this.clientData, this.clientData.PaintBuffer, GlobalContext);
+                            this.clientData.GlobalData.DrawingContext.DrawBoundedShape(this.region, this.drawMode, this.metrics, Offset, OffsetModuloValue, this.boundsSnapshot.LineWidth, Position, this.boundsSnapshot.FillPattern, true, true, this.boundsSnapshot.LineCap, this.boundsSnapshot.LineJoin, OffsetModuloValue_forBounds, this.clientData, this.clientData.PaintBuffer, GlobalContext);
                         }
                         // The label is drawn only when the text has a positive length. When Ct.bbh
                         // is set it goes through the namespace-aware call; otherwise the text is
                         // converted through textLookup first.
                         if ((globals.Visuelembase.GetStringLength(this.texts.Text, GlobalContext) > 0)) {
                             if (globals.Visuelembase.Clients.IsReady) {
-                                this.clientData.GlobalData.DrawingContext.bcm(this.region, this.activeTextStyle.Format, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(this.visualisation.GetNamespace(GlobalContext)), this.primaryText, this.texts.Text, globals.Visuelembase.Clients.IsLoaded, (this.activeTextStyle.FontStyle | this.activeTextStyle.FontSize), this.clientData, Destination, GlobalContext);
+                                this.clientData.GlobalData.DrawingContext.DrawIecText(this.region, this.activeTextStyle.Format, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(this.visualisation.GetNamespace(GlobalContext)), this.primaryText, this.texts.Text, globals.Visuelembase.Clients.IsLoaded, (this.activeTextStyle.FontStyle | this.activeTextStyle.FontSize), this.clientData, Destination, GlobalContext);
                             }
                             else {
                                 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct elementTexts = this.texts;
@@ -1471,9 +1471,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                     passThrough = (handler.GetElementInfo(this.clientData, this, this.elementIndex, GlobalContext) == globals.Visuinputs.FieldGroupAccess.Start);
                 }
             }
-            if ((globals.Visuelembase.ElementInfo2.bjf == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)(elementInfo)).RequestedInfo)) {
+            if ((globals.Visuelembase.ElementInfo2.Slot17 == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)(elementInfo)).RequestedInfo)) {
                 ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)(elementInfo)).Param1 = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD(this.currentFlags.IsEnabled) & 4294967295);
-                result = globals.Visuelembase.ElementInfo2.zf;
+                result = globals.Visuelembase.ElementInfo2.Level0;
                 return result;
             }
             PELTELOR.ElreVia.ConvertedIECCode.IntWrapper indexWrapper = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper(this.elementIndex);

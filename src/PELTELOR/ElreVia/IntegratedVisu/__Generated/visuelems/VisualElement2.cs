@@ -567,13 +567,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 if (values.ContainsKey(key))
                 {
                     value = values[key];
-                    this.ClientData2.ValueX = ((short)(System.Convert.ToInt16(value)));
+                    this.ClientData2.X = ((short)(System.Convert.ToInt16(value)));
                 }
                 key = (long)1336470337;
                 if (values.ContainsKey(key))
                 {
                     value = values[key];
-                    this.ClientData2.ValueY = ((short)(System.Convert.ToInt16(value)));
+                    this.ClientData2.Y = ((short)(System.Convert.ToInt16(value)));
                 }
                 key = (long)2831247615;
                 if (values.ContainsKey(key))
@@ -1107,7 +1107,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             }
             if ((this.ValueAnimation != context.Visuelembase.Elements.Null))
             {
-                checksum = (context.Visuelembase.VisuFctAddChecksum(checksum, this.ValueAnimation.GetChecksum(GlobalContext), GlobalContext) & 4294967295);
+                checksum = (context.Visuelembase.VisuFctAddChecksum(checksum, this.ValueAnimation.Checksum(GlobalContext), GlobalContext) & 4294967295);
             }
             if ((this.DataBinding != context.Visuelembase.Elements.Null))
             {
@@ -1165,11 +1165,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 // At the frame's own level only the frame border is drawn. Deeper levels are
                 // delegated to the selected child screen's element at index state.ValuesA[level +
                 // 1].
-                if ((state.Level == level))
+                if ((state.Counter == level))
                 {
                     context.Visuelembase.InflateCorners(clipRect, look.Style, GlobalContext);
                     context.Visuelembase.InflateRect(frameRect, margin, margin, margin, margin, GlobalContext);
-                    if (this.ClientData.GlobalData.DrawingContext.IsRectVisible(clipRect, this.ClientData, GlobalContext))
+                    if (this.ClientData.GlobalData.DrawingContext.DrawShape(clipRect, this.ClientData, GlobalContext))
                     {
                         this.ClientData.GlobalData.DrawingContext.DrawFrame(frameRect, 0, look, colors, true, this.ClientData, proxy, GlobalContext);
                     }
@@ -1239,9 +1239,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 // active. ApplyChildRect must come after the conversions.
                 this.UpdateChildRect(proxy, GlobalContext);
                 VisuRectangle transformedChild = childRect;
-                this.ClientData.GlobalData.DrawingContext.ToParentRect(transformedChild, GlobalContext);
+                this.ClientData.GlobalData.DrawingContext.UpdatePointPair(transformedChild, GlobalContext);
                 VisuRectangle transformedSize = sizeRect;
-                this.ClientData.GlobalData.DrawingContext.ToParentRect(transformedSize, GlobalContext);
+                this.ClientData.GlobalData.DrawingContext.UpdatePointPair(transformedSize, GlobalContext);
                 this.ApplyChildRect(proxy, GlobalContext);
                 // The result is the union of the child's content and its declared size, grown only
                 // to the right and bottom. A content box of 100 by 80 with a size of 120 by 60
@@ -1303,7 +1303,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                     paintBackground = false;
                     paintForeground = true;
                     isDirty = false;
-                    if ((this.NeedsLayout && this.ClientData.GlobalData.DrawingContext.IsRectVisible(this.Region, this.ClientData, GlobalContext)))
+                    if ((this.NeedsLayout && this.ClientData.GlobalData.DrawingContext.DrawShape(this.Region, this.ClientData, GlobalContext)))
                     {
                         isDirty = true;
                     }
@@ -1367,7 +1367,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                     if (this.IsCentered)
                     {
                         look.BorderColor = 1;
-                        this.ClientData.GlobalData.DrawingContext.DrawRectangle(rect, 0, look, colors, this.ClientData, proxy, GlobalContext);
+                        this.ClientData.GlobalData.DrawingContext.DrawImage(rect, 0, look, colors, this.ClientData, proxy, GlobalContext);
                     }
                     if ((context.Visuelembase.GetStringLength(this.TextData.Text, GlobalContext) > 0))
                     {
@@ -1398,7 +1398,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                         if ((this.ScrollAxes[this.SelectedIndex].HasHorizontal && this.ScrollAxes[this.SelectedIndex].HasVertical))
                         {
                             colors.Background = (this.CurrentValue & 4294967295);
-                            this.ClientData.GlobalData.DrawingContext.DrawRectangle(this.LayoutRect, 0, barLook, colors, this.ClientData, proxy, GlobalContext);
+                            this.ClientData.GlobalData.DrawingContext.DrawImage(this.LayoutRect, 0, barLook, colors, this.ClientData, proxy, GlobalContext);
                             this.HorizontalBar.Paint(paintFlags, GlobalContext);
                             this.CombinedBar.Paint(paintFlags, GlobalContext);
                         }
@@ -1429,7 +1429,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                     if (((context.Visuelembase.IsDynamicPaint(paintFlags, GlobalContext) == (this.IsStatic != true)) 
                                 || (context.Visuelembase.IsStaticPaint(paintFlags, GlobalContext) == this.IsStatic)))
                     {
-                        this.ClientData.GlobalData.DrawingContext.DrawRectangle(this.Region, 0, look, colors, this.ClientData, proxy, GlobalContext);
+                        this.ClientData.GlobalData.DrawingContext.DrawImage(this.Region, 0, look, colors, this.ClientData, proxy, GlobalContext);
                         this.ClientData.GlobalData.DrawingContext.DrawText(
                                     this.Region, 
                                     textProperties.Format, 
@@ -1728,8 +1728,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             VisuElementProxy proxy = null;
             // The result defaults to not handled and is overwritten only by child dispatch or
             // target registration.
-            result = (context.Visuelembase.InputCodes.NotHandled & 4294967295);
-            if ((mode == context.Visuelembase.InputCodes.ByPath))
+            result = (context.Visuelembase.InputActions.CodeBetaOne & 4294967295);
+            if ((mode == context.Visuelembase.InputActions.CodeNine))
             {
                 // In path mode the path must match at this level. The frame itself is the target
                 // only when the path ends right after it, and otherwise the input goes down to the
@@ -1739,9 +1739,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                     isTarget = true;
                     // At maximum depth there is no next entry to read, so the frame is always the
                     // target there.
-                    if ((level < context.Visuelembase.InputCodes.MaxDepth))
+                    if ((level < context.Visuelembase.InputActions.DefaultCode))
                     {
-                        isTarget = path[(level + 1)] == context.Visuelembase.InputCodes.PathEnd;
+                        isTarget = path[(level + 1)] == context.Visuelembase.InputActions.NoCode;
                     }
                     if ((isTarget != true))
                     {
@@ -1755,7 +1755,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             }
             else
             {
-                if ((mode == context.Visuelembase.InputCodes.ByElement))
+                if ((mode == context.Visuelembase.InputActions.CodeSixteen))
                 {
                     if ((target == this.Target))
                     {
@@ -1804,7 +1804,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                     // so handlers found at level + 1 carry the full route.
                     resultState.ValuesA[level] = elementIndex;
                     resultState.ValuesB[level] = elementId;
-                    result = (context.Visuelembase.DispatchInput(
+                    result = (context.Visuelembase.SelectElementInDirection(
                                     this.ClientData, 
                                     elements, 
                                     elementIds, 
@@ -1824,14 +1824,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             }
             else
             {
-                result = (context.Visuelembase.InputCodes.NotHandled & 4294967295);
+                result = (context.Visuelembase.InputActions.CodeBetaOne & 4294967295);
             }
             // Registering the frame as the target overrides any result from the child dispatch
             // above.
             if (((this.IsBuildReady(GlobalContext) == true) 
                         && (isTarget == true)))
             {
-                resultState.Handler = this;
+                resultState.Element = this;
                 // The hit area registered for input is the surrounding rectangle, which covers the
                 // whole child content and not just Region.
                 result = (context.Visuelembase.CalculateElementBounds(this.ClientData, resultState, ((VisuRectangle)(this.GetSurroundingRect(GlobalContext))), elementIndex, elementId, level, GlobalContext) & 4294967295);

@@ -1101,7 +1101,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 this.BeginRender(null, GlobalContext);
                 wCopiedCounter = wMoreToDo;
                 nd.Reset(false, false, GlobalContext);
-                nd.RequestedInfo = globals.Visuelembase.ElementInfo2.yu;
+                nd.RequestedInfo = globals.Visuelembase.ElementInfo2.Slot1;
                 nd.Recursive = true;
                 wCounter = 0;
                 // Child slot numbers run depth-first. A child gets its own slot, and its subtree
@@ -1146,7 +1146,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             {
                 nd.Param1 = 2L;
             }
-            nd.RequestedInfo = globals.Visuelembase.ElementInfo2.bbf;
+            nd.RequestedInfo = globals.Visuelembase.ElementInfo2.Slot13;
             jCounter = 0;
             for (; (jCounter <= (this.ChildElements.ElementCount - 1)); jCounter++)
             {
@@ -1173,7 +1173,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             bool retVal = false;
             VisuRectangle rect = new VisuRectangle(GlobalContext);
             rect = globals.Visuelembase.ComputeQuadBounds(this.BoundingRect, GlobalContext);
-            this.ClientData.GlobalData.DrawingContext.sn(this.MaxExtent, rect, (this.FillMode == 0), (this.FillMode == 2), this.IsEnabled, this.GetInputValue(GlobalContext), proxy, GlobalContext);
+            this.ClientData.GlobalData.DrawingContext.RenderRegionDepth(this.MaxExtent, rect, (this.FillMode == 0), (this.FillMode == 2), this.IsEnabled, this.GetInputValue(GlobalContext), proxy, GlobalContext);
             return retVal;
         }
         
@@ -1349,7 +1349,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             bool retVal = false;
             ElementStateArrayStruct rectFrame = new ElementStateArrayStruct(GlobalContext);
             rectFrame = ((ElementStateArrayStruct)(this.BoundingRect.__getDeepCopy(GlobalContext)));
-            this.ClientData.GlobalData.DrawingContext.rv(rectFrame, 0, look, colors, this.ClientData, proxy, GlobalContext);
+            this.ClientData.GlobalData.DrawingContext.DrawImage(rectFrame, 0, look, colors, this.ClientData, proxy, GlobalContext);
             return retVal;
         }
         
@@ -1415,7 +1415,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 // At the level where the path ends, this element draws its own frame, grown by
                 // wGrow on all four sides. At deeper levels it hands off to the child that
                 // state.ValuesA selects at level wLevel + 1.
-                if ((state.afv == wLevel))
+                if ((state.Counter == wLevel))
                 {
                     globals.Visuelembase.InflateCorners(rectClip, look.Style, GlobalContext);
                     globals.Visuelembase.InsetPoints(rectFrame, wGrow, wGrow, wGrow, wGrow, GlobalContext);
@@ -1462,14 +1462,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             if (nd.Recursive)
             {
                 childInfo.Reset(false, false, GlobalContext);
-                childInfo.RequestedInfo = globals.Visuelembase.ElementInfo2.yu;
+                childInfo.RequestedInfo = globals.Visuelembase.ElementInfo2.Slot1;
                 childInfo.Recursive = true;
                 jCounter = 0;
                 for (; (jCounter <= (this.ChildElements.ElementCount - 1)); jCounter++)
                 {
                     if (((awm == -1) || (awm == jCounter)))
                     {
-                        if ((this.ChildElements.VisualElements[jCounter].ElementInfo(((IVisu_StructElementInfo)(childInfo)), GlobalContext) == globals.Visuelembase.ElementInfo2.zf))
+                        if ((this.ChildElements.VisualElements[jCounter].ElementInfo(((IVisu_StructElementInfo)(childInfo)), GlobalContext) == globals.Visuelembase.ElementInfo2.Level0))
                         {
                             // Only children that answer with zf contribute, and the sum is kept to
                             // 32 bits.
@@ -1478,7 +1478,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                     }
                 }
             }
-            retVal = globals.Visuelembase.ElementInfo2.zf;
+            retVal = globals.Visuelembase.ElementInfo2.Level0;
             return retVal;
         }
         
@@ -1512,17 +1512,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             bool bHit = false;
             bool bDescend = false;
             IVisualElementIEC self = this;
-            retVal = (globals.Visuelembase.InputActions.aaz & 4294967295L);
-            if ((dwMode == globals.Visuelembase.InputActions.aau))
+            retVal = (globals.Visuelembase.InputActions.CodeBetaOne & 4294967295L);
+            if ((dwMode == globals.Visuelembase.InputActions.CodeNine))
             {
                 if ((path[wLevel] == wY))
                 {
                     bHit = true;
                     // path[wLevel + 1] is read only below the level limit abk, so the path array
                     // is never indexed past that limit.
-                    if ((wLevel < globals.Visuelembase.InputActions.abk))
+                    if ((wLevel < globals.Visuelembase.InputActions.DefaultCode))
                     {
-                        bHit = (path[(wLevel + 1)] == globals.Visuelembase.InputActions.abj);
+                        bHit = (path[(wLevel + 1)] == globals.Visuelembase.InputActions.NoCode);
                     }
                     if ((!bHit))
                     {
@@ -1534,7 +1534,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                     bHit = false;
                 }
             }
-            else if ((dwMode == globals.Visuelembase.InputActions.aav))
+            else if ((dwMode == globals.Visuelembase.InputActions.CodeSixteen))
             {
                 if (object.ReferenceEquals(target, self))
                 {
@@ -1570,17 +1570,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                     // to a child hit can be traced back.
                     stateOut.ValuesA[wLevel] = wX;
                     stateOut.ValuesB[wLevel] = wY;
-                    retVal = (globals.Visuelembase.dly(this.ClientData, this.ChildElements.VisualElements, this.ChildElements.Codes, this.ChildElements.ElementCount, stateIn, stateOut, dwMode, dwFlags, path, target, wX, wY, ((short)((wLevel + 1))), GlobalContext) & 4294967295L);
+                    retVal = (globals.Visuelembase.SelectElementInDirection(this.ClientData, this.ChildElements.VisualElements, this.ChildElements.Codes, this.ChildElements.ElementCount, stateIn, stateOut, dwMode, dwFlags, path, target, wX, wY, ((short)((wLevel + 1))), GlobalContext) & 4294967295L);
                     this.EndRender(null, GlobalContext);
                 }
             }
             else
             {
-                retVal = (globals.Visuelembase.InputActions.aaz & 4294967295L);
+                retVal = (globals.Visuelembase.InputActions.CodeBetaOne & 4294967295L);
             }
             if ((this.IsBuildReady(GlobalContext) && bHit))
             {
-                stateOut.afq = this;
+                stateOut.Element = this;
                 retVal = (globals.Visuelembase.CalculateElementBounds(this.ClientData, stateOut, ((VisuRectangle)(this.GetSurroundingRect(GlobalContext))), wX, wY, wLevel, GlobalContext) & 4294967295L);
             }
             return retVal;
@@ -1707,7 +1707,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             {
                 nd.Param1 = __BitAccess.setBit(nd.Param1, 0, 1);
             }
-            retVal = globals.Visuelembase.ElementInfo2.zf;
+            retVal = globals.Visuelembase.ElementInfo2.Level0;
             return retVal;
         }
         
@@ -1733,7 +1733,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             bool retVal = false;
             VisuRectangle rect = new VisuRectangle(GlobalContext);
             rect = globals.Visuelembase.ComputeQuadBounds(this.BoundingRect, GlobalContext);
-            this.ClientData.GlobalData.DrawingContext.rk(this.MaxExtent, rect, (this.FillMode == 0), (this.FillMode == 2), this.IsEnabled, this.GetInputValue(GlobalContext), proxy, GlobalContext);
+            this.ClientData.GlobalData.DrawingContext.UpdateElement(this.MaxExtent, rect, (this.FillMode == 0), (this.FillMode == 2), this.IsEnabled, this.GetInputValue(GlobalContext), proxy, GlobalContext);
             return retVal;
         }
         
@@ -1783,11 +1783,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             short jCounter = 0;
             nd.Recursive = true;
             nd.WriteAccess = false;
-            nd.RequestedInfo = globals.Visuelembase.ElementInfo2.ze;
+            nd.RequestedInfo = globals.Visuelembase.ElementInfo2.Slot11;
             jCounter = 0;
             for (; (jCounter <= (this.ChildElements.ElementCount - 1)); jCounter++)
             {
-                if ((this.ChildElements.VisualElements[jCounter].ElementInfo(((IVisu_StructElementInfo)(nd)), GlobalContext) == globals.Visuelembase.ElementInfo2.zf))
+                if ((this.ChildElements.VisualElements[jCounter].ElementInfo(((IVisu_StructElementInfo)(nd)), GlobalContext) == globals.Visuelembase.ElementInfo2.Level0))
                 {
                     retVal = ((retVal + ((nd.Param1 == 0L) ? 1L : (nd.Param1 + 1L))) & 4294967295L);
                 }
@@ -1932,36 +1932,36 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             VisuFbInput input = this.InputHandler;
             bool bInputBlocked = false;
             StructElementInfo info = ((StructElementInfo)(nd));
-            retVal = globals.Visuelembase.ElementInfo2.zi;
+            retVal = globals.Visuelembase.ElementInfo2.Level3;
             if (((!object.ReferenceEquals(input, globals.Visuelembase.Elements.Null)) 
                         && (this.ElementIndex >= 0)))
             {
                 bInputBlocked = (input.GetElementInfo(this.ClientData, this, this.ElementIndex, GlobalContext) == globals.Visuinputs.FieldGroupAccess.Start);
             }
-            if ((info.RequestedInfo == globals.Visuelembase.ElementInfo2.yu))
+            if ((info.RequestedInfo == globals.Visuelembase.ElementInfo2.Slot1))
             {
                 retVal = this.FillElementInfo(info, -1, GlobalContext);
             }
-            else if ((info.RequestedInfo == globals.Visuelembase.ElementInfo2.ze))
+            else if ((info.RequestedInfo == globals.Visuelembase.ElementInfo2.Slot11))
             {
                 info.Param1 = (this.GetElementCount(GlobalContext) & 4294967295L);
-                retVal = globals.Visuelembase.ElementInfo2.zf;
+                retVal = globals.Visuelembase.ElementInfo2.Level0;
             }
-            else if ((((info.RequestedInfo == globals.Visuelembase.ElementInfo2.yv) 
-                        || (info.RequestedInfo == globals.Visuelembase.ElementInfo2.yy)) 
-                        || (info.RequestedInfo == globals.Visuelembase.ElementInfo2.bbf)))
+            else if ((((info.RequestedInfo == globals.Visuelembase.ElementInfo2.Slot2) 
+                        || (info.RequestedInfo == globals.Visuelembase.ElementInfo2.Slot5)) 
+                        || (info.RequestedInfo == globals.Visuelembase.ElementInfo2.Slot13)))
             {
                 this.FillChildElementInfo(info, GlobalContext);
-                retVal = globals.Visuelembase.ElementInfo2.zf;
+                retVal = globals.Visuelembase.ElementInfo2.Level0;
             }
-            else if ((info.RequestedInfo == globals.Visuelembase.ElementInfo2.bjf))
+            else if ((info.RequestedInfo == globals.Visuelembase.ElementInfo2.Slot17))
             {
                 info.Param1 = (__ConversionFunctions.BOOL_TO_DWORD(this.CurrentState.IsEnabled) & 4294967295L);
-                retVal = globals.Visuelembase.ElementInfo2.zf;
+                retVal = globals.Visuelembase.ElementInfo2.Level0;
             }
             else
             {
-                if ((info.RequestedInfo == globals.Visuelembase.ElementInfo2.zb))
+                if ((info.RequestedInfo == globals.Visuelembase.ElementInfo2.Slot8))
                 {
                     // Numbers the children starting from the value in aff, then advances aff past
                     // this subtree so that the next sibling continues the numbering after it.
@@ -1991,11 +1991,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             long jChecksum2 = 0L;
             if ((!object.ReferenceEquals(this.FillAnimation, globals.Visuelembase.Elements.Null)))
             {
-                retVal = (globals.Visuelembase.VisuFctAddChecksum(retVal, this.FillAnimation.cs(GlobalContext), GlobalContext) & 4294967295L);
+                retVal = (globals.Visuelembase.VisuFctAddChecksum(retVal, this.FillAnimation.GetChecksum(GlobalContext), GlobalContext) & 4294967295L);
             }
             if ((!object.ReferenceEquals(this.PositionAnimation, globals.Visuelembase.Elements.Null)))
             {
-                retVal = (globals.Visuelembase.VisuFctAddChecksum(retVal, this.PositionAnimation.cs(GlobalContext), GlobalContext) & 4294967295L);
+                retVal = (globals.Visuelembase.VisuFctAddChecksum(retVal, this.PositionAnimation.GetChecksum(GlobalContext), GlobalContext) & 4294967295L);
             }
             if ((!object.ReferenceEquals(this.TimeAnimation, globals.Visuelembase.Elements.Null)))
             {
@@ -2003,7 +2003,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             }
             if ((!object.ReferenceEquals(this.DataAnimation, globals.Visuelembase.Elements.Null)))
             {
-                retVal = (globals.Visuelembase.VisuFctAddChecksum(retVal, this.DataAnimation.cs(GlobalContext), GlobalContext) & 4294967295L);
+                retVal = (globals.Visuelembase.VisuFctAddChecksum(retVal, this.DataAnimation.Checksum(GlobalContext), GlobalContext) & 4294967295L);
             }
             if ((!object.ReferenceEquals(this.StateAnimation, globals.Visuelembase.Elements.Null)))
             {

@@ -237,19 +237,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 				if (values.ContainsKey(id))
 				{
 					val = values[id];
-					FlagValues.afz = System.Convert.ToInt16 (val);
+					FlagValues.First = System.Convert.ToInt16 (val);
 				}
 				id = 2648674388L;
 				if (values.ContainsKey(id))
 				{
 					val = values[id];
-					FlagValues.aga = System.Convert.ToInt16 (val);
+					FlagValues.Second = System.Convert.ToInt16 (val);
 				}
 				id = 1238215619L;
 				if (values.ContainsKey(id))
 				{
 					val = values[id];
-					FlagValues.agb = (bool) val;
+					FlagValues.Flag = (bool) val;
 				}
 				id = 823443203L;
 				if (values.ContainsKey(id))
@@ -1016,9 +1016,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 				// Only the low 32 bits of the colour value are kept; a value of -1 becomes
 				// 4294967295.
 				ElapsedTime = (long) ((long) (TimeValues.MaskLow) & 0xFFFFFFFF);
-				IsFlipped = (bool) FlagValues.agb;
-				Offset = (short) FlagValues.afz;
-				TimeStamp = (long) ((long) (FlagValues.aga) & 0xFFFFFFFF);
+				IsFlipped = (bool) FlagValues.Flag;
+				Offset = (short) FlagValues.First;
+				TimeStamp = (long) ((long) (FlagValues.Second) & 0xFFFFFFFF);
 				topLeft.X = (short)(Placement.Left);
 				topLeft.Y = (short)(Placement.Top);
 				bottomRight.X = (short)(Placement.Left + Placement.Width);
@@ -1075,7 +1075,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 						// The first limit starts from the current line width, and its output
 						// becomes the new width.
 						FirstLimit.Previous = (short) (Offset);
-						FirstLimit.alb (GlobalContext);
+						FirstLimit.Commit (GlobalContext);
 						Offset = (short) (FirstLimit.Previous);
 						Offset = (short) (FirstLimit.Previous);
 						NeedsRefresh = (bool) true;
@@ -1086,7 +1086,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 						// local variable. Its result is then stored in TimeStamp as a 32-bit
 						// value.
 						SecondLimit.Previous = (short) (limit);
-						SecondLimit.alb (GlobalContext);
+						SecondLimit.Commit (GlobalContext);
 						limit = (short) (SecondLimit.Previous);
 						limit = (short) (SecondLimit.Previous);
 						TimeStamp = (long) ((long) (__ConversionFunctions.INT_TO_DWORD (limit)) & 0xFFFFFFFF);
@@ -1270,7 +1270,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 							// and resolving the text through ActionData first.
 							if (__varGlobal.Visuelembase.Clients.IsReady)
 							{
-								ClientData.GlobalData.DrawingContext.bcm (Bounds, RenderStateCopy.Format, new __Predefined.__IecString (Visualisation.GetNamespace (GlobalContext)), LabelText, (char[]) TextElements.Text, __varGlobal.Visuelembase.Clients.IsLoaded, (short) (RenderStateCopy.FontStyle | RenderStateCopy.FontSize), ClientData, proxy, GlobalContext);
+								ClientData.GlobalData.DrawingContext.DrawIecText (Bounds, RenderStateCopy.Format, new __Predefined.__IecString (Visualisation.GetNamespace (GlobalContext)), LabelText, (char[]) TextElements.Text, __varGlobal.Visuelembase.Clients.IsLoaded, (short) (RenderStateCopy.FontStyle | RenderStateCopy.FontSize), ClientData, proxy, GlobalContext);
 							}
 							else
 							{
@@ -1447,10 +1447,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			} // End of if
 			// A request for bjf is answered here with the enabled state as a 0 or 1 value and
 			// returns zf. Any other request goes to Bl.
-			if (__varGlobal.Visuelembase.ElementInfo2.bjf == ((__Generated.visuelembase.StructElementInfo) info).RequestedInfo)
+			if (__varGlobal.Visuelembase.ElementInfo2.Slot17 == ((__Generated.visuelembase.StructElementInfo) info).RequestedInfo)
 			{
 				((__Generated.visuelembase.StructElementInfo) info).Param1 = (long) ((long) (__ConversionFunctions.BOOL_TO_DWORD (CurrentState.IsEnabled)) & 0xFFFFFFFF);
-				returnValue = (short) __varGlobal.Visuelembase.ElementInfo2.zf;
+				returnValue = (short) __varGlobal.Visuelembase.ElementInfo2.Level0;
 				return returnValue;
 			}
 			else
@@ -1478,7 +1478,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			long partialSum = (long) 0;
 			if (!(AnimationData == __varGlobal.Visuelembase.Elements.Null))
 			{
-				partialSum = (long) ((long) (AnimationData.cs (GlobalContext)) & 0xFFFFFFFF);
+				partialSum = (long) ((long) (AnimationData.GetChecksum (GlobalContext)) & 0xFFFFFFFF);
 				returnValue = (long) ((long) (__varGlobal.Visuelembase.VisuFctAddChecksum (returnValue, (long) (partialSum), GlobalContext)) & 0xFFFFFFFF);
 			} // End of if
 			if (!(MovementData == __varGlobal.Visuelembase.Elements.Null))
@@ -1507,11 +1507,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			} // End of if
 			if (!(FirstLimit == __varGlobal.Visuelembase.Elements.Null))
 			{
-				returnValue = (long) ((long) (__varGlobal.Visuelembase.VisuFctAddChecksum (returnValue, (long) (FirstLimit.cs (GlobalContext)), GlobalContext)) & 0xFFFFFFFF);
+				returnValue = (long) ((long) (__varGlobal.Visuelembase.VisuFctAddChecksum (returnValue, (long) (FirstLimit.Checksum (GlobalContext)), GlobalContext)) & 0xFFFFFFFF);
 			} // End of if
 			if (!(SecondLimit == __varGlobal.Visuelembase.Elements.Null))
 			{
-				returnValue = (long) ((long) (__varGlobal.Visuelembase.VisuFctAddChecksum (returnValue, (long) (SecondLimit.cs (GlobalContext)), GlobalContext)) & 0xFFFFFFFF);
+				returnValue = (long) ((long) (__varGlobal.Visuelembase.VisuFctAddChecksum (returnValue, (long) (SecondLimit.Checksum (GlobalContext)), GlobalContext)) & 0xFFFFFFFF);
 			} // End of if
 			partialSum = (long) ((long) (__varGlobal.Visuelembase.ComputeChecksum (DynamicTexts, TextElements, GlobalContext)) & 0xFFFFFFFF);
 			returnValue = (long) ((long) (__varGlobal.Visuelembase.VisuFctAddChecksum (returnValue, (long) (partialSum), GlobalContext)) & 0xFFFFFFFF);

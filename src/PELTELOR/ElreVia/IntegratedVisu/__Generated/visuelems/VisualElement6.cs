@@ -357,7 +357,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                 id = 84334746L;
                 if (values.ContainsKey(id)) {
                     value = values[id];
-                    this.ConfigInfo.cq = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(value)));
+                    this.ConfigInfo.Current = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(value)));
                 }
                 id = 3560616238L;
                 if (values.ContainsKey(id)) {
@@ -886,17 +886,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             // error code. The order of the additions is part of the result; reordering them
             // changes every stored checksum.
             if ((this.ValueAnimation != GlobalContext_cast.Visuelembase.Elements.Null)) {
-                temp = (this.ValueAnimation.cs(GlobalContext) & 0xFFFFFFFF);
+                temp = (this.ValueAnimation.GetChecksum(GlobalContext) & 0xFFFFFFFF);
                 ComputeChecksum = (GlobalContext_cast.Visuelembase.VisuFctAddChecksum(ComputeChecksum, temp, GlobalContext) & 0xFFFFFFFF);
             }
             if ((this.RangeAnimation != GlobalContext_cast.Visuelembase.Elements.Null)) {
-                ComputeChecksum = (GlobalContext_cast.Visuelembase.VisuFctAddChecksum(ComputeChecksum, this.RangeAnimation.cs(GlobalContext), GlobalContext) & 0xFFFFFFFF);
+                ComputeChecksum = (GlobalContext_cast.Visuelembase.VisuFctAddChecksum(ComputeChecksum, this.RangeAnimation.GetChecksum(GlobalContext), GlobalContext) & 0xFFFFFFFF);
             }
             if ((this.ToggleAnimation != GlobalContext_cast.Visuelembase.Elements.Null)) {
                 ComputeChecksum = (GlobalContext_cast.Visuelembase.VisuFctAddChecksum(ComputeChecksum, this.ToggleAnimation.GetChecksum(GlobalContext), GlobalContext) & 0xFFFFFFFF);
             }
             if ((this.CountAnimation != GlobalContext_cast.Visuelembase.Elements.Null)) {
-                ComputeChecksum = (GlobalContext_cast.Visuelembase.VisuFctAddChecksum(ComputeChecksum, this.CountAnimation.cs(GlobalContext), GlobalContext) & 0xFFFFFFFF);
+                ComputeChecksum = (GlobalContext_cast.Visuelembase.VisuFctAddChecksum(ComputeChecksum, this.CountAnimation.Checksum(GlobalContext), GlobalContext) & 0xFFFFFFFF);
             }
             if ((this.ActionState != GlobalContext_cast.Visuelembase.Elements.Null)) {
                 ComputeChecksum = (GlobalContext_cast.Visuelembase.VisuFctAddChecksum(ComputeChecksum, this.ActionState.GetChecksum(GlobalContext), GlobalContext) & 0xFFFFFFFF);
@@ -911,7 +911,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             temp = (GlobalContext_cast.Visuelembase.ComputeChecksum(this.DynamicTexts, this.Texts, GlobalContext) & 0xFFFFFFFF);
             ComputeChecksum = (GlobalContext_cast.Visuelembase.VisuFctAddChecksum(ComputeChecksum, temp, GlobalContext) & 0xFFFFFFFF);
             if ((this.ConfigInfo != GlobalContext_cast.Visuelembase.Elements.Null)) {
-                ComputeChecksum = (GlobalContext_cast.Visuelembase.VisuFctAddChecksum(ComputeChecksum, this.ConfigInfo.cs(GlobalContext), GlobalContext) & 0xFFFFFFFF);
+                ComputeChecksum = (GlobalContext_cast.Visuelembase.VisuFctAddChecksum(ComputeChecksum, this.ConfigInfo.Checksum(GlobalContext), GlobalContext) & 0xFFFFFFFF);
             }
             // The error code is folded in last and without the 32-bit mask the earlier steps
             // apply, so setting or clearing an error changes the checksum and forces a redraw even
@@ -1005,9 +1005,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                     if ((this.ConfigInfo != GlobalContext_cast.Visuelembase.Elements.Null)) {
                         // The label passes through ConfigInfo.cr: it is copied in, processed by
                         // alb, and copied back into PreviousLabel, which Paint then draws.
-                        this.ConfigInfo.cr.__MOVE(this.PreviousLabel);
-                        this.ConfigInfo.alb(GlobalContext);
-                        this.PreviousLabel.__MOVE(this.ConfigInfo.cr);
+                        this.ConfigInfo.Previous.__MOVE(this.PreviousLabel);
+                        this.ConfigInfo.Refresh(GlobalContext);
+                        this.PreviousLabel.__MOVE(this.ConfigInfo.Previous);
                         this.NeedsRefresh = true;
                     }
                     if ((this.ColorAnimation != GlobalContext_cast.Visuelembase.Elements.Null)) {
@@ -1076,14 +1076,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                     // client's visible region.
                     if (this.ClientData.GlobalData.DrawingContext.DrawShape(localArea, this.ClientData, GlobalContext)) {
                         dwCsum = (this.GetAccessFlags(GlobalContext) & 0xFFFFFFFF);
-                        this.ClientData.GlobalData.DrawingContext.ry(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(this.Visualisation.GetNamespace(GlobalContext)), this.PreviousLabel, this.Bounds, dwCsum, this.DisplayInfo, this.ElapsedTime, this.ExtraFlags, true, this.ClientData, pDiagArea, GlobalContext);
+                        this.ClientData.GlobalData.DrawingContext.DrawStringInternal(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(this.Visualisation.GetNamespace(GlobalContext)), this.PreviousLabel, this.Bounds, dwCsum, this.DisplayInfo, this.ElapsedTime, this.ExtraFlags, true, this.ClientData, pDiagArea, GlobalContext);
                         // Text is drawn only when the text has a nonzero length, so an empty text
                         // draws only the frame.
                         if ((GlobalContext_cast.Visuelembase.GetStringLength(this.Texts.Text, GlobalContext) > 0)) {
                             // The Ct.bbh switch chooses between drawing the language text directly
                             // and converting it first through BindingInfo with Bo.
                             if (GlobalContext_cast.Visuelembase.Clients.IsReady) {
-                                this.ClientData.GlobalData.DrawingContext.bcm(this.Bounds, this.RenderState.Format, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(this.Visualisation.GetNamespace(GlobalContext)), this.PrimaryText, this.Texts.Text, GlobalContext_cast.Visuelembase.Clients.IsLoaded, (this.RenderState.FontStyle | this.RenderState.FontSize), this.ClientData, pDiagArea, GlobalContext);
+                                this.ClientData.GlobalData.DrawingContext.DrawIecText(this.Bounds, this.RenderState.Format, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(this.Visualisation.GetNamespace(GlobalContext)), this.PrimaryText, this.Texts.Text, GlobalContext_cast.Visuelembase.Clients.IsLoaded, (this.RenderState.FontStyle | this.RenderState.FontSize), this.ClientData, pDiagArea, GlobalContext);
                             }
                             else {
                                 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct elementTexts = this.Texts;

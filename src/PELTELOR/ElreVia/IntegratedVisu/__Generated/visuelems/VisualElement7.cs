@@ -279,13 +279,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 				index = (long)494569607;
 				if (values.ContainsKey(index)) {
 					val = (object)values[index];
-					this.Position.Color.Foreground=(long)System.Convert.ToInt64(val);					
+					this.Position.Color.ColorEnd=(long)System.Convert.ToInt64(val);					
 				}
 				
 				index = (long)2812299069;
 				if (values.ContainsKey(index)) {
 					val = (object)values[index];
-					this.Position.Color.Background=(long)System.Convert.ToInt64(val);					
+					this.Position.Color.ColorStart=(long)System.Convert.ToInt64(val);					
 				}
 				
 				index = (long)135947015;
@@ -579,37 +579,37 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 				index = (long)1999528970;
 				if (values.ContainsKey(index)) {
 					val = (object)values[index];
-					this.Comparator.ct=(bool)val;					
+					this.Comparator.Active=(bool)val;					
 				}
 				
 				index = (long)3450524324;
 				if (values.ContainsKey(index)) {
 					val = (object)values[index];
-					this.Comparator.cu.Color.Foreground=(long)System.Convert.ToInt64(val);					
+					this.Comparator.ColorPair.First.Foreground=(long)System.Convert.ToInt64(val);					
 				}
 				
 				index = (long)401380312;
 				if (values.ContainsKey(index)) {
 					val = (object)values[index];
-					this.Comparator.cu.Color.Background=(long)System.Convert.ToInt64(val);					
+					this.Comparator.ColorPair.First.Background=(long)System.Convert.ToInt64(val);					
 				}
 				
 				index = (long)3092690914;
 				if (values.ContainsKey(index)) {
 					val = (object)values[index];
-					this.Comparator.cu.Border.Foreground=(long)System.Convert.ToInt64(val);					
+					this.Comparator.ColorPair.Second.Foreground=(long)System.Convert.ToInt64(val);					
 				}
 				
 				index = (long)2167032090;
 				if (values.ContainsKey(index)) {
 					val = (object)values[index];
-					this.Comparator.cu.Border.Background=(long)System.Convert.ToInt64(val);					
+					this.Comparator.ColorPair.Second.Background=(long)System.Convert.ToInt64(val);					
 				}
 				
 				index = (long)2801311658;
 				if (values.ContainsKey(index)) {
 					val = (object)values[index];
-					this.Comparator.cw=(int)System.Convert.ToInt32(val);					
+					this.Comparator.ChangeFlags=(int)System.Convert.ToInt32(val);					
 				}
 				
 				index = (long)1271844420;
@@ -960,16 +960,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			long cs = 0;
 			long visuFctAddChecksumRetVal=0;
 			if(!(__GlobalContextInstance.Visuelembase.Elements.Null == this.Children)){				
-			visuFctAddChecksumRetVal=(long)this.Children.cs(GlobalContext) & 4294967295;
+			visuFctAddChecksumRetVal=(long)this.Children.GetChecksum(GlobalContext) & 4294967295;
 			cs=(long)__GlobalContextInstance.Visuelembase.VisuFctAddChecksum(cs,visuFctAddChecksumRetVal,GlobalContext) & 4294967295;
 			}
 			
 			if(!(__GlobalContextInstance.Visuelembase.Elements.Null == this.Comparator)){				
-			cs=(long)__GlobalContextInstance.Visuelembase.VisuFctAddChecksum(cs,(long)this.Comparator.cs(GlobalContext),GlobalContext) & 4294967295;
+			cs=(long)__GlobalContextInstance.Visuelembase.VisuFctAddChecksum(cs,(long)this.Comparator.Checksum(GlobalContext),GlobalContext) & 4294967295;
 			}
 			
 			if(!(__GlobalContextInstance.Visuelembase.Elements.Null == this.Scaler)){				
-			cs=(long)__GlobalContextInstance.Visuelembase.VisuFctAddChecksum(cs,(long)this.Scaler.cs(GlobalContext),GlobalContext) & 4294967295;
+			cs=(long)__GlobalContextInstance.Visuelembase.VisuFctAddChecksum(cs,(long)this.Scaler.Checksum(GlobalContext),GlobalContext) & 4294967295;
 			}
 			
 			if(!(__GlobalContextInstance.Visuelembase.Elements.Null == this.Toggler)){				
@@ -1050,8 +1050,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			this.Extent.Style=(short)this.Shape.Enabled;
 			this.Extent.BorderColor=(long)this.Shape.Mode & 4294967295;
 			this.Extent.FillColor=(long)this.Shape.Priority & 4294967295;
-			this.Value.Background=(long)this.Position.Color.Background & 4294967295;
-			this.Value.Foreground=(long)this.Position.Color.Foreground & 4294967295;
+			this.Value.Background=(long)this.Position.Color.ColorStart & 4294967295;
+			this.Value.Foreground=(long)this.Position.Color.ColorEnd & 4294967295;
 			this.PreviousGeometry=(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.DisplayAttributes)this.Geometry.__getDeepCopy(GlobalContext);
 			this.UseDynamicState=(bool)this.IsPreviousVisible;
 			// The corner points are computed from Placement here only. Later changes to Placement
@@ -1095,18 +1095,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			if(!(__GlobalContextInstance.Visuelembase.Elements.Null == this.Comparator)){				
 			// Comparator gets a copy of the border colours but the live Value object. Its result
 			// is then copied back into Value.
-			this.Comparator.cv=(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)this.Position.Border.__getDeepCopy(GlobalContext);
-			this.Comparator.cx=(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)this.Value;
-			this.Comparator.alb(GlobalContext);
-			this.Value=(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)this.Comparator.cx.__getDeepCopy(GlobalContext);
-			if(this.Comparator.ct){			
+			this.Comparator.DefaultColors=(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)this.Position.Border.__getDeepCopy(GlobalContext);
+			this.Comparator.Colors=(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)this.Value;
+			this.Comparator.Refresh(GlobalContext);
+			this.Value=(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)this.Comparator.Colors.__getDeepCopy(GlobalContext);
+			if(this.Comparator.Active){			
 			this.IsBlinking=(bool)true;
 			} else {//ELSE TO AN IF STATEMENT
 			this.IsBlinking=(bool)false;
 			}
 			// Flags that the computed background differs from the configured one. Paint uses this
 			// flag to choose the transparent-fill style.
-			if(!(this.Value.Background == this.Position.Color.Background)){			
+			if(!(this.Value.Background == this.Position.Color.ColorStart)){			
 			this.IsPositionChanged=(bool)true;
 			} else {//ELSE TO AN IF STATEMENT
 			this.IsPositionChanged=(bool)false;
@@ -1159,13 +1159,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			if(this.ClientData.GlobalData.DrawingContext.DrawShape(myRect,this.ClientData,GlobalContext)){			
 			if(this.IsFullRedraw){			
 			{
-				this.ClientData.GlobalData.DrawingContext.atw(myRect,this.Angle,this.Sweep,(byte)0,this.Extent, this.Value,this.ClientData, renderer,GlobalContext);
+				this.ClientData.GlobalData.DrawingContext.DrawSizedShape(myRect,this.Angle,this.Sweep,(byte)0,this.Extent, this.Value,this.ClientData, renderer,GlobalContext);
 			}
 			
 			} else {//ELSE TO AN IF STATEMENT
 			if(!(this.UseDynamicState)){			
 			{
-				this.ClientData.GlobalData.DrawingContext.atw(myRect,this.Angle,this.Sweep,(byte)1,this.Extent, this.Value,this.ClientData, renderer,GlobalContext);
+				this.ClientData.GlobalData.DrawingContext.DrawSizedShape(myRect,this.Angle,this.Sweep,(byte)1,this.Extent, this.Value,this.ClientData, renderer,GlobalContext);
 			}
 			
 			} else {//ELSE TO AN IF STATEMENT
@@ -1173,7 +1173,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			myEl_ControlParams=(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)this.Value.__getDeepCopy(GlobalContext);
 			// While Comparator highlights the element, the fill is derived from the background
 			// through Fq with 220 instead of the configured masks.
-			trans_obj=(long) __GlobalContextInstance.Visuelembase.ColorAdd(myEl_ControlParams.Background, (long)220, GlobalContext) & 4294967295;			
+			trans_obj=(long) __GlobalContextInstance.Visuelembase.ColorAdd(myEl_ControlParams.Background, (short)220, GlobalContext) & 4294967295;			
 			trans_bg=(long)trans_obj & 4294967295;			
 			} else {//ELSE TO AN IF STATEMENT
 			myEl_ControlParams.Background=(long)this.PreviousGeometry.AlphaMask & 4294967295;
@@ -1185,7 +1185,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			mDPoint.X=(short)this.PreviousGeometry.LineStyle;
 			mDPoint.Y=(short)this.PreviousGeometry.LineWeight;
 			{
-				this.ClientData.GlobalData.DrawingContext.aun(myRect,this.Angle,this.Sweep,(byte)1,this.Extent, myEl_ControlParams,trans_obj, (short) this.PreviousGeometry.LineWidth, mDPoint, this.PreviousGeometry.FillPattern, this.PreviousGeometry.LineCap, this.PreviousGeometry.LineJoin, trans_bg, true, true, false,this.ClientData, this.ClientData.PaintBuffer,GlobalContext);
+				this.ClientData.GlobalData.DrawingContext.DrawShapeWithSize(myRect,this.Angle,this.Sweep,(byte)1,this.Extent, myEl_ControlParams,trans_obj, (short) this.PreviousGeometry.LineWidth, mDPoint, this.PreviousGeometry.FillPattern, this.PreviousGeometry.LineCap, this.PreviousGeometry.LineJoin, trans_bg, true, true, false,this.ClientData, this.ClientData.PaintBuffer,GlobalContext);
 			}
 			
 			}
@@ -1198,7 +1198,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 				if(Visuelem_Access.Bs(this.ElementTexts.Text,GlobalContext) > 0){
 				if(Visuelem_Access.Ct.bbh){
 					{
-					this.ClientData.GlobalData.DrawingContext.bcm(myRect,this.CurrentFont.Format,new __Generated.__Predefined.__IecString(this.Visualisation.GetNamespace(GlobalContext)),this.PrimaryText,this.ElementTexts.Text,Visuelem_Access.Ct.zm,(long)(this.CurrentFont.FontStyle | this.CurrentFont.FontSize),this.ClientData,renderer,GlobalContext);
+					this.ClientData.GlobalData.DrawingContext.DrawIecText(myRect,this.CurrentFont.Format,new __Generated.__Predefined.__IecString(this.Visualisation.GetNamespace(GlobalContext)),this.PrimaryText,this.ElementTexts.Text,Visuelem_Access.Ct.zm,(long)(this.CurrentFont.FontStyle | this.CurrentFont.FontSize),this.ClientData,renderer,GlobalContext);
 					}
 				} else {
 					{
@@ -1456,9 +1456,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			}
 			}
 			
-			if((__GlobalContextInstance.Visuelembase.ElementInfo2.bjf == ((visuelembase.StructElementInfo)(object)elementInfo).RequestedInfo)){			
+			if((__GlobalContextInstance.Visuelembase.ElementInfo2.Slot17 == ((visuelembase.StructElementInfo)(object)elementInfo).RequestedInfo)){			
 			((visuelembase.StructElementInfo)(object)elementInfo).Param1=(long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD(this.CurrentState.IsEnabled) & 4294967295;
-			__ElementInfo=__GlobalContextInstance.Visuelembase.ElementInfo2.zf;
+			__ElementInfo=__GlobalContextInstance.Visuelembase.ElementInfo2.Level0;
 			} else {//ELSE TO AN IF STATEMENT
 			PELTELOR.ElreVia.ConvertedIECCode.IntWrapper amp_refTemp= new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper(this.ElementIndex);
 			visuelembase.ElementGeometry visuelem_Eo_RefTemp_IP=this.Placement;

@@ -119,7 +119,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 			// client-data id.
 			if (!inCopyCode) {
 				if (!(ClientDataId == (System.Int32)(-1))) {
-					__globalcontext.Visuelembase.Clients.aqj.bhu(ClientDataId, (0 < __globalcontext.Visuelembase.Layers.drp), GlobalContext);
+					__globalcontext.Visuelembase.Clients.Pool.Free(ClientDataId, (0 < __globalcontext.Visuelembase.Layers.drp), GlobalContext);
 					// After release the id becomes 0, not -1, so a second call releases id 0 again
 					// and Initialize will not register it again.
 					ClientDataId = (System.Int32)0;
@@ -238,7 +238,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 			if (ClientDataId == (System.Int32)(-1)) {
 				ClientDataId = (System.Int32)0;
 				if (ClientDataId == (System.Int32)(-1)) {
-					__globalcontext.Visuelembase.WriteVarLog(new __IecString(78, (System.String)"Visu.VisuFbAlarmTableColumn.Initialize: Registering clientspecific data failed"), __globalcontext.Cmplog.Ku.bwl, GlobalContext);
+					__globalcontext.Visuelembase.WriteVarLog(new __IecString(78, (System.String)"Visu.VisuFbAlarmTableColumn.Initialize: Registering clientspecific data failed"), __globalcontext.Cmplog.LogCategories.FlagError, GlobalContext);
 				}
 			}
 		}

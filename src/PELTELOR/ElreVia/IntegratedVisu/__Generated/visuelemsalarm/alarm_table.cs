@@ -764,14 +764,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 		    // 4294967295, and 0x1_0000_00FF becomes 255.
 		    color = _TMP2 & 4294967295;
 		    {
-		      this.Border.tw = color & 4294967295;
+		      this.Border.First = color & 4294967295;
 		    }
 		    LongWrapper _TMP4  =  new LongWrapper();
 		    _TMP4.value = colorState;
 		    System.Int64 _TMP5  =  Global.Visuelembase.Clients.Style.GetColor("Element-Table-Grid-Color", Global.Visuelembase.Elements.ColorGray, _TMP4, GlobalContext);
 		    colorState = _TMP4.value;
 		    {
-		      this.Border.lh = _TMP5 & 4294967295;
+		      this.Border.Second = _TMP5 & 4294967295;
 		    }
 		    LongWrapper _TMP7  =  new LongWrapper();
 		    _TMP7.value = colorState;
@@ -830,13 +830,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 		    upper = calculator.UpperResult;
 		    lower = calculator.LowerResult;
 		    {
-		      this.Border.tw = color & 4294967295;
+		      this.Border.First = color & 4294967295;
 		    }
 		    {
-		      this.Border.lh = upper & 4294967295;
+		      this.Border.Second = upper & 4294967295;
 		    }
 		    {
-		      this.Border.afj = lower & 4294967295;
+		      this.Border.Third = lower & 4294967295;
 		    }
 		    this.SelectionFill.Background = lower & 4294967295;
 		    {

@@ -346,7 +346,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             __GlobalContext context = (__GlobalContext) GlobalContext;
             if( ! retain) {
                 if( clientDataState != -1) {
-                    context.Visuelembase.Clients.aqj.ml(clientDataState,GlobalContext);
+                    context.Visuelembase.Clients.Pool.ReleaseSlot(clientDataState,GlobalContext);
                     clientDataState = 0;
                 }
             }
@@ -1137,10 +1137,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
         /// </summary>
         public virtual visuinterfaces.WordPairHolder GetDataProvider(IGlobalContext GlobalContext) {
             visuinterfaces.WordPairHolder area = new visuinterfaces.WordPairHolder(GlobalContext);
-            area.vn.X = bounds.Left;
-            area.vn.Y = bounds.Top;
-            area.vo.X = (short) (bounds.Left + bounds.Width);
-            area.vo.Y = (short) (bounds.Top + bounds.Height);
+            area.First.First = bounds.Left;
+            area.First.Second = bounds.Top;
+            area.Second.First = (short) (bounds.Left + bounds.Width);
+            area.Second.Second = (short) (bounds.Top + bounds.Height);
             return area;
         }
 
@@ -1152,10 +1152,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             __GlobalContext context = (__GlobalContext) GlobalContext;
             visuinterfaces.WordPairHolder area = new visuinterfaces.WordPairHolder(GlobalContext);
             ElementStateArrayStruct marker = timeRange.StartRange.StartMarker;
-            area.vn.X = marker.Entries[(int)context.Visuelembase.Elements.LeftIndex].X;
-            area.vn.Y = marker.Entries[(int)context.Visuelembase.Elements.LeftIndex].Y;
-            area.vo.X = marker.Entries[(int)context.Visuelembase.Elements.TopIndex].X;
-            area.vo.Y = marker.Entries[(int)context.Visuelembase.Elements.TopIndex].Y;
+            area.First.First = marker.Entries[(int)context.Visuelembase.Elements.LeftIndex].X;
+            area.First.Second = marker.Entries[(int)context.Visuelembase.Elements.LeftIndex].Y;
+            area.Second.First = marker.Entries[(int)context.Visuelembase.Elements.TopIndex].X;
+            area.Second.Second = marker.Entries[(int)context.Visuelembase.Elements.TopIndex].Y;
             return area;
         }
 

@@ -441,7 +441,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 			
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle inv = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 			inv = GG.Visuelembase.ComputeQuadBounds(Client.GlobalData.DrawingContext.CloneShape(rect, GlobalContext), GlobalContext);
-			GG.Visuelembase.ApplyLineStyle(inv, look.Style, GlobalContext);
+			GG.Visuelembase.InflateBox(inv, look.Style, GlobalContext);
 			Client.GlobalData.CurrentUpdateRects.AddRectangle(inv, GlobalContext);
 		}
 		
@@ -512,10 +512,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 		public virtual WordPairHolder GetDataProvider(IGlobalContext GlobalContext) {
 			WordPairHolder result = new WordPairHolder(GlobalContext);
 			
-			result.TopLeft.X = Bounds.Left;
-			result.TopLeft.Y = Bounds.Top;
-			result.BottomRight.X = (short) (Bounds.Left + Bounds.Width);
-			result.BottomRight.Y = (short) (Bounds.Top + Bounds.Height);
+			result.First.First = Bounds.Left;
+			result.First.Second = Bounds.Top;
+			result.Second.First = (short) (Bounds.Left + Bounds.Width);
+			result.Second.Second = (short) (Bounds.Top + Bounds.Height);
 			
 			return result;
 		}
@@ -550,7 +550,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 				if (States.Start.Kind <= 0) {
 					textLength = GG.Stringutils.GetCharArrayLength(Text.Buffer, GlobalContext);
 					if (textLength > 0) {
-						States.Flags = Client.GlobalData.DrawingContext.MeasureText(Font.Format, Text.Buffer, mod, Client.PaintBuffer, GlobalContext);
+						States.Flags = Client.GlobalData.DrawingContext.AddTextEntry(Font.Format, Text.Buffer, mod, Client.PaintBuffer, GlobalContext);
 					} else {
 						States.Start.Kind = 1;
 					}
@@ -696,7 +696,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 			__GlobalContext GG = (__GlobalContext) GlobalContext;
 			if (!inCopyCode) {
 				if (ClientDataHandle != -1) {
-					GG.Visuelembase.Services.ClientDataRegistry.Unregister(ClientDataHandle, GlobalContext);
+					GG.Visuelembase.Clients.Pool.ReleaseSlot(ClientDataHandle, GlobalContext);
 					ClientDataHandle = 0;
 				}
 			}

@@ -405,7 +405,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 				bVSTCompliantCalculation = Userinput.GetElementInfo(this.ClientData, this, this.ElementInfoValue, GlobalContext) == _GlobalContext.Visuinputs.FieldGroupAccess.Start;
 			}
 			
-			GetElementStatus = _GlobalContext.Visuelembase.ElementInfo2.zi;
+			GetElementStatus = _GlobalContext.Visuelembase.ElementInfo2.Level3;
 			
 			if (this.GetCondition(GlobalContext) != _GlobalContext.Visuelembase.Elements.Null)
 			{
@@ -648,9 +648,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 			
 			// Starts with the default result code, which is returned unless an action matches and
 			// the element is ready for building.
-			MeasureVisuObject = (uint)_GlobalContext.Visuelembase.InputActions.aaz & 0xFFFFFFFFL;
+			MeasureVisuObject = (uint)_GlobalContext.Visuelembase.InputActions.CodeBetaOne & 0xFFFFFFFFL;
 			
-			if (actionCode == _GlobalContext.Visuelembase.InputActions.aau)
+			if (actionCode == _GlobalContext.Visuelembase.InputActions.CodeNine)
 			{
 				// actionBuffer is indexed by position with no range check, so position must lie
 				// within the buffer.
@@ -659,7 +659,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 					boImplCalculation = true;
 				}
 			}
-			else if (actionCode == _GlobalContext.Visuelembase.InputActions.aav)
+			else if (actionCode == _GlobalContext.Visuelembase.InputActions.CodeSixteen)
 			{
 				if (input == this.Target)
 				{
@@ -683,7 +683,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 			if (this.IsBuildReady(GlobalContext)
 				&& boImplCalculation)
 			{
-				elementState.afq = this;
+				elementState.Element = this;
 				MeasureVisuObject = ((uint) _GlobalContext.Visuelembase.CalculateElementBounds(this.ClientData, elementState, (cmpvisuhandler.VisuRectangle)this.GetSurroundingRect(GlobalContext), version, code, position, GlobalContext)) & 0xFFFFFFFFL;
 			}
 			

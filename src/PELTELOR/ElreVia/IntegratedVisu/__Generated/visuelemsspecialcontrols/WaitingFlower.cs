@@ -419,7 +419,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
             {
                 if(Op.NotEqual(((Int32) RegistrationHandle), ((Int32) (-1))))
                 {
-                    __GlobalContextVar.Visuelembase.Clients.aqj.ml(RegistrationHandle, GlobalContext);
+                    __GlobalContextVar.Visuelembase.Clients.Pool.ReleaseSlot(RegistrationHandle, GlobalContext);
                     RegistrationHandle = 0;
                 }
             }

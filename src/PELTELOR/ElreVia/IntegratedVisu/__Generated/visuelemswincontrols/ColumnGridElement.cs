@@ -306,31 +306,31 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 if (values.ContainsKey(generated_id))
                 {
                     value = values[generated_id];
-                    Layout.Format.aha = new __IecString(((string)(value)));
+                    Layout.Format.FontName = new __IecString(((string)(value)));
                 }
                 generated_id = 4253639993L;
                 if (values.ContainsKey(generated_id))
                 {
                     value = values[generated_id];
-                    Layout.Format.ahb = System.Convert.ToInt16(value);
+                    Layout.Format.Size = System.Convert.ToInt16(value);
                 }
                 generated_id = 2729990903L;
                 if (values.ContainsKey(generated_id))
                 {
                     value = values[generated_id];
-                    Layout.Format.agl = System.Convert.ToInt64(value);
+                    Layout.Format.Style = System.Convert.ToInt64(value);
                 }
                 generated_id = 1213979116L;
                 if (values.ContainsKey(generated_id))
                 {
                     value = values[generated_id];
-                    Layout.Format.ahc = System.Convert.ToInt64(value);
+                    Layout.Format.Weight = System.Convert.ToInt64(value);
                 }
                 generated_id = 3488306084L;
                 if (values.ContainsKey(generated_id))
                 {
                     value = values[generated_id];
-                    Layout.Format.ahd = System.Convert.ToInt64(value);
+                    Layout.Format.Color = System.Convert.ToInt64(value);
                 }
                 generated_id = 2114174855L;
                 if (values.ContainsKey(generated_id))
@@ -364,31 +364,31 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     value = values[generated_id];
                     // Tooltip is null after __init. Unless CreateAnimationInstances has created
                     // it, this throws and ends the assignment run.
-                    Tooltip.Source.aha = new __IecString(((string)(value)));
+                    Tooltip.Source.FontName = new __IecString(((string)(value)));
                 }
                 generated_id = 2073431371L;
                 if (values.ContainsKey(generated_id))
                 {
                     value = values[generated_id];
-                    Tooltip.Source.ahb = System.Convert.ToInt16(value);
+                    Tooltip.Source.Size = System.Convert.ToInt16(value);
                 }
                 generated_id = 1845689383L;
                 if (values.ContainsKey(generated_id))
                 {
                     value = values[generated_id];
-                    Tooltip.Source.agl = System.Convert.ToInt64(value);
+                    Tooltip.Source.Style = System.Convert.ToInt64(value);
                 }
                 generated_id = 4141274772L;
                 if (values.ContainsKey(generated_id))
                 {
                     value = values[generated_id];
-                    Tooltip.Source.ahc = System.Convert.ToInt64(value);
+                    Tooltip.Source.Weight = System.Convert.ToInt64(value);
                 }
                 generated_id = 55702900L;
                 if (values.ContainsKey(generated_id))
                 {
                     value = values[generated_id];
-                    Tooltip.Source.ahd = System.Convert.ToInt64(value);
+                    Tooltip.Source.Color = System.Convert.ToInt64(value);
                 }
                 generated_id = 3718999670L;
                 if (values.ContainsKey(generated_id))
@@ -552,13 +552,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 if (values.ContainsKey(generated_id))
                 {
                     value = values[generated_id];
-                    ColorStyle.Color.Foreground = System.Convert.ToInt64(value);
+                    ColorStyle.Color.ColorEnd = System.Convert.ToInt64(value);
                 }
                 generated_id = 2812299069L;
                 if (values.ContainsKey(generated_id))
                 {
                     value = values[generated_id];
-                    ColorStyle.Color.Background = System.Convert.ToInt64(value);
+                    ColorStyle.Color.ColorStart = System.Convert.ToInt64(value);
                 }
                 generated_id = 135947015L;
                 if (values.ContainsKey(generated_id))
@@ -630,37 +630,37 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 if (values.ContainsKey(generated_id))
                 {
                     value = values[generated_id];
-                    LeftRenderer.ct = ((bool)(value));
+                    LeftRenderer.Active = ((bool)(value));
                 }
                 generated_id = 3450524324L;
                 if (values.ContainsKey(generated_id))
                 {
                     value = values[generated_id];
-                    LeftRenderer.cu.Color.Foreground = System.Convert.ToInt64(value);
+                    LeftRenderer.ColorPair.First.Foreground = System.Convert.ToInt64(value);
                 }
                 generated_id = 401380312L;
                 if (values.ContainsKey(generated_id))
                 {
                     value = values[generated_id];
-                    LeftRenderer.cu.Color.Background = System.Convert.ToInt64(value);
+                    LeftRenderer.ColorPair.First.Background = System.Convert.ToInt64(value);
                 }
                 generated_id = 3092690914L;
                 if (values.ContainsKey(generated_id))
                 {
                     value = values[generated_id];
-                    LeftRenderer.cu.Border.Foreground = System.Convert.ToInt64(value);
+                    LeftRenderer.ColorPair.Second.Foreground = System.Convert.ToInt64(value);
                 }
                 generated_id = 2167032090L;
                 if (values.ContainsKey(generated_id))
                 {
                     value = values[generated_id];
-                    LeftRenderer.cu.Border.Background = System.Convert.ToInt64(value);
+                    LeftRenderer.ColorPair.Second.Background = System.Convert.ToInt64(value);
                 }
                 generated_id = 2801311658L;
                 if (values.ContainsKey(generated_id))
                 {
                     value = values[generated_id];
-                    LeftRenderer.cw = System.Convert.ToInt32(value);
+                    LeftRenderer.ChangeFlags = System.Convert.ToInt32(value);
                 }
                 generated_id = 1271844420L;
                 if (values.ContainsKey(generated_id))
@@ -1105,7 +1105,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
              __GlobalContext Globals = (__GlobalContext)GlobalContext;
              bool result = false;
             // An index outside Elements or Cells throws IndexOutOfRangeException.
-            result = (! ((ColumnSet.Elements[(column)].Cells[(row)].SwitchState == (Globals.Visuelembase.Elements.Null))));
+            result = (! ((ColumnSet.Elements[(column)].Cells[(row)].visibilityBinding == (Globals.Visuelembase.Elements.Null))));
             return result;
         }
 
@@ -1225,27 +1225,27 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             result = false;
             if (ColumnSet.Elements[(column)].UseTemplate)
             {
-                if ((! ((ColumnSet.Elements[(column)].Template.dxg == Globals.Visuelembase.Elements.Null))))
+                if ((! ((ColumnSet.Elements[(column)].Template.valueBinding == Globals.Visuelembase.Elements.Null))))
                 {
                     // Masking with 65535 keeps the low 16 bits, e.g. 0x12345 -> 0x2345, so higher
                     // bits never affect the test.
-                    flags = (int)((ColumnSet.Elements[(column)].Template.dxg.Dirty & 65535));
+                    flags = (int)((ColumnSet.Elements[(column)].Template.valueBinding.Dirty & 65535));
                     result = (((flags & Globals.Visuelembase.Display.bsr) != 0) || ((flags & Globals.Visuelembase.Display.bsp) != 0));
                 }
                 // Each later test runs only while result is still false. The first match wins.
-                if (((! ((ColumnSet.Elements[(column)].Template.TimedState == Globals.Visuelembase.Elements.Null))) && (! (result))))
+                if (((! ((ColumnSet.Elements[(column)].Template.toggleBinding == Globals.Visuelembase.Elements.Null))) && (! (result))))
                 {
-                    flags = (int)((ColumnSet.Elements[(column)].Template.TimedState.cw & 65535));
+                    flags = (int)((ColumnSet.Elements[(column)].Template.toggleBinding.ChangeFlags & 65535));
                     result = (((flags & Globals.Visuelembase.Display.bsm) != 0) || ((flags & Globals.Visuelembase.Display.bsk) != 0));
                 }
                 // Reads cell 0 directly. A template column with no cells throws here.
-                if (((! ((ColumnSet.Elements[(column)].Cells[(0)].SwitchState == Globals.Visuelembase.Elements.Null))) && (! (result))))
+                if (((! ((ColumnSet.Elements[(column)].Cells[(0)].visibilityBinding == Globals.Visuelembase.Elements.Null))) && (! (result))))
                 {
                     result = (true);
                 }
                 if (! (result))
                 {
-                    result = (((long)((long)4278190080L) != (long)(ColumnSet.Elements[(column)].Template.Colors.Color.Foreground)) || (! ((long)((long)4278190080L) == (long)(ColumnSet.Elements[(column)].Template.Colors.Border.Foreground))));
+                    result = (((long)((long)4278190080L) != (long)(ColumnSet.Elements[(column)].Template.elementValues.Color.ColorStart)) || (! ((long)((long)4278190080L) == (long)(ColumnSet.Elements[(column)].Template.elementValues.Border.Foreground))));
                 }
             }
             return result;
@@ -1468,7 +1468,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         public override bool IsCellSelected(short column, short row, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
              bool result = false;
-            result = ColumnSet.Elements[(column)].Cells[(row)].SwitchState.Source.IsEnabled;
+            result = ColumnSet.Elements[(column)].Cells[(row)].visibilityBinding.Source.IsEnabled;
             return result;
         }
 

@@ -676,11 +676,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         {
             __GlobalContext h = ((__GlobalContext)(GlobalContext));
             short GetElementStatus = 0;
-            GetElementStatus = h.Visuelembase.ElementInfo2.zi;
-            if ((h.Visuelembase.ElementInfo2.bjf == nd.RequestedInfo))
+            GetElementStatus = h.Visuelembase.ElementInfo2.Level3;
+            if ((h.Visuelembase.ElementInfo2.Slot17 == nd.RequestedInfo))
             {
                 nd.Param1 = (__ConversionFunctions.BOOL_TO_DWORD(this.InteractionData.IsEnabled) & 4294967295L);
-                GetElementStatus = h.Visuelembase.ElementInfo2.zf;
+                GetElementStatus = h.Visuelembase.ElementInfo2.Level0;
                 return GetElementStatus;
             }
             return GetElementStatus;
@@ -706,7 +706,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     if (((hFoundLineNo >= 0) 
                                 && (hFoundLineNo <= this.Items.Elements.Count)))
                     {
-                        uy.afq = this;
+                        uy.Element = this;
                         HandleSelectionStep = (h.Visuelembase.CalculateElementBounds(this.ClientData, uy, ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(this.GetSurroundingRect(GlobalContext))), 
                                         ada, adb, adc, GlobalContext) & 4294967295L);
                         this.GetElementBounds(this.Items.Elements.Items[hFoundLineNo].Position, lineRegion, GlobalContext);
@@ -715,19 +715,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         this.FocusedIndex = hFoundLineNo;
                         // aay is returned after both the whole element and the focused line have
                         // been registered with Bq.
-                        HandleSelectionStep = (h.Visuelembase.InputActions.aay & 4294967295L);
+                        HandleSelectionStep = (h.Visuelembase.InputActions.CodeAltZero & 4294967295L);
                         this.HasFocus = true;
                     }
                 }
                 else
                 {
-                    HandleSelectionStep = (h.Visuelembase.InputActions.aaz & 4294967295L);
+                    HandleSelectionStep = (h.Visuelembase.InputActions.CodeBetaOne & 4294967295L);
                     this.HasFocus = false;
                 }
             }
             else
             {
-                HandleSelectionStep = (h.Visuelembase.InputActions.aaz & 4294967295L);
+                HandleSelectionStep = (h.Visuelembase.InputActions.CodeBetaOne & 4294967295L);
                 this.HasFocus = false;
             }
             return HandleSelectionStep;
@@ -841,7 +841,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                                     if ((!(this.SelectedIndex == this.ItemIndex)))
                                     {
                                         this.SelectedIndex = this.ItemIndex;
-                                        this.ClientData.InputData.aey.Reset(this.ClientData.InputData, GlobalContext);
+                                        this.ClientData.InputData.Tooltip.Reset(this.ClientData.InputData, GlobalContext);
                                     }
                                     HandleInput = input.HandleMouseEvent(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(vk)), this.ClientData, this, this.ElementInfoValue, GlobalContext);
                                 }
@@ -883,7 +883,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             && (this.ElementInfoValue >= 0)))
                 {
                     IsBuildReady = (input.GetElementInfo(this.ClientData, this, this.ElementInfoValue, GlobalContext) 
-                                != h.Visuinputs.Fg.ali);
+                                != h.Visuinputs.FieldGroupAccess.Start);
                 }
                 else
                 {
@@ -1272,14 +1272,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             short hFoundLineNo = ((short)(0));
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct lineRegion = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
             PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle lineRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
-            long hekLocalRetVal = h.Visuelembase.InputActions.aay;
+            long hekLocalRetVal = h.Visuelembase.InputActions.CodeAltZero;
             if (this.IsBuildReady(GlobalContext))
             {
                 // If Bp fails there is no current line, so focus starts at line 0.
                 if (h.Visuelembase.AreCoordinatesEqual(ux, uy, ada, adb, adc, GlobalContext))
                 {
                     hFoundLineNo = ux.ValuesB[(adc + 1)];
-                    if ((acf == h.Visuelembase.InputActions.aam))
+                    if ((acf == h.Visuelembase.InputActions.CodeOne))
                     {
                         // Scroll down
                         if (((hFoundLineNo >= 0) 
@@ -1290,14 +1290,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             // line moves down by one and abd is returned.
                             if ((hFoundLineNo == (this.Items.Elements.Count - 1)))
                             {
-                                hekLocalRetVal = (h.Visuelembase.InputActions.aaz & 4294967295L);
+                                hekLocalRetVal = (h.Visuelembase.InputActions.CodeBetaOne & 4294967295L);
                                 this.ChangeCount = ((short)((this.ChangeCount + 1)));
                                 this.HasFocus = false;
                             }
                             else
                             {
                                 hFoundLineNo = ((short)((hFoundLineNo + 1)));
-                                hekLocalRetVal = (h.Visuelembase.InputActions.abd & 4294967295L);
+                                hekLocalRetVal = (h.Visuelembase.InputActions.CodeBetaFive & 4294967295L);
                                 this.ChangeCount = ((short)((this.ChangeCount + 1)));
                                 this.HasFocus = true;
                             }
@@ -1305,7 +1305,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     }
                     else
                     {
-                        if ((acf == h.Visuelembase.InputActions.aan))
+                        if ((acf == h.Visuelembase.InputActions.CodeTwo))
                         {
                             // Scroll up
                             if (((hFoundLineNo >= 0) 
@@ -1315,14 +1315,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                                 // line moves up by one.
                                 if ((hFoundLineNo == 0))
                                 {
-                                    hekLocalRetVal = (h.Visuelembase.InputActions.aaz & 4294967295L);
+                                    hekLocalRetVal = (h.Visuelembase.InputActions.CodeBetaOne & 4294967295L);
                                     this.ChangeCount = ((short)((this.ChangeCount + 1)));
                                     this.HasFocus = false;
                                 }
                                 else
                                 {
                                     hFoundLineNo = ((short)((hFoundLineNo - 1)));
-                                    hekLocalRetVal = (h.Visuelembase.InputActions.abd & 4294967295L);
+                                    hekLocalRetVal = (h.Visuelembase.InputActions.CodeBetaFive & 4294967295L);
                                     this.ChangeCount = ((short)((this.ChangeCount + 1)));
                                     this.HasFocus = true;
                                 }
@@ -1340,16 +1340,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             }
             else
             {
-                hekLocalRetVal = (h.Visuelembase.InputActions.aaz & 4294967295L);
+                hekLocalRetVal = (h.Visuelembase.InputActions.CodeBetaOne & 4294967295L);
                 this.HasFocus = false;
             }
             // Only the aay and abd results register the element and the line with Bq and record
             // FocusedIndex. Every other result resets FocusedIndex to -1.
-            if (((hekLocalRetVal == h.Visuelembase.InputActions.aay) 
-                        || (hekLocalRetVal == h.Visuelembase.InputActions.abd)))
+            if (((hekLocalRetVal == h.Visuelembase.InputActions.CodeAltZero) 
+                        || (hekLocalRetVal == h.Visuelembase.InputActions.CodeBetaFive)))
             {
                 h.Visuelembase.CalculateElementBounds(this.ClientData, uy, ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(this.GetSurroundingRect(GlobalContext))), ada, adb, adc, GlobalContext);
-                uy.afq = this;
+                uy.Element = this;
                 h.Visuelembase.CalculateElementBounds(this.ClientData, uy, lineRect, hFoundLineNo, hFoundLineNo, ((short)((adc + 1))), GlobalContext);
                 this.FocusedIndex = hFoundLineNo;
             }
@@ -1391,14 +1391,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         {
             __GlobalContext h = ((__GlobalContext)(GlobalContext));
             long MeasureVisuObject = 0L;
-            MeasureVisuObject = (h.Visuelembase.InputActions.aaz & 4294967295L);
-            if ((acf == h.Visuelembase.InputActions.aau))
+            MeasureVisuObject = (h.Visuelembase.InputActions.CodeBetaOne & 4294967295L);
+            if ((acf == h.Visuelembase.InputActions.CodeNine))
             {
                 MeasureVisuObject = (this.HandleSelectionStep(qo, ux, uy, ach, ada, adb, adc, GlobalContext) & 4294967295L);
             }
             else
             {
-                if ((acf != h.Visuelembase.InputActions.aav))
+                if ((acf != h.Visuelembase.InputActions.CodeSixteen))
                 {
                     MeasureVisuObject = (this.MoveSelection(qo, ux, uy, acf, acg, ada, adb, adc, GlobalContext) & 4294967295L);
                 }

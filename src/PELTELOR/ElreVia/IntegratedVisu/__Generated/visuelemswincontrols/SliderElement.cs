@@ -270,13 +270,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 if (values.ContainsKey(key))
                 {
                     value = values[key];
-                    this.Settings.Caption.fdm = __IecString.__toCharArray((String)value);
+                    this.Settings.Caption.Buffer = __IecString.__toCharArray((String)value);
                 }
                 key = 2080633722L;
                 if (values.ContainsKey(key))
                 {
                     value = values[key];
-                    this.Settings.Caption.ewu = new __IecString((String)value);
+                    this.Settings.Caption.Text = new __IecString((String)value);
                 }
                 key = 469634675L;
                 if (values.ContainsKey(key))
@@ -565,7 +565,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 rect.Entries[2] = ClientData.GlobalData.DrawingContext.TransformPoint(rect.Entries[2], GlobalContext);
                 rect.Entries[3] = ClientData.GlobalData.DrawingContext.TransformPoint(rect.Entries[3], GlobalContext);
                 rect = (ElementStateArrayStruct)ClientData.GlobalData.DrawingContext.CloneShape(rect, GlobalContext);
-                _globalcontext.Visuelembase.Clients.ElementFactory.amx(rect, (this.IsDragging || this.PointerOverThumb), (Options.RowOffset == 0), true, true, ClientData, ColorScheme, true, GlobalContext);
+                _globalcontext.Visuelembase.Clients.ElementFactory.RenderControlState(rect, (this.IsDragging || this.PointerOverThumb), (Options.RowOffset == 0), true, true, ClientData, ColorScheme, true, GlobalContext);
             }
             else
             {
@@ -576,33 +576,33 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     {
                         // Hover and drag both swap in the highlight colour, on a copy so
                         // ColorScheme itself is kept.
-                        scheme.tw = (ColorScheme.lh & 4294967295U);
+                        scheme.First = (ColorScheme.Second & 4294967295U);
                     }
-                    _globalcontext.Visuelembase.Clients.ElementFactory.amx(rect, (this.IsDragging || this.PointerOverThumb), (Options.RowOffset == 0), false, true, ClientData, scheme, false, GlobalContext);
+                    _globalcontext.Visuelembase.Clients.ElementFactory.RenderControlState(rect, (this.IsDragging || this.PointerOverThumb), (Options.RowOffset == 0), false, true, ClientData, scheme, false, GlobalContext);
                 }
                 else
                 {
                     if ((SkinStyle == 8))
                     {
-                        colors.Background = (ColorScheme.tw & 4294967295U);
-                        colors.Foreground = (ColorScheme.tw & 4294967295U);
+                        colors.Background = (ColorScheme.First & 4294967295U);
+                        colors.Foreground = (ColorScheme.First & 4294967295U);
                         ClientData.GlobalData.DrawingContext.DrawEllipse(rect, 2, look, colors, true, ClientData, proxy, GlobalContext);
                         if ((IsDragging || PointerOverThumb))
                         {
-                            colors.Background = (ColorScheme.lh & 4294967295U);
-                            colors.Foreground = (ColorScheme.lh & 4294967295U);
+                            colors.Background = (ColorScheme.Second & 4294967295U);
+                            colors.Foreground = (ColorScheme.Second & 4294967295U);
                         }
                         else
                         {
-                            colors.Background = (ColorScheme.afj & 4294967295U);
-                            colors.Foreground = (ColorScheme.afj & 4294967295U);
+                            colors.Background = (ColorScheme.Third & 4294967295U);
+                            colors.Foreground = (ColorScheme.Third & 4294967295U);
                         }
                         ShrinkRectangle(rect, GlobalContext);
                         ClientData.GlobalData.DrawingContext.DrawEllipse(rect, 2, look, colors, true, ClientData, proxy, GlobalContext);
                     }
                     else
                     {
-                        _globalcontext.Visuelembase.Clients.ElementFactory.amx(rect, (this.IsDragging || this.PointerOverThumb), (Options.RowOffset == 0), false, true, ClientData, scheme, true, GlobalContext);
+                        _globalcontext.Visuelembase.Clients.ElementFactory.RenderControlState(rect, (this.IsDragging || this.PointerOverThumb), (Options.RowOffset == 0), false, true, ClientData, scheme, true, GlobalContext);
                     }
                 }
             }
@@ -978,16 +978,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             ElementStateArrayStruct rect = new ElementStateArrayStruct(GlobalContext);
             long result = 0;
 
-            retValue = _globalcontext.Visuelembase.InputActions.aaz & 4294967295U;
+            retValue = _globalcontext.Visuelembase.InputActions.CodeBetaOne & 4294967295U;
 
-            if ((callbackKind == _globalcontext.Visuelembase.InputActions.aau))
+            if ((callbackKind == _globalcontext.Visuelembase.InputActions.CodeNine))
             {
                 if ((cellIds[(int)cellIndex] == cellId))
                 {
                     handled = true;
                 }
             }
-            else if ((callbackKind == _globalcontext.Visuelembase.InputActions.aav))
+            else if ((callbackKind == _globalcontext.Visuelembase.InputActions.CodeSixteen))
             {
                 if ((element == Target))
                 {
@@ -997,7 +997,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     }
                 }
             }
-            else if ((callbackKind == _globalcontext.Visuelembase.InputActions.aam) || (callbackKind == _globalcontext.Visuelembase.InputActions.aan))
+            else if ((callbackKind == _globalcontext.Visuelembase.InputActions.CodeOne) || (callbackKind == _globalcontext.Visuelembase.InputActions.CodeTwo))
             {
                 if ((!(_globalcontext.Visuelembase.AreCoordinatesEqual(oldState, newState, row, cellId, cellIndex, GlobalContext))))
                 {
@@ -1011,10 +1011,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     // A key press whose state check fails counts into HitCount, wrapping at 32
                     // bits. HitCount is part of the checksum, so each such press forces a redraw.
                     HitCount = ((HitCount + 1) & 4294967295U);
-                    result = _globalcontext.Visuelembase.InputActions.aaz & 4294967295U;
+                    result = _globalcontext.Visuelembase.InputActions.CodeBetaOne & 4294967295U;
                 }
             }
-            else if ((callbackKind == _globalcontext.Visuelembase.InputActions.aaq))
+            else if ((callbackKind == _globalcontext.Visuelembase.InputActions.CodeFive))
             {
                 if ((Options.RowOffset == 0))
                 {
@@ -1033,13 +1033,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                                     {
                                         PrimaryBinding.SetValue(((float)((PrimaryBinding.GetValue(GlobalContext) - 1))), GlobalContext);
                                         handled = true;
-                                        result = _globalcontext.Visuelembase.InputActions.abd & 4294967295U;
+                                        result = _globalcontext.Visuelembase.InputActions.CodeBetaFive & 4294967295U;
                                     }
                                 }
                                 else
                                 {
                                     handled = false;
-                                    result = _globalcontext.Visuelembase.InputActions.aaz & 4294967295U;
+                                    result = _globalcontext.Visuelembase.InputActions.CodeBetaOne & 4294967295U;
                                 }
                             }
                             else
@@ -1050,20 +1050,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                                     {
                                         PrimaryBinding.SetValue(((float)((PrimaryBinding.GetValue(GlobalContext) + 1))), GlobalContext);
                                         handled = true;
-                                        result = _globalcontext.Visuelembase.InputActions.abd & 4294967295U;
+                                        result = _globalcontext.Visuelembase.InputActions.CodeBetaFive & 4294967295U;
                                     }
                                 }
                                 else
                                 {
                                     handled = false;
-                                    result = _globalcontext.Visuelembase.InputActions.aaz & 4294967295U;
+                                    result = _globalcontext.Visuelembase.InputActions.CodeBetaOne & 4294967295U;
                                 }
                             }
                         }
                     }
                 }
             }
-            else if ((callbackKind == _globalcontext.Visuelembase.InputActions.aas))
+            else if ((callbackKind == _globalcontext.Visuelembase.InputActions.CodeSeven))
             {
                 if ((Options.RowOffset == 0))
                 {
@@ -1079,13 +1079,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                                     {
                                         PrimaryBinding.SetValue(((float)((PrimaryBinding.GetValue(GlobalContext) + 1))), GlobalContext);
                                         handled = true;
-                                        result = _globalcontext.Visuelembase.InputActions.abd & 4294967295U;
+                                        result = _globalcontext.Visuelembase.InputActions.CodeBetaFive & 4294967295U;
                                     }
                                 }
                                 else
                                 {
                                     handled = false;
-                                    result = _globalcontext.Visuelembase.InputActions.aaz & 4294967295U;
+                                    result = _globalcontext.Visuelembase.InputActions.CodeBetaOne & 4294967295U;
                                 }
                             }
                             else
@@ -1096,20 +1096,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                                     {
                                         PrimaryBinding.SetValue(((float)((PrimaryBinding.GetValue(GlobalContext) - 1))), GlobalContext);
                                         handled = true;
-                                        result = _globalcontext.Visuelembase.InputActions.abd & 4294967295U;
+                                        result = _globalcontext.Visuelembase.InputActions.CodeBetaFive & 4294967295U;
                                     }
                                 }
                                 else
                                 {
                                     handled = false;
-                                    result = _globalcontext.Visuelembase.InputActions.aaz & 4294967295U;
+                                    result = _globalcontext.Visuelembase.InputActions.CodeBetaOne & 4294967295U;
                                 }
                             }
                         }
                     }
                 }
             }
-            else if ((callbackKind == _globalcontext.Visuelembase.InputActions.aar))
+            else if ((callbackKind == _globalcontext.Visuelembase.InputActions.CodeSix))
             {
                 // The up/down key kinds act only on vertical sliders and the left/right kinds only
                 // on horizontal ones. The direction is flipped by Span or ColumnOffset to match
@@ -1128,13 +1128,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                                     {
                                         PrimaryBinding.SetValue(((float)((PrimaryBinding.GetValue(GlobalContext) - 1))), GlobalContext);
                                         handled = true;
-                                        result = _globalcontext.Visuelembase.InputActions.abd & 4294967295U;
+                                        result = _globalcontext.Visuelembase.InputActions.CodeBetaFive & 4294967295U;
                                     }
                                 }
                                 else
                                 {
                                     handled = false;
-                                    result = _globalcontext.Visuelembase.InputActions.aaz & 4294967295U;
+                                    result = _globalcontext.Visuelembase.InputActions.CodeBetaOne & 4294967295U;
                                 }
                             }
                             else
@@ -1145,20 +1145,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                                     {
                                         PrimaryBinding.SetValue(((float)((PrimaryBinding.GetValue(GlobalContext) + 1))), GlobalContext);
                                         handled = true;
-                                        result = _globalcontext.Visuelembase.InputActions.abd & 4294967295U;
+                                        result = _globalcontext.Visuelembase.InputActions.CodeBetaFive & 4294967295U;
                                     }
                                 }
                                 else
                                 {
                                     handled = false;
-                                    result = _globalcontext.Visuelembase.InputActions.aaz & 4294967295U;
+                                    result = _globalcontext.Visuelembase.InputActions.CodeBetaOne & 4294967295U;
                                 }
                             }
                         }
                     }
                 }
             }
-            else if ((callbackKind == _globalcontext.Visuelembase.InputActions.aat))
+            else if ((callbackKind == _globalcontext.Visuelembase.InputActions.CodeEight))
             {
                 if ((Options.RowOffset == 1))
                 {
@@ -1174,13 +1174,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                                     {
                                         PrimaryBinding.SetValue(((float)((PrimaryBinding.GetValue(GlobalContext) + 1))), GlobalContext);
                                         handled = true;
-                                        result = _globalcontext.Visuelembase.InputActions.abd & 4294967295U;
+                                        result = _globalcontext.Visuelembase.InputActions.CodeBetaFive & 4294967295U;
                                     }
                                 }
                                 else
                                 {
                                     handled = false;
-                                    result = _globalcontext.Visuelembase.InputActions.aaz & 4294967295U;
+                                    result = _globalcontext.Visuelembase.InputActions.CodeBetaOne & 4294967295U;
                                 }
                             }
                             else
@@ -1191,13 +1191,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                                     {
                                         PrimaryBinding.SetValue(((float)((PrimaryBinding.GetValue(GlobalContext) - 1))), GlobalContext);
                                         handled = true;
-                                        result = _globalcontext.Visuelembase.InputActions.abd & 4294967295U;
+                                        result = _globalcontext.Visuelembase.InputActions.CodeBetaFive & 4294967295U;
                                     }
                                 }
                                 else
                                 {
                                     handled = false;
-                                    result = _globalcontext.Visuelembase.InputActions.aaz & 4294967295U;
+                                    result = _globalcontext.Visuelembase.InputActions.CodeBetaOne & 4294967295U;
                                 }
                             }
                         }
@@ -1207,14 +1207,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             else
             {
                 handled = false;
-                result = _globalcontext.Visuelembase.InputActions.aaz & 4294967295U;
+                result = _globalcontext.Visuelembase.InputActions.CodeBetaOne & 4294967295U;
             }
 
             // For handled callbacks the new state is bound to this element and to the last drawn
             // thumb area.
             if ((IsBuildReady(GlobalContext) && handled))
             {
-                newState.afq = this;
+                newState.Element = this;
                 VisuRectangle __rc1 = _globalcontext.Visuelembase.ComputeQuadBounds(ThumbDrawRect, GlobalContext);
                 retValue = _globalcontext.Visuelembase.CalculateElementBounds(ClientData, newState, __rc1, row, cellId, cellIndex, GlobalContext) & 4294967295U;
             }
@@ -1749,8 +1749,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 
             if ((SkinStyle == 8))
             {
-                colors.Foreground = (ColorScheme.afj & 4294967295U);
-                colors.Background = (ColorScheme.afj & 4294967295U);
+                colors.Foreground = (ColorScheme.Third & 4294967295U);
+                colors.Background = (ColorScheme.Third & 4294967295U);
                 // The highlighted variant is drawn 2 px smaller and lighter. Only the plain
                 // variant adds the filled part up to the thumb from MarkRect.
                 if (highlight)
@@ -1762,8 +1762,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 ClientData.GlobalData.DrawingContext.DrawEllipse(rect, 1, look, colors, true, ClientData, proxy, GlobalContext);
                 if ((highlight == false))
                 {
-                    colors.Foreground = (ColorScheme.lh & 4294967295U);
-                    colors.Background = (ColorScheme.lh & 4294967295U);
+                    colors.Foreground = (ColorScheme.Second & 4294967295U);
+                    colors.Background = (ColorScheme.Second & 4294967295U);
                     ClientData.GlobalData.DrawingContext.DrawEllipse(MarkRect, 1, look, colors, true, ClientData, proxy, GlobalContext);
                 }
             }
@@ -1854,11 +1854,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             __GlobalContext _globalcontext = (__GlobalContext)GlobalContext;
             short retValue = 0;
 
-            retValue = _globalcontext.Visuelembase.ElementInfo2.zi;
-            if ((_globalcontext.Visuelembase.ElementInfo2.bjf == info.RequestedInfo))
+            retValue = _globalcontext.Visuelembase.ElementInfo2.Level3;
+            if ((_globalcontext.Visuelembase.ElementInfo2.Slot17 == info.RequestedInfo))
             {
                 info.Param1 = (__ConversionFunctions.BOOL_TO_DWORD(ElementState.IsEnabled) & 4294967295U);
-                retValue = _globalcontext.Visuelembase.ElementInfo2.zf;
+                retValue = _globalcontext.Visuelembase.ElementInfo2.Level0;
                 return retValue;
             }
 
@@ -1896,7 +1896,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             {
                 if (((!((input == _globalcontext.Visuelembase.Elements.Null))) && (ElementInfoValue >= 0)))
                 {
-                    ready = ((input.GetElementInfo(ClientData, this, ElementInfoValue, GlobalContext) == _globalcontext.Visuinputs.Fg.ali) == false);
+                    ready = ((input.GetElementInfo(ClientData, this, ElementInfoValue, GlobalContext) == _globalcontext.Visuinputs.FieldGroupAccess.Start) == false);
                 }
                 else
                 {
@@ -2075,7 +2075,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     __return.X = (System.Int16)((__return.X - Bounds.Left));
                     __return.Y = (System.Int16)((__return.Y - Bounds.Top));
                     VisuEvent __stp0 = (VisuEvent)visuEvent;
-                    bool cond1 = ClientData.InputData.bnh.bma(this, __stp0, GlobalContext);
+                    bool cond1 = ClientData.InputData.Router.bma(this, __stp0, GlobalContext);
                     if (((_globalcontext.Visuelembase.IsPointInShape(__return, HitArea, GlobalContext) || cond1)))
                     {
                         LastPointerPoint = (VisuPoint)__return.__getDeepCopy(GlobalContext);
@@ -2093,12 +2093,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             }
                             __gp0 = this;
                             VisuEvent __stp1 = (VisuEvent)visuEvent;
-                            ClientData.InputData.bnh.blv(__gp0, __stp1, GlobalContext);
+                            ClientData.InputData.Router.blv(__gp0, __stp1, GlobalContext);
                         }
                         else if ((((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.HandlerConstants.EventMouseUp))
                         {
                             VisuEvent __stp2 = (VisuEvent)visuEvent;
-                            bool cond2 = ClientData.InputData.bnh.blt(this, __stp2, GlobalContext);
+                            bool cond2 = ClientData.InputData.Router.blt(this, __stp2, GlobalContext);
                             if ((cond2))
                             {
                                 PointerOverThumb = false;
@@ -2123,7 +2123,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         if ((((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.HandlerConstants.EventMouseUp))
                         {
                             VisuEvent __stp3 = (VisuEvent)visuEvent;
-                            bool cond3 = ClientData.InputData.bnh.blt(this, __stp3, GlobalContext);
+                            bool cond3 = ClientData.InputData.Router.blt(this, __stp3, GlobalContext);
                             if ((cond3))
                             {
                                 PointerOverThumb = false;
@@ -2198,8 +2198,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             translator = Visualisation.GetTranslator(GlobalContext);
             // The caption's format text is loaded first and then replaced by its translation for
             // the visualisation's namespace, if one exists.
-            ValueText.Text = Settings.Caption.fdm;
-            translator.GetLanguageText((IVisuStructElementTexts)ValueText, (IVisuStructDynamicTexts)null, Visualisation.GetNamespace(GlobalContext), Settings.Caption.ewu.value, (char[])null, GlobalContext);
+            ValueText.Text = Settings.Caption.Buffer;
+            translator.GetLanguageText((IVisuStructElementTexts)ValueText, (IVisuStructDynamicTexts)null, Visualisation.GetNamespace(GlobalContext), Settings.Caption.Text.value, (char[])null, GlobalContext);
 
             // animation attribute handling
             if (((SecondaryBinding) == _globalcontext.Visuelembase.Elements.Null) == false)
@@ -2333,11 +2333,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 if ((SkinStyle == 8))
                 {
                     colorSurface = 4290690750U;
-                    ColorScheme.tw = (_globalcontext.Visuelembase.Clients.Style.GetColor(_globalcontext.Visuelemswincontrols.ElementStyleKeys.ElementControlBrightColor.GetString(), colorSurface, (LongWrapper)null, GlobalContext) & 4294967295U);
+                    ColorScheme.First = (_globalcontext.Visuelembase.Clients.Style.GetColor(_globalcontext.Visuelemswincontrols.ElementStyleKeys.ElementControlBrightColor.GetString(), colorSurface, (LongWrapper)null, GlobalContext) & 4294967295U);
                     colorSurface = 4283453520U;
-                    ColorScheme.afj = (_globalcontext.Visuelembase.Clients.Style.GetColor(_globalcontext.Visuelemswincontrols.ElementStyleKeys.ElementControlDarkColor.GetString(), colorSurface, (LongWrapper)null, GlobalContext) & 4294967295U);
+                    ColorScheme.Third = (_globalcontext.Visuelembase.Clients.Style.GetColor(_globalcontext.Visuelemswincontrols.ElementStyleKeys.ElementControlDarkColor.GetString(), colorSurface, (LongWrapper)null, GlobalContext) & 4294967295U);
                     colorSurface = 4278252543U;
-                    ColorScheme.lh = (_globalcontext.Visuelembase.Clients.Style.GetColor(_globalcontext.Visuelemswincontrols.ElementStyleKeys.ElementControlHighlightColor.GetString(), colorSurface, (LongWrapper)null, GlobalContext) & 4294967295U);
+                    ColorScheme.Second = (_globalcontext.Visuelembase.Clients.Style.GetColor(_globalcontext.Visuelemswincontrols.ElementStyleKeys.ElementControlHighlightColor.GetString(), colorSurface, (LongWrapper)null, GlobalContext) & 4294967295U);
                     colorSurface = 4288059030U;
                     DrawStyle.Background = (_globalcontext.Visuelembase.Clients.Style.GetColor(_globalcontext.Visuelemswincontrols.ElementStyleKeys.ElementSliderScaleColor.GetString(), colorSurface, (LongWrapper)null, GlobalContext) & 4294967295U);
                     DrawStyle.Foreground = (DrawStyle.Background & 4294967295U);
@@ -2345,9 +2345,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 else
                 {
                     colorSurface = 4292137160U;
-                    ColorScheme.tw = (_globalcontext.Visuelembase.Clients.Style.GetColor(_globalcontext.Visuelemswincontrols.ElementStyleKeys.ElementControlColor.GetString(), colorSurface, (LongWrapper)null, GlobalContext) & 4294967295U);
-                    ColorScheme.afj = (_globalcontext.Visuelembase.ColorAdd(ColorScheme.tw, 80, GlobalContext) & 4294967295U);
-                    ColorScheme.lh = (_globalcontext.Visuelembase.ColorAdd(ColorScheme.tw, 180, GlobalContext) & 4294967295U);
+                    ColorScheme.First = (_globalcontext.Visuelembase.Clients.Style.GetColor(_globalcontext.Visuelemswincontrols.ElementStyleKeys.ElementControlColor.GetString(), colorSurface, (LongWrapper)null, GlobalContext) & 4294967295U);
+                    ColorScheme.Third = (_globalcontext.Visuelembase.ColorAdd(ColorScheme.First, 80, GlobalContext) & 4294967295U);
+                    ColorScheme.Second = (_globalcontext.Visuelembase.ColorAdd(ColorScheme.First, 180, GlobalContext) & 4294967295U);
                     DrawStyle.Background = (_globalcontext.Visuelembase.Clients.Style.GetColor(_globalcontext.Visuelemswincontrols.ElementStyleKeys.ElementFrameColor.GetString(), colorSurface, (LongWrapper)null, GlobalContext) & 4294967295U);
                     DrawStyle.Foreground = (DrawStyle.Background & 4294967295U);
                 }
@@ -2356,7 +2356,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 // This is the value between neighbouring ticks. With the 11 ticks above it is 100
                 // / 10 = 10, so labels read 0, 10, 20 and so on.
                 ValuePerTick = ((float)(((Settings.Maximum - Settings.Minimum)) / ((TickCount - 1))));
-                ValueText.Text = Settings.Caption.fdm;
+                ValueText.Text = Settings.Caption.Buffer;
                 if ((Options.RowOffset == 0))
                 {
                     // Horizontal sliders are forced to at least 90 px high so the track, thumb and

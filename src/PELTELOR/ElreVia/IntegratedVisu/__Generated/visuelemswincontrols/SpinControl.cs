@@ -246,32 +246,32 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 				__id = (long)1999528970;
 				if (values.ContainsKey(__id)) {
 					__value = values[__id];
-					ActionBinding.ct = (bool)__value;
+					ActionBinding.Active = (bool)__value;
 				}
 				__id = (long)3450524324;
 				if (values.ContainsKey(__id)) {
 					__value = values[__id];
-					ActionBinding.cu.agv.Foreground = Convert.ToInt64(__value);
+					ActionBinding.ColorPair.First.Foreground = Convert.ToInt64(__value);
 				}
 				__id = (long)401380312;
 				if (values.ContainsKey(__id)) {
 					__value = values[__id];
-					ActionBinding.cu.agv.Background = Convert.ToInt64(__value);
+					ActionBinding.ColorPair.First.Background = Convert.ToInt64(__value);
 				}
 				__id = (long)3092690914;
 				if (values.ContainsKey(__id)) {
 					__value = values[__id];
-					ActionBinding.cu.cv.Foreground = Convert.ToInt64(__value);
+					ActionBinding.ColorPair.Second.Foreground = Convert.ToInt64(__value);
 				}
 				__id = (long)2167032090;
 				if (values.ContainsKey(__id)) {
 					__value = values[__id];
-					ActionBinding.cu.cv.Background = Convert.ToInt64(__value);
+					ActionBinding.ColorPair.Second.Background = Convert.ToInt64(__value);
 				}
 				__id = (long)2801311658;
 				if (values.ContainsKey(__id)) {
 					__value = values[__id];
-					ActionBinding.cw = Convert.ToInt32(__value);
+					ActionBinding.ChangeFlags = Convert.ToInt32(__value);
 				}
 				__id = (long)2880254039;
 				if (values.ContainsKey(__id)) {
@@ -534,7 +534,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 				checksum = h.Visuelembase.VisuFctAddChecksum(checksum, Range.FirstRef.GetChecksum(GlobalContext), GlobalContext) & 0xFFFFFFFF;
 			}
 			if (ActionBinding !=  h.Visuelembase.Elements.Null) {
-				checksum = h.Visuelembase.VisuFctAddChecksum(checksum, ActionBinding.cs(GlobalContext), GlobalContext) & 0xFFFFFFFF;
+				checksum = h.Visuelembase.VisuFctAddChecksum(checksum, ActionBinding.Checksum(GlobalContext), GlobalContext) & 0xFFFFFFFF;
 			}
 			// Adding ClickCount makes every button click change the checksum, which triggers a
 			// redraw.
@@ -570,34 +570,34 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			painter = ClientData.GlobalData.DrawingContext;
 			//provide clean rectangle for all elements (remove multiple rectangle transformations for all elements)
 			ComputeSegmentRect(Parts[3], segmentRect, GlobalContext);
-			h.Visuelembase.Clients.ElementFactory.apj(segmentRect, true, ClientData, NormalBrush, false, GlobalContext);
+			h.Visuelembase.Clients.ElementFactory.DrawOutline(segmentRect, true, ClientData, NormalBrush, false, GlobalContext);
 			//draw increment button
 			ComputeSegmentRect(Parts[1], segmentRect, GlobalContext);
 			// In style 8 the button frame is drawn flat and never sunken. The other styles draw it
 			// sunken while the button is held.
 			if (VisuState ==  8) {
-				h.Visuelembase.Clients.ElementFactory.amx(segmentRect, false, true, false, true, ClientData, FrameStyle, false, GlobalContext);
+				h.Visuelembase.Clients.ElementFactory.RenderControlState(segmentRect, false, true, false, true, ClientData, FrameStyle, false, GlobalContext);
 			} else {
-				h.Visuelembase.Clients.ElementFactory.amx(segmentRect, Increments.FlagOne, true, true, true, ClientData, FrameStyle, false, GlobalContext);
+				h.Visuelembase.Clients.ElementFactory.RenderControlState(segmentRect, Increments.FlagOne, true, true, true, ClientData, FrameStyle, false, GlobalContext);
 			}
 			// The button symbol is filled with the pressed color while held and with the disabled
 			// color otherwise. The index selects the symbol: 0 for increment, 1 for decrement.
 			if (Increments.FlagOne) {
-				h.Visuelembase.Clients.ElementFactory.axf(segmentRect, true, PressedBrush, 0, ClientData, GlobalContext);
+				h.Visuelembase.Clients.ElementFactory.DrawForState(segmentRect, true, PressedBrush, 0, ClientData, GlobalContext);
 			} else {
-				h.Visuelembase.Clients.ElementFactory.axf(segmentRect, false, DisabledBrush, 0, ClientData, GlobalContext);
+				h.Visuelembase.Clients.ElementFactory.DrawForState(segmentRect, false, DisabledBrush, 0, ClientData, GlobalContext);
 			}
 			//draw decrement button
 			ComputeSegmentRect(Parts[2], segmentRect, GlobalContext);
 			if (VisuState ==  8) {
-				h.Visuelembase.Clients.ElementFactory.amx(segmentRect, false, true, false, true, ClientData, FrameStyle, false, GlobalContext);
+				h.Visuelembase.Clients.ElementFactory.RenderControlState(segmentRect, false, true, false, true, ClientData, FrameStyle, false, GlobalContext);
 			} else {
-				h.Visuelembase.Clients.ElementFactory.amx(segmentRect, Increments.FlagTwo, true, true, true, ClientData, FrameStyle, false, GlobalContext);
+				h.Visuelembase.Clients.ElementFactory.RenderControlState(segmentRect, Increments.FlagTwo, true, true, true, ClientData, FrameStyle, false, GlobalContext);
 			}
 			if (Increments.FlagTwo) {
-				h.Visuelembase.Clients.ElementFactory.axf(segmentRect, true, PressedBrush, 1, ClientData, GlobalContext);
+				h.Visuelembase.Clients.ElementFactory.DrawForState(segmentRect, true, PressedBrush, 1, ClientData, GlobalContext);
 			} else {
-				h.Visuelembase.Clients.ElementFactory.axf(segmentRect, false, DisabledBrush, 1, ClientData, GlobalContext);
+				h.Visuelembase.Clients.ElementFactory.DrawForState(segmentRect, false, DisabledBrush, 1, ClientData, GlobalContext);
 			}
 			//draw index or data-element
 			if (Variable !=  h.Visuelembase.Elements.Null) {
@@ -750,12 +750,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 						// NormalBrush is reset from BaseBrush before the binding runs, so the
 						// binding output always starts from the theme colors.
 						NormalBrush = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct) BaseBrush.__getDeepCopy(GlobalContext); // initialize the output as the deactivated input
-						ActionBinding.cv = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct) SecondaryBrush.__getDeepCopy(GlobalContext);
+						ActionBinding.DefaultColors = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct) SecondaryBrush.__getDeepCopy(GlobalContext);
 						// The binding writes through cx, which is the same object as NormalBrush.
 						// The deep copy afterwards detaches the result from the binding.
-						ActionBinding.cx = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct) NormalBrush;
-						ActionBinding.alb(GlobalContext);
-						NormalBrush = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct) ActionBinding.cx.__getDeepCopy(GlobalContext);
+						ActionBinding.Colors = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct) NormalBrush;
+						ActionBinding.Refresh(GlobalContext);
+						NormalBrush = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct) ActionBinding.Colors.__getDeepCopy(GlobalContext);
 						// In style 8, a secondary foreground equal to the animated normal
 						// foreground picks the hover color for pressed buttons; otherwise the
 						// focus color is used.
@@ -767,9 +767,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 							}
 						} else {
 							//fill style for all other styles
-							FrameStyle.tw = NormalBrush.Foreground & 0xFFFFFFFF;
-							FrameStyle.afj = h.Visuelembase.ColorAdd(NormalBrush.Foreground, 80, GlobalContext) & 0xFFFFFFFF;
-							FrameStyle.lh = h.Visuelembase.ColorAdd(NormalBrush.Foreground, 180, GlobalContext) & 0xFFFFFFFF;
+							FrameStyle.First = NormalBrush.Foreground & 0xFFFFFFFF;
+							FrameStyle.Third = h.Visuelembase.ColorAdd(NormalBrush.Foreground, 80, GlobalContext) & 0xFFFFFFFF;
+							FrameStyle.Second = h.Visuelembase.ColorAdd(NormalBrush.Foreground, 180, GlobalContext) & 0xFFFFFFFF;
 						}
 					}
 				}
@@ -785,12 +785,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 		public override short GetElementStatus(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo info, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext)GlobalContext;
 		short @_rt763_ret = 0;
-			@_rt763_ret =  h.Visuelembase.ElementInfo2.zi;
-			if (h.Visuelembase.ElementInfo2.bjf ==info.RequestedInfo) {
+			@_rt763_ret =  h.Visuelembase.ElementInfo2.Level3;
+			if (h.Visuelembase.ElementInfo2.Slot17 ==info.RequestedInfo) {
 				// Only this request is answered, with the enabled flag as a 0/1 value. Other
 				// requests get the default status and leave info unchanged.
 				info.Param1 = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD(Status.IsEnabled) & 0xFFFFFFFF;
-				@_rt763_ret =  h.Visuelembase.ElementInfo2.zf;
+				@_rt763_ret =  h.Visuelembase.ElementInfo2.Level0;
 				return @_rt763_ret;
 			}
 			return @_rt763_ret;
@@ -813,10 +813,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 				SecondaryBrush.Background = (long)(h.Visuelembase.Clients.Style.GetColor( h.Visuelemswincontrols.ElementStyleKeys.ElementAlarmFillColor.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF);
 				SecondaryBrush.Foreground = SecondaryBrush.Background;
 				origcolor = 0xFFBEBEBE;
-				FrameStyle.tw = h.Visuelembase.Clients.Style.GetColor( h.Visuelemswincontrols.ElementStyleKeys.ElementControlBrightColor.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF;
+				FrameStyle.First = h.Visuelembase.Clients.Style.GetColor( h.Visuelemswincontrols.ElementStyleKeys.ElementControlBrightColor.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF;
 				// The frame dark shade is derived from the frame color with factor 69. Only tw and
 				// lh are set in this style, so afj keeps its earlier value.
-				FrameStyle.lh = h.Visuelembase.ColorAdd(FrameStyle.tw, 69, GlobalContext) & 0xFFFFFFFF;
+				FrameStyle.Second = h.Visuelembase.ColorAdd(FrameStyle.First, 69, GlobalContext) & 0xFFFFFFFF;
 				DisabledBrush.Background = NormalBrush.Background;
 				DisabledBrush.Foreground = NormalBrush.Background;
 				origcolor = 0xFF00F3FF;
@@ -834,11 +834,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 				NormalBrush.Background = (long)(h.Visuelembase.Clients.Style.GetColor( h.Visuelemswincontrols.ElementStyleKeys.ElementFillColor.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF);
 				origcolor = 0xFFD4D0C8;
 				NormalBrush.Foreground = h.Visuelembase.Clients.Style.GetColor( h.Visuelemswincontrols.ElementStyleKeys.ElementFrameColor.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF;
-				FrameStyle.tw = h.Visuelembase.Clients.Style.GetColor( h.Visuelemswincontrols.ElementStyleKeys.ElementControlColor.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF;
+				FrameStyle.First = h.Visuelembase.Clients.Style.GetColor( h.Visuelemswincontrols.ElementStyleKeys.ElementControlColor.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF;
 				// Two shades of the frame color are derived with factors 80 and 180 and used as
 				// the frame's shaded edges.
-				FrameStyle.afj = h.Visuelembase.ColorAdd(FrameStyle.tw, 80, GlobalContext) & 0xFFFFFFFF;
-				FrameStyle.lh = h.Visuelembase.ColorAdd(FrameStyle.tw, 180, GlobalContext) & 0xFFFFFFFF;
+				FrameStyle.Third = h.Visuelembase.ColorAdd(FrameStyle.First, 80, GlobalContext) & 0xFFFFFFFF;
+				FrameStyle.Second = h.Visuelembase.ColorAdd(FrameStyle.First, 180, GlobalContext) & 0xFFFFFFFF;
 				origcolor = 0xFFD4D0C8;
 				SecondaryBrush.Foreground = h.Visuelembase.Clients.Style.GetColor( h.Visuelemswincontrols.ElementStyleKeys.ElementFrameColor.GetString(), origcolor, null, GlobalContext) & 0xFFFFFFFF;
 				origcolor = 0xFFFFFFFF;
@@ -868,7 +868,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 					 && (InputTarget !=  h.Visuelembase.Elements.Null)) { // input enabled ?
 				// query input access
 				if (input !=  h.Visuelembase.Elements.Null && ElementInfoValue >= ((short)0)) {
-					@_rt847_ret = input.GetElementInfo(ClientData, this, ElementInfoValue, GlobalContext) !=  h.Visuinputs.Fg.ali;
+					@_rt847_ret = input.GetElementInfo(ClientData, this, ElementInfoValue, GlobalContext) !=  h.Visuinputs.FieldGroupAccess.Start;
 				} else {
 					@_rt847_ret = true;
 				}
@@ -1162,7 +1162,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			__GlobalContext h = (__GlobalContext)GlobalContext;
 		long @_rt527_ret = 0;
 		short vmenu_n = 0;
-		long __cs = h.Visuelembase.InputActions.aay;
+		long __cs = h.Visuelembase.InputActions.CodeAltZero;
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct segmentRect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 		short max_n = 3;
 			if (IsBuildReady(GlobalContext)) { // provides access
@@ -1175,24 +1175,24 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 					vmenu_n++;
 					RepeatIndex = vmenu_n;
 				}
-				if (command ==  h.Visuelembase.InputActions.aam) {
+				if (command ==  h.Visuelembase.InputActions.CodeOne) {
 					// Moving forward past position 3 ends this element's navigation and clears the
 					// active segment, so focus can move on.
 					if (vmenu_n ==max_n) {
-						__cs =  h.Visuelembase.InputActions.aaz & 0xFFFFFFFF;
+						__cs =  h.Visuelembase.InputActions.CodeBetaOne & 0xFFFFFFFF;
 						IsRepeating = false;
 						RepeatIndex = 0;
 						ActiveSegment = ((short)-1);
 					} else {
 						vmenu_n++;
-						__cs =  h.Visuelembase.InputActions.abd & 0xFFFFFFFF;
+						__cs =  h.Visuelembase.InputActions.CodeBetaFive & 0xFFFFFFFF;
 					}
 				} else {
-					if (command ==  h.Visuelembase.InputActions.aan) {
+					if (command ==  h.Visuelembase.InputActions.CodeTwo) {
 						// Moving backward ends navigation only at position -1. RepeatIndex is
 						// otherwise set to two below vmenu_n.
 						if (vmenu_n == (short)-1) {
-							__cs =  h.Visuelembase.InputActions.aaz & 0xFFFFFFFF;
+							__cs =  h.Visuelembase.InputActions.CodeBetaOne & 0xFFFFFFFF;
 							IsRepeating = false;
 							RepeatIndex = 0;
 							ActiveSegment = ((short)-1);
@@ -1200,23 +1200,23 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 							vmenu_n--;
 							RepeatIndex = vmenu_n;
 							RepeatIndex--;
-							__cs =  h.Visuelembase.InputActions.abd & 0xFFFFFFFF;
+							__cs =  h.Visuelembase.InputActions.CodeBetaFive & 0xFFFFFFFF;
 						}
 					} else {
 					}
 				}
 			} else {
 				// When input is not available, navigation skips this element.
-				__cs =  h.Visuelembase.InputActions.aaz & 0xFFFFFFFF;
+				__cs =  h.Visuelembase.InputActions.CodeBetaOne & 0xFFFFFFFF;
 			}
-			if (__cs ==  h.Visuelembase.InputActions.aay || __cs ==  h.Visuelembase.InputActions.abd) {
+			if (__cs ==  h.Visuelembase.InputActions.CodeAltZero || __cs ==  h.Visuelembase.InputActions.CodeBetaFive) {
 				// Focus is placed on the part at RepeatIndex, which also becomes the active
 				// segment for BuildVisuObject. It must stay within 0 to 3, because Parts has only
 				// four entries.
 				ComputeSegmentRect(Parts[(int)RepeatIndex], segmentRect, GlobalContext);
-				result.aft = h.Visuelembase.ComputeQuadBounds(segmentRect, GlobalContext);
-				result.afq = this;
-				h.Visuelembase.CalculateElementBounds(ClientData, result, result.aft, x, y, index, GlobalContext);
+				result.SecondRect = h.Visuelembase.ComputeQuadBounds(segmentRect, GlobalContext);
+				result.Element = this;
+				h.Visuelembase.CalculateElementBounds(ClientData, result, result.SecondRect, x, y, index, GlobalContext);
 				ActiveSegment = RepeatIndex;
 				RepeatIndex = vmenu_n;
 				IsRepeating = true;

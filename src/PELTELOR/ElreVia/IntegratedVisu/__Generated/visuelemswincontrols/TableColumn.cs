@@ -318,7 +318,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 		// Cells[0] is read only when CellCount is positive. An empty column never touches the
 		// array.
 		if ((this.Cells != _0_GlobalContext.Visuelembase.Elements.Null)  &&  (this.CellCount > 0)) {
-			_0_GlobalContext.Visuelembase.InflateBox(_2_rect, this.Cells[0].metrics.vi, GlobalContext);
+			_0_GlobalContext.Visuelembase.InflateBox(_2_rect, this.Cells[0].metrics.Style, GlobalContext);
 		}
 		if (_4_ret == false) {
 		} else {
@@ -403,15 +403,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 				// centre of 60. The new left is max(60-20, 10) = 40 and the new right is
 				// min(60+20, 110) = 80.
 				if (this.BitmapConfig.Priority == 1) {
-					_6_iTmp = ((short)((_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vf + (_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vf - _4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vf) / 2)));
+					_6_iTmp = ((short)((_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].X + (_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].X - _4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].X) / 2)));
 					// Both corners that share the left edge are moved together, so the rectangle
 					// stays rectangular.
-					_5_iCenter = ((System.Math.Max((short)(_6_iTmp - this.LineHeight / 2), (short)_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vf)));
-					_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vf = ((short)(_5_iCenter));
-					_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].vf = ((short)(_5_iCenter));
-					_5_iCenter = ((System.Math.Min((short)(_6_iTmp + this.LineHeight / 2), (short)_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vf)));
-					_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vf = ((short)(_5_iCenter));
-					_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.TopIndex)].vf = ((short)(_5_iCenter));
+					_5_iCenter = ((System.Math.Max((short)(_6_iTmp - this.LineHeight / 2), (short)_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].X)));
+					_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].X = ((short)(_5_iCenter));
+					_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].X = ((short)(_5_iCenter));
+					_5_iCenter = ((System.Math.Min((short)(_6_iTmp + this.LineHeight / 2), (short)_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].X)));
+					_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].X = ((short)(_5_iCenter));
+					_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.TopIndex)].X = ((short)(_5_iCenter));
 					_2_dwDrawFormat = (long)(((_2_dwDrawFormat | _0_GlobalContext.Visuelembase.Elements.FlagBit0) & 4294967295L));
 				}
 				else {
@@ -432,7 +432,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 				_8_dwTitleTextState = (long)(this.Cells[_1_iValueIdx].textLookup.Extra);
 				// The transparent colour stored in BitmapConfig.Tag goes to the draw call. The
 				// transparent flag was already folded into the draw format above.
-				this.ClientData.GlobalData.DrawingContext.ry(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(this.Visualisation.GetNamespace(GlobalContext)), new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(_9_tTextInfo.Text), _4_rect, _2_dwDrawFormat, _3_tDispFormat, 0L, this.BitmapConfig.Tag, true, this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
+				this.ClientData.GlobalData.DrawingContext.DrawStringInternal(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(this.Visualisation.GetNamespace(GlobalContext)), new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(_9_tTextInfo.Text), _4_rect, _2_dwDrawFormat, _3_tDispFormat, 0L, this.BitmapConfig.Tag, true, this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
 			}
 		}
 		return _result;
@@ -462,20 +462,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 		// When HasHeader is set, the first row starts one row height (LineHeight) lower, leaving room for Header,
 		// which is painted after the rows.
 		if (this.HasHeader == true) {
-			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vg + this.LineHeight));
-			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vg + this.LineHeight));
+			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].Y = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].Y + this.LineHeight));
+			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].Y = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].Y + this.LineHeight));
 		}
 		_1_i = ((short)(1));
 		// Counts rows from 1 to CellCount. Zero cells draw no rows.
 		while ((_1_i <= this.CellCount)) {
-			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vg + this.LineHeight));
-			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.TopIndex)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vg + this.LineHeight));
+			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].Y = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].Y + this.LineHeight));
+			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.TopIndex)].Y = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].Y + this.LineHeight));
 			
 			// A row that would reach past the bottom of Area is cut off at that bottom, so the last
 			// row can be shorter than LineHeight.
-			if (_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].vg > this.Area.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].vg) {
-				_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].vg = ((short)(this.Area.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].vg));
-				_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.TopIndex)].vg = ((short)(this.Area.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].vg));
+			if (_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].Y > this.Area.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].Y) {
+				_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].Y = ((short)(this.Area.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].Y));
+				_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.TopIndex)].Y = ((short)(this.Area.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].Y));
 			}
 			// Alternating colours are used only when IsButton is set. Otherwise the colours keep their
 			// default values.
@@ -493,8 +493,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			}
 			this.ClientData.GlobalData.DrawingContext.DrawEllipse(_4_rect, ((short)(0)), _2_tBorderFormatToUse, _3_tColorsToUse, true, this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
 			// Steps down one row height for the next iteration.
-			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vg + this.LineHeight));
-			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vg = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vg + this.LineHeight));
+			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].Y = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].Y + this.LineHeight));
+			_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].Y = ((short)(_4_rect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].Y + this.LineHeight));
 			_1_i++;
 		}
 		if (this.HasHeader == true) {
@@ -520,15 +520,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 		// The cell is sized from the rectangle's width and height at origin 0,0. Its placement
 		// comes only from the CellPosition transform, which is set to the rectangle's top-left
 		// corner.
-		this.Cells[_1_iValueIdx].position.vf = ((short)(0));
-		this.Cells[_1_iValueIdx].position.vg = ((short)(0));
-		this.Cells[_1_iValueIdx].position.uc = ((short)(cellRect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].vf - cellRect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vf));
-		this.Cells[_1_iValueIdx].position.ud = ((short)(cellRect.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].vg - cellRect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vg));
+		this.Cells[_1_iValueIdx].position.Left = ((short)(0));
+		this.Cells[_1_iValueIdx].position.Top = ((short)(0));
+		this.Cells[_1_iValueIdx].position.Width = ((short)(cellRect.Entries[(_0_GlobalContext.Visuelembase.Elements.RightIndex)].X - cellRect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].X));
+		this.Cells[_1_iValueIdx].position.Height = ((short)(cellRect.Entries[(_0_GlobalContext.Visuelembase.Elements.BottomIndex)].Y - cellRect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].Y));
 		// CellPosition is one shared transform for all cells. It is attached only for the Update
 		// call and detached afterwards, so a cell never keeps another row's offset.
 		this.Cells[_1_iValueIdx].primaryAnimation = this.CellPosition;
-		this.CellPosition.Transform.ahq.vf = ((short)(cellRect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vf));
-		this.CellPosition.Transform.ahq.vg = ((short)(cellRect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].vg));
+		this.CellPosition.Transform.Handle.X = ((short)(cellRect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].X));
+		this.CellPosition.Transform.Handle.Y = ((short)(cellRect.Entries[(_0_GlobalContext.Visuelembase.Elements.LeftIndex)].Y));
 		// With a template, the look, flags, bounds and text come from copies of the template. The
 		// highlight below can still override the background and the enabled state.
 		if (this.UseTemplate == true) {
@@ -540,7 +540,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			// Takes the absolute valueIndex, not the local slot, because highlighting is matched
 			// against absolute rows.
 			if (IsCellActive(valueIndex, GlobalContext) == true) {
-				this.Cells[_1_iValueIdx].elementValues.Color.Background = (long)(((this.Anchor.Handle & 4294967295L)));
+				this.Cells[_1_iValueIdx].elementValues.Color.ColorEnd = (long)(((this.Anchor.Handle & 4294967295L)));
 				if (this.Anchor.IsEnabled == true) {
 					this.Cells[_1_iValueIdx].attributes.Enabled = _0_GlobalContext.Visuelemswincontrols.AckSettings.Extra3;
 				}
@@ -555,15 +555,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			// Without a template, the foreground uses the alternating-row colour when IsButton is set
 			// and the default colour otherwise.
 			if (this.IsButton == true) {
-				this.Cells[_1_iValueIdx].elementValues.Color.Foreground = (long)(((this.Description & 4294967295L)));
+				this.Cells[_1_iValueIdx].elementValues.Color.ColorStart = (long)(((this.Description & 4294967295L)));
 			}
 			else {
-				this.Cells[_1_iValueIdx].elementValues.Color.Foreground = (long)(((this.RenderColors.Foreground & 4294967295L)));
+				this.Cells[_1_iValueIdx].elementValues.Color.ColorStart = (long)(((this.RenderColors.Foreground & 4294967295L)));
 			}
 			// Starts as enabled. Only an active highlight with gec set can change this.
 			this.Cells[_1_iValueIdx].attributes.Enabled = ((short)(1));
 			if (IsCellActive(valueIndex, GlobalContext) == true) {
-				this.Cells[_1_iValueIdx].elementValues.Color.Background = (long)(((this.Anchor.Handle & 4294967295L)));
+				this.Cells[_1_iValueIdx].elementValues.Color.ColorEnd = (long)(((this.Anchor.Handle & 4294967295L)));
 				if (this.Anchor.IsEnabled == true) {
 					this.Cells[_1_iValueIdx].attributes.Enabled = _0_GlobalContext.Visuelemswincontrols.AckSettings.Extra3;
 				}
@@ -572,14 +572,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 				if (this.IsButton == true) {
 					// Even valueIndex uses Usage and odd uses Visibility.
 					if (valueIndex % 2 == 0) {
-						this.Cells[_1_iValueIdx].elementValues.Color.Background = (long)(((this.Usage & 4294967295L)));
+						this.Cells[_1_iValueIdx].elementValues.Color.ColorEnd = (long)(((this.Usage & 4294967295L)));
 					}
 					else {
-						this.Cells[_1_iValueIdx].elementValues.Color.Background = (long)(((this.Visibility & 4294967295L)));
+						this.Cells[_1_iValueIdx].elementValues.Color.ColorEnd = (long)(((this.Visibility & 4294967295L)));
 					}
 				}
 				else {
-					this.Cells[_1_iValueIdx].elementValues.Color.Background = (long)(((this.RenderColors.Background & 4294967295L)));
+					this.Cells[_1_iValueIdx].elementValues.Color.ColorEnd = (long)(((this.RenderColors.Background & 4294967295L)));
 				}
 			}
 			this.Cells[_1_iValueIdx].textStyle = this.TextProperties;

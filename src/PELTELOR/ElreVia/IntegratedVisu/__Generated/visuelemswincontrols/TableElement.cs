@@ -566,18 +566,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    			// returns 1.
    			if (this.GetSortOrder(GlobalContext) == 1) {
    				this.BackColor = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementComboArrayBoxColor.GetString(), 4283453520L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
-   				this.VerticalScrollBar.colorPalette.afx = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementControlColor.GetString(), 4283453520L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
+   				this.VerticalScrollBar.colorPalette.MaskLow = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementControlColor.GetString(), 4283453520L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
    				// The horizontal bar always takes the vertical bar's value so both bars look
    				// alike.
-   				this.HorizontalScrollBar.colorPalette.afx = this.VerticalScrollBar.colorPalette.afx & 4294967295L;
+   				this.HorizontalScrollBar.colorPalette.MaskLow = this.VerticalScrollBar.colorPalette.MaskLow & 4294967295L;
    				this.SelectedColor = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementComboArrayListFirstColor.GetString(), 4293322470L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
    				this.FocusColor = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementComboArrayListSecondColor.GetString(), 4290690750L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
    				this.TextColor = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementComboArrayGridColor.GetString(), 4294967295L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
    				this.FrameStyle.Foreground = this.FrameStyle.Background & 4294967295L;
    			} else {
    				this.BackColor = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementTableColumnHeaderColor.GetString(), 4283453520L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
-   				this.VerticalScrollBar.colorPalette.afx = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementControlColor.GetString(), 4283453520L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
-   				this.HorizontalScrollBar.colorPalette.afx = this.VerticalScrollBar.colorPalette.afx & 4294967295L;
+   				this.VerticalScrollBar.colorPalette.MaskLow = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementControlColor.GetString(), 4283453520L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
+   				this.HorizontalScrollBar.colorPalette.MaskLow = this.VerticalScrollBar.colorPalette.MaskLow & 4294967295L;
    				this.SelectedColor = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementTableRowsFirstColor.GetString(), 4293322470L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
    				this.FocusColor = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementTableRowsSecondColor.GetString(), 4290690750L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
    				this.TextColor = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementTableGridColor.GetString(), 4294967295L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
@@ -589,8 +589,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    			// Outside mode 8 only the background is read, and both scroll bars reuse it. Selected,
    			// focus and text colours keep their previous values.
    			this.BackColor = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementControlColor.GetString(), 4292137160L, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
-   			this.VerticalScrollBar.colorPalette.afx = this.BackColor & 4294967295L;
-   			this.HorizontalScrollBar.colorPalette.afx = this.BackColor & 4294967295L;
+   			this.VerticalScrollBar.colorPalette.MaskLow = this.BackColor & 4294967295L;
+   			this.HorizontalScrollBar.colorPalette.MaskLow = this.BackColor & 4294967295L;
    		}
    		this.CornerColor = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementBackgroundColor.GetString(), context.Visuelembase.Elements.ColorLightGray, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
    		this.FrameColor = ((System.Int64) context.Visuelembase.Clients.Style.GetColor(context.Visuelemswincontrols.ElementStyleKeys.ElementFrameColor.GetString(), context.Visuelembase.Elements.ColorGray, ((PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null), GlobalContext)) & 4294967295L;
@@ -987,7 +987,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    				// Out-of-range targets leave result at 0 and change no rectangles. Only the
    				// offsets reset above remain.
    				if (row < columnTotal && column < visibleCount) {
-   					targetState.afq = this;
+   					targetState.Element = this;
    					result = ((System.Int64) context.Visuelembase.CalculateElementBounds(this.ClientData, targetState, (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) this.GetSurroundingRect(GlobalContext), first, index, level, GlobalContext)) & 4294967295L;
    					// Scrolls down just far enough to put the row on the last visible line.
    					// Example: 5 visible rows and row 7 give first row 3, and row becomes 4.
@@ -1006,13 +1006,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    					}
    					element = (PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC) this.GetElementAt (((System.Int16) (this.ViewPosition.FirstVisibleColumn + column)), row, GlobalContext);
    					context.Visuelembase.CalculateElementBounds(this.ClientData, targetState, (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) element.GetSurroundingRect(GlobalContext), cellIndex, cellIndex, ((System.Int16) (level + 1)), GlobalContext);
-   					result = ((System.Int64) context.Visuelembase.InputActions.aay) & 4294967295L;
+   					result = ((System.Int64) context.Visuelembase.InputActions.CodeAltZero) & 4294967295L;
    				}
    			} else {
-   				result = ((System.Int64) context.Visuelembase.InputActions.aaz) & 4294967295L;
+   				result = ((System.Int64) context.Visuelembase.InputActions.CodeBetaOne) & 4294967295L;
    			}
    		} else {
-   			result = ((System.Int64) context.Visuelembase.InputActions.aaz) & 4294967295L;
+   			result = ((System.Int64) context.Visuelembase.InputActions.CodeBetaOne) & 4294967295L;
    		}
    		return result;
    	}
@@ -1130,10 +1130,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    					this.FrameState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct) this.RightRenderer.Snapshot.__getDeepCopy(GlobalContext);
    				}
    				if (this.LeftRenderer != ((Object) context.Visuelembase.Elements.Null)) {
-   					this.LeftRenderer.cv = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct) this.ColorStyle.Border.__getDeepCopy(GlobalContext);
-   					this.LeftRenderer.cx = this.FrameStyle;
-   					this.LeftRenderer.alb (GlobalContext);
-   					this.FrameStyle = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct) this.LeftRenderer.cx.__getDeepCopy(GlobalContext);
+   					this.LeftRenderer.DefaultColors = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct) this.ColorStyle.Border.__getDeepCopy(GlobalContext);
+   					this.LeftRenderer.Colors = this.FrameStyle;
+   					this.LeftRenderer.Refresh (GlobalContext);
+   					this.FrameStyle = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct) this.LeftRenderer.Colors.__getDeepCopy(GlobalContext);
    				}
    				if (this.VerticalScrollVisible != false) {
    					this.VerticalScrollBar.Update (GlobalContext);
@@ -1501,8 +1501,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		this.HorizontalScrollBar.SetClientData ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) clientData, GlobalContext);
    		// Bindings are made only while a client-data index is registered (not -1).
    		if (this.ClientDataIndex != ((System.Int32) (-1))) {
-   			this.FirstRowVariable.SetVariable("m_ifirstvisiblerow", (System.Object) this.ViewPosition, GlobalContext);
-   			this.FirstColumnVariable.SetVariable("m_ifirstvisiblecolumn", (System.Object) this.ViewPosition, GlobalContext);
+   			this.FirstRowVariable.SetVariable("m_ifirstvisiblerow", (PELTELOR.ElreVia.ConvertedIECCode.IVariableOwner) this.ViewPosition, GlobalContext);
+   			this.FirstColumnVariable.SetVariable("m_ifirstvisiblecolumn", (PELTELOR.ElreVia.ConvertedIECCode.IVariableOwner) this.ViewPosition, GlobalContext);
    			this.VerticalScrollBar.LoadBindings (true, GlobalContext);
    			this.VerticalScrollBar.Update (GlobalContext);
    			this.HorizontalScrollBar.LoadBindings (true, GlobalContext);
@@ -1533,11 +1533,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = this.InputElement;
    		System.Boolean inputHandled = false;
    		if (input != ((Object) context.Visuelembase.Elements.Null) && this.ElementIndex >= ((System.Int32) 0)) {
-   			inputHandled = (input.GetElementInfo (this.ClientData, (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuObjectBuilder) this, this.ElementIndex, GlobalContext) == ((System.Int16) context.Visuinputs.Fg.ali));
+   			inputHandled = (input.GetElementInfo (this.ClientData, (PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC) this, this.ElementIndex, GlobalContext) == ((System.Int16) context.Visuinputs.FieldGroupAccess.Start));
    		}
-   		if (context.Visuelembase.ElementInfo2.bjf == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info).RequestedInfo) {
+   		if (context.Visuelembase.ElementInfo2.Slot17 == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info).RequestedInfo) {
    			((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info).Param1 = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD (this.CurrentState.IsEnabled) & 4294967295L;
-   			result = ((System.Int16) context.Visuelembase.ElementInfo2.zf);
+   			result = ((System.Int16) context.Visuelembase.ElementInfo2.Level0);
    			return result;
    		} else {
    			PELTELOR.ElreVia.ConvertedIECCode.IntWrapper elementIndexWrapper = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper(this.ElementIndex);
@@ -1547,7 +1547,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    			result = ((System.Int16) infoResult);
    			// Runs after ElementIndex has been written back, so RecalculateLayout sees the new
    			// geometry.
-   			if (context.Visuelembase.ElementInfo2.zd == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info).RequestedInfo) {
+   			if (context.Visuelembase.ElementInfo2.Slot9 == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info).RequestedInfo) {
    				this.RecalculateLayout (GlobalContext);
    			}
    			return result;
@@ -1615,7 +1615,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		}
    		// The variable name must match GetValueAsDouble and WriteValueAsDouble for the binding to
    		// read and write HorizontalPageSize.
-   		this.PageSizeVariable.SetVariable("m_ihorizontalpagesize", (System.Object) this, GlobalContext);
+   		this.PageSizeVariable.SetVariable("m_ihorizontalpagesize", (PELTELOR.ElreVia.ConvertedIECCode.IVariableOwner) this, GlobalContext);
    		this.PageSizeVariable.Counter = ((System.UInt32) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD (((System.Int16) 1))) & 4294967295L;
    		this.PageSizeVariable.SetEnabled (true, GlobalContext);
    		this.HorizontalScrollBar.stepBinding = this.PageSizeVariable;
@@ -1731,23 +1731,23 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.DrawingContext.CloneShape (this.ClientArea, GlobalContext);
    		verticalBar = (PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC) this.VerticalScrollBar;
    		horizontalBar = (PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC) this.HorizontalScrollBar;
-   		if (this.ClientData.InputData.bnh.blx (verticalBar, GlobalContext) || this.ClientData.InputData.bnh.blx (horizontalBar, GlobalContext)) {
+   		if (this.ClientData.InputData.Router.blx (verticalBar, GlobalContext) || this.ClientData.InputData.Router.blx (horizontalBar, GlobalContext)) {
    			return result;
    		}
    		// Capture starts for events inside the area of any kind other than a press.
    		if (context.Visuelembase.IsPointInShape (point, area, GlobalContext) && inputEvent.Kind != ((System.Int64) context.Cmpvisuhandler.HandlerConstants.EventMouseDown) || false) {
-   			this.ClientData.InputData.bnh.blv (this, (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) inputEvent, GlobalContext);
-   			this.ClientData.InputData.bni.bme (this, (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) inputEvent, GlobalContext);
+   			this.ClientData.InputData.Router.blv (this, (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) inputEvent, GlobalContext);
+   			this.ClientData.InputData.Tracker.bme (this, (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) inputEvent, GlobalContext);
    			this.InputCaptured = true;
-   			this.ClientData.InputData.aey.Reset (this.ClientData.InputData, GlobalContext);
+   			this.ClientData.InputData.Tooltip.Reset (this.ClientData.InputData, GlobalContext);
    		}
    		 else {
    			// A capture is released only for a non-origin point. Either way, InputCaptured is
    			// cleared.
    			if (this.InputCaptured != false && (point.X != ((System.Int16) 0) || point.Y != ((System.Int16) 0))) {
-   				this.ClientData.InputData.bnh.blr ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) inputEvent, GlobalContext);
-   				this.ClientData.InputData.bni.blr ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) inputEvent, GlobalContext);
-   				this.ClientData.InputData.aey.Reset (this.ClientData.InputData, GlobalContext);
+   				this.ClientData.InputData.Router.blr ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) inputEvent, GlobalContext);
+   				this.ClientData.InputData.Tracker.blr ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) inputEvent, GlobalContext);
+   				this.ClientData.InputData.Tooltip.Reset (this.ClientData.InputData, GlobalContext);
    			}
    			this.InputCaptured = false;
    		}
@@ -2444,9 +2444,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    						cellClientData = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) cell.GetClientData (GlobalContext);
    						if (!((Object) cellClientData == context.Visuelembase.Elements.Null)) {
    							PELTELOR.ElreVia.ConvertedIECCode.IntWrapper clientCounterWrapper = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper();
-   							clientCounterWrapper.value = ((System.Int16) (((System.Int16) cellClientData.InputData.afa)));
+   							clientCounterWrapper.value = ((System.Int16) (((System.Int16) cellClientData.InputData.Setting2)));
    							this.ClientData.PaintBuffer.SetValueAndExecute (clientCounterWrapper, GlobalContext);
-   							cellClientData.InputData.afa = ((System.Int16) clientCounterWrapper.value);
+   							cellClientData.InputData.Setting2 = ((System.Int16) clientCounterWrapper.value);
    						}
    					}
    					// Moving to another cell sends a leave event for the old cell and an enter
@@ -2595,11 +2595,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext context = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)GlobalContext;
    		System.Int64 result = ((System.Int64) 0);
    		System.Boolean unusedFlag = false;
-   		result = ((System.Int64) context.Visuelembase.InputActions.aaz) & 4294967295L;
-   		if (command == ((System.Int64) context.Visuelembase.InputActions.aau) || false) {
+   		result = ((System.Int64) context.Visuelembase.InputActions.CodeBetaOne) & 4294967295L;
+   		if (command == ((System.Int64) context.Visuelembase.InputActions.CodeNine) || false) {
    			result = ((System.Int64) this.NavigateWithinTable (clientData, state, targetState, path, first, index, level, GlobalContext)) & 4294967295L;
    		}
-    else {if (command == ((System.Int64) context.Visuelembase.InputActions.aav) || false) {
+    else {if (command == ((System.Int64) context.Visuelembase.InputActions.CodeSixteen) || false) {
    		}
     else {
    			result = ((System.Int64) this.HandleNavigationCommand (clientData, state, targetState, command, argument, first, index, level, GlobalContext)) & 4294967295L;
@@ -2622,7 +2622,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		IVisualElementIEC element = null;
    		short columnTotal = 0;
    		short visibleCount = 0;
-   		long status = context.Visuelembase.InputActions.aay;
+   		long status = context.Visuelembase.InputActions.CodeAltZero;
    		short rowsFromFirst = 0;
    		if (this.IsBuildReady(GlobalContext)) {
    			if (context.Visuelembase.AreCoordinatesEqual(state, targetState, first, index, level, GlobalContext)) {
@@ -2644,13 +2644,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    					columnTotal = this.GetColumnCount(0, GlobalContext);
    				}
    				rowsFromFirst = this.GetRowsFromFirst(GlobalContext);
-   				if (command == context.Visuelembase.InputActions.aam) {
+   				if (command == context.Visuelembase.InputActions.CodeOne) {
    					// At the last column, movement wraps to column 0 of the next row, or scrolls
    					// down when the cursor is on the last visible row. At the very last cell the
    					// status is "not handled".
    					if (this.ViewPosition.FirstVisibleColumn + column == visibleCount - 1) {
    						if (this.ViewPosition.FirstVisibleRow + row == columnTotal - 1) {
-   							status = context.Visuelembase.InputActions.aaz & 4294967295L;
+   							status = context.Visuelembase.InputActions.CodeBetaOne & 4294967295L;
    						} else {
    							if (row == this.VisibleRowCount - 1) {
    								this.ViewPosition.FirstVisibleRow = (short)(this.ViewPosition.FirstVisibleRow + 1);
@@ -2668,19 +2668,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    						if (!(column < rowsFromFirst - 1)) {
    							this.ViewPosition.FirstVisibleColumn = (short)(this.ViewPosition.FirstVisibleColumn + 1);
    							column = (short)(rowsFromFirst - 1);
-   							status = context.Visuelembase.InputActions.abd & 4294967295L;
+   							status = context.Visuelembase.InputActions.CodeBetaFive & 4294967295L;
    						} else {
    							if (column < rowsFromFirst) {
    								column++;
    							}
    						}
    					}
-   				} else if (command == context.Visuelembase.InputActions.aan) {
+   				} else if (command == context.Visuelembase.InputActions.CodeTwo) {
    					// At column 0 with no horizontal offset, movement wraps to the end of the
    					// previous row. At the very first cell the status is "not handled".
    					if (column == 0 && this.ViewPosition.FirstVisibleColumn == 0) {
    						if (row == 0 && this.ViewPosition.FirstVisibleRow == 0) {
-   							status = context.Visuelembase.InputActions.aaz & 4294967295L;
+   							status = context.Visuelembase.InputActions.CodeBetaOne & 4294967295L;
    						} else {
    							if (row == 0 && this.ViewPosition.FirstVisibleRow > 0) {
    								this.ViewPosition.FirstVisibleRow = (short)(this.ViewPosition.FirstVisibleRow - 1);
@@ -2695,68 +2695,68 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    					} else {
    						if (column == 0 && this.ViewPosition.FirstVisibleColumn > 0) {
    							this.ViewPosition.FirstVisibleColumn = (short)(this.ViewPosition.FirstVisibleColumn - 1);
-   							status = context.Visuelembase.InputActions.abd & 4294967295L;
+   							status = context.Visuelembase.InputActions.CodeBetaFive & 4294967295L;
    						} else {
    							if (column > 0) {
    								column--;
    							}
    						}
    					}
-   				} else if (command == context.Visuelembase.InputActions.aao) {
+   				} else if (command == context.Visuelembase.InputActions.CodeThree) {
    					this.ViewPosition.FirstVisibleColumn = 0;
    					this.ViewPosition.FirstVisibleRow = 0;
    					row = 0;
    					column = 0;
-   				} else if (command == context.Visuelembase.InputActions.aap) {
-   				} else if (command == context.Visuelembase.InputActions.aaq) {
+   				} else if (command == context.Visuelembase.InputActions.CodeFour) {
+   				} else if (command == context.Visuelembase.InputActions.CodeFive) {
    					if (column == 0 && this.ViewPosition.FirstVisibleColumn == 0) {
-   						status = context.Visuelembase.InputActions.aaz & 4294967295L;
+   						status = context.Visuelembase.InputActions.CodeBetaOne & 4294967295L;
    					} else {
    						if (column == 0 && this.ViewPosition.FirstVisibleColumn > 0) {
    							this.ViewPosition.FirstVisibleColumn = (short)(this.ViewPosition.FirstVisibleColumn - 1);
-   							status = context.Visuelembase.InputActions.abd & 4294967295L;
+   							status = context.Visuelembase.InputActions.CodeBetaFive & 4294967295L;
    						} else {
    							if (column > 0) {
    								column--;
-   								status = context.Visuelembase.InputActions.abd & 4294967295L;
+   								status = context.Visuelembase.InputActions.CodeBetaFive & 4294967295L;
    							}
    						}
    					}
-   				} else if (command == context.Visuelembase.InputActions.aas) {
+   				} else if (command == context.Visuelembase.InputActions.CodeSeven) {
    					if (this.ViewPosition.FirstVisibleColumn + column == visibleCount - 1) {
-   						status = context.Visuelembase.InputActions.aaz & 4294967295L;
+   						status = context.Visuelembase.InputActions.CodeBetaOne & 4294967295L;
    					} else {
    						if (!(column < rowsFromFirst - 1)) {
    							this.ViewPosition.FirstVisibleColumn = (short)(this.ViewPosition.FirstVisibleColumn + 1);
    							column = (short)(rowsFromFirst - 1);
-   							status = context.Visuelembase.InputActions.abd & 4294967295L;
+   							status = context.Visuelembase.InputActions.CodeBetaFive & 4294967295L;
    						} else {
    							if (column < rowsFromFirst) {
    								column++;
-   								status = context.Visuelembase.InputActions.abd & 4294967295L;
+   								status = context.Visuelembase.InputActions.CodeBetaFive & 4294967295L;
    							}
    						}
    					}
-   				} else if (command == context.Visuelembase.InputActions.aar) {
+   				} else if (command == context.Visuelembase.InputActions.CodeSix) {
    					if (row == 0 && this.ViewPosition.FirstVisibleRow == 0) {
-   						status = context.Visuelembase.InputActions.aaz & 4294967295L;
+   						status = context.Visuelembase.InputActions.CodeBetaOne & 4294967295L;
    					} else {
    						if (row == 0 && this.ViewPosition.FirstVisibleRow > 0) {
    							this.ViewPosition.FirstVisibleRow = (short)(this.ViewPosition.FirstVisibleRow - 1);
-   							status = context.Visuelembase.InputActions.abd & 4294967295L;
+   							status = context.Visuelembase.InputActions.CodeBetaFive & 4294967295L;
    						} else {
    							if (row > 0) {
    								row--;
    							}
    						}
    					}
-   				} else if (command == context.Visuelembase.InputActions.aat) {
+   				} else if (command == context.Visuelembase.InputActions.CodeEight) {
    					if (this.ViewPosition.FirstVisibleRow + row == columnTotal - 1) {
-   						status = context.Visuelembase.InputActions.aaz & 4294967295L;
+   						status = context.Visuelembase.InputActions.CodeBetaOne & 4294967295L;
    					} else {
    						if (row == this.VisibleRowCount - 1) {
    							this.ViewPosition.FirstVisibleRow = (short)(this.ViewPosition.FirstVisibleRow + 1);
-   							status = context.Visuelembase.InputActions.abd & 4294967295L;
+   							status = context.Visuelembase.InputActions.CodeBetaFive & 4294967295L;
    						} else {
    							row++;
    						}
@@ -2775,16 +2775,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    				}
    			}
    		} else {
-   			status = context.Visuelembase.InputActions.aaz & 4294967295L;
+   			status = context.Visuelembase.InputActions.CodeBetaOne & 4294967295L;
    		}
    		// Both success statuses commit. The cell must exist, otherwise the status becomes "not
    		// handled".
-   		if (status == context.Visuelembase.InputActions.aay || status == context.Visuelembase.InputActions.abd) {
+   		if (status == context.Visuelembase.InputActions.CodeAltZero || status == context.Visuelembase.InputActions.CodeBetaFive) {
    			context.Visuelembase.CalculateElementBounds(this.ClientData, targetState, (VisuRectangle)this.GetSurroundingRect(GlobalContext), first, index, level, GlobalContext);
    			cellIndex = this.ComputeCellIndex(column, row, GlobalContext);
    			element = this.GetElementAt((short)(this.ViewPosition.FirstVisibleColumn + column), row, GlobalContext);
    			if (!((object)element == context.Visuelembase.Elements.Null)) {
-   				targetState.afq = this;
+   				targetState.Element = this;
    				context.Visuelembase.CalculateElementBounds(this.ClientData, targetState, (VisuRectangle)element.GetSurroundingRect(GlobalContext), cellIndex, cellIndex, (short)(level + 1), GlobalContext);
    				this.AnchorColumn = column;
    				this.AnchorRow = row;
@@ -2797,7 +2797,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    				this.SelectCellByRow(true, row, GlobalContext);
    				this.SelectRow(true, column, GlobalContext);
    			} else {
-   				status = context.Visuelembase.InputActions.aaz & 4294967295L;
+   				status = context.Visuelembase.InputActions.CodeBetaOne & 4294967295L;
    			}
    		}
    		result = status & 4294967295L;
@@ -3225,7 +3225,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		this.LastState.TryHandleInput(force, GlobalContext);
    		this.FocusIndex = -1;
    		if (!(this.ClientDataIndex == -1)) {
-   			context.Visuelembase.Clients.aqj.ml(this.ClientDataIndex, GlobalContext);
+   			context.Visuelembase.Clients.Pool.ReleaseSlot(this.ClientDataIndex, GlobalContext);
    			this.ClientDataIndex = 0;
    		}
    		return result;
@@ -3317,7 +3317,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		short unusedRow = 0;
    		short unusedColumn = 0;
    		if (!((object)this.LeftRenderer == context.Visuelembase.Elements.Null)) {
-   			checksum = context.Visuelembase.VisuFctAddChecksum(checksum, this.LeftRenderer.cs(GlobalContext), GlobalContext) & 4294967295L;
+   			checksum = context.Visuelembase.VisuFctAddChecksum(checksum, this.LeftRenderer.Checksum(GlobalContext), GlobalContext) & 4294967295L;
    		}
    		if (!((object)this.RightRenderer == context.Visuelembase.Elements.Null)) {
    			checksum = context.Visuelembase.VisuFctAddChecksum(checksum, this.RightRenderer.cs(GlobalContext), GlobalContext) & 4294967295L;
@@ -3647,7 +3647,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		if (this.ClientDataIndex == -1) {
    			this.ClientDataIndex = 0;
    			if (this.ClientDataIndex == -1) {
-   				context.Visuelembase.WriteVarLog(new __IecString(72, "Visu.VisuFbElemTable.Initialize Registering clientspecific data failed 3"), context.Cmplog.Ku.bwl, GlobalContext);
+   				context.Visuelembase.WriteVarLog(new __IecString(72, "Visu.VisuFbElemTable.Initialize Registering clientspecific data failed 3"), context.Cmplog.LogCategories.FlagError, GlobalContext);
    			}
    		}
    		this.RowCount = this.GetRowCount(GlobalContext);
@@ -3679,10 +3679,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		}
    		this.VerticalScrollBar.Initialize(visualisation, GlobalContext);
    		this.HorizontalScrollBar.Initialize(visualisation, GlobalContext);
-   		this.VerticalScrollBar.orientation.bbs = 1;
-   		this.VerticalScrollBar.orientation.bbu = 0;
-   		this.HorizontalScrollBar.orientation.bbs = 0;
-   		this.HorizontalScrollBar.orientation.bbt = 0;
+   		this.VerticalScrollBar.orientation.StartIndex = 1;
+   		this.VerticalScrollBar.orientation.StepCount = 0;
+   		this.HorizontalScrollBar.orientation.StartIndex = 0;
+   		this.HorizontalScrollBar.orientation.EndIndex = 0;
    		this.FirstRowVariable.SetEnabled(true, GlobalContext);
    		this.VerticalScrollBar.positionBinding = this.FirstRowVariable;
    		this.FirstColumnVariable.SetEnabled(true, GlobalContext);

@@ -134,12 +134,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 				// Index is relative to the first visible row. For example, with firstRow 10 and
 				// row 13 it uses Items[3]; nothing here checks it against ItemCount.
 				index = (short)(row - firstRow);
-				Items[index].BaseValues.vf = cellState.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vf;
-				Items[index].BaseValues.vg = cellState.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg;
+				Items[index].BaseValues.Left = cellState.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].X;
+				Items[index].BaseValues.Top = cellState.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].Y;
 				// Width is the right edge minus the left edge of the cell state, and height on the
 				// next line is the bottom minus the top, both cast to short.
-				Items[index].BaseValues.uc = (short)(cellState.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vf - cellState.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vf);
-				Items[index].BaseValues.ud = (short)(cellState.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg - cellState.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg);
+				Items[index].BaseValues.Width = (short)(cellState.Entries[(int)ctx.Visuelembase.Elements.RightIndex].X - cellState.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].X);
+				Items[index].BaseValues.Height = (short)(cellState.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].Y - cellState.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].Y);
 				Items[index].DisplayInfo = TextProperties;
 				Items[index].SetEnabled(false, GlobalContext);
 				if (IsButton)
@@ -160,12 +160,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 					// The label is StartNumber plus the absolute row, so StartNumber 1 and row 0
 					// show "1". The sum is truncated to short.
 					AltLabels[index].__MOVE(__ConversionFunctions.INT_TO_STRING((short)(StartNumber + row)));
-					Items[index].TextBuffers.np = AltLabels[index].value;
+					Items[index].TextBuffers.Buffer = AltLabels[index].value;
 				}
 				else
 				{
 					Labels[index].__MOVE(__ConversionFunctions.INT_TO_STRING((short)(StartNumber + row)));
-					Items[index].TextBuffers.np = Labels[index].value;
+					Items[index].TextBuffers.Buffer = Labels[index].value;
 				}
 				Items[index].Update(GlobalContext);
 			}
@@ -200,17 +200,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 				ElementStateArrayStruct area = (ElementStateArrayStruct)Area.__getDeepCopy(GlobalContext);
 				// The area starts with zero height, with its top and bottom edges at the same y,
 				// and the loop then steps it down by LineHeight per row.
-				area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vg = area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg;
+				area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].Y = area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].Y;
 				if (HasHeader)
 				{
-					area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg = (short)(area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg + LineHeight);
-					area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vg = (short)(area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vg + LineHeight);
+					area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].Y = (short)(area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].Y + LineHeight);
+					area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].Y = (short)(area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].Y + LineHeight);
 				}
 				else
 				{
 					// Without HasHeader the first cell starts one pixel above the element's top edge.
-					area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg = (short)(area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg - 1);
-					area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vg = area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg;
+					area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].Y = (short)(area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].Y - 1);
+					area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].Y = area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].Y;
 				}
 				if (HasHeader && 0 < ItemCount)
 				{
@@ -220,43 +220,43 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 				// StartNumber 5 the first cell reads "5".
 				for (short row = 1; row <= ItemCount; row++)
 				{
-					area.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg = (short)(area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg + LineHeight);
-					area.Entries[(int)ctx.Visuelembase.Elements.TopIndex].vg = (short)(area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vg + LineHeight);
+					area.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].Y = (short)(area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].Y + LineHeight);
+					area.Entries[(int)ctx.Visuelembase.Elements.TopIndex].Y = (short)(area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].Y + LineHeight);
 					// The cell's bottom edge is clamped to one pixel below the element's bottom
 					// edge, so the last row is cut off instead of overflowing.
-					if (area.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg > Area.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg + 1)
+					if (area.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].Y > Area.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].Y + 1)
 					{
-						area.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg = (short)(Area.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg + 1);
-						area.Entries[(int)ctx.Visuelembase.Elements.TopIndex].vg = (short)(Area.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg + 1);
+						area.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].Y = (short)(Area.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].Y + 1);
+						area.Entries[(int)ctx.Visuelembase.Elements.TopIndex].Y = (short)(Area.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].Y + 1);
 					}
 					LabelText.__MOVE(__ConversionFunctions.INT_TO_STRING((short)(StartNumber + row - 1)));
-					ItemTemplate.TextBuffers.np = LabelText.value;
+					ItemTemplate.TextBuffers.Buffer = LabelText.value;
 					// The template is drawn at 0,0, and its real position comes from ItemBinding,
 					// which Initialize sets as its MoveAnimation.
-					ItemTemplate.BaseValues.vf = 0;
-					ItemTemplate.BaseValues.vg = 0;
-					ItemTemplate.BaseValues.uc = (short)(area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vf - area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vf);
-					ItemTemplate.BaseValues.ud = (short)(area.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].vg - area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg);
-					ItemBinding.Transform.ahq.vf = area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vf;
-					ItemBinding.Transform.ahq.vg = area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg;
+					ItemTemplate.BaseValues.Left = 0;
+					ItemTemplate.BaseValues.Top = 0;
+					ItemTemplate.BaseValues.Width = (short)(area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].X - area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].X);
+					ItemTemplate.BaseValues.Height = (short)(area.Entries[(int)ctx.Visuelembase.Elements.BottomIndex].Y - area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].Y);
+					ItemBinding.Transform.Handle.X = area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].X;
+					ItemBinding.Transform.Handle.Y = area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].Y;
 					if (IsButton)
 					{
 						if (row % 2 == 0)
 						{
 							// The mask keeps the colour within the low 32 bits of the long value.
-							ItemTemplate.Colors.afx = Visibility & 0xFFFFFFFFL;
+							ItemTemplate.Colors.MaskLow = Visibility & 0xFFFFFFFFL;
 						}
 						else
 						{
-							ItemTemplate.Colors.afx = Usage & 0xFFFFFFFFL;
+							ItemTemplate.Colors.MaskLow = Usage & 0xFFFFFFFFL;
 						}
 					}
 					ItemTemplate.Update(GlobalContext);
 					ItemTemplate.Paint(paintHandle, GlobalContext);
 					// Both edges move down one row height, so the next cell starts where this one
 					// ended.
-					area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg = (short)(area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].vg + LineHeight);
-					area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vg = (short)(area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].vg + LineHeight);
+					area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].Y = (short)(area.Entries[(int)ctx.Visuelembase.Elements.LeftIndex].Y + LineHeight);
+					area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].Y = (short)(area.Entries[(int)ctx.Visuelembase.Elements.RightIndex].Y + LineHeight);
 				}
 			}
 			return result;
@@ -292,11 +292,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			base.Initialize(visualisation, fillColor, alternateFillColor, frameColor, customValue, useAlternate, GlobalContext);
 			if (useAlternate)
 			{
-				ItemTemplate.Colors.afx = alternateFillColor & 0xFFFFFFFFL;
+				ItemTemplate.Colors.MaskLow = alternateFillColor & 0xFFFFFFFFL;
 			}
 			else
 			{
-				ItemTemplate.Colors.afx = fillColor & 0xFFFFFFFFL;
+				ItemTemplate.Colors.MaskLow = fillColor & 0xFFFFFFFFL;
 			}
 			ItemTemplate.Initialize(visualisation, GlobalContext);
 			ItemTemplate.SetEnabled(false, GlobalContext);
@@ -314,7 +314,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 					}
 					else
 					{
-						Items[index].Colors.afx = fillColor & 0xFFFFFFFFL;
+						Items[index].Colors.MaskLow = fillColor & 0xFFFFFFFFL;
 					}
 					Items[index].Initialize(visualisation, GlobalContext);
 				}

@@ -694,7 +694,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 // drawn on the edge is repainted too.
                 __context.Visuelembase.InflateBox(Rect, 1, GlobalContext);
                 PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle updateRect = Rect;
-                ClientData.GlobalData.DrawingContext.sx(updateRect, GlobalContext);
+                ClientData.GlobalData.DrawingContext.UpdatePointPair(updateRect, GlobalContext);
                 if (IntersectionBool)
                 {
                     Rect = __context.Visuelembase.IntersectRectangles(Rect, Intersection, GlobalContext);
@@ -804,7 +804,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)Region.__getDeepCopy(GlobalContext);
             if (ClientData.GlobalData.DrawingContext.DrawShape(area, ClientData, GlobalContext))
             {
-                hitState = ClientData.GlobalData.DrawingContext.rw(GlobalContext);
+                hitState = ClientData.GlobalData.DrawingContext.GetDrawState(GlobalContext);
                 __context.Visuelembase.ComputeBounds(baseRect, area, GlobalContext);
                 flags = (flags | __context.Visuelembase.Elements.FlagBit1) & 4294967295;
                 buttonRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)baseRect.__getDeepCopy(GlobalContext);
@@ -825,7 +825,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 }
                 else
                 {
-                    __context.Visuelembase.Clients.ElementFactory.amx(area, IsSelected, true, true, true, ClientData, fillStyle, false, GlobalContext);
+                    __context.Visuelembase.Clients.ElementFactory.RenderControlState(area, IsSelected, true, true, true, ClientData, fillStyle, false, GlobalContext);
                 }
                 DrawArrowButtons(buttonRect, GlobalContext);
                 imageRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)baseRect.__getDeepCopy(GlobalContext);
@@ -887,7 +887,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         if ((__context.Visuelembase.GetStringLength(Caption.value, GlobalContext) > 0) && ShowsImage)
                         {
                             __context.Visuelembase.ComputeBounds(imageRect, area, GlobalContext);
-                            ClientData.GlobalData.DrawingContext.ry(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(Visualisation.GetNamespace(GlobalContext)), Caption, area, flags, imageLook, 0L, 0L, true, ClientData, psCA, GlobalContext);
+                            ClientData.GlobalData.DrawingContext.DrawStringInternal(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(Visualisation.GetNamespace(GlobalContext)), Caption, area, flags, imageLook, 0L, 0L, true, ClientData, psCA, GlobalContext);
                         }
                     }
                 }
@@ -895,7 +895,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 // RequestRedraw.
                 if (IsSelected)
                 {
-                    __context.Visuelembase.Clients.ActiveHandler.bbp(this, ClientData, GlobalContext);
+                    __context.Visuelembase.Clients.ActiveHandler.AddRedrawRegion(this, ClientData, GlobalContext);
                 }
             }
             return RETVAL;
@@ -1025,7 +1025,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     scrollFrame.Height = (short)(((innerRect.Entries[3].Y - innerRect.Entries[0].Y) - baseRect.Height) - 10);
                 }
                 scrollBar.bounds = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)scrollFrame.__getDeepCopy(GlobalContext);
-                scrollBar.colorPalette.afx = fillColor & 4294967295;
+                scrollBar.colorPalette.MaskLow = fillColor & 4294967295;
                 scrollBar.Initialize(Visualisation, GlobalContext);
             }
             if (ScrollBarVisible)
@@ -1051,7 +1051,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             short nIndex = 0;
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct area = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
             PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle Rect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
-            long result = __context.Visuelembase.InputActions.aay;
+            long result = __context.Visuelembase.InputActions.CodeAltZero;
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry Position = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry(GlobalContext);
             if (IsBuildReady(GlobalContext))
             {
@@ -1061,7 +1061,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     // Step down. Inside the page the focus moves one row. The first step while
                     // open reads HoverCount from the scroll position so that it starts where the
                     // list is scrolled.
-                    if (command == __context.Visuelembase.InputActions.aam)
+                    if (command == __context.Visuelembase.InputActions.CodeOne)
                     {
                         if (nIndex >= 0 && nIndex < VisibleRows)
                         {
@@ -1079,7 +1079,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             }
                             else
                             {
-                                result = __context.Visuelembase.InputActions.aaz & 4294967295;
+                                result = __context.Visuelembase.InputActions.CodeBetaOne & 4294967295;
                                 nIndex = 0;
                                 HoverCount = 0;
                             }
@@ -1088,13 +1088,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         {
                             if (false == IsSelected)
                             {
-                                result = __context.Visuelembase.InputActions.aaz & 4294967295;
+                                result = __context.Visuelembase.InputActions.CodeBetaOne & 4294967295;
                                 nIndex = 0;
                                 HoverCount = 0;
                             }
                             if (HoverCount > MaxIndex)
                             {
-                                result = __context.Visuelembase.InputActions.aaz & 4294967295;
+                                result = __context.Visuelembase.InputActions.CodeBetaOne & 4294967295;
                                 HoverCount = 0;
                             }
                             else if (IsSelected)
@@ -1107,7 +1107,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             }
                         }
                     }
-                    else if (command == __context.Visuelembase.InputActions.aan)
+                    else if (command == __context.Visuelembase.InputActions.CodeTwo)
                     {
                         if (nIndex >= 0 && nIndex <= VisibleRows)
                         {
@@ -1143,13 +1143,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                                 }
                                 else if (nIndex == 0)
                                 {
-                                    result = __context.Visuelembase.InputActions.aaz & 4294967295;
+                                    result = __context.Visuelembase.InputActions.CodeBetaOne & 4294967295;
                                     HoverCount = 0;
                                 }
                             }
                             else
                             {
-                                result = __context.Visuelembase.InputActions.aaz & 4294967295;
+                                result = __context.Visuelembase.InputActions.CodeBetaOne & 4294967295;
                                 HoverCount = 0;
                             }
                         }
@@ -1167,12 +1167,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             }
             else
             {
-                result = __context.Visuelembase.InputActions.aaz & 4294967295;
+                result = __context.Visuelembase.InputActions.CodeBetaOne & 4294967295;
             }
             // When the step is handled, the focus rectangle is registered for the focused row (or
             // the header), one level below the element. Otherwise the negative index records that
             // the step was declined.
-            if (result == __context.Visuelembase.InputActions.aay || result == __context.Visuelembase.InputActions.abd)
+            if (result == __context.Visuelembase.InputActions.CodeAltZero || result == __context.Visuelembase.InputActions.CodeBetaFive)
             {
                 if (nIndex > 0)
                 {
@@ -1182,7 +1182,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     Rect = __context.Visuelembase.ComputeQuadBounds(area, GlobalContext);
                 }
                 __context.Visuelembase.CalculateElementBounds(ClientData, newState, (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)GetSurroundingRect(GlobalContext), startIndex, endIndex, level, GlobalContext);
-                newState.afq = this;
+                newState.Element = this;
                 __context.Visuelembase.CalculateElementBounds(ClientData, newState, Rect, nIndex, nIndex, (short)(level + 1), GlobalContext);
                 HoverIndex = nIndex;
             }
@@ -1246,14 +1246,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         {
             __GlobalContext __context = (__GlobalContext)GlobalContext;
             long RETVAL = 0;
-            RETVAL = __context.Visuelembase.InputActions.aaz & 4294967295;
+            RETVAL = __context.Visuelembase.InputActions.CodeBetaOne & 4294967295;
             // Routes events: aau is an array path event, aav is ignored, anything else is treated
             // as a step command.
-            if (command == __context.Visuelembase.InputActions.aau)
+            if (command == __context.Visuelembase.InputActions.CodeNine)
             {
                 RETVAL = HandleArrayEvent(clientData, oldState, newState, path, startIndex, endIndex, level, GlobalContext) & 4294967295;
             }
-            else if (command == __context.Visuelembase.InputActions.aav)
+            else if (command == __context.Visuelembase.InputActions.CodeSixteen)
             {
             }
             else
@@ -1434,8 +1434,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 // 12 items, 5 rows and nMin 3 give a range of 3 to 10.
                 scrollBar.maximumValue = (float)(float)((ItemCount - VisibleRows) + nMin);
                 ScrollBarWidth = comboBoxSettings.Threshold;
-                scrollBar.orientation.bbs = 1;
-                scrollBar.orientation.bbu = 0;
+                scrollBar.orientation.StartIndex = 1;
+                scrollBar.orientation.StepCount = 0;
                 scrollBar.positionBinding = firstVisibleRowVariable;
                 firstVisibleRowVariable.SetEnabled(true, GlobalContext);
                 // The scroll bar position is bound by name to "m_ifirstvisiblerow".
@@ -1457,7 +1457,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 // already be set by OnUpdateNeeded.
                 Frame.Height = (short)(((innerRect.Entries[3].Y - innerRect.Entries[0].Y) - baseRect.Height) - 4);
                 scrollBar.bounds = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)Frame.__getDeepCopy(GlobalContext);
-                scrollBar.colorPalette.afx = fillColor & 4294967295;
+                scrollBar.colorPalette.MaskLow = fillColor & 4294967295;
                 scrollBar.Initialize(Visualisation, GlobalContext);
                 scrollBar.Update(GlobalContext);
             }
@@ -1524,7 +1524,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             cookieColumnPresent = hitState.HasTransform(GlobalContext);
             if (cookieColumnPresent)
             {
-                ClientData.GlobalData.DrawingContext.ss(hitState, GlobalContext);
+                ClientData.GlobalData.DrawingContext.ApplyDrawState(hitState, GlobalContext);
             }
             // The list is painted only while it is open, visible and inside the clip area.
             if (IsSelected && IsVisible && ClientData.GlobalData.DrawingContext.DrawShape(area, ClientData, GlobalContext))
@@ -1676,7 +1676,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             imageName.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__CONCAT(stringBinding.Text, "."));
                             imageName.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__CONCAT(imageName, PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_STRING(iIndex)));
                             __context.Visuelembase.ComputeBounds(Position, area, GlobalContext);
-                            ClientData.GlobalData.DrawingContext.ry(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(Visualisation.GetNamespace(GlobalContext)), imageName, area, ix, ColorPaintStruct, 0L, 0L, true, ClientData, psCA, GlobalContext);
+                            ClientData.GlobalData.DrawingContext.DrawStringInternal(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(Visualisation.GetNamespace(GlobalContext)), imageName, area, ix, ColorPaintStruct, 0L, 0L, true, ClientData, psCA, GlobalContext);
                         }
                         __context.Visuelembase.ComputeBounds(TextPosition, area, GlobalContext);
                         if (highlightText)
@@ -1757,7 +1757,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 // Restores an empty transform once the element's own zoom has been applied.
                 if (cookieColumnPresent)
                 {
-                    ClientData.GlobalData.DrawingContext.ss(tempCookie, GlobalContext);
+                    ClientData.GlobalData.DrawingContext.ApplyDrawState(tempCookie, GlobalContext);
                 }
             }
         }
@@ -1766,11 +1766,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         {
             __GlobalContext __context = (__GlobalContext)GlobalContext;
             short RETVAL = 0;
-            RETVAL = __context.Visuelembase.ElementInfo2.zi;
-            if (__context.Visuelembase.ElementInfo2.bjf == info.RequestedInfo)
+            RETVAL = __context.Visuelembase.ElementInfo2.Level3;
+            if (__context.Visuelembase.ElementInfo2.Slot17 == info.RequestedInfo)
             {
                 info.Param1 = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD(dynamicStateCopy.IsEnabled) & 4294967295;
-                RETVAL = __context.Visuelembase.ElementInfo2.zf;
+                RETVAL = __context.Visuelembase.ElementInfo2.Level0;
             }
             return RETVAL;
         }
@@ -1792,7 +1792,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     nIndex = path[level + 1];
                     if (nIndex >= 0 && nIndex <= VisibleRows + 1)
                     {
-                        newState.afq = this;
+                        newState.Element = this;
                         RETVAL = __context.Visuelembase.CalculateElementBounds(ClientData, newState, (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)GetSurroundingRect(GlobalContext), startIndex, endIndex, level, GlobalContext) & 4294967295;
                         if (nIndex == 0)
                         {
@@ -1800,7 +1800,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             Rect = __context.Visuelembase.ComputeQuadBounds(area, GlobalContext);
                             __context.Visuelembase.CalculateElementBounds(ClientData, newState, Rect, nIndex, nIndex, (short)(level + 1), GlobalContext);
                             HoverIndex = nIndex;
-                            RETVAL = __context.Visuelembase.InputActions.aay & 4294967295;
+                            RETVAL = __context.Visuelembase.InputActions.CodeAltZero & 4294967295;
                         }
                         else if (nIndex > 0 && IsSelected)
                         {
@@ -1813,7 +1813,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             // HandleInput, so that a later key release selects the focused row.
                             PendingIndex = nIndex;
                             PendingIndex--;
-                            RETVAL = __context.Visuelembase.InputActions.aay & 4294967295;
+                            RETVAL = __context.Visuelembase.InputActions.CodeAltZero & 4294967295;
                         }
                     }
                     else if (nIndex > 0 && nIndex <= MaxIndex)
@@ -1825,17 +1825,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         HoverIndex = nIndex;
                         PendingIndex = nIndex;
                         PendingIndex--;
-                        RETVAL = __context.Visuelembase.InputActions.aay & 4294967295;
+                        RETVAL = __context.Visuelembase.InputActions.CodeAltZero & 4294967295;
                     }
                 }
                 else
                 {
-                    RETVAL = __context.Visuelembase.InputActions.aaz & 4294967295;
+                    RETVAL = __context.Visuelembase.InputActions.CodeBetaOne & 4294967295;
                 }
             }
             else
             {
-                RETVAL = __context.Visuelembase.InputActions.aaz & 4294967295;
+                RETVAL = __context.Visuelembase.InputActions.CodeBetaOne & 4294967295;
             }
             return RETVAL;
         }
@@ -1848,12 +1848,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             // handle that was never assigned.
             if (!(ClientRegHandleA == -1))
             {
-                __context.Visuelembase.Clients.aqj.ml(ClientRegHandleA, GlobalContext);
+                __context.Visuelembase.Clients.Pool.ReleaseSlot(ClientRegHandleA, GlobalContext);
                 ClientRegHandleA = 0;
             }
             if (!(ClientRegHandleB == -1))
             {
-                __context.Visuelembase.Clients.aqj.ml(ClientRegHandleB, GlobalContext);
+                __context.Visuelembase.Clients.Pool.ReleaseSlot(ClientRegHandleB, GlobalContext);
                 ClientRegHandleB = 0;
             }
             return RETVAL;
@@ -1870,9 +1870,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             long hotColor = 4292137160;
             cursorPPStruct.Foreground = __context.Visuelembase.Clients.Style.GetColor(__context.Visuelemswincontrols.ElementStyleKeys.ElementFrameColor.GetString(), hotColor, null, GlobalContext) & 4294967295;
             cursorPPStruct.Background = __context.Visuelembase.Elements.ColorWhite & 4294967295;
-            __context.Visuelembase.Clients.ElementFactory.apj(clientArea, true, ClientData, cursorPPStruct, false, GlobalContext);
+            __context.Visuelembase.Clients.ElementFactory.DrawOutline(clientArea, true, ClientData, cursorPPStruct, false, GlobalContext);
             __context.Visuelembase.ComputeBounds(buttonRect, area, GlobalContext);
-            __context.Visuelembase.Clients.ElementFactory.amx(area, IsSelected, true, false, true, ClientData, fillStyle, false, GlobalContext);
+            __context.Visuelembase.Clients.ElementFactory.RenderControlState(area, IsSelected, true, false, true, ClientData, fillStyle, false, GlobalContext);
             return RETVAL;
         }
 
@@ -1885,7 +1885,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             {
                 if ((!(io == __context.Visuelembase.Elements.Null)) && (ElementInfoValue >= 0))
                 {
-                    RETVAL = false == (io.GetElementInfo(ClientData, this, ElementInfoValue, GlobalContext) == __context.Visuinputs.Fg.ali);
+                    RETVAL = false == (io.GetElementInfo(ClientData, this, ElementInfoValue, GlobalContext) == __context.Visuinputs.FieldGroupAccess.Start);
                 }
                 else
                 {
@@ -1974,7 +1974,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     pwGenericAccessOwner = (PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC)scrollBar;
                     // While the scroll bar holds the input capture, its events are not treated as
                     // list clicks.
-                    if (ClientData.InputData.bnh.blx(pwGenericAccessOwner, GlobalContext))
+                    if (ClientData.InputData.Router.blx(pwGenericAccessOwner, GlobalContext))
                     {
                         RETVAL = false;
                         return RETVAL;
@@ -1982,7 +1982,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 }
                 if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind == __context.Cmpvisuhandler.HandlerConstants.EventMouseDown)
                 {
-                    oldCookie = ClientData.GlobalData.DrawingContext.rw(GlobalContext);
+                    oldCookie = ClientData.GlobalData.DrawingContext.GetDrawState(GlobalContext);
                     if (false == oldCookie.HasTransform(GlobalContext))
                     {
                         // The element's own zoom transform is applied to map the point only when
@@ -1991,12 +1991,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     }
                     if (cookieColumnPresent)
                     {
-                        ClientData.GlobalData.DrawingContext.ss(hitState, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.ApplyDrawState(hitState, GlobalContext);
                     }
                     p = ClientData.GlobalData.DrawingContext.TransformPoint(p, GlobalContext);
                     if (cookieColumnPresent)
                     {
-                        ClientData.GlobalData.DrawingContext.ss(tempCookie, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.ApplyDrawState(tempCookie, GlobalContext);
                     }
                     __context.Visuelembase.ComputeBounds(baseRect, area, GlobalContext);
                     // A click on the header toggles the list open or closed. A click outside
@@ -2077,26 +2077,26 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     }
                     if (false == IsSelected)
                     {
-                        __context.Visuelembase.Clients.ActiveHandler.bbn(ClientData, GlobalContext);
+                        __context.Visuelembase.Clients.ActiveHandler.RemoveRedrawRegion(ClientData, GlobalContext);
                     }
                 }
                 // Clicks not used by the list go to the open scroll bar, mapped with the same zoom
                 // handling.
                 if (ScrollBarVisible && (false == RETVAL) && IsSelected)
                 {
-                    oldCookie = ClientData.GlobalData.DrawingContext.rw(GlobalContext);
+                    oldCookie = ClientData.GlobalData.DrawingContext.GetDrawState(GlobalContext);
                     if (false == oldCookie.HasTransform(GlobalContext))
                     {
                         cookieColumnPresent = hitState.HasTransform(GlobalContext);
                     }
                     if (cookieColumnPresent)
                     {
-                        ClientData.GlobalData.DrawingContext.ss(hitState, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.ApplyDrawState(hitState, GlobalContext);
                     }
                     RETVAL = scrollBar.HandleInput((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent, GlobalContext);
                     if (cookieColumnPresent)
                     {
-                        ClientData.GlobalData.DrawingContext.ss(tempCookie, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.ApplyDrawState(tempCookie, GlobalContext);
                     }
                 }
                 __context.Visuelembase.ComputeBounds(baseRect, area, GlobalContext);
@@ -2175,16 +2175,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 if (Style == 8)
                 {
                     selectedColor = __context.Visuelembase.Clients.Style.GetColor(__context.Visuelemswincontrols.ElementStyleKeys.ElementComboBoxIntegerBoxColor.GetString(), (System.Int64)(4283453520), null, GlobalContext) & 4294967295;
-                    fillStyle.tw = selectedColor & 4294967295;
+                    fillStyle.First = selectedColor & 4294967295;
                     focusColor = __context.Visuelembase.Clients.Style.GetColor(__context.Visuelemswincontrols.ElementStyleKeys.ElementComboBoxIntegerListFirstColor.GetString(), (System.Int64)(4293322470), null, GlobalContext) & 4294967295;
                     hoverColor = __context.Visuelembase.Clients.Style.GetColor(__context.Visuelemswincontrols.ElementStyleKeys.ElementComboBoxIntegerListSecondColor.GetString(), (System.Int64)(4290690750), null, GlobalContext) & 4294967295;
                     activeColor = __context.Visuelembase.Clients.Style.GetColor(__context.Visuelemswincontrols.ElementStyleKeys.ElementComboBoxIntegerSelectionColor.GetString(), (System.Int64)(4278252543), null, GlobalContext) & 4294967295;
                 }
                 else
                 {
-                    fillStyle.tw = fillColor & 4294967295;
-                    fillStyle.lh = __context.Visuelembase.ColorAdd(fillColor, 158, GlobalContext) & 4294967295;
-                    fillStyle.afj = __context.Visuelembase.ColorAdd(fillColor, 98, GlobalContext) & 4294967295;
+                    fillStyle.First = fillColor & 4294967295;
+                    fillStyle.Second = __context.Visuelembase.ColorAdd(fillColor, 158, GlobalContext) & 4294967295;
+                    fillStyle.Third = __context.Visuelembase.ColorAdd(fillColor, 98, GlobalContext) & 4294967295;
                 }
                 useDefaultFont = true;
                 if (UseStateBlock)
@@ -2349,8 +2349,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     // indices 0..20 with 10 rows give 11.
                     scrollBar.maximumValue = (float)((LastIndex - VisibleRows) + 1);
                     ScrollBarWidth = comboBoxSettings.Threshold;
-                    scrollBar.orientation.bbs = 1;
-                    scrollBar.orientation.bbu = 0;
+                    scrollBar.orientation.StartIndex = 1;
+                    scrollBar.orientation.StepCount = 0;
                     scrollBar.positionBinding = firstVisibleRowVariable;
                     firstVisibleRowVariable.SetEnabled(true, GlobalContext);
                     firstVisibleRowVariable.SetVariable("m_ifirstvisiblerow", this, GlobalContext);

@@ -249,7 +249,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 
             // A cell counts as having a value when its StateRenderer is not the null reference
             // constant; the column and row indices are not range-checked.
-            _retVal = !(Columns.Columns[(int) columnIndex].Cells[(int) rowIndex].StateRenderer == _4IGNORE_.Visuelembase.Elements.Null);
+            _retVal = !(Columns.Columns[(int) columnIndex].Cells[(int) rowIndex].visibilityBinding == _4IGNORE_.Visuelembase.Elements.Null);
             return _retVal;
         }
 
@@ -495,7 +495,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             // Fallback colour used when the colour service has no entry for the table-background
             // name; the result is masked to 32 bits just like GetCurrentColor.
             _2VISU_DefaultRetVal = 4293454056L;
-            _retVal = (_4IGNORE_.Visuelembase.ColorService.Instance.GetColor(_4IGNORE_.Visuelemswincontrols.ElementStyleKeys.ElementBackgroundColor.GetString(),
+            _retVal = (_4IGNORE_.Visuelembase.Clients.Style.GetColor(_4IGNORE_.Visuelemswincontrols.ElementStyleKeys.ElementBackgroundColor.GetString(),
                 _2VISU_DefaultRetVal, (PELTELOR.ElreVia.ConvertedIECCode.LongWrapper) null, GlobalContext)) & 4294967295L;
             return _retVal;
         }
@@ -587,7 +587,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 
             // This reads the StateRenderer's Flags directly, so it throws if that renderer is
             // null; check HasCellValue first.
-            _retVal = Columns.Columns[(int) columnIndex].Cells[(int) rowIndex].StateRenderer.Flags.IsEnabled;
+            _retVal = Columns.Columns[(int) columnIndex].Cells[(int) rowIndex].visibilityBinding.Source.IsEnabled;
             return _retVal;
         }
 

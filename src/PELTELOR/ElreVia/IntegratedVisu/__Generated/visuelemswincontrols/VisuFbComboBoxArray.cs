@@ -638,7 +638,7 @@ __RED_FIELD = GLOBAL.Visuelembase.ComputeQuadBounds(__ER, GlobalContext);
 GLOBAL.Visuelembase.InflateBox(__RED_FIELD, 1, GlobalContext);
 
 PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle __clipped = __RED_FIELD;
-ClientData.GlobalData.DrawingContext.sx(__clipped, GlobalContext);
+ClientData.GlobalData.DrawingContext.UpdatePointPair(__clipped, GlobalContext);
 
 // If rt produced a surrounding rectangle, it is combined with the new area, so both the old and
 // the new extent are repainted.
@@ -783,7 +783,7 @@ __rectTotal = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementS
 __getDeepCopy(GlobalContext);
 
 if (ClientData.GlobalData.DrawingContext.DrawShape(__rectTotal, ClientData, GlobalContext)) {
-this.ClipArea = ClientData.GlobalData.DrawingContext.rw(GlobalContext);
+this.ClipArea = ClientData.GlobalData.DrawingContext.GetDrawState(GlobalContext);
 GLOBAL.Visuelembase.ComputeBounds(this.ElementBounds, __rectTotal, GlobalContext);
 
 __paintittx = (__paintittx | GLOBAL.Visuelembase.Elements.FlagBit1) & 4294967295;
@@ -803,7 +803,7 @@ else if (this.RenderMode == 8) {
 	this.DrawSelection(__rectTotal, __rektField, GlobalContext);
 }
 else {
-	GLOBAL.Visuelembase.Clients.ElementFactory.amx(__rectTotal, this.IsActive, 
+	GLOBAL.Visuelembase.Clients.ElementFactory.RenderControlState(__rectTotal, this.IsActive, 
 		true, true, true, ClientData, this.ColorStyleValues, 
 		false, GlobalContext);
 }
@@ -883,7 +883,7 @@ if (!(__mxScanValue.Text == GLOBAL.Visuelembase.Elements.Null))
 if (GLOBAL.Visuelembase.GetStringLength(__mxScanValue.Text, GlobalContext) > 0)
 {
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct __scanText = __mxScanValue;
-char[] __formatted = GLOBAL.Visuelembase.ResolveElementText(this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].dxc, __scanText, GlobalContext);
+char[] __formatted = GLOBAL.Visuelembase.ResolveElementText(this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].textLookup, __scanText, GlobalContext);
 __mxValue = __formatted;
 __mxValue = this.ComboBoxCore.GetCellTextFromClient(__iStartRow, __iDist, __mxValue, GlobalContext);
 
@@ -894,13 +894,13 @@ ClientData.GlobalData.DrawingContext.DrawGlyphs(__rectTotal, this.DisplayStyleVa
 
 if (this.ComboBoxCore.Columns.Columns[__iDist].IsBitmapColumn)
 {
-if (!(this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].dxc == GLOBAL.Visuelembase.Elements.Null))
+if (!(this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].textLookup == GLOBAL.Visuelembase.Elements.Null))
 {
 __mxValue = GLOBAL.Visuelembase.Clients.ScratchChars;
 __value_checksum = GLOBAL.Visuelembase.Elements.StateOff & 4294967295;
 __rectFE.Color = 5L;
 
-if (this.ComboBoxCore.Columns.Columns[__iDist].BitmapConfig.bbw)
+if (this.ComboBoxCore.Columns.Columns[__iDist].BitmapConfig.IsCaptured)
 __paintittx = (__paintittx | GLOBAL.Visuelembase.Elements.FlagBit5) & 4294967295;
 
 __rect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)__rectTotal.
@@ -908,7 +908,7 @@ __getDeepCopy(GlobalContext);
 
 // Mode 1 centres the bitmap in a square of RowHeight pixels, clamped to the cell. For example, a
 // cell from 100 to 160 with RowHeight 20 gives 120 to 140.
-if (this.ComboBoxCore.Columns.Columns[__iDist].BitmapConfig.gwa == 1) {
+if (this.ComboBoxCore.Columns.Columns[__iDist].BitmapConfig.Priority == 1) {
 __iOffset = ((short)(__rect.Entries[GLOBAL.Visuelembase.Elements.LeftIndex].X + 
 ((__rect.Entries[GLOBAL.Visuelembase.Elements.RightIndex].X - 
 __rect.Entries[GLOBAL.Visuelembase.Elements.LeftIndex].X) / 2)));
@@ -931,27 +931,27 @@ __mxKey_h.Text = __mxKey_2.value;
 
 // The cell is filled and refreshed, and then its text and key are read back, because Refresh may
 // replace them.
-this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].dxc.Buffer = __mxKey_h;
+this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].textLookup.Buffer = __mxKey_h;
 
-this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].dxc.Text = (char[])__mxValue;
+this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].textLookup.Text = (char[])__mxValue;
 
-this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].dxc.Extra = (long)__value_checksum;
+this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].textLookup.Extra = (long)__value_checksum;
 
-this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].dxc.Refresh(GlobalContext);
+this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].textLookup.Refresh(GlobalContext);
 
-__mxValue = this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].dxc.Text;
-__value_checksum = this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].dxc.Extra;
-__mxKey_h = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct)this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].dxc.Buffer.
+__mxValue = this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].textLookup.Text;
+__value_checksum = this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].textLookup.Extra;
+__mxKey_h = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct)this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].textLookup.Buffer.
 __getDeepCopy(GlobalContext);
-__mxValue = this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].dxc.Text;
-__value_checksum = this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].dxc.Extra;
+__mxValue = this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].textLookup.Text;
+__value_checksum = this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].textLookup.Extra;
 
 __mxValue = __mxKey_h.Text;
 __mxValue = this.ComboBoxCore.GetCellTextFromClient(__iStartRow, __iDist, __mxValue, GlobalContext);
-ClientData.GlobalData.DrawingContext.ry(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(Visualisation.GetNamespace(GlobalContext)), 
+ClientData.GlobalData.DrawingContext.DrawStringInternal(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(Visualisation.GetNamespace(GlobalContext)), 
 															new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(__mxValue), __rect, 
 															__paintittx, __rectFE, 0, 
-															this.ComboBoxCore.Columns.Columns[__iDist].BitmapConfig.bbx, true, ClientData, 
+															this.ComboBoxCore.Columns.Columns[__iDist].BitmapConfig.Tag, true, ClientData, 
 															ClientData.PaintBuffer, GlobalContext);
 }
 } }
@@ -961,7 +961,7 @@ ClientData.GlobalData.DrawingContext.ry(new PELTELOR.ElreVia.IntegratedVisu.__Ge
 }
 // An open list also lets bbp paint on top.
 if (this.IsActive) {
-GLOBAL.Visuelembase.Clients.ActiveHandler.bbp(this, ClientData, GlobalContext);
+GLOBAL.Visuelembase.Clients.ActiveHandler.AddRedrawRegion(this, ClientData, GlobalContext);
 }
 
 }
@@ -1124,7 +1124,7 @@ long HandleScrollInput = 0;
 short __col = 0;
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct __er = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle __rg = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
-long __szPaintLock = GLOBAL.Visuelembase.InputActions.aay;
+long __szPaintLock = GLOBAL.Visuelembase.InputActions.CodeAltZero;
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry __rek = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry(GlobalContext);
 short __tg_y = 0;
 short __row = 0;
@@ -1134,8 +1134,8 @@ if (GLOBAL.Visuelembase.AreCoordinatesEqual(state, hitState, parentId, elementId
 // InteractionState tracks keyboard focus. 0 is the header and 1 to 2 are inside the list. 3 marks
 // that focus leaves the element, and negative values store a state that was not handled.
 __col = this.InteractionState;
-if ((eventType == GLOBAL.Visuelembase.InputActions.aam) || 
-(eventType == GLOBAL.Visuelembase.InputActions.aat))
+if ((eventType == GLOBAL.Visuelembase.InputActions.CodeOne) || 
+(eventType == GLOBAL.Visuelembase.InputActions.CodeEight))
 {
 // Only states 0 to 2 react to a move forward. Any other state is left as is.
 if (__col >= 0 && __col <= 2)
@@ -1150,7 +1150,7 @@ __row = this.ItemOffset;
 // When the row at the cursor is the last row of the first column, focus leaves the element (state
 // 3) and the cursor row resets to 0. __tg_y is always 0 here, so the first column decides.
 if ((__row + this.ComboBoxCore.FirstColumnSaved) == (this.ComboBoxCore.Columns.Columns[__tg_y].RowCount - 1)) {
-__szPaintLock = GLOBAL.Visuelembase.InputActions.aaz;
+__szPaintLock = GLOBAL.Visuelembase.InputActions.CodeBetaOne;
 __col = 3;
 this.ItemOffset = 0;
 }
@@ -1160,12 +1160,12 @@ else
 // goes up and ItemOffset stays.
 if (__row == (this.ComboBoxCore.GetVisibleColumnCount(GlobalContext) - 1)) {
 this.FirstVisibleRow = (short)((this.FirstVisibleRow + 1));
-__szPaintLock = GLOBAL.Visuelembase.InputActions.abd;
+__szPaintLock = GLOBAL.Visuelembase.InputActions.CodeBetaFive;
 }
 else
 {
 __row = (short)((__row + 1));
-__szPaintLock = GLOBAL.Visuelembase.InputActions.abd;
+__szPaintLock = GLOBAL.Visuelembase.InputActions.CodeBetaFive;
 }
 }
 }
@@ -1175,13 +1175,13 @@ __row = (short)((__row + 1));
 else
 {
 // A forward move on a closed list hands focus on (state 3) instead of entering the list.
-__szPaintLock = GLOBAL.Visuelembase.InputActions.aaz;
+__szPaintLock = GLOBAL.Visuelembase.InputActions.CodeBetaOne;
 __col = 3;
 }
 }
 }
-else if ((eventType == GLOBAL.Visuelembase.InputActions.aan) || 
-(eventType == GLOBAL.Visuelembase.InputActions.aar))
+else if ((eventType == GLOBAL.Visuelembase.InputActions.CodeTwo) || 
+(eventType == GLOBAL.Visuelembase.InputActions.CodeSix))
 {
 if (__col >= 0 && __col <= 2)
 {
@@ -1198,7 +1198,7 @@ __row = this.ItemOffset;
 // cursor.
 if (__row == 0 && this.ComboBoxCore.FirstColumnSaved > 0) {
 this.FirstVisibleRow = ((short)(this.FirstVisibleRow - 1));
-__szPaintLock = GLOBAL.Visuelembase.InputActions.abd;
+__szPaintLock = GLOBAL.Visuelembase.InputActions.CodeBetaFive;
 }
 else if (__row == 0 && this.ComboBoxCore.FirstColumnSaved == 0) {
 // On the top row with nothing scrolled away, focus returns to the header (state 0), and the header
@@ -1222,13 +1222,13 @@ else
 if (__col == 0) {
 this.InteractionState = -1; 
 __col = 3;
-__szPaintLock = GLOBAL.Visuelembase.InputActions.aaz;
+__szPaintLock = GLOBAL.Visuelembase.InputActions.CodeBetaOne;
 }
 }
 }
 else
 {
-__szPaintLock = GLOBAL.Visuelembase.InputActions.aaz;
+__szPaintLock = GLOBAL.Visuelembase.InputActions.CodeBetaOne;
 __col = 3;
 }
 }
@@ -1246,28 +1246,28 @@ __rg = GLOBAL.Visuelembase.ComputeQuadBounds(__er, GlobalContext);
 }
 else
 {
-__szPaintLock = GLOBAL.Visuelembase.InputActions.aaz;
+__szPaintLock = GLOBAL.Visuelembase.InputActions.CodeBetaOne;
 __col = 3;
 }
 
 // The table only sees the move, and the cursor rectangle is only rebuilt, while the result is
 // still the default aay, or is abd with focus inside the list. When focus is leaving, this step is
 // skipped.
-if ((__szPaintLock == GLOBAL.Visuelembase.InputActions.aay) || 
-(__szPaintLock == GLOBAL.Visuelembase.InputActions.abd && 
+if ((__szPaintLock == GLOBAL.Visuelembase.InputActions.CodeAltZero) || 
+(__szPaintLock == GLOBAL.Visuelembase.InputActions.CodeBetaFive && 
 __col > 0)) {
 if (__col > 1) {
-if ((eventType == GLOBAL.Visuelembase.InputActions.aam) || 
-(eventType == GLOBAL.Visuelembase.InputActions.aat)) {
+if ((eventType == GLOBAL.Visuelembase.InputActions.CodeOne) || 
+(eventType == GLOBAL.Visuelembase.InputActions.CodeEight)) {
 // Forward moves are passed on as aat and backward moves as aar. Both key and non-key variants of
 // each direction map to one event.
-this.ComboBoxCore.ads(clientData, state, hitState, GLOBAL.Visuelembase.InputActions.aat, 
+this.ComboBoxCore.HandleNavigationCommand(clientData, state, hitState, GLOBAL.Visuelembase.InputActions.CodeEight, 
 eventParam, parentId, elementId, depth, GlobalContext);
 }
 else {
-if ((eventType == GLOBAL.Visuelembase.InputActions.aan) || 
-(eventType == GLOBAL.Visuelembase.InputActions.aar)) {
-this.ComboBoxCore.ads(clientData, state, hitState, GLOBAL.Visuelembase.InputActions.aar, 
+if ((eventType == GLOBAL.Visuelembase.InputActions.CodeTwo) || 
+(eventType == GLOBAL.Visuelembase.InputActions.CodeSix)) {
+this.ComboBoxCore.HandleNavigationCommand(clientData, state, hitState, GLOBAL.Visuelembase.InputActions.CodeSix, 
 eventParam, parentId, elementId, depth, GlobalContext);
 }
 }
@@ -1284,7 +1284,7 @@ this.ItemOffset = __row;
 GLOBAL.Visuelembase.CalculateElementBounds(ClientData, hitState, 
 (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)this.GetSurroundingRect(GlobalContext), parentId, elementId, depth, GlobalContext);
 
-hitState.afq = this;
+hitState.Element = this;
 
 GLOBAL.Visuelembase.CalculateElementBounds(ClientData, hitState, __rg, __col, __col, 
 (short)((depth + 1)), GlobalContext);
@@ -1384,13 +1384,13 @@ long MeasureVisuObject = 0;
 bool bSelectionFound = false;
 
 // Unless overwritten, the result is aaz.
-MeasureVisuObject = GLOBAL.Visuelembase.InputActions.aaz & 4294967295;
+MeasureVisuObject = GLOBAL.Visuelembase.InputActions.CodeBetaOne & 4294967295;
 
-if (eventType == GLOBAL.Visuelembase.InputActions.aau)
+if (eventType == GLOBAL.Visuelembase.InputActions.CodeNine)
 {
 MeasureVisuObject = this.HandleColumnEvent(clientData, state, hitState, path, parentId, elementId, depth, GlobalContext) & 4294967295;
 }
-else if (eventType == GLOBAL.Visuelembase.InputActions.aav) 
+else if (eventType == GLOBAL.Visuelembase.InputActions.CodeSixteen) 
 {
 return MeasureVisuObject;
 }
@@ -1517,13 +1517,13 @@ if (this.IsActive && this.IsVisible) {
 __fRowSelected = this.ClipArea.HasTransform(GlobalContext);
 
 if (__fRowSelected)
-	ClientData.GlobalData.DrawingContext.ss(this.ClipArea, GlobalContext);
+	ClientData.GlobalData.DrawingContext.ApplyDrawState(this.ClipArea, GlobalContext);
 
 if (!(this.ValueElement == GLOBAL.Visuelembase.Elements.Null)) {
 // The table is told the current value and whether the list was just opened. The request is then
 // cleared, so the rebuild happens once per opening.
 this.ComboBoxCore.NotifyColumnChanged(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)this.ValueElement.GetValue(GlobalContext)), GlobalContext);
-this.ComboBoxCore.grm(this.RedrawPending, GlobalContext);
+this.ComboBoxCore.RefreshSelection(this.RedrawPending, GlobalContext);
 this.RedrawPending = false;
 }
 
@@ -1574,7 +1574,7 @@ this.PendingAnimation = false;
 }
 
 if (__fRowSelected)
-	ClientData.GlobalData.DrawingContext.ss(__srfSaveDev, GlobalContext);
+	ClientData.GlobalData.DrawingContext.ApplyDrawState(__srfSaveDev, GlobalContext);
 }
 }
 
@@ -1584,7 +1584,7 @@ PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct __rect = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
 
 // The row rectangle comes from the first column's cell. row must be a valid cell index there.
-__rect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)this.ComboBoxCore.Columns.Columns[0].Cells[row].amh.
+__rect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)this.ComboBoxCore.Columns.Columns[0].Cells[row].region.
 __getDeepCopy(GlobalContext);
 
 // The right edge of the row rectangle is stretched to the table's client area, so the frame spans
@@ -1611,14 +1611,14 @@ return GetAdditionalClientDataSize;
 __GlobalContext __GLOBAL = (__GlobalContext)GlobalContext;
 short retVal = 0;
 
-retVal = __GLOBAL.Visuelembase.ElementInfo2.zi;
+retVal = __GLOBAL.Visuelembase.ElementInfo2.Level3;
 
-if (__GLOBAL.Visuelembase.ElementInfo2.bjf == info.RequestedInfo) {
+if (__GLOBAL.Visuelembase.ElementInfo2.Slot17 == info.RequestedInfo) {
 // Only one info request is answered: the enabled flag as a 32-bit value, with result zf. Any other
 // request gets zi.
 info.Param1 = (__Predefined.__ConversionFunctions.BOOL_TO_DWORD
 (this.ActiveState.IsEnabled)) & 4294967295;
-retVal = __GLOBAL.Visuelembase.ElementInfo2.zf;
+retVal = __GLOBAL.Visuelembase.ElementInfo2.Level0;
 			return retVal;
 }
 
@@ -1647,7 +1647,7 @@ if (this.IsBuildReady(GlobalContext))
 __col = path[depth + 1];
 
 if (__col >= 0 && __col <= 2) {
-hitState.afq = this;
+hitState.Element = this;
 
 HandleColumnEvent = GLOBAL.Visuelembase.CalculateElementBounds(ClientData, hitState, 
 (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)this.GetSurroundingRect(GlobalContext), parentId, elementId, depth, GlobalContext) & 4294967295;
@@ -1663,7 +1663,7 @@ GLOBAL.Visuelembase.CalculateElementBounds(ClientData, hitState, __rg, __col, __
 
 this.InteractionState = __col;
 
-HandleColumnEvent = GLOBAL.Visuelembase.InputActions.aay & 4294967295;
+HandleColumnEvent = GLOBAL.Visuelembase.InputActions.CodeAltZero & 4294967295;
 }
 else if (__col > 0 && this.IsActive) {
 this.ComboBoxCore.NavigateWithinTable(clientData, state, hitState, path, parentId, elementId, 
@@ -1679,7 +1679,7 @@ GLOBAL.Visuelembase.CalculateElementBounds(ClientData, hitState, __rg, __col, __
 
 this.InteractionState = __col;
 
-HandleColumnEvent = GLOBAL.Visuelembase.InputActions.aay & 4294967295;
+HandleColumnEvent = GLOBAL.Visuelembase.InputActions.CodeAltZero & 4294967295;
 }
 }
 else
@@ -1700,15 +1700,15 @@ GLOBAL.Visuelembase.CalculateElementBounds(ClientData, hitState, __rg, __col, __
 
 this.InteractionState = __col;
 
-HandleColumnEvent = GLOBAL.Visuelembase.InputActions.aay & 4294967295;
+HandleColumnEvent = GLOBAL.Visuelembase.InputActions.CodeAltZero & 4294967295;
 } 
 }
 }
 else
-HandleColumnEvent = GLOBAL.Visuelembase.InputActions.aaz & 4294967295;
+HandleColumnEvent = GLOBAL.Visuelembase.InputActions.CodeBetaOne & 4294967295;
 }
 else
-HandleColumnEvent = GLOBAL.Visuelembase.InputActions.aaz & 4294967295;
+HandleColumnEvent = GLOBAL.Visuelembase.InputActions.CodeBetaOne & 4294967295;
 
 return HandleColumnEvent;
 }
@@ -1720,12 +1720,12 @@ bool ReleaseClientData = false;
 
 // Handles go to 0 after release, not -1.
 if (!(this.StaticHandle == -1)) {
-GLOBAL.Visuelembase.Clients.aqj.ml(this.StaticHandle, GlobalContext);
+GLOBAL.Visuelembase.Clients.Pool.ReleaseSlot(this.StaticHandle, GlobalContext);
 this.StaticHandle = 0;
 }
 
 if (!(this.SecondaryHandle == -1)) {
-GLOBAL.Visuelembase.Clients.aqj.ml(this.SecondaryHandle, GlobalContext);
+GLOBAL.Visuelembase.Clients.Pool.ReleaseSlot(this.SecondaryHandle, GlobalContext);
 this.SecondaryHandle = 0;
 }
 
@@ -1750,9 +1750,9 @@ long __backColor = 4292137160;
 // The border colour comes from a style setting, with a fixed default.
 __ra.Foreground = GLOBAL.Visuelembase.Clients.Style.GetColor(GLOBAL.Visuelemswincontrols.ElementStyleKeys.ElementFrameColor.GetString(), __backColor, null, GlobalContext) & 4294967295;
 __ra.Background = GLOBAL.Visuelembase.Elements.ColorWhite & 4294967295;
-GLOBAL.Visuelembase.Clients.ElementFactory.apj(rectTotal, true, ClientData, __ra, false, GlobalContext);
+GLOBAL.Visuelembase.Clients.ElementFactory.DrawOutline(rectTotal, true, ClientData, __ra, false, GlobalContext);
 GLOBAL.Visuelembase.ComputeBounds(buttonField, __er_i, GlobalContext);
-GLOBAL.Visuelembase.Clients.ElementFactory.amx(__er_i, this.IsActive, true, false, true, ClientData, this.ColorStyleValues, 
+GLOBAL.Visuelembase.Clients.ElementFactory.RenderControlState(__er_i, this.IsActive, true, false, true, ClientData, this.ColorStyleValues, 
 false, GlobalContext);
 
 return DrawBorder;
@@ -1770,7 +1770,7 @@ if (!(this.ActiveState.IsVisible) && !(this.ActiveState.IsEnabled) &&
 (!(this.InputBinder == GLOBAL.Visuelembase.Elements.Null))) {
 if ((!(__i == GLOBAL.Visuelembase.Elements.Null)) && this.ElementInfoValue >= 0) {
 IsBuildReady = !(__i.GetElementInfo(ClientData, this, this.ElementInfoValue, 
-GlobalContext) == GLOBAL.Visuinputs.Fg.ali);
+GlobalContext) == GLOBAL.Visuinputs.FieldGroupAccess.Start);
 }
 else
 	IsBuildReady = true;
@@ -1857,8 +1857,8 @@ __S2_SurroundedVisualElement = this.ComboBoxCore.HorizontalScrollBar;
 
 // If blx reports the event for either scroll bar of the table, this element leaves it and returns
 // false.
-if (((this.ClientData.InputData.bnh.blx(__S1_SurroundedVisualElement, GlobalContext))) || 
-((this.ClientData.InputData.bnh.blx(__S2_SurroundedVisualElement, GlobalContext)))) {
+if (((this.ClientData.InputData.Router.blx(__S1_SurroundedVisualElement, GlobalContext))) || 
+((this.ClientData.InputData.Router.blx(__S2_SurroundedVisualElement, GlobalContext)))) {
 HandleInput = false;
 return HandleInput;
 }
@@ -1866,7 +1866,7 @@ return HandleInput;
 // akg events open, close or pick. akh events are passed straight to the table. All other events
 // are only passed on while the list is open and scrollable.
 if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent).Kind == GLOBAL.Cmpvisuhandler.HandlerConstants.EventMouseDown) {
-__srfSave = ClientData.GlobalData.DrawingContext.rw(GlobalContext);
+__srfSave = ClientData.GlobalData.DrawingContext.GetDrawState(GlobalContext);
 
 // The element's own transform is applied only if none is active already, so a transform set by an
 // enclosing element is not replaced.
@@ -1875,7 +1875,7 @@ __goDef = this.ClipArea.HasTransform(GlobalContext);
 }
 
 if (__goDef) {
-ClientData.GlobalData.DrawingContext.ss(this.ClipArea, GlobalContext);
+ClientData.GlobalData.DrawingContext.ApplyDrawState(this.ClipArea, GlobalContext);
 }
 
 // The position is resolved while the transform is in place. The empty transform is set again
@@ -1883,7 +1883,7 @@ ClientData.GlobalData.DrawingContext.ss(this.ClipArea, GlobalContext);
 __pos = ClientData.GlobalData.DrawingContext.TransformPoint(__pos, GlobalContext);
 
 if (__goDef) {
-ClientData.GlobalData.DrawingContext.ss(__srfDev, GlobalContext);
+ClientData.GlobalData.DrawingContext.ApplyDrawState(__srfDev, GlobalContext);
 }
 
 GLOBAL.Visuelembase.ComputeBounds(this.ElementBounds, __er, GlobalContext);
@@ -1919,18 +1919,18 @@ else
 // A press inside the open list is only acted on when a value variable is bound.
 if (!(this.ValueElement == GLOBAL.Visuelembase.Elements.Null)) {
 if (__goDef) {
-ClientData.GlobalData.DrawingContext.ss(this.ClipArea, GlobalContext);
+ClientData.GlobalData.DrawingContext.ApplyDrawState(this.ClipArea, GlobalContext);
 }
 
 this.ComboBoxCore.HandleInput((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent, GlobalContext);
 
 if (__goDef) {
-ClientData.GlobalData.DrawingContext.ss(__srfDev, GlobalContext);
+ClientData.GlobalData.DrawingContext.ApplyDrawState(__srfDev, GlobalContext);
 }
 
 // If the press went to a scroll bar, it only scrolls and does not pick a row.
-if (((this.ClientData.InputData.bnh.blx(__S1_SurroundedVisualElement, GlobalContext))) || 
-((this.ClientData.InputData.bnh.blx(__S2_SurroundedVisualElement, GlobalContext)))) {
+if (((this.ClientData.InputData.Router.blx(__S1_SurroundedVisualElement, GlobalContext))) || 
+((this.ClientData.InputData.Router.blx(__S2_SurroundedVisualElement, GlobalContext)))) {
 simpleScroll = true;
 }
 
@@ -1974,20 +1974,20 @@ this.StateChanged = false;
 }
 
 if (!(this.IsActive)) {
-GLOBAL.Visuelembase.Clients.ActiveHandler.bbn(ClientData, GlobalContext);
+GLOBAL.Visuelembase.Clients.ActiveHandler.RemoveRedrawRegion(ClientData, GlobalContext);
 }
 }
 else
 {
 if (((this.IsActive) && (!(this.ValueElement == GLOBAL.Visuelembase.Elements.Null))) && (this.ComboBoxCore.HasVerticalScrollBar(GlobalContext) && (!(HandleInput)))) {
-__srfSave = ClientData.GlobalData.DrawingContext.rw(GlobalContext);
+__srfSave = ClientData.GlobalData.DrawingContext.GetDrawState(GlobalContext);
 
 if (!(__srfSave.HasTransform(GlobalContext))) {
 __goDef = this.ClipArea.HasTransform(GlobalContext);
 }
 
 if (__goDef) {
-ClientData.GlobalData.DrawingContext.ss(this.ClipArea, GlobalContext);
+ClientData.GlobalData.DrawingContext.ApplyDrawState(this.ClipArea, GlobalContext);
 }
 
 this.ComboBoxCore.HandleInput((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)visuEvent, GlobalContext);
@@ -1995,7 +1995,7 @@ this.ComboBoxCore.HandleInput((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvi
 HandleInput = true;
 
 if (__goDef) {
-ClientData.GlobalData.DrawingContext.ss(__srfDev, GlobalContext);
+ClientData.GlobalData.DrawingContext.ApplyDrawState(__srfDev, GlobalContext);
 }
 }
 }
@@ -2060,7 +2060,7 @@ __VT4[2].Y = (__VT4[0].Y);
 __rs.Flags = 3;
 __rs.Items = __VT4;
 
-ClientData.GlobalData.DrawingContext.CanAccept(__rs, GlobalContext);
+ClientData.GlobalData.DrawingContext.DrawLineSegment(__rs, GlobalContext);
 
 // In RenderMode 8 the arrow is drawn in the fixed colour with style 2. In every other mode it is
 // drawn in the other fixed colour with the default look.
@@ -2107,14 +2107,14 @@ if (this.RenderMode == 8) {
 // ColorStyleValues.tw. In other modes, the normal colour and two shades derived by Fq are used.
 this.NormalColor = GLOBAL.Visuelembase.Clients.Style.GetColor(GLOBAL.Visuelemswincontrols.ElementStyleKeys.ElementControlHighlightColor.GetString(), 4278252543, null, GlobalContext) & 4294967295;
 this.HighlightColor = GLOBAL.Visuelembase.Clients.Style.GetColor(GLOBAL.Visuelemswincontrols.ElementStyleKeys.ElementComboArrayBoxColor.GetString(), 4283453520, null, GlobalContext) & 4294967295;
-this.ColorStyleValues.tw = this.HighlightColor & 4294967295;
+this.ColorStyleValues.First = this.HighlightColor & 4294967295;
 }
 else
 {
 this.NormalColor = GLOBAL.Visuelembase.Clients.Style.GetColor(GLOBAL.Visuelemswincontrols.ElementStyleKeys.ElementControlColor.GetString(), __backColor, null, GlobalContext) & 4294967295;
-this.ColorStyleValues.tw = this.NormalColor & 4294967295; 
-this.ColorStyleValues.lh = GLOBAL.Visuelembase.ColorAdd(this.NormalColor, 158, GlobalContext) & 4294967295; 
-this.ColorStyleValues.afj = GLOBAL.Visuelembase.ColorAdd(this.NormalColor, 98, GlobalContext) & 4294967295; 
+this.ColorStyleValues.First = this.NormalColor & 4294967295; 
+this.ColorStyleValues.Second = GLOBAL.Visuelembase.ColorAdd(this.NormalColor, 158, GlobalContext) & 4294967295; 
+this.ColorStyleValues.Third = GLOBAL.Visuelembase.ColorAdd(this.NormalColor, 98, GlobalContext) & 4294967295; 
 }
 // Priority 1 takes the whole text style from the header settings. Any other value keeps the
 // existing style and only loads the font from the style setting.
@@ -2235,7 +2235,7 @@ if (this.StaticHandle == -1)
 {
 GLOBAL.Visuelembase.WriteVarLog(new __Predefined.__IecString(75, 
 "Visu.VisuFbComboBoxArray.Initialize: Registering clientspecific data failed"), 
-GLOBAL.Cmplog.Ku.bwl, GlobalContext); 
+GLOBAL.Cmplog.LogCategories.FlagError, GlobalContext); 
 }
 }
 if ((this.SecondaryHandle == -1) && (GLOBAL.Visuelembase.Clients.IsEnabled)) {
@@ -2244,7 +2244,7 @@ if (this.SecondaryHandle == -1)
 {
 GLOBAL.Visuelembase.WriteVarLog(new __Predefined.__IecString(75, 
 "Visu.VisuFbComboBoxArray.Initialize: Registering clientspecific data failed"), 
-GLOBAL.Cmplog.Ku.bwl, GlobalContext); 
+GLOBAL.Cmplog.LogCategories.FlagError, GlobalContext); 
 }
 }
 this.IsStatic = false;

@@ -156,23 +156,23 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			{
 				// Row layout starts at the top edge of the area; the header, if any, takes the
 				// first LineHeight pixels, so rows begin one line lower.
-				short y = Area.Entries[globals.Visuelembase.Elements.LeftIndex].vg;
+				short y = Area.Entries[globals.Visuelembase.Elements.LeftIndex].Y;
 				// Rows are laid out on a working copy so that moving the row edges never changes
 				// Area itself, which Paint and TrySetZOrder still read.
 				ElementStateArrayStruct area = (ElementStateArrayStruct)Area.__getDeepCopy(GlobalContext);
 				if (HasHeader)
 				{
-					HeaderTransform.Transform.ahq.vf = area.Entries[globals.Visuelembase.Elements.LeftIndex].vf;
-					HeaderTransform.Transform.ahq.vg = area.Entries[globals.Visuelembase.Elements.LeftIndex].vg;
-					HeaderSize.EndPoint.vf = (short)(area.Entries[globals.Visuelembase.Elements.TopIndex].vf - area.Entries[globals.Visuelembase.Elements.LeftIndex].vf);
-					HeaderSize.EndPoint.vg = LineHeight;
+					HeaderTransform.Transform.Handle.X = area.Entries[globals.Visuelembase.Elements.LeftIndex].X;
+					HeaderTransform.Transform.Handle.Y = area.Entries[globals.Visuelembase.Elements.LeftIndex].Y;
+					HeaderSize.EndPoint.X = (short)(area.Entries[globals.Visuelembase.Elements.TopIndex].X - area.Entries[globals.Visuelembase.Elements.LeftIndex].X);
+					HeaderSize.EndPoint.Y = LineHeight;
 					// When unfocused with a left offset or a border, the header is shifted right
 					// by one pixel and made one pixel narrower so it keeps inside the frame.
 					// Example: area x 10..110 gives header x 11, width 99.
 					if (!IsFocused(GlobalContext) && (LeftOffset != 0 || HasBorder))
 					{
-						HeaderTransform.Transform.ahq.vf = (short)(area.Entries[globals.Visuelembase.Elements.LeftIndex].vf + 1);
-						HeaderSize.EndPoint.vf = (short)(HeaderSize.EndPoint.vf - 1);
+						HeaderTransform.Transform.Handle.X = (short)(area.Entries[globals.Visuelembase.Elements.LeftIndex].X + 1);
+						HeaderSize.EndPoint.X = (short)(HeaderSize.EndPoint.X - 1);
 					}
 					Header.DisplayInfo = DefaultTextProperties;
 					// The font style is set on DefaultTextProperties itself, since DisplayInfo
@@ -186,12 +186,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 						Header.DisplayInfo = bounds;
 					}
 					Caption = GetCaption(GlobalContext);
-					Header.TextBuffers.np = Caption;
+					Header.TextBuffers.Buffer = Caption;
 					// uc is cleared only for the duration of Header.Update and set back to 1
 					// afterwards, so the header sees 0 only while it updates here.
-					Header.BaseValues.uc = 0;
+					Header.BaseValues.Width = 0;
 					Header.Update(GlobalContext);
-					Header.BaseValues.uc = 1;
+					Header.BaseValues.Width = 1;
 					y += LineHeight;
 				}
 
@@ -205,11 +205,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 				// is still laid out, so the last row may be cut off.
 				while (!done && index < count)
 				{
-					area.Entries[globals.Visuelembase.Elements.LeftIndex].vg = y;
-					area.Entries[globals.Visuelembase.Elements.RightIndex].vg = y;
+					area.Entries[globals.Visuelembase.Elements.LeftIndex].Y = y;
+					area.Entries[globals.Visuelembase.Elements.RightIndex].Y = y;
 					y += LineHeight;
-					area.Entries[globals.Visuelembase.Elements.BottomIndex].vg = y;
-					area.Entries[globals.Visuelembase.Elements.TopIndex].vg = y;
+					area.Entries[globals.Visuelembase.Elements.BottomIndex].Y = y;
+					area.Entries[globals.Visuelembase.Elements.TopIndex].Y = y;
 					UpdateCell(area, index, FirstVisibleIndex, GlobalContext);
 					// Example: y starts at 20, LineHeight 10, BottomLimit 45: rows end at 30, 40
 					// and 50, so three rows are laid out and the loop stops after the third.
@@ -346,7 +346,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			Visualisation = visu;
 			// Colour and id values are masked to their lower 32 bits, so sign-extended negative
 			// inputs are stored as unsigned 32-bit values.
-			Header.Colors.afx = frameColor & 0xFFFFFFFFL;
+			Header.Colors.MaskLow = frameColor & 0xFFFFFFFFL;
 			Header.Initialize(visu, GlobalContext);
 			Header.SetEnabled(false, GlobalContext);
 			Header.SetCustomValue(description, GlobalContext);
@@ -354,9 +354,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			// size set in Update move and scale the header without assigning them again.
 			Header.MoveAnimation = HeaderTransform;
 			Header.ScaleAnimation = HeaderSize;
-			Header.BaseValues.vf = 0;
-			Header.BaseValues.vg = 0;
-			Header.BaseValues.ud = 0;
+			Header.BaseValues.Left = 0;
+			Header.BaseValues.Top = 0;
+			Header.BaseValues.Height = 0;
 			Usage = usage & 0xFFFFFFFFL;
 			Visibility = visibility & 0xFFFFFFFFL;
 			Description = description & 0xFFFFFFFFL;
@@ -419,7 +419,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			var globals = (__GlobalContext)GlobalContext;
 			// True when x lies between the left edges of the apr and aps entries, inclusive at
 			// both ends.
-			return Area.Entries[globals.Visuelembase.Elements.LeftIndex].vf <= x && x <= Area.Entries[globals.Visuelembase.Elements.RightIndex].vf;
+			return Area.Entries[globals.Visuelembase.Elements.LeftIndex].X <= x && x <= Area.Entries[globals.Visuelembase.Elements.RightIndex].X;
 		}
 
 		public virtual bool SetDirtyFlag(bool hasHeader, IGlobalContext GlobalContext)

@@ -383,7 +383,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 // The fill colour is fixed at 1 for every paint; no animated value influences it.
                 instance.FillColor = 1;
                 _globalcontext.Visuelembase.InflateCorners(rc, instance.Style, GlobalContext);
-                ClientData.Painting.Painter.PaintElement(Region, 0, instance, point, ClientData, sg, GlobalContext);
+                ClientData.GlobalData.DrawingContext.DrawImage(Region, 0, instance, point, ClientData, sg, GlobalContext);
             }
             return RESULT;
         }

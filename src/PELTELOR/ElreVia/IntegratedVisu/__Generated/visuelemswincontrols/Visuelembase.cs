@@ -540,7 +540,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 							// drawing a text already resolved by Bo.
 							if (__currentGlobalContext.Visuelembase.Clients.IsReady)
 							{
-								this.ClientData.GlobalData.DrawingContext.bcm(this.ElementRegion, this.RenderAppearance.Format, new __IecString(this.Visualisation.GetNamespace(GlobalContext)), this.TextChars, this.TextData.Text, __currentGlobalContext.Visuelembase.Clients.IsLoaded, this.RenderAppearance.FontStyle | this.RenderAppearance.FontSize, this.ClientData, proxy, GlobalContext);
+								this.ClientData.GlobalData.DrawingContext.DrawIecText(this.ElementRegion, this.RenderAppearance.Format, new __IecString(this.Visualisation.GetNamespace(GlobalContext)), this.TextChars, this.TextData.Text, __currentGlobalContext.Visuelembase.Clients.IsLoaded, this.RenderAppearance.FontStyle | this.RenderAppearance.FontSize, this.ClientData, proxy, GlobalContext);
 							}
 							else
 							{
@@ -714,7 +714,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			bool isActive = (System.Boolean)false;
 			if ((((object)input != __currentGlobalContext.Visuelembase.Elements.Null) && (this.ElementIndex >= (int)0)))
 			{
-				isActive = (input.GetElementInfo(this.ClientData, this, this.ElementIndex, GlobalContext) == __currentGlobalContext.Visuinputs.Fg.ali);
+				isActive = (input.GetElementInfo(this.ClientData, this, this.ElementIndex, GlobalContext) == __currentGlobalContext.Visuinputs.FieldGroupAccess.Start);
 			}
 			// Bl can change the index through the wrapper; the new value is written back to
 			// ElementIndex.

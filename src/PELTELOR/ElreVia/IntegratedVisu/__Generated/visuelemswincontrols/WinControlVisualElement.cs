@@ -285,27 +285,27 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
                 id = 1603690730L;
                 if (values.ContainsKey(id)) {
                     o = values[id];
-                    this.defaultFormat.Format.aha = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(o)));
+                    this.defaultFormat.Format.FontName = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(o)));
                 }
                 id = 4253639993L;
                 if (values.ContainsKey(id)) {
                     o = values[id];
-                    this.defaultFormat.Format.ahb = Convert.ToInt16(o);
+                    this.defaultFormat.Format.Size = Convert.ToInt16(o);
                 }
                 id = 2729990903L;
                 if (values.ContainsKey(id)) {
                     o = values[id];
-                    this.defaultFormat.Format.agl = Convert.ToInt64(o);
+                    this.defaultFormat.Format.Style = Convert.ToInt64(o);
                 }
                 id = 1213979116L;
                 if (values.ContainsKey(id)) {
                     o = values[id];
-                    this.defaultFormat.Format.ahc = Convert.ToInt64(o);
+                    this.defaultFormat.Format.Weight = Convert.ToInt64(o);
                 }
                 id = 3488306084L;
                 if (values.ContainsKey(id)) {
                     o = values[id];
-                    this.defaultFormat.Format.ahd = Convert.ToInt64(o);
+                    this.defaultFormat.Format.Color = Convert.ToInt64(o);
                 }
                 id = 2477733581L;
                 if (values.ContainsKey(id)) {
@@ -365,27 +365,27 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
                 id = 3913753950L;
                 if (values.ContainsKey(id)) {
                     o = values[id];
-                    this.fontLink.Source.aha = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(o)));
+                    this.fontLink.Source.FontName = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(((string)(o)));
                 }
                 id = 2073431371L;
                 if (values.ContainsKey(id)) {
                     o = values[id];
-                    this.fontLink.Source.ahb = Convert.ToInt16(o);
+                    this.fontLink.Source.Size = Convert.ToInt16(o);
                 }
                 id = 1845689383L;
                 if (values.ContainsKey(id)) {
                     o = values[id];
-                    this.fontLink.Source.agl = Convert.ToInt64(o);
+                    this.fontLink.Source.Style = Convert.ToInt64(o);
                 }
                 id = 4141274772L;
                 if (values.ContainsKey(id)) {
                     o = values[id];
-                    this.fontLink.Source.ahc = Convert.ToInt64(o);
+                    this.fontLink.Source.Weight = Convert.ToInt64(o);
                 }
                 id = 55702900L;
                 if (values.ContainsKey(id)) {
                     o = values[id];
-                    this.fontLink.Source.ahd = Convert.ToInt64(o);
+                    this.fontLink.Source.Color = Convert.ToInt64(o);
                 }
                 id = 3718999670L;
                 if (values.ContainsKey(id)) {

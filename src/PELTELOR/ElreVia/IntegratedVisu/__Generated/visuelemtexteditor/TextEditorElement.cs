@@ -862,7 +862,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                 ClientData.GlobalData.DrawingContext.DrawText(area, TextStyle, text, wrap, __globalcontext.Visuelembase.Elements.StyleBit7, ClientData, ClientData.PaintBuffer, GlobalContext);
             }
             if (btestlast == true) {
-                ClientData.GlobalData.DrawingContext.rv(State.CaretPosition, 0, look, colors, ClientData, ClientData.PaintBuffer, GlobalContext);
+                ClientData.GlobalData.DrawingContext.DrawImage(State.CaretPosition, 0, look, colors, ClientData, ClientData.PaintBuffer, GlobalContext);
             }
         }
 	
@@ -1162,11 +1162,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             IntWrapper infoValue = new IntWrapper(ElementInfoValue);
             result = __globalcontext.Visuelembase.ReadAccessValue(elementInfo, flags.IsVisible, flags.IsEnabled, false, infoValue, Bounds, GlobalContext);
             ElementInfoValue = infoValue.value;
-            if (elementInfo.RequestedInfo == __globalcontext.Visuelembase.ElementInfo2.zb) {
+            if (elementInfo.RequestedInfo == __globalcontext.Visuelembase.ElementInfo2.Slot7) {
                 ElementInfoValue = __Predefined.__ConversionFunctions.DWORD_TO_DINT(elementInfo.Param1);
-                result = __globalcontext.Visuelembase.ElementInfo2.zf;
+                result = __globalcontext.Visuelembase.ElementInfo2.Level0;
             }
-            else if (elementInfo.RequestedInfo == __globalcontext.Visuelembase.ElementInfo2.zd) {
+            else if (elementInfo.RequestedInfo == __globalcontext.Visuelembase.ElementInfo2.Slot9) {
                 result = __globalcontext.Visuelembase.CopyRefData(elementInfo, Bounds, GlobalContext);
                 LayoutChildElements(GlobalContext);
             }
@@ -1260,7 +1260,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
             if (!keepRegistration) {
                 if (ClientHandle != -1) {
-                    __globalcontext.Visuelembase.Clients.aqj.ml(ClientHandle, GlobalContext);
+                    __globalcontext.Visuelembase.Clients.Pool.ReleaseSlot(ClientHandle, GlobalContext);
                     ClientHandle = 0;
                 }
             }
@@ -1380,7 +1380,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             __globalcontext.Visuelembase.InflateCorners(outer, look.Style, GlobalContext);
             __globalcontext.Visuelembase.InsetPoints(inner, lineWidth, lineWidth, lineWidth, lineWidth, GlobalContext);
             if (ClientData.GlobalData.DrawingContext.DrawShape(outer, ClientData, GlobalContext)) {
-                ClientData.GlobalData.DrawingContext.rv(inner, 0, look, colors, ClientData, ClientData.PaintBuffer, GlobalContext);
+                ClientData.GlobalData.DrawingContext.DrawImage(inner, 0, look, colors, ClientData, ClientData.PaintBuffer, GlobalContext);
             }
             return result;
         }
@@ -1426,7 +1426,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             // Both colours come from the brush background, so the corner box is filled with no
             // visible outline.
             colors.Foreground = brush.Background & 4294967295L;
-            ClientData.GlobalData.DrawingContext.rv(ElementBounds, 0, look, colors, ClientData, ClientData.PaintBuffer, GlobalContext);
+            ClientData.GlobalData.DrawingContext.DrawImage(ElementBounds, 0, look, colors, ClientData, ClientData.PaintBuffer, GlobalContext);
             if (ClientData.GlobalData.DrawingContext.DrawShape(LeftSlider.elementBounds, ClientData, GlobalContext)) {
                 LeftSlider.Paint(context, GlobalContext);
             }
@@ -1523,7 +1523,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             ColorsStruct colors = new ColorsStruct(GlobalContext);
             colors.Background = __globalcontext.Visuelembase.Elements.ColorBlack & 4294967295L;
             colors.Foreground = __globalcontext.Visuelembase.Elements.ColorBlack & 4294967295L;
-            ClientData.GlobalData.DrawingContext.aud(CharSpacing, __Predefined.__ConversionFunctions.REAL_TO_INT((float)State.ScrollY), 0, ItemPadding, 0, __globalcontext.Visuelembase.Elements.StyleBit9, look, colors, ClientData, ClientData.PaintBuffer, GlobalContext);
+            ClientData.GlobalData.DrawingContext.DrawAdjustedShape(CharSpacing, __Predefined.__ConversionFunctions.REAL_TO_INT((float)State.ScrollY), 0, ItemPadding, 0, __globalcontext.Visuelembase.Elements.StyleBit9, look, colors, ClientData, ClientData.PaintBuffer, GlobalContext);
         }
 
         public virtual PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC[] GetElementsByCount(ShortWrapper Count, IGlobalContext GlobalContext) {
@@ -1621,8 +1621,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                 ClientHandle = 0;
             }
             ColorProvider.Initialize(GlobalContext);
-            LeftSlider.colorPalette.afx = ColorProvider.GetTextColor(GlobalContext) & 4294967295L;
-            RightSlider.colorPalette.afx = ColorProvider.GetTextColor(GlobalContext) & 4294967295L;
+            LeftSlider.colorPalette.MaskLow = ColorProvider.GetTextColor(GlobalContext) & 4294967295L;
+            RightSlider.colorPalette.MaskLow = ColorProvider.GetTextColor(GlobalContext) & 4294967295L;
             LeftSlider.SetHighlighted(true, GlobalContext);
             RightSlider.SetHighlighted(true, GlobalContext);
             __globalcontext.Visuelembase.Clients.ClientManager.AddClientManagerListener(ClientListener, GlobalContext);
@@ -1892,21 +1892,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
             long result = 0L;
             bool hit = false;
-            result = __globalcontext.Visuelembase.InputActions.aaz & 4294967295L;
+            result = __globalcontext.Visuelembase.InputActions.CodeBetaOne & 4294967295L;
             if (IsBuildReady(GlobalContext)) {
-                if (mode == __globalcontext.Visuelembase.InputActions.aau) {
+                if (mode == __globalcontext.Visuelembase.InputActions.CodeNine) {
                     // slot must be a valid index into indices.
                     hit = indices[(int)slot] == key;
                 }
-                else if (mode == __globalcontext.Visuelembase.InputActions.aav) {
+                else if (mode == __globalcontext.Visuelembase.InputActions.CodeSixteen) {
                     hit = (object)element == (object)Target;
                 }
-                else if (mode == __globalcontext.Visuelembase.InputActions.aam || mode == __globalcontext.Visuelembase.InputActions.aan) {
+                else if (mode == __globalcontext.Visuelembase.InputActions.CodeOne || mode == __globalcontext.Visuelembase.InputActions.CodeTwo) {
                     hit = !__globalcontext.Visuelembase.AreCoordinatesEqual(current, target, position, key, slot, GlobalContext);
                 }
                 if (hit) {
-                    target.afq = this;
-                    target.afw = true;
+                    target.Element = this;
+                    target.Pending = true;
                     IsFocusLocked = true;
                     SetFocusState(true, GlobalContext);
                     result = __globalcontext.Visuelembase.CalculateElementBounds(ClientData, target, (VisuRectangle)(object)GetSurroundingRect(GlobalContext), position, key, slot, GlobalContext) & 4294967295L;
@@ -1936,13 +1936,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                     // Taking focus overwrites the shared slot and the client's input target, which
                     // takes focus away from any other editor.
                     __globalcontext.Visuelemtexteditor.FirstEditedElement = SelfElement;
-                    ClientData.InputData.DialogState.afw = focused;
-                    ClientData.InputData.DialogState.afq = this;
+                    ClientData.InputData.DialogState.Pending = focused;
+                    ClientData.InputData.DialogState.Element = this;
                 }
                 else if (IsFocusedElement(GlobalContext)) {
                     __globalcontext.Visuelemtexteditor.FirstEditedElement = null;
-                    ClientData.InputData.DialogState.afq = null;
-                    ClientData.InputData.DialogState.afw = focused;
+                    ClientData.InputData.DialogState.Element = null;
+                    ClientData.InputData.DialogState.Pending = focused;
                 }
             }
         }
@@ -2057,16 +2057,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                 lowerRight.X = (short)(Bounds.Left + Bounds.Width);
                 lowerRight.Y = (short)(Bounds.Top + Bounds.Height);
                 __globalcontext.Visuelembase.RectangleToPoints(upperLeft, lowerRight, Region, GlobalContext);
-                LeftSlider.orientation.bbs = 1;
-                LeftSlider.orientation.bbu = 0;
+                LeftSlider.orientation.StartIndex = 1;
+                LeftSlider.orientation.StepCount = 0;
                 LeftSlider.bounds.Left = (short)(Region.Entries[topRight].X - ScrollBarWidth - 2);
                 LeftSlider.bounds.Top = (short)(Region.Entries[topRight].Y + 2);
                 LeftSlider.bounds.Height = (short)(Region.Entries[bottomLeft].Y - Region.Entries[topLeft].Y - 4);
                 LeftSlider.bounds.Height = (short)(LeftSlider.bounds.Height - ScrollBarWidth);
                 LeftSlider.bounds.Width = ScrollBarWidth;
                 LeftSlider.Initialize(Visualisation, GlobalContext);
-                RightSlider.orientation.bbs = 0;
-                RightSlider.orientation.bbt = 0;
+                RightSlider.orientation.StartIndex = 0;
+                RightSlider.orientation.EndIndex = 0;
                 RightSlider.bounds.Left = (short)(Region.Entries[bottomLeft].X + 2);
                 RightSlider.bounds.Top = (short)(Region.Entries[bottomLeft].Y - ScrollBarWidth - 2);
                 RightSlider.bounds.Height = ScrollBarWidth;
@@ -2421,7 +2421,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                 line.Entries[topRight] = (VisuPoint)to.__getDeepCopy(GlobalContext);
                 line.Entries[bottomRight] = (VisuPoint)to.__getDeepCopy(GlobalContext);
             }
-            ClientData.GlobalData.DrawingContext.rv(line, __globalcontext.Visuelemtexteditor.EditorConstants.IndentWidth, look, colors, ClientData, proxy, GlobalContext);
+            ClientData.GlobalData.DrawingContext.DrawImage(line, __globalcontext.Visuelemtexteditor.EditorConstants.IndentWidth, look, colors, ClientData, proxy, GlobalContext);
         }
 
         /// <summary>
@@ -2594,7 +2594,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             else {
                 colors.Background = ColorProvider.GetFillColor(GlobalContext) & 4294967295L;
             }
-            ClientData.GlobalData.DrawingContext.rv(Region, 0, look, colors, ClientData, proxy, GlobalContext);
+            ClientData.GlobalData.DrawingContext.DrawImage(Region, 0, look, colors, ClientData, proxy, GlobalContext);
             look.BorderColor = 0L;
             look.FillColor = 0L;
             colors.Background = ColorProvider.GetFrameColor(GlobalContext) & 4294967295L;
@@ -2662,10 +2662,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             }
             colors.Foreground = colors.Background & 4294967295L;
             if (fill) {
-                ClientData.GlobalData.DrawingContext.rv(area, 0, look, colors, ClientData, ClientData.PaintBuffer, GlobalContext);
+                ClientData.GlobalData.DrawingContext.DrawImage(area, 0, look, colors, ClientData, ClientData.PaintBuffer, GlobalContext);
             }
             else {
-                ClientData.GlobalData.DrawingContext.aud((short)(area.Entries[topRight].X - area.Entries[topLeft].X), (short)(area.Entries[bottomLeft].Y - area.Entries[topLeft].Y), caretMode, 0, 0, __globalcontext.Visuelembase.Elements.StyleBit9, look, colors, ClientData, ClientData.PaintBuffer, GlobalContext);
+                ClientData.GlobalData.DrawingContext.DrawAdjustedShape((short)(area.Entries[topRight].X - area.Entries[topLeft].X), (short)(area.Entries[bottomLeft].Y - area.Entries[topLeft].Y), caretMode, 0, 0, __globalcontext.Visuelembase.Elements.StyleBit9, look, colors, ClientData, ClientData.PaintBuffer, GlobalContext);
             }
         }
 

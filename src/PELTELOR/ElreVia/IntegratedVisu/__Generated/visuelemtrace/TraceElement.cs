@@ -553,11 +553,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 		bool result = false;
 			if ((!(result)))
 			{
-				result = (((Settings.TraceState) == (__src.Cmptracemgr.Ams.jyv)));
+				result = (((Settings.TraceState) == (__src.Cmptracemgr.TraceState.TraceFlush)));
 			}
 			if ((!(result)))
 			{
-				if ((((Settings.TriggerState) == (__src.Cmptracemgr.Amt.jyz))))
+				if ((((Settings.TriggerState) == (__src.Cmptracemgr.TraceBuffer.CategoryUi))))
 				{
 					result = (((CurrentState.SampleCount) == (PreviousState.SampleCount)));
 				}
@@ -602,7 +602,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 				// StartTime takes the trigger timestamp returned by the previous call, masked to
 				// 32 bits.
 				CurrentState.StartTime = (Settings.Timestamp & (4294967295L)); // DWORD
-				bTimeAxisX = ((Settings.TriggerState) == (__src.Cmptracemgr.Amt.jyz));
+				bTimeAxisX = ((Settings.TriggerState) == (__src.Cmptracemgr.TraceBuffer.CategoryUi));
 				CallTraceElement(__src.Visuelemtrace.CallTypes.CallTypeTwelve, GlobalContext);
 				CurrentState.ElapsedTime = (Settings.MinTimestamp & (4294967295L)); // DWORD
 				CurrentState.LastTime = (Settings.MaxTimestamp & (4294967295L)); // DWORD
@@ -696,7 +696,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 				}
 				if ((!((LastPoint.X) == (PreviousPoint.X))))
 				{
-					ClientData.agk.aey.Reset(ClientData.agk, GlobalContext);
+					ClientData.InputData.Tooltip.Reset(ClientData.InputData, GlobalContext);
 					Tooltip.AltText = BuildTraceText(CurrentState.StartTime, CursorValue, Enabled, GlobalContext);
 				}
 				if ((!((PreviousState.StartTime) == (CurrentState.StartTime))))
@@ -821,7 +821,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 				// SignalA is cleared only when the error differs from the compared value, so the
 				// signal stays set for that value. SignalB and SignalC are cleared unconditionally
 				// after each paint.
-				if ((!((__src.Cmperrors2interfaces.Rh.dpd) == (Settings.Error.jtr))))
+				if ((!((__src.Cmperrors2interfaces.Rh.dpd) == (Settings.Error.ErrorCode))))
 				{
 					Texts.ClearSignalA(GlobalContext);
 				}
@@ -945,7 +945,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 		{
 		__GlobalContext __src = (__GlobalContext)GlobalContext;
 		bool result = false;
-			result = (((((Settings.TraceState) == (__src.Cmptracemgr.Ams.jyv))) || (((Settings.TriggerState) == (__src.Cmptracemgr.Amt.jyz)))));
+			result = (((((Settings.TraceState) == (__src.Cmptracemgr.TraceState.TraceFlush))) || (((Settings.TriggerState) == (__src.Cmptracemgr.TraceBuffer.CategoryUi)))));
 			if ((!(result)))
 			{
 				result = (((!(CurrentState.IsSet)) && (!(PreviousState.IsSet))));
@@ -989,7 +989,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 		__GlobalContext __src = (__GlobalContext)GlobalContext;
 		System.Int16 result = ((short)(0));
 			result=base.ElementInfo((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info, GlobalContext);
-			if ((((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).RequestedInfo) == (__src.Visuelembase.ElementInfo2.yy)) {
+			if ((((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).RequestedInfo) == (__src.Visuelembase.ElementInfo2.Slot4)) {
 				// IsActive is true only when aff is 1 or 3.
 				Settings.IsActive = (((((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).Param1) == (1L))) || (((((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).Param1) == (3L)));
 				CallTraceElement(__src.Visuelemtrace.CallTypes.CallTypeFifteen, GlobalContext);

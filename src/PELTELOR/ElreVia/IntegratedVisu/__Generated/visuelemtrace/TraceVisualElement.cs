@@ -388,7 +388,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                 points.Entries[(int) __globalContext.Visuelembase.Elements.TopIndex] = (VisuPoint) end.__getDeepCopy(GlobalContext);
             }
 
-            ClientData.GlobalData.DrawingContext.rv(points, __globalContext.Visuelemtrace.DefaultSettings.DefaultCount, look, colors, ClientData, proxy, GlobalContext);
+            ClientData.GlobalData.DrawingContext.DrawImage(points, __globalContext.Visuelemtrace.DefaultSettings.DefaultCount, look, colors, ClientData, proxy, GlobalContext);
         }
 
         #endregion  // DrawTriangleMarker
@@ -444,10 +444,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
         public virtual WordPairHolder GetDataProvider(IGlobalContext GlobalContext)
         {
             WordPairHolder Local_ifOut = new WordPairHolder(GlobalContext);
-            Local_ifOut.vn.X = Geometry.Left;
-            Local_ifOut.vn.Y = Geometry.Top;
-            Local_ifOut.vo.X = (short) ((Geometry.Left + Geometry.Width));
-            Local_ifOut.vo.Y = (short) ((Geometry.Top + Geometry.Height));
+            Local_ifOut.First.First = Geometry.Left;
+            Local_ifOut.First.Second = Geometry.Top;
+            Local_ifOut.Second.First = (short) ((Geometry.Left + Geometry.Width));
+            Local_ifOut.Second.Second = (short) ((Geometry.Top + Geometry.Height));
 
             return Local_ifOut;
         }
@@ -594,7 +594,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             // either case.
             if (IsVisible == true)
             {
-                ClientData.GlobalData.DrawingContext.rv(Region, 0, Drawing.GetStartCopy(GlobalContext), Drawing.GetHeaderCopy(GlobalContext), ClientData, ClientData.PaintBuffer, GlobalContext);
+                ClientData.GlobalData.DrawingContext.DrawImage(Region, 0, Drawing.GetStartCopy(GlobalContext), Drawing.GetHeaderCopy(GlobalContext), ClientData, ClientData.PaintBuffer, GlobalContext);
             }
 
             // With channel data, only the configured channels are listed. Without it, all 25

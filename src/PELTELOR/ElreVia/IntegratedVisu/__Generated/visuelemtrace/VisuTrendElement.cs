@@ -789,10 +789,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
         public virtual PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinterfaces.WordPairHolder GetDataProvider(IGlobalContext GlobalContext)
         {
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinterfaces.WordPairHolder GetDataProvider = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinterfaces.WordPairHolder(GlobalContext);
-            GetDataProvider.vn.X = Bounds.Left;
-            GetDataProvider.vn.Y = Bounds.Top;
-            GetDataProvider.vo.X = ((short)(Bounds.Left + Bounds.Width));
-            GetDataProvider.vo.Y = ((short)(Bounds.Top + Bounds.Height));
+            GetDataProvider.First.First = Bounds.Left;
+            GetDataProvider.First.Second = Bounds.Top;
+            GetDataProvider.Second.First = ((short)(Bounds.Left + Bounds.Width));
+            GetDataProvider.Second.Second = ((short)(Bounds.Top + Bounds.Height));
             return GetDataProvider;
         }
         
@@ -976,7 +976,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             long LOCAL_CTRL_ShiftDelta = 0;
             bool LOCAL_CTRL_ShiftApplies = false;
             bool LOCAL_CTRL_ShouldBeShiftable = false;
-            if ((((int)30435) == __ConversionFunctions.UDINT_TO_INT(TraceData.Error.jtr)))
+            if ((((int)30435) == __ConversionFunctions.UDINT_TO_INT(TraceData.Error.ErrorCode)))
             {
                 __global.Visuelemtrace.SetStyleIndex(TraceData, errorState, GlobalContext);
                 return ProcessTraceStep;
@@ -1043,7 +1043,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                 }
             }
             __global.Visuelemtrace.SetStyleIndex(TraceData, successState, GlobalContext);
-            ProcessTraceStep = (0L == TraceData.Error.jtr);
+            ProcessTraceStep = (0L == TraceData.Error.ErrorCode);
             return ProcessTraceStep;
         }
         
@@ -1213,7 +1213,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             {
                 if ((ClientData != __global.Visuelembase.Elements.Null))
                 {
-                    ClientData.InputData.aey.Reset(ClientData.InputData, GlobalContext);
+                    ClientData.InputData.Tooltip.Reset(ClientData.InputData, GlobalContext);
                 }
                 Tooltip.AltText = GetCursorTextChars(CurrentRange.TertiaryTicks, Enabled, GlobalContext);
             }
@@ -1255,7 +1255,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             {
                 if ((registrationId != -1))
                 {
-                    __global.Visuelembase.Clients.aqj.ml(registrationId, GlobalContext);
+                    __global.Visuelembase.Clients.Pool.ReleaseSlot(registrationId, GlobalContext);
                     registrationId = 0;
                 }
             }
@@ -1368,7 +1368,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             }
             else
             {
-                ClientData.GlobalData.DrawingContext.rv(RenderRect, 0, PlotLayout.GetCounterCopy(GlobalContext), PlotLayout.GetTimestampCopy(GlobalContext), ClientData, ClientData.PaintBuffer, GlobalContext);
+                ClientData.GlobalData.DrawingContext.DrawImage(RenderRect, 0, PlotLayout.GetCounterCopy(GlobalContext), PlotLayout.GetTimestampCopy(GlobalContext), ClientData, ClientData.PaintBuffer, GlobalContext);
             }
         }
         

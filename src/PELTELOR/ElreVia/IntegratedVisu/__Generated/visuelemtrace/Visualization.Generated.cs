@@ -457,7 +457,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 				this.ClientDataHandle = (int) 0;
 				if ( this.ClientDataHandle == -1)
 				{
-					__DataContext.Visuelembase.WriteVarLog(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(88, "Visu.VisuFbAbstractCmpTraceMgrElement.Initialize: Registering clientspecific data failed"), __DataContext.Cmplog.Ku.bwl, GlobalContext);
+					__DataContext.Visuelembase.WriteVarLog(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(88, "Visu.VisuFbAbstractCmpTraceMgrElement.Initialize: Registering clientspecific data failed"), __DataContext.Cmplog.LogCategories.FlagError, GlobalContext);
 				}
 			}
 
@@ -527,13 +527,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 			{
 		      if (this.ClientDataHandle != -1)
 		      {
-				  __DataContext.Visuelembase.Clients.aqj.ml((int)this.ClientDataHandle, GlobalContext);
+				  __DataContext.Visuelembase.Clients.Pool.ReleaseSlot((int)this.ClientDataHandle, GlobalContext);
 				  this.ClientDataHandle = (int)0;
 			  }
 	  
 			  if ((int)this.SecondaryHandle != -1)
 			  {
-				__DataContext.Visuelembase.Clients.aqj.ml((int)this.SecondaryHandle, GlobalContext);
+				__DataContext.Visuelembase.Clients.Pool.ReleaseSlot((int)this.SecondaryHandle, GlobalContext);
 				this.SecondaryHandle = (int) 0;
 			 }
 			}
@@ -561,7 +561,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 					this.SecondaryHandle = (int) 0;
 					if ( this.SecondaryHandle == -1)
 					{
-						__DataContext.Visuelembase.WriteVarLog(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(88, "Visu.VisuFbAbstractCmpTraceMgrElement.Initialize: Registering clientspecific data failed"), __DataContext.Cmplog.Ku.bwl, GlobalContext);
+						__DataContext.Visuelembase.WriteVarLog(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(88, "Visu.VisuFbAbstractCmpTraceMgrElement.Initialize: Registering clientspecific data failed"), __DataContext.Cmplog.LogCategories.FlagError, GlobalContext);
 					}
 				}
 			}

@@ -125,7 +125,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
       // reach Range.
       range = ((__Generated.visufplot.PlotInterval)(((__Generated.visufplot.PlotInterval)(range)).__getDeepCopy(GlobalContext)));
       if (Global.Visufplot.IsEmptyRange(range, GlobalContext)) {
-        Global.Visuelembase.WriteVarLog(new __IecString(42, "VisuFbYAutoScaler.SetXRange: invalid range"), Global.Cmplog.Ku.bwl, GlobalContext);
+        Global.Visuelembase.WriteVarLog(new __IecString(42, "VisuFbYAutoScaler.SetXRange: invalid range"), Global.Cmplog.LogCategories.FlagError, GlobalContext);
       }
       Range = ((__Generated.visufplot.PlotInterval)(((__Generated.visufplot.PlotInterval)(range)).__getDeepCopy(GlobalContext)));
     }

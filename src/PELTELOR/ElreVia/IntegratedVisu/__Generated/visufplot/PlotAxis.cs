@@ -174,7 +174,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
         {
         // The first argument is the character count of the message (38). Keep it in step if the
         // text changes.
-        MyGC.Visuelembase.WriteVarLog(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(38, "VisuFbPlotAxis.SetRange: invalid range"), MyGC.Cmplog.Ku.bwl, GlobalContext);
+        MyGC.Visuelembase.WriteVarLog(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(38, "VisuFbPlotAxis.SetRange: invalid range"), MyGC.Cmplog.LogCategories.FlagError, GlobalContext);
         }
         else
         {
@@ -225,7 +225,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
         if (MyGC.Visufplot.IsEmptyLongRange((LintInterval)interval, GlobalContext))
         {
         // The message length (39) must match the text.
-        MyGC.Visuelembase.WriteVarLog(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(39, "VisuFbPlotAxis.SetRange2: invalid range"), MyGC.Cmplog.Ku.bwl, GlobalContext);
+        MyGC.Visuelembase.WriteVarLog(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(39, "VisuFbPlotAxis.SetRange2: invalid range"), MyGC.Cmplog.LogCategories.FlagError, GlobalContext);
         }
         else
         {
@@ -1066,7 +1066,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
         }
         else {
         // The message length (44) must match the text.
-        MyGC.Visuelembase.WriteVarLog(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(44, "VisuFbPlotAxis.SetConfig: Type must be equal"), MyGC.Cmplog.Ku.bwl, GlobalContext);
+        MyGC.Visuelembase.WriteVarLog(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(44, "VisuFbPlotAxis.SetConfig: Type must be equal"), MyGC.Cmplog.LogCategories.FlagError, GlobalContext);
         }
         #endregion
         #endregion

@@ -131,7 +131,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             // in place.
             if (ptc.Visufplot.IsEmptyRange(((PlotInterval)(interval)), GlobalContext))
             {
-                ptc.Visuelembase.WriteVarLog(new __IecString(38, "VisuFbPlotAxis.SetRange: invalid range"), ptc.Cmplog.Ku.bwl, GlobalContext);
+                ptc.Visuelembase.WriteVarLog(new __IecString(38, "VisuFbPlotAxis.SetRange: invalid range"), ptc.Cmplog.LogCategories.FlagError, GlobalContext);
                 return ;
             }
             this.minValue = ((float)(((PlotInterval)(interval)).X));
@@ -775,7 +775,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             }
             else
             {
-                ptc.Visuelembase.WriteVarLog(new __IecString(44, "VisuFbPlotAxis.SetConfig: Type must be equal"), ptc.Cmplog.Ku.bwl, GlobalContext);
+                ptc.Visuelembase.WriteVarLog(new __IecString(44, "VisuFbPlotAxis.SetConfig: Type must be equal"), ptc.Cmplog.LogCategories.FlagError, GlobalContext);
             }
         }
     }

@@ -246,7 +246,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
             PlotPoint origin = new PlotPoint(GlobalContext);
             // An axis that is not vertical (type 1) is only logged; the plot is still added.
             if (!(1 == axis.GetAxisType(GlobalContext))) {
-                globals.Visuelembase.WriteVarLog(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(44, "VisuFbPlot.AddPlot: Expected a vertical axis"), globals.Cmplog.Ku.bwl, GlobalContext);
+                globals.Visuelembase.WriteVarLog(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(44, "VisuFbPlot.AddPlot: Expected a vertical axis"), globals.Cmplog.LogCategories.FlagError, GlobalContext);
             }
             origin.X = ((float)(0));
             origin.Y = ((float)(0));

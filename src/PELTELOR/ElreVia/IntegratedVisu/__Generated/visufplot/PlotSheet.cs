@@ -104,7 +104,7 @@ public class PlotSheet : IPlotTextMeasurer, IPlotDiagramBase {
                     36,
                     "VisuFbPlotSheet.Resize: Invalid size"
                 ),
-                __GlobalContext.Cmplog.Ku.bwl,
+                __GlobalContext.Cmplog.LogCategories.FlagError,
                 GlobalContext
             );
         } else {
@@ -348,7 +348,7 @@ public class PlotSheet : IPlotTextMeasurer, IPlotDiagramBase {
                     42,
                     "VisuFbPlotSheet.AddAxis: IPlotAxis is NULL"
                 ),
-                __GlobalContext.Cmplog.Ku.bwl,
+                __GlobalContext.Cmplog.LogCategories.FlagError,
                 GlobalContext
             );
         } else {
@@ -378,7 +378,7 @@ public class PlotSheet : IPlotTextMeasurer, IPlotDiagramBase {
                     47,
                     "VisuFbPlotSheet.Initialize: IAxisScaler is NULL"
                 ),
-                __GlobalContext.Cmplog.Ku.bwl,
+                __GlobalContext.Cmplog.LogCategories.FlagError,
                 GlobalContext
             );
         }
@@ -388,7 +388,7 @@ public class PlotSheet : IPlotTextMeasurer, IPlotDiagramBase {
                     40,
                     "VisuFbPlotSheet.Initialize: Invalid size"
                 ),
-                __GlobalContext.Cmplog.Ku.bwl,
+                __GlobalContext.Cmplog.LogCategories.FlagError,
                 GlobalContext
             );
         }
@@ -413,7 +413,7 @@ public class PlotSheet : IPlotTextMeasurer, IPlotDiagramBase {
                     49,
                     "VisuFbPlotSheet.ChangeScaler: IAxisScaler is NULL"
                 ),
-                __GlobalContext.Cmplog.Ku.bwl,
+                __GlobalContext.Cmplog.LogCategories.FlagError,
                 GlobalContext
             );
         }
@@ -496,7 +496,7 @@ public class PlotSheet : IPlotTextMeasurer, IPlotDiagramBase {
                     48,
                     "VisuFbPlotSheet.AddDiagram: IPlotDiagram is NULL"
                 ),
-                __GlobalContext.Cmplog.Ku.bwl,
+                __GlobalContext.Cmplog.LogCategories.FlagError,
                 GlobalContext
             );
         } else {

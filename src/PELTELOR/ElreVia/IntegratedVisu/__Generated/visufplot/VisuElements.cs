@@ -103,7 +103,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             // the drawn shape.
             if ((pointCount > this.MaxPoints))
             {
-                ((__GlobalContext)(Glob)).Visuelembase.WriteVarLog(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(59, "VisuFbDrawContext.prvDrawPolygon: Too many points specified"), ((__GlobalContext)(Glob)).Cmplog.Ku.bwl, GlobalContext);
+                ((__GlobalContext)(Glob)).Visuelembase.WriteVarLog(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(59, "VisuFbDrawContext.prvDrawPolygon: Too many points specified"), ((__GlobalContext)(Glob)).Cmplog.LogCategories.FlagError, GlobalContext);
                 pointCount = this.MaxPoints;
             }
             _cnt = ((System.Int16)0);

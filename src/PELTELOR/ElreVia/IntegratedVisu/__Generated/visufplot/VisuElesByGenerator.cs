@@ -371,11 +371,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
 			// A null axis is only logged and the method carries on. The axis type check below then
 			// calls a method on it, so a null axis still fails there.
 			if ((object)_xFFBpAxisX2 == __globalContext.Visuelembase.Elements.Null || (object)_xFFBpAxisY2 == __globalContext.Visuelembase.Elements.Null) {
-				__globalContext.Visuelembase.WriteVarLog(new __IecString(56, "VisuFbPlotDiagram.Initialize: IPlotAxis instance is NULL"), __globalContext.Cmplog.Components.ERRCOMPONENT_VISUELEMENT, GlobalContext);
+				__globalContext.Visuelembase.WriteVarLog(new __IecString(56, "VisuFbPlotDiagram.Initialize: IPlotAxis instance is NULL"), __globalContext.Cmplog.LogCategories.FlagError, GlobalContext);
 			}
 			// A wrong axis type is logged, but the axes are still stored.
 			if (_xFFBpAxisX2.GetAxisType(GlobalContext) != (long)AxisTypeValue.AXIS_X || _xFFBpAxisY2.GetAxisType(GlobalContext) != (long)AxisTypeValue.AXIS_Y) {
-				__globalContext.Visuelembase.WriteVarLog(new __IecString(52, "VisuFbPlotDiagram.Initialize: Axes types are invalid"), __globalContext.Cmplog.Components.ERRCOMPONENT_VISUELEMENT, GlobalContext);
+				__globalContext.Visuelembase.WriteVarLog(new __IecString(52, "VisuFbPlotDiagram.Initialize: Axes types are invalid"), __globalContext.Cmplog.LogCategories.FlagError, GlobalContext);
 			}
 			Config = (PlotDiagramConfig)((PlotDiagramConfig)_2fFFBDiagramConfig).__getDeepCopy(GlobalContext);
 			AxisX = _xFFBpAxisX2;
@@ -413,7 +413,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
 			_2fFFBPlotConfig = (PlotConfig)((PlotConfig)_2fFFBPlotConfig).__getDeepCopy(GlobalContext);
 			// A null plot is logged and rejected before Initialize is called on it.
 			if ((object)_iFFBPlot == __globalContext.Visuelembase.Elements.Null) {
-				__globalContext.Visuelembase.WriteVarLog(new __IecString(38, "VisuFbPlotDigram.AddPlot IPlot is NULL"), __globalContext.Cmplog.Components.ERRCOMPONENT_VISUELEMENT, GlobalContext);
+				__globalContext.Visuelembase.WriteVarLog(new __IecString(38, "VisuFbPlotDigram.AddPlot IPlot is NULL"), __globalContext.Cmplog.LogCategories.FlagError, GlobalContext);
 				return;
 			}
 			// The plot is given the diagram's current DisplayDriver, so Initialize on the diagram

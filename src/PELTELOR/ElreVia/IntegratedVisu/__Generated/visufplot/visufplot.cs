@@ -685,7 +685,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
         length = __Generated.__Predefined.__IecString.__LEN(Text);
         if ((0 < hashPos))
         {
-          this.Text.__MOVE(__GC.Standard.ht(this.Text, ((System.Int16)((length - hashPos))), GlobalContext));
+          this.Text.__MOVE(__GC.Standard.TakeRight(this.Text, ((System.Int16)((length - hashPos))), GlobalContext));
         }
 
       }

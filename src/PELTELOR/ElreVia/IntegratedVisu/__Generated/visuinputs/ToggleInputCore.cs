@@ -58,7 +58,7 @@ public class ToggleInputCore {
 		// A handle is not released while inCopyCode is true, so a copy does not free a handle the
 		// source still holds.
 		if (ClientHandle != -1 && inCopyCode == false) {
-			__tmp0027.Visuelembase.Clients.aqj.ml(ClientHandle, GlobalContext);
+			__tmp0027.Visuelembase.Clients.Pool.ReleaseSlot(ClientHandle, GlobalContext);
 			ClientHandle = -1;
 		}
 		return __RETVAL;
@@ -99,9 +99,9 @@ public class ToggleInputCore {
 		// A handle is requested only once; if the request returns -1, it is logged and a later
 		// call tries again.
 		if (ClientHandle == -1) {
-			ClientHandle = __tmp0028.Visuelembase.Clients.aqj.mj((int)(1), GlobalContext);
+			ClientHandle = __tmp0028.Visuelembase.Clients.Pool.Allocate((int)(1), GlobalContext);
 			if (ClientHandle == -1) {
-				__tmp0028.Visuelembase.WriteVarLog(new __IecString(52, "Visu_ToggleInput.Initialize: No client data returned"), __tmp0028.Cmplog.Ku.bwl, GlobalContext);
+				__tmp0028.Visuelembase.WriteVarLog(new __IecString(52, "Visu_ToggleInput.Initialize: No client data returned"), __tmp0028.Cmplog.LogCategories.FlagError, GlobalContext);
 			}
 		}
 		return __RETVAL;

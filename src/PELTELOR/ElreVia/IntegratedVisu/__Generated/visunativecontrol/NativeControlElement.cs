@@ -197,7 +197,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             painter = this.ClientData.GlobalData.DrawingContext;
             if (__context.Visuelembase.Clients.IsEnabled)
             {
-                linePainter = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuLinePainter)painter.GetObject(__context.Visuelembase.Rr.dvm, GlobalContext);
+                linePainter = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuLinePainter)painter.GetObject(__context.Visuelembase.ElementRefs.Value11, GlobalContext);
             }
             if (linePainter != __context.Visuelembase.Elements.Null)
             {
@@ -253,7 +253,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
                             {
                                 if (__context.Visuelembase.Clients.IsEnabled)
                                 {
-                                    linePainter = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuLinePainter)painter.GetObject(__context.Visuelembase.Rr.dvm, GlobalContext);
+                                    linePainter = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuLinePainter)painter.GetObject(__context.Visuelembase.ElementRefs.Value11, GlobalContext);
                                     drawItems = true;
                                     if (linePainter != __context.Visuelembase.Elements.Null)
                                     {
@@ -575,7 +575,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             {
                 if (this.clientDataSlot != -1)
                 {
-                    __context.Visuelembase.Clients.aqj.ml(this.clientDataSlot, GlobalContext);
+                    __context.Visuelembase.Clients.Pool.ReleaseSlot(this.clientDataSlot, GlobalContext);
                     this.clientDataSlot = 0;
                 }
             }
@@ -732,7 +732,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             // 4 tail items, index 1 goes to head[1], index 4 goes to middle[2], and index 6 goes
             // to tail[1]. An index of 9 or more falls through every branch and is dropped.
             tailItems = this.GetTailItems(GlobalContext);
-            if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).RequestedInfo == __context.Visuelembase.ElementInfo2.anz)
+            if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).RequestedInfo == __context.Visuelembase.ElementInfo2.Slot11)
             {
                 itemIndex = __ConversionFunctions.DWORD_TO_DINT(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).Param1);
                 itemValue = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).Param2 & 0xffffffff;
@@ -760,7 +760,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
                     }
                 }
             }
-            else if ((((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).RequestedInfo == __context.Visuelembase.ElementInfo2.yy) || (((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).RequestedInfo == __context.Visuelembase.ElementInfo2.bbf))
+            else if ((((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).RequestedInfo == __context.Visuelembase.ElementInfo2.Slot4) || (((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).RequestedInfo == __context.Visuelembase.ElementInfo2.Slot13))
             {
                 // Only the values 1 and 3 count as a press. Any other value for these two request
                 // kinds sets clearPending, so the next paint sends the clear command.

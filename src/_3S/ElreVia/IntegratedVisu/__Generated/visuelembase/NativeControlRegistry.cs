@@ -101,7 +101,7 @@ public class NativeControlRegistry
             controlId = visuEvent.Time & 0xFFFFFFFF;
             infoIndex = visuEvent.Duration & 0xFFFFFFFF;
             element = FindElement(controlId,GlobalContext);
-            info.RequestedInfo = __globData.Visuelembase.ElementInfo2.anz;
+            info.RequestedInfo = __globData.Visuelembase.ElementInfo2.Slot11;
             info.Param1 = infoIndex & 0xFFFFFFFF;
             info.Param2Object = visuEvent.Data;
             // FindElement returns null for an unknown id, and that null is not checked before this
@@ -191,7 +191,7 @@ public class NativeControlRegistry
                 }
                 __globData.Visuelembase.WriteVarLog(
                     new __IecString(63,"Visu_FbNativeControlManager: Native contol cannot be registered"), 
-                    __globData.Cmplog.Ku.bwl,GlobalContext);
+                    __globData.Cmplog.LogCategories.FlagError,GlobalContext);
             }
         }
         // A failed lookup of an existing id does not fall through to allocation, because that id
@@ -214,7 +214,7 @@ public class NativeControlRegistry
             }
             __globData.Visuelembase.WriteVarLog(
                 new __IecString(63,"Visu_FbNativeControlManager: Native contol cannot be registered"), 
-                __globData.Cmplog.Ku.bwl,GlobalContext);
+                __globData.Cmplog.LogCategories.FlagError,GlobalContext);
         }
         __Result = __globData.Visuelembase.Display.bus & 0xFFFFFFFF;
         return __Result;

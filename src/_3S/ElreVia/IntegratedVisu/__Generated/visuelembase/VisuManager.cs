@@ -138,7 +138,7 @@ public class VisuManager
                         ClientData2 lockClient = ClientToProcess;
                         __globData.Visuelembase.HandleFlagEvent(lockEvent,locked,lockClient,GlobalContext);
                         ClientLocked = locked.value;
-                        CurrentVisu = __globData.Visuelembase.Clients.ActiveStore.ael(ClientToProcess,GlobalContext);
+                        CurrentVisu = __globData.Visuelembase.Clients.ActiveStore.GetVisualisation(ClientToProcess,GlobalContext);
                         if (CurrentVisu != __globData.Visuelembase.Elements.Null)
                         {
                             if (__globData.Visuelembase.DispatchVisualisationEvent(CurrentVisu,ClientToProcess,ClientInfo,GlobalContext))
@@ -168,13 +168,13 @@ public class VisuManager
                             __globData.Visuelembase.WriteVarLog2(
                                 new __IecString(41,"Try to access an invalid visu by client: "), 
                                 __Predefined.__ConversionFunctions.INT_TO_STRING(CurrentClientId), 
-                                __globData.Cmplog.Ku.bwk,GlobalContext);
+                                __globData.Cmplog.LogCategories.FlagWarning,GlobalContext);
                         }
                         // A lock taken by czm is always given back here, whichever branch ran
                         // above.
                         if (ClientLocked)
                         {
-                            ClientToProcess.GlobalData.DrawingContext.ru(GlobalContext);
+                            ClientToProcess.GlobalData.DrawingContext.ClearHook(GlobalContext);
                             ClientLocked = false;
                         }
                     }
@@ -183,7 +183,7 @@ public class VisuManager
                         __globData.Visuelembase.WriteVarLog2(
                             new __IecString(91,"Visu_PRG.DoVisualization: Called with invalid clientid (see infoid), so removed the client!"), 
                             __Predefined.__ConversionFunctions.INT_TO_STRING(CurrentClientId),
-                            __globData.Cmplog.Ku.bwj,GlobalContext);
+                            __globData.Cmplog.LogCategories.FlagInfo,GlobalContext);
                     }
                 }
                 else
@@ -197,7 +197,7 @@ public class VisuManager
             if (!ClientHandled)
             {
                 CurrentClientId = ((IClientManager) __globData.Visuelembase.Clients.ClientManager).getClientId((IVisuStructClientData) CurrentClient,GlobalContext);
-                CurrentVisu = __globData.Visuelembase.Clients.ActiveStore.ael(CurrentClient,GlobalContext);
+                CurrentVisu = __globData.Visuelembase.Clients.ActiveStore.GetVisualisation(CurrentClient,GlobalContext);
                 if (CurrentVisu != __globData.Visuelembase.Elements.Null)
                 {
                     __globData.Visuelembase.RunPointerHandler(CurrentVisu,CurrentClient,null,__globData.Visuelembase.NeedsRedraw(CurrentClient,GlobalContext),false,GlobalContext);
@@ -207,7 +207,7 @@ public class VisuManager
                     __globData.Visuelembase.WriteVarLog2(
                         new __IecString(41,"Try to access an invalid visu by client: "), 
                         __Predefined.__ConversionFunctions.INT_TO_STRING(CurrentClientId),
-                        __globData.Cmplog.Ku.bwk,GlobalContext);
+                        __globData.Cmplog.LogCategories.FlagWarning,GlobalContext);
                 }
             }
             // The next client is fetched at the end of the loop, so a client skipped above is
@@ -258,18 +258,18 @@ public class VisuManager
             Stopped = true;
             __globData.Visuelembase.WriteVarLog(
                 new __IecString(48,"Visuinitialization failed, no settings available"), 
-                __globData.Cmplog.Ku.bwl,GlobalContext);
+                __globData.Cmplog.LogCategories.FlagError,GlobalContext);
         }
         else
         {
             __globData.Visuelembase.Layers.dew.dev(GlobalContext);
             __globData.Visuelembase.ElementContainer.Initialize(GlobalContext);
             __globData.Visuelembase.Clients.ActiveStore = __globData.Visuelembase.Clients.RecordStore;
-            __globData.Visuelembase.Clients.aqj.Initialize(__globData.Visuelembase.Layers.cuy,GlobalContext);
-            ElementCount = __globData.Visuelembase.Clients.ActiveStore.aeh(GlobalContext);
+            __globData.Visuelembase.Clients.Pool.Initialize(__globData.Visuelembase.Layers.cuy,GlobalContext);
+            ElementCount = __globData.Visuelembase.Clients.ActiveStore.GetDisplayCount(GlobalContext);
             // The count from aeh is overwritten by the number that aej actually filled into
             // VisualElements.
-            ElementCount = __globData.Visuelembase.Clients.ActiveStore.aej(VisualElements,__globData.Visuelembase.Cu.aaf,GlobalContext);
+            ElementCount = __globData.Visuelembase.Clients.ActiveStore.FindVisualisationIndex(VisualElements,__globData.Visuelembase.ElementRoles.Capacity,GlobalContext);
             LoopIndex = 0;
             // Every element is initialized before any static state is set, so SetStaticState can
             // rely on all elements being initialized.
@@ -282,12 +282,12 @@ public class VisuManager
             {
                 VisualElements[LoopIndex].SetStaticState(GlobalContext);
             }
-            DialogHandler = __globData.Visuelembase.Clients.ActiveStore.aeg(GlobalContext);
+            DialogHandler = __globData.Visuelembase.Clients.ActiveStore.GetDialogManager(GlobalContext);
             DialogHandler.Initialize(GlobalContext);
             DialogCount = DialogHandler.GetDialogCount(GlobalContext);
             // As with the elements, the count from FindDialogIndex replaces the one from
             // GetDialogCount.
-            DialogCount = DialogHandler.FindDialogIndex(Dialogs,__globData.Visuelembase.Qv.dll,GlobalContext);
+            DialogCount = DialogHandler.FindDialogIndex(Dialogs,__globData.Visuelembase.ListModes.MaxItems,GlobalContext);
             LoopIndex = 0;
             for (; LoopIndex <= DialogCount - 1; LoopIndex++)
             {
@@ -299,7 +299,7 @@ public class VisuManager
                 Dialogs[LoopIndex].SetStaticState(GlobalContext);
             }
             __globData.Visuelembase.dnw(GlobalContext);
-            __globData.Visuelembase.Clients.aad.bqa(GlobalContext);
+            __globData.Visuelembase.Clients.ClientHost.bqa(GlobalContext);
             __globData.Visuelembase.Layers.DefaultTimers.Initialize(GlobalContext);
             __globData.Visuelembase.Clients.StatusCode = 2;
             __globData.Visuelembase.Clients.IsLoaded = true;
@@ -340,7 +340,7 @@ public class VisuManager
             }
             else
             {
-                __globData.Visuelembase.Clients.ActiveStore.aee(31,__globData.Visuelembase.Clients.TitleText,GlobalContext);
+                __globData.Visuelembase.Clients.ActiveStore.FindDisplayIndex(31,__globData.Visuelembase.Clients.TitleText,GlobalContext);
             }
             // Clears the flag read by dno, so the same change is not picked up again on the next
             // cycle.

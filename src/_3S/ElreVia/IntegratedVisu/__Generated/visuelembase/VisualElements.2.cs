@@ -212,7 +212,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			{
 				value = emptyText.GetString();
 			}
-			if (parameters.Owner.GlobalData.DrawingContext.se(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(name), new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(value), parameters.Owner.PaintBuffer, GlobalContext))
+			if (parameters.Owner.GlobalData.DrawingContext.DrawLabel(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(name), new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(value), parameters.Owner.PaintBuffer, GlobalContext))
 			{
 				// Ph.cya means the comparison held, and Ph.cyd means it did not. ExecutorCommand
 				// treats only Ph.cya as success.
@@ -644,7 +644,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			{
 				return (__globalContext.Visuelembase.Constants2.cyd & 4294967295L);
 			}
-			if (parameters.Owner.GlobalData.DrawingContext.sc(this.GetValue(GlobalContext), new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(first), new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(second), parameters.Owner.PaintBuffer, GlobalContext))
+			if (parameters.Owner.GlobalData.DrawingContext.SetTwoTexts(this.GetValue(GlobalContext), new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(first), new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(second), parameters.Owner.PaintBuffer, GlobalContext))
 			{
 				return (__globalContext.Visuelembase.Constants2.cya & 4294967295L);
 			}

@@ -405,12 +405,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 		public virtual short ElementInfo(PELTELOR.ElreVia.VisuGenerated.IVisu_StructElementInfo nd, IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			short __ret = ((short)(0));
-			if ((h.Visuelembase.ElementInfo2.zd == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) ((object)(nd))).RequestedInfo)) {
-				__ret = h.Visuelembase.ElementInfo2.zf;
+			if ((h.Visuelembase.ElementInfo2.Slot9 == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) ((object)(nd))).RequestedInfo)) {
+				__ret = h.Visuelembase.ElementInfo2.Level0;
 				return __ret;
 			}
 			else {
-				if ((h.Visuelembase.ElementInfo2.yy == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) ((object)(nd))).RequestedInfo)) {
+				if ((h.Visuelembase.ElementInfo2.Slot4 == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) ((object)(nd))).RequestedInfo)) {
 					if ((this.ClientRegistration != (-1))) {
 						this.CursorStateRef.IsEnabled = true;
 					}
@@ -682,7 +682,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			bool __ret = false;
 			if ((!keepData && h.Visuelembase.Clients.IsEnabled)) {
 				if ((this.ClientRegistration != (-1))) {
-					h.Visuelembase.Clients.aqj.ml(this.ClientRegistration, GlobalContext);
+					h.Visuelembase.Clients.Pool.ReleaseSlot(this.ClientRegistration, GlobalContext);
 					this.ClientRegistration = 0;
 				}
 			}

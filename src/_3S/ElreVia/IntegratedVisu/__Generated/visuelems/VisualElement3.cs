@@ -219,13 +219,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                 key = 494569607L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    ValueSource.Color.Foreground = System.Convert.ToInt64(value);
+                    ValueSource.Color.ColorEnd = System.Convert.ToInt64(value);
                 }
 
                 key = 2812299069L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    ValueSource.Color.Background = System.Convert.ToInt64(value);
+                    ValueSource.Color.ColorStart = System.Convert.ToInt64(value);
                 }
 
                 key = 135947015L;
@@ -551,37 +551,37 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                 key = 1999528970L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    TimeTarget.ct = (bool)value;
+                    TimeTarget.Active = (bool)value;
                 }
 
                 key = 3450524324L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    TimeTarget.cu.Color.Foreground = System.Convert.ToInt64(value);
+                    TimeTarget.ColorPair.First.Foreground = System.Convert.ToInt64(value);
                 }
 
                 key = 401380312L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    TimeTarget.cu.Color.Background = System.Convert.ToInt64(value);
+                    TimeTarget.ColorPair.First.Background = System.Convert.ToInt64(value);
                 }
 
                 key = 3092690914L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    TimeTarget.cu.Border.Foreground = System.Convert.ToInt64(value);
+                    TimeTarget.ColorPair.Second.Foreground = System.Convert.ToInt64(value);
                 }
 
                 key = 2167032090L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    TimeTarget.cu.Border.Background = System.Convert.ToInt64(value);
+                    TimeTarget.ColorPair.Second.Background = System.Convert.ToInt64(value);
                 }
 
                 key = 2801311658L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    TimeTarget.cw = System.Convert.ToInt32(value);
+                    TimeTarget.ChangeFlags = System.Convert.ToInt32(value);
                 }
 
                 key = 1271844420L;
@@ -1244,8 +1244,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                 // such as -1 becomes 0xFFFFFFFF.
                 StateValueState.BorderColor = RangeConfig.Mode & 4294967295L;
                 StateValueState.FillColor = RangeConfig.Priority & 4294967295L;
-                TimeValueState.Background = ValueSource.Color.Background & 4294967295L;
-                TimeValueState.Foreground = ValueSource.Color.Foreground & 4294967295L;
+                TimeValueState.Background = ValueSource.Color.ColorStart & 4294967295L;
+                TimeValueState.Foreground = ValueSource.Color.ColorEnd & 4294967295L;
                 RuntimeState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.DisplayAttributes)AnimationSettings.__getDeepCopy(GlobalContext);
                 IsAnimated = AnimationEnabled;
                 // Rotation and reference point start from the configured line fields each redraw.
@@ -1304,11 +1304,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                     }
 
                     if (!((object)TimeTarget == ctx.Visuelembase.Elements.Null)) {
-                        TimeTarget.cv = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)ValueSource.Border.__getDeepCopy(GlobalContext);
-                        TimeTarget.cx = TimeValueState;
-                        TimeTarget.alb(GlobalContext);
-                        TimeValueState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)TimeTarget.cx.__getDeepCopy(GlobalContext);
-                        if (TimeTarget.ct) {
+                        TimeTarget.DefaultColors = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)ValueSource.Border.__getDeepCopy(GlobalContext);
+                        TimeTarget.Colors = TimeValueState;
+                        TimeTarget.Refresh(GlobalContext);
+                        TimeValueState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ColorsStruct)TimeTarget.Colors.__getDeepCopy(GlobalContext);
+                        if (TimeTarget.Active) {
                             ValueRequiresUpdate = true;
                         }
                         else {
@@ -1317,7 +1317,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 
                         // ValueChanged compares the animated background with the configured one.
                         // Paint uses this, or TimeTarget.ct, to choose the derived colour.
-                        if (!(TimeValueState.Background == ValueSource.Color.Background)) {
+                        if (!(TimeValueState.Background == ValueSource.Color.ColorStart)) {
                             ValueChanged = true;
                         }
                         else {
@@ -1393,7 +1393,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             long textFlags = 0L;
             if (!ComputedState.IsVisible) {
                 ctx.Visuelembase.CopyPolygon(CurrentRect, ScratchRect, GlobalContext);
-                if (ClientData.GlobalData.DrawingContext.sh(ScratchRect, ClientData, look.Style, GlobalContext)) {
+                if (ClientData.GlobalData.DrawingContext.DrawPathAt(ScratchRect, ClientData, look.Style, GlobalContext)) {
                     ClientData.GlobalData.DrawingContext.DrawCurve(ScratchRect, DrawMode, look, colors, true, true, ClientData, ClientData.PaintBuffer, GlobalContext);
                     if (!(look.BorderColor == PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_DWORD(1))) {
                         if (ctx.Visuelembase.GetStringLength(ElementTexts.Text, GlobalContext) > 0) {
@@ -1471,7 +1471,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                     if (ctx.Visuelembase.EvaluateEdgeCondition(paintFlags, IsStatic, GlobalContext)) {
                         proxy = ClientData.PaintBuffer;
                         ctx.Visuelembase.CopyPolygon(CurrentRect, ScratchRect, GlobalContext);
-                        if (ClientData.GlobalData.DrawingContext.sh(ScratchRect, ClientData, StateValueState.Style, GlobalContext)) {
+                        if (ClientData.GlobalData.DrawingContext.DrawPathAt(ScratchRect, ClientData, StateValueState.Style, GlobalContext)) {
                             if (!IsAnimated) {
                                 ClientData.GlobalData.DrawingContext.DrawCurve(ScratchRect, DrawMode, StateValueState, TimeValueState, true, true, ClientData, proxy, GlobalContext);
                             }
@@ -1491,12 +1491,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                                     fillMask = RuntimeState.FillMask & 4294967295L;
                                 }
 
-                                ClientData.GlobalData.DrawingContext.aur(ScratchRect, DrawMode, StateValueState, colors, frameColor, RotationAngle, ReferencePoint, RuntimeState.FillPattern, true, RuntimeState.LineCap, RuntimeState.LineJoin, fillMask, true, true, ClientData, proxy, GlobalContext);
+                                ClientData.GlobalData.DrawingContext.DrawPolygonFill(ScratchRect, DrawMode, StateValueState, colors, frameColor, RotationAngle, ReferencePoint, RuntimeState.FillPattern, true, RuntimeState.LineCap, RuntimeState.LineJoin, fillMask, true, true, ClientData, proxy, GlobalContext);
                             }
 
                             if (ctx.Visuelembase.GetStringLength(ElementTexts.Text, GlobalContext) > 0) {
                                 if (ctx.Visuelembase.Clients.IsReady) {
-                                    ClientData.GlobalData.DrawingContext.bcm(ElementPoints, RuntimeData.Format, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(Visualisation.GetNamespace(GlobalContext)), PrimaryText, ElementTexts.Text, ctx.Visuelembase.Clients.IsLoaded, RuntimeData.FontStyle | RuntimeData.FontSize, ClientData, proxy, GlobalContext);
+                                    ClientData.GlobalData.DrawingContext.DrawIecText(ElementPoints, RuntimeData.Format, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(Visualisation.GetNamespace(GlobalContext)), PrimaryText, ElementTexts.Text, ctx.Visuelembase.Clients.IsLoaded, RuntimeData.FontStyle | RuntimeData.FontSize, ClientData, proxy, GlobalContext);
                                 }
                                 else {
                                     PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct texts = ElementTexts;
@@ -1681,9 +1681,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 
             // The enabled-state query is answered directly. Any other query goes to Bl, which may
             // change ElementIndex.
-            if (ctx.Visuelembase.ElementInfo2.bjf == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).RequestedInfo) {
+            if (ctx.Visuelembase.ElementInfo2.Slot17 == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).RequestedInfo) {
                 ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).Param1 = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD(ComputedState.IsEnabled) & 4294967295L;
-                result = ctx.Visuelembase.ElementInfo2.zf;
+                result = ctx.Visuelembase.ElementInfo2.Level0;
                 return result;
             }
             else {
@@ -1706,11 +1706,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;
             long checksum = 0L, textChecksum = 0L;
             if (!((object)ChildAnimationElement == ctx.Visuelembase.Elements.Null)) {
-                checksum = ctx.Visuelembase.VisuFctAddChecksum(checksum, ChildAnimationElement.cs(GlobalContext), GlobalContext) & 4294967295L;
+                checksum = ctx.Visuelembase.VisuFctAddChecksum(checksum, ChildAnimationElement.GetChecksum(GlobalContext), GlobalContext) & 4294967295L;
             }
 
             if (!((object)TimeTarget == ctx.Visuelembase.Elements.Null)) {
-                checksum = ctx.Visuelembase.VisuFctAddChecksum(checksum, TimeTarget.cs(GlobalContext), GlobalContext) & 4294967295L;
+                checksum = ctx.Visuelembase.VisuFctAddChecksum(checksum, TimeTarget.Checksum(GlobalContext), GlobalContext) & 4294967295L;
             }
 
             if (!((object)TransitionTarget == ctx.Visuelembase.Elements.Null)) {
@@ -1718,7 +1718,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             }
 
             if (!((object)ValueTarget == ctx.Visuelembase.Elements.Null)) {
-                checksum = ctx.Visuelembase.VisuFctAddChecksum(checksum, ValueTarget.cs(GlobalContext), GlobalContext) & 4294967295L;
+                checksum = ctx.Visuelembase.VisuFctAddChecksum(checksum, ValueTarget.Checksum(GlobalContext), GlobalContext) & 4294967295L;
             }
 
             if (!((object)InputTarget == ctx.Visuelembase.Elements.Null)) {

@@ -532,10 +532,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
             this.HorizontalScrollBar.Initialize(visualisation, GlobalContext);
             // Orientation settings on each bar's own structure: the vertical bar gets 1 in bbs and
             // the horizontal bar gets 0.
-            this.VerticalScrollBar.orientation.bbs = ((short)(1));
-            this.VerticalScrollBar.orientation.bbu = ((short)(0));
-            this.HorizontalScrollBar.orientation.bbs = ((short)(0));
-            this.HorizontalScrollBar.orientation.bbt = ((short)(0));
+            this.VerticalScrollBar.orientation.StartIndex = ((short)(1));
+            this.VerticalScrollBar.orientation.StepCount = ((short)(0));
+            this.HorizontalScrollBar.orientation.StartIndex = ((short)(0));
+            this.HorizontalScrollBar.orientation.EndIndex = ((short)(0));
             this.VerticalScrollBar.positionBinding = this.FirstRowVariable;
             this.HorizontalScrollBar.positionBinding = this.FirstColumnVariable;
             this.FirstRowVariable.Counter = unchecked(__ConversionFunctions.INT_TO_DWORD(((int)(((short)(1))))) & 4294967295);
@@ -545,8 +545,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
             this.HorizontalScrollBar.stepBinding = this.PageSizeVariable;
             this.VerticalScrollBar.SetHighlighted(true, GlobalContext);
             this.HorizontalScrollBar.SetHighlighted(true, GlobalContext);
-            this.VerticalScrollBar.colorPalette.afx = unchecked((this.Styles.GetBackColorValue(GlobalContext) & 4294967295));
-            this.HorizontalScrollBar.colorPalette.afx = unchecked((this.Styles.GetBackColorValue(GlobalContext) & 4294967295));
+            this.VerticalScrollBar.colorPalette.MaskLow = unchecked((this.Styles.GetBackColorValue(GlobalContext) & 4294967295));
+            this.HorizontalScrollBar.colorPalette.MaskLow = unchecked((this.Styles.GetBackColorValue(GlobalContext) & 4294967295));
             return __result;
         }
         
@@ -574,25 +574,25 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
                 this.HighlightShape.Entries[__globalContextConverted.Visuelembase.Elements.TopIndex].Y = ((short)((this.HighlightShape.Entries[__globalContextConverted.Visuelembase.Elements.TopIndex].Y - ((short)(1)))));
             }
             if (this.IsVerticalBarVisible) {
-                this.VerticalScrollBar.bounds.vf = ((short)(((this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.RightIndex].X - this.AlarmRows.GetAlarmPriority(GlobalContext)) - ((short)(1)))));
-                this.VerticalScrollBar.bounds.vg = ((short)((this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.RightIndex].Y + ((short)(1)))));
+                this.VerticalScrollBar.bounds.Left = ((short)(((this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.RightIndex].X - this.AlarmRows.GetAlarmPriority(GlobalContext)) - ((short)(1)))));
+                this.VerticalScrollBar.bounds.Top = ((short)((this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.RightIndex].Y + ((short)(1)))));
                 // Height is the client span less 3 pixels, for the one-pixel offset and the
                 // borders.
-                this.VerticalScrollBar.bounds.ud = ((short)(((this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.BottomIndex].Y - this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.LeftIndex].Y) - ((short)(3)))));
+                this.VerticalScrollBar.bounds.Height = ((short)(((this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.BottomIndex].Y - this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.LeftIndex].Y) - ((short)(3)))));
                 if (this.IsHorizontalBarVisible) {
-                    this.VerticalScrollBar.bounds.ud = ((short)((this.VerticalScrollBar.bounds.ud - this.AlarmRows.GetAlarmPriority(GlobalContext))));
+                    this.VerticalScrollBar.bounds.Height = ((short)((this.VerticalScrollBar.bounds.Height - this.AlarmRows.GetAlarmPriority(GlobalContext))));
                 }
-                this.VerticalScrollBar.bounds.uc = this.AlarmRows.GetAlarmPriority(GlobalContext);
+                this.VerticalScrollBar.bounds.Width = this.AlarmRows.GetAlarmPriority(GlobalContext);
                 this.VerticalScrollBar.Initialize(this.VisualisationOwner, GlobalContext);
             }
             if (this.IsHorizontalBarVisible) {
-                this.HorizontalScrollBar.bounds.vf = ((short)((this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.BottomIndex].X + ((short)(1)))));
-                this.HorizontalScrollBar.bounds.vg = ((short)(((this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.BottomIndex].Y - this.AlarmRows.GetAlarmPriority(GlobalContext)) - ((short)(1)))));
-                this.HorizontalScrollBar.bounds.ud = this.AlarmRows.GetAlarmPriority(GlobalContext);
+                this.HorizontalScrollBar.bounds.Left = ((short)((this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.BottomIndex].X + ((short)(1)))));
+                this.HorizontalScrollBar.bounds.Top = ((short)(((this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.BottomIndex].Y - this.AlarmRows.GetAlarmPriority(GlobalContext)) - ((short)(1)))));
+                this.HorizontalScrollBar.bounds.Height = this.AlarmRows.GetAlarmPriority(GlobalContext);
                 // Width is the client span less 3 pixels, matching the vertical bar.
-                this.HorizontalScrollBar.bounds.uc = ((short)(((this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.TopIndex].X - this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.BottomIndex].X) - ((short)(3)))));
+                this.HorizontalScrollBar.bounds.Width = ((short)(((this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.TopIndex].X - this.ClientArea.Entries[__globalContextConverted.Visuelembase.Elements.BottomIndex].X) - ((short)(3)))));
                 if (this.IsVerticalBarVisible) {
-                    this.HorizontalScrollBar.bounds.uc = ((short)((this.HorizontalScrollBar.bounds.uc - this.AlarmRows.GetAlarmPriority(GlobalContext))));
+                    this.HorizontalScrollBar.bounds.Width = ((short)((this.HorizontalScrollBar.bounds.Width - this.AlarmRows.GetAlarmPriority(GlobalContext))));
                 }
                 this.HorizontalScrollBar.Initialize(this.VisualisationOwner, GlobalContext);
             }
@@ -718,14 +718,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
             __GlobalContext __globalContextConverted = ((__GlobalContext)(GlobalContext));
             bool __result = default(bool);
             // When ue is true on a bar's state, that bar is skipped.
-            if ((this.VerticalScrollBar.effectiveState.ue == false)) {
+            if ((this.VerticalScrollBar.effectiveState.IsVisible == false)) {
                 area.__MOVE(clientData.GlobalData.DrawingContext.CloneShape(this.VerticalScrollBar.elementBounds, GlobalContext), GlobalContext);
                 if (__globalContextConverted.Visuelembase.IsPointInShape(point, area, GlobalContext)) {
                     this.VerticalScrollBar.HandleInput(visuEvent, GlobalContext);
                     __result = true;
                 }
             }
-            if ((this.HorizontalScrollBar.effectiveState.ue == false)) {
+            if ((this.HorizontalScrollBar.effectiveState.IsVisible == false)) {
                 area.__MOVE(clientData.GlobalData.DrawingContext.CloneShape(this.HorizontalScrollBar.elementBounds, GlobalContext), GlobalContext);
                 if (__globalContextConverted.Visuelembase.IsPointInShape(point, area, GlobalContext)) {
                     this.HorizontalScrollBar.HandleInput(visuEvent, GlobalContext);

@@ -446,7 +446,7 @@ rowCount = (short) ((IAlarmDataBlockBase2) ClientData3.AlarmDataBlock).GetCountR
 // Cells outside the loaded rows or the configured columns are ignored. The status stays 0 in that
 // case.
 if (row < rowCount && column < columnCount){
-newState.afq = this;
+newState.Element = this;
 result = (long) context.Visuelembase.CalculateElementBounds(ClientData, newState, (VisuRectangle) ((GetSurroundingRect(GlobalContext))), idFirst, idLast, (short) level, GlobalContext) & 0xffffffff;
 if (row < RowScroller.__getCountVisibleRows(GlobalContext)){
 }
@@ -469,15 +469,15 @@ cell = (ElementStateArrayStruct) GetRowGeometry((short) row, (short) (State.Firs
 rect.TopLeft = (VisuPoint) cell.Entries[(int) context.Visuelembase.Elements.LeftIndex].__getDeepCopy(GlobalContext);
 rect.BottomRight = (VisuPoint) cell.Entries[(int) context.Visuelembase.Elements.TopIndex].__getDeepCopy(GlobalContext);
 context.Visuelembase.CalculateElementBounds(ClientData, newState, rect, (short) cellId, (short) cellId, (short) ((short) (level + 1)), GlobalContext);
-result = (long) context.Visuelembase.InputActions.aay & 0xffffffff;
+result = (long) context.Visuelembase.InputActions.CodeAltZero & 0xffffffff;
 }
 }
 else {
-result = (long) context.Visuelembase.InputActions.aaz & 0xffffffff;
+result = (long) context.Visuelembase.InputActions.CodeBetaOne & 0xffffffff;
 }
 }
 else {
-result = (long) context.Visuelembase.InputActions.aaz & 0xffffffff;
+result = (long) context.Visuelembase.InputActions.CodeBetaOne & 0xffffffff;
 }
 return result;
 }
@@ -714,11 +714,11 @@ ElementInfoValue = infoValue.value;
 result = (short) status;
 // The layout request rebuilds the geometry. The other request forwards an active or inactive flag
 // to the IEC side: aff values 1 and 3 mean active.
-if (context.Visuelembase.ElementInfo2.zd == ((StructElementInfo) ((StructElementInfo) info)).RequestedInfo){
+if (context.Visuelembase.ElementInfo2.Slot9 == ((StructElementInfo) ((StructElementInfo) info)).RequestedInfo){
 InitializeLayout(GlobalContext);
 }
 else {
-if (context.Visuelembase.ElementInfo2.yy == ((StructElementInfo) ((StructElementInfo) info)).RequestedInfo){
+if (context.Visuelembase.ElementInfo2.Slot4 == ((StructElementInfo) ((StructElementInfo) info)).RequestedInfo){
 active = (bool) (((StructElementInfo) ((StructElementInfo) info)).Param1 == 1 || ((StructElementInfo) ((StructElementInfo) info)).Param1 == 3);
 ClientData3.CallType = context.Visuelemsalarm.AlarmTypeTable.StatusAlarm;
 ClientData3.ReservedFlag1 = !active;
@@ -1009,11 +1009,11 @@ short column = (short) 0;
 RowChecksums.IsEnabled(active, GlobalContext);
 if (!(active)){
 if (!(ClientDataSlot == -1)){
-context.Visuelembase.Clients.aqj.bhu((int) ClientDataSlot, 0 < context.Visuelembase.Layers.drp, GlobalContext);
+context.Visuelembase.Clients.Pool.Free((int) ClientDataSlot, 0 < context.Visuelembase.Layers.drp, GlobalContext);
 ClientDataSlot = (int) 0;
 }
 if (!(ExtraClientDataSlot == -1)){
-context.Visuelembase.Clients.aqj.bhu((int) ExtraClientDataSlot, 0 < context.Visuelembase.Layers.drp, GlobalContext);
+context.Visuelembase.Clients.Pool.Free((int) ExtraClientDataSlot, 0 < context.Visuelembase.Layers.drp, GlobalContext);
 ExtraClientDataSlot = (int) 0;
 }
 }
@@ -1545,11 +1545,11 @@ IGlobalContext GlobalContext)
 {
 __GlobalContext context = (__GlobalContext) GlobalContext;
 long result = (long) 0;
-result = (long) context.Visuelembase.InputActions.aaz & 0xffffffff;
-if (request == context.Visuelembase.InputActions.aau){
+result = (long) context.Visuelembase.InputActions.CodeBetaOne & 0xffffffff;
+if (request == context.Visuelembase.InputActions.CodeNine){
 result = (long) NavigateCell(clientData, state, newState, ids, idFirst, idLast, level, GlobalContext) & 0xffffffff;
 }
-else if (request == context.Visuelembase.InputActions.aav){
+else if (request == context.Visuelembase.InputActions.CodeSixteen){
 }
 else {
 result = (long) HandleKeyNavigation(clientData, state, newState, request, key, idFirst, idLast, level, GlobalContext) & 0xffffffff;
@@ -1851,7 +1851,7 @@ VisuRectangle rect;
 rect = new VisuRectangle(GlobalContext);
 short rowCount = (short) 0;
 short columnCount = (short) 0;
-long status = (long) context.Visuelembase.InputActions.aay;
+long status = (long) context.Visuelembase.InputActions.CodeAltZero;
 short visibleColumns = (short) 0;
 if ((bool) IsBuildReady(GlobalContext)){
 // A false result is handled by restoring the focus cell saved in State.Style (kvp for the row, kvo
@@ -1870,10 +1870,10 @@ rowCount = (short) GetTotalRowCount(GlobalContext);
 visibleColumns = (short) CountVisibleRows(GlobalContext);
 // aam moves forward through the cells, wrapping from the last column to the first column of the
 // next row. It returns aaz at the very last cell.
-if (request == context.Visuelembase.InputActions.aam){
+if (request == context.Visuelembase.InputActions.CodeOne){
 if (RowScroller.GetScrollOffset(GlobalContext) + column == columnCount - 1){
 if (RowScroller.__getFirstVisibleRow(GlobalContext) + row == rowCount - 1){
-status = (long) context.Visuelembase.InputActions.aaz & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.CodeBetaOne & 0xffffffff;
 }
 else if (row == RowScroller.__getCountVisibleRows(GlobalContext) - 1){
 RowScroller.__setFirstVisibleRow((short) (RowScroller.__getFirstVisibleRow(GlobalContext) + 1), GlobalContext);
@@ -1890,17 +1890,17 @@ else {
 if (column >= visibleColumns - 1){
 RowScroller.SetScrollRows((short) (RowScroller.GetScrollOffset(GlobalContext) + 1), GlobalContext);
 column = (short) (visibleColumns - 1);
-status = (long) context.Visuelembase.InputActions.abd & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.CodeBetaFive & 0xffffffff;
 }
 else if (column < visibleColumns){
 column = (short) (column + 1);
 }
 }
 }
-else if (request == context.Visuelembase.InputActions.aan){
+else if (request == context.Visuelembase.InputActions.CodeTwo){
 if (column == 0 && RowScroller.GetScrollOffset(GlobalContext) == 0){
 if (row == 0 && RowScroller.__getFirstVisibleRow(GlobalContext) == 0){
-status = (long) context.Visuelembase.InputActions.aaz & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.CodeBetaOne & 0xffffffff;
 }
 else if (row == 0 && RowScroller.__getFirstVisibleRow(GlobalContext) > 0){
 RowScroller.__setFirstVisibleRow((short) (RowScroller.__getFirstVisibleRow(GlobalContext) - 1), GlobalContext);
@@ -1914,67 +1914,67 @@ column = (short) ComputeScrollOffset(GlobalContext);
 else {
 if (column == 0 && 0 < RowScroller.GetScrollOffset(GlobalContext)){
 RowScroller.SetScrollRows((short) (RowScroller.GetScrollOffset(GlobalContext) - 1), GlobalContext);
-status = (long) context.Visuelembase.InputActions.abd & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.CodeBetaFive & 0xffffffff;
 }
 else if (column > 0){
 column = (short) (column - 1);
 }
 }
 }
-else if (request == context.Visuelembase.InputActions.aao){
+else if (request == context.Visuelembase.InputActions.CodeThree){
 RowScroller.SetScrollRows((short) 0, GlobalContext);
 RowScroller.__setFirstVisibleRow((short) 0, GlobalContext);
 row = (short) 0;
 column = (short) 0;
 }
-else if (request == context.Visuelembase.InputActions.aap){
+else if (request == context.Visuelembase.InputActions.CodeFour){
 }
-else if (request == context.Visuelembase.InputActions.aaq){
+else if (request == context.Visuelembase.InputActions.CodeFive){
 if (column == 0 && RowScroller.GetScrollOffset(GlobalContext) == 0){
-status = (long) context.Visuelembase.InputActions.aaz & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.CodeBetaOne & 0xffffffff;
 }
 else if (column == 0 && 0 < RowScroller.GetScrollOffset(GlobalContext)){
 RowScroller.SetScrollRows((short) (RowScroller.GetScrollOffset(GlobalContext) - 1), GlobalContext);
-status = (long) context.Visuelembase.InputActions.abd & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.CodeBetaFive & 0xffffffff;
 }
 else if (column > 0){
 column = (short) (column - 1);
-status = (long) context.Visuelembase.InputActions.abd & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.CodeBetaFive & 0xffffffff;
 }
 }
-else if (request == context.Visuelembase.InputActions.aas){
+else if (request == context.Visuelembase.InputActions.CodeSeven){
 if (RowScroller.GetScrollOffset(GlobalContext) + column == columnCount - 1){
-status = (long) context.Visuelembase.InputActions.aaz & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.CodeBetaOne & 0xffffffff;
 }
 else if (column >= visibleColumns - 1){
 RowScroller.SetScrollRows((short) (RowScroller.GetScrollOffset(GlobalContext) + 1), GlobalContext);
 column = (short) (visibleColumns - 1);
-status = (long) context.Visuelembase.InputActions.abd & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.CodeBetaFive & 0xffffffff;
 }
 else if (column < visibleColumns){
 column = (short) (column + 1);
-status = (long) context.Visuelembase.InputActions.abd & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.CodeBetaFive & 0xffffffff;
 }
 }
-else if (request == context.Visuelembase.InputActions.aar){
+else if (request == context.Visuelembase.InputActions.CodeSix){
 if (row == 0 && RowScroller.__getFirstVisibleRow(GlobalContext) == 0){
-status = (long) context.Visuelembase.InputActions.aaz & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.CodeBetaOne & 0xffffffff;
 }
 else if (row == 0 && RowScroller.__getFirstVisibleRow(GlobalContext) > 0){
 RowScroller.__setFirstVisibleRow((short) (RowScroller.__getFirstVisibleRow(GlobalContext) - 1), GlobalContext);
-status = (long) context.Visuelembase.InputActions.abd & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.CodeBetaFive & 0xffffffff;
 }
 else if (row > 0){
 row--;
 }
 }
-else if (request == context.Visuelembase.InputActions.aat){
+else if (request == context.Visuelembase.InputActions.CodeEight){
 if (RowScroller.__getFirstVisibleRow(GlobalContext) + row == rowCount - 1){
-status = (long) context.Visuelembase.InputActions.aaz & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.CodeBetaOne & 0xffffffff;
 }
 else if (row == RowScroller.__getCountVisibleRows(GlobalContext) - 1){
 RowScroller.__setFirstVisibleRow((short) (RowScroller.__getFirstVisibleRow(GlobalContext) + 1), GlobalContext);
-status = (long) context.Visuelembase.InputActions.abd & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.CodeBetaFive & 0xffffffff;
 }
 else {
 row = (short) (row + 1);
@@ -1989,17 +1989,17 @@ column = (short) State.Style.Left;
 }
 }
 else {
-status = (long) context.Visuelembase.InputActions.aaz & 0xffffffff;
+status = (long) context.Visuelembase.InputActions.CodeBetaOne & 0xffffffff;
 }
 // After a successful move the focus rectangle is published for the table and for the cell, and the
 // new focus is stored in HeaderHeight (column) and RowHeight (row).
-if (status == context.Visuelembase.InputActions.aay || status == context.Visuelembase.InputActions.abd){
+if (status == context.Visuelembase.InputActions.CodeAltZero || status == context.Visuelembase.InputActions.CodeBetaFive){
 context.Visuelembase.CalculateElementBounds(ClientData, newState, (VisuRectangle) ((GetSurroundingRect(GlobalContext))), idFirst, idLast, (short) level, GlobalContext);
 cellId = (short) GetRowIndex((short) column, (short) row, GlobalContext);
 cell = (ElementStateArrayStruct) GetRowGeometry((short) row, (short) (State.FirstVisibleColumn + column), GlobalContext);
 rect.TopLeft = (VisuPoint) cell.Entries[(int) context.Visuelembase.Elements.LeftIndex].__getDeepCopy(GlobalContext);
 rect.BottomRight = (VisuPoint) cell.Entries[(int) context.Visuelembase.Elements.TopIndex].__getDeepCopy(GlobalContext);
-newState.afq = this;
+newState.Element = this;
 context.Visuelembase.CalculateElementBounds(ClientData, newState, rect, (short) cellId, (short) cellId, (short) ((short) (level + 1)), GlobalContext);
 State.HeaderHeight = column;
 State.RowHeight = row;
@@ -2223,7 +2223,7 @@ column = (short) RowScroller.GetScrollOffset(GlobalContext);
 for (; !(RowTotal - 1 < column); column = (short) (column + 1)){
 if (IsRowSelectable((short) column, GlobalContext)){
 cell = (ElementStateArrayStruct) CreateRowGeometry((short) column, GlobalContext);
-context.Visuelembase.Clients.ElementFactory.amx(cell, false, true, false, true, ClientData, ElementStyle.CloneBorder(GlobalContext), false, GlobalContext);
+context.Visuelembase.Clients.ElementFactory.RenderControlState(cell, false, true, false, true, ClientData, ElementStyle.CloneBorder(GlobalContext), false, GlobalContext);
 if (HasRowIcon((short) column, GlobalContext)){
 alignment = (short) GetTextAlignment((short) column, GlobalContext);
 }
@@ -3190,10 +3190,10 @@ header.Entries[(int) context.Visuelembase.Elements.BottomIndex].Y = (short) (hea
 header.Entries[(int) context.Visuelembase.Elements.TopIndex].Y = (short) (header.Entries[(int) context.Visuelembase.Elements.TopIndex].Y + 1);
 border = (LongTriple) ElementStyle.CloneBorder(GlobalContext).__getDeepCopy(GlobalContext);
 if (DrawMode == 8){
-colors = ElementStyle.GetCellFill((long) border.tw, (short) row, GlobalContext);
-border.tw = (long) colors.Background & 0xffffffff;
+colors = ElementStyle.GetCellFill((long) border.First, (short) row, GlobalContext);
+border.First = (long) colors.Background & 0xffffffff;
 }
-context.Visuelembase.Clients.ElementFactory.amx((ElementStateArrayStruct) header, false, true, false, true, ClientData, border, false, GlobalContext);
+context.Visuelembase.Clients.ElementFactory.RenderControlState((ElementStateArrayStruct) header, false, true, false, true, ClientData, border, false, GlobalContext);
 rowNumber.__MOVE(__ConversionFunctions.INT_TO_STRING((short) row));
 buffer.FromString(rowNumber.GetString(), GlobalContext);
 ClientData.GlobalData.DrawingContext.DrawText(header, TextStyleInfo.Format, (char[]) buffer.Buffer, ElementMode == 17, (long) 5, ClientData, ClientData.PaintBuffer,

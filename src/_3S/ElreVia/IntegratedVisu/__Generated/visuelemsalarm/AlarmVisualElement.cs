@@ -772,7 +772,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
                                 xel.Entries[global.Visuelembase.Elements.TopIndex].Y = this.Region.Entries[global.Visuelembase.Elements.TopIndex].Y;
                                 xel.Entries[global.Visuelembase.Elements.BottomIndex].Y = this.Region.Entries[global.Visuelembase.Elements.TopIndex].Y;
                             }
-                            this.ClientData.GlobalData.DrawingContext.FillShape(xel, ((short)(0)), this.ElementStyle.CloneHeaderLayout(GlobalContext), this.ElementStyle.GetCellFill(oldskip, line, GlobalContext), this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
+                            this.ClientData.GlobalData.DrawingContext.DrawImage(xel, ((short)(0)), this.ElementStyle.CloneHeaderLayout(GlobalContext), this.ElementStyle.GetCellFill(oldskip, line, GlobalContext), this.ClientData, this.ClientData.PaintBuffer, GlobalContext);
                             row = ((short)((row + 1)));
                         }
                     }

@@ -17,7 +17,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             __GlobalContext g = (__GlobalContext) GlobalContext;
             Priority = 0;
             // Starts from the shared default text properties object, not from a private copy.
-            DefaultHandle = g.Visuelembase.Defaults.TextProperties;
+            DefaultHandle = g.Visuelembase.Clients.Layout;
         }
         public virtual object __getDeepCopy(IGlobalContext GlobalContext) {
             __GlobalContext g = (__GlobalContext) GlobalContext;

@@ -203,14 +203,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             cmpvisuhandler.VisuRectangle rect = new cmpvisuhandler.VisuRectangle(GlobalContext);
             cmpvisuhandler.VisuRectangle clipRect = new cmpvisuhandler.VisuRectangle(GlobalContext);
             Boolean hasClip = (Boolean)false;
-            if (ClientData.GlobalData.DrawingContext.GetClipRect(clipRect, GlobalContext)) {
+            if (ClientData.GlobalData.DrawingContext.ClipToRegion(clipRect, GlobalContext)) {
                 hasClip = (Boolean)true;
             }
             rect = g.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(Area, GlobalContext), GlobalContext);
             // The region is grown by the style of the first cell, which stands for all cells. It
             // is then cut to the active clip, if one exists.
             if (Cells != g.Visuelembase.Elements.Null && CellCount > 0) {
-                g.Visuelembase.InflateRect(rect, Cells[0].metrics.Style, GlobalContext);
+                g.Visuelembase.InflateBox(rect, Cells[0].metrics.Style, GlobalContext);
             }
             if ((Boolean)hasClip) {
                 rect = g.Visuelembase.IntersectRectangles(rect, clipRect, GlobalContext);
@@ -244,7 +244,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             __GlobalContext g = (__GlobalContext) GlobalContext;
             Boolean PaintCell = (Boolean)false;
             Int16 cellIndex = default(Int16);
-            Int64 drawFlags = g.Visuelembase.Constants.DrawFlagsDefault;
+            Int64 drawFlags = g.Visuelembase.Elements.FlagBit4;
             visuelembase.LookStruct look = new visuelembase.LookStruct(GlobalContext);
             visuelembase.ElementStateArrayStruct imageRect = new visuelembase.ElementStateArrayStruct(GlobalContext);
             Int16 center = default(Int16);
@@ -258,15 +258,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             // firstRow 10 gives cell 2.
             cellIndex = (Int16)(row - firstRow);
             if (IsBitmapColumn) {
-                imageName = g.Visuelembase.Defaults.EmptyText;
+                imageName = g.Visuelembase.Clients.ScratchChars;
                 // Bitmap defaults are set before the cell check, so a cell without a text lookup
                 // draws no image.
-                imageFlags = (g.Visuelembase.Constants.ImageFlagsDefault) & 0xFFFFFFFF;
+                imageFlags = (g.Visuelembase.Elements.StateOff) & 0xFFFFFFFF;
                 look.Color = 5;
                 if (BitmapConfig.IsCaptured) {
                     // Masking with 0xFFFFFFFF keeps the flag word within 32 bits, as every flag
                     // and colour value in this class is.
-                    drawFlags = (drawFlags | g.Visuelembase.Constants.DrawFlagTransparent) & 0xFFFFFFFF;
+                    drawFlags = (drawFlags | g.Visuelembase.Elements.FlagBit5) & 0xFFFFFFFF;
                 }
             }
             // Only the upper bound is checked here; the cell paints itself before any bitmap is
@@ -291,9 +291,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         limit = System.Math.Min((Int16)(center + LineHeight / 2), imageRect.Entries[g.Visuelembase.Elements.RightIndex].X);
                         imageRect.Entries[g.Visuelembase.Elements.RightIndex].X = limit;
                         imageRect.Entries[g.Visuelembase.Elements.TopIndex].X = limit;
-                        drawFlags = (drawFlags | g.Visuelembase.Constants.DrawFlagCentered) & 0xFFFFFFFF;
+                        drawFlags = (drawFlags | g.Visuelembase.Elements.FlagBit0) & 0xFFFFFFFF;
                     } else {
-                        drawFlags = (drawFlags | g.Visuelembase.Constants.DrawFlagStretched) & 0xFFFFFFFF;
+                        drawFlags = (drawFlags | g.Visuelembase.Elements.FlagBit1) & 0xFFFFFFFF;
                     }
                     // The text lookup is primed with the format, name and flags, then refreshed.
                     // The resolved text it returns is used as the image name for DrawImage.
@@ -307,7 +307,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     texts = (visuelembase.ElementTextsStruct) Cells[cellIndex].textLookup.Buffer.__getDeepCopy(GlobalContext);
                     imageName = Cells[cellIndex].textLookup.Text;
                     imageFlags = Cells[cellIndex].textLookup.Extra;
-                    ClientData.GlobalData.DrawingContext.DrawImage(new __IecString(Visualisation.GetNamespace(GlobalContext)), new __IecString(texts.Text), imageRect, drawFlags, look, 0, BitmapConfig.Tag, (Boolean)true, ClientData, ClientData.PaintBuffer, GlobalContext);
+                    ClientData.GlobalData.DrawingContext.DrawStringInternal(new __IecString(Visualisation.GetNamespace(GlobalContext)), new __IecString(texts.Text), imageRect, drawFlags, look, 0, BitmapConfig.Tag, (Boolean)true, ClientData, ClientData.PaintBuffer, GlobalContext);
                 }
             }
             return PaintCell;
@@ -348,7 +348,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             }
                             colors.Foreground = (Description) & 0xFFFFFFFF;
                         }
-                        ClientData.GlobalData.DrawingContext.DrawRectangle(rowRect, 0, look, colors, (Boolean)true, ClientData, ClientData.PaintBuffer, GlobalContext);
+                        ClientData.GlobalData.DrawingContext.DrawEllipse(rowRect, 0, look, colors, (Boolean)true, ClientData, ClientData.PaintBuffer, GlobalContext);
                         // The top moves by RowHeight from the previous band's unclipped top, not
                         // from the clipped bottom.
                         rowRect.Entries[g.Visuelembase.Elements.LeftIndex].Y = (Int16)(((Int16)((rowRect.Entries[g.Visuelembase.Elements.LeftIndex].Y) + LineHeight)));
@@ -369,8 +369,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 // Same relative index as PaintCell. No bounds check is made here, so row must lie
                 // within the visible cells.
                 cellIndex = (Int16)(row - firstRow);
-                Cells[cellIndex].position.X = cellRect.Entries[g.Visuelembase.Elements.LeftIndex].X;
-                Cells[cellIndex].position.Y = cellRect.Entries[g.Visuelembase.Elements.LeftIndex].Y;
+                Cells[cellIndex].position.Left = cellRect.Entries[g.Visuelembase.Elements.LeftIndex].X;
+                Cells[cellIndex].position.Top = cellRect.Entries[g.Visuelembase.Elements.LeftIndex].Y;
                 // The size comes from the corner points. For example, TopLeft (10,40) and TopRight
                 // 110 with BottomLeft 60 give width 100 and height 20.
                 Cells[cellIndex].position.Width = (Int16)(cellRect.Entries[g.Visuelembase.Elements.RightIndex].X - cellRect.Entries[g.Visuelembase.Elements.LeftIndex].X);
@@ -379,37 +379,37 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 // after it.
                 Cells[cellIndex].valueBinding = CellBorder;
                 if (IsButton) {
-                    Cells[cellIndex].elementValues.Colors.Foreground = (Description) & 0xFFFFFFFF;
+                    Cells[cellIndex].elementValues.Color.ColorStart = (Description) & 0xFFFFFFFF;
                 } else {
-                    Cells[cellIndex].elementValues.Colors.Foreground = (RenderColors.Foreground) & 0xFFFFFFFF;
+                    Cells[cellIndex].elementValues.Color.ColorStart = (RenderColors.Foreground) & 0xFFFFFFFF;
                 }
-                Cells[cellIndex].attributes.Style = 1;
+                Cells[cellIndex].attributes.Enabled = 1;
                 // A selected row overrides the alternating colours, and it gets the selection
                 // frame style only when ShowSelectionFrame is set.
                 if ((Boolean)IsSelectedCell(row, GlobalContext)) {
-                    Cells[cellIndex].elementValues.Colors.Background = (Anchor.Handle) & 0xFFFFFFFF;
+                    Cells[cellIndex].elementValues.Color.ColorEnd = (Anchor.Handle) & 0xFFFFFFFF;
                     if ((Boolean) Anchor.IsEnabled) {
-                        Cells[cellIndex].attributes.Style = g.Visuelemswincontrols.AckSettings.Extra3;
+                        Cells[cellIndex].attributes.Enabled = g.Visuelemswincontrols.AckSettings.Extra3;
                     }
                 } else {
                     if (IsButton) {
                         // Here even rows take RowColor1 and odd rows take RowColor2.
                         if (row % 2 == 0) {
-                            Cells[cellIndex].elementValues.Colors.Background = (Usage) & 0xFFFFFFFF;
+                            Cells[cellIndex].elementValues.Color.ColorEnd = (Usage) & 0xFFFFFFFF;
                         } else {
-                            Cells[cellIndex].elementValues.Colors.Background = (Visibility) & 0xFFFFFFFF;
+                            Cells[cellIndex].elementValues.Color.ColorEnd = (Visibility) & 0xFFFFFFFF;
                         }
                     } else {
-                        Cells[cellIndex].elementValues.Colors.Background = (RenderColors.Background) & 0xFFFFFFFF;
+                        Cells[cellIndex].elementValues.Color.ColorEnd = (RenderColors.Background) & 0xFFFFFFFF;
                     }
                 }
                 Cells[cellIndex].textStyle = TextProperties;
                 // A global switch chooses between the alternative and the normal value format for
                 // all columns.
-                if (g.Visuelembase.Defaults.UseAltFormat) {
-                    Cells[cellIndex].textSource.Text = AltValueFormat.value;
+                if (g.Visuelembase.Clients.IsLoaded) {
+                    Cells[cellIndex].textSource.Buffer = AltValueFormat.value;
                 } else {
-                    Cells[cellIndex].textSource.Text = ValueFormat.value;
+                    Cells[cellIndex].textSource.Buffer = ValueFormat.value;
                 }
                 Cells[cellIndex].primaryText = ValueText.value;
                 Cells[cellIndex].textStyle.FontStyle = TextAlignment;
@@ -421,7 +421,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 // Bitmap columns replace the format text with BitmapText, after the format was
                 // chosen above.
                 if (IsBitmapColumn) {
-                    Cells[cellIndex].textSource.Text = BitmapText.value;
+                    Cells[cellIndex].textSource.Buffer = BitmapText.value;
                 }
                 Cells[cellIndex].Update(GlobalContext);
                 Cells[cellIndex].valueBinding = null;

@@ -509,10 +509,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 		public override short GetElementStatus(StructElementInfo info, IGlobalContext GlobalContext) {
 			__GlobalContext ctx = (__GlobalContext) GlobalContext;
 			short GetElementStatus = 0;
-			GetElementStatus = ctx.Visuelembase.ElementInfo2.zi;
-			if (ctx.Visuelembase.ElementInfo2.bjf == info.RequestedInfo) {
+			GetElementStatus = ctx.Visuelembase.ElementInfo2.Level3;
+			if (ctx.Visuelembase.ElementInfo2.Slot17 == info.RequestedInfo) {
 				info.Param1 = __ConversionFunctions.BOOL_TO_DWORD(Status.IsEnabled) & 4294967295L;
-				GetElementStatus = ctx.Visuelembase.ElementInfo2.zf;
+				GetElementStatus = ctx.Visuelembase.ElementInfo2.Level0;
 				return GetElementStatus;
 			} else return GetElementStatus;
 		}
@@ -569,7 +569,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			// with a negative ElementInfoValue it is ready at once.
 			if (!Status.IsVisible && !Status.IsEnabled && !(null == ActiveInput)) {
 				if (!(null == inputHandler) && ElementInfoValue >= 0) {
-					IsBuildReady = !(inputHandler.GetElementInfo(ClientData, this, ElementInfoValue, GlobalContext) == ctx.Visuinputs.Fg.ali);
+					IsBuildReady = !(inputHandler.GetElementInfo(ClientData, this, ElementInfoValue, GlobalContext) == ctx.Visuinputs.FieldGroupAccess.Start);
 				} else {
 					IsBuildReady = true;
 				}
@@ -740,14 +740,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			__GlobalContext ctx = (__GlobalContext) GlobalContext;
 			long MeasureVisuObject = 0L;
 			bool fRepaint = false;
-			MeasureVisuObject = ctx.Visuelembase.InputActions.aaz & 4294967295L;
-			if (mode == ctx.Visuelembase.InputActions.aau) {
+			MeasureVisuObject = ctx.Visuelembase.InputActions.CodeBetaOne & 4294967295L;
+			if (mode == ctx.Visuelembase.InputActions.CodeNine) {
 				// In this mode only the state slot at stateIndex decides whether a redraw is
 				// needed.
 				if (states[stateIndex] == stateValue) {
 					fRepaint = true;
 				}
-			} else if (mode == ctx.Visuelembase.InputActions.aav) {
+			} else if (mode == ctx.Visuelembase.InputActions.CodeSixteen) {
 				if ((object) element == (object) Target) {
 					if (IsBuildReady(GlobalContext)) {
 						fRepaint = true;
@@ -762,7 +762,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			}
 			if (IsBuildReady(GlobalContext)) {
 				if (fRepaint) {
-					newState.afq = this;
+					newState.Element = this;
 					MeasureVisuObject = ctx.Visuelembase.CalculateElementBounds(ClientData, newState, (VisuRectangle) GetSurroundingRect(GlobalContext), level, stateValue, stateIndex, GlobalContext) & 4294967295L;
 				}
 			}

@@ -103,7 +103,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
                 // Looks up the element recorded for this event; pressedOnElement is true only when
                 // that lookup succeeds and yields this same element, so a release counts as a
                 // click only on the element it was pressed on.
-                bool retValGetVisuElementByID = clientData.InputData.bnh.blw(inEvent1, __out, GlobalContext);
+                bool retValGetVisuElementByID = clientData.InputData.Router.blw(inEvent1, __out, GlobalContext);
                 capturedElement = ((PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC)(__out.value));
                 if (retValGetVisuElementByID) {
                     pressedOnElement = ((element == capturedElement));
@@ -114,13 +114,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
                 if (element.ContainsPoint(((PELTELOR.ElreVia.VisuGenerated.IVisuStructPoint)(pt)), GlobalContext)) {
                     if (GCC.Visuelembase.dyb(visuEvent, GlobalContext)) {
                         PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent2 = visuEvent;
-                        clientData.InputData.bnh.blv(element, inEvent2, GlobalContext);
+                        clientData.InputData.Router.blv(element, inEvent2, GlobalContext);
                     }
                     if (GCC.Visuelembase.ciz(visuEvent, GlobalContext)) {
                         PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent3 = visuEvent;
-                        clientData.InputData.bni.bmh(element, inEvent3, GlobalContext);
+                        clientData.InputData.Tracker.bmh(element, inEvent3, GlobalContext);
                         PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent4 = visuEvent;
-                        bool retValGetFirstEvent = clientData.InputData.bni.cns(inEvent4, GlobalContext);
+                        bool retValGetFirstEvent = clientData.InputData.Tracker.cns(inEvent4, GlobalContext);
                         if (retValGetFirstEvent) {
                             // Enter is raised only when the event is the first one seen for this
                             // element and the element is not blocked.
@@ -129,7 +129,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
                             }
                         }
                         PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent5 = visuEvent;
-                        clientData.InputData.bni.bme(element, inEvent5, GlobalContext);
+                        clientData.InputData.Tracker.bme(element, inEvent5, GlobalContext);
                         // Claiming ownership must follow the enter handling so the element info
                         // recorded in the input data belongs to the element now under the pointer.
                         this.TryClaimMouseOwnership(visuEvent, clientData, element, elementId, GlobalContext);
@@ -143,7 +143,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
                     if (pressedOnElement) {
                         if (GCC.Visuelembase.ciz(visuEvent, GlobalContext)) {
                             PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent6 = visuEvent;
-                            clientData.InputData.bni.bmi(element, inEvent6, GlobalContext);
+                            clientData.InputData.Tracker.bmi(element, inEvent6, GlobalContext);
                         }
                         if (GCC.Visuelembase.cup(visuEvent, GlobalContext)) {
                             ret_val = this.DispatchMouseEvent(visuEvent, clientData, false, element, elementId, GlobalContext);
@@ -310,15 +310,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
                 if ((translated && !clientData.InputData.bbv)) {
                     if (!this.HasDefaultElementInfo(clientData, element, elementId, GlobalContext)) {
                         point = GCC.Visuelembase.GetEventPosition(visuEvent, GlobalContext);
-                        elementInfo.RequestedInfo = GCC.Visuelembase.ElementInfo2.za;
+                        elementInfo.RequestedInfo = GCC.Visuelembase.ElementInfo2.Slot6;
                         elementInfo.Param1Object = point;
                         elementIndex = this.GetElementIndex(element, elementId, GlobalContext);
                         elementInfo.Param2 = elementIndex;
-                        clientData.InputData.aez = element.ElementInfo(((PELTELOR.ElreVia.VisuGenerated.IVisu_StructElementInfo)(elementInfo)), GlobalContext);
+                        clientData.InputData.Setting1 = element.ElementInfo(((PELTELOR.ElreVia.VisuGenerated.IVisu_StructElementInfo)(elementInfo)), GlobalContext);
                         // A result of zero from the element falls back to the element index, which
                         // GetElementIndex always returns as 0 here.
-                        if ((clientData.InputData.aez == 0)) {
-                            clientData.InputData.aez = elementIndex;
+                        if ((clientData.InputData.Setting1 == 0)) {
+                            clientData.InputData.Setting1 = elementIndex;
                         }
                         clientData.InputData.bbv = true;
                     }
@@ -425,7 +425,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
                     this.ExecuteMouseLeave(clientData, element, elementId, GlobalContext);
                 }
                 else {
-                    GCC.Visuelembase.WriteVarLog2(new __IecString(63, "VisuFbInputBase.prvCheckMouseOwnerShipEvents: Unknown wParam1: "), __ConversionFunctions.DWORD_TO_STRING(visuEvent.Time), GCC.Cmplog.Ku.bwj, GlobalContext);
+                    GCC.Visuelembase.WriteVarLog2(new __IecString(63, "VisuFbInputBase.prvCheckMouseOwnerShipEvents: Unknown wParam1: "), __ConversionFunctions.DWORD_TO_STRING(visuEvent.Time), GCC.Cmplog.LogCategories.FlagInfo, GlobalContext);
                 }
                 ret_val = true;
             }
