@@ -7,5 +7,6 @@ namespace PELTELOR.ElreVia.VisuGenerated
     {
         int GetDINT(string key, int defaultValue, LongWrapper result, IGlobalContext GlobalContext);
         long GetUDINT(string key, long defaultValue, LongWrapper result, IGlobalContext GlobalContext);
+        IVisuStructFont GetFont(string key, IVisuStructFont defaultFont, LongWrapper result, IGlobalContext GlobalContext);
     }
 }

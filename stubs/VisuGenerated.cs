@@ -26,6 +26,7 @@ namespace PELTELOR.ElreVia.VisuGenerated
         IVisuStructClientData GetNextClient(IGlobalContext GlobalContext);
         bool RestoreIteration(short inIteration, IGlobalContext GlobalContext);
         short SaveIteration(IGlobalContext GlobalContext);
+        short getClientId(IVisuStructClientData client, IGlobalContext GlobalContext);
     }
 
     public partial interface IClientManager2
@@ -35,6 +36,10 @@ namespace PELTELOR.ElreVia.VisuGenerated
         IVisuStructClientData GetNextClient(IGlobalContext GlobalContext);
         bool RestoreIteration(short inIteration, IGlobalContext GlobalContext);
         short SaveIteration(IGlobalContext GlobalContext);
+        bool AddClientManagerListener(IClientManagerListener listener, IGlobalContext GlobalContext);
+        void RemoveClientManagerListener(IClientManagerListener listener, IGlobalContext GlobalContext);
+        bool FreeMemoryForClient(IVisuStructClientData clientData, IGlobalContext GlobalContext);
+        bool FreeMemoryForVisualElement(IVisualElementIEC element, IGlobalContext GlobalContext);
     }
 
     public partial interface IClientManagerListener
@@ -332,6 +337,7 @@ namespace PELTELOR.ElreVia.VisuGenerated
     {
         bool GetBoolValue(string key, bool defaultValue, IGlobalContext GlobalContext);
         int GetDintValue(string key, int defaultValue, IGlobalContext GlobalContext);
+        string GetStringValue(string key, string defaultValue, IGlobalContext GlobalContext);
     }
 
     public partial interface IVisuStructAlarmTableElementCallParam3

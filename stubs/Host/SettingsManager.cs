@@ -21,5 +21,11 @@ namespace HostStandIn
             object value;
             return Settings.TryGetValue(key, out value) ? System.Convert.ToInt32(value) : defaultValue;
         }
+
+        public string GetStringValue(string key, string defaultValue, IGlobalContext GlobalContext)
+        {
+            object value;
+            return Settings.TryGetValue(key, out value) ? System.Convert.ToString(value) : defaultValue;
+        }
     }
 }

@@ -517,7 +517,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 			h.Visuelembase.Manager.Execute(GlobalContext);
 			// This step runs after the Oy step on the same context. If the first call throws, this
 			// one is skipped for that cycle.
-			h.Visuelembase.bqb(GlobalContext);
+			h.Visuelembase.ResetPending(GlobalContext);
 		}
 
 		/// <summary>

@@ -63,7 +63,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 							ctx.Visuelembase.Clients.ActiveList.Navigate(client, ctx.Visuelembase.InputActions.CodeFour, ctx.Visuelembase.InputActions.CodeAltOne, GlobalContext);
 						} else if (visuEvent.Time == (long)13) {
 							ctx.Visuelembase.Clients.ActiveList.Confirm(client, visuEvent, GlobalContext);
-							if (client.InputData.EditboxInput.IsModified(GlobalContext)) {
+							if (client.InputData.EditboxInput.IsInputChangedFlag(GlobalContext)) {
 								ctx.Visuelembase.PublishEditboxState(client, visuEvent, GlobalContext);
 							}
 						} else {
@@ -86,7 +86,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 					// on both the press and the release.
 					if (visuEvent.Time == (long)13 && visuEvent.Duration == (long)0) {
 						ctx.Visuelembase.Clients.ActiveList.Confirm(client, visuEvent, GlobalContext);
-						if (client.InputData.EditboxInput.IsModified(GlobalContext)) {
+						if (client.InputData.EditboxInput.IsInputChangedFlag(GlobalContext)) {
 							ctx.Visuelembase.PublishEditboxState(client, visuEvent, GlobalContext);
 						}
 						handled = true;
@@ -178,7 +178,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 					// Client data is written back to the element after input, so changes made by
 					// the handlers become visible to it.
 					element.SetClientData((IVisuStructClientData)client, GlobalContext);
-					if (client.InputData.EditboxInput.IsModified(GlobalContext)) {
+					if (client.InputData.EditboxInput.IsInputChangedFlag(GlobalContext)) {
 						ctx.Visuelembase.PublishEditboxState(client, visuEvent, GlobalContext);
 					}
 				}
@@ -203,7 +203,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				// While the editor is active, input events are swallowed here and true is
 				// returned. This is the only path that returns true. Every other path returns
 				// false, whatever handled is.
-				if (!(!client.InputData.EditboxInput.IsActive(GlobalContext) || !isInput)) {
+				if (!(!client.InputData.EditboxInput.IsInputChangedFlag(GlobalContext) || !isInput)) {
 					result = true;
 					return result;
 				} else if (ctx.Visuelembase.Clients.ActiveHandler.HandleEvent((cmpvisuhandler.VisuEvent)visuEvent, client, GlobalContext)) {
@@ -391,8 +391,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 					client.Flags = flags.value;
 					client.InputData.Selection.Clear(GlobalContext);
 					client.InputData.Hover.Clear(GlobalContext);
-					if (client.InputData.EditboxInput.IsActive(GlobalContext)) {
-						client.PaintBuffer.WriteSelection(ctx.Visuelembase.Elements.ModeNone, GlobalContext);
+					if (client.InputData.EditboxInput.IsInputChangedFlag(GlobalContext)) {
+						client.PaintBuffer.WriteSelection((short)ctx.Visuelembase.Elements.ModeNone, GlobalContext);
 						client.InputData.EditboxInput.ResetInput(GlobalContext);
 					}
 					client.InputData.RedrawRequest = (short)1;

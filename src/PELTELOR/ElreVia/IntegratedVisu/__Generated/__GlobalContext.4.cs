@@ -396,7 +396,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
                 index = 0;
                 for (; !(index > (count - 1)); index++)
                 {
-                    value = (long)(((ulong)GlobalContextChecked.Visuelembase.GetElementValue((IVisualElementIEC)dialogs[(int)index], GlobalContext) + value) & 0xFFFFFFFF);
+                    value = (long)(((ulong)GlobalContextChecked.Visuelembase.GetElementValue((IVisualElementIEC)dialogs[(int)index], GlobalContext) + (ulong)value) & 0xFFFFFFFF);
                 }
                 __functionresult = (long)(((ulong)value) & 0xFFFFFFFF);
                 return __functionresult;

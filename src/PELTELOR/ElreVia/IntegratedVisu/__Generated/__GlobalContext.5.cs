@@ -307,14 +307,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 	          System.Boolean fs_1 = false;
 	          cmpvisuhandler.VisuPoint fs_2 = new cmpvisuhandler.VisuPoint(GlobalContext);
               fs_1 = ((bool)((false)));
-              if ((_3SGVAR.Visuelembase.ciz(visuEvent, GlobalContext)))
+              if ((_3SGVAR.Visuelembase.IsPointerEvent(visuEvent, GlobalContext)))
               {
                     fs_2 = _3SGVAR.Visuelembase.GetEventPosition(visuEvent, GlobalContext);
                     if ((element.ContainsPoint(fs_2, GlobalContext)))
                     {
                         fs_1 = ((bool)((true)));
                         cmpvisuhandler.VisuEvent fs_3 = visuEvent;
-                        clientData.InputData.Tracker.bmh(element, fs_3, GlobalContext);
+                        clientData.InputData.Tracker.DispatchIfNotOwned(element, fs_3, GlobalContext);
                     }
               }
               return fs_1;
@@ -629,7 +629,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 	          __GlobalContext _3SGVAR = (__GlobalContext)GlobalContext;
 	          System.Int16 fs_1 = 0;
 	          visuelembase.ElementGeometry fh_2 = null;
-              if (((bool)((info.RequestedInfo != _3SGVAR.Visuelembase.ElementInfo2.Slot10) || (info.Param1 != Convert.ToInt64("0")))))
+              if (((bool)((info.RequestedInfo != _3SGVAR.Visuelembase.ElementInfo2.Slot11) || (info.Param1 != Convert.ToInt64("0")))))
               {
                   fs_1 = _3SGVAR.Visuelembase.ElementInfo2.Level2;
                   return fs_1;
@@ -663,11 +663,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
                   // give 0.
                   if ((first))
                   {
-                        info.Param1 = ((System.Int64)(__ns_Predefined.__BitAccess.setBit(info.Param1, Convert.ToInt32(0), Convert.ToInt64(1))));
+                        info.Param1 = ((System.Int64)(__ns_Predefined.__BitAccess.setBit(info.Param1, Convert.ToInt32(0), Convert.ToInt32(1))));
                   }
                   if ((second))
                   {
-                        info.Param1 = ((System.Int64)(__ns_Predefined.__BitAccess.setBit(info.Param1, Convert.ToInt32(1), Convert.ToInt64(1))));
+                        info.Param1 = ((System.Int64)(__ns_Predefined.__BitAccess.setBit(info.Param1, Convert.ToInt32(1), Convert.ToInt32(1))));
                   }
               }
               else if ((info.RequestedInfo == _3SGVAR.Visuelembase.ElementInfo2.Slot7))

@@ -318,7 +318,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 				if (! (visuEvent == context.Visuelembase.Elements.Null)) {
 					if(visuEvent.Kind == context.Cmpvisuhandler.HandlerConstants.EventMouseDown)
 					{
-						inputRect = client.InputData.EditboxInput.boz(GlobalContext);
+						inputRect = client.InputData.EditboxInput.GetActiveRect(GlobalContext);
 						eventPoint = context.Visuelembase.GetEventPosition(visuEvent, GlobalContext);
 						if (context.Visuelembase.IsPointInside(eventPoint, inputRect, GlobalContext)) {
 							result = false;
@@ -332,10 +332,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 					}
 				}
 				//(* input is done *)
-				if (client.InputData.EditboxInput.cta(GlobalContext)) {
+				if (client.InputData.EditboxInput.IsInputEnabled(GlobalContext)) {
 					// The input rectangle is read before ResetInput, so that the completion signal
 					// still carries it.
-					inputRect = client.InputData.EditboxInput.boz(GlobalContext);
+					inputRect = client.InputData.EditboxInput.GetActiveRect(GlobalContext);
 					client.PaintBuffer.nr(context.Visuelembase.Elements.ModeNone, GlobalContext);
 					client.InputData.EditboxInput.ResetInput(GlobalContext);
 					//(* signal input is done, output = pressed id *)

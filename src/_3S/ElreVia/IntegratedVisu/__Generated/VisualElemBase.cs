@@ -338,7 +338,7 @@ public class RingBuffer {
 		result = -1;
 		// Head must be at least 1, so at slot 0 this returns -1 and does not wrap to the last
 		// slot. A stored value of -1 cannot be told apart from "no value".
-		if ((Head >= 1 && Head <= _g.Visuelembase.Display.bti)) {
+		if ((Head >= 1 && Head <= _g.Visuelembase.Display.RetryCount)) {
 			result = Values[Head-1];
 		}
 		return result;
@@ -348,7 +348,7 @@ public class RingBuffer {
 		bool result = false;
 		// Adding bti - 1 before the modulo keeps the result non-negative: with bti = 10, slot 0
 		// goes to 9 rather than -1.
-		index.value = (short)((index.value + _g.Visuelembase.Display.bti - 1) % _g.Visuelembase.Display.bti);
+		index.value = (short)((index.value + _g.Visuelembase.Display.RetryCount - 1) % _g.Visuelembase.Display.RetryCount);
 		return result;
 	}
 	/// <summary>
@@ -379,7 +379,7 @@ public class RingBuffer {
 		result = -1;
 		// Before any write Head is -1, so the result is -1, which is also a value that can be
 		// stored.
-		if ((Head >= 0 && Head < _g.Visuelembase.Display.bti)) {
+		if ((Head >= 0 && Head < _g.Visuelembase.Display.RetryCount)) {
 			result = Values[Head];
 		}
 		return result;
@@ -408,7 +408,7 @@ public class RingBuffer {
 		bool result = false;
 		// With bti = 10, index 9 becomes 0. An index of -1 becomes 0, which is how the first write
 		// starts at slot 0.
-		index.value = (short)((index.value + 1) % _g.Visuelembase.Display.bti);
+		index.value = (short)((index.value + 1) % _g.Visuelembase.Display.RetryCount);
 		return result;
 	}
 }
@@ -469,7 +469,7 @@ public class DragTracker {
 				return result;
 			}
 		} else if (Mode == _g.Cmpvisuhandler.HandlerConstants.EventMouseMove) {
-			if (_g.Visuelembase.ciz(visuEvent, GlobalContext)) {
+			if (_g.Visuelembase.IsPointerEvent(visuEvent, GlobalContext)) {
 				result = IsWithinTolerance(visuEvent, GlobalContext);
 				return result;
 			}
@@ -512,7 +512,7 @@ public class DragTracker {
 			Active = false;
 			return;
 		}
-		tracked = _g.Visuelembase.ciz(visuEvent, GlobalContext);
+		tracked = _g.Visuelembase.IsPointerEvent(visuEvent, GlobalContext);
 		if (!tracked) {
 			tracked = visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.EventKeyDown || visuEvent.Kind == _g.Cmpvisuhandler.HandlerConstants.EventKeyUp;
 		}
@@ -616,7 +616,7 @@ public class UpdateRateControl {
 		__GlobalContext _g = ((__GlobalContext)GlobalContext);
 		Source = source;
 		// The rate argument is not used. The interval always comes from the configuration lookup.
-		IntervalMs = _g.Visuelembase.Clients.SettingsManager.GetDintValue(_g.Visuelembase.Display.btv.GetString(), _g.Visuelembase.Display.bum, GlobalContext);
+		IntervalMs = _g.Visuelembase.Clients.SettingsManager.GetDintValue(_g.Visuelembase.Display.UpdateRateMsLegacy.GetString(), _g.Visuelembase.Display.MaxObjectCount, GlobalContext);
 		// This shortens the interval a little so a refresh is not missed by a small timing jitter.
 		// 250 becomes 240, and 50 becomes 45 with integer division.
 		IntervalMs = IntervalMs > 100 ? IntervalMs - 10 : (IntervalMs * 9) / 10;

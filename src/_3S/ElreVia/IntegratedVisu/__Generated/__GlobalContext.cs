@@ -20,13 +20,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                     __objwr_flags_0.value = clientData.Flags;
                     __globctx.Visuelembase.Visu_FctSetByteFlag(__objwr_flags_0, 2, GlobalContext);
                     clientData.Flags = __objwr_flags_0.value;
-                    __globctx.Visuelembase.czo(clientData, GlobalContext);
+                    __globctx.Visuelembase.RepaintBackground(clientData, GlobalContext);
                     clientData.GlobalData.DrawingContext.ClearHook(GlobalContext);
                     handled.value = true;
                     return result;
                 }
                 else {
-                    __globctx.Visuelembase.czs(clientData, visuEvent, GlobalContext);
+                    __globctx.Visuelembase.HandleClientInfoEvent(clientData, visuEvent, GlobalContext);
                     return result;
                 }
             }
@@ -90,10 +90,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                     return result;
                 }
                 else {
-                    if (clientData.InputData.EditboxInput.cta(GlobalContext)) {
+                    if (clientData.InputData.EditboxInput.IsInputEnabled(GlobalContext)) {
                         // bounds is read before the result is applied or the input reset, so tf
                         // later receives the edit box rectangle as it was open.
-                        bounds = clientData.InputData.EditboxInput.boz(GlobalContext);
+                        bounds = clientData.InputData.EditboxInput.GetActiveRect(GlobalContext);
                         if ((visuEvent.Time == 1)) {
                             inputResult = clientData.InputData.EditboxInput.WriteInputString(((__Predefined.__IecString)(__globctx.Visuelembase.GetEditboxText(visuEvent, GlobalContext))).GetString(), clientData, GlobalContext);
                             clientData.PaintBuffer.WriteSelection(inputResult, GlobalContext);
@@ -103,20 +103,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                                 clientData.InputData.EditboxInput.ResetInput(GlobalContext);
                             }
                             else {
-                                clientData.InputData.EditboxInput.crf(inputResult, GlobalContext);
+                                clientData.InputData.EditboxInput.NotifyElementState(inputResult, GlobalContext);
                             }
                         }
                         else if ((visuEvent.Time == 2)) {
                             clientData.InputData.EditboxInput.ResetInput(GlobalContext);
                         }
                         else if ((visuEvent.Time == 3)) {
-                            inputResult = clientData.InputData.EditboxInput.crs(((__Predefined.__IecString)(__globctx.Visuelembase.GetEditboxWideText(visuEvent, GlobalContext))).GetString(), clientData, GlobalContext);
+                            inputResult = clientData.InputData.EditboxInput.WriteWideInputString(((__Predefined.__IecString)(__globctx.Visuelembase.GetEditboxWideText(visuEvent, GlobalContext))).GetString(), clientData, GlobalContext);
                             clientData.PaintBuffer.WriteSelection(inputResult, GlobalContext);
                             if ((inputResult == __globctx.Visuelembase.Elements.LevelNone)) {
                                 clientData.InputData.EditboxInput.ResetInput(GlobalContext);
                             }
                             else {
-                                clientData.InputData.EditboxInput.crf(inputResult, GlobalContext);
+                                clientData.InputData.EditboxInput.NotifyElementState(inputResult, GlobalContext);
                             }
                         }
                         else {
@@ -199,7 +199,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                                 // from the settings with defaults of 1024 by 768. DINT_TO_INT
                                 // narrows the stored DINT to INT.
                                 clientData.PrimaryRect.BottomRight.X = __ConversionFunctions.DINT_TO_INT(__globctx.Visuelembase.Clients.SettingsManager.GetDintValue(((__Predefined.__IecString)(__globctx.Visuelembase.Display.ClientWidth)).GetString(), 1024, GlobalContext));
-                                clientData.PrimaryRect.BottomRight.Y = __ConversionFunctions.DINT_TO_INT(__globctx.Visuelembase.Clients.SettingsManager.GetDintValue(((__Predefined.__IecString)(__globctx.Visuelembase.Display.btn)).GetString(), 768, GlobalContext));
+                                clientData.PrimaryRect.BottomRight.Y = __ConversionFunctions.DINT_TO_INT(__globctx.Visuelembase.Clients.SettingsManager.GetDintValue(((__Predefined.__IecString)(__globctx.Visuelembase.Display.ClientHeight)).GetString(), 768, GlobalContext));
                             }
                         }
                         else {
@@ -249,7 +249,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                __Predefined.__GenericWrapper __objVar_owner;
                 __objVar_owner = new __Predefined.__GenericWrapper();
                bool found;
-                found = clientData.InputData.Router.bmc(__objVar_event, __objVar_element, __objVar_owner, GlobalContext);
+                found = clientData.InputData.Router.TryResolve(__objVar_event, __objVar_element, __objVar_owner, GlobalContext);
                 element = ((VisuGenerated.IVisualElementIEC)(__objVar_element.value));
                 owner = ((visuelembase.IElementOwner)(__objVar_owner.value));
                 // owner and element are used only when found is true. If found is false, both are
@@ -265,7 +265,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                     // cuq accepts.
                     if (__globctx.Visuelembase.cuq(visuEvent, GlobalContext)) {
                         cmpvisuhandler.VisuEvent __objwrp_event_3 = visuEvent;
-                        clientData.InputData.Router.blr(__objwrp_event_3, GlobalContext);
+                        clientData.InputData.Router.ReleaseByKey(__objwrp_event_3, GlobalContext);
                     }
                     result = true;
                 }
@@ -286,12 +286,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                 textFlags = 0;
                short valueType;
                 valueType = 0;
-                if ( !(clientData.InputData.EditboxInput.cqm(GlobalContext))) {
+                if ( !(clientData.InputData.EditboxInput.IsInputChangedFlag(GlobalContext))) {
                     return result;
                 }
                 else {
-                    clientData.InputData.EditboxInput.csf(GlobalContext);
-                    bounds = clientData.InputData.EditboxInput.boz(GlobalContext);
+                    clientData.InputData.EditboxInput.MarkInputDone(GlobalContext);
+                    bounds = clientData.InputData.EditboxInput.GetActiveRect(GlobalContext);
                     PELTELOR.ElreVia.ConvertedIECCode.IntWrapper __objwr_textFlags_4 = new PELTELOR.ElreVia.ConvertedIECCode.IntWrapper();
                     __objwr_textFlags_4.value = textFlags;
                     clientData.InputData.EditboxInput.GetTextProperties(font, __objwr_textFlags_4, GlobalContext);
@@ -302,21 +302,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                         // size forced to 1, whatever GetTextProperties returned.
                         if ((clientData.GlobalData.ClientPaintVersion < __globctx.Cmpvisuhandler.HandlerConstants.akz)) {
                             font.Size = 1;
-                            clientData.PaintBuffer.WriteSlotWithLabel(__globctx.Visuelembase.GetEventPosition(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.EditboxInput.crz(GlobalContext), GlobalContext);
+                            clientData.PaintBuffer.WriteSlotWithLabel(__globctx.Visuelembase.GetEventPosition(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.EditboxInput.GetDisplayText(GlobalContext), GlobalContext);
                         }
                         else if ((valueType == 31)) {
-                            clientData.PaintBuffer.WriteLabelWithFlag(__globctx.Visuelembase.GetEventPosition(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.EditboxInput.csh(GlobalContext), true, GlobalContext);
+                            clientData.PaintBuffer.WriteLabelWithFlag(__globctx.Visuelembase.GetEventPosition(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.EditboxInput.GetDisplayTextForType(GlobalContext), true, GlobalContext);
                         }
                         else {
-                            clientData.PaintBuffer.WriteSlotWithFlag(__globctx.Visuelembase.GetEventPosition(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.EditboxInput.crz(GlobalContext), true, GlobalContext);
+                            clientData.PaintBuffer.WriteSlotWithFlag(__globctx.Visuelembase.GetEventPosition(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.EditboxInput.GetDisplayText(GlobalContext), true, GlobalContext);
                         }
                     }
                     else {
                         if ((valueType == 31)) {
-                            clientData.PaintBuffer.WriteLabelWithFlag(__globctx.Visuelembase.GetEventPosition(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.EditboxInput.csh(GlobalContext), false, GlobalContext);
+                            clientData.PaintBuffer.WriteLabelWithFlag(__globctx.Visuelembase.GetEventPosition(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.EditboxInput.GetDisplayTextForType(GlobalContext), false, GlobalContext);
                         }
                         else {
-                            clientData.PaintBuffer.WriteSlotWithLabel(__globctx.Visuelembase.GetEventPosition(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.EditboxInput.crz(GlobalContext), GlobalContext);
+                            clientData.PaintBuffer.WriteSlotWithLabel(__globctx.Visuelembase.GetEventPosition(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.EditboxInput.GetDisplayText(GlobalContext), GlobalContext);
                         }
                     }
                     return result;
@@ -341,7 +341,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                 proxy = clientData.PaintBuffer;
                 clientData.AttachedObject = proxy;
                 if ((visuEvent.Kind == __globctx.Cmpvisuhandler.HandlerConstants.aof)) {
-                    __globctx.Visuelembase.Layers.ActiveContext.dac(clientData, visuEvent, GlobalContext);
+                    __globctx.Visuelembase.Layers.ActiveContext.ProcessElementInfo(clientData, visuEvent, GlobalContext);
                     return result;
                 }
                 else {
@@ -357,10 +357,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                     else {
                         // cod sees every event that is not a dialog or size result before any
                         // element does.
-                        clientData.InputData.Tooltip.cod(visuEvent, clientData.GlobalData.Priority, clientData.GlobalData.CurrentUpdateRects, GlobalContext);
-                        if (__globctx.Visuelembase.ciz(visuEvent, GlobalContext)) {
+                        clientData.InputData.Tooltip.HandleMouseEvent(visuEvent, clientData.GlobalData.Priority, clientData.GlobalData.CurrentUpdateRects, GlobalContext);
+                        if (__globctx.Visuelembase.IsPointerEvent(visuEvent, GlobalContext)) {
                             cmpvisuhandler.VisuEvent __objwrp_event_6 = visuEvent;
-                            clientData.InputData.Tracker.cnl(__objwrp_event_6, GlobalContext);
+                            clientData.InputData.Tracker.RefreshHandle(__objwrp_event_6, GlobalContext);
                         }
                         visuelembase.ClientData2 __objwrp_clientData_7 = clientData;
                         cmpvisuhandler.VisuEvent __objwrp_event_8 = visuEvent;
@@ -379,9 +379,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                                 handled = element.HandleInput(((VisuGenerated.IVisuStructEvent)(__objwrp_event_9)), GlobalContext);
                             }
                             if ( !(handled)) {
-                                if (__globctx.Visuelembase.ciz(visuEvent, GlobalContext)) {
+                                if (__globctx.Visuelembase.IsPointerEvent(visuEvent, GlobalContext)) {
                                     cmpvisuhandler.VisuEvent __objwrp_event_10 = visuEvent;
-                                    clientData.InputData.Tracker.cnn(__objwrp_event_10, GlobalContext);
+                                    clientData.InputData.Tracker.RouteInputPoint(__objwrp_event_10, GlobalContext);
                                 }
                             }
                         }
@@ -389,7 +389,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                         // While an edit box is open, either a deep copy of the event is kept in
                         // cja when options has a SlotG bit, or the edit box state is published
                         // now.
-                        if (clientData.InputData.EditboxInput.cqm(GlobalContext)) {
+                        if (clientData.InputData.EditboxInput.IsInputChangedFlag(GlobalContext)) {
                             if ( !((__globctx.Visuelembase.Display.SlotG & options) == 0)) {
                                 // A copy is stored because the caller's event object may be reused
                                 // after this call returns.
@@ -527,16 +527,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                 }
                 // The layout pass and the second rk call run only when the stored view transform
                 // is not the identity.
-                if ( !(__globctx.Visuelembase.HasSizeChange(clientData.GlobalData.Scheduler.cgj, GlobalContext))) {
+                if ( !(__globctx.Visuelembase.HasSizeChange(clientData.GlobalData.Scheduler.Transform, GlobalContext))) {
                     return result;
                 }
                 else {
-                    layout.Source = clientData.GlobalData.Scheduler.cgj;
+                    layout.Source = clientData.GlobalData.Scheduler.Transform;
                     layout.Anchor = rectangle;
                     layout.UpdateLayout(GlobalContext);
                     // The updated transform is stored back as a copy, so it does not share the
                     // layout's object.
-                    clientData.GlobalData.Scheduler.cgj = ((visuelembase.ViewTransform)(layout.Source.__getDeepCopy(GlobalContext)));
+                    clientData.GlobalData.Scheduler.Transform = ((visuelembase.ViewTransform)(layout.Source.__getDeepCopy(GlobalContext)));
                     rectangle = ((cmpvisuhandler.VisuRectangle)(layout.Anchor.__getDeepCopy(GlobalContext)));
                     clientData.GlobalData.DrawingContext.UpdateElement(layout.size, layout.Bounds, true, false, false, 0, null, GlobalContext);
                     return result;
@@ -612,6 +612,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                 if (hasAllFlags) {
                     result = ((int)(expected) == __ConversionFunctions.DWORD_TO_DINT(visuEvent.Time));
                 }
+                return result;
+            }
+
+            /// <summary>
+            /// True when the event carries a kind, that is when the queue handed out a real
+            /// event. The empty kind (HandlerConstants.akf, dropped by PostEvent) gives false.
+            /// </summary>
+            public bool czl(cmpvisuhandler.VisuEvent visuEvent, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+                __GlobalContext __globctx = ((__GlobalContext)(GlobalContext));
+                bool result;
+                result = !(visuEvent.Kind == __globctx.Cmpvisuhandler.HandlerConstants.FlagNone);
                 return result;
             }
         }

@@ -141,7 +141,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 			}
             // The kind is only compared on a successful search; on failure the search status is
             // kept and null is returned.
-            if (status == __Glob.Cmperrors2interfaces.Rh.dow)
+            if (status == __Glob.Cmperrors2interfaces.ReportHandle.ErrorCode0)
             {	
                 // An entry that exists but holds another kind of value (0 text, 1 DINT, 2 UDINT, 3
                 // font, 4 colour) is treated as absent, so callers fall back to their default.
@@ -152,7 +152,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     {
                         mismatchRef.value=result.value;
                     }
-                    this.WriteValue(mismatchRef, __Glob.Cmperrors2interfaces.Rh.dpq, GlobalContext);
+                    this.WriteValue(mismatchRef, __Glob.Cmperrors2interfaces.ReportHandle.ErrorCode23, GlobalContext);
                     if (!(null == result))
                     {
                         result.value=mismatchRef.value;
@@ -209,7 +209,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             if (((this.SortedEntries == __Glob.Visuelembase.Elements.Null) || (this.EntryCount <= (short)0)) || (name == __Glob.Visuelembase.Elements.Null))
             {	
                 found = null;
-                result.value = ((__Glob.Cmperrors2interfaces.Rh.doy) & 4294967295);
+                result.value = ((__Glob.Cmperrors2interfaces.ReportHandle.ErrorCode2) & 4294967295);
                 return found;
             }
             // A name that sorts before the first entry cannot be present; this reports a different
@@ -217,7 +217,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             if (__Glob.Stringutils.CompareCharArrays(name.value, this.SortedEntries[0].Name.value, GlobalContext) < (short)(0))
             {	
                 found = null;
-                result.value = ((__Glob.Cmperrors2interfaces.Rh.doy) & 4294967295);
+                result.value = ((__Glob.Cmperrors2interfaces.ReportHandle.ErrorCode2) & 4294967295);
                 return found;
             }
             // A name past the last entry also fails early; the loop below only runs for names
@@ -225,7 +225,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             if (__Glob.Stringutils.CompareCharArrays(name.value, this.SortedEntries[this.EntryCount - (short)1].Name.value, GlobalContext) > (short)(0))
             {	
                 found = null;
-                result.value = ((__Glob.Cmperrors2interfaces.Rh.dpg) & 4294967295);
+                result.value = ((__Glob.Cmperrors2interfaces.ReportHandle.ErrorCode13) & 4294967295);
                 return found;
             }
             low = (short)(0);
@@ -239,14 +239,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 // never indexes the table.
                 if (high < low)
                 {	
-                    result.value = ((__Glob.Cmperrors2interfaces.Rh.dpg) & 4294967295);
+                    result.value = ((__Glob.Cmperrors2interfaces.ReportHandle.ErrorCode13) & 4294967295);
                     found = null;
                     break;
                 }
                 comparison = __Glob.Stringutils.CompareCharArrays(name.value, this.SortedEntries[mid].Name.value, GlobalContext);
                 if (comparison == (short)(0))
                 {	
-                    result.value = ((__Glob.Cmperrors2interfaces.Rh.dow) & 4294967295);
+                    result.value = ((__Glob.Cmperrors2interfaces.ReportHandle.ErrorCode0) & 4294967295);
                     found = this.SortedEntries[mid];
                     break;
                 }
@@ -316,7 +316,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             {	
                 // A colour failure only replaces a successful font status; when the font lookup
                 // already failed, its status is kept.
-                if ((result.value == __Glob.Cmperrors2interfaces.Rh.dow) && (colorStatus != __Glob.Cmperrors2interfaces.Rh.dow))
+                if ((result.value == __Glob.Cmperrors2interfaces.ReportHandle.ErrorCode0) && (colorStatus != __Glob.Cmperrors2interfaces.ReportHandle.ErrorCode0))
                 {	
                     result.value = ((colorStatus) & 4294967295);
                 }
@@ -578,19 +578,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             
             // The Second colours are only applied while Active is set and the bso bit is
             // requested; otherwise the First colours are used.
-            if ((((this.ChangeFlags & __Glob.Visuelembase.Display.bso) != 0) && this.Active))
+            if ((((this.ChangeFlags & __Glob.Visuelembase.Display.SizeLarge) != 0) && this.Active))
             {	
-                if ((this.ChangeFlags & __Glob.Visuelembase.Display.bsm) != 0)
+                if ((this.ChangeFlags & __Glob.Visuelembase.Display.SizeSmall) != 0)
                 {	
                     this.Colors.Foreground = ((this.ColorPair.Second.Foreground) & 4294967295);
                 }
-                if ((this.ChangeFlags & __Glob.Visuelembase.Display.bsn) != 0)
+                if ((this.ChangeFlags & __Glob.Visuelembase.Display.SizeMedium) != 0)
                 {	
                     this.Colors.Background = ((this.ColorPair.Second.Background) & 4294967295);
                 }
                 // When neither the foreground nor the background bit is set, the colours are reset
                 // to DefaultColors as a whole.
-                if (((this.ChangeFlags & __Glob.Visuelembase.Display.bsn) == 0) && ((this.ChangeFlags & __Glob.Visuelembase.Display.bsm) == 0))
+                if (((this.ChangeFlags & __Glob.Visuelembase.Display.SizeMedium) == 0) && ((this.ChangeFlags & __Glob.Visuelembase.Display.SizeSmall) == 0))
                 {	
                     // This assigns the DefaultColors object itself, so later writes to Colors also
                     // change DefaultColors.
@@ -599,11 +599,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             }
             else
             {	
-                if ((this.ChangeFlags & __Glob.Visuelembase.Display.bsk) != 0)
+                if ((this.ChangeFlags & __Glob.Visuelembase.Display.StateActive) != 0)
                 {	
                     this.Colors.Foreground = ((this.ColorPair.First.Foreground) & 4294967295);
                 }
-                if ((this.ChangeFlags & __Glob.Visuelembase.Display.bsl) != 0)
+                if ((this.ChangeFlags & __Glob.Visuelembase.Display.StateBusy) != 0)
                 {	
                     this.Colors.Background = ((this.ColorPair.First.Background) & 4294967295);
                 }

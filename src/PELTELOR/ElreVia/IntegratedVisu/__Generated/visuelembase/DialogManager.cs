@@ -255,7 +255,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             bool heightClipped = false;
             // When this configuration flag is set, placement is skipped and the dialog is drawn at
             // its own size from the origin.
-            if (context.Visuelembase.Clients.SettingsManager.GetBoolValue((context.Visuelembase.Display.buc).GetString(), context.Visuelembase.Display.bul, GlobalContext)) {
+            if (context.Visuelembase.Clients.SettingsManager.GetBoolValue((context.Visuelembase.Display.FixDialogPosition).GetString(), context.Visuelembase.Display.UseDefaultLanguage, GlobalContext)) {
                 placed.TopLeft.X = 0;
                 placed.TopLeft.Y = 0;
                 placed.BottomRight.X = size.X;
@@ -595,7 +595,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     if (Client.InputData.DialogState.Visualisation != context.Visuelembase.Elements.Null) {
                         if (Client.InputData.DialogState.Visualisation == dialog) {
                             ApplyDialogRect(Client.PaintBuffer, ModalDialogs[index].Dialog, ModalDialogs[index].Handler, 0L, GlobalContext);
-                            context.Visuelembase.dep(ModalDialogs[index].Dialog, Client, GlobalContext);
+                            context.Visuelembase.ApplyDefaultVisualisationSize(ModalDialogs[index].Dialog, Client, GlobalContext);
                             UpdateDialogArea(Client.PaintBuffer, ModalDialogs[index].Dialog, ModalDialogs[index].Handler, 0L, GlobalContext);
                         }
                     }
@@ -606,7 +606,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 if (Client.InputData.DialogState.Visualisation != context.Visuelembase.Elements.Null) {
                     if (Client.InputData.DialogState.Visualisation == dialog) {
                         ApplyDialogRect(Client.PaintBuffer, StackedDialogs[index].Dialog, StackedDialogs[index].Handler, StackedDialogs[index].Id, GlobalContext);
-                        context.Visuelembase.dep(StackedDialogs[index].Dialog, Client, GlobalContext);
+                        context.Visuelembase.ApplyDefaultVisualisationSize(StackedDialogs[index].Dialog, Client, GlobalContext);
                         UpdateDialogArea(Client.PaintBuffer, StackedDialogs[index].Dialog, StackedDialogs[index].Handler, StackedDialogs[index].Id, GlobalContext);
                     }
                 }
@@ -825,7 +825,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                                 ApplyDialogRect(proxy, StackedDialogs[index].Dialog, StackedDialogs[index].Handler, StackedDialogs[index].Id, GlobalContext);
                                 // elementInfo.aff, filled by ElementInfo, is used as an index into
                                 // the element array without a bound check.
-                                Client.InputData.EditboxInput.cra(elements[elementInfo.Param1], Client, StackedDialogs[StackTop].Dialog, GlobalContext);
+                                Client.InputData.EditboxInput.OpenDialog(elements[elementInfo.Param1], Client, StackedDialogs[StackTop].Dialog, GlobalContext);
                                 UpdateDialogArea(proxy, StackedDialogs[index].Dialog, StackedDialogs[index].Handler, StackedDialogs[index].Id, GlobalContext);
                                 if (transform.HasTransform(GlobalContext)) {
                                     Client.GlobalData.DrawingContext.ApplyDrawState(transform, GlobalContext);
@@ -1058,7 +1058,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             float scale = 1.000000f;
             bool widthClipped = false;
             bool heightClipped = false;
-            anchor = Client.InputData.EditboxInput.ctc(GlobalContext);
+            anchor = Client.InputData.EditboxInput.GetElementRectCopy(GlobalContext);
             if (area.BottomRight.X - area.TopLeft.X > size.X) {
                 // anchor.BottomRight - width/2 gives the anchor's centre. For example, an anchor
                 // from 100 to 200 gives a centre of 150; with a size of 60, TopLeft is 120 and
@@ -1161,7 +1161,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             VisuRectangle area = new VisuRectangle(GlobalContext);
             VisuRectangle rect = new VisuRectangle(GlobalContext);
             VisuPoint size = new VisuPoint(GlobalContext);
-            if (StackTop >= 0 && context.Visuelembase.ciz(inputEvent, GlobalContext)) {
+            if (StackTop >= 0 && context.Visuelembase.IsPointerEvent(inputEvent, GlobalContext)) {
                 position = context.Visuelembase.GetEventPosition(inputEvent, GlobalContext);
                 size = (VisuPoint)((IVisualisationIEC)StackedDialogs[StackTop].Dialog).GetSize(GlobalContext);
                 rect = (VisuRectangle)StackedDialogs[StackTop].Handler.__getDeepCopy(GlobalContext);
@@ -1210,7 +1210,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 // assumed to have the same length.
                 elementCount = idCountWrapper.value;
                 elementIds = idArray;
-                result = context.Visuelembase.dly(client, elements, elementIds, elementCount, locator, elementEvent, includeMask, excludeMask, elementPath, callingElement, context.Visuelembase.InputActions.NoCode, context.Visuelembase.InputActions.NoCode, 0, GlobalContext) & 4294967295;
+                result = context.Visuelembase.SelectElementInDirection(client, elements, elementIds, elementCount, locator, elementEvent, includeMask, excludeMask, elementPath, callingElement, context.Visuelembase.InputActions.NoCode, context.Visuelembase.InputActions.NoCode, 0, GlobalContext) & 4294967295;
                 if (result == context.Visuelembase.InputActions.CodeAltZero) {
                     elementEvent.Visualisation = StackedDialogs[StackTop].Dialog;
                     found = true;
@@ -1238,7 +1238,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         short[] idArray = ((IVisualisationIEC)dialog).GetElementIdArray(idCountWrapper, GlobalContext);
                         elementCount = idCountWrapper.value;
                         elementIds = idArray;
-                        result = context.Visuelembase.dly(client, elements, elementIds, elementCount, locator, elementEvent, includeMask, excludeMask, elementPath, callingElement, context.Visuelembase.InputActions.NoCode, context.Visuelembase.InputActions.NoCode, 0, GlobalContext) & 4294967295;
+                        result = context.Visuelembase.SelectElementInDirection(client, elements, elementIds, elementCount, locator, elementEvent, includeMask, excludeMask, elementPath, callingElement, context.Visuelembase.InputActions.NoCode, context.Visuelembase.InputActions.NoCode, 0, GlobalContext) & 4294967295;
                         if (result == context.Visuelembase.InputActions.CodeAltZero) {
                             elementEvent.Visualisation = dialog;
                             found = true;

@@ -73,7 +73,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 
         public virtual void Tick(IGlobalContext GlobalContext) { return; }
 
-        public virtual Boolean Reset(VisuInputData inputData, IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; bool result = false; TooltipShown = false; NeedsRefresh = true; IsPending = true; Context = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)inputData.Tracker.cnh.__getDeepCopy(GlobalContext); inputData.Tracker.cnt(GlobalContext); return result; }
+        public virtual Boolean Reset(VisuInputData inputData, IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; bool result = false; TooltipShown = false; NeedsRefresh = true; IsPending = true; Context = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)inputData.Tracker.CurrentState.__getDeepCopy(GlobalContext); inputData.Tracker.cnt(GlobalContext); return result; }
 
         /// <summary>
         /// Does nothing unless the tooltip feature flag in the element-base globals is set. Always
@@ -103,7 +103,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                  return result;
              }
              else 
-            { if (__GCtx.Visuelembase.ciz(visuEvent, GlobalContext)) {
+            { if (__GCtx.Visuelembase.IsPointerEvent(visuEvent, GlobalContext)) {
                  // NeedsRefresh is set by Reset or when a tooltip is hidden. Adding the rectangle
                  // once here clears the stale tooltip, and the flag then stops repeated
                  // invalidation.
@@ -124,7 +124,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             // TickCount is a signed 32-bit millisecond counter that wraps. Subtracting the stored
             // start time keeps the elapsed time correct across the wrap, as long as the stored
             // value came from TickCount too.
-            if ((inputData.Tracker.cng != __GCtx.Visuelembase.Elements.Null) && ((System.Environment.TickCount - inputData.Tracker.cni) > __GCtx.Visuelembase.Layers.cuo)) {
+            if ((inputData.Tracker.LastElement != __GCtx.Visuelembase.Elements.Null) && ((System.Environment.TickCount - inputData.Tracker.LastTickCount) > __GCtx.Visuelembase.Layers.cuo)) {
                  // A tooltip that is already shown is written again only if a queued redraw covers
                  // its rectangle. Otherwise it would be redrawn on every call.
                  if (!TooltipShown || (TooltipShown && rectangles.IsRectangleCovered(Tooltip, GlobalContext))) {
@@ -132,10 +132,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                          // The position is captured only when the tooltip first appears. entryFlag
                          // 1 marks that first write, and later rewrites keep the original position
                          // with flag 0.
-                         Context = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)inputData.Tracker.cnh.__getDeepCopy(GlobalContext);
+                         Context = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)inputData.Tracker.CurrentState.__getDeepCopy(GlobalContext);
                          entryFlag = 1;
                      }
-                     tooltipText = inputData.Tracker.cng.GetTooltip(GlobalContext);
+                     tooltipText = inputData.Tracker.LastElement.GetTooltip(GlobalContext);
                      // An empty tooltip text writes nothing and leaves TooltipShown false, so the
                      // check repeats on the next call.
                      if (__GCtx.Visuelembase.GetStringLength(tooltipText, GlobalContext) > 0) {

@@ -46,7 +46,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			bool result = false;
 	
 	
-			__Context.Visuinterfaces.Pc.cxs = this;
+			__Context.Visuinterfaces.PcAccess.Source = this;
 			return result;
 		}
 	
@@ -161,7 +161,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 		{
 			__GlobalContext __Context = (__GlobalContext)GlobalContext;
 			bool result = false;
-			__Context.Visuinterfaces.Pc.cxs = this;
+			__Context.Visuinterfaces.PcAccess.Source = this;
 			return result;
 		}
 	

@@ -241,7 +241,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
  
                 // The tooltip uses the Hv test rather than the length check used for labels, so
                 // the condition for overwriting AltText differs from the label path.
-                if (!__Global.Visuelembase.Hv(name, GlobalContext))
+                if (!__Global.Visuelembase.IsEmptyText(name, GlobalContext))
                 {
                     ((ElementTextsStruct)elementTexts).AltText = name;
                 } // if

@@ -105,13 +105,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             ((IVisualElementIEC)(this.Visualisation)).SetClientData(((IVisuStructClientData)(this.Element)), GlobalContext);
             // The Pc.cxt step runs only when that object differs from E.yd; otherwise only the
             // visualisation and the dialog manager receive the client data.
-            if (((Object)(__GlobalContext.Visuinterfaces.Pc.cxt)) != __GlobalContext.Visuelembase.Elements.Null)
+            if (((Object)(__GlobalContext.Visuinterfaces.PcAccess.RangeChecker)) != __GlobalContext.Visuelembase.Elements.Null)
             {
                 mode = this.Element.GlobalData.Priority;
                 // The value in awf is passed through cxu with the element's mode (ahn) and written
                 // back before cxx is given the result.
-                this.Element.GlobalData.awf = __GlobalContext.Visuinterfaces.Pc.cxt.cxu(this.Element.GlobalData.awf, mode, GlobalContext);
-                __GlobalContext.Visuinterfaces.Pc.cxt.cxx(this.Element.GlobalData.awf, GlobalContext);
+                this.Element.GlobalData.awf = __GlobalContext.Visuinterfaces.PcAccess.RangeChecker.ClampValue(this.Element.GlobalData.awf, mode, GlobalContext);
+                __GlobalContext.Visuinterfaces.PcAccess.RangeChecker.IsInRange(this.Element.GlobalData.awf, GlobalContext);
             }
 
             dialogManager.SetClientData(this.Element, GlobalContext);
@@ -131,9 +131,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             IVisuDialogContainer dialogContainer = null;
             // Only acts when the setting named by Kd.bud is non-zero and cjp.ckg reports true; in
             // every other case the call does nothing.
-            if (((__GlobalContext.Visuelembase.Clients.SettingsManager.GetDintValue(__GlobalContext.Visuelembase.Display.bud.GetString(), 0, GlobalContext) != 0) && this.Element.GlobalData.Timers.ckg(GlobalContext)))
+            if (((__GlobalContext.Visuelembase.Clients.SettingsManager.GetDintValue(__GlobalContext.Visuelembase.Display.TouchhandlingFlags.GetString(), 0, GlobalContext) != 0) && this.Element.GlobalData.Timers.ckg(GlobalContext)))
             {
-                if (__GlobalContext.Visuelembase.Clients.ActiveHandler.bbq(this.Element, GlobalContext))
+                if (__GlobalContext.Visuelembase.Clients.ActiveHandler.IsRedrawPending(this.Element, GlobalContext))
                 {
                     // When aqh.bbq holds for the element, bmw gets null in place of the
                     // visualisation.
@@ -193,13 +193,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             if (__GlobalContext.Visuelembase.IsFlagSet(this.Element.Flags, 8, GlobalContext))
             {
                 var flagsWrapper = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper(this.Element.Flags);
-                __GlobalContext.Visuelembase.czv(flagsWrapper, 8, GlobalContext);
+                __GlobalContext.Visuelembase.ClearByteFlag(flagsWrapper, 8, GlobalContext);
                 this.Element.Flags = flagsWrapper.value;
                 flags = 0L;
                 // The mask 4294967295 keeps the value within the unsigned 32-bit range. The
                 // __Bf__byt bit is added only when bit 0 of the Kd.bue setting is set.
                 flags = (long)(((flags | __GlobalContext.Visuelembase.Value46) & 4294967295L));
-                setting = __GlobalContext.Visuelembase.Clients.SettingsManager.GetDintValue(__GlobalContext.Visuelembase.Display.bue.GetString(), 0, GlobalContext);
+                setting = __GlobalContext.Visuelembase.Clients.SettingsManager.GetDintValue(__GlobalContext.Visuelembase.Display.FeatureFlag.GetString(), 0, GlobalContext);
                 if ((PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_UDINT(setting) & 1) != 0)
                 {
                     flags = (long)(((flags | __GlobalContext.Visuelembase.Value47) & 4294967295L));
@@ -354,7 +354,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
         public virtual void EndPaint(IGlobalContext GlobalContext)
         {
             var __GlobalContext = ((__GlobalContext)(GlobalContext));
-            __GlobalContext.Visuelembase.dea(this.Visualisation, this.Element, GlobalContext);
+            __GlobalContext.Visuelembase.RefreshElementDefault(this.Visualisation, this.Element, GlobalContext);
         }
 
         /// <summary>
@@ -429,7 +429,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     // per-visualisation state is rebuilt before ahp is updated to the new one.
                     if (((Object)(this.Visualisation)) != ((Object)(this.Element.GlobalData.Visualisation)))
                     {
-                        __GlobalContext.Visuelembase.Clients.ActiveHandler.bbn(this.Element, GlobalContext);
+                        __GlobalContext.Visuelembase.Clients.ActiveHandler.RemoveRedrawRegion(this.Element, GlobalContext);
                         __GlobalContext.Visuelembase.DetachElement(this.Element, this.Visualisation, GlobalContext);
                         this.Element.GlobalData.Scheduler.Reset(GlobalContext);
                         this.Element.GlobalData.DrawingContext.ShowLabel(new __IecString(this.Visualisation.GetName(true, GlobalContext)), this.Element.PaintBuffer, GlobalContext);
@@ -447,7 +447,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 
                     if (this.PendingEvent != __GlobalContext.Visuelembase.Elements.Null)
                     {
-                        if (((Object)(__GlobalContext.Visuinterfaces.Pc.cxt)) != __GlobalContext.Visuelembase.Elements.Null)
+                        if (((Object)(__GlobalContext.Visuinterfaces.PcAccess.RangeChecker)) != __GlobalContext.Visuelembase.Elements.Null)
                         {
                             this.UpdateElement(dialogManager, true, GlobalContext);
                         }
@@ -455,13 +455,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         this.ProcessChildEvents(dialogManager, 0L, GlobalContext);
                     }
 
-                    if (this.Element.InputData.EditboxInput.cqm(GlobalContext))
+                    if (this.Element.InputData.EditboxInput.IsInputChangedFlag(GlobalContext))
                     {
                         __GlobalContext.Visuelembase.dbc(this.Element, this.Element.GlobalData.Handler, GlobalContext);
                     }
 
                     __GlobalContext.Visuelembase.dei(this.Element, GlobalContext);
-                    updatesPending = this.Element.GlobalData.Scheduler.ckn(GlobalContext);
+                    updatesPending = this.Element.GlobalData.Scheduler.TakeDirty(GlobalContext);
                     // Bit flag 2 or pending updates trigger czo; bkg runs again only when updates
                     // were pending.
                     if (__GlobalContext.Visuelembase.IsFlagSet(this.Element.Flags, 2, GlobalContext) || updatesPending)
@@ -469,7 +469,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         var flagsWrapper = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper(this.Element.Flags);
                         __GlobalContext.Visuelembase.Visu_FctSetByteFlag(flagsWrapper, 2, GlobalContext);
                         this.Element.Flags = flagsWrapper.value;
-                        __GlobalContext.Visuelembase.czo(this.Element, GlobalContext);
+                        __GlobalContext.Visuelembase.RepaintBackground(this.Element, GlobalContext);
                         if (updatesPending)
                         {
                             this.Element.GlobalData.Timers.bkg(GlobalContext);
@@ -485,7 +485,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     dialogManager.GetUpdateRects(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(__GlobalContext.Visuelembase.Clients.Depth), GlobalContext);
                     if (this.IsDebugPaint)
                     {
-                        this.Element.GlobalData.DrawingContext.SetTwoTexts(__GlobalContext.Visuelembase.Display.bsa, new __IecString(0, @""), new __IecString(0, @""), this.Element.PaintBuffer, GlobalContext);
+                        this.Element.GlobalData.DrawingContext.SetTwoTexts(__GlobalContext.Visuelembase.Display.ModeSecond, new __IecString(0, @""), new __IecString(0, @""), this.Element.PaintBuffer, GlobalContext);
                     }
 
                     this.PrepareForPaint(GlobalContext);
@@ -580,7 +580,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                             this.Element.GlobalData.DrawingContext.DrawIndexedItem(0, this.Element, GlobalContext);
                         }
 
-                        __GlobalContext.Visuelembase.Layers.dad.dal(this.Element, GlobalContext);
+                        __GlobalContext.Visuelembase.Layers.ActiveContext.dal(this.Element, GlobalContext);
                         // Scrolling is applied only when aez differs from afa, and afa then
                         // records the value that was applied.
                         if (this.Element.InputData.Setting1 != this.Element.InputData.Setting2)
@@ -595,14 +595,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         this.Element.PaintBuffer.pi(this.Element.GlobalData.CurrentUpdateRects, GlobalContext);
                         ((IVisualElementIEC)(this.Visualisation)).Paint(3L, GlobalContext);
                         isActiveDialog = false;
-                        if (__GlobalContext.Visuelembase.Clients.ActiveHandler.bbq(this.Element, GlobalContext))
+                        if (__GlobalContext.Visuelembase.Clients.ActiveHandler.IsRedrawPending(this.Element, GlobalContext))
                         {
                             isActiveDialog = true;
                         }
 
                         if ((((Object)(this.Element.InputData.DialogState.Visualisation)) != __GlobalContext.Visuelembase.Elements.Null) && ((Object)(this.Element.InputData.DialogState.Visualisation)) == ((Object)(this.Visualisation)))
                         {
-                            __GlobalContext.Visuelembase.dep(this.Visualisation, this.Element, GlobalContext);
+                            __GlobalContext.Visuelembase.ApplyDefaultVisualisationSize(this.Visualisation, this.Element, GlobalContext);
                         }
                     }
 
@@ -613,15 +613,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     {
                         dialogManager.Paint(3L, GlobalContext);
                         dialogManager.IsDialogDirty(GlobalContext);
-                        __GlobalContext.Visuelembase.dcr(this.Visualisation, this.Element, isActiveDialog, GlobalContext);
-                        __GlobalContext.Visuelembase.Clients.ActiveHandler.bbo(3L, this.Element, GlobalContext);
-                        __GlobalContext.Visuelembase.deb(this.Visualisation, this.Element, isActiveDialog, GlobalContext);
+                        __GlobalContext.Visuelembase.ApplyVisualisationSizeFromElement(this.Visualisation, this.Element, isActiveDialog, GlobalContext);
+                        __GlobalContext.Visuelembase.Clients.ActiveHandler.RedrawAtLayer(3L, this.Element, GlobalContext);
+                        __GlobalContext.Visuelembase.RefreshElement(this.Visualisation, this.Element, isActiveDialog, GlobalContext);
                         if (this.IsDebugPaint)
                         {
-                            this.Element.GlobalData.DrawingContext.SetTwoTexts(__GlobalContext.Visuelembase.Display.bsb, new __IecString(0, @""), new __IecString(0, @""), this.Element.PaintBuffer, GlobalContext);
+                            this.Element.GlobalData.DrawingContext.SetTwoTexts(__GlobalContext.Visuelembase.Display.ModeThird, new __IecString(0, @""), new __IecString(0, @""), this.Element.PaintBuffer, GlobalContext);
                         }
 
-                        this.Element.InputData.Tooltip.coe(this.Element.InputData, this.Element.GlobalData.CurrentUpdateRects, this.Element.PaintBuffer, GlobalContext);
+                        this.Element.InputData.Tooltip.ShowTooltip(this.Element.InputData, this.Element.GlobalData.CurrentUpdateRects, this.Element.PaintBuffer, GlobalContext);
                     }
 
                     this.Element.PaintBuffer.t(GlobalContext);
@@ -642,10 +642,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         if (((Object)(this.Visualisation)) == ((Object)(activeVisualisation)))
                         {
                             PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper firstFlagWrapper = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper(this.Element.Flags);
-                            __GlobalContext.Visuelembase.czv(firstFlagWrapper, 1, GlobalContext);
+                            __GlobalContext.Visuelembase.ClearByteFlag(firstFlagWrapper, 1, GlobalContext);
                             this.Element.Flags = firstFlagWrapper.value;
                             PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper secondFlagWrapper = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper(this.Element.Flags);
-                            __GlobalContext.Visuelembase.czv(secondFlagWrapper, 2, GlobalContext);
+                            __GlobalContext.Visuelembase.ClearByteFlag(secondFlagWrapper, 2, GlobalContext);
                             this.Element.Flags = secondFlagWrapper.value;
                         }
                     }

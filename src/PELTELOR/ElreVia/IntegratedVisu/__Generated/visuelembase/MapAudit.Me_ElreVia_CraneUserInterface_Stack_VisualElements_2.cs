@@ -66,7 +66,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             this.Bounds.TopLeft.X = this.Source.Offset.X;
             this.Bounds.TopLeft.Y = this.Source.Offset.Y;
             var anchor = this.Anchor;
-            var anchorSize = __GlobalContext.Visuelembase.cmj(anchor, GlobalContext);
+            var anchorSize = __GlobalContext.Visuelembase.GetRectangleSize(anchor, GlobalContext);
             this.size = anchorSize;
             this.Bounds.BottomRight.X = ((Int16)((this.Bounds.TopLeft.X + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)(this.Source.Scale * this.size.X)))));
             this.Bounds.BottomRight.Y = ((Int16)((this.Bounds.TopLeft.Y + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)(this.Source.Scale * this.size.Y)))));

@@ -220,10 +220,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         /// Any change re-reads all four values and notifies listeners. Only a change of the max
         /// value marks the state dirty, and the flag stays set until SetDirty clears it.
         /// </summary>
-        public virtual void Refresh(IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; if ((CachedIndex != __GCtx.Visuelembase.Clients.Counter) || (CachedMin != __GCtx.Visuelembase.Clients.SettingsManager.GetDintValue(__GCtx.Visuelembase.Display.bpy.GetString(), __GCtx.Visuelembase.Display.bpz, GlobalContext)) || (CachedCount != __GCtx.Visuelembase.Clients.Pool.GetOccupiedCount(GlobalContext)) || (CachedMax != __GCtx.Visuelembase.Clients.SettingsManager.GetDintValue(__GCtx.Visuelembase.Display.bua.GetString(), __GCtx.Visuelembase.Display.buj, GlobalContext))) {
+        public virtual void Refresh(IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; if ((CachedIndex != __GCtx.Visuelembase.Clients.Counter) || (CachedMin != __GCtx.Visuelembase.Clients.SettingsManager.GetDintValue(__GCtx.Visuelembase.Display.PaintbufferSize.GetString(), __GCtx.Visuelembase.Display.PaintBufferLimit, GlobalContext)) || (CachedCount != __GCtx.Visuelembase.Clients.Pool.GetOccupiedCount(GlobalContext)) || (CachedMax != __GCtx.Visuelembase.Clients.SettingsManager.GetDintValue(__GCtx.Visuelembase.Display.StyleNameChecksum.GetString(), __GCtx.Visuelembase.Display.DefaultPoolIndex, GlobalContext))) {
                  // This check must run before ApplyChanges. ApplyChanges overwrites CachedMax,
                  // after which the difference can no longer be seen.
-                 if (CachedMax != __GCtx.Visuelembase.Clients.SettingsManager.GetDintValue(__GCtx.Visuelembase.Display.bua.GetString(), __GCtx.Visuelembase.Display.buj, GlobalContext)) {
+                 if (CachedMax != __GCtx.Visuelembase.Clients.SettingsManager.GetDintValue(__GCtx.Visuelembase.Display.StyleNameChecksum.GetString(), __GCtx.Visuelembase.Display.DefaultPoolIndex, GlobalContext)) {
                      Dirty = true;
                  }
                  ApplyChanges(GlobalContext);
@@ -231,7 +231,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 
         public virtual Boolean IsDirty(IGlobalContext GlobalContext) { Boolean result = false; Boolean dirty = false; dirty = Dirty; result = dirty; return result; }
 
-        public virtual Boolean Initialize(IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; Boolean result = false; CachedIndex = __GCtx.Visuelembase.Clients.Counter; CachedMin = __GCtx.Visuelembase.Clients.SettingsManager.GetDintValue(__GCtx.Visuelembase.Display.bpy.GetString(), __GCtx.Visuelembase.Display.bpz, GlobalContext); CachedCount = __GCtx.Visuelembase.Clients.Pool.GetOccupiedCount(GlobalContext); CachedMax = __GCtx.Visuelembase.Clients.SettingsManager.GetDintValue(__GCtx.Visuelembase.Display.bua.GetString(), __GCtx.Visuelembase.Display.buj, GlobalContext); return result; }
+        public virtual Boolean Initialize(IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; Boolean result = false; CachedIndex = __GCtx.Visuelembase.Clients.Counter; CachedMin = __GCtx.Visuelembase.Clients.SettingsManager.GetDintValue(__GCtx.Visuelembase.Display.PaintbufferSize.GetString(), __GCtx.Visuelembase.Display.PaintBufferLimit, GlobalContext); CachedCount = __GCtx.Visuelembase.Clients.Pool.GetOccupiedCount(GlobalContext); CachedMax = __GCtx.Visuelembase.Clients.SettingsManager.GetDintValue(__GCtx.Visuelembase.Display.StyleNameChecksum.GetString(), __GCtx.Visuelembase.Display.DefaultPoolIndex, GlobalContext); return result; }
 
         /// <summary>
         /// The cache is updated before the notification, so listeners see the new values and a

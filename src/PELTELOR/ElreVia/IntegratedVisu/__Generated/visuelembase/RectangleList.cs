@@ -163,7 +163,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			for (;!(idx > Count - 1);)
 			{
 				#line 192
-				if (__GC.Visuelembase.Cr(rect, Rectangles[idx], GlobalContext))
+				if (__GC.Visuelembase.IsRectangleInside(rect, Rectangles[idx], GlobalContext))
 				{
 					#line 194
 					IsRectangleCovered = true;
@@ -284,7 +284,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			{
 				#line 271
 				// Stops at the first match found by Ia.
-				if (__GC.Visuelembase.Ia(rect, Rectangles[idx], GlobalContext))
+				if (__GC.Visuelembase.RectanglesOverlap(rect, Rectangles[idx], GlobalContext))
 				{
 					#line 273
 					ContainsRectangle = true;
@@ -327,12 +327,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			{
 				#line 405
 				tmpRc = (VisuRectangle) Rectangles[idx].__getDeepCopy(GlobalContext);
-				if (__GC.Visuelembase.Cr(rect, Rectangles[idx], GlobalContext))
+				if (__GC.Visuelembase.IsRectangleInside(rect, Rectangles[idx], GlobalContext))
 				{
 					#line 411
 					// Entries that match one of the three given rectangles through Fr do not
 					// count, so the element's own areas are not reported as covering it.
-					if (!__GC.Visuelembase.Fr(Rectangles[idx], first, GlobalContext) && !__GC.Visuelembase.Fr(Rectangles[idx], second, GlobalContext) && !__GC.Visuelembase.Fr(Rectangles[idx], rect, GlobalContext))
+					if (!__GC.Visuelembase.AreBoxesEqual(Rectangles[idx], first, GlobalContext) && !__GC.Visuelembase.AreBoxesEqual(Rectangles[idx], second, GlobalContext) && !__GC.Visuelembase.AreBoxesEqual(Rectangles[idx], rect, GlobalContext))
 					{
 						#line 413
 						IsVisibleBehind = true;

@@ -83,13 +83,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             // Position data wins; zoom applies only when no position data is present.
             if (change.HasPositionData)
             {
-                this.Translate(change.Values.cgk, GlobalContext);
+                this.Translate(change.Values.Origin, GlobalContext);
             }
             else
             {
                 if (change.HasColorData)
                 {
-                    this.ApplyZoom(change.Values.cgl, GlobalContext);
+                    this.ApplyZoom(change.Values.Cursor, GlobalContext);
                 }
             }
         }

@@ -107,14 +107,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             rawValue = (((System.Int64)(__tmpVar0)) & (System.Int64)(0xffffffff));
             if (!failed)
             {
-                Values.Origin.bjp = __Global.Visuelembase.UnpackPoint(rawValue, GlobalContext);
+                Values.Origin.Start = __Global.Visuelembase.UnpackPoint(rawValue, GlobalContext);
             } // if
             BoolWrapper __flag1 = new BoolWrapper(false);
             System.Int64 __tmpVar1 = reader.ReadUInt32(__flag1, GlobalContext); failed = __flag1.value;
             rawValue = (((System.Int64)(__tmpVar1)) & (System.Int64)(0xffffffff));
             if (!failed)
             {
-                Values.Origin.bjq = __Global.Visuelembase.UnpackPoint(rawValue, GlobalContext);
+                Values.Origin.End = __Global.Visuelembase.UnpackPoint(rawValue, GlobalContext);
             } // if
             if (!failed)
             {
@@ -164,14 +164,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             rawValue = (((System.Int64)(__tmpVar0)) & (System.Int64)(0xffffffff));
             if (!failed)
             {
-                Values.Cursor.ws = __Global.Visuelembase.UnpackPoint(rawValue, GlobalContext);
+                Values.Cursor.Anchor = __Global.Visuelembase.UnpackPoint(rawValue, GlobalContext);
             } // if
             BoolWrapper __flag1 = new BoolWrapper(false);
             System.Int64 __tmpVar1 = reader.ReadUInt32(__flag1, GlobalContext); failed = __flag1.value;
             rawValue = (((System.Int64)(__tmpVar1)) & (System.Int64)(0xffffffff));
             if (!failed)
             {
-                Values.Cursor.bju = __Global.Visuelembase.UnpackPoint(rawValue, GlobalContext);
+                Values.Cursor.Location = __Global.Visuelembase.UnpackPoint(rawValue, GlobalContext);
             } // if
             BoolWrapper __flag2 = new BoolWrapper(false);
             System.Int64 __tmpVar2 = reader.ReadUInt32(__flag2, GlobalContext); failed = __flag2.value;
@@ -179,7 +179,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             if (!failed)
             {
                 // Fixed-point 16.16 value, e.g. 0x00018000 / 65536 = 1.5.
-                Values.Cursor.bjv = (System.Single) ((System.Single)rawValue / (System.Double)0x00010000);
+                Values.Cursor.OffsetX = (System.Single) ((System.Single)rawValue / (System.Double)0x00010000);
             } // if
             BoolWrapper __flag3 = new BoolWrapper(false);
             System.Int64 __tmpVar3 = reader.ReadUInt32(__flag3, GlobalContext); failed = __flag3.value;
@@ -189,10 +189,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 // The low 16 bits encode an angle as a fraction of a full turn: 0x4000 * 360 /
                 // 65536 = 90 degrees.
                 angle = (System.Int32) (((System.Int64)(__ConversionFunctions.DWORD_TO_WORD((System.Int64)(rawValue & 0xffff)))) & (System.Int64)(0xffff));
-                Values.Cursor.bjw = (System.Single) (((System.Single)(__ConversionFunctions.WORD_TO_DWORD((System.Int32)(angle)))) * 360d / (System.Double)0x00010000);
+                Values.Cursor.OffsetY = (System.Single) (((System.Single)(__ConversionFunctions.WORD_TO_DWORD((System.Int32)(angle)))) * 360d / (System.Double)0x00010000);
                 // The high 16 bits hold the second angle with the same scaling.
                 angle = (System.Int32) (((System.Int64)(__ConversionFunctions.DWORD_TO_WORD((System.Int64)(rawValue >> 16)))) & (System.Int64)(0xffff));
-                Values.Cursor.cgm = (System.Single) (((System.Single)(__ConversionFunctions.WORD_TO_DWORD((System.Int32)(angle)))) * 360d / (System.Double)0x00010000);
+                Values.Cursor.Rotation = (System.Single) (((System.Single)(__ConversionFunctions.WORD_TO_DWORD((System.Int32)(angle)))) * 360d / (System.Double)0x00010000);
             } // if
             if (!failed)
             {
@@ -214,21 +214,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             rawValue = (((System.Int64)(__tmpVar0)) & (System.Int64)(0xffffffff));
             if (!failed)
             {
-                Values.Gesture.bjp = __Global.Visuelembase.UnpackPoint(rawValue, GlobalContext);
+                Values.Gesture.Start = __Global.Visuelembase.UnpackPoint(rawValue, GlobalContext);
             } // if
             BoolWrapper __flag1 = new BoolWrapper(false);
             System.Int64 __tmpVar1 = reader.ReadUInt32(__flag1, GlobalContext); failed = __flag1.value;
             rawValue = (((System.Int64)(__tmpVar1)) & (System.Int64)(0xffffffff));
             if (!failed)
             {
-                Values.Gesture.bjq = __Global.Visuelembase.UnpackPoint(rawValue, GlobalContext);
+                Values.Gesture.End = __Global.Visuelembase.UnpackPoint(rawValue, GlobalContext);
             } // if
             BoolWrapper __flag2 = new BoolWrapper(false);
             System.Int64 __tmpVar2 = reader.ReadUInt32(__flag2, GlobalContext); failed = __flag2.value;
             rawValue = (((System.Int64)(__tmpVar2)) & (System.Int64)(0xffffffff));
             if (!failed)
             {
-                Values.Gesture.bjr = __ConversionFunctions.DWORD_TO_UDINT(rawValue) & (System.Int64)0xffffffff;
+                Values.Gesture.Duration = __ConversionFunctions.DWORD_TO_UDINT(rawValue) & (System.Int64)0xffffffff;
             } // if
             if (!failed)
             {
@@ -317,22 +317,22 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             {
                 // The size must be computed from the unmapped origin, before the origin itself is
                 // replaced by its mapped value.
-                Values.Origin.bjq = this.ComputeDelta(Values.Origin.bjp, Values.Origin.bjq, core, GlobalContext);
-                Values.Origin.bjp = core.ResolveVisual(Values.Origin.bjp, GlobalContext);
+                Values.Origin.End = this.ComputeDelta(Values.Origin.Start, Values.Origin.End, core, GlobalContext);
+                Values.Origin.Start = core.ResolveVisual(Values.Origin.Start, GlobalContext);
             }
             else
             {
                 if (HasColorData)
                 {
-                    Values.Cursor.ws = core.ResolveVisual(Values.Cursor.ws, GlobalContext);
-                    Values.Cursor.bju = core.ResolveVisual(Values.Cursor.bju, GlobalContext);
+                    Values.Cursor.Anchor = core.ResolveVisual(Values.Cursor.Anchor, GlobalContext);
+                    Values.Cursor.Location = core.ResolveVisual(Values.Cursor.Location, GlobalContext);
                 }
                 else
                 {
                     if (HasRangeData)
                     {
-                        Values.Gesture.bjq = this.ComputeDelta(Values.Gesture.bjp, Values.Gesture.bjq, core, GlobalContext);
-                        Values.Gesture.bjp = core.ResolveVisual(Values.Gesture.bjp, GlobalContext);
+                        Values.Gesture.End = this.ComputeDelta(Values.Gesture.Start, Values.Gesture.End, core, GlobalContext);
+                        Values.Gesture.Start = core.ResolveVisual(Values.Gesture.Start, GlobalContext);
                     } // if
                 } // if
             } // if

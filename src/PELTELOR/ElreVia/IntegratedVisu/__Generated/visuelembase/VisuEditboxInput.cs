@@ -39,13 +39,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			DialogRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)source.DialogRect.__getDeepCopy(GlobalContext);
 			TextFont = (FontStruct)source.TextFont.__getDeepCopy(GlobalContext);
 			IsInputChanged = source.IsInputChanged;
-			col = source.col;
+			TextFlags = source.TextFlags;
 			DisplayText.__MOVE(source.DisplayText);
 			WideText.__MOVE(source.WideText);
 			CheckLevel = source.CheckLevel;
 			IsLocked = source.IsLocked;
 			InputFlags = source.InputFlags;
-			cos = source.cos;
+			InputIndex = source.InputIndex;
 			IsDialogBlocked = source.IsDialogBlocked;
 			IsDialogOpen = source.IsDialogOpen;
 			IsDialogDismissed = source.IsDialogDismissed;

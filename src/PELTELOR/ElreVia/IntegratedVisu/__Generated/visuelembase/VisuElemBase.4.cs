@@ -85,7 +85,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             // refreshed below; once Current is overwritten, the difference is lost.
             if (this.HasChanged(GlobalContext))
             {
-                __globalContextAsT.Visuelembase.eov(GlobalContext);
+                __globalContextAsT.Visuelembase.RefreshAllClients(GlobalContext);
             }
             base.ApplyTransform(count, points, origin, GlobalContext);
             // The snapshot is taken after the base call, so the next HasChanged compares against
@@ -154,7 +154,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             // would never be seen.
             if (this.HasChanged(GlobalContext))
             {
-                __globalContextAsT.Visuelembase.eov(GlobalContext);
+                __globalContextAsT.Visuelembase.RefreshAllClients(GlobalContext);
             }
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct points = this.Points;
             base.AlignPoints(this.StartPoint, this.EndPoint, points, GlobalContext);

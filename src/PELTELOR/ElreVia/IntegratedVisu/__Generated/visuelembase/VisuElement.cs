@@ -420,9 +420,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			// every bit of E.bmp set.
 			if (((Str.Style&with.Visuelembase.Elements.StyleBit11) == with.Visuelembase.Elements.StyleBit11) == false)
 			{
-				tempFontParameterHandle.__MOVE(__IecString.__CONCAT(with.Visuelembase.Clients.ValueText, with.Visuelembase.Display.buf));
+				tempFontParameterHandle.__MOVE(__IecString.__CONCAT(with.Visuelembase.Clients.ValueText, with.Visuelembase.Display.LanguageFont));
 				Str.FontName.__MOVE(with.Visuelembase.Clients.SettingsManager.GetStringValue(tempFontParameterHandle.GetString(), Str.FontName.GetString(), GlobalContext));
-				tempFontParameterHandle.__MOVE(__IecString.__CONCAT(with.Visuelembase.Clients.ValueText, with.Visuelembase.Display.bug));
+				tempFontParameterHandle.__MOVE(__IecString.__CONCAT(with.Visuelembase.Clients.ValueText, with.Visuelembase.Display.LanguageSizeFactor));
 				// The size factor is read in thousandths and defaults to 1000, which leaves the
 				// height unchanged. For example, height 20 with a factor of 1500 gives 20 * 1.5 =
 				// 30.

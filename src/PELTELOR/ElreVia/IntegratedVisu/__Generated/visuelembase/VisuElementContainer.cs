@@ -115,14 +115,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             // Jumps past indices 6 to 13, which are left as they are; the first slot then lands at
             // index 14.
             this.TableIndex = (short) (13 );
-            this.ElementCount = (short) (__Context.Visuinterfaces.Pc.cxs.cxk(GlobalContext));
+            this.ElementCount = (short) (__Context.Visuinterfaces.PcAccess.Source.GetCount(GlobalContext));
             this.VisibleCount = (short) (0 );
             this.VisibleIndex = (short) (0 );
             // Runs VisibleIndex from 0 to ElementCount - 1; an ElementCount of zero or less skips
             // the loop and adds no slots.
             while ((int) (this.VisibleIndex ) <= ((int) (this.ElementCount )-1))
             {
-                this.CurrentVisu = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinterfaces.IFieldValueReader) __Context.Visuinterfaces.Pc.cxs.cxn(this.VisibleIndex,GlobalContext);
+                this.CurrentVisu = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinterfaces.IFieldValueReader) __Context.Visuinterfaces.PcAccess.Source.GetItem(this.VisibleIndex,GlobalContext);
                 // Entries equal to E.yd are skipped, so VisibleCount counts only the slots
                 // actually filled and they stay packed with no gaps.
                 if ((System.Object) this.CurrentVisu != (System.Object) __Context.Visuelembase.Elements.Null)

@@ -1263,14 +1263,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         // The marker is buv only when extra is present with a positive Cookie. In every other
         // case, including when extra is absent, it is buu.
         if(extra.Cookie > 0L) {
-        this.Channel.AddDword(context.Visuelembase.Display.buv, GlobalContext);
+        this.Channel.AddDword(context.Visuelembase.Display.SlotB, GlobalContext);
         }
         else {
-        this.Channel.AddDword(context.Visuelembase.Display.buu, GlobalContext);
+        this.Channel.AddDword(context.Visuelembase.Display.SlotA, GlobalContext);
         }
         }
         else {
-        this.Channel.AddDword(context.Visuelembase.Display.buu, GlobalContext);
+        this.Channel.AddDword(context.Visuelembase.Display.SlotA, GlobalContext);
         }
         this.Channel.AddWord(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_WORD(count), GlobalContext);
         index = 0;

@@ -821,14 +821,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             bool changed = false;
             // Each flag bit decides whether its property is copied from Source to Target. Flags is
             // cleared afterwards, so a pending change is applied only once.
-            if (((this.Flags & context.Visuelembase.Display.btd) != 0))
+            if (((this.Flags & context.Visuelembase.Display.AlignLeft) != 0))
             {
                 // This uses plain assignment, not an OR, which is safe only because changed is
                 // still false at this point. The enabled check below ORs its result in.
                 changed = (this.Target.IsVisible != this.Source.IsVisible);
                 this.Target.IsVisible = this.Source.IsVisible;
             }
-            if (((this.Flags & context.Visuelembase.Display.bte) != 0))
+            if (((this.Flags & context.Visuelembase.Display.AlignRight) != 0))
             {
                 changed = (changed || (this.Target.IsEnabled != this.Source.IsEnabled));
                 this.Target.IsEnabled = this.Source.IsEnabled;
@@ -838,7 +838,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             {
                 // The change handler runs only when a copied value really differed, not whenever a
                 // flag was set.
-                context.Visuelembase.eov(GlobalContext);
+                context.Visuelembase.RefreshAllClients(GlobalContext);
             }
         }
     }

@@ -246,7 +246,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			__GlobalContext GlobalContextImpl = (__GlobalContext)GlobalContext;
 			short loRetVal = 0;
 
-			loRetVal = GlobalContextImpl.Visuelembase.ElementInfo2.Slot12;
+			loRetVal = GlobalContextImpl.Visuelembase.ElementInfo2.Level10;
 			
 			return loRetVal;
 		}
@@ -329,14 +329,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				pocKorrVertRef, GlobalContext);
 			this.ElementInfoValue = pocKorrVertCntRef.value;
 
-			if (((StructElementInfo)elementInfo).RequestedInfo == GlobalContextImpl.Visuelembase.ElementInfo2.Slot9)
+			if (((StructElementInfo)elementInfo).RequestedInfo == GlobalContextImpl.Visuelembase.ElementInfo2.Slot10)
 			{
 				AttachVisualisation(this.Visualisation, GlobalContext);
 			}
 			loRetLocal = GetElementStatus((StructElementInfo)elementInfo, GlobalContext);
 			// The element status overrides Bl's result unless it equals aqd or zi. The base
 			// GetElementStatus always returns aqd, so only subclasses can change the result.
-			if (loRetLocal != GlobalContextImpl.Visuelembase.ElementInfo2.Slot12 &&
+			if (loRetLocal != GlobalContextImpl.Visuelembase.ElementInfo2.Level10 &&
 				loRetLocal != GlobalContextImpl.Visuelembase.ElementInfo2.Level3)
 			{
 				loRetVal = loRetLocal;

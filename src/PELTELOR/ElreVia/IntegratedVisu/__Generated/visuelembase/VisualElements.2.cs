@@ -119,13 +119,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			// Both values are masked to their low 32 bits, so they keep the range of an unsigned
 			// 32-bit value even when the source is wider or negative.
 			evt.Kind = __globalcontext.Cmpvisuhandler.HandlerConstants.akl & 4294967295L;
-			evt.Time = __globalcontext.Visuelembase.Display.btf & 4294967295L;
+			evt.Time = __globalcontext.Visuelembase.Display.AlignTop & 4294967295L;
 			// The element is compared with a shared element object by reference; the input event
 			// is sent only when the slot holds a different element and the check on it returns
 			// false. The slot is released in every case.
 			if ((object)Slots[slotIndex].Element.Element != (object)__globalcontext.Visuelembase.Elements.Null)
 			{
-				if (!__globalcontext.Visuelembase.cnu(Slots[slotIndex].Element.Element, GlobalContext))
+				if (!__globalcontext.Visuelembase.VisuFctIsDeactivated(Slots[slotIndex].Element.Element, GlobalContext))
 				{
 					Slots[slotIndex].Element.Element.HandleInput((IVisuStructEvent)evt, GlobalContext);
 				}
@@ -842,7 +842,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			
 			// The buffer size is read from the visualization's configuration; the byte array and
 			// its size are then handed to the client.
-			myBufSize = GlobalContext.Visuelembase.Clients.SettingsManager.GetDintValue(GlobalContext.Visuelembase.Display.bpy.GetString(), GlobalContext.Visuelembase.Display.bpz, (IGlobalContext)GlobalContext);
+			myBufSize = GlobalContext.Visuelembase.Clients.SettingsManager.GetDintValue(GlobalContext.Visuelembase.Display.PaintbufferSize.GetString(), GlobalContext.Visuelembase.Display.PaintBufferLimit, (IGlobalContext)GlobalContext);
 			buf = new byte[myBufSize];
 			_theClient.PaintBuffer.cf(buf, myBufSize, GlobalContext);
 			GlobalContext.__theglobalvisualizationinstance__._paintResult = new __PaintResultClass(_theClient.PaintBuffer,GlobalContext);

@@ -265,7 +265,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             if (!((object)clientData.InputData.DialogState.Element == __GlobalContext.Visuelembase.Elements.Null ))
             {
                 __transientEntry = (IVisuDialogManager)__GlobalContext.Visuelembase.Clients.ActiveStore.GetDialogManager(GlobalContext);
-                __transientEntry.SetClientData((object)clientData, GlobalContext);
+                __transientEntry.SetClientData(clientData, GlobalContext);
                 preSschlieSung = (long)visuEvent.Kind & 4294967295;
                 // Every incoming kind is reduced to one of two: akn becomes akh, and any other
                 // kind becomes akg.
@@ -282,7 +282,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 if (!((long)this.Flags == visuEvent.Kind))
                 {
                     pl = (IVisualisationIEC)__GlobalContext.Visuelembase.Clients.ActiveStore.GetVisualisation(clientData, GlobalContext);
-                    tempetAtEntry = (VisuPoint)__GlobalContext.Visuelembase.dmr(clientData.InputData.DialogState.SecondRect, GlobalContext);
+                    tempetAtEntry = (VisuPoint)__GlobalContext.Visuelembase.GetCenter(clientData.InputData.DialogState.SecondRect, GlobalContext);
                     VisuEvent __entryvar0 = visuEvent;
                     __GlobalContext.Visuelembase.PackPosition(tempetAtEntry, __entryvar0, GlobalContext);
                     // An akg event is first dispatched as akj and then as akg, and the kind is
@@ -296,9 +296,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     __GlobalContext.Visuelembase.ProcessInput(pl, clientData, visuEvent, __transientEntry, (long)0, GlobalContext);
                     // The rectangle afe.aft is passed to bpa only when cqm reports true, and only
                     // after both dispatches have run.
-                    if ((bool)clientData.InputData.EditboxInput.cqm(GlobalContext))
+                    if ((bool)clientData.InputData.EditboxInput.IsInputChangedFlag(GlobalContext))
                     {
-                        clientData.InputData.EditboxInput.bpa(clientData.InputData.DialogState.SecondRect, GlobalContext);
+                        clientData.InputData.EditboxInput.SetElementRect(clientData.InputData.DialogState.SecondRect, GlobalContext);
                     }
                 }
                 // The 4294967295 mask keeps the lower 32 bits, so the restored Kind is the
@@ -554,7 +554,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             {
                 this.ColorState.Foreground = (long)colors.Foreground & 4294967295;
                 this.FrameState.FillColor = (long)look.FillColor & 4294967295;
-                this.FrameState.Style = (int)look.Style;
+                this.FrameState.Style = (short)look.Style;
                 this.ColorChanged = true;
                 functionresult = true;
             }
@@ -840,9 +840,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             functionresult = false;
             this.Source.__MOVE(source);
             this.Pattern.__MOVE(pattern);
-            this.PatternLength = __ConversionFunctions.DINT_TO_INT((long)__GlobalContext.Stringutils.GetCharArrayLength(pattern.value, GlobalContext));
+            this.PatternLength = __ConversionFunctions.DINT_TO_INT((int)__GlobalContext.Stringutils.GetCharArrayLength(pattern.value, GlobalContext));
             this.Position = (short)0;
-            this.Length = __ConversionFunctions.DINT_TO_INT((long)__GlobalContext.Stringutils.GetCharArrayLength(this.Source.value, GlobalContext));
+            this.Length = __ConversionFunctions.DINT_TO_INT((int)__GlobalContext.Stringutils.GetCharArrayLength(this.Source.value, GlobalContext));
             return (bool)functionresult;
         }
         /// <summary>

@@ -382,18 +382,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 
 			// The high or input branch runs only when the bso bit is set and IsChanged is true.
 			// Otherwise only the bsl bit is considered.
-			if (((((System.Int32) this.Flags) & context.Visuelembase.Display.bso) != 0) && this.IsChanged) {
+			if (((((System.Int32) this.Flags) & context.Visuelembase.Display.SizeLarge) != 0) && this.IsChanged) {
 				// The two bsn tests are exact opposites, so exactly one of MaskHigh or InputValue
 				// is taken.
-				if ((((System.Int32) this.Flags) & context.Visuelembase.Display.bsn) != 0) {
+				if ((((System.Int32) this.Flags) & context.Visuelembase.Display.SizeMedium) != 0) {
 					this.OutputValue = this.Value.MaskHigh;
 				}
-				if ((((System.Int32) this.Flags) & context.Visuelembase.Display.bsn) == 0) {
+				if ((((System.Int32) this.Flags) & context.Visuelembase.Display.SizeMedium) == 0) {
 					this.OutputValue = this.InputValue;
 				}
 			} else {
 				// If bsl is not set either, OutputValue keeps its previous value.
-				if ((((System.Int32) this.Flags) & context.Visuelembase.Display.bsl) != 0) {
+				if ((((System.Int32) this.Flags) & context.Visuelembase.Display.StateBusy) != 0) {
 					this.OutputValue = this.Value.MaskLow;
 				}
 			}
@@ -460,10 +460,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 		public virtual void Refresh(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			var context = (__GlobalContext) GlobalContext;
 
-			if ((((System.Int32) this.Flags) & context.Visuelembase.Display.btd) != 0) {
+			if ((((System.Int32) this.Flags) & context.Visuelembase.Display.AlignLeft) != 0) {
 				this.Target.IsVisible = this.Source.IsVisible;
 			}
-			if ((((System.Int32) this.Flags) & context.Visuelembase.Display.bte) != 0) {
+			if ((((System.Int32) this.Flags) & context.Visuelembase.Display.AlignRight) != 0) {
 				this.Target.IsEnabled = this.Source.IsEnabled;
 			}
 			// Clearing the flags means a second Refresh without new flags changes nothing.
@@ -546,20 +546,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 		public virtual void Refresh(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			var context = (__GlobalContext) GlobalContext;
 
-			if ((((System.Int32) this.Flags) & context.Visuelembase.Display.bss) != 0) {
+			if ((((System.Int32) this.Flags) & context.Visuelembase.Display.OptionD) != 0) {
 				this.Target.Format.FontName.__MOVE(this.Source.FontName);
 			}
-			if ((((System.Int32) this.Flags) & context.Visuelembase.Display.bsw) != 0) {
+			if ((((System.Int32) this.Flags) & context.Visuelembase.Display.OptionH) != 0) {
 				// Color and Style are limited to their low 32 bits before they are stored.
 				this.Target.Format.Color = this.Source.Color & 4294967295L;
 			}
-			if ((((System.Int32) this.Flags) & context.Visuelembase.Display.bsu) != 0) {
+			if ((((System.Int32) this.Flags) & context.Visuelembase.Display.OptionF) != 0) {
 				this.Target.Format.Style = this.Source.Style & 4294967295L;
 			}
-			if ((((System.Int32) this.Flags) & context.Visuelembase.Display.bst) != 0) {
+			if ((((System.Int32) this.Flags) & context.Visuelembase.Display.OptionE) != 0) {
 				this.Target.Format.Size = this.Source.Size;
 			}
-			if ((((System.Int32) this.Flags) & context.Visuelembase.Display.bsx) != 0) {
+			if ((((System.Int32) this.Flags) & context.Visuelembase.Display.OptionI) != 0) {
 				// These two lines use the same Bits value, so the style and size parts must not
 				// overlap in the masks.
 				this.Target.FontStyle = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DWORD_TO_INT(this.Bits & this.LowMask);

@@ -168,7 +168,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 					if ((GlobalConfiguration.Visuelembase.dyb(visuEvent, GlobalContext) == true))
 					{
 						PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent forwardedEvent = visuEvent;
-						clientData.InputData.Router.blv(element, forwardedEvent, GlobalContext);
+						clientData.InputData.Router.Register(element, forwardedEvent, GlobalContext);
 					}
 					
 				}
@@ -246,7 +246,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				if ((forwardEvent == true))
 				{
 					PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent releasedEvent = visuEvent;
-					clientData.InputData.Router.blr(releasedEvent, GlobalContext);
+					clientData.InputData.Router.ReleaseByKey(releasedEvent, GlobalContext);
 				}
 				
 				// Release ends pressed, active and dragging together, so IsActiveDrag is false

@@ -123,7 +123,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             bool widthDominates = false;
             float scale = 0f;
             float maxScale = 0f;
-            rectSize = global.Visuelembase.cmj(rect, GlobalContext);
+            rectSize = global.Visuelembase.GetRectangleSize(rect, GlobalContext);
             // A zero in either size would divide by zero in the ratios below, so the whole update
             // is skipped.
             if (!(size.X == 0 || size.Y == 0 || rectSize.X == 0 || rectSize.Y == 0))

@@ -253,7 +253,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             __GlobalContext __Context = ((__GlobalContext)(GlobalContext));
             char[] __ret = null;
             this.RegisterVariables(GlobalContext);
-            if (((Mode & __Context.Visuelembase.Display.bsy) != 0)) {
+            if (((Mode & __Context.Visuelembase.Display.ModeRead) != 0)) {
                 // The buffer is read, formatted and written back so Buffer.np and FormattedText
                 // always hold the same array afterwards.
                 FormattedText = Buffer.np;
@@ -368,7 +368,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
         public override void Refresh(IGlobalContext GlobalContext) {
             __GlobalContext __Context = ((__GlobalContext)(GlobalContext));
             this.RegisterVariables(GlobalContext);
-            if (((Mode & __Context.Visuelembase.Display.bsy) != 0)) {
+            if (((Mode & __Context.Visuelembase.Display.ModeRead) != 0)) {
                 FormattedText = Buffer.np;
                 FormattedText = __Context.Visuelembase.Visu_FctPrintfForVisuStringConverted(FormattedText, TextVariable, GlobalContext);
                 Buffer.np = FormattedText;
@@ -455,7 +455,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             short index = 0;
             // Scaling is skipped when Width equals the Kd.bsd value, so that value acts as the
             // identity factor.
-            if ((Transform.Width != __Context.Visuelembase.Display.bsd)) {
+            if ((Transform.Width != __Context.Visuelembase.Display.TimeoutMs)) {
                 // Only indices 0 to count-1 are touched; count must not exceed points.Length, and
                 // count 0 or less leaves the array alone.
                 for (index = 0; index <= count - 1; index++) {
@@ -468,7 +468,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             if ((Transform.Index != 0)) {
                 // The centre is derived from the point array, so rotation uses the current,
                 // already scaled points.
-                offset = __Context.Visuelembase.dmr(__Context.Visuelembase.GetBoundingRectangle(points, count, GlobalContext), GlobalContext);
+                offset = __Context.Visuelembase.GetCenter(__Context.Visuelembase.GetBoundingRectangle(points, count, GlobalContext), GlobalContext);
                 center = __Context.Visuelembase.RotatePoint(offset, center, Transform.Index, GlobalContext);
                 center = __Context.Visuelembase.SubtractPoints(center, offset, GlobalContext);
                 for (index = 0; index <= count - 1; index++) {

@@ -612,7 +612,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             this.Note = new __IecString("");
             // Bus and DisplayVersion are read from the global context at reset time. A deep copy
             // starts from these values, but __MOVE then overwrites them with the source's.
-            this.Bus = myGlobalContext.Visuelembase.Display.bus;
+            this.Bus = myGlobalContext.Visuelembase.Display.MaxUInt32;
             this.LongBuffer = __ArrayCopy.__CREATE_25(new int[] { 11 }, GlobalContext);
             this.Offset = 0L;
             this.IsDirty = false;
@@ -621,7 +621,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             this.Priority = 0;
             this.ClientPaintVersion = 0L;
             this.Visualisation = null;
-            this.DisplayVersion = myGlobalContext.Visuinterfaces.Rt.dvo;
+            this.DisplayVersion = myGlobalContext.Visuinterfaces.RuntimeAccess.Index;
             this.IsOnline = false;
             this.Cursor = new DragTracker(GlobalContext);
             this.Focus = null;
@@ -729,7 +729,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             __GlobalContext myGlobalContext = (__GlobalContext)GlobalContext;
             this.Handle = new __Generated.cmpvisuhandler.VisuPoint(GlobalContext);
             this.Index = 0;
-            this.Width = myGlobalContext.Visuelembase.Display.bsd;
+            this.Width = myGlobalContext.Visuelembase.Display.TimeoutMs;
             this.Depth = 0;
         }
         public virtual object __getDeepCopy(IGlobalContext GlobalContext)

@@ -272,12 +272,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         public virtual void Commit(IGlobalContext GlobalContext)
         {
             __GlobalContext system = (__GlobalContext)GlobalContext;
-            if ((this.Dirty & system.Visuelembase.Display.bsr) != 0)
+            if ((this.Dirty & system.Visuelembase.Display.OptionC) != 0)
             {
                 // The mask keeps only the low 32 bits of the colour.
                 this.Snapshot.Color = (this.Data.Color & 0xFFFFFFFF);
             }
-            if ((this.Dirty & system.Visuelembase.Display.bsp) != 0)
+            if ((this.Dirty & system.Visuelembase.Display.OptionA) != 0)
             {
                 this.Snapshot.Style = this.Data.Style;
             }
@@ -415,17 +415,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         public virtual void Commit(IGlobalContext GlobalContext)
         {
             __GlobalContext system = (__GlobalContext)GlobalContext;
-            if ((this.Dirty & system.Visuelembase.Display.bsr) != 0)
+            if ((this.Dirty & system.Visuelembase.Display.OptionC) != 0)
             {
                 // Both colours are masked to their low 32 bits before they are stored in the
                 // snapshot.
                 this.Snapshot.FillColor = (this.Data.FillColor & 0xFFFFFFFF);
             }
-            if ((this.Dirty & system.Visuelembase.Display.bsq) != 0)
+            if ((this.Dirty & system.Visuelembase.Display.OptionB) != 0)
             {
                 this.Snapshot.BorderColor = (this.Data.BorderColor & 0xFFFFFFFF);
             }
-            if ((this.Dirty & system.Visuelembase.Display.bsp) != 0)
+            if ((this.Dirty & system.Visuelembase.Display.OptionA) != 0)
             {
                 this.Snapshot.Style = this.Data.Style;
             }

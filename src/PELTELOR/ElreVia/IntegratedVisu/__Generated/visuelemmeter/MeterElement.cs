@@ -1328,7 +1328,7 @@ public virtual System.Int16 ElementInfo(IVisu_StructElementInfo info, IGlobalCon
 	__GlobalContext globals = (__GlobalContext)GlobalContext;
 	System.Int16 __function_result = 0;
 	System.Boolean handled = false;
-	if(globals.Visuelembase.ElementInfo2.Slot9 == ((StructElementInfo)info).RequestedInfo) { 
+	if(globals.Visuelembase.ElementInfo2.Slot10 == ((StructElementInfo)info).RequestedInfo) { 
 		__function_result = globals.Visuelembase.ElementInfo2.Level0;
 		return __function_result;
 	}

@@ -303,7 +303,7 @@ public class MeterElement3: IVisualElementIEC
         String propertyValue = __globalcontext.Visuelembase.Clients.Style.GetString(__globalcontext.Visuelemmeter.StyleKeys.UseBackgroundColorKey.GetString(), VisuNamespace.GetString(), errorCodeWrapper, GlobalContext);
         ErrorCode = errorCodeWrapper.value;
         ValuePropertyName = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(propertyValue);
-        if (ErrorCode == __globalcontext.Cmperrors2interfaces.Rh.dow)
+        if (ErrorCode == __globalcontext.Cmperrors2interfaces.ReportHandle.ErrorCode0)
         {
             if (ValuePropertyName.Equals((System.Object) "TRUE"))
             {
@@ -2252,7 +2252,7 @@ public class MeterElement3: IVisualElementIEC
         String propertyValue = __globalcontext.Visuelembase.Clients.Style.GetString(__globalcontext.Visuelemmeter.StyleKeys.BarScaleKey.GetString(), VisuNamespace.GetString(), errorCodeWrapper, GlobalContext);
         errorCode = (System.Int64) (errorCodeWrapper.value);
         ValueString = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(propertyValue);
-        if (errorCode == __globalcontext.Cmperrors2interfaces.Rh.dow)
+        if (errorCode == __globalcontext.Cmperrors2interfaces.ReportHandle.ErrorCode0)
         {
             if (ValueString.Equals((System.Object) "TRUE"))
             {
@@ -2561,11 +2561,11 @@ public class MeterElement3: IVisualElementIEC
         __GlobalContext __globalcontext = (__GlobalContext)GlobalContext;
         
         System.Int16 ReturnValue = (System.Int16) (0);
-        if (__globalcontext.Visuelembase.ElementInfo2.Slot9 == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info).RequestedInfo)
+        if (__globalcontext.Visuelembase.ElementInfo2.Slot10 == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info).RequestedInfo)
         {
             ReturnValue = (System.Int16) (__globalcontext.Visuelembase.ElementInfo2.Level0);
             return ReturnValue;
-        } else  if (__globalcontext.Visuelembase.ElementInfo2.Slot4 == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info).RequestedInfo)
+        } else  if (__globalcontext.Visuelembase.ElementInfo2.Slot5 == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info).RequestedInfo)
         {
             // This request turns on SelectionState, which makes GetUpdateRects reset the stored
             // rectangle on its next run.

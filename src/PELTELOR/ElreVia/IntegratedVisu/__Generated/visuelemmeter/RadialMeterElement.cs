@@ -322,7 +322,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             bool isInside;
             isInside = false;
             // Events this check rejects are ignored and report false.
-            if (!__currGlobContext__.Visuelembase.ciz(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(visuEvent)), GlobalContext)) {
+            if (!__currGlobContext__.Visuelembase.IsPointerEvent(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(visuEvent)), GlobalContext)) {
                 return result;
             }
             point = __currGlobContext__.Visuelembase.GetEventPosition(((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)(visuEvent)), GlobalContext);
@@ -563,7 +563,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 this.CurrentRect.TopLeft.Y = corners.Entries[0].Y;
                 this.CurrentRect.BottomRight.X = ((short)(corners.Entries[2].X + 1));
                 this.CurrentRect.BottomRight.Y = ((short)(corners.Entries[2].Y + 1));
-                if (!__currGlobContext__.Visuelembase.Fr(this.CurrentRect, previousRect, GlobalContext)) {
+                if (!__currGlobContext__.Visuelembase.AreBoxesEqual(this.CurrentRect, previousRect, GlobalContext)) {
                     this.PreviousRect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(previousRect.__getDeepCopy(GlobalContext)));
                 }
             }

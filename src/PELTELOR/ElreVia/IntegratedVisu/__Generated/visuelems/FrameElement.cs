@@ -202,7 +202,7 @@ public override System.Boolean GetUpdateRects(System.Int16 level, PELTELOR.ElreV
 	slot = ClientData.ElementList.Items[(System.Int32)level];
 	if (!(checksum == slot.Index))
 	{
-		glob.Visuelembase.eov(GlobalContext);
+		glob.Visuelembase.RefreshAllClients(GlobalContext);
 		if (ClientData.GlobalData.DrawingContext.ClipToRegion(clipRect, GlobalContext))
 		{
 			hasClip = true;
@@ -745,9 +745,9 @@ public virtual System.Boolean ComputeChildRect(PELTELOR.ElreVia.IntegratedVisu._
 				// child. The rect is then shifted by the scroll offset and stretched by ekp. For
 				// example, a width of 400 at ekp 1.5 gives BottomRight.X = TopLeft.X + 600.
 				// Scaling is turned off because the rect already carries the zoom.
-				__Generated.cmpvisuhandler.VisuPoint param1 = (__Generated.cmpvisuhandler.VisuPoint)glob.Visuelembase.cmj(param0, GlobalContext);
+				__Generated.cmpvisuhandler.VisuPoint param1 = (__Generated.cmpvisuhandler.VisuPoint)glob.Visuelembase.GetRectangleSize(param0, GlobalContext);
 				__Generated.cmpvisuhandler.VisuRectangle param2 = (__Generated.cmpvisuhandler.VisuRectangle)rect;
-				__Generated.cmpvisuhandler.VisuPoint param3 = (__Generated.cmpvisuhandler.VisuPoint)glob.Visuelembase.cmj(param2, GlobalContext);
+				__Generated.cmpvisuhandler.VisuPoint param3 = (__Generated.cmpvisuhandler.VisuPoint)glob.Visuelembase.GetRectangleSize(param2, GlobalContext);
 				size.__MOVE(param3, GlobalContext);
 				rect.TopLeft.X = (short)(rect.TopLeft.X - __Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)ScrollAxes[SelectedIndex].CurrentHorizontal));
 				rect.TopLeft.Y = (short)(rect.TopLeft.Y - __Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((System.Single)ScrollAxes[SelectedIndex].CurrentVertical));
@@ -1711,7 +1711,7 @@ public virtual System.Boolean UnregisterFrame(System.Boolean inCopyCode, PELTELO
 			if (!object.ReferenceEquals(frameManager, glob.Visuelembase.Elements.Null))
 			{
 				result = (System.Int16)frameManager.RemoveFrame((__Generated.__Predefined.__IecString)FrameName, GlobalContext);
-				if (!(result == glob.Visuelembase.ResultCodes.dhs))
+				if (!(result == glob.Visuelembase.ResultCodes.Success))
 				{
 					this.LogFrameMessage(new __Generated.__Predefined.__IecString(40, "Unregistering the frame failed, reason: "), (System.Int16)result, GlobalContext);
 				}
@@ -2182,7 +2182,7 @@ public virtual System.Int16 RegisterFrame(PELTELOR.ElreVia.IntegratedVisu.__Gene
 	__Generated.__Predefined.__IecString visuName = new __Generated.__Predefined.__IecString();
 	System.Int16 instance = (short)0;
 	newName.__MOVE((__Generated.__Predefined.__IecString)info.Param1Object);
-	if (!(glob.Visuelembase.epz((System.Char[])newName.value, GlobalContext) > 0))
+	if (!(glob.Visuelembase.CalculateTextSize((System.Char[])newName.value, GlobalContext) > 0))
 	{
 		RegisterFrame = (System.Int16)glob.Visuelembase.ElementInfo2.Level2;
 		return RegisterFrame;
@@ -2199,7 +2199,7 @@ public virtual System.Int16 RegisterFrame(PELTELOR.ElreVia.IntegratedVisu.__Gene
 	if (Children.Count > 1)
 	{
 		result = (System.Int16)frameManager.SetFrameData((__Generated.__Predefined.__IecString)FrameName, this, GlobalContext);
-		if (!(result == glob.Visuelembase.ResultCodes.dhs))
+		if (!(result == glob.Visuelembase.ResultCodes.Success))
 		{
 			this.LogFrameMessage(new __Generated.__Predefined.__IecString(40, "Registering a frame failed with result: "), (System.Int16)result, GlobalContext);
 		}

@@ -336,7 +336,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                 key = 2589246937L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    ActionBinding.eu = System.Convert.ToInt32(value); 
+                    ActionBinding.Mode = System.Convert.ToInt32(value); 
                 }
                 key = 2114174855L;
                 if (values.ContainsKey(key)) {
@@ -416,12 +416,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                 key = 1271844420L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    DataAnimation.Data.Enabled = System.Convert.ToInt16(value); 
+                    DataAnimation.Data.Style = System.Convert.ToInt16(value); 
                 }
                 key = 4110469609L;
                 if (values.ContainsKey(key)) {
                     value = values[key];
-                    DataAnimation.Data.Priority = System.Convert.ToInt64(value); 
+                    DataAnimation.Data.Color = System.Convert.ToInt64(value); 
                 }
                 key = 3812933378L;
                 if (values.ContainsKey(key)) {
@@ -855,7 +855,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             ThisGlobalContext.Visuelembase.RectangleToPoints(CpP[0], CpP[1], CpRect, GlobalContext); 
             // Each corner is a 90 degree arc inside a (delta + 1)-square box built by Cq. The
             // start angles 180, 90, 0 and 270 pick the corner, and this first one is the top-left.
-            ClientData.GlobalData.DrawingContext.DrawSizedShapeCore(CpRect, (long) 180, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.DrawSizedShapeCore(CpRect, (short) 180, (short) 90, (short) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             CpP[0].X = rect.Entries[0].X; 
             CpP[0].Y = (short) (CpP[0].Y + delta - 1); 
             CpP[1].X = CpP[0].X; 
@@ -866,7 +866,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             CpP[1].X = (short) (CpP[0].X + 1 + delta); 
             CpP[1].Y = (short) (CpP[0].Y + 1 + delta); 
             ThisGlobalContext.Visuelembase.RectangleToPoints(CpP[0], CpP[1], CpRect, GlobalContext); 
-            ClientData.GlobalData.DrawingContext.DrawSizedShapeCore(CpRect, (long) 90, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.DrawSizedShapeCore(CpRect, (short) 90, (short) 90, (short) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             CpP[0].X = (short) (rect.Entries[0].X + delta - 1); 
             CpP[0].Y = rect.Entries[2].Y; 
             CpP[1].X = (short) (rect.Entries[2].X + 1 - delta); 
@@ -877,7 +877,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             CpP[1].X = (short) (CpP[0].X + 1 + delta); 
             CpP[1].Y = (short) (CpP[0].Y + 1 + delta); 
             ThisGlobalContext.Visuelembase.RectangleToPoints(CpP[0], CpP[1], CpRect, GlobalContext); 
-            ClientData.GlobalData.DrawingContext.DrawSizedShapeCore(CpRect, (long) 0, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.DrawSizedShapeCore(CpRect, (short) 0, (short) 90, (short) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             CpP[0].X = rect.Entries[2].X; 
             // The right edge starts delta - 1 below the caption midline, so it meets the top-right
             // arc instead of overlapping it.
@@ -890,7 +890,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             CpP[1].X = (short) (CpP[0].X + 1 + delta); 
             CpP[1].Y = (short) (CpP[0].Y + 1 + delta); 
             ThisGlobalContext.Visuelembase.RectangleToPoints(CpP[0], CpP[1], CpRect, GlobalContext); 
-            ClientData.GlobalData.DrawingContext.DrawSizedShapeCore(CpRect, (long) 270, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.DrawSizedShapeCore(CpRect, (short) 270, (short) 90, (short) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             // The top-right segment starts after the caption opening, at x + 10 + Width. It is
             // clamped to right - 5 so a caption wider than the box cannot push the start past the
             // corner. For example, x = 100, Width = 53, right = 140 gives min(163, 135) = 135.
@@ -1106,7 +1106,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             if(!CurrentState.IsVisible) {
                 // When cnu returns true the event is dropped with ret still false, before either
                 // the own handler or the children see it.
-                if(ThisGlobalContext.Visuelembase.cnu(this, GlobalContext)) {
+                if(ThisGlobalContext.Visuelembase.VisuFctIsDeactivated(this, GlobalContext)) {
                     return ret;
                 }
                 if(!((object)InputHandler == ThisGlobalContext.Visuelembase.Elements.Null)) {
@@ -1131,7 +1131,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                         // In grouped mode the child is dispatched through esh with the group entry
                         // that bcz yields for this element and child index, instead of calling the
                         // child directly.
-                        ret = ThisGlobalContext.Visuelembase.HandleElementInput((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent, ChildElements.VisualElements[(int)index], ElementGroup.bcz(ElementIndex, index, GlobalContext), GlobalContext) ;
+                        ret = ThisGlobalContext.Visuelembase.HandleElementInput((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent, ChildElements.VisualElements[(int)index], ElementGroup.IsOutOfRange(ElementIndex, index, GlobalContext), GlobalContext) ;
                         if(ret) {
                             ret = (bool) true;
                             break;
@@ -1396,7 +1396,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             CpP[1].X = (short) (CpP[0].X + 1 + delta); 
             CpP[1].Y = (short) (CpP[0].Y + 1 + delta); 
             ThisGlobalContext.Visuelembase.RectangleToPoints(CpP[0], CpP[1], CpRect, GlobalContext); 
-            ClientData.GlobalData.DrawingContext.DrawSizedShapeCore(CpRect, (long) 90, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.DrawSizedShapeCore(CpRect, (short) 90, (short) 90, (short) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             CpP[0].X = (short) (rect.Entries[0].X + delta - 1); 
             CpP[0].Y = rect.Entries[2].Y; 
             CpP[1].X = (short) (rect.Entries[2].X + 1 - delta); 
@@ -1407,7 +1407,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             CpP[1].X = (short) (CpP[0].X + 1 + delta); 
             CpP[1].Y = (short) (CpP[0].Y + 1 + delta); 
             ThisGlobalContext.Visuelembase.RectangleToPoints(CpP[0], CpP[1], CpRect, GlobalContext); 
-            ClientData.GlobalData.DrawingContext.DrawSizedShapeCore(CpRect, (long) 0, (long) 90, (long) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
+            ClientData.GlobalData.DrawingContext.DrawSizedShapeCore(CpRect, (short) 0, (short) 90, (short) 0, look, colors, (bool)true, (bool)true, ClientData, proxy, GlobalContext); 
             return ret;
         }
 

@@ -979,7 +979,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			}
 			// A static element is still made dynamic when Hk reports on the text buffer, so text
 			// that must be resolved at run time is not frozen.
-			if ((this.IsStatic)&&(__globCtx.Visuelembase.Hk(this.TextBuffers.Buffer, GlobalContext))) {
+			if ((this.IsStatic)&&(__globCtx.Visuelembase.ContainsTypeMarker(this.TextBuffers.Buffer, GlobalContext))) {
 				this.IsStatic=false;
 			}
 			result=this.IsStatic;

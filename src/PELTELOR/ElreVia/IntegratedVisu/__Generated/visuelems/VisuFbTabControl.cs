@@ -318,7 +318,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			slot = ClientData.ElementList.Items [ level ];
 			
 			if ( ! ( checksum == slot.Index ) ){
-				__gc__.Visuelembase.eov ( GlobalContext );
+				__gc__.Visuelembase.RefreshAllClients ( GlobalContext );
 				
 				if ( ClientData.GlobalData.DrawingContext.ClipToRegion ( clipRect , GlobalContext ) ){
 					
@@ -1146,7 +1146,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				} else {
 					// The placeholder is drawn only on the pass (static or dynamic) that matches
 					// IsStatic.
-					if ( ( __gc__.Visuelembase.Dn ( paintFlags , GlobalContext )== !(IsStatic))|| ( __gc__.Visuelembase.Do ( paintFlags , GlobalContext )== IsStatic) ){
+					if ( ( __gc__.Visuelembase.IsBitOneSet ( paintFlags , GlobalContext )== !(IsStatic))|| ( __gc__.Visuelembase.IsBitTwoSet ( paintFlags , GlobalContext )== IsStatic) ){
 						
 						ClientData.GlobalData.DrawingContext.DrawImage ( contentRect , 0 , look , colors , ClientData , proxy , GlobalContext );
 						
@@ -1220,7 +1220,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				{ PELTELOR.ElreVia.ConvertedIECCode.LongWrapper __atype_0 = new PELTELOR.ElreVia.ConvertedIECCode.LongWrapper(); __atype_0.value = colorResult; long __atype_result_ = __gc__.Visuelembase.Clients.Style.GetColor(__gc__.Visuelems.UiElementAccess.FontDefaultBrightColor.GetString(), 0xFFFFFFFF, __atype_0, GlobalContext) ; colorResult = __atype_0.value ; textColor = ( __atype_result_ & 0xFFFFFFFF ); } ;
 				// The text colour from the style is applied only when GetColor reports the result
 				// Rh.dow. Otherwise tabs keep the label font colour.
-				if ( colorResult == __gc__.Cmperrors2interfaces.Rh.dow ){
+				if ( colorResult == __gc__.Cmperrors2interfaces.ReportHandle.ErrorCode0 ){
 					textFormat.Format.Color = ( textColor & 0xFFFFFFFF );
 				}
 			} else {
@@ -1355,7 +1355,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 					frameManager = __gc__.Visuelembase.Clients.ActiveStore.GetFrameManager ( GlobalContext );
 					if ( ! ( frameManager == __gc__.Visuelembase.Elements.Null ) ){
 						removeResult = frameManager.RemoveFrame ( FrameName , GlobalContext );
-						if ( ! ( removeResult == __gc__.Visuelembase.ResultCodes.dhs ) ){
+						if ( ! ( removeResult == __gc__.Visuelembase.ResultCodes.Success ) ){
 							
 							LogFrameMessage ( new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString ( 40 , "Unregistering the frame failed, reason: " ) , removeResult , GlobalContext ) ;
 						}
@@ -1387,7 +1387,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			if ( index >= tabItems.Selected ){
 				return result                  ;
 			}
-			if ( __gc__.Visuelembase.epz ( tabItems.Elements [(int)index ].ImageId.value , GlobalContext ) > (int)0 ){
+			if ( __gc__.Visuelembase.CalculateTextSize ( tabItems.Elements [(int)index ].ImageId.value , GlobalContext ) > (int)0 ){
 				result = tabItems.Elements [(int)index ].ImageId;
 			}
 			return result                  ;

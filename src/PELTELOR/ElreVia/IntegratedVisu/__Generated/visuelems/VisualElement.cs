@@ -1418,7 +1418,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                     }
                 }
             }
-            if ((this.isStatic && globals.Visuelembase.Hk(this.textSource.Buffer, GlobalContext))) {
+            if ((this.isStatic && globals.Visuelembase.ContainsTypeMarker(this.textSource.Buffer, GlobalContext))) {
                 this.isStatic = false;
             }
             result = this.isStatic;

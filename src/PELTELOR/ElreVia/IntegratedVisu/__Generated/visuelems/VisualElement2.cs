@@ -81,7 +81,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             // CreateMultipleUsageInstances gives the element its own instance before
             // SetValuesGeneric writes font fields, so the defaults are not changed for all
             // elements.
-            this.FontSource = context.Visuelembase.Defaults.TextProperties;
+            this.FontSource = context.Visuelembase.Clients.Layout;
             // The animation holders stay null until CreateAnimationInstances sees one of their
             // ids. SetValuesGeneric writes into them without a null check, so it must run after
             // that method.
@@ -376,7 +376,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 if (values.ContainsKey(key))
                 {
                     value = values[key];
-                    this.DynamicText.Flags = ((int)(System.Convert.ToInt32(value)));
+                    this.DynamicText.Mode = ((int)(System.Convert.ToInt32(value)));
                 }
                 key = (long)2114174855;
                 if (values.ContainsKey(key))
@@ -1168,10 +1168,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 if ((state.Counter == level))
                 {
                     context.Visuelembase.InflateCorners(clipRect, look.Style, GlobalContext);
-                    context.Visuelembase.InflateRect(frameRect, margin, margin, margin, margin, GlobalContext);
+                    context.Visuelembase.InsetPoints(frameRect, margin, margin, margin, margin, GlobalContext);
                     if (this.ClientData.GlobalData.DrawingContext.DrawShape(clipRect, this.ClientData, GlobalContext))
                     {
-                        this.ClientData.GlobalData.DrawingContext.DrawFrame(frameRect, 0, look, colors, true, this.ClientData, proxy, GlobalContext);
+                        this.ClientData.GlobalData.DrawingContext.DrawEllipse(frameRect, 0, look, colors, true, this.ClientData, proxy, GlobalContext);
                     }
                 }
                 else
@@ -1345,7 +1345,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                     if (paintBackground)
                     {
                         ((IVisualElementIEC)(this.Children.Children[this.SelectedIndex])).Paint(196616, GlobalContext);
-                        this.ClientData.GlobalData.DrawingContext.EndBackground(GlobalContext);
+                        this.ClientData.GlobalData.DrawingContext.ClearHook(GlobalContext);
                     }
                     if (paintForeground)
                     {
@@ -1374,11 +1374,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                         ElementTextsStruct texts = this.TextData;
                         char[] displayText = context.Visuelembase.ResolveElementText(this.DynamicText, texts, GlobalContext);
                         text = displayText;
-                        this.ClientData.GlobalData.DrawingContext.DrawLabel(
+                        this.ClientData.GlobalData.DrawingContext.DrawGlyphs(
                                     this.Region, 
                                     this.ActiveFont.Format, 
                                     text, 
-                                    context.Visuelembase.Defaults.LabelFlags, 
+                                    context.Visuelembase.Clients.IsLoaded, 
                                     (this.ActiveFont.FontStyle | this.ActiveFont.FontSize), 
                                     true, 
                                     this.ClientData, 
@@ -1426,8 +1426,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                     // Without a valid child screen a placeholder box with fixed text is drawn. It
                     // is drawn only in the paint pass whose static or dynamic kind matches this
                     // element.
-                    if (((context.Visuelembase.IsDynamicPaint(paintFlags, GlobalContext) == (this.IsStatic != true)) 
-                                || (context.Visuelembase.IsStaticPaint(paintFlags, GlobalContext) == this.IsStatic)))
+                    if (((context.Visuelembase.IsBitOneSet(paintFlags, GlobalContext) == (this.IsStatic != true)) 
+                                || (context.Visuelembase.IsBitTwoSet(paintFlags, GlobalContext) == this.IsStatic)))
                     {
                         this.ClientData.GlobalData.DrawingContext.DrawImage(this.Region, 0, look, colors, this.ClientData, proxy, GlobalContext);
                         this.ClientData.GlobalData.DrawingContext.DrawText(
@@ -1444,11 +1444,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                             ElementTextsStruct labelTexts = this.TextData;
                             char[] labelText = context.Visuelembase.ResolveElementText(this.DynamicText, labelTexts, GlobalContext);
                             text = labelText;
-                            this.ClientData.GlobalData.DrawingContext.DrawLabel(
+                            this.ClientData.GlobalData.DrawingContext.DrawGlyphs(
                                         this.Region, 
                                         this.ActiveFont.Format, 
                                         text, 
-                                        context.Visuelembase.Defaults.LabelFlags, 
+                                        context.Visuelembase.Clients.IsLoaded, 
                                         (this.ActiveFont.FontStyle | this.ActiveFont.FontSize), 
                                         true, 
                                         this.ClientData, 
@@ -1657,14 +1657,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             // With more than one child screen and MultiFrameDynamic enabled, the frame stays
             // dynamic so it can switch screens.
             if (((this.IsStatic && (this.Children.Count > 1)) 
-                        && context.Visuelembase.Defaults.MultiFrameDynamic))
+                        && context.Visuelembase.Clients.IsReady))
             {
                 this.IsStatic = false;
             }
             // A text buffer containing a placeholder depends on runtime values, so it also keeps
             // the frame dynamic.
             if (((this.IsStatic 
-                        && context.Visuelembase.HasPlaceholder(this.TextSource.Buffer, GlobalContext)) 
+                        && context.Visuelembase.ContainsTypeMarker(this.TextSource.Buffer, GlobalContext)) 
                         == true))
             {
                 this.IsStatic = false;

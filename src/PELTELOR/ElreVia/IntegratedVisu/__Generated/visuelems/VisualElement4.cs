@@ -431,7 +431,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 if (values.ContainsKey(id))
                 {
                     val = values[id];
-                    this.ActionBinding.eu = System.Convert.ToInt32(val);
+                    this.ActionBinding.Mode = System.Convert.ToInt32(val);
                 }
                 id = 2114174855L;
                 if (values.ContainsKey(id))
@@ -1064,7 +1064,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             slot = this.ClientData.ElementList.Items[(int)wMoreToDo];
             if ((jChecksum != slot.Index))
             {
-                globals.Visuelembase.eov(GlobalContext);
+                globals.Visuelembase.RefreshAllClients(GlobalContext);
                 if (this.ClientData.GlobalData.DrawingContext.ClipToRegion(rectTargetDPlus, GlobalContext))
                 {
                     bNewTargetDPlus = true;
@@ -1209,7 +1209,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             }
             // Text buffer contents can also make the element dynamic; this check is skipped when
             // the element is already dynamic.
-            if ((this.IsStatic && globals.Visuelembase.Hk(this.TextBuffers.Buffer, GlobalContext)))
+            if ((this.IsStatic && globals.Visuelembase.ContainsTypeMarker(this.TextBuffers.Buffer, GlobalContext)))
             {
                 this.IsStatic = false;
             }
@@ -1666,8 +1666,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 {
                     // Selects the pass: a dynamic element paints when Dn is true, a static one
                     // when Do is true.
-                    if (((globals.Visuelembase.Dn(dwUser, GlobalContext) == (!this.IsStatic)) 
-                                || (globals.Visuelembase.Do(dwUser, GlobalContext) == this.IsStatic)))
+                    if (((globals.Visuelembase.IsBitOneSet(dwUser, GlobalContext) == (!this.IsStatic)) 
+                                || (globals.Visuelembase.IsBitTwoSet(dwUser, GlobalContext) == this.IsStatic)))
                     {
                         if (this.ShowsDynamicPosition)
                         {
@@ -1880,7 +1880,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             if ((!this.CurrentState.IsVisible))
             {
                 // When cnu reports true, the event is neither handled nor passed on.
-                if (globals.Visuelembase.cnu(this, GlobalContext))
+                if (globals.Visuelembase.VisuFctIsDeactivated(this, GlobalContext))
                 {
                     return retVal;
                 }

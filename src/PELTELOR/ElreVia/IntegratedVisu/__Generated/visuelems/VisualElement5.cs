@@ -985,7 +985,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			// Even without animations, the element stays dynamic when Hk reports that
 			// RangeData.Buffer requires it.
 			if (IsStatic)
-			if (__varGlobal.Visuelembase.Hk (RangeData.Buffer, GlobalContext))
+			if (__varGlobal.Visuelembase.ContainsTypeMarker (RangeData.Buffer, GlobalContext))
 			{
 				IsStatic=false;
 			} // End of if

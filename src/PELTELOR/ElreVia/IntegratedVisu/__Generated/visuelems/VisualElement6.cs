@@ -433,7 +433,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                 id = 2589246937L;
                 if (values.ContainsKey(id)) {
                     value = values[id];
-                    this.BindingInfo.eu = System.Convert.ToInt32(value);
+                    this.BindingInfo.Mode = System.Convert.ToInt32(value);
                 }
                 id = 2114174855L;
                 if (values.ContainsKey(id)) {
@@ -1266,7 +1266,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             // An element with no animation still stops being static when Hk reports that its text
             // buffer needs evaluating at run time.
             if ((this.IsStatic == true)) {
-                if (GlobalContext_cast.Visuelembase.Hk(this.TextInfo.Buffer, GlobalContext)) {
+                if (GlobalContext_cast.Visuelembase.ContainsTypeMarker(this.TextInfo.Buffer, GlobalContext)) {
                     this.IsStatic = false;
                 }
             }

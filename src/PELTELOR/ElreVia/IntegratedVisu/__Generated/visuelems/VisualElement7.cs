@@ -507,7 +507,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 				index = (long)2589246937;
 				if (values.ContainsKey(index)) {
 					val = (object)values[index];
-					this.TextBinding.eu=(int)System.Convert.ToInt32(val);					
+					this.TextBinding.Mode=(int)System.Convert.ToInt32(val);					
 				}
 				
 				index = (long)2114174855;
@@ -1195,17 +1195,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 				var Visuelem_Access = __GlobalContextInstance.Visuelembase;
 				// Text is drawn only when the text buffer is not empty. The Ct.bbh flag chooses
 				// between translated drawing and drawing the bound variable string.
-				if(Visuelem_Access.Bs(this.ElementTexts.Text,GlobalContext) > 0){
-				if(Visuelem_Access.Ct.bbh){
+				if(Visuelem_Access.GetStringLength(this.ElementTexts.Text,GlobalContext) > 0){
+				if(Visuelem_Access.Clients.IsReady){
 					{
-					this.ClientData.GlobalData.DrawingContext.DrawIecText(myRect,this.CurrentFont.Format,new __Generated.__Predefined.__IecString(this.Visualisation.GetNamespace(GlobalContext)),this.PrimaryText,this.ElementTexts.Text,Visuelem_Access.Ct.zm,(long)(this.CurrentFont.FontStyle | this.CurrentFont.FontSize),this.ClientData,renderer,GlobalContext);
+					this.ClientData.GlobalData.DrawingContext.DrawIecText(myRect,this.CurrentFont.Format,new __Generated.__Predefined.__IecString(this.Visualisation.GetNamespace(GlobalContext)),this.PrimaryText,this.ElementTexts.Text,Visuelem_Access.Clients.IsLoaded,(long)(this.CurrentFont.FontStyle | this.CurrentFont.FontSize),this.ClientData,renderer,GlobalContext);
 					}
 				} else {
 					{
 					visuelembase.ElementTextsStruct visuelem_Eg_Access_Inst=this.ElementTexts;
-					char[] visuFctGetRelativeStringRetVal=Visuelem_Access.Bo(this.TextBinding, visuelem_Eg_Access_Inst,GlobalContext);
+					char[] visuFctGetRelativeStringRetVal=Visuelem_Access.ResolveElementText(this.TextBinding, visuelem_Eg_Access_Inst,GlobalContext);
 					toShow=visuFctGetRelativeStringRetVal;
-					this.ClientData.GlobalData.DrawingContext.DrawGlyphs(myRect,this.CurrentFont.Format,toShow,Visuelem_Access.Ct.zm,(long)(this.CurrentFont.FontStyle | this.CurrentFont.FontSize),(bool)true,this.ClientData,renderer,GlobalContext);
+					this.ClientData.GlobalData.DrawingContext.DrawGlyphs(myRect,this.CurrentFont.Format,toShow,Visuelem_Access.Clients.IsLoaded,(long)(this.CurrentFont.FontStyle | this.CurrentFont.FontSize),(bool)true,this.ClientData,renderer,GlobalContext);
 					}
 				}
 				}
@@ -1392,7 +1392,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			this.IsStatic=(bool)true;
 			}
 			if((bool)this.IsStatic){			
-			if(__GlobalContextInstance.Visuelembase.Hk(this.TextSource.Buffer,GlobalContext)){
+			if(__GlobalContextInstance.Visuelembase.ContainsTypeMarker(this.TextSource.Buffer,GlobalContext)){
 			this.IsStatic=(bool)false;
 			}
 			

@@ -483,7 +483,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             short centerY = 0;
             // Joined input style uses the bound data-source look. Otherwise the provider's default
             // separator look is used.
-            if( layout.IsVisible && layout.InputJoinElement.bkp) {
+            if( layout.IsVisible && layout.InputJoinElement.IsVisible) {
                 look = layout.DisplayElement;
                 colors = layout.AnchorElement;
             }
@@ -1314,17 +1314,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             if( ! layout.IsVisible) {
                 return;
             }
-            if( ! layout.InputJoinElement.bkp) {
+            if( ! layout.InputJoinElement.IsVisible) {
                 Owner.GlobalData.DrawingContext.DrawImage(elementRect,0,layout.DisplayElement,layout.AnchorElement,Owner,Owner.PaintBuffer,GlobalContext);
                 return;
             }
             start.X = timeRange.StartRange.StartMarker.Entries[(int)context.Visuelembase.Elements.LeftIndex].X;
             end.X = timeRange.StartRange.StartMarker.Entries[(int)context.Visuelembase.Elements.RightIndex].X;
-            if( layout.InputJoinElement.bkq == 1) {
+            if( layout.InputJoinElement.Priority == 1) {
                 start.Y = (short) (bounds.Top + bounds.Height);
                 end.Y = (short) (bounds.Top + bounds.Height);
             }
-            else if( layout.InputJoinElement.bkq == 4) {
+            else if( layout.InputJoinElement.Priority == 4) {
                 start.Y = bounds.Top;
                 end.Y = bounds.Top;
             }

@@ -457,7 +457,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 			bool bCheckMax = false;
 			bool bPolled = false;
 			float diffTxtArrow = 2.5F;
-			if (!GG.Visuelembase.Services.TextMeasurementAvailable && States.Start.Kind <= 0) {
+			if (!GG.Visuelembase.Clients.IsEnabled && States.Start.Kind <= 0) {
 				if (Orientation == 0) {
 					// Rough caption width: 5 + (size - size/2.5) * length. For example, a size of
 					// 10 and 6 characters gives 5 + (10 - 4) * 6 = 41.
@@ -741,7 +741,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 			ret = false;
 			// A text-extent reply stores the measured caption length in logical units along the
 			// main axis; GetItemRect uses it to offset the buttons.
-			if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) visuEvent).Kind == GG.Cmpvisuhandler.EventKind.TextExtent) {
+			if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) visuEvent).Kind == GG.Cmpvisuhandler.HandlerConstants.awi) {
 				GG.Visuelembase.ComputeTextExtent((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) visuEvent, States.Flags, regPos, GlobalContext);
 				min = Client.GlobalData.DrawingContext.TransformPoint(min, GlobalContext);
 				max.X = regPos.MinIndex;
@@ -839,17 +839,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 			if (ColorMode == 8) {
 				LongWrapper _d = new LongWrapper();
 				_d.value = d;
-				long black = GG.Visuelembase.Services.ColorTable.GetColor(GG.Visuelembase.ColorNames.Primary.GetString(), 4288059030L, _d, GlobalContext);
+				long black = GG.Visuelembase.Clients.Style.GetColor(GG.Visuelems.UiElementAccess.ElementControlColor.GetString(), 4288059030L, _d, GlobalContext);
 				d = _d.value;
 				TextColors.First = black & 4294967295;
 				LongWrapper _d1 = new LongWrapper();
 				_d1.value = d;
-				long grey = GG.Visuelembase.Services.ColorTable.GetColor(GG.Visuelembase.ColorNames.Secondary.GetString(), 4288059030L, _d1, GlobalContext);
+				long grey = GG.Visuelembase.Clients.Style.GetColor(GG.Visuelems.UiElementAccess.ElementControlDarkColor.GetString(), 4288059030L, _d1, GlobalContext);
 				d = _d1.value;
 				TextColors.Second = grey & 4294967295;
 				LongWrapper _d2 = new LongWrapper();
 				_d2.value = d;
-				long white = GG.Visuelembase.Services.ColorTable.GetColor(GG.Visuelembase.ColorNames.Highlight.GetString(), 4278252543L, _d2, GlobalContext);
+				long white = GG.Visuelembase.Clients.Style.GetColor(GG.Visuelems.UiElementAccess.ElementControlHighlightColor.GetString(), 4278252543L, _d2, GlobalContext);
 				d = _d2.value;
 				HighlightColor = white & 4294967295;
 			}
@@ -866,9 +866,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 				colors = (LongTriple) TextColors.__getDeepCopy(GlobalContext);
 				// The third colour is the first colour shaded by 60.
 				colors.Third = GG.Visuelembase.ColorAdd(colors.First, 60, GlobalContext) & 4294967295L;
-				GG.Visuelembase.Services.ButtonPainter.DrawButton(rect, highlighted, bActiveFlat, false, false, Client, colors, false, GlobalContext);
+				GG.Visuelembase.Runtime.Painter.DrawFrame(rect, highlighted, bActiveFlat, false, false, Client, colors, false, GlobalContext);
 			} else {
-				GG.Visuelembase.Services.ButtonPainter.DrawButton(rect, highlighted, bActiveFlat, false, false, Client, defaultColors, true, GlobalContext);
+				GG.Visuelembase.Runtime.Painter.DrawFrame(rect, highlighted, bActiveFlat, false, false, Client, defaultColors, true, GlobalContext);
 			}
 			font = (FontStruct) Font.Format.__getDeepCopy(GlobalContext);
 			if (ColorMode == 8) {

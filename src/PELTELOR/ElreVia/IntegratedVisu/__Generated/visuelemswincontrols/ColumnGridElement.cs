@@ -624,7 +624,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 if (values.ContainsKey(generated_id))
                 {
                     value = values[generated_id];
-                    LabelElement.eu = System.Convert.ToInt32(value);
+                    LabelElement.Mode = System.Convert.ToInt32(value);
                 }
                 generated_id = 1999528970L;
                 if (values.ContainsKey(generated_id))
@@ -1230,13 +1230,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     // Masking with 65535 keeps the low 16 bits, e.g. 0x12345 -> 0x2345, so higher
                     // bits never affect the test.
                     flags = (int)((ColumnSet.Elements[(column)].Template.valueBinding.Dirty & 65535));
-                    result = (((flags & Globals.Visuelembase.Display.bsr) != 0) || ((flags & Globals.Visuelembase.Display.bsp) != 0));
+                    result = (((flags & Globals.Visuelembase.Display.OptionC) != 0) || ((flags & Globals.Visuelembase.Display.OptionA) != 0));
                 }
                 // Each later test runs only while result is still false. The first match wins.
                 if (((! ((ColumnSet.Elements[(column)].Template.toggleBinding == Globals.Visuelembase.Elements.Null))) && (! (result))))
                 {
                     flags = (int)((ColumnSet.Elements[(column)].Template.toggleBinding.ChangeFlags & 65535));
-                    result = (((flags & Globals.Visuelembase.Display.bsm) != 0) || ((flags & Globals.Visuelembase.Display.bsk) != 0));
+                    result = (((flags & Globals.Visuelembase.Display.SizeSmall) != 0) || ((flags & Globals.Visuelembase.Display.StateActive) != 0));
                 }
                 // Reads cell 0 directly. A template column with no cells throws here.
                 if (((! ((ColumnSet.Elements[(column)].Cells[(0)].visibilityBinding == Globals.Visuelembase.Elements.Null))) && (! (result))))

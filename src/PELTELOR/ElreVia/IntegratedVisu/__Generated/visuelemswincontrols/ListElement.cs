@@ -503,7 +503,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         // Without animation, every item is drawn. With animation, only items whose
                         // rectangle meets clipRect are drawn.
                         if (((!this.IsAnimated) 
-                                    || h.Visuelembase.Ia(itemRect, clipRect, GlobalContext)))
+                                    || h.Visuelembase.RectanglesOverlap(itemRect, clipRect, GlobalContext)))
                         {
                             itemGeometry.Top = ((short)((itemGeometry.Top + stTextDelta)));
                             // The selected item, the one whose index equals the variable's current

@@ -853,7 +853,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         	short result = (short) 0;
         	bool zallPropertiesInitialized = false;
         	// For this one requested info kind the method returns a fixed result and skips Bl.
-        	if(__globalContext.Visuelembase.ElementInfo2.Slot9 == ((StructElementInfo) nd).RequestedInfo)
+        	if(__globalContext.Visuelembase.ElementInfo2.Slot10 == ((StructElementInfo) nd).RequestedInfo)
         	{
         		result = __globalContext.Visuelembase.ElementInfo2.Level0;
         		return result;

@@ -2075,7 +2075,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     __return.X = (System.Int16)((__return.X - Bounds.Left));
                     __return.Y = (System.Int16)((__return.Y - Bounds.Top));
                     VisuEvent __stp0 = (VisuEvent)visuEvent;
-                    bool cond1 = ClientData.InputData.Router.bma(this, __stp0, GlobalContext);
+                    bool cond1 = ClientData.InputData.Router.Matches(this, __stp0, GlobalContext);
                     if (((_globalcontext.Visuelembase.IsPointInShape(__return, HitArea, GlobalContext) || cond1)))
                     {
                         LastPointerPoint = (VisuPoint)__return.__getDeepCopy(GlobalContext);
@@ -2093,12 +2093,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             }
                             __gp0 = this;
                             VisuEvent __stp1 = (VisuEvent)visuEvent;
-                            ClientData.InputData.Router.blv(__gp0, __stp1, GlobalContext);
+                            ClientData.InputData.Router.Register(__gp0, __stp1, GlobalContext);
                         }
                         else if ((((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.HandlerConstants.EventMouseUp))
                         {
                             VisuEvent __stp2 = (VisuEvent)visuEvent;
-                            bool cond2 = ClientData.InputData.Router.blt(this, __stp2, GlobalContext);
+                            bool cond2 = ClientData.InputData.Router.Release(this, __stp2, GlobalContext);
                             if ((cond2))
                             {
                                 PointerOverThumb = false;
@@ -2123,7 +2123,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                         if ((((VisuEvent)visuEvent).Kind == _globalcontext.Cmpvisuhandler.HandlerConstants.EventMouseUp))
                         {
                             VisuEvent __stp3 = (VisuEvent)visuEvent;
-                            bool cond3 = ClientData.InputData.Router.blt(this, __stp3, GlobalContext);
+                            bool cond3 = ClientData.InputData.Router.Release(this, __stp3, GlobalContext);
                             if ((cond3))
                             {
                                 PointerOverThumb = false;

@@ -949,7 +949,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 						font_color_dword = (long)(font_color_long & 0xFFFFFFFF);
 						// The theme color replaces the font color only when the lookup reports
 						// this status. Any other status keeps the color that came with the font.
-						if (font_defcolor ==  h.Cmperrors2interfaces.Rh.dow) {
+						if (font_defcolor ==  h.Cmperrors2interfaces.ReportHandle.ErrorCode0) {
 							TextFormat.Format.Color = (long)(font_color_dword & 0xFFFFFFFF);
 						}
 					}

@@ -1547,7 +1547,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    			result = ((System.Int16) infoResult);
    			// Runs after ElementIndex has been written back, so RecalculateLayout sees the new
    			// geometry.
-   			if (context.Visuelembase.ElementInfo2.Slot9 == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info).RequestedInfo) {
+   			if (context.Visuelembase.ElementInfo2.Slot10 == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) info).RequestedInfo) {
    				this.RecalculateLayout (GlobalContext);
    			}
    			return result;
@@ -1731,13 +1731,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		area = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct) this.ClientData.GlobalData.DrawingContext.CloneShape (this.ClientArea, GlobalContext);
    		verticalBar = (PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC) this.VerticalScrollBar;
    		horizontalBar = (PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC) this.HorizontalScrollBar;
-   		if (this.ClientData.InputData.Router.blx (verticalBar, GlobalContext) || this.ClientData.InputData.Router.blx (horizontalBar, GlobalContext)) {
+   		if (this.ClientData.InputData.Router.IsTracked (verticalBar, GlobalContext) || this.ClientData.InputData.Router.IsTracked (horizontalBar, GlobalContext)) {
    			return result;
    		}
    		// Capture starts for events inside the area of any kind other than a press.
    		if (context.Visuelembase.IsPointInShape (point, area, GlobalContext) && inputEvent.Kind != ((System.Int64) context.Cmpvisuhandler.HandlerConstants.EventMouseDown) || false) {
-   			this.ClientData.InputData.Router.blv (this, (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) inputEvent, GlobalContext);
-   			this.ClientData.InputData.Tracker.bme (this, (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) inputEvent, GlobalContext);
+   			this.ClientData.InputData.Router.Register (this, (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) inputEvent, GlobalContext);
+   			this.ClientData.InputData.Tracker.MarkElementVisible (this, (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) inputEvent, GlobalContext);
    			this.InputCaptured = true;
    			this.ClientData.InputData.Tooltip.Reset (this.ClientData.InputData, GlobalContext);
    		}
@@ -1745,8 +1745,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    			// A capture is released only for a non-origin point. Either way, InputCaptured is
    			// cleared.
    			if (this.InputCaptured != false && (point.X != ((System.Int16) 0) || point.Y != ((System.Int16) 0))) {
-   				this.ClientData.InputData.Router.blr ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) inputEvent, GlobalContext);
-   				this.ClientData.InputData.Tracker.blr ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) inputEvent, GlobalContext);
+   				this.ClientData.InputData.Router.ReleaseByKey ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) inputEvent, GlobalContext);
+   				this.ClientData.InputData.Tracker.ReleaseByKey ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) inputEvent, GlobalContext);
    				this.ClientData.InputData.Tooltip.Reset (this.ClientData.InputData, GlobalContext);
    			}
    			this.InputCaptured = false;
@@ -3320,7 +3320,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    			checksum = context.Visuelembase.VisuFctAddChecksum(checksum, this.LeftRenderer.Checksum(GlobalContext), GlobalContext) & 4294967295L;
    		}
    		if (!((object)this.RightRenderer == context.Visuelembase.Elements.Null)) {
-   			checksum = context.Visuelembase.VisuFctAddChecksum(checksum, this.RightRenderer.cs(GlobalContext), GlobalContext) & 4294967295L;
+   			checksum = context.Visuelembase.VisuFctAddChecksum(checksum, this.RightRenderer.Checksum(GlobalContext), GlobalContext) & 4294967295L;
    		}
    		if (!((object)this.StateRenderer == context.Visuelembase.Elements.Null)) {
    			checksum = context.Visuelembase.VisuFctAddChecksum(checksum, this.StateRenderer.GetChecksum(GlobalContext), GlobalContext) & 4294967295L;

@@ -1974,7 +1974,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     pwGenericAccessOwner = (PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC)scrollBar;
                     // While the scroll bar holds the input capture, its events are not treated as
                     // list clicks.
-                    if (ClientData.InputData.Router.blx(pwGenericAccessOwner, GlobalContext))
+                    if (ClientData.InputData.Router.IsTracked(pwGenericAccessOwner, GlobalContext))
                     {
                         RETVAL = false;
                         return RETVAL;

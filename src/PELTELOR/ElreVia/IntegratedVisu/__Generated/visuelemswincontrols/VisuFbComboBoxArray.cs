@@ -1857,8 +1857,8 @@ __S2_SurroundedVisualElement = this.ComboBoxCore.HorizontalScrollBar;
 
 // If blx reports the event for either scroll bar of the table, this element leaves it and returns
 // false.
-if (((this.ClientData.InputData.Router.blx(__S1_SurroundedVisualElement, GlobalContext))) || 
-((this.ClientData.InputData.Router.blx(__S2_SurroundedVisualElement, GlobalContext)))) {
+if (((this.ClientData.InputData.Router.IsTracked(__S1_SurroundedVisualElement, GlobalContext))) || 
+((this.ClientData.InputData.Router.IsTracked(__S2_SurroundedVisualElement, GlobalContext)))) {
 HandleInput = false;
 return HandleInput;
 }
@@ -1929,8 +1929,8 @@ ClientData.GlobalData.DrawingContext.ApplyDrawState(__srfDev, GlobalContext);
 }
 
 // If the press went to a scroll bar, it only scrolls and does not pick a row.
-if (((this.ClientData.InputData.Router.blx(__S1_SurroundedVisualElement, GlobalContext))) || 
-((this.ClientData.InputData.Router.blx(__S2_SurroundedVisualElement, GlobalContext)))) {
+if (((this.ClientData.InputData.Router.IsTracked(__S1_SurroundedVisualElement, GlobalContext))) || 
+((this.ClientData.InputData.Router.IsTracked(__S2_SurroundedVisualElement, GlobalContext)))) {
 simpleScroll = true;
 }
 

@@ -1162,11 +1162,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             IntWrapper infoValue = new IntWrapper(ElementInfoValue);
             result = __globalcontext.Visuelembase.ReadAccessValue(elementInfo, flags.IsVisible, flags.IsEnabled, false, infoValue, Bounds, GlobalContext);
             ElementInfoValue = infoValue.value;
-            if (elementInfo.RequestedInfo == __globalcontext.Visuelembase.ElementInfo2.Slot7) {
+            if (elementInfo.RequestedInfo == __globalcontext.Visuelembase.ElementInfo2.Slot8) {
                 ElementInfoValue = __Predefined.__ConversionFunctions.DWORD_TO_DINT(elementInfo.Param1);
                 result = __globalcontext.Visuelembase.ElementInfo2.Level0;
             }
-            else if (elementInfo.RequestedInfo == __globalcontext.Visuelembase.ElementInfo2.Slot9) {
+            else if (elementInfo.RequestedInfo == __globalcontext.Visuelembase.ElementInfo2.Slot10) {
                 result = __globalcontext.Visuelembase.CopyRefData(elementInfo, Bounds, GlobalContext);
                 LayoutChildElements(GlobalContext);
             }
@@ -1550,7 +1550,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
         public virtual void ReportErrorCode(long errorCode, short action, IGlobalContext GlobalContext) {
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
             __Predefined.__IecString message = new __Predefined.__IecString(255);
-            if (!(__globalcontext.Cmperrors2interfaces.Rh.dow == errorCode)) {
+            if (!(__globalcontext.Cmperrors2interfaces.ReportHandle.ErrorCode0 == errorCode)) {
                 message.__MOVE(__Predefined.__IecString.__CONCAT("Error code = ", __Predefined.__ConversionFunctions.UDINT_TO_STRING(errorCode)));
                 message.__MOVE(__Predefined.__IecString.__CONCAT(message, ", action = "));
                 message.__MOVE(__Predefined.__IecString.__CONCAT(message, __Predefined.__ConversionFunctions.INT_TO_STRING(action)));
@@ -1663,7 +1663,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
             functionName = functionName.__getDeepCopy();
             __Predefined.__IecString message = new __Predefined.__IecString(255);
-            if (!(__globalcontext.Cmperrors2interfaces.Rh.dow == errorCode)) {
+            if (!(__globalcontext.Cmperrors2interfaces.ReportHandle.ErrorCode0 == errorCode)) {
                 message.__MOVE(__Predefined.__IecString.__CONCAT("Error code = ", __Predefined.__ConversionFunctions.UDINT_TO_STRING(errorCode)));
                 message.__MOVE(__Predefined.__IecString.__CONCAT(message, ", action = "));
                 message.__MOVE(__Predefined.__IecString.__CONCAT(message, __Predefined.__ConversionFunctions.INT_TO_STRING(action)));

@@ -821,7 +821,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 				// SignalA is cleared only when the error differs from the compared value, so the
 				// signal stays set for that value. SignalB and SignalC are cleared unconditionally
 				// after each paint.
-				if ((!((__src.Cmperrors2interfaces.Rh.dpd) == (Settings.Error.ErrorCode))))
+				if ((!((__src.Cmperrors2interfaces.ReportHandle.ErrorCode10) == (Settings.Error.ErrorCode))))
 				{
 					Texts.ClearSignalA(GlobalContext);
 				}
@@ -989,7 +989,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 		__GlobalContext __src = (__GlobalContext)GlobalContext;
 		System.Int16 result = ((short)(0));
 			result=base.ElementInfo((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info, GlobalContext);
-			if ((((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).RequestedInfo) == (__src.Visuelembase.ElementInfo2.Slot4)) {
+			if ((((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).RequestedInfo) == (__src.Visuelembase.ElementInfo2.Slot5)) {
 				// IsActive is true only when aff is 1 or 3.
 				Settings.IsActive = (((((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).Param1) == (1L))) || (((((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)info).Param1) == (3L)));
 				CallTraceElement(__src.Visuelemtrace.CallTypes.CallTypeFifteen, GlobalContext);

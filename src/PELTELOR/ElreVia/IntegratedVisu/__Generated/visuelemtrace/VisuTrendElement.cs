@@ -836,16 +836,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             short LOCAL_CTRL_MinWidth = 0;
             PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle LOCAL_CTRL_BoundsNow = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
             LOCAL_CTRL_MinWidth = Bounds.Left;
-            if (((Bindings.SecondValueState.bkq == 2) 
-                        && Bindings.SecondValueState.bkp))
+            if (((Bindings.SecondValueState.Priority == 2) 
+                        && Bindings.SecondValueState.IsVisible))
             {
                 LOCAL_CTRL_BoundsNow = __global.Visuelembase.CopyRectangle(ChildElements.EndDateTime.GetDataProvider(GlobalContext), GlobalContext);
                 LOCAL_CTRL_MinWidth = LOCAL_CTRL_BoundsNow.TopLeft.X;
             }
             else
             {
-                if (((Bindings.ThirdValueState.bkq == 2) 
-                            && Bindings.ThirdValueState.bkp))
+                if (((Bindings.ThirdValueState.Priority == 2) 
+                            && Bindings.ThirdValueState.IsVisible))
                 {
                     LOCAL_CTRL_BoundsNow = __global.Visuelembase.CopyRectangle(ChildElements.DateTimeSource.GetDataProvider(GlobalContext), GlobalContext);
                     LOCAL_CTRL_MinWidth = LOCAL_CTRL_BoundsNow.TopLeft.X;
@@ -937,16 +937,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             short LOCAL_CTRL_MaxLeft = 0;
             PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle LOCAL_CTRL_BoundsNow = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
             LOCAL_CTRL_MaxLeft = ((short)(Bounds.Left + Bounds.Width));
-            if (((Bindings.SecondValueState.bkq == 3) 
-                        && Bindings.SecondValueState.bkp))
+            if (((Bindings.SecondValueState.Priority == 3) 
+                        && Bindings.SecondValueState.IsVisible))
             {
                 LOCAL_CTRL_BoundsNow = __global.Visuelembase.CopyRectangle(ChildElements.EndDateTime.GetDataProvider(GlobalContext), GlobalContext);
                 LOCAL_CTRL_MaxLeft = LOCAL_CTRL_BoundsNow.BottomRight.X;
             }
             else
             {
-                if (((Bindings.ThirdValueState.bkq == 3) 
-                            && Bindings.ThirdValueState.bkp))
+                if (((Bindings.ThirdValueState.Priority == 3) 
+                            && Bindings.ThirdValueState.IsVisible))
                 {
                     LOCAL_CTRL_BoundsNow = __global.Visuelembase.CopyRectangle(ChildElements.DateTimeSource.GetDataProvider(GlobalContext), GlobalContext);
                     LOCAL_CTRL_MaxLeft = LOCAL_CTRL_BoundsNow.BottomRight.X;
@@ -1298,20 +1298,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
             LOCAL_CTRL_RightX = 0;
             LOCAL_CTRLGET_BoundsPeripheral = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
             LOCAL_CTRLREAD_BoundsPeripheral2 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
-            if (Bindings.FirstValueState.bkp)
+            if (Bindings.FirstValueState.IsVisible)
             {
                 LOCAL_CTRL_BoundsNow = __global.Visuelembase.CopyRectangle(ChildElements.StartDateTime.GetDataBlockView(GlobalContext), GlobalContext);
                 LOCAL_CTRL_pv6.Flags = 6;
                 LOCAL_CTRL_pv6.Items = EXT_CTRL_SyV6;
-                if ((Bindings.FirstValueState.bkq == 1))
+                if ((Bindings.FirstValueState.Priority == 1))
                 {
                     EXT_CTRL_SyV6[0].X = LOCAL_CTRL_BoundsNow.TopLeft.X;
                     EXT_CTRL_SyV6[0].Y = Bounds.Top;
                     LOCAL_CTRL_RightX = ComputeLeftOffset(GlobalContext);
                     EXT_CTRL_SyV6[1].X = LOCAL_CTRL_RightX;
                     EXT_CTRL_SyV6[1].Y = EXT_CTRL_SyV6[0].Y;
-                    if (((Bindings.SecondValueState.bkq == 4) 
-                                && Bindings.FirstValueState.bkp))
+                    if (((Bindings.SecondValueState.Priority == 4) 
+                                && Bindings.FirstValueState.IsVisible))
                     {
                         LOCAL_CTRLGET_BoundsPeripheral = __global.Visuelembase.CopyRectangle(ChildElements.EndDateTime.GetDataProvider(GlobalContext), GlobalContext);
                         LOCAL_CTRL_Miny = LOCAL_CTRLGET_BoundsPeripheral.BottomRight.Y;
@@ -1330,19 +1330,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                     EXT_CTRL_SyV6[5].X = LOCAL_CTRL_BoundsNow.BottomRight.X;
                     EXT_CTRL_SyV6[5].Y = Bounds.Top;
                 }
-                else if ((Bindings.FirstValueState.bkq == 4))
+                else if ((Bindings.FirstValueState.Priority == 4))
                 {
                     EXT_CTRL_SyV6[0].X = LOCAL_CTRL_BoundsNow.TopLeft.X;
                     EXT_CTRL_SyV6[0].Y = ((short)(Bounds.Top + Bounds.Height));
                     LOCAL_CTRL_RightX = ComputeLeftOffset(GlobalContext);
                     EXT_CTRL_SyV6[1].X = LOCAL_CTRL_RightX;
                     EXT_CTRL_SyV6[1].Y = EXT_CTRL_SyV6[0].Y;
-                    if (((Bindings.SecondValueState.bkq == 1) 
-                                && Bindings.FirstValueState.bkp))
+                    if (((Bindings.SecondValueState.Priority == 1) 
+                                && Bindings.FirstValueState.IsVisible))
                     {
                         LOCAL_CTRLGET_BoundsPeripheral = __global.Visuelembase.CopyRectangle(ChildElements.EndDateTime.GetDataProvider(GlobalContext), GlobalContext);
                         LOCAL_CTRL_FinalY = LOCAL_CTRLGET_BoundsPeripheral.TopLeft.Y;
-                        if ((Bindings.ThirdValueState.bkq == 1))
+                        if ((Bindings.ThirdValueState.Priority == 1))
                         {
                             LOCAL_CTRLREAD_BoundsPeripheral2 = __global.Visuelembase.CopyRectangle(ChildElements.DateTimeSource.GetDataProvider(GlobalContext), GlobalContext);
                             // When both children sit above, the outline stops at whichever one is

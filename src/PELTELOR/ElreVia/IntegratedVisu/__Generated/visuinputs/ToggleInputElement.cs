@@ -88,7 +88,7 @@ public class ToggleInputElement: VisuFbInput {
 		// events fall back to the base rule.
 		if (visuEvent.Kind == __tmp0006.Cmpvisuhandler.HandlerConstants.EventMouseUp) {
 			__RETVAL = false;
-		} else if (visuEvent.Kind == __tmp0006.Cmpvisuhandler.HandlerConstants.akl && visuEvent.Time == __tmp0006.Visuelembase.Display.btf) {
+		} else if (visuEvent.Kind == __tmp0006.Cmpvisuhandler.HandlerConstants.akl && visuEvent.Time == __tmp0006.Visuelembase.Display.AlignTop) {
 			__RETVAL = false;
 		} else {
 			__RETVAL = base.IsInteractionBlocked(visuElement, visuEvent, GlobalContext);

@@ -44,7 +44,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             this.rectChanged = false;
             this.nameChanged = false;
             this.elementName = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString("");
-            this.elementHandle = __context.Visuelembase.Display.but;
+            this.elementHandle = __context.Visuelembase.Display.MaxUInt32Alt;
             this.defaultState = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct(GlobalContext);
             this.runtimeState = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol.StatusBlock(GlobalContext);
             this.clientDataSlot = ((System.Int32)(-1));
@@ -117,7 +117,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             // against.
             if (this.containerElement != __context.Visuelembase.Elements.Null)
             {
-                checksum = this.containerElement.cs(GlobalContext) & 0xffffffff;
+                checksum = this.containerElement.GetChecksum(GlobalContext) & 0xffffffff;
             }
             if (this.linkedElement != __context.Visuelembase.Elements.Null)
             {
@@ -206,7 +206,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
                 // the native control showing.
                 if (this.redrawPending == true)
                 {
-                    linePainter.DrawArc(this.elementHandle, __context.Visuelembase.Display.bux, proxy, GlobalContext);
+                    linePainter.DrawArc(this.elementHandle, __context.Visuelembase.Display.SlotD, proxy, GlobalContext);
                     this.redrawPending = false;
                 }
             }
@@ -261,7 +261,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
                                         // head items are redrawn in the block below.
                                         if (this.nameChanged == true)
                                         {
-                                            linePainter.DrawArc(this.elementHandle, __context.Visuelembase.Display.buy, proxy, GlobalContext);
+                                            linePainter.DrawArc(this.elementHandle, __context.Visuelembase.Display.SlotE, proxy, GlobalContext);
                                         }
                                         if (drawItems == true)
                                         {
@@ -285,7 +285,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
                                         }
                                         if (this.clearPending == true)
                                         {
-                                            linePainter.DrawArc(this.elementHandle, __context.Visuelembase.Display.buw, proxy, GlobalContext);
+                                            linePainter.DrawArc(this.elementHandle, __context.Visuelembase.Display.SlotC, proxy, GlobalContext);
                                             this.clearPending = false;
                                         }
                                         // Middle items are numbered after the head items. This
@@ -503,7 +503,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             // differs, so OnPaint sends the new name.
             if (this.elementName.Equals(""))
             {
-                this.elementHandle = __context.Visuelembase.Layers.dad.dam(this.Target, this.elementHandle, false, GlobalContext) & 0xffffffff;
+                this.elementHandle = __context.Visuelembase.Layers.ActiveContext.RegisterNative(this.Target, this.elementHandle, false, GlobalContext) & 0xffffffff;
             }
             else
             {
@@ -511,7 +511,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
                 {
                     this.nameChanged = true;
                 }
-                this.elementHandle = __context.Visuelembase.Layers.dad.dam(this.Target, this.elementHandle, true, GlobalContext) & 0xffffffff;
+                this.elementHandle = __context.Visuelembase.Layers.ActiveContext.RegisterNative(this.Target, this.elementHandle, true, GlobalContext) & 0xffffffff;
             }
             // The new name is stored only after the comparison above, so a change is detected once
             // per Initialize.
@@ -732,7 +732,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             // 4 tail items, index 1 goes to head[1], index 4 goes to middle[2], and index 6 goes
             // to tail[1]. An index of 9 or more falls through every branch and is dropped.
             tailItems = this.GetTailItems(GlobalContext);
-            if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).RequestedInfo == __context.Visuelembase.ElementInfo2.Slot11)
+            if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).RequestedInfo == __context.Visuelembase.ElementInfo2.Slot12)
             {
                 itemIndex = __ConversionFunctions.DWORD_TO_DINT(((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).Param1);
                 itemValue = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).Param2 & 0xffffffff;
@@ -760,14 +760,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
                     }
                 }
             }
-            else if ((((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).RequestedInfo == __context.Visuelembase.ElementInfo2.Slot4) || (((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).RequestedInfo == __context.Visuelembase.ElementInfo2.Slot13))
+            else if ((((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).RequestedInfo == __context.Visuelembase.ElementInfo2.Slot5) || (((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).RequestedInfo == __context.Visuelembase.ElementInfo2.Slot13))
             {
                 // Only the values 1 and 3 count as a press. Any other value for these two request
                 // kinds sets clearPending, so the next paint sends the clear command.
                 pressed = (((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).Param1 == 1) || (((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo)elementInfo).Param1 == 3);
                 if (pressed == true)
                 {
-                    __context.Visuelembase.Layers.dad.daj(this.elementHandle, this.ClientData, GlobalContext);
+                    __context.Visuelembase.Layers.ActiveContext.RegisterElement(this.elementHandle, this.ClientData, GlobalContext);
                 }
                 else
                 {

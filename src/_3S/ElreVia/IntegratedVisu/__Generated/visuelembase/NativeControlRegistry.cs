@@ -101,7 +101,7 @@ public class NativeControlRegistry
             controlId = visuEvent.Time & 0xFFFFFFFF;
             infoIndex = visuEvent.Duration & 0xFFFFFFFF;
             element = FindElement(controlId,GlobalContext);
-            info.RequestedInfo = __globData.Visuelembase.ElementInfo2.Slot11;
+            info.RequestedInfo = __globData.Visuelembase.ElementInfo2.Slot12;
             info.Param1 = infoIndex & 0xFFFFFFFF;
             info.Param2Object = visuEvent.Data;
             // FindElement returns null for an unknown id, and that null is not checked before this
@@ -160,7 +160,7 @@ public class NativeControlRegistry
             {
                 // The client is told about each of its controls with code bux before the slot is
                 // freed.
-                client.PaintBuffer.ann(ClientControls[index].ControlId,__globData.Visuelembase.Display.bux,GlobalContext);
+                client.PaintBuffer.ann(ClientControls[index].ControlId,__globData.Visuelembase.Display.SlotD,GlobalContext);
                 ClientControls[index].InUse = false;
             }
         }
@@ -177,7 +177,7 @@ public class NativeControlRegistry
         short index = 0;
         if (existing)
         {
-            if (controlId != __globData.Visuelembase.Display.bus)
+            if (controlId != __globData.Visuelembase.Display.MaxUInt32)
             {
                 index = 0;
                 for (; index <= NativeLastIndex; index++)
@@ -196,7 +196,7 @@ public class NativeControlRegistry
         }
         // A failed lookup of an existing id does not fall through to allocation, because that id
         // is not Kd.bus.
-        if (controlId == __globData.Visuelembase.Display.bus)
+        if (controlId == __globData.Visuelembase.Display.MaxUInt32)
         {
             index = 0;
             for (; index <= NativeLastIndex; index++)
@@ -216,7 +216,7 @@ public class NativeControlRegistry
                 new __IecString(63,"Visu_FbNativeControlManager: Native contol cannot be registered"), 
                 __globData.Cmplog.LogCategories.FlagError,GlobalContext);
         }
-        __Result = __globData.Visuelembase.Display.bus & 0xFFFFFFFF;
+        __Result = __globData.Visuelembase.Display.MaxUInt32 & 0xFFFFFFFF;
         return __Result;
     }
     /// <summary>

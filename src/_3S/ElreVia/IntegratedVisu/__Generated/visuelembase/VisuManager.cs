@@ -76,10 +76,10 @@ public class VisuManager
         UpdateInitState(GlobalContext);
         if (NeedsInit)
         {
-            __globData.Visuelembase.Layers.cwz.__MOVE(__globData.Visuelembase.Clients.SettingsManager.GetStringValue(__globData.Visuelembase.Display.bty.GetString(), __globData.Visuelembase.Display.buh.GetString(), GlobalContext));
-            __globData.Visuelembase.Layers.cxb.__MOVE(__globData.Visuelembase.Layers.cwz);
-            __globData.Stringutils.ToLowerInPlace(__globData.Visuelembase.Layers.cxb.value, GlobalContext);
-            __globData.Visuelembase.Layers.cfj = __globData.Visuelembase.Clients.SettingsManager.GetBoolValue(__globData.Visuelembase.Display.bun.GetString(), false, GlobalContext);
+            __globData.Visuelembase.Layers.DefaultText.__MOVE(__globData.Visuelembase.Clients.SettingsManager.GetStringValue(__globData.Visuelembase.Display.VisuAppName.GetString(), __globData.Visuelembase.Display.DefaultApplication.GetString(), GlobalContext));
+            __globData.Visuelembase.Layers.OverrideText.__MOVE(__globData.Visuelembase.Layers.DefaultText);
+            __globData.Stringutils.ToLowerInPlace(__globData.Visuelembase.Layers.OverrideText.value, GlobalContext);
+            __globData.Visuelembase.Layers.UseOverrideText = __globData.Visuelembase.Clients.SettingsManager.GetBoolValue(__globData.Visuelembase.Display.NoPoolObjects.GetString(), false, GlobalContext);
             __globData.Visuelembase.Context2.Handler.OnUpdate(GlobalContext);
             // NeedsInit is cleared before InitializeVisu runs, so a failed initialization is not
             // retried unless cva requests it again. InitializeVisu sets Stopped in that case
@@ -153,7 +153,7 @@ public class VisuManager
                                 {
                                     if (ClientInfo.Kind == __globData.Cmpvisuhandler.HandlerConstants.InputValue)
                                     {
-                                        __globData.Visuelembase.dav(ClientToProcess,ClientInfo,GlobalContext);
+                                        __globData.Visuelembase.HandleInputValueEvent(ClientToProcess,ClientInfo,GlobalContext);
                                     }
                                     __globData.Visuelembase.Layers.PendingChanges.ReleaseCurrent(GlobalContext);
                                 }
@@ -262,10 +262,10 @@ public class VisuManager
         }
         else
         {
-            __globData.Visuelembase.Layers.dew.dev(GlobalContext);
+            __globData.Visuelembase.Layers.Colors.InitializeRegistered(GlobalContext);
             __globData.Visuelembase.ElementContainer.Initialize(GlobalContext);
             __globData.Visuelembase.Clients.ActiveStore = __globData.Visuelembase.Clients.RecordStore;
-            __globData.Visuelembase.Clients.Pool.Initialize(__globData.Visuelembase.Layers.cuy,GlobalContext);
+            __globData.Visuelembase.Clients.Pool.Initialize(__globData.Visuelembase.Layers.PollInterval,GlobalContext);
             ElementCount = __globData.Visuelembase.Clients.ActiveStore.GetDisplayCount(GlobalContext);
             // The count from aeh is overwritten by the number that aej actually filled into
             // VisualElements.
@@ -298,7 +298,7 @@ public class VisuManager
             {
                 Dialogs[LoopIndex].SetStaticState(GlobalContext);
             }
-            __globData.Visuelembase.dnw(GlobalContext);
+            __globData.Visuelembase.UpdateDisplayCounts(GlobalContext);
             __globData.Visuelembase.Clients.ClientHost.bqa(GlobalContext);
             __globData.Visuelembase.Layers.DefaultTimers.Initialize(GlobalContext);
             __globData.Visuelembase.Clients.StatusCode = 2;
@@ -320,10 +320,10 @@ public class VisuManager
     {
         __GlobalContext __globData = (__GlobalContext) GlobalContext;
         CycleCounter++;
-        if (CycleCounter == __globData.Visuelembase.Layers.cuw)
+        if (CycleCounter == __globData.Visuelembase.Layers.RefreshRate)
         {
             CycleCounter = 0;
-            __globData.Visuelembase.doc(GlobalContext);
+            __globData.Visuelembase.RefreshAllClients(GlobalContext);
         }
     }
     public virtual void SyncClientData(IGlobalContext GlobalContext)
@@ -331,12 +331,12 @@ public class VisuManager
         __GlobalContext __globData = (__GlobalContext) GlobalContext;
         // The sync only runs when the setting named by btz is enabled. bui is the default when the
         // setting is absent.
-        if (__globData.Visuelembase.Clients.SettingsManager.GetBoolValue(__globData.Visuelembase.Display.btz.GetString(),__globData.Visuelembase.Display.bui,GlobalContext))
+        if (__globData.Visuelembase.Clients.SettingsManager.GetBoolValue(__globData.Visuelembase.Display.UseCurrentVisuGlobally.GetString(),__globData.Visuelembase.Display.WebEnabled,GlobalContext))
         {
-            if (__globData.Visuelembase.Clients.RecordStore.dno(GlobalContext))
+            if (__globData.Visuelembase.Clients.RecordStore.GetActiveFlag(GlobalContext))
             {
-                __globData.Visuelembase.Clients.TitleText.__MOVE(__globData.Visuelembase.Clients.RecordStore.dnn(GlobalContext));
-                __globData.Visuelembase.Clients.LabelText.__MOVE(__globData.Visuelembase.Clients.RecordStore.dnr(GlobalContext));
+                __globData.Visuelembase.Clients.TitleText.__MOVE(__globData.Visuelembase.Clients.RecordStore.GetActiveName(GlobalContext));
+                __globData.Visuelembase.Clients.LabelText.__MOVE(__globData.Visuelembase.Clients.RecordStore.GetPendingName(GlobalContext));
             }
             else
             {
@@ -344,7 +344,7 @@ public class VisuManager
             }
             // Clears the flag read by dno, so the same change is not picked up again on the next
             // cycle.
-            __globData.Visuelembase.Clients.RecordStore.dnv(false,GlobalContext);
+            __globData.Visuelembase.Clients.RecordStore.SetActive(false,GlobalContext);
         }
     }
     public virtual void UpdateInitState(IGlobalContext GlobalContext)

@@ -694,7 +694,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 			// The selector is Kd.brz reduced to its low 16 bits. For example, 0x12345 becomes
 			// 0x2345.
-			int value = (__globalContext.Visuelembase.Display.brz & 65535);
+			int value = (__globalContext.Visuelembase.Display.ModeFirst & 65535);
 			return (value & 65535);
 		}
 	}
@@ -741,7 +741,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 			// The selector is Kd.bsc reduced to its low 16 bits. This is the only difference from
 			// ExtendedValueCompareCommand.
-			int value = (__globalContext.Visuelembase.Display.bsc & 65535);
+			int value = (__globalContext.Visuelembase.Display.ModeFourth & 65535);
 			return (value & 65535);
 		}
 	}

@@ -405,12 +405,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 		public virtual short ElementInfo(PELTELOR.ElreVia.VisuGenerated.IVisu_StructElementInfo nd, IGlobalContext GlobalContext) {
 			__GlobalContext h = (__GlobalContext) GlobalContext;
 			short __ret = ((short)(0));
-			if ((h.Visuelembase.ElementInfo2.Slot9 == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) ((object)(nd))).RequestedInfo)) {
+			if ((h.Visuelembase.ElementInfo2.Slot10 == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) ((object)(nd))).RequestedInfo)) {
 				__ret = h.Visuelembase.ElementInfo2.Level0;
 				return __ret;
 			}
 			else {
-				if ((h.Visuelembase.ElementInfo2.Slot4 == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) ((object)(nd))).RequestedInfo)) {
+				if ((h.Visuelembase.ElementInfo2.Slot5 == ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo) ((object)(nd))).RequestedInfo)) {
 					if ((this.ClientRegistration != (-1))) {
 						this.CursorStateRef.IsEnabled = true;
 					}
@@ -1330,7 +1330,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			string tempReturn2 = h.Visuelembase.Clients.Style.GetString(GetHintText(GlobalContext).GetString(), idleTemps.GetString(), tempWrap47, GlobalContext);
 			varType = tempWrap47.value;
 			errorString = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(tempReturn2);
-			if ((varType == h.Cmperrors2interfaces.Rh.dow)) {
+			if ((varType == h.Cmperrors2interfaces.ReportHandle.ErrorCode0)) {
 				if (errorString.Equals((object)"TRUE")) {
 					this.FlagTrue = true;
 				}
@@ -2008,7 +2008,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			}
 			// Only the low 16 bits of the configured value are kept. A positive ValueFlags makes
 			// several rectangle checks shrink CurrentRect by one pixel.
-			this.ValueFlags = __ConversionFunctions.DINT_TO_UINT(h.Visuelembase.Clients.SettingsManager.GetDintValue(h.Visuelembase.Display.btu.GetString(), ((int)(0)), GlobalContext)) & 65535;
+			this.ValueFlags = __ConversionFunctions.DINT_TO_UINT(h.Visuelembase.Clients.SettingsManager.GetDintValue(h.Visuelembase.Display.AntiAliasing.GetString(), ((int)(0)), GlobalContext)) & 65535;
 			// Config keeps a snapshot of Settings taken at initialisation. Later changes to
 			// Settings do not reach it.
 			this.Config = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterSettings) (this.Settings.__getDeepCopy(GlobalContext)));
@@ -3170,7 +3170,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
 			this.CurrentRect.BottomRight.Y = varY2;
 			this.CurrentRect.BottomRight.X = ((short) ((this.CurrentRect.BottomRight.X + 1)));
 			this.CurrentRect.BottomRight.Y = ((short) ((this.CurrentRect.BottomRight.Y + 1)));
-			if ((!h.Visuelembase.Fr(this.CurrentRect, tempRect, GlobalContext))) {
+			if ((!h.Visuelembase.AreBoxesEqual(this.CurrentRect, tempRect, GlobalContext))) {
 				this.PreviousRect = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (tempRect.__getDeepCopy(GlobalContext)));
 			}
 		}

@@ -1212,7 +1212,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                 IsStatic = true;
             }
 
-            if (IsStatic && ctx.Visuelembase.Hk(TextConfig.Buffer, GlobalContext)) {
+            if (IsStatic && ctx.Visuelembase.ContainsTypeMarker(TextConfig.Buffer, GlobalContext)) {
                 IsStatic = false;
             }
 

@@ -714,11 +714,11 @@ ElementInfoValue = infoValue.value;
 result = (short) status;
 // The layout request rebuilds the geometry. The other request forwards an active or inactive flag
 // to the IEC side: aff values 1 and 3 mean active.
-if (context.Visuelembase.ElementInfo2.Slot9 == ((StructElementInfo) ((StructElementInfo) info)).RequestedInfo){
+if (context.Visuelembase.ElementInfo2.Slot10 == ((StructElementInfo) ((StructElementInfo) info)).RequestedInfo){
 InitializeLayout(GlobalContext);
 }
 else {
-if (context.Visuelembase.ElementInfo2.Slot4 == ((StructElementInfo) ((StructElementInfo) info)).RequestedInfo){
+if (context.Visuelembase.ElementInfo2.Slot5 == ((StructElementInfo) ((StructElementInfo) info)).RequestedInfo){
 active = (bool) (((StructElementInfo) ((StructElementInfo) info)).Param1 == 1 || ((StructElementInfo) ((StructElementInfo) info)).Param1 == 3);
 ClientData3.CallType = context.Visuelemsalarm.AlarmTypeTable.StatusAlarm;
 ClientData3.ReservedFlag1 = !active;

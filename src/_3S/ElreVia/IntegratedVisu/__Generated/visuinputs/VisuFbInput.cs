@@ -114,13 +114,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
                 if (element.ContainsPoint(((PELTELOR.ElreVia.VisuGenerated.IVisuStructPoint)(pt)), GlobalContext)) {
                     if (GCC.Visuelembase.dyb(visuEvent, GlobalContext)) {
                         PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent2 = visuEvent;
-                        clientData.InputData.Router.blv(element, inEvent2, GlobalContext);
+                        clientData.InputData.Router.Register(element, inEvent2, GlobalContext);
                     }
-                    if (GCC.Visuelembase.ciz(visuEvent, GlobalContext)) {
+                    if (GCC.Visuelembase.IsPointerEvent(visuEvent, GlobalContext)) {
                         PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent3 = visuEvent;
-                        clientData.InputData.Tracker.bmh(element, inEvent3, GlobalContext);
+                        clientData.InputData.Tracker.DispatchIfNotOwned(element, inEvent3, GlobalContext);
                         PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent4 = visuEvent;
-                        bool retValGetFirstEvent = clientData.InputData.Tracker.cns(inEvent4, GlobalContext);
+                        bool retValGetFirstEvent = clientData.InputData.Tracker.IsOutOfRange(inEvent4, GlobalContext);
                         if (retValGetFirstEvent) {
                             // Enter is raised only when the event is the first one seen for this
                             // element and the element is not blocked.
@@ -129,7 +129,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
                             }
                         }
                         PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent5 = visuEvent;
-                        clientData.InputData.Tracker.bme(element, inEvent5, GlobalContext);
+                        clientData.InputData.Tracker.MarkElementVisible(element, inEvent5, GlobalContext);
                         // Claiming ownership must follow the enter handling so the element info
                         // recorded in the input data belongs to the element now under the pointer.
                         this.TryClaimMouseOwnership(visuEvent, clientData, element, elementId, GlobalContext);
@@ -141,9 +141,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
                     // tracking is updated, and qualifying events are dispatched with
                     // pressedOnElement forced to false so no click is raised.
                     if (pressedOnElement) {
-                        if (GCC.Visuelembase.ciz(visuEvent, GlobalContext)) {
+                        if (GCC.Visuelembase.IsPointerEvent(visuEvent, GlobalContext)) {
                             PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent6 = visuEvent;
-                            clientData.InputData.Tracker.bmi(element, inEvent6, GlobalContext);
+                            clientData.InputData.Tracker.DispatchIfOwned(element, inEvent6, GlobalContext);
                         }
                         if (GCC.Visuelembase.cup(visuEvent, GlobalContext)) {
                             ret_val = this.DispatchMouseEvent(visuEvent, clientData, false, element, elementId, GlobalContext);
@@ -260,7 +260,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
             __GlobalContext GCC = ((__GlobalContext)(GlobalContext));
             bool ret_val = false;
             // Blocking depends only on the element; the event argument is not used.
-            ret_val = GCC.Visuelembase.cnu(element, GlobalContext);
+            ret_val = GCC.Visuelembase.VisuFctIsDeactivated(element, GlobalContext);
             return ret_val;
         }
 
@@ -310,7 +310,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
                 if ((translated && !clientData.InputData.bbv)) {
                     if (!this.HasDefaultElementInfo(clientData, element, elementId, GlobalContext)) {
                         point = GCC.Visuelembase.GetEventPosition(visuEvent, GlobalContext);
-                        elementInfo.RequestedInfo = GCC.Visuelembase.ElementInfo2.Slot6;
+                        elementInfo.RequestedInfo = GCC.Visuelembase.ElementInfo2.Slot7;
                         elementInfo.Param1Object = point;
                         elementIndex = this.GetElementIndex(element, elementId, GlobalContext);
                         elementInfo.Param2 = elementIndex;
@@ -418,10 +418,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
             // For ownership events the Time field carries the enter or leave code rather than a
             // time; unknown codes are logged, and every ownership event is reported as handled.
             if ((visuEvent.Kind == GCC.Cmpvisuhandler.HandlerConstants.akl)) {
-                if ((visuEvent.Time == __ConversionFunctions.WORD_TO_DWORD(GCC.Visuelembase.Display.btg))) {
+                if ((visuEvent.Time == __ConversionFunctions.WORD_TO_DWORD(GCC.Visuelembase.Display.AlignBottom))) {
                     this.ExecuteMouseEnter(clientData, element, elementId, GlobalContext);
                 }
-                else if ((visuEvent.Time == __ConversionFunctions.WORD_TO_DWORD(GCC.Visuelembase.Display.btf))) {
+                else if ((visuEvent.Time == __ConversionFunctions.WORD_TO_DWORD(GCC.Visuelembase.Display.AlignTop))) {
                     this.ExecuteMouseLeave(clientData, element, elementId, GlobalContext);
                 }
                 else {
