@@ -331,6 +331,7 @@ namespace PELTELOR.ElreVia.VisuGenerated
     public partial interface IVisuOnlineVariable2
     {
         long GetValueAsLong(IGlobalContext GlobalContext);
+        short GetType(IGlobalContext GlobalContext);
     }
 
     public partial interface IVisuSettingsMgr

@@ -65,6 +65,17 @@ namespace HostStandIn
 
         public long GetValueAsLong(IGlobalContext GlobalContext) { return (long)Math.Round(GetValueAsDouble(GlobalContext)); }
 
+        /// <summary>IEC type class of the value: BOOL 0, DINT 8, LINT 9, REAL 14, LREAL 15, STRING 16.</summary>
+        public short GetType(IGlobalContext GlobalContext)
+        {
+            if (Value is bool) return 0;
+            if (Value is int) return 8;
+            if (Value is float) return 14;
+            if (Value is double) return 15;
+            if (Value is string) return 16;
+            return 9;
+        }
+
         public string GetValueAsString(IGlobalContext GlobalContext) { return Format(Value); }
 
         /// <summary>IEC spelling: booleans as TRUE/FALSE, reals with a point.</summary>
@@ -92,8 +103,11 @@ namespace HostStandIn
                 Value = text == "TRUE" || (text != "FALSE" && Convert.ToDouble(value, CultureInfo.InvariantCulture) != 0.0);
             }
             else if (Value is string) Value = Format(value);
-            else if (Value is double || Value is float) Value = Convert.ToDouble(value is string ? double.Parse((string)value, CultureInfo.InvariantCulture) : value, CultureInfo.InvariantCulture);
-            else Value = Convert.ToInt64(Math.Round(Convert.ToDouble(value is string ? double.Parse((string)value, CultureInfo.InvariantCulture) : value, CultureInfo.InvariantCulture)));
+            else
+            {
+                double number = Convert.ToDouble(value is string ? double.Parse((string)value, CultureInfo.InvariantCulture) : value, CultureInfo.InvariantCulture);
+                Value = Convert.ChangeType(Value is double || Value is float ? number : Math.Round(number), Value.GetType(), CultureInfo.InvariantCulture);
+            }
         }
 
         /// <summary>A 32-bit checksum of the value's text, so that a changed value changes it.</summary>

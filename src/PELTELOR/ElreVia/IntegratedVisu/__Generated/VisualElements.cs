@@ -263,19 +263,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
             tmp_value=values[tmp_index];
             // A new __IecString is created from the raw string. A value that is not a string
             // throws InvalidCastException.
-            Parameters.fzy=new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)tmp_value);
+            Parameters.Text=new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)tmp_value);
           }
           tmp_index=(long)427565733;
           if(values.ContainsKey(tmp_index))
           {
             tmp_value=values[tmp_index];
-            Parameters.fzz=new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)tmp_value);
+            Parameters.PictureOn=new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)tmp_value);
           }
           tmp_index=(long)3148411668;
           if(values.ContainsKey(tmp_index))
           {
             tmp_value=values[tmp_index];
-            Parameters.gaa=new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)tmp_value);
+            Parameters.PictureDisabled=new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)tmp_value);
           }
           tmp_index=(long)1357176423;
           if(values.ContainsKey(tmp_index))
@@ -283,7 +283,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
             tmp_value=values[tmp_index];
             // An unboxing cast, so the value must be an actual bool. A string such as "TRUE"
             // throws.
-            Parameters.bbw=(bool)tmp_value;
+            Parameters.HasFrame=(bool)tmp_value;
           }
           tmp_index=(long)318782457;
           if(values.ContainsKey(tmp_index))
@@ -291,7 +291,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
             tmp_value=values[tmp_index];
             // Convert.ToInt64 accepts any convertible numeric or numeric string. A null value
             // gives 0, and a value out of range throws OverflowException.
-            Parameters.bbx=(long)Convert.ToInt64(tmp_value);
+            Parameters.FrameColor=(long)Convert.ToInt64(tmp_value);
           }
           tmp_index=(long)977183128;
           if(values.ContainsKey(tmp_index))
@@ -299,19 +299,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
             tmp_value=values[tmp_index];
             // Convert.ToInt16 throws OverflowException outside -32768 to 32767, for example for
             // 40000, instead of wrapping.
-            Parameters.afi=(short)Convert.ToInt16(tmp_value);
+            Parameters.Alignment=(short)Convert.ToInt16(tmp_value);
           }
           tmp_index=(long)1485826586;
           if(values.ContainsKey(tmp_index))
           {
             tmp_value=values[tmp_index];
-            Parameters.bby=(short)Convert.ToInt16(tmp_value);
+            Parameters.OffsetX=(short)Convert.ToInt16(tmp_value);
           }
           tmp_index=(long)658287759;
           if(values.ContainsKey(tmp_index))
           {
             tmp_value=values[tmp_index];
-            Parameters.bbz=(short)Convert.ToInt16(tmp_value);
+            Parameters.OffsetY=(short)Convert.ToInt16(tmp_value);
           }
           tmp_index=(long)4062784938;
           if(values.ContainsKey(tmp_index))
@@ -641,49 +641,49 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
           if(values.ContainsKey(tmp_index))
           {
             tmp_value=values[tmp_index];
-            Parameters.fzy=new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)tmp_value);
+            Parameters.Text=new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)tmp_value);
           }
           tmp_index=(long)427565733;
           if(values.ContainsKey(tmp_index))
           {
             tmp_value=values[tmp_index];
-            Parameters.fzz=new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)tmp_value);
+            Parameters.PictureOn=new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)tmp_value);
           }
           tmp_index=(long)3148411668;
           if(values.ContainsKey(tmp_index))
           {
             tmp_value=values[tmp_index];
-            Parameters.gaa=new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)tmp_value);
+            Parameters.PictureDisabled=new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString((string)tmp_value);
           }
           tmp_index=(long)1357176423;
           if(values.ContainsKey(tmp_index))
           {
             tmp_value=values[tmp_index];
-            Parameters.bbw=(bool)tmp_value;
+            Parameters.HasFrame=(bool)tmp_value;
           }
           tmp_index=(long)318782457;
           if(values.ContainsKey(tmp_index))
           {
             tmp_value=values[tmp_index];
-            Parameters.bbx=(long)Convert.ToInt64(tmp_value);
+            Parameters.FrameColor=(long)Convert.ToInt64(tmp_value);
           }
           tmp_index=(long)977183128;
           if(values.ContainsKey(tmp_index))
           {
             tmp_value=values[tmp_index];
-            Parameters.afi=(short)Convert.ToInt16(tmp_value);
+            Parameters.Alignment=(short)Convert.ToInt16(tmp_value);
           }
           tmp_index=(long)1485826586;
           if(values.ContainsKey(tmp_index))
           {
             tmp_value=values[tmp_index];
-            Parameters.bby=(short)Convert.ToInt16(tmp_value);
+            Parameters.OffsetX=(short)Convert.ToInt16(tmp_value);
           }
           tmp_index=(long)658287759;
           if(values.ContainsKey(tmp_index))
           {
             tmp_value=values[tmp_index];
-            Parameters.bbz=(short)Convert.ToInt16(tmp_value);
+            Parameters.OffsetY=(short)Convert.ToInt16(tmp_value);
           }
           // Id 1931512087 sets StateIndex, which GetIndex returns. Convert.ToInt16 throws
           // OverflowException outside the short range.

@@ -232,8 +232,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 					if (element.ElementInfo(info, GlobalContext) == context.Visuelembase.ElementInfo2.Level0)
 					{
 						// A cleared bit means the state is active, so the bits are inverted.
-						firstState.value = !__Predefined.__BitAccess.isBitSet(info.Result, 0);
-						secondState.value = !__Predefined.__BitAccess.isBitSet(info.Result, 1);
+						firstState.value = !__Predefined.__BitAccess.isBitSet(info.Param1, 0);
+						secondState.value = !__Predefined.__BitAccess.isBitSet(info.Param1, 1);
 					}
 				}
 				return result;
@@ -340,9 +340,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 					// still advances.
 					if (clientData != context.Visuelembase.Elements.Null)
 					{
-						context.Visuelembase.Layers.EventRouter.Dispatch(visuEvent, clientData, GlobalContext);
+						context.Visuelembase.Layers.EventRouter.ForwardToNext(visuEvent, clientData, GlobalContext);
 					}
-					context.Visuelembase.Layers.PendingChanges.MoveNext(GlobalContext);
+					context.Visuelembase.Layers.PendingChanges.ReleaseCurrent(GlobalContext);
 					cmpvisuhandler.VisuEvent next = visuEvent;
 					context.Visuelembase.Layers.PendingChanges.GetCurrent(next, GlobalContext);
 				}
@@ -441,7 +441,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				{
 					// When invalidateAll is set, the whole area is invalidated so the fill reaches
 					// every part of the screen, not just the dirty regions.
-					clientData.GlobalData.Invalidation.Addinfinite(GlobalContext);
+					clientData.GlobalData.CurrentUpdateRects.Addinfinite(GlobalContext);
 				}
 				// Draw mode 1 is set only for the background fill and is restored to 0 after the
 				// rectangle is drawn. That order must be kept so later drawing is not affected.

@@ -21,24 +21,24 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				// at once.
 				if (visuEvent.Kind != ctx.Cmpvisuhandler.HandlerConstants.EventKeyUp && visuEvent.Kind != ctx.Cmpvisuhandler.HandlerConstants.EventKeyDown) {
 					return result;
-				} else if (ctx.Visuelembase.Layers.EventRouter.HandleKey(visuEvent.Kind == ctx.Cmpvisuhandler.HandlerConstants.EventKeyDown, visuEvent.Time, visuEvent.Duration, client, GlobalContext)) {
+				} else if (ctx.Visuelembase.Layers.EventRouter.TryHandleRange(visuEvent.Kind == ctx.Cmpvisuhandler.HandlerConstants.EventKeyDown, visuEvent.Time, visuEvent.Duration, client, GlobalContext)) {
 					result = true;
 					return result;
 				}
 				// The current element gets the raw event before the list navigation runs, whether
 				// or not navigation later handles it.
 				if (!(ctx.Visuelembase.Layers.CurrentElement == ctx.Visuelembase.Elements.Null)) {
-					ctx.Visuelembase.Layers.CurrentElement.ForwardInput(visuEvent, client, GlobalContext);
+					ctx.Visuelembase.Layers.CurrentElement.ApplyClientData(visuEvent, client, GlobalContext);
 				}
 				// While an input target holds capture, navigation is skipped and the method
 				// returns false, so the caller can still forward the key to that target.
-				if ((object)client.InputData.InputState.InputTarget != ctx.Visuelembase.Elements.Null && client.InputData.InputState.HasCapture) {
+				if ((object)client.InputData.DialogState.Element != ctx.Visuelembase.Elements.Null && client.InputData.DialogState.Active) {
 					return result;
 				}
 				// Navigation runs only in two list states. In any other state the list is reset
 				// and the key is reported as unhandled.
-				if (ctx.Visuelembase.Clients.ActiveList.GetState(GlobalContext) != ctx.Visuelembase.InputActions.CodeGammaTwo && ctx.Visuelembase.Clients.ActiveList.GetState(GlobalContext) != ctx.Visuelembase.InputActions.CodeGammaThree) {
-					ctx.Visuelembase.Clients.ActiveList.Reset(client, GlobalContext);
+				if (ctx.Visuelembase.Clients.ActiveList.GetElementId(GlobalContext) != ctx.Visuelembase.InputActions.CodeGammaTwo && ctx.Visuelembase.Clients.ActiveList.GetElementId(GlobalContext) != ctx.Visuelembase.InputActions.CodeGammaThree) {
+					ctx.Visuelembase.Clients.ActiveList.GetElementOffset(client, GlobalContext);
 					return result;
 				}
 				if (visuEvent.Kind == ctx.Cmpvisuhandler.HandlerConstants.EventKeyDown) {
@@ -48,21 +48,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 						// state. A Duration of 0 means no modifier. Codes 9 (Tab), 35 to 40 (End,
 						// Home, arrows) and 13 (Enter) each map to a navigation action.
 						if (visuEvent.Time == (long)9) {
-							ctx.Visuelembase.Clients.ActiveList.Navigate(client, ctx.Visuelembase.InputActions.CodeOne, ctx.Visuelembase.InputActions.CodeAltOne, GlobalContext);
+							ctx.Visuelembase.Clients.ActiveList.GetElementPosition(client, ctx.Visuelembase.InputActions.CodeOne, ctx.Visuelembase.InputActions.CodeAltOne, GlobalContext);
 						} else if (visuEvent.Time == (long)37) {
-							ctx.Visuelembase.Clients.ActiveList.Navigate(client, ctx.Visuelembase.InputActions.CodeFive, ctx.Visuelembase.InputActions.CodeAltOne, GlobalContext);
+							ctx.Visuelembase.Clients.ActiveList.GetElementPosition(client, ctx.Visuelembase.InputActions.CodeFive, ctx.Visuelembase.InputActions.CodeAltOne, GlobalContext);
 						} else if (visuEvent.Time == (long)38) {
-							ctx.Visuelembase.Clients.ActiveList.Navigate(client, ctx.Visuelembase.InputActions.CodeSix, ctx.Visuelembase.InputActions.CodeAltOne, GlobalContext);
+							ctx.Visuelembase.Clients.ActiveList.GetElementPosition(client, ctx.Visuelembase.InputActions.CodeSix, ctx.Visuelembase.InputActions.CodeAltOne, GlobalContext);
 						} else if (visuEvent.Time == (long)39) {
-							ctx.Visuelembase.Clients.ActiveList.Navigate(client, ctx.Visuelembase.InputActions.CodeSeven, ctx.Visuelembase.InputActions.CodeAltOne, GlobalContext);
+							ctx.Visuelembase.Clients.ActiveList.GetElementPosition(client, ctx.Visuelembase.InputActions.CodeSeven, ctx.Visuelembase.InputActions.CodeAltOne, GlobalContext);
 						} else if (visuEvent.Time == (long)40) {
-							ctx.Visuelembase.Clients.ActiveList.Navigate(client, ctx.Visuelembase.InputActions.CodeEight, ctx.Visuelembase.InputActions.CodeAltOne, GlobalContext);
+							ctx.Visuelembase.Clients.ActiveList.GetElementPosition(client, ctx.Visuelembase.InputActions.CodeEight, ctx.Visuelembase.InputActions.CodeAltOne, GlobalContext);
 						} else if (visuEvent.Time == (long)36) {
-							ctx.Visuelembase.Clients.ActiveList.Navigate(client, ctx.Visuelembase.InputActions.CodeThree, ctx.Visuelembase.InputActions.CodeAltOne, GlobalContext);
+							ctx.Visuelembase.Clients.ActiveList.GetElementPosition(client, ctx.Visuelembase.InputActions.CodeThree, ctx.Visuelembase.InputActions.CodeAltOne, GlobalContext);
 						} else if (visuEvent.Time == (long)35) {
-							ctx.Visuelembase.Clients.ActiveList.Navigate(client, ctx.Visuelembase.InputActions.CodeFour, ctx.Visuelembase.InputActions.CodeAltOne, GlobalContext);
+							ctx.Visuelembase.Clients.ActiveList.GetElementPosition(client, ctx.Visuelembase.InputActions.CodeFour, ctx.Visuelembase.InputActions.CodeAltOne, GlobalContext);
 						} else if (visuEvent.Time == (long)13) {
-							ctx.Visuelembase.Clients.ActiveList.Confirm(client, visuEvent, GlobalContext);
+							ctx.Visuelembase.Clients.ActiveList.HandleElementInput(client, visuEvent, GlobalContext);
 							if (client.InputData.EditboxInput.IsInputChangedFlag(GlobalContext)) {
 								ctx.Visuelembase.PublishEditboxState(client, visuEvent, GlobalContext);
 							}
@@ -76,7 +76,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 						// reverse direction.
 						if (visuEvent.Duration == ctx.Visuelembase.Elements.InputOption1) {
 							if (visuEvent.Time == (long)9) {
-								ctx.Visuelembase.Clients.ActiveList.Navigate(client, ctx.Visuelembase.InputActions.CodeTwo, ctx.Visuelembase.InputActions.CodeAltOne, GlobalContext);
+								ctx.Visuelembase.Clients.ActiveList.GetElementPosition(client, ctx.Visuelembase.InputActions.CodeTwo, ctx.Visuelembase.InputActions.CodeAltOne, GlobalContext);
 								handled = true;
 							}
 						}
@@ -85,7 +85,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 					// Enter is also confirmed on key-up without modifiers, so a confirm can happen
 					// on both the press and the release.
 					if (visuEvent.Time == (long)13 && visuEvent.Duration == (long)0) {
-						ctx.Visuelembase.Clients.ActiveList.Confirm(client, visuEvent, GlobalContext);
+						ctx.Visuelembase.Clients.ActiveList.HandleElementInput(client, visuEvent, GlobalContext);
 						if (client.InputData.EditboxInput.IsInputChangedFlag(GlobalContext)) {
 							ctx.Visuelembase.PublishEditboxState(client, visuEvent, GlobalContext);
 						}
@@ -112,21 +112,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 						// rect counts.
 						ctx.Visuelembase.FitSizeToAspect(client, (cmpvisuhandler.VisuPoint)visu.GetSize(GlobalContext), rect, fitted, GlobalContext);
 					}
-					client.GlobalData.Transform.SetSize((cmpvisuhandler.VisuPoint)visu.GetSize(GlobalContext), rect, client.Pending, false, false, (short)0, null, GlobalContext);
+					client.GlobalData.DrawingContext.UpdateElement((cmpvisuhandler.VisuPoint)visu.GetSize(GlobalContext), rect, client.Pending, false, false, (short)0, null, GlobalContext);
 				}
 				// If there is no pending size change, the layout pass is skipped. In every case
 				// the method returns false.
-				if (!ctx.Visuelembase.HasSizeChange(client.GlobalData.CommandState.Values, GlobalContext)) {
+				if (!ctx.Visuelembase.HasSizeChange(client.GlobalData.Scheduler.Transform, GlobalContext)) {
 					return result;
 				}
-				layout.Source = client.GlobalData.CommandState.Values;
+				layout.Source = client.GlobalData.Scheduler.Transform;
 				layout.Anchor = rect;
 				layout.UpdateLayout(GlobalContext);
 				// The updated transform and anchor are copied back from the layout before the
 				// final SetSize uses them.
-				client.GlobalData.CommandState.Values = (visuelembase.ViewTransform)layout.Source.__getDeepCopy(GlobalContext);
+				client.GlobalData.Scheduler.Transform = (visuelembase.ViewTransform)layout.Source.__getDeepCopy(GlobalContext);
 				rect = (cmpvisuhandler.VisuRectangle)layout.Anchor.__getDeepCopy(GlobalContext);
-				client.GlobalData.Transform.SetSize(layout.size, layout.Bounds, true, false, false, (short)0, null, GlobalContext);
+				client.GlobalData.DrawingContext.UpdateElement(layout.size, layout.Bounds, true, false, false, (short)0, null, GlobalContext);
 				return result;
 			}
 			
@@ -157,7 +157,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 						// The selection sees every pointer event before element handling. This
 						// happens before the dialog manager and the selection handler get their
 						// turn.
-						client.InputData.Selection.OnPointerEvent(pointerEvent, GlobalContext);
+						client.InputData.Tracker.RefreshHandle(pointerEvent, GlobalContext);
 					}
 					visuelembase.ClientData2 inputClient = client;
 					cmpvisuhandler.VisuEvent inputEvent = (cmpvisuhandler.VisuEvent)visuEvent;
@@ -171,7 +171,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 						handled = dialogManager.HandleInput((cmpvisuhandler.VisuEvent)visuEvent, GlobalContext);
 						if (!handled && ctx.Visuelembase.IsPointerEvent(visuEvent, GlobalContext)) {
 							cmpvisuhandler.VisuEvent selectionEvent = (cmpvisuhandler.VisuEvent)visuEvent;
-							bool selectionHandled = client.InputData.Selection.HandlePointerEvent(selectionEvent, GlobalContext);
+							bool selectionHandled = client.InputData.Tracker.RouteInputPoint(selectionEvent, GlobalContext);
 							handled = selectionHandled;
 						}
 					}
@@ -184,7 +184,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				}
 				// The event rectangle is invalidated for every event kind, whether or not it was
 				// handled.
-				client.GlobalData.Invalidator.Invalidate(visuEvent.Rectangle, GlobalContext);
+				client.GlobalData.CurrentUpdateRects.AddRectangle(visuEvent.Rectangle, GlobalContext);
 				client.AttachedObject = null;
 				result = handled;
 				return result;
@@ -206,7 +206,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				if (!(!client.InputData.EditboxInput.IsInputChangedFlag(GlobalContext) || !isInput)) {
 					result = true;
 					return result;
-				} else if (ctx.Visuelembase.Clients.ActiveHandler.HandleEvent((cmpvisuhandler.VisuEvent)visuEvent, client, GlobalContext)) {
+				} else if (ctx.Visuelembase.Clients.ActiveHandler.HitTestRedraw((cmpvisuhandler.VisuEvent)visuEvent, client, GlobalContext)) {
 					return result;
 				} else {
 					cmpvisuhandler.VisuEvent flagEvent = (cmpvisuhandler.VisuEvent)visuEvent;
@@ -215,7 +215,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 					// flags. It may rewrite the event, so the copy that follows replaces visuEvent
 					// for all later steps.
 					if (hasFlags) {
-						processor.Mode = client.GlobalData.Mode;
+						processor.Mode = client.GlobalData.Priority;
 						processor.Command = (cmpvisuhandler.VisuEvent)visuEvent;
 						processor.Execute(GlobalContext);
 						visuEvent = (cmpvisuhandler.VisuEvent)processor.Command.__getDeepCopy(GlobalContext);
@@ -226,7 +226,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 						visuelembase.ClientData2 routedClient = client;
 						// A consumed preview stops processing before key handling, capture
 						// forwarding and pointer handling.
-						bool consumed = ctx.Visuelembase.Layers.EventRouter.PreviewEvent(routedEvent, routedClient, GlobalContext);
+						bool consumed = ctx.Visuelembase.Layers.EventRouter.Evaluate(routedEvent, routedClient, GlobalContext);
 						if (consumed) {
 							return result;
 						}
@@ -234,14 +234,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 						bool matches = ctx.Visuelembase.MatchesInputFlags(client.GlobalData.InputMask, maskEvent, GlobalContext);
 						if (matches) {
 							visuelembase.VisuCommandProcessor command = (visuelembase.VisuCommandProcessor)processor;
-							client.GlobalData.CommandState.Enqueue(command, GlobalContext);
+							client.GlobalData.Scheduler.ApplyChange(command, GlobalContext);
 						}
 					}
 					handled = ctx.Visuelembase.HandleKeyInput(client, visuEvent, GlobalContext);
 					// The capture check is repeated after HandleKeyInput. Only key and character
 					// events are forwarded to the captured target, and pointer events fall
 					// through.
-					if ((object)client.InputData.InputState.InputTarget != ctx.Visuelembase.Elements.Null && client.InputData.InputState.HasCapture) {
+					if ((object)client.InputData.DialogState.Element != ctx.Visuelembase.Elements.Null && client.InputData.DialogState.Active) {
 						forward = false;
 						if (visuEvent.Kind == ctx.Cmpvisuhandler.HandlerConstants.EventKeyUp || visuEvent.Kind == ctx.Cmpvisuhandler.HandlerConstants.EventKeyDown) {
 							forward = true;
@@ -251,7 +251,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 							}
 						}
 						if (forward) {
-							if (client.InputData.InputState.InputTarget.HandleInput((IVisuStructEvent)visuEvent, GlobalContext)) {
+							if (client.InputData.DialogState.Element.HandleInput((IVisuStructEvent)visuEvent, GlobalContext)) {
 								return result;
 							}
 						}
@@ -262,10 +262,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 						// before and position update after, so they run in the scaled view
 						// geometry. The same client rect copy is passed to both.
 						ctx.Visuelembase.ApplyVisualisationSize(visu, client, true, (cmpvisuhandler.VisuRectangle)rect, GlobalContext);
-						handled = ctx.Visuelembase.Layers.EventRouter.HandlePointer((cmpvisuhandler.VisuEvent)visuEvent, client, GlobalContext);
+						handled = ctx.Visuelembase.Layers.EventRouter.DispatchCommand((cmpvisuhandler.VisuEvent)visuEvent, client, GlobalContext);
 						ctx.Visuelembase.UpdateElementPosition(visu, client, true, (cmpvisuhandler.VisuRectangle)rect, GlobalContext);
 					}
-					client.InputData.Selection.EndCycle(GlobalContext);
+					client.InputData.Tracker.DispatchMarked(GlobalContext);
 					// Cyclic events start out as not consumed, and the redraw request below
 					// depends on no handler marking them consumed.
 					client.InputData.EventConsumed = !(visuEvent.Kind == ctx.Cmpvisuhandler.HandlerConstants.Cyclic);
@@ -297,16 +297,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				// Otherwise the list is reset.
 				if (visuEvent.Kind == ctx.Cmpvisuhandler.HandlerConstants.EventMouseDown || visuEvent.Kind == ctx.Cmpvisuhandler.HandlerConstants.EventMouseUp) {
 					activated = false;
-					if (!(client.InputData.Selection.Target == ctx.Visuelembase.Elements.Null)) {
-						if ((builder = client.InputData.Selection.Target as visuelembase.IVisuObjectBuilder) != null) {
+					if (!(client.InputData.Tracker.LastElement == ctx.Visuelembase.Elements.Null)) {
+						if ((builder = client.InputData.Tracker.LastElement as visuelembase.IVisuObjectBuilder) != null) {
 							if (builder.IsBuildReady(GlobalContext)) {
 								activated = true;
-								ctx.Visuelembase.Clients.ActiveList.Activate(client, client.InputData.Selection.Target, GlobalContext);
+								ctx.Visuelembase.Clients.ActiveList.MeasureElement(client, client.InputData.Tracker.LastElement, GlobalContext);
 							}
 						}
 					}
 					if (!activated) {
-						ctx.Visuelembase.Clients.ActiveList.Reset(client, GlobalContext);
+						ctx.Visuelembase.Clients.ActiveList.GetElementOffset(client, GlobalContext);
 					}
 				}
 				return result;
@@ -356,19 +356,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				if (withFrame) {
 					info.Recursive = true;
 					info.RequestedInfo = ctx.Visuelembase.ElementInfo2.Slot6;
-					info.Value = (long)0;
+					info.Param1 = (long)0;
 					((VisuGenerated.IVisualElementIEC)visu).ElementInfo((IVisu_StructElementInfo)info, GlobalContext);
 				}
 				info.RequestedInfo = ctx.Visuelembase.ElementInfo2.Slot5;
 				// The active state is sent as 1 and the inactive state as 2.
-				info.Value = ((isActive ? (long)1 : (long)2) & 4294967295L);
+				info.Param1 = ((isActive ? (long)1 : (long)2) & 4294967295L);
 				((VisuGenerated.IVisualElementIEC)visu).ElementInfo((IVisu_StructElementInfo)info, GlobalContext);
 				// With a frame, the info is sent as slot 6 with value 0 before the slot 5 state
 				// and with value 2 after it, so the state update is bracketed.
 				if (withFrame) {
 					info.Recursive = true;
 					info.RequestedInfo = ctx.Visuelembase.ElementInfo2.Slot6;
-					info.Value = (long)2;
+					info.Param1 = (long)2;
 					((VisuGenerated.IVisualElementIEC)visu).ElementInfo((IVisu_StructElementInfo)info, GlobalContext);
 				}
 				return result;
@@ -383,25 +383,25 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 			{
 				var ctx = (__GlobalContext)GlobalContext;
 				bool result = false;
-				if (!(client.GlobalData.DialogVisu == ctx.Visuelembase.Elements.Null)) {
-					((VisuGenerated.IVisualElementIEC)client.GlobalData.DialogVisu).SetClientData((IVisuStructClientData)client, GlobalContext);
+				if (!(client.GlobalData.Visualisation == ctx.Visuelembase.Elements.Null)) {
+					((VisuGenerated.IVisualElementIEC)client.GlobalData.Visualisation).SetClientData((IVisuStructClientData)client, GlobalContext);
 					var flags = new ShortWrapper();
 					flags.value = client.Flags;
 					ctx.Visuelembase.Visu_FctSetByteFlag(flags, 2, GlobalContext);
 					client.Flags = flags.value;
-					client.InputData.Selection.Clear(GlobalContext);
-					client.InputData.Hover.Clear(GlobalContext);
+					client.InputData.Tracker.Reset(GlobalContext);
+					client.InputData.Router.ClearAll(GlobalContext);
 					if (client.InputData.EditboxInput.IsInputChangedFlag(GlobalContext)) {
 						client.PaintBuffer.WriteSelection((short)ctx.Visuelembase.Elements.ModeNone, GlobalContext);
 						client.InputData.EditboxInput.ResetInput(GlobalContext);
 					}
 					client.InputData.RedrawRequest = (short)1;
-					ctx.Visuelembase.SendElementInfo(client.GlobalData.DialogVisu, false, true, GlobalContext);
+					ctx.Visuelembase.SendElementInfo(client.GlobalData.Visualisation, false, true, GlobalContext);
 				}
 				if (!(visu == ctx.Visuelembase.Elements.Null)) {
 					ctx.Visuelembase.SendElementInfo(visu, true, true, GlobalContext);
 				}
-				ctx.Visuelembase.Clients.ActiveList.Reset(client, GlobalContext);
+				ctx.Visuelembase.Clients.ActiveList.GetElementOffset(client, GlobalContext);
 				return result;
 			}
 			
@@ -416,13 +416,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				// the current language, and the client's own language, when it differs from the
 				// shared one. The client's value is applied last and wins.
 				if (!((__GlobalContext)GlobalContext).Visuelembase.CurrentLanguage.Equals(ctx.Visuelembase.Clients.ValueText)) {
-					client.GlobalData.Language = ctx.Visuelembase.Clients.ValueText.GetString();
+					client.GlobalData.CurrentLanguage = ctx.Visuelembase.Clients.ValueText.GetString();
 					changed = true;
 				}
 				// The language is passed to dynamic text as an IEC string of length 20.
-				ctx.Cmpdynamictext.DynamicTextChangeLanguage(new __IecString(20, client.GlobalData.Language), GlobalContext);
-				if (!client.GlobalData.Language.Equals(ctx.Visuelembase.Clients.ValueText)) {
-					ctx.Visuelembase.Clients.ValueText.__MOVE(client.GlobalData.Language);
+				ctx.Cmpdynamictext.DynamicTextChangeLanguage(new __IecString(20, client.GlobalData.CurrentLanguage), GlobalContext);
+				if (!client.GlobalData.CurrentLanguage.Equals(ctx.Visuelembase.Clients.ValueText)) {
+					ctx.Visuelembase.Clients.ValueText.__MOVE(client.GlobalData.CurrentLanguage);
 					changed = true;
 				}
 				((__GlobalContext)GlobalContext).Visuelembase.CurrentLanguage.__MOVE(ctx.Visuelembase.Clients.ValueText);
@@ -433,7 +433,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 					((IClientManager)ctx.Visuelembase.Clients.ClientManager).BeginIteration(GlobalContext);
 					other = (visuelembase.ClientData2)((IClientManager)ctx.Visuelembase.Clients.ClientManager).GetNextClient(GlobalContext);
 					while (!(other == ctx.Visuelembase.Elements.Null)) {
-						other.GlobalData.Language = ctx.Visuelembase.Clients.ValueText.GetString();
+						other.GlobalData.CurrentLanguage = ctx.Visuelembase.Clients.ValueText.GetString();
 						var flags = new ShortWrapper();
 						flags.value = other.Flags;
 						ctx.Visuelembase.Visu_FctSetByteFlag(flags, 2, GlobalContext);
@@ -498,7 +498,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				VisuGenerated.IVisualElementIEC[] array = visu.GetElementArray(countWrapper, GlobalContext);
 				count = (short)countWrapper.value;
 				elements = (VisuGenerated.IVisualElementIEC[])array;
-				state = client.InputData.InputState;
+				state = client.InputData.DialogState;
 				// The first ValuesA entry is used as an element index only when it lies within 0
 				// to count-1. The method always returns 0.
 				if (state.ValuesA[(int)0] >= 0 && state.ValuesA[(int)0] < count) {
@@ -506,7 +506,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 					var found = ctx.Visuelembase.TryGetElement(elements[(int)state.ValuesA[(int)0]], wrapper, GlobalContext);
 					builder = (visuelembase.IVisuObjectBuilder)wrapper.value;
 					if (found) {
-						builder.BuildVisuObject((visuelembase.VisuElementState)state, ctx.Visuelembase.Clients.ActiveList.GetStyle(GlobalContext), ctx.Visuelembase.Clients.ActiveList.GetTextSettings(GlobalContext), ctx.Visuelembase.Clients.ActiveList.GetIndex(GlobalContext), (short)0, (long)0, GlobalContext);
+						builder.BuildVisuObject((visuelembase.VisuElementState)state, ctx.Visuelembase.Clients.ActiveList.GetElementLayer(GlobalContext), ctx.Visuelembase.Clients.ActiveList.GetElementSize(GlobalContext), ctx.Visuelembase.Clients.ActiveList.GetElementIndex(GlobalContext), (short)0, (long)0, GlobalContext);
 					}
 				}
 				return result;

@@ -358,7 +358,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
                 info.RequestedInfo = GlobalContextChecked.Visuelembase.ElementInfo2.Slot1;
                 if (element.ElementInfo((IVisu_StructElementInfo)info, GlobalContext) == GlobalContextChecked.Visuelembase.ElementInfo2.Level0)
                 {
-                    __functionresult = (long)(((ulong)info.InfoValue) & 0xFFFFFFFF);
+                    __functionresult = (long)(((ulong)info.Param1) & 0xFFFFFFFF);
                 }
                 return __functionresult;
             }
@@ -427,7 +427,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
                 __tempArr0[0] = 101;
                 dialogs = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__CREATE_8(__tempArr0, GlobalContext);
                 dialogCount = 0;
-                visualisationCount = GlobalContextChecked.Visuelembase.Clients.ActiveStore.GetVisualisationCount(GlobalContext);
+                visualisationCount = GlobalContextChecked.Visuelembase.Clients.ActiveStore.GetDisplayCount(GlobalContext);
                 // The count from the getter overwrites the one read just before it, because it
                 // reflects how many entries were really filled.
                 visualisationCount = GlobalContextChecked.Visuelembase.Clients.ActiveStore.FindVisualisationIndex(visualisations, GlobalContextChecked.Visuelembase.ElementRoles.Capacity, GlobalContext);
@@ -557,8 +557,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
                     // Bounds are recorded before focus is replaced, because focus is stored as a
                     // deep copy of next and the old state would be lost.
                     next.FirstRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(current.SecondRect.__getDeepCopy(GlobalContext));
-                    client.InputData.FocusState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementState)(next.__getDeepCopy(GlobalContext));
-                    client.InputData.FocusState.IsValid = true;
+                    client.InputData.DialogState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementState)(next.__getDeepCopy(GlobalContext));
+                    client.InputData.DialogState.Active = true;
                     return __functionresult;
                 }
                 else if (__functionresult == GlobalContextChecked.Visuelembase.InputActions.CodeBetaFour)
@@ -569,7 +569,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
                 GlobalContextChecked.Visuelembase.ApplyDefaultVisualisationSize(visualisation, client, GlobalContext);
                 // The visualisation search always starts from the stored focus state, not from the
                 // current argument passed in.
-                current = client.InputData.FocusState;
+                current = client.InputData.DialogState;
                 ShortWrapper elementCountWrapper = new ShortWrapper((short)0);
                 elements = visualisation.GetElementArray(elementCountWrapper, GlobalContext);
                 elementCount = elementCountWrapper.value;
@@ -582,11 +582,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
                 if (__functionresult == GlobalContextChecked.Visuelembase.InputActions.CodeAltZero)
                 {
                     next.FirstRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle)(current.SecondRect.__getDeepCopy(GlobalContext));
-                    client.InputData.FocusState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementState)(next.__getDeepCopy(GlobalContext));
+                    client.InputData.DialogState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementState)(next.__getDeepCopy(GlobalContext));
                     // Only this path records the visualisation in the focus state. Focus set by a
                     // dialog keeps whatever it held before.
-                    client.InputData.FocusState.Visualisation = visualisation;
-                    client.InputData.FocusState.IsValid = true;
+                    client.InputData.DialogState.Visualisation = visualisation;
+                    client.InputData.DialogState.Active = true;
                 }
                 // This runs whatever the navigation result was.
                 GlobalContextChecked.Visuelembase.RefreshElementDefault(visualisation, client, GlobalContext);

@@ -105,9 +105,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
               fs_6.Size = Convert.ToInt16(20);
               ClientData.GlobalData.DrawingContext.DrawFrameOutline(fs_4, fs_5, ClientData.PaintBuffer, GlobalContext);
               ClientData.GlobalData.DrawingContext.DrawFrame(fs_4, fs_5, ClientData.PaintBuffer, GlobalContext);
-              ClientData.PaintBuffer.ou(fs_2, Convert.ToInt16(1), GlobalContext);
+              ClientData.PaintBuffer.WriteStateSlots(fs_2, Convert.ToInt16(1), GlobalContext);
               ClientData.GlobalData.DrawingContext.DrawTextRun(fs_6, ClientData.PaintBuffer, GlobalContext);
-              ClientData.PaintBuffer.ov(fs_2, fs_7.value, Convert.ToInt64(5), GlobalContext);
+              ClientData.PaintBuffer.WriteText(fs_2, fs_7.value, Convert.ToInt64(5), GlobalContext);
 	          return fs_1;
             }
 

@@ -297,7 +297,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 				client = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) context.Visuelembase.Clients.ClientManager.GetNextClient(GlobalContext);
 				// The loop ends when GetNextClient returns the end marker yd.
 				while (!(client == context.Visuelembase.Elements.Null)) {
-					client.GlobalData.Timers.bkg(GlobalContext);
+					client.GlobalData.Timers.ClearElements(GlobalContext);
 					client = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) context.Visuelembase.Clients.ClientManager.GetNextClient(GlobalContext);
 				}
 				context.Visuelembase.Clients.ClientManager.RestoreIteration(savedIteration, GlobalContext);
@@ -336,7 +336,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 					// The input rectangle is read before ResetInput, so that the completion signal
 					// still carries it.
 					inputRect = client.InputData.EditboxInput.GetActiveRect(GlobalContext);
-					client.PaintBuffer.nr(context.Visuelembase.Elements.ModeNone, GlobalContext);
+					client.PaintBuffer.WriteSelection((short)context.Visuelembase.Elements.ModeNone, GlobalContext);
 					client.InputData.EditboxInput.ResetInput(GlobalContext);
 					//(* signal input is done, output = pressed id *)
 					client.GlobalData.CurrentUpdateRects.AddRectangle(inputRect, GlobalContext);

@@ -243,7 +243,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 			
 			public  Int16 LookupStringIndex(System.String text, IGlobalContext GlobalContext)
 			{
-				return ((__GlobalContext)GlobalContext).__theglobalvisualizationinstance__.hib(text);
+				return ((__GlobalContext)GlobalContext).__theglobalvisualizationinstance__.GetNumberOfEntriesOfTextlist(text);
 			}
 			
 			public  Int16 LookupIecStringIndex(__Predefined.__IecString text, IGlobalContext GlobalContext)
@@ -259,7 +259,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 			
 			public  Int32[] LookupStringCodes(System.String text, IGlobalContext GlobalContext)
 			{
-				return ((__GlobalContext)GlobalContext).__theglobalvisualizationinstance__.hid(text);
+				return ((__GlobalContext)GlobalContext).__theglobalvisualizationinstance__.GetUsedTextids(text);
 			}
 			
 			public  Int32[] LookupIecStringCodes(__Predefined.__IecString text, IGlobalContext GlobalContext)
@@ -336,10 +336,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				source = (WordPairHolder)source.__getDeepCopy(GlobalContext);
 				VisuRectangle rectangle = new VisuRectangle(GlobalContext);
 				// vn supplies the top-left corner and vo the bottom-right.
-				rectangle.TopLeft.X= source.vn.vf;
-				rectangle.TopLeft.Y= source.vn.vg;
-				rectangle.BottomRight.X= source.vo.vf;
-				rectangle.BottomRight.Y= source.vo.vg;
+				rectangle.TopLeft.X= source.First.First;
+				rectangle.TopLeft.Y= source.First.Second;
+				rectangle.BottomRight.X= source.Second.First;
+				rectangle.BottomRight.Y= source.Second.Second;
 
 				return rectangle;
 			}
@@ -349,8 +349,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				colors = (ColorsStruct)colors.__getDeepCopy(GlobalContext);
 				LongPair pair = new LongPair(GlobalContext);
 				// Masking keeps the low 32 bits of each colour value.
-				pair.qv= colors.Foreground& 4294967295L;
-				pair.agp= colors.Background& 4294967295L;
+				pair.First= colors.Foreground& 4294967295L;
+				pair.Second= colors.Background& 4294967295L;
 
 				return pair;
 			}
@@ -359,13 +359,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 			{
 				look = (ElementLookStruct)look.__getDeepCopy(GlobalContext);
 				MixedRecord record = new MixedRecord(GlobalContext);
-				record.vi= look.Style;
-				record.agx= look.FillColor& 4294967295L;
-				record.agw= look.BorderColor& 4294967295L;
+				record.ShortValue1= look.Style;
+				record.LongValue2= look.FillColor& 4294967295L;
+				record.LongValue1= look.BorderColor& 4294967295L;
 				// Only the low 8 bits of Thickness are kept, so 300 becomes 44.
-				record.bef= (Int16)(look.Thickness& 255);
-				record.bed= look.Width;
-				record.bee= look.Height;
+				record.ShortValue2= (Int16)(look.Thickness& 255);
+				record.IntValue1= look.Width;
+				record.IntValue2= look.Height;
 
 				return record;
 			}

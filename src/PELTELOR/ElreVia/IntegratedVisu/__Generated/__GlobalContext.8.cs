@@ -172,7 +172,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				elementInfo.Recursive = true;
 				elementInfo.WriteAccess = true;
 				elementInfo.RequestedInfo = GC.Visuelembase.ElementInfo2.Slot2;
-				elementInfo.__Value = fullPath;
+				elementInfo.Param1Object = fullPath;
 				// The return value is always false. Any result is in what the element does with
 				// elementInfo.
 				element.ElementInfo((PELTELOR.ElreVia.VisuGenerated.IVisu_StructElementInfo)elementInfo,GlobalContext);
@@ -228,9 +228,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				bool VisuFctIsDeactivated = false;
 				PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo elementInfo = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.StructElementInfo(GlobalContext);
 				elementInfo.RequestedInfo = GC.Visuelembase.ElementInfo2.Slot17;
-				elementInfo.Value = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD(false)) & 0xFFFFFFFFL);
+				elementInfo.Param1 = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BOOL_TO_DWORD(false)) & 0xFFFFFFFFL);
 				element.ElementInfo((PELTELOR.ElreVia.VisuGenerated.IVisu_StructElementInfo)elementInfo,GlobalContext);
-				VisuFctIsDeactivated = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DWORD_TO_BOOL(elementInfo.Value);
+				VisuFctIsDeactivated = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DWORD_TO_BOOL(elementInfo.Param1);
 				return VisuFctIsDeactivated;
 			}
 

@@ -254,7 +254,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                 owner = ((visuelembase.IElementOwner)(__objVar_owner.value));
                 // owner and element are used only when found is true. If found is false, both are
                 // left as whatever bmc returned.
-                if ((__globctx.Visuelembase.cup(visuEvent, GlobalContext) && found)) {
+                if ((__globctx.Visuelembase.IsMouseReleaseEvent(visuEvent, GlobalContext) && found)) {
                     // The transform of the owner's context is installed for the element's
                     // HandleInput. The previous transform is restored right after, so later
                     // drawing uses the outer one again.
@@ -263,7 +263,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                     clientData.GlobalData.DrawingContext.ApplyDrawState(previousTransform, GlobalContext);
                     // blr runs only after the element has seen the event, and only for events that
                     // cuq accepts.
-                    if (__globctx.Visuelembase.cuq(visuEvent, GlobalContext)) {
+                    if (__globctx.Visuelembase.IsMouseUpEvent(visuEvent, GlobalContext)) {
                         cmpvisuhandler.VisuEvent __objwrp_event_3 = visuEvent;
                         clientData.InputData.Router.ReleaseByKey(__objwrp_event_3, GlobalContext);
                     }

@@ -93,6 +93,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
     public long SlotF;
     public long SlotG;
     public short ColorDepth;
+    /// <summary>
+    /// Type id of the nanosecond time type: values of this type are read as integers and
+    /// carry nano- and microsecond digits below the milliseconds.
+    /// </summary>
+    public short brw;
 
     public VisuConfiguration (IGlobalContext GlobalContext)
     {
@@ -183,6 +188,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
       SlotF = ((long)1L);
       SlotG = ((long)1L);
       ColorDepth = 32;
+      brw = 37;
     }
 
     public void
@@ -645,7 +651,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
     {
       __GlobalContext context = (__GlobalContext)GlobalContext;
       ClientData2 client = ClientData;
-      context.Visuelembase.bra(client, GlobalContext);
+      context.Visuelembase.RenderOverflowWarning(client, GlobalContext);
     }
   }
 }

@@ -96,7 +96,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             {	
                 // Colours are kept as 32-bit unsigned values; masking with 4294967295 drops any
                 // bits above 32, so a sign-extended -1 becomes 4294967295.
-                __getColor_result = (entry.Info.don & 4294967295);
+                __getColor_result = (entry.Info.Timestamp & 4294967295);
             }
             else
             {	
@@ -185,7 +185,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             entry = __getHeaderLine_result;
             if (!(entry == __Glob.Visuelembase.Elements.Null))
             {	
-                __getDINT_result = (entry.Info.dom);
+                __getDINT_result = (entry.Info.Value);
             }
             else
             {	
@@ -290,11 +290,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             entry = __getHeaderLine_result;
             if (!(entry == __Glob.Visuelembase.Elements.Null))
             {	
-                if (!(entry.Info.nk == __Glob.Visuelembase.Elements.Null))
+                if (!(entry.Info.Owner == __Glob.Visuelembase.Elements.Null))
                 {	
                     // A matching entry with no font stored falls back to the default font in the
                     // same way as a missing entry.
-                    __GetFontWithColor_result = (FontStruct)entry.Info.nk.__getDeepCopy(GlobalContext);
+                    __GetFontWithColor_result = (FontStruct)entry.Info.Owner.__getDeepCopy(GlobalContext);
                 }
                 else
                 {	
@@ -344,7 +344,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             entry = __getHeaderLine_result;
             if (!(entry == __Glob.Visuelembase.Elements.Null))
             {	
-                __GetString_result = (entry.Info.doo);
+                __GetString_result = (entry.Info.Text);
             }
             else
             {	
@@ -406,7 +406,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             {	
                 // Same 32-bit mask as for colours, so UDINT values stay in the range 0 to
                 // 4294967295.
-                __getUDINT_result = (entry.Info.don & 4294967295);
+                __getUDINT_result = (entry.Info.Timestamp & 4294967295);
             }
             else
             {	

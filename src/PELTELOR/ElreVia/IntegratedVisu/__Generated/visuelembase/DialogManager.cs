@@ -334,7 +334,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             for (index = 0; (!(index > context.Visuelembase.ListModes.ItemsPerPage - 1)); index = (short)(index + 1)) {
                 if (!DialogRequests[index].IsBinding) {
                     DialogRequests[index].Dialog = dialog;
-                    DialogRequests[index].abs = client;
+                    DialogRequests[index].ClientData = client;
                     DialogRequests[index].IsVisible = false;
                     DialogRequests[index].IsBinding = true;
                     // Masking with 64 drops every other flag bit, so only the broadcast bit
@@ -343,7 +343,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     DialogRequests[index].Id = flags & 4294967295;
                     DialogRequests[index].Timestamp = RequestSequence & 4294967295;
                     result = true;
-                    context.Visuelembase.Clients.ActiveList.ado(client, GlobalContext);
+                    context.Visuelembase.Clients.ActiveList.GetElementOffset(client, GlobalContext);
                     return result;
                 }
             }
@@ -388,7 +388,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             // of the previous cycle.
             UpdateStackBounds(GlobalContext);
             if (FileDialogActive) {
-                context.Visuelembase.Layers.cfl.ExecuteByTag(context.Visuelembase.Constants2.cyz, commandParameters, GlobalContext);
+                context.Visuelembase.Layers.PrimaryDocument.ExecuteByTag(context.Visuelembase.Constants2.CommandExport, commandParameters, GlobalContext);
             }
             for (requestIndex = 0; (requestIndex <= context.Visuelembase.ListModes.ItemsPerPage - 1); requestIndex = (short)(requestIndex + 1)) {
                 if (DialogRequests[requestIndex].IsBinding) {
@@ -396,20 +396,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     if (IsRequestDue(Client, DialogRequests[requestIndex], GlobalContext)) {
                         Client.InputData.Tracker.Reset(GlobalContext);
                         Client.InputData.Tooltip.Reset(Client.InputData, GlobalContext);
-                        Client.GlobalData.Timers.bkg(GlobalContext);
+                        Client.GlobalData.Timers.ClearElements(GlobalContext);
                         // A request without flag 64 fires once: clearing IsBinding here frees the
                         // queue entry for reuse.
                         if ((DialogRequests[requestIndex].Id & 64) == 0) {
                             DialogRequests[requestIndex].IsBinding = false;
                         }
                         else {
-                            if (!(Client.GlobalData.cmp < DialogRequests[requestIndex].Timestamp)) {
+                            if (!(Client.GlobalData.Revision < DialogRequests[requestIndex].Timestamp)) {
                                 continue;
                             }
                         }
                         // Recording the request's Timestamp on the client is what the flag-64
                         // check above compares against on later passes.
-                        Client.GlobalData.cmp = DialogRequests[requestIndex].Timestamp & 4294967295;
+                        Client.GlobalData.Revision = DialogRequests[requestIndex].Timestamp & 4294967295;
                         // Requests marked IsActive are pushed onto StackedDialogs, and all others
                         // go onto ModalDialogs. The stacked entry keeps the request's Id flags,
                         // while the modal entry is always placed with flags 0.
@@ -474,22 +474,22 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                             if (IsCloseRequestFor(Client, DialogRequests[requestIndex], StackedDialogs[dialogIndex].Dialog, GlobalContext)) {
                                 Client.InputData.Tracker.Reset(GlobalContext);
                                 Client.InputData.Tooltip.Reset(Client.InputData, GlobalContext);
-                                Client.GlobalData.Timers.bkg(GlobalContext);
+                                Client.GlobalData.Timers.ClearElements(GlobalContext);
                                 if ((DialogRequests[requestIndex].Id & 64) == 0) {
                                     DialogRequests[requestIndex].IsBinding = false;
                                 }
                                 else {
-                                    if (!(Client.GlobalData.cmp < DialogRequests[requestIndex].Timestamp)) {
+                                    if (!(Client.GlobalData.Revision < DialogRequests[requestIndex].Timestamp)) {
                                         // This continue belongs to the inner stack loop, not the
                                         // request loop. A flag-64 close that has already been seen
                                         // moves on to the next lower stacked dialog.
                                         continue;
                                     }
                                 }
-                                Client.GlobalData.cmp = DialogRequests[requestIndex].Timestamp & 4294967295;
+                                Client.GlobalData.Revision = DialogRequests[requestIndex].Timestamp & 4294967295;
                                 if (((IVisualisationIEC)DialogRequests[requestIndex].Dialog).GetName(false, GlobalContext).Equals("FileOpenSave")) {
                                     FileDialogActive = false;
-                                    context.Visuelembase.Layers.cfl.ExecuteByTag(context.Visuelembase.Constants2.cyz, commandParameters, GlobalContext);
+                                    context.Visuelembase.Layers.PrimaryDocument.ExecuteByTag(context.Visuelembase.Constants2.CommandExport, commandParameters, GlobalContext);
                                 }
                                 dialog = StackedDialogs[dialogIndex].Dialog;
                                 flags = StackedDialogs[dialogIndex].Id & 4294967295;
@@ -542,11 +542,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                                     DialogRequests[requestIndex].IsBinding = false;
                                 }
                                 else {
-                                    if (!(Client.GlobalData.cmp < DialogRequests[requestIndex].Timestamp)) {
+                                    if (!(Client.GlobalData.Revision < DialogRequests[requestIndex].Timestamp)) {
                                         continue;
                                     }
                                 }
-                                Client.GlobalData.cmp = DialogRequests[requestIndex].Timestamp & 4294967295;
+                                Client.GlobalData.Revision = DialogRequests[requestIndex].Timestamp & 4294967295;
                                 dialog = ModalDialogs[dialogIndex].Dialog;
                                 rect = (VisuRectangle)ModalDialogs[dialogIndex].Handler.__getDeepCopy(GlobalContext);
                                 dialogInterface = GetClientInterface(dialog, Client, GlobalContext);
@@ -649,7 +649,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             if ((request.Id & 64) != 0) {
                 return result;
             }
-            if (request.abs == client) {
+            if (request.ClientData == client) {
                 if (request.IsActive) {
                     return result;
                 }
@@ -757,12 +757,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             client = (ClientData2)((IClientManager)context.Visuelembase.Clients.ClientManager).GetNextClient(GlobalContext);
             while (!(client == context.Visuelembase.Elements.Null)) {
                 if (oldestTimestamp == 0) {
-                    oldestTimestamp = client.GlobalData.cmp & 4294967295;
+                    oldestTimestamp = client.GlobalData.Revision & 4294967295;
                 }
                 else {
                     // The masking keeps the value within the unsigned 32-bit range used for
                     // sequences throughout this class.
-                    oldestTimestamp = System.Math.Min(oldestTimestamp, client.GlobalData.cmp) & 4294967295;
+                    oldestTimestamp = System.Math.Min(oldestTimestamp, client.GlobalData.Revision) & 4294967295;
                 }
                 client = (ClientData2)((IClientManager)context.Visuelembase.Clients.ClientManager).GetNextClient(GlobalContext);
             }
@@ -919,7 +919,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             for (index = 0; (!(index > context.Visuelembase.ListModes.ItemsPerPage - 1)); index = (short)(index + 1)) {
                 if (!DialogRequests[index].IsBinding) {
                     DialogRequests[index].Dialog = dialog;
-                    DialogRequests[index].abs = (ClientData2)client;
+                    DialogRequests[index].ClientData = (ClientData2)client;
                     if (!((VisuRectangle)rect == context.Visuelembase.Elements.Null)) {
                         DialogRequests[index].Handler = (VisuRectangle)((VisuRectangle)rect).__getDeepCopy(GlobalContext);
                     }
@@ -940,7 +940,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     DialogRequests[index].Id = flags & 4294967295;
                     DialogRequests[index].Timestamp = RequestSequence & 4294967295;
                     result = true;
-                    context.Visuelembase.Clients.ActiveList.ado((ClientData2)client, GlobalContext);
+                    context.Visuelembase.Clients.ActiveList.GetElementOffset((ClientData2)client, GlobalContext);
                     return result;
                 }
             }
@@ -992,7 +992,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             short result = 0;
             short index = 0;
             if (((IVisualisationIEC)dialog).GetName(false, GlobalContext).Equals("FileOpenSave")) {
-                context.Visuelembase.Context2.czc = true;
+                context.Visuelembase.Context2.Initialized = true;
             }
             for (index = 0; (index <= context.Visuelembase.ListModes.MaxItems); index = (short)(index + 1)) {
                 if (RegisteredDialogs[index] == context.Visuelembase.Elements.Null) {
@@ -1284,7 +1284,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     return result;
                 }
             }
-            if (request.abs == client) {
+            if (request.ClientData == client) {
                 if (dialog == request.Dialog) {
                     return result;
                 }
@@ -1315,7 +1315,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             for (index = 0; (!(index > StackTop)); index = (short)(index + 1)) {
                 ApplyDialogRect(null, StackedDialogs[StackTop].Dialog, StackedDialogs[StackTop].Handler, StackedDialogs[StackTop].Id, GlobalContext);
                 if (index == StackTop) {
-                    Client.GlobalData.Timers.bmw(Client, StackedDialogs[StackTop].Dialog, GlobalContext);
+                    Client.GlobalData.Timers.Draw(Client, StackedDialogs[StackTop].Dialog, GlobalContext);
                 }
                 UpdateDialogArea(null, StackedDialogs[StackTop].Dialog, StackedDialogs[StackTop].Handler, StackedDialogs[StackTop].Id, GlobalContext);
             }
@@ -1347,7 +1347,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         return result;
                     }
                     if (candidate == -1) {
-                        searchName.__MOVE(context.Visuelembase.dmu(name, GlobalContext));
+                        searchName.__MOVE(context.Visuelembase.ToUpperIecString(name, GlobalContext));
                         shortName.__MOVE(((IVisualisationIEC)RegisteredDialogs[index]).GetName(false, GlobalContext));
                         if (context.Visuelembase.CompareStrings(shortName, searchName, GlobalContext) == 0) {
                             candidate = index;

@@ -73,13 +73,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 
         public virtual void Tick(IGlobalContext GlobalContext) { return; }
 
-        public virtual Boolean Reset(VisuInputData inputData, IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; bool result = false; TooltipShown = false; NeedsRefresh = true; IsPending = true; Context = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)inputData.Tracker.CurrentState.__getDeepCopy(GlobalContext); inputData.Tracker.cnt(GlobalContext); return result; }
+        public virtual Boolean Reset(VisuInputData inputData, IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; bool result = false; TooltipShown = false; NeedsRefresh = true; IsPending = true; Context = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)inputData.Tracker.CurrentState.__getDeepCopy(GlobalContext); inputData.Tracker.StampLastTick(GlobalContext); return result; }
 
         /// <summary>
         /// Does nothing unless the tooltip feature flag in the element-base globals is set. Always
         /// returns false; its effect is only on the rectangle list and the handler's own state.
         /// </summary>
-        public virtual Boolean HandleMouseEvent(PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent visuEvent, Int16 clientType, RectangleList rectangles, IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; Boolean result = false; PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle rectangle = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext); Int16 scope = 0; if (!__GCtx.Visuelembase.Layers.cuk) { return result; }
+        public virtual Boolean HandleMouseEvent(PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent visuEvent, Int16 clientType, RectangleList rectangles, IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; Boolean result = false; PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle rectangle = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle(GlobalContext); Int16 scope = 0; if (!__GCtx.Visuelembase.Layers.IsEnabled) { return result; }
             // Client type 4 selects scope 0, and any other type selects scope 1. The scope is
             // passed on to the rectangle computation below.
             if (clientType == 4) 
@@ -120,11 +120,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         /// than the configured delay. While no element is hovered, or the delay has not passed, the
         /// shown state is dropped and a refresh is requested.
         /// </summary>
-        public virtual Boolean ShowTooltip(VisuInputData inputData, RectangleList rectangles, VisuElementProxy proxy, IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; Boolean result = false; Char[] tooltipText = null; Int64 entryFlag = 0; if (!__GCtx.Visuelembase.Layers.cuk) { return result; }
+        public virtual Boolean ShowTooltip(VisuInputData inputData, RectangleList rectangles, VisuElementProxy proxy, IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; Boolean result = false; Char[] tooltipText = null; Int64 entryFlag = 0; if (!__GCtx.Visuelembase.Layers.IsEnabled) { return result; }
             // TickCount is a signed 32-bit millisecond counter that wraps. Subtracting the stored
             // start time keeps the elapsed time correct across the wrap, as long as the stored
             // value came from TickCount too.
-            if ((inputData.Tracker.LastElement != __GCtx.Visuelembase.Elements.Null) && ((System.Environment.TickCount - inputData.Tracker.LastTickCount) > __GCtx.Visuelembase.Layers.cuo)) {
+            if ((inputData.Tracker.LastElement != __GCtx.Visuelembase.Elements.Null) && ((System.Environment.TickCount - inputData.Tracker.LastTickCount) > __GCtx.Visuelembase.Layers.TimeoutMs)) {
                  // A tooltip that is already shown is written again only if a queued redraw covers
                  // its rectangle. Otherwise it would be redrawn on every call.
                  if (!TooltipShown || (TooltipShown && rectangles.IsRectangleCovered(Tooltip, GlobalContext))) {

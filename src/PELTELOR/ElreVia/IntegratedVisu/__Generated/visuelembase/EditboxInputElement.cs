@@ -216,7 +216,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 						}
 						else
 						{
-							if (__MaskFlags == __converter.cpu)
+							if (__MaskFlags == __converter.ConvertOneCode)
 							{
 								__visuString.__MOVE((__IecString.__CONCAT("16#", __visuString)));
 							}

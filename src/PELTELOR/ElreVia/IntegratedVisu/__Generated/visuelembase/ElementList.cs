@@ -61,7 +61,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			short foundIndex = 0;
 			short index = 0;
 			
-			for(index = 0; index <= __Context.Visuelembase.Constants2.cxy - 1; index++)
+			for(index = 0; index <= __Context.Visuelembase.Constants2.DefaultTimeout - 1; index++)
 			{
 				if ((Items[index] == item))
 				{
@@ -73,11 +73,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			{
 				// Example with 20 slots and a match at 3: slots 4 to 19 move to 3 to 18, and slot
 				// 19 becomes empty.
-				for(index = foundIndex; index <= __Context.Visuelembase.Constants2.cxy - 2; index++)
+				for(index = foundIndex; index <= __Context.Visuelembase.Constants2.DefaultTimeout - 2; index++)
 				{
 					Items[index] = Items[index + 1];
 				}
-				Items[__Context.Visuelembase.Constants2.cxy - 1] = null;
+				Items[__Context.Visuelembase.Constants2.DefaultTimeout - 1] = null;
 			}
 			return result;
 	
@@ -94,7 +94,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			short count = 0;
 			ItemIndex = 0;
 			
-			for(ItemIndex = 0; ItemIndex <= __Context.Visuelembase.Constants2.cxy - 1; ItemIndex++)
+			for(ItemIndex = 0; ItemIndex <= __Context.Visuelembase.Constants2.DefaultTimeout - 1; ItemIndex++)
 			{
 				if (!(Items[ItemIndex] == __Context.Visuelembase.Elements.Null))
 				{
@@ -113,7 +113,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinterfaces.IFieldValueReader result = null;
 			
 			// An index out of range gives null rather than throwing.
-			if ((index < 0) || (index >= __Context.Visuelembase.Constants2.cxy))
+			if ((index < 0) || (index >= __Context.Visuelembase.Constants2.DefaultTimeout))
 			{
 				result = null;
 				return result;
@@ -144,7 +144,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			bool result = false;
 			short index = 0;
 			
-			for(index = 0; index <= __Context.Visuelembase.Constants2.cxy - 1; index++)
+			for(index = 0; index <= __Context.Visuelembase.Constants2.DefaultTimeout - 1; index++)
 			{
 				if ((Items[index] == __Context.Visuelembase.Elements.Null))
 				{

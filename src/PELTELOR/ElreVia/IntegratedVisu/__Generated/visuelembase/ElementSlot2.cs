@@ -84,7 +84,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             // GetFieldValue.
             if ((System.Object) this.VisualRef == (System.Object) __Context.Visuelembase.Elements.Null)
             {
-                __result = (long) (__Context.Visuelembase.Constants2.cyg & 4294967295L);
+                __result = (long) (__Context.Visuelembase.Constants2.ModeShared & 4294967295L);
                 return __result;
             }
 

@@ -59,7 +59,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			// ClientRect is the only field here that gets its own deep copy, so changing the
 			// copy's rectangle never touches the source's rectangle.
 			this.Client = __sourceref.Client; this.ClientRect = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) __sourceref.ClientRect.__getDeepCopy(GlobalContext);
-			this.FocusedElement = __sourceref.FocusedElement; this.div = __sourceref.div; this.DialogSlots = __sourceref.DialogSlots; 
+			this.FocusedElement = __sourceref.FocusedElement; this.FileDialogActive = __sourceref.FileDialogActive; this.DialogSlots = __sourceref.DialogSlots; 
 			this.DialogSlotCount = __sourceref.DialogSlotCount; this.StackedDialogs = __sourceref.StackedDialogs; this.StackedDialogCursor = __sourceref.StackedDialogCursor; this.StackedDialogOutputs = __sourceref.StackedDialogOutputs; this.StackedOutputCursor = __sourceref.StackedOutputCursor; 
 			this.ModalDialogs = __sourceref.ModalDialogs; this.ModalDialogCursor = __sourceref.ModalDialogCursor; this.ModalDialogOutputs = __sourceref.ModalDialogOutputs; this.ModalOutputCursor = __sourceref.ModalOutputCursor; this.IsInitialized = __sourceref.IsInitialized; 
 			this.ActiveCursor = __sourceref.ActiveCursor; this.SavedStackTop = __sourceref.SavedStackTop; this.StackTop = __sourceref.StackTop; this.PendingCursor = __sourceref.PendingCursor; this.SavedModalTop = __sourceref.SavedModalTop; 
@@ -154,6 +154,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuEditboxInput EditboxInput;
 		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FileDialog Dialog;
 		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementState DialogState;
+		/// <summary> Set while the current event is consumed; a cyclic event that stays unconsumed requests a redraw through RedrawRequest. </summary>
+		public System.Boolean EventConsumed; // BOOL
+		public System.Int16 RedrawRequest; // INT
 		
 		// Konstruktor:
 		public VisuInputData(IGlobalContext GlobalContext) {
@@ -180,6 +183,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			this.EditboxInput = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuEditboxInput(GlobalContext); 
 			this.Dialog = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FileDialog(GlobalContext); 
 			this.DialogState = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementState(GlobalContext); 
+			this.EventConsumed = false; this.RedrawRequest = 0;
 		}
 
 		public virtual object __getDeepCopy(IGlobalContext GlobalContext) {
@@ -211,6 +215,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			this.EditboxInput = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuEditboxInput) __sourceref.EditboxInput.__getDeepCopy(GlobalContext);
 			this.Dialog = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FileDialog) __sourceref.Dialog.__getDeepCopy(GlobalContext);
 			this.DialogState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementState) __sourceref.DialogState.__getDeepCopy(GlobalContext);
+			this.EventConsumed = __sourceref.EventConsumed; this.RedrawRequest = __sourceref.RedrawRequest;
 		}
 		
 		public virtual System.Boolean Reset(System.Boolean initRetains, System.Boolean inCopyCode, IGlobalContext GlobalContext)

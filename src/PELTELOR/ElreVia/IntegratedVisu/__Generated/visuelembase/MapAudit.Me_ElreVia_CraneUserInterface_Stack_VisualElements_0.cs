@@ -110,8 +110,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 mode = this.Element.GlobalData.Priority;
                 // The value in awf is passed through cxu with the element's mode (ahn) and written
                 // back before cxx is given the result.
-                this.Element.GlobalData.awf = __GlobalContext.Visuinterfaces.PcAccess.RangeChecker.ClampValue(this.Element.GlobalData.awf, mode, GlobalContext);
-                __GlobalContext.Visuinterfaces.PcAccess.RangeChecker.IsInRange(this.Element.GlobalData.awf, GlobalContext);
+                this.Element.GlobalData.UpdateFlag = __GlobalContext.Visuinterfaces.PcAccess.RangeChecker.ClampValue(this.Element.GlobalData.UpdateFlag, mode, GlobalContext);
+                __GlobalContext.Visuinterfaces.PcAccess.RangeChecker.IsInRange(this.Element.GlobalData.UpdateFlag, GlobalContext);
             }
 
             dialogManager.SetClientData(this.Element, GlobalContext);
@@ -131,13 +131,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             IVisuDialogContainer dialogContainer = null;
             // Only acts when the setting named by Kd.bud is non-zero and cjp.ckg reports true; in
             // every other case the call does nothing.
-            if (((__GlobalContext.Visuelembase.Clients.SettingsManager.GetDintValue(__GlobalContext.Visuelembase.Display.TouchhandlingFlags.GetString(), 0, GlobalContext) != 0) && this.Element.GlobalData.Timers.ckg(GlobalContext)))
+            if (((__GlobalContext.Visuelembase.Clients.SettingsManager.GetDintValue(__GlobalContext.Visuelembase.Display.TouchhandlingFlags.GetString(), 0, GlobalContext) != 0) && this.Element.GlobalData.Timers.IsChanged(GlobalContext)))
             {
                 if (__GlobalContext.Visuelembase.Clients.ActiveHandler.IsRedrawPending(this.Element, GlobalContext))
                 {
                     // When aqh.bbq holds for the element, bmw gets null in place of the
                     // visualisation.
-                    this.Element.GlobalData.Timers.bmw(this.Element, null, GlobalContext);
+                    this.Element.GlobalData.Timers.Draw(this.Element, null, GlobalContext);
                 }
                 else if ((dialogContainer = dialogManager as IVisuDialogContainer) != null)
                 {
@@ -149,12 +149,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     }
                     else
                     {
-                        this.Element.GlobalData.Timers.bmw(this.Element, this.Visualisation, GlobalContext);
+                        this.Element.GlobalData.Timers.Draw(this.Element, this.Visualisation, GlobalContext);
                     }
                 }
                 else
                 {
-                    this.Element.GlobalData.Timers.bmw(this.Element, this.Visualisation, GlobalContext);
+                    this.Element.GlobalData.Timers.Draw(this.Element, this.Visualisation, GlobalContext);
                 }
             }
         }
@@ -166,14 +166,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
         {
             var __GlobalContext = ((__GlobalContext) (GlobalContext));
             var retVal = false;
-            if (!this.Element.PaintBuffer.p(GlobalContext))
+            if (!this.Element.PaintBuffer.IsReady(GlobalContext))
             {
                 return retVal;
             }
 
             if (((this.PendingEvent == __GlobalContext.Visuelembase.Elements.Null) && (this.Element.GlobalData.Priority == 4)))
             {
-                if (!this.Element.GlobalData.cjb.p(GlobalContext))
+                if (!this.Element.GlobalData.Keyboard.NeedsRefresh(GlobalContext))
                 {
                     return retVal;
                 }
@@ -206,7 +206,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 }
 
                 this.Element.PaintBuffer.bhz(flags, GlobalContext);
-                this.Element.GlobalData.Timers.bkg(GlobalContext);
+                this.Element.GlobalData.Timers.ClearElements(GlobalContext);
             }
         }
 
@@ -230,9 +230,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             if (processor.HasInvalidated)
             {
                 // bmz is a count; when it is 0 the loop does not run and allDown stays true.
-                for (index = 0; index <= (processor.Values.cgq.bmz - 1); index++)
+                for (index = 0; index <= (processor.Values.Slots.Index - 1); index++)
                 {
-                    if (processor.Values.cgq.cgp[index].Kind != 1)
+                    if (processor.Values.Slots.Items[index].Kind != 1)
                     {
                         allDown = false;
                         break;
@@ -243,12 +243,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 // no records at all.
                 if (allDown)
                 {
-                    this.Element.InputData.Tracker.bmg(GlobalContext);
+                    this.Element.InputData.Tracker.ClearElementFlags(GlobalContext);
                 }
 
-                for (index = 0; index <= (processor.Values.cgq.bmz - 1); index++)
+                for (index = 0; index <= (processor.Values.Slots.Index - 1); index++)
                 {
-                    var record = processor.Values.cgq.cgp[index];
+                    var record = processor.Values.Slots.Items[index];
                     mouseEvent = this.CreateEvent(record, GlobalContext);
                     var eventToExecute = mouseEvent;
                     this.ExecuteEvent(dialogManager, userData, eventToExecute, GlobalContext);
@@ -289,7 +289,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                 this.ExecuteEvent(dialogManager, userData, mouseEvent, GlobalContext);
             }
 
-            __GlobalContext.Visuelembase.Layers.PendingChanges.czj(GlobalContext);
+            __GlobalContext.Visuelembase.Layers.PendingChanges.ReleaseCurrent(GlobalContext);
             return retVal;
         }
 
@@ -343,12 +343,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             var __GlobalContext = ((__GlobalContext)(GlobalContext));
             __GlobalContext.Visuelembase.ProcessInput(this.Visualisation, this.Element, visuEvent, dialogManager, userData, GlobalContext);
             // ddx runs only while the aac.adm state is abg or abi.
-            if (((__GlobalContext.Visuelembase.Clients.ActiveList.adm(GlobalContext) == __GlobalContext.Visuelembase.InputActions.CodeGammaOne) || __GlobalContext.Visuelembase.Clients.ActiveList.adm(GlobalContext) == __GlobalContext.Visuelembase.InputActions.CodeGammaThree))
+            if (((__GlobalContext.Visuelembase.Clients.ActiveList.GetElementId(GlobalContext) == __GlobalContext.Visuelembase.InputActions.CodeGammaOne) || __GlobalContext.Visuelembase.Clients.ActiveList.GetElementId(GlobalContext) == __GlobalContext.Visuelembase.InputActions.CodeGammaThree))
             {
-                __GlobalContext.Visuelembase.ddx(this.Element, visuEvent, GlobalContext);
+                __GlobalContext.Visuelembase.HandleKeyInput(this.Element, visuEvent, GlobalContext);
             }
 
-            this.Element.GlobalData.cim.ciu(visuEvent, GlobalContext);
+            this.Element.GlobalData.Cursor.BeginTracking(visuEvent, GlobalContext);
         }
 
         public virtual void EndPaint(IGlobalContext GlobalContext)
@@ -433,7 +433,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         __GlobalContext.Visuelembase.DetachElement(this.Element, this.Visualisation, GlobalContext);
                         this.Element.GlobalData.Scheduler.Reset(GlobalContext);
                         this.Element.GlobalData.DrawingContext.ShowLabel(new __IecString(this.Visualisation.GetName(true, GlobalContext)), this.Element.PaintBuffer, GlobalContext);
-                        this.Element.GlobalData.Timers.bkg(GlobalContext);
+                        this.Element.GlobalData.Timers.ClearElements(GlobalContext);
                     }
 
                     this.Element.GlobalData.Visualisation = this.Visualisation;
@@ -457,7 +457,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 
                     if (this.Element.InputData.EditboxInput.IsInputChangedFlag(GlobalContext))
                     {
-                        __GlobalContext.Visuelembase.dbc(this.Element, this.Element.GlobalData.Handler, GlobalContext);
+                        __GlobalContext.Visuelembase.PublishEditboxState(this.Element, this.Element.GlobalData.Handler, GlobalContext);
                     }
 
                     __GlobalContext.Visuelembase.dei(this.Element, GlobalContext);
@@ -472,7 +472,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         __GlobalContext.Visuelembase.RepaintBackground(this.Element, GlobalContext);
                         if (updatesPending)
                         {
-                            this.Element.GlobalData.Timers.bkg(GlobalContext);
+                            this.Element.GlobalData.Timers.ClearElements(GlobalContext);
                         }
                     }
 
@@ -491,14 +491,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     this.PrepareForPaint(GlobalContext);
                     if (this.Element.InputData.DialogState.Active)
                     {
-                        look = (ElementLookStruct)(__GlobalContext.Visuelembase.Clients.ActiveList.adk(GlobalContext).__getDeepCopy(GlobalContext));
+                        look = (ElementLookStruct)(__GlobalContext.Visuelembase.Clients.ActiveList.GetElementSize(GlobalContext).__getDeepCopy(GlobalContext));
                         // The border is Style + 1, widened by the magnitude of a negative adi. For
                         // example, Style 1 with adi -2 gives 4. Both rects are grown by that
                         // amount before they are marked dirty.
                         borderWidth = (Int16)((look.Style + 1));
-                        if (__GlobalContext.Visuelembase.Clients.ActiveList.adi(GlobalContext) < 0)
+                        if (__GlobalContext.Visuelembase.Clients.ActiveList.GetElementIndex(GlobalContext) < 0)
                         {
-                            borderWidth = ((Int16)((borderWidth - __GlobalContext.Visuelembase.Clients.ActiveList.adi(GlobalContext))));
+                            borderWidth = ((Int16)((borderWidth - __GlobalContext.Visuelembase.Clients.ActiveList.GetElementIndex(GlobalContext))));
                         }
 
                         rect = (VisuRectangle)(this.Element.InputData.DialogState.FirstRect.__getDeepCopy(GlobalContext));
@@ -513,7 +513,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     skipPaint = false;
                     // While awg is set, painting is held back until a pending event of kind awi
                     // arrives. That event clears awg and invalidates everything.
-                    if (this.Element.GlobalData.awg)
+                    if (this.Element.GlobalData.IsPaused)
                     {
                         if ((this.PendingEvent == __GlobalContext.Visuelembase.Elements.Null))
                         {
@@ -525,7 +525,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         }
                         else
                         {
-                            this.Element.GlobalData.awg = false;
+                            this.Element.GlobalData.IsPaused = false;
                             this.Element.GlobalData.CurrentUpdateRects.Addinfinite(GlobalContext);
                         }
                     }
@@ -537,7 +537,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     // frame's painting.
                     if (this.Element.GlobalData.DrawingContext.GetStatus(this.Element.PaintBuffer, GlobalContext) > 0)
                     {
-                        this.Element.GlobalData.awg = true;
+                        this.Element.GlobalData.IsPaused = true;
                         skipPaint = true;
                     }
 
@@ -580,19 +580,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                             this.Element.GlobalData.DrawingContext.DrawIndexedItem(0, this.Element, GlobalContext);
                         }
 
-                        __GlobalContext.Visuelembase.Layers.ActiveContext.dal(this.Element, GlobalContext);
+                        __GlobalContext.Visuelembase.Layers.ActiveContext.ReleaseClient(this.Element, GlobalContext);
                         // Scrolling is applied only when aez differs from afa, and afa then
                         // records the value that was applied.
                         if (this.Element.InputData.Setting1 != this.Element.InputData.Setting2)
                         {
                             var scrollWrapper = new IntWrapper();
                             scrollWrapper.value = this.Element.InputData.Setting1;
-                            this.Element.PaintBuffer.nt(scrollWrapper, GlobalContext);
+                            this.Element.PaintBuffer.SetValueAndExecute(scrollWrapper, GlobalContext);
                             this.Element.InputData.Setting1 = ((Int16)(scrollWrapper.value));
                             this.Element.InputData.Setting2 = this.Element.InputData.Setting1;
                         }
 
-                        this.Element.PaintBuffer.pi(this.Element.GlobalData.CurrentUpdateRects, GlobalContext);
+                        this.Element.PaintBuffer.WriteEntries(this.Element.GlobalData.CurrentUpdateRects, GlobalContext);
                         ((IVisualElementIEC)(this.Visualisation)).Paint(3L, GlobalContext);
                         isActiveDialog = false;
                         if (__GlobalContext.Visuelembase.Clients.ActiveHandler.IsRedrawPending(this.Element, GlobalContext))
@@ -624,10 +624,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         this.Element.InputData.Tooltip.ShowTooltip(this.Element.InputData, this.Element.GlobalData.CurrentUpdateRects, this.Element.PaintBuffer, GlobalContext);
                     }
 
-                    this.Element.PaintBuffer.t(GlobalContext);
+                    this.Element.PaintBuffer.Commit(GlobalContext);
                     if (this.Element.GlobalData.Priority == 4)
                     {
-                        this.Element.GlobalData.cjb.cjh(GlobalContext);
+                        this.Element.GlobalData.Keyboard.Tick(GlobalContext);
                     }
 
                     // Records the paint time in TickCount milliseconds; this value wraps after

@@ -237,7 +237,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         /// The cache is updated before the notification, so listeners see the new values and a
         /// repeated Refresh finds no change.
         /// </summary>
-        public virtual Boolean ApplyChanges(IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; Boolean result = false; Initialize(GlobalContext); __GCtx.Visuelembase.Manager.cvl(GlobalContext); return result; }
+        public virtual Boolean ApplyChanges(IGlobalContext GlobalContext) { __GlobalContext __GCtx = (__GlobalContext)GlobalContext; Boolean result = false; Initialize(GlobalContext); __GCtx.Visuelembase.Manager.OnReinitialize(GlobalContext); return result; }
 
     }
     public class TextHolder

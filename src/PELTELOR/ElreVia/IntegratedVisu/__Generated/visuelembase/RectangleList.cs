@@ -240,7 +240,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 					#line 217
 					// The rectangle is passed through Hz before the duplicate check, so that check
 					// and the stored copy see the processed rectangle.
-					__GC.Visuelembase.Hz(rect, GlobalContext);
+					__GC.Visuelembase.NormalizeRectangle(rect, GlobalContext);
 					// Duplicates as judged by Ia are not stored again, so repeated redraw requests
 					// do not use up capacity.
 					if (!ContainsRectangle(rect, GlobalContext))

@@ -67,7 +67,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			points[0] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[1] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[2] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-            polygon.Flags = __globalcontext.Visuelembase.StyleKeys.dtr; 
+            polygon.Flags = __globalcontext.Visuelembase.StyleKeys.DefaultStyleIndex; 
 				// height and width are measured from the E.apr entry to the E.apt entry. The
 				// centre, however, uses the E.aps and E.apu entries, so both pairs must describe
 				// the same box. Casts to short wrap silently if the difference does not fit.
@@ -137,7 +137,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			points[0] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[1] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[2] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-            polygon.Flags = __globalcontext.Visuelembase.StyleKeys.dtr; 
+            polygon.Flags = __globalcontext.Visuelembase.StyleKeys.DefaultStyleIndex; 
 			height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y); 
 			width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X); 
 			// Float division keeps fractions, so small boxes still produce a shape. REAL_TO_INT
@@ -640,7 +640,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			points[0] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[1] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[2] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-            polygon.Flags = __globalcontext.Visuelembase.StyleKeys.dtr; 
+            polygon.Flags = __globalcontext.Visuelembase.StyleKeys.DefaultStyleIndex; 
             height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y); 
             width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X); 
             stepX = (short) (width / 6); 
@@ -767,7 +767,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			points[0] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[1] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[2] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-            polygon.Flags = __globalcontext.Visuelembase.StyleKeys.dtr; 
+            polygon.Flags = __globalcontext.Visuelembase.StyleKeys.DefaultStyleIndex; 
 			height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y); 
 			width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X); 
 			stepX = (float) (width / 10f); 
@@ -935,7 +935,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			points[0] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[1] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[2] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-            polygon.Flags = __globalcontext.Visuelembase.StyleKeys.dtr; 
+            polygon.Flags = __globalcontext.Visuelembase.StyleKeys.DefaultStyleIndex; 
 			height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y); 
 			width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X); 
 			stepX = (float) (width / 10f); 
@@ -1294,7 +1294,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			points[0] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[1] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[2] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-            polygon.Flags = __globalcontext.Visuelembase.StyleKeys.dtr; 
+            polygon.Flags = __globalcontext.Visuelembase.StyleKeys.DefaultStyleIndex; 
             height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y); 
             width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X); 
             stepX = (short) (width / 6); 
@@ -1703,7 +1703,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			points[0] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[1] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[2] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-            polygon.Flags = __globalcontext.Visuelembase.StyleKeys.dtr; 
+            polygon.Flags = __globalcontext.Visuelembase.StyleKeys.DefaultStyleIndex; 
 			height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y); 
 			width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X); 
 			stepX = (float) (width / 10f); 
@@ -1747,7 +1747,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			points[0] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[1] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
 			points[2] = new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint(GlobalContext);
-            polygon.Flags = __globalcontext.Visuelembase.StyleKeys.dtr; 
+            polygon.Flags = __globalcontext.Visuelembase.StyleKeys.DefaultStyleIndex; 
             height = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].Y - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].Y); 
             width = (short) (rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.TopIndex].X - rectangle.Entries[(int)__globalcontext.Visuelembase.Elements.LeftIndex].X); 
             stepX = (short) (width / 6); 

@@ -104,10 +104,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			ClientHost = new ClientManager(GlobalContext);
 			ClientManager = ClientHost;
 			ElementFactory = new ShapeRenderer(GlobalContext);
-			Style = __GC.Visuelembase.Layers.dof;
+			Style = __GC.Visuelembase.Layers.Style;
 			Handler = new ElementBinding(GlobalContext);
 			ActiveHandler = Handler;
-			BaseStyle = __GC.Visuelembase.Layers.cfx;
+			BaseStyle = __GC.Visuelembase.Layers.EventRouter;
 			Session = null;
 			Pool = new SlotTable(GlobalContext);
 			TitleText = new __IecString("");

@@ -313,7 +313,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             {
                 return result;
             }
-            if ((this.Slots[((int)(slot))].Element.blu == element))
+            if ((this.Slots[((int)(slot))].Element.Element == element))
             {
                 // Only IsDirty is cleared. The old IsLocked, Index and element stay in the slot
                 // until Occupy overwrites them.
@@ -346,10 +346,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 // A slot that is not locked keeps its previous Index.
                 this.Slots[((int)(index))].Index = (eventKey & 65535);
             }
-            this.Slots[((int)(index))].Element.blu = element;
+            this.Slots[((int)(index))].Element.Element = element;
             // TimeSource is set only by Initialize and is null before it, so calling this earlier
             // throws.
-            this.Slots[((int)(index))].Element.chh = this.TimeSource.GetDrawState(GlobalContext);
+            this.Slots[((int)(index))].Element.Binding = this.TimeSource.GetDrawState(GlobalContext);
         }
         
         /// <summary>
@@ -503,7 +503,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         public virtual PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ZoomTransform GetSlotResult (short index, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ZoomTransform result = null;
-            result = this.Slots[((int)(index))].Element.chh;
+            result = this.Slots[((int)(index))].Element.Binding;
             return result;
         }
         
@@ -521,7 +521,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             {
                 if (this.Slots[((int)(index))].IsDirty)
                 {
-                    if ((this.Slots[((int)(index))].Element.blu == element))
+                    if ((this.Slots[((int)(index))].Element.Element == element))
                     {
                         this.CachedEvent.Bind(this, index, GlobalContext);
                         target.value = this.CachedEvent;
@@ -532,7 +532,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             }
             // ClientSource is null before Initialize, so this line throws if no slot matched
             // first.
-            if ((this.ClientSource.aev.blu == element))
+            if ((this.ClientSource.PrimaryElementRef.Element == element))
             {
                 target.value = this.DefaultElement;
                 result = true;
@@ -547,7 +547,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             bool result = false;
             short index = ((short)(0));
             // When cup rejects the event, nothing is written to element or target.
-            if ((__globalContextAsT.Visuelembase.cup(visuEvent, GlobalContext) 
+            if ((__globalContextAsT.Visuelembase.IsMouseReleaseEvent(visuEvent, GlobalContext) 
                         == false))
             {
                 return result;
@@ -558,7 +558,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             {
                 // The fallback is taken only when ClientSource.aev.blu is not E.yd and chv reports
                 // no key for the event. An event with a key that no slot owns is not resolved.
-                if ((this.ClientSource.aev.blu 
+                if ((this.ClientSource.PrimaryElementRef.Element 
                             != __globalContextAsT.Visuelembase.Elements.Null))
                 {
                     PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent keyEvent = visuEvent;
@@ -567,14 +567,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     bool hasKey = __globalContextAsT.Visuelembase.ParseDurationFlags(keyEvent, keyWrapper, flagWrapper, GlobalContext);
                     if ((hasKey == false))
                     {
-                        element.value = this.ClientSource.aev.blu;
+                        element.value = this.ClientSource.PrimaryElementRef.Element;
                         target.value = this.DefaultElement;
                         result = true;
                     }
                 }
                 return result;
             }
-            element.value = this.Slots[((int)(index))].Element.blu;
+            element.value = this.Slots[((int)(index))].Element.Element;
             // Rebinding overwrites any earlier binding of CachedEvent.
             this.CachedEvent.Bind(this, index, GlobalContext);
             target.value = this.CachedEvent;
@@ -659,8 +659,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         {
             __GlobalContext __globalContextAsT = ((__GlobalContext)(GlobalContext));
             this.ClearAll(GlobalContext);
-            this.ClientSource.aev.blu = null;
-            this.ClientSource.aev.chh.Clear(GlobalContext);
+            this.ClientSource.PrimaryElementRef.Element = null;
+            this.ClientSource.PrimaryElementRef.Binding.Clear(GlobalContext);
         }
         
         /// <summary>

@@ -140,10 +140,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 
             // The count passed is Ph.czb + 1, not TableIndex + 1, so how many entries are used
             // depends on Ph.czb.
-            this.CommandManager.SetCommands(this.ElementTable,(short) (__Context.Visuelembase.Constants2.czb + 1),GlobalContext);
+            this.CommandManager.SetCommands(this.ElementTable,(short) (__Context.Visuelembase.Constants2.LastCommand + 1),GlobalContext);
             // Published through Ly.cfl; VisuManager2.GetInternCommandManagerBase returns this same
             // reference.
-            __Context.Visuelembase.Layers.cfl = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandManager) this.CommandManager;
+            __Context.Visuelembase.Layers.PrimaryDocument = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandManager) this.CommandManager;
         }
     }
 

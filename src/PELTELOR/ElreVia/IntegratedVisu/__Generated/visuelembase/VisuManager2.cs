@@ -71,7 +71,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         public virtual short LastMainVisu(PELTELOR.ElreVia.VisuGenerated.IVisuStructClientData client,PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             short __result = 0;
-            ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) client).GlobalData.by.cii(GlobalContext);
+            ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) client).GlobalData.Context.MoveBack(GlobalContext);
             this.UpdateMainVisu((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) client,GlobalContext);
             return __result;
         }
@@ -107,7 +107,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         public virtual short NextMainVisu(PELTELOR.ElreVia.VisuGenerated.IVisuStructClientData client,PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             short __result = 0;
-            ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) client).GlobalData.by.iy(GlobalContext);
+            ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) client).GlobalData.Context.MoveToNext(GlobalContext);
             this.UpdateMainVisu((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) client,GlobalContext);
             return __result;
         }
@@ -154,7 +154,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         {
             PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC __result  = null;
             short index = 0;
-            index = (short) (client.GlobalData.by.cig(GlobalContext) );
+            index = (short) (client.GlobalData.Context.PeekPrevious(GlobalContext) );
             __result = (PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC) this.GetVisualisationAt(client,index,GlobalContext);
             return __result;
         }
@@ -163,7 +163,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         {
             __GlobalContext __Context = (__GlobalContext) GlobalContext;
             PELTELOR.ElreVia.VisuGenerated.IInternCommandManagerBase __result  = null;
-            __result = (PELTELOR.ElreVia.VisuGenerated.IInternCommandManagerBase) __Context.Visuelembase.Layers.cfl;
+            __result = (PELTELOR.ElreVia.VisuGenerated.IInternCommandManagerBase) __Context.Visuelembase.Layers.PrimaryDocument;
             return __result;
         }
 
@@ -294,7 +294,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     // Only the first short-name match counts; later matches never replace it.
                     if ((int) candidate == (-1))
                     {
-                        baseName.__MOVE(__Context.Visuelembase.dmu((name),GlobalContext));
+                        baseName.__MOVE(__Context.Visuelembase.ToUpperIecString((name),GlobalContext));
                         shortName.__MOVE(this.Visualisations[(int) index].GetName(false,GlobalContext));
                         if (__Context.Visuelembase.CompareStrings((shortName),(baseName),GlobalContext) == 0)
                         {
@@ -409,10 +409,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         {
             PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC __result  = null;
             short index = 0;
-            index = (short) (client.GlobalData.by.cij(GlobalContext) );
-            if ((int) (client.GlobalData.beg ) == (-1) && (int) (client.GlobalData.Priority ) == ((int) (4 )))
+            index = (short) (client.GlobalData.Context.ReadCurrent(GlobalContext) );
+            if ((int) (client.GlobalData.SelectedIndex ) == (-1) && (int) (client.GlobalData.Priority ) == ((int) (4 )))
             {
-                client.GlobalData.beg = (short) index;
+                client.GlobalData.SelectedIndex = (short) index;
             }
 
             __result = (PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC) this.GetVisualisationAt(client,index,GlobalContext);
@@ -428,16 +428,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             short __result = 0;
             short index = 0;
             index = (short) (this.FindVisuIndex(new   PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(name),GlobalContext) );
-            if ((int) (index ) != (-1) && (int) (index ) != ((int) (((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) client).GlobalData.by.cij(GlobalContext) )))
+            if ((int) (index ) != (-1) && (int) (index ) != ((int) (((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) client).GlobalData.Context.ReadCurrent(GlobalContext) )))
             {
                 // beg is written only while it is -1, so the first switch sets it and later
                 // switches leave it.
-                if ((int) (((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) client).GlobalData.beg ) == (-1))
+                if ((int) (((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) client).GlobalData.SelectedIndex ) == (-1))
                 {
-                    ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) client).GlobalData.beg = (short) index;
+                    ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) client).GlobalData.SelectedIndex = (short) index;
                 }
 
-                ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) client).GlobalData.by.bpx(index,GlobalContext);
+                ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) client).GlobalData.Context.WriteValue(index,GlobalContext);
                 this.UpdateMainVisu((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2) client,GlobalContext);
             }
             else

@@ -11,7 +11,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
     /// </summary>
     public class VisuSettings
     {
-        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuCommandManager PrimaryDocument;
+        public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandManager PrimaryDocument;
         public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.BlankVisuState BlankState;
         public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuInputRouter EventRouter;
         public System.Int64 TimeoutMs;

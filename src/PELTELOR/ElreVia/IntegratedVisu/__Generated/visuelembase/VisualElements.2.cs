@@ -830,7 +830,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			neighborCount = System.Math.Min(50, 2 * gridResolution + 1);
 			
 			_theClient.GlobalData.CurrentUpdateRects.Initialize(neighborCount, new PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle[neighborCount], GlobalContext);
-			_theClient.GlobalData.by.bpx(0, GlobalContext);
+			_theClient.GlobalData.Context.WriteValue(0, GlobalContext);
 			
 			// client initialisation
 			_theClient.ElementList.Items = new BindingSlot[gridResolution];
@@ -844,7 +844,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			// its size are then handed to the client.
 			myBufSize = GlobalContext.Visuelembase.Clients.SettingsManager.GetDintValue(GlobalContext.Visuelembase.Display.PaintbufferSize.GetString(), GlobalContext.Visuelembase.Display.PaintBufferLimit, (IGlobalContext)GlobalContext);
 			buf = new byte[myBufSize];
-			_theClient.PaintBuffer.cf(buf, myBufSize, GlobalContext);
+			_theClient.PaintBuffer.InitializeFrom(buf, myBufSize, GlobalContext);
 			GlobalContext.__theglobalvisualizationinstance__._paintResult = new __PaintResultClass(_theClient.PaintBuffer,GlobalContext);
 			
 			// Every binding slot gets its own handler rectangle, so none of the gridResolution

@@ -627,7 +627,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             clientData.GlobalData.Focus = request;
             if (changed)
             {
-                clientData.GlobalData.Timers.bkg(GlobalContext);
+                clientData.GlobalData.Timers.ClearElements(GlobalContext);
             }
         }
         public virtual void AddRedrawRequest(IVisuRedrawRequest request, IGlobalContext GlobalContext) {
@@ -688,7 +688,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             clientData.GlobalData.Focus = default(IVisuRedrawRequest);
             if (changed)
             {
-                clientData.GlobalData.Timers.bkg(GlobalContext);
+                clientData.GlobalData.Timers.ClearElements(GlobalContext);
             }
         }
         public virtual void Release(IGlobalContext GlobalContext) {

@@ -165,7 +165,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				{
 					// The press is passed on to the client input data only when dyb accepts it;
 					// releases below are passed on whenever forwardEvent is set.
-					if ((GlobalConfiguration.Visuelembase.dyb(visuEvent, GlobalContext) == true))
+					if ((GlobalConfiguration.Visuelembase.IsDefaultMode(visuEvent, GlobalContext) == true))
 					{
 						PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent forwardedEvent = visuEvent;
 						clientData.InputData.Router.Register(element, forwardedEvent, GlobalContext);

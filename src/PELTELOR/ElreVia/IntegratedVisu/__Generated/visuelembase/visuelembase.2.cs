@@ -256,9 +256,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             if (((Mode & __Context.Visuelembase.Display.ModeRead) != 0)) {
                 // The buffer is read, formatted and written back so Buffer.np and FormattedText
                 // always hold the same array afterwards.
-                FormattedText = Buffer.np;
+                FormattedText = Buffer.Text;
                 FormattedText = __Context.Visuelembase.Visu_FctPrintfForVisuStringConverted(FormattedText, TextVariable, GlobalContext);
-                Buffer.np = FormattedText;
+                Buffer.Text = FormattedText;
             }
             __ret = FormattedText;
             return __ret;
@@ -357,7 +357,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
         /// </summary>
         public virtual void Seteffectivetext(char[] np, IGlobalContext GlobalContext) {
             __GlobalContext __Context = ((__GlobalContext)(GlobalContext));
-            Buffer.np = np;
+            Buffer.Text = np;
             Text = __Context.Visuelembase.Clients.ScratchChars;
             Extra = __Context.Visuelembase.Elements.StateOff;
         }
@@ -369,9 +369,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             __GlobalContext __Context = ((__GlobalContext)(GlobalContext));
             this.RegisterVariables(GlobalContext);
             if (((Mode & __Context.Visuelembase.Display.ModeRead) != 0)) {
-                FormattedText = Buffer.np;
+                FormattedText = Buffer.Text;
                 FormattedText = __Context.Visuelembase.Visu_FctPrintfForVisuStringConverted(FormattedText, TextVariable, GlobalContext);
-                Buffer.np = FormattedText;
+                Buffer.Text = FormattedText;
             }
         }
         

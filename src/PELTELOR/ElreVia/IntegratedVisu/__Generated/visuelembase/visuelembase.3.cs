@@ -581,6 +581,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         public TransformTracker Scheduler;
         public int Counter;
         public long Elapsed;
+        /// <summary>
+        /// Feature word and option bits the client reports in its info event (bits 0, 1, 4 and 5).
+        /// </summary>
+        public long ClientFeatures;
+        public bool OptionBit0;
+        public bool OptionBit1;
+        public bool OptionBit4;
+        public bool OptionBit5;
+        /// <summary>
+        /// Time value that a command event must carry (with all flag bits of its kind set) to be
+        /// queued as a command for this client.
+        /// </summary>
+        public int InputMask;
         public ClientDataStruct(IGlobalContext GlobalContext)
         {
             __GlobalContext myGlobalContext = (__GlobalContext)GlobalContext;
@@ -635,6 +648,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             this.Scheduler = new TransformTracker(GlobalContext);
             this.Counter = 0;
             this.Elapsed = 0L;
+            this.ClientFeatures = 0L;
+            this.OptionBit0 = false;
+            this.OptionBit1 = false;
+            this.OptionBit4 = false;
+            this.OptionBit5 = false;
+            this.InputMask = 0;
         }
         public virtual object __getDeepCopy(IGlobalContext GlobalContext)
         {
@@ -693,6 +712,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             this.Scheduler = (TransformTracker)src.Scheduler.__getDeepCopy(GlobalContext);
             this.Counter = src.Counter;
             this.Elapsed = src.Elapsed;
+            this.ClientFeatures = src.ClientFeatures;
+            this.OptionBit0 = src.OptionBit0;
+            this.OptionBit1 = src.OptionBit1;
+            this.OptionBit4 = src.OptionBit4;
+            this.OptionBit5 = src.OptionBit5;
+            this.InputMask = src.InputMask;
         }
         public virtual bool Reset(bool firstFlag, bool secondFlag, IGlobalContext GlobalContext)
         {

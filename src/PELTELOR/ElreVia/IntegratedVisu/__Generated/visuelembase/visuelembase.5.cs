@@ -391,7 +391,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			// Truncation has to come first so that the overflow command goes after complete
 			// commands and not into the middle of a partial one.
 			TruncateToFittingCommands(GlobalContext);
-			((__GlobalContext)GlobalContext).Visuelembase.bra(clientData, GlobalContext);
+			((__GlobalContext)GlobalContext).Visuelembase.RenderOverflowWarning(clientData, GlobalContext);
 		}
 
 		void TruncateToFittingCommands(IGlobalContext GlobalContext)

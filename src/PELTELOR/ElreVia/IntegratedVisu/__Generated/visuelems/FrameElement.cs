@@ -289,7 +289,7 @@ public override System.Boolean GetUpdateRects(System.Int16 level, PELTELOR.ElreV
 			param2.value = (System.Int16)ClientData.Flags;
 			// The client flag is set and the element list is cleared before the switch, so nothing
 			// built for the old child is reused.
-			glob.Visuelembase.Visu_FctSetByteFlag(param2, glob.Visuelembase.Bj.bwv, GlobalContext);
+			glob.Visuelembase.Visu_FctSetByteFlag(param2, __Generated.visuelembase.VisuFlags.Visible, GlobalContext);
 			ClientData.Flags = param2.value;
 			ClientData.GlobalData.Timers.ClearElements(GlobalContext);
 			glob.Visuelembase.PaintBackground(ClientData, (System.Boolean)false, GlobalContext);
@@ -340,7 +340,7 @@ public override System.Boolean GetUpdateRects(System.Int16 level, PELTELOR.ElreV
 			// shown child is fully redrawn.
 			ClientData.GlobalData.CurrentUpdateRects.AddRectangle(frameRect, GlobalContext);
 			this.ApplyChildRect(null, GlobalContext);
-			glob.Visuelembase.eoz(ClientData, null, GlobalContext);
+			glob.Visuelembase.DetachElement(ClientData, null, GlobalContext);
 		}
 		// Every transformation pushed with UpdateChildRect is paired with ApplyChildRect after the
 		// child call. The transform state must be balanced when this method returns.
@@ -2032,7 +2032,7 @@ public virtual System.Boolean IsScrollEnabled(PELTELOR.ElreVia.ConvertedIECCode.
 	__GlobalContext glob = (__GlobalContext)GlobalContext;
 	System.Boolean IsScrollEnabled = (System.Boolean)false;
 	System.Boolean enabled = (System.Boolean)false;
-	enabled = (System.Boolean)(DisplayMode == glob.Visuelembase.Gh.bww && ClientData.GlobalData.cjm == false);
+	enabled = (System.Boolean)(DisplayMode == glob.Visuelembase.Gh.bww && ClientData.GlobalData.IsLocked == false);
 	IsScrollEnabled = enabled;
 	return IsScrollEnabled;
 }

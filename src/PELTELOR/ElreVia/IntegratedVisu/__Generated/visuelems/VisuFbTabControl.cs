@@ -355,7 +355,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 					// new page (SelectedIndex) with aff 1. The steps below must keep that order so
 					// the old page is notified before the new one.
 					if ( ! ( GetClientIndex (GlobalContext )== SelectedIndex ) ){
-						ClientData.GlobalData.Timers.bkg(GlobalContext);
+						ClientData.GlobalData.Timers.ClearElements(GlobalContext);
 						info.Recursive = true;
 						info.Param1 = 2L;
 						info.RequestedInfo = __gc__.Visuelembase.ElementInfo2.Slot5;
@@ -430,7 +430,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 						redrawRect = __gc__.Visuelembase.ComputeQuadBounds ( ClientData.GlobalData.DrawingContext.CloneShape ( Region , GlobalContext ) , GlobalContext );
 						ClientData.GlobalData.CurrentUpdateRects.AddRectangle ( redrawRect , GlobalContext );
 						
-						__gc__.Visuelembase.eoz ( ClientData , null , GlobalContext );
+						__gc__.Visuelembase.DetachElement ( ClientData , null , GlobalContext );
 						
 						
 					}

@@ -894,7 +894,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 					// the redraw area. When GlobalData.cjo is set, two more pixels are added; an
 					// Offset of 3 then widens the rectangle by 5.
 					lineWidth = (short) (Offset);
-					if (ClientData.GlobalData.cjo)
+					if (ClientData.GlobalData.IsDrawn)
 					{
 						lineWidth += (short)(2);
 					} // End of if

@@ -866,9 +866,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 				colors = (LongTriple) TextColors.__getDeepCopy(GlobalContext);
 				// The third colour is the first colour shaded by 60.
 				colors.Third = GG.Visuelembase.ColorAdd(colors.First, 60, GlobalContext) & 4294967295L;
-				GG.Visuelembase.Runtime.Painter.DrawFrame(rect, highlighted, bActiveFlat, false, false, Client, colors, false, GlobalContext);
+				GG.Visuelembase.Clients.ElementFactory.RenderControlState(rect, highlighted, bActiveFlat, false, false, Client, colors, false, GlobalContext);
 			} else {
-				GG.Visuelembase.Runtime.Painter.DrawFrame(rect, highlighted, bActiveFlat, false, false, Client, defaultColors, true, GlobalContext);
+				GG.Visuelembase.Clients.ElementFactory.RenderControlState(rect, highlighted, bActiveFlat, false, false, Client, defaultColors, true, GlobalContext);
 			}
 			font = (FontStruct) Font.Format.__getDeepCopy(GlobalContext);
 			if (ColorMode == 8) {

@@ -155,7 +155,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 			
 			if (this.GetCondition(GlobalContext) != _GlobalContext.Visuelembase.Elements.Null)
 			{
-				ComputeChecksum = _GlobalContext.Visuelembase.VisuFctAddChecksum(ComputeChecksum, this.GetCondition(GlobalContext).cs(GlobalContext), GlobalContext) & 0xFFFFFFFFL;
+				ComputeChecksum = _GlobalContext.Visuelembase.VisuFctAddChecksum(ComputeChecksum, this.GetCondition(GlobalContext).Checksum(GlobalContext), GlobalContext) & 0xFFFFFFFFL;
 			}
 			
 			if (this.GetIndex(GlobalContext) == 0)

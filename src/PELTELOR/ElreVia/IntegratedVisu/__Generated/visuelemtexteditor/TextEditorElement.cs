@@ -1786,7 +1786,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                 State.CaretPosition.Entries[bottomRight].X = State.CaretPosition.Entries[topRight].X;
             }
             else {
-                textWidth = ClientData.GlobalData.DrawingContext.auv(CharSpacing, GlobalContext);
+                textWidth = ClientData.GlobalData.DrawingContext.MapShortThroughState(CharSpacing, GlobalContext);
                 region = ClientData.GlobalData.DrawingContext.CloneShape(Region, GlobalContext);
                 region.Entries[topLeft].X = __Predefined.__ConversionFunctions.REAL_TO_INT((float)(region.Entries[topLeft].X + displayColumn * State.ScrollX));
                 region.Entries[bottomLeft].X = region.Entries[topLeft].X;

@@ -160,7 +160,7 @@ public class NativeControlRegistry
             {
                 // The client is told about each of its controls with code bux before the slot is
                 // freed.
-                client.PaintBuffer.ann(ClientControls[index].ControlId,__globData.Visuelembase.Display.SlotD,GlobalContext);
+                client.PaintBuffer.WriteSizeAndId(ClientControls[index].ControlId,__globData.Visuelembase.Display.SlotD,GlobalContext);
                 ClientControls[index].InUse = false;
             }
         }

@@ -83,7 +83,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             // The short form goes through STRING_TO_INT and back to text, so any leading zero is
             // removed. For example, a short form of "05" becomes 5 and then "5", which is why the
             // two-character case re-pads when shortLen is 1.
-            temp2.__MOVE(_execlocal.Standard.ht(temp1, 2, GlobalContext));
+            temp2.__MOVE(_execlocal.Standard.TakeRight(temp1, 2, GlobalContext));
             temp = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.STRING_TO_INT(temp2);
             temp2.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_STRING(temp));
             shortLen = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.DINT_TO_INT(_execlocal.Stringutils.GetCharArrayLength(temp2.value, GlobalContext));

@@ -68,7 +68,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			short index = default(short);
 			// The search covers the indices 0 through Ph.cxz inclusive, and Slots is created with
 			// 11 entries; Ph.cxz must stay below 11 or the indexing throws.
-			for (index = 0; index <= __globalContext.Visuelembase.Constants2.cxz; index++)
+			for (index = 0; index <= __globalContext.Visuelembase.Constants2.BufferLength; index++)
 			{
 				if ((this.Slots[index] != __globalContext.Visuelembase.Elements.Null))
 				{
@@ -77,13 +77,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 						// The index is searched in order and the first slot whose name equals the
 						// requested one wins, so if two registered commands share a name, only the
 						// lower-indexed one is ever run.
-						return (this.Slots[index].fk(parameters, GlobalContext) & 4294967295L);
+						return (this.Slots[index].GetCommandResult(parameters, GlobalContext) & 4294967295L);
 					}
 				}
 			}
 			// No slot matched the name. The result is the same Ph.cyb code that ExecuteByTag uses
 			// for a bad tag.
-			return (__globalContext.Visuelembase.Constants2.cyb & 4294967295L);
+			return (__globalContext.Visuelembase.Constants2.StateInit & 4294967295L);
 		}
 		public virtual long ExecuteByTag (short tag, PELTELOR.ElreVia.VisuGenerated.IVisu_InternCommandParameters parameters, IGlobalContext GlobalContext)
 		{
@@ -94,13 +94,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			// still index past its end.
 			if (((tag < 0) || (tag >= this.CommandCount)))
 			{
-				return (__globalContext.Visuelembase.Constants2.cyb & 4294967295L);
+				return (__globalContext.Visuelembase.Constants2.StateInit & 4294967295L);
 			}
 			// An empty entry inside the valid range is reported with the same code as an
 			// out-of-range tag.
 			if ((this.Commands[tag] == __globalContext.Visuelembase.Elements.Null))
 			{
-				return (__globalContext.Visuelembase.Constants2.cyb & 4294967295L);
+				return (__globalContext.Visuelembase.Constants2.StateInit & 4294967295L);
 			}
 			// Every result is masked to its low 32 bits, so callers get an unsigned 32-bit value
 			// carried in a long. For example, -1 comes back as 4294967295.
@@ -118,7 +118,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 		{ 
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 			short index = default(short);
-			for (index = 0; index <= __globalContext.Visuelembase.Constants2.cxz; index++)
+			for (index = 0; index <= __globalContext.Visuelembase.Constants2.BufferLength; index++)
 			{
 				if ((this.Slots[index] == command))
 				{
@@ -126,13 +126,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 					return 0L;
 				}
 			}
-			return (__globalContext.Visuelembase.Constants2.cyb & 4294967295L);
+			return (__globalContext.Visuelembase.Constants2.StateInit & 4294967295L);
 		}
 		public virtual long RegisterCommand(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.IVisuCommand command, IGlobalContext GlobalContext)
 		{ 
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 			short index = default(short);
-			for (index = 0; index <= __globalContext.Visuelembase.Constants2.cxz; index++)
+			for (index = 0; index <= __globalContext.Visuelembase.Constants2.BufferLength; index++)
 			{
 				// The loop takes the first free slot, so a command that is registered twice fills
 				// two slots. UnregisterCommand then clears only the first of them.
@@ -144,7 +144,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			}
 			// When no slot is free, the result is Ph.cyc, which is distinct from the Ph.cyb code
 			// that ExecuteCommand and UnregisterCommand return for "not found".
-			return (__globalContext.Visuelembase.Constants2.cyc & 4294967295L);
+			return (__globalContext.Visuelembase.Constants2.StateRunning & 4294967295L);
 		}
 		public virtual void ReleaseResources(IGlobalContext GlobalContext)
 		{ 
@@ -198,14 +198,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			// needs the owner's GlobalData.
 			if ((parameters.Owner == __globalContext.Visuelembase.Elements.Null))
 			{
-				return (__globalContext.Visuelembase.Constants2.cye & 4294967295L);
+				return (__globalContext.Visuelembase.Constants2.ModeWrite & 4294967295L);
 			}
 			name = (string)parameters.Param1Object;
 			// A missing name is an error (Ph.cyf). A missing value is allowed: it is replaced by
 			// an empty text and the comparison still runs.
 			if ((name == __globalContext.Visuelembase.Elements.Null))
 			{
-				return (__globalContext.Visuelembase.Constants2.cyf & 4294967295L);
+				return (__globalContext.Visuelembase.Constants2.ModeAppend & 4294967295L);
 			}
 			value = (string)parameters.Param2Object;
 			if ((value == __globalContext.Visuelembase.Elements.Null))
@@ -216,9 +216,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			{
 				// Ph.cya means the comparison held, and Ph.cyd means it did not. ExecutorCommand
 				// treats only Ph.cya as success.
-				return (__globalContext.Visuelembase.Constants2.cya & 4294967295L);
+				return (__globalContext.Visuelembase.Constants2.StateIdle & 4294967295L);
 			}
-			return (__globalContext.Visuelembase.Constants2.cyd & 4294967295L);
+			return (__globalContext.Visuelembase.Constants2.ModeRead & 4294967295L);
 		}
 	}
 }
@@ -338,9 +338,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters parameters = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters(GlobalContext);
 			// The pair's own Name and Value objects are placed into the triple, not copies of
 			// them.
-			triple.dfz = text;
-			triple.dfy = pair.Value;
-			triple.dfx = pair.Name;
+			triple.Third = text;
+			triple.Second = pair.Value;
+			triple.First = pair.Name;
 			parameters.Param1Object = triple;
 			parameters.Param2 = 0L;
 			// The owner is left null. Command sources that check Owner first, such as
@@ -418,7 +418,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			parameters = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters)parameters.__getDeepCopy(GlobalContext));
 			// The manager's result has been masked to 32 bits, so Ph.cya must be a non-negative
 			// value for this equality check ever to succeed.
-			return (__globalContext.Visuelembase.Layers.cfl.ExecuteByTag(__globalContext.Visuelembase.Constants2.cyw, ((PELTELOR.ElreVia.VisuGenerated.IVisu_InternCommandParameters)parameters), GlobalContext) == __globalContext.Visuelembase.Constants2.cya);
+			return (__globalContext.Visuelembase.Layers.PrimaryDocument.ExecuteByTag(__globalContext.Visuelembase.Constants2.CommandPrevious, ((PELTELOR.ElreVia.VisuGenerated.IVisu_InternCommandParameters)parameters), GlobalContext) == __globalContext.Visuelembase.Constants2.StateIdle);
 		}
 	}
 }
@@ -571,7 +571,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 		{ 
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 			parameters = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters)parameters.__getDeepCopy(GlobalContext));
-			return (__globalContext.Visuelembase.Layers.cfl.ExecuteByTag(__globalContext.Visuelembase.Constants2.cyx, ((PELTELOR.ElreVia.VisuGenerated.IVisu_InternCommandParameters)parameters), GlobalContext) == __globalContext.Visuelembase.Constants2.cya);
+			return (__globalContext.Visuelembase.Layers.PrimaryDocument.ExecuteByTag(__globalContext.Visuelembase.Constants2.CommandRefresh, ((PELTELOR.ElreVia.VisuGenerated.IVisu_InternCommandParameters)parameters), GlobalContext) == __globalContext.Visuelembase.Constants2.StateIdle);
 		}
 	}
 }
@@ -634,7 +634,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			string second;
 			if ((parameters.Owner == __globalContext.Visuelembase.Elements.Null))
 			{
-				return (__globalContext.Visuelembase.Constants2.cye & 4294967295L);
+				return (__globalContext.Visuelembase.Constants2.ModeWrite & 4294967295L);
 			}
 			first = (string)parameters.Param1Object;
 			second = (string)parameters.Param2Object;
@@ -642,13 +642,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			// comparison. Callers therefore cannot tell bad input apart from "not equal".
 			if (((first == __globalContext.Visuelembase.Elements.Null) || (second == __globalContext.Visuelembase.Elements.Null)))
 			{
-				return (__globalContext.Visuelembase.Constants2.cyd & 4294967295L);
+				return (__globalContext.Visuelembase.Constants2.ModeRead & 4294967295L);
 			}
 			if (parameters.Owner.GlobalData.DrawingContext.SetTwoTexts(this.GetValue(GlobalContext), new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(first), new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(second), parameters.Owner.PaintBuffer, GlobalContext))
 			{
-				return (__globalContext.Visuelembase.Constants2.cya & 4294967295L);
+				return (__globalContext.Visuelembase.Constants2.StateIdle & 4294967295L);
 			}
-			return (__globalContext.Visuelembase.Constants2.cyd & 4294967295L);
+			return (__globalContext.Visuelembase.Constants2.ModeRead & 4294967295L);
 		}
 	}
 }

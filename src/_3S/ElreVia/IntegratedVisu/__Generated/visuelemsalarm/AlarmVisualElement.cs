@@ -687,9 +687,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
                 xelback.Entries[global.Visuelembase.Elements.BottomIndex].X = xelback.Entries[global.Visuelembase.Elements.LeftIndex].X;
                 xelback.Entries[global.Visuelembase.Elements.LeftIndex].Y = ((short)((this.Region.Entries[global.Visuelembase.Elements.LeftIndex].Y + 1)));
                 xelback.Entries[global.Visuelembase.Elements.RightIndex].Y = xelback.Entries[global.Visuelembase.Elements.LeftIndex].Y;
-                global.Visuelembase.Runtime.Painter.DrawFrame(xelback, false, true, false, true, this.ClientData, this.ElementStyle.CloneBorder(GlobalContext), false, GlobalContext);
+                global.Visuelembase.Clients.ElementFactory.RenderControlState(xelback, false, true, false, true, this.ClientData, this.ElementStyle.CloneBorder(GlobalContext), false, GlobalContext);
             }
-            if (!global.Visuelembase.Runtime.IsDesignMode) {
+            if (global.Visuelembase.Clients.IsEnabled) {
                 text.AssignBuffer(ac, PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_UINT(((short)((lReadLines + 1)))), this.ElementMode, GlobalContext);
                 ccRowDist = this.GetLastRowIndex(GlobalContext);
                 iRow = 0;
@@ -726,7 +726,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
                         dst = this.ElementStyle.GetCellFill(xdp.First, iStartRow, GlobalContext);
                         xdp.First = ((uint)(dst.Background));
                     }
-                    global.Visuelembase.Runtime.Painter.DrawFrame(xelback, false, true, false, true, this.ClientData, xdp, false, GlobalContext);
+                    global.Visuelembase.Clients.ElementFactory.RenderControlState(xelback, false, true, false, true, this.ClientData, xdp, false, GlobalContext);
                     itoac.__MOVE(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_STRING(iStartRow));
                     text.FromString(itoac.GetString(), GlobalContext);
                     // The last flag is true only when ElementMode is 17. The value 5 is passed
@@ -751,7 +751,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             long oldskip = 0L;
             short lastRow = 0;
             base.DrawAlarmRows(GlobalContext);
-            if (!global.Visuelembase.Runtime.IsDesignMode) {
+            if (global.Visuelembase.Clients.IsEnabled) {
                 lastRow = this.GetLastRowIndex(GlobalContext);
                 // This fixed value is handed to GetCellFill as its first argument for every cell,
                 // unlike DrawColumnHeaders, which passes the border style's First.
@@ -836,7 +836,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         public override bool IsInteractionLocked(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext global = ((__GlobalContext)(GlobalContext));
             bool globalresult = false;
-            if (global.Visuelembase.Runtime.IsDesignMode) {
+            if (!global.Visuelembase.Clients.IsEnabled) {
                 globalresult = this.StatusElement.IsStored(GlobalContext);
             }
             return globalresult;

@@ -103,7 +103,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
                 // Looks up the element recorded for this event; pressedOnElement is true only when
                 // that lookup succeeds and yields this same element, so a release counts as a
                 // click only on the element it was pressed on.
-                bool retValGetVisuElementByID = clientData.InputData.Router.blw(inEvent1, __out, GlobalContext);
+                bool retValGetVisuElementByID = clientData.InputData.Router.TryGetByKey(inEvent1, __out, GlobalContext);
                 capturedElement = ((PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC)(__out.value));
                 if (retValGetVisuElementByID) {
                     pressedOnElement = ((element == capturedElement));
@@ -112,7 +112,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
                 // Hit testing uses the event position; events outside the element go through the
                 // else branch below.
                 if (element.ContainsPoint(((PELTELOR.ElreVia.VisuGenerated.IVisuStructPoint)(pt)), GlobalContext)) {
-                    if (GCC.Visuelembase.dyb(visuEvent, GlobalContext)) {
+                    if (GCC.Visuelembase.IsDefaultMode(visuEvent, GlobalContext)) {
                         PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent2 = visuEvent;
                         clientData.InputData.Router.Register(element, inEvent2, GlobalContext);
                     }
@@ -145,7 +145,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
                             PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent inEvent6 = visuEvent;
                             clientData.InputData.Tracker.DispatchIfOwned(element, inEvent6, GlobalContext);
                         }
-                        if (GCC.Visuelembase.cup(visuEvent, GlobalContext)) {
+                        if (GCC.Visuelembase.IsMouseReleaseEvent(visuEvent, GlobalContext)) {
                             ret_val = this.DispatchMouseEvent(visuEvent, clientData, false, element, elementId, GlobalContext);
                         }
                     }
@@ -307,7 +307,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
                 translated = (translated || noTranslation);
                 // The flag in the input data makes the claim happen once; later moves leave the
                 // stored element info alone until something clears the flag.
-                if ((translated && !clientData.InputData.bbv)) {
+                if ((translated && !clientData.InputData.Enabled)) {
                     if (!this.HasDefaultElementInfo(clientData, element, elementId, GlobalContext)) {
                         point = GCC.Visuelembase.GetEventPosition(visuEvent, GlobalContext);
                         elementInfo.RequestedInfo = GCC.Visuelembase.ElementInfo2.Slot7;
@@ -320,7 +320,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
                         if ((clientData.InputData.Setting1 == 0)) {
                             clientData.InputData.Setting1 = elementIndex;
                         }
-                        clientData.InputData.bbv = true;
+                        clientData.InputData.Enabled = true;
                     }
                 }
             }
