@@ -580,7 +580,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 						if (clientData.GlobalData.Priority == 4)
 						{
 							// A set bit 2 disables the display for type 4 clients.
-							clientData.GlobalData.Display.SetEnabled(!__Predefined.__BitAccess.isBitSet(options, 2), GlobalContext);
+							clientData.GlobalData.IsOnline = !__Predefined.__BitAccess.isBitSet(options, 2);
 						}
 					}
 				}

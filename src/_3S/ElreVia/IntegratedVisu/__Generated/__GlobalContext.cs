@@ -143,8 +143,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                     return result;
                 }
                 else {
-                    if (clientData.InputData.Dialog.cuf(GlobalContext)) {
-                        clientData.InputData.Dialog.cud(visuEvent, GlobalContext);
+                    if (clientData.InputData.Dialog.IsBusy(GlobalContext)) {
+                        clientData.InputData.Dialog.HandleEvent(visuEvent, GlobalContext);
                     }
                     else {
                         __globctx.Visuelembase.WriteVarLog(new __Predefined.__IecString(101, "Visu_HandleEditboxResult: Event FileDlgResult sent but no open FileDialog is available, so do nothing"), __globctx.Cmplog.LogCategories.FlagInfo, GlobalContext);
@@ -616,13 +616,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
             }
 
             /// <summary>
-            /// True when the event carries a kind, that is when the queue handed out a real
-            /// event. The empty kind (HandlerConstants.akf, dropped by PostEvent) gives false.
+            /// True when the queue handed out a real event. An empty queue hands out a fresh event,
+            /// whose kind is the empty kind (FlagVisible, the akf kind that PostEvent drops); it gives
+            /// false.
             /// </summary>
             public bool czl(cmpvisuhandler.VisuEvent visuEvent, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
                 __GlobalContext __globctx = ((__GlobalContext)(GlobalContext));
                 bool result;
-                result = !(visuEvent.Kind == __globctx.Cmpvisuhandler.HandlerConstants.FlagNone);
+                result = !(visuEvent.Kind == __globctx.Cmpvisuhandler.HandlerConstants.FlagVisible);
                 return result;
             }
         }

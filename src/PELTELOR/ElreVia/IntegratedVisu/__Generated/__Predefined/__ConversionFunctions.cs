@@ -1533,6 +1533,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined
 			return __result;
 		}
 		
+		/// <summary>
+		/// An INT expression used as an array length or index; the value is taken unchanged.
+		/// </summary>
+		public static int INT_TO_INDEX(int value)
+		{
+			int __result;
+			__result = value;
+			return __result;
+		}
+		
 		public static long INT_TO_DWORD(short value)
 		{
 			long __result;

@@ -407,7 +407,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 
       // Events of the kind Fd.akf are dropped here without being queued and without the queue-full
       // report.
-      if (!(eventKind == context.Cmpvisuhandler.HandlerConstants.FlagNone))
+      if (!(eventKind == context.Cmpvisuhandler.HandlerConstants.FlagVisible))
       {
         // The array holds Capacity + 1 slots, indices 0 to Capacity, so up to 51 events can be
         // counted when Capacity is 50.

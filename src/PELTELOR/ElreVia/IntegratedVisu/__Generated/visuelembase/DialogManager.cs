@@ -834,7 +834,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         }
                     }
                     if ((StackedDialogs[StackTop].Id & __ConversionFunctions.INT_TO_DWORD(4)) != 0) {
-                        Client.InputData.EditboxInput.ctd(GlobalContext);
+                        Client.InputData.EditboxInput.MarkDialogChanged(GlobalContext);
                     }
                 }
             }

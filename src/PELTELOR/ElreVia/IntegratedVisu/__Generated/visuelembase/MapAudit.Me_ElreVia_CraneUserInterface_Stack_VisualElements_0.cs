@@ -75,7 +75,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 
             // agf is cleared before the visualisation and dialog manager update, so both updates
             // start from zero.
-            this.Element.agi.agf = 0;
+            this.Element.Buffer.Index = 0;
             ((IVisualElementIEC)(this.Visualisation)).Update(GlobalContext);
             dialogManager.Update(GlobalContext);
             if (withPaintFrame)
@@ -166,7 +166,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
         {
             var __GlobalContext = ((__GlobalContext) (GlobalContext));
             var retVal = false;
-            if (!this.Element.PaintBuffer.IsReady(GlobalContext))
+            if (!this.Element.PaintBuffer.Poll(GlobalContext))
             {
                 return retVal;
             }
@@ -205,7 +205,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     flags = (long)(((flags | __GlobalContext.Visuelembase.Value47) & 4294967295L));
                 }
 
-                this.Element.PaintBuffer.bhz(flags, GlobalContext);
+                this.Element.PaintBuffer.WriteAddress(flags, GlobalContext);
                 this.Element.GlobalData.Timers.ClearElements(GlobalContext);
             }
         }
@@ -265,7 +265,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
         public virtual void PrepareForPaint(IGlobalContext GlobalContext)
         {
             var __GlobalContext = ((__GlobalContext)(GlobalContext));
-            __GlobalContext.Visuelembase.dcq(this.Visualisation, this.Element, GlobalContext);
+            __GlobalContext.Visuelembase.ApplyDefaultVisualisationSize(this.Visualisation, this.Element, GlobalContext);
         }
 
         public virtual Boolean DispatchEvent(VisuEvent visuEvent, IVisuDialogManager dialogManager, Int64 userData, IGlobalContext GlobalContext)
@@ -273,7 +273,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             var __GlobalContext = ((__GlobalContext)(GlobalContext));
             var retVal = false;
             var handled = false;
-            __GlobalContext.Visuelembase.ddf(visuEvent, GlobalContext);
+            __GlobalContext.Visuelembase.CreateEventResult(visuEvent, GlobalContext);
             // Touch kinds bnq and bnr are converted to mouse events, and every other kind is
             // executed as it is. czj runs after either path.
             if ((visuEvent.Kind == __GlobalContext.Cmpvisuhandler.HandlerConstants.bnq || visuEvent.Kind == __GlobalContext.Cmpvisuhandler.HandlerConstants.bnr))
@@ -310,7 +310,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             {
                 var eventBuffer = nextEvent;
                 var indexWrapper = new ShortWrapper((Int16)(0));
-                var found = __GlobalContext.Visuelembase.GetClientData(eventBuffer, indexWrapper, GlobalContext);
+                var found = __GlobalContext.Visuelembase.ProcessPendingEvents(eventBuffer, indexWrapper, GlobalContext);
                 target = found;
                 if (((nextEvent.Kind == __GlobalContext.Cmpvisuhandler.HandlerConstants.EventMouseMove) && target == this.Element))
                 {
@@ -323,7 +323,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             {
                 var eventBuffer = nextEvent;
                 var indexWrapper = new ShortWrapper((Int16)(0));
-                var found = __GlobalContext.Visuelembase.GetClientData(eventBuffer, indexWrapper, GlobalContext);
+                var found = __GlobalContext.Visuelembase.ProcessPendingEvents(eventBuffer, indexWrapper, GlobalContext);
                 target = found;
                 if ((__GlobalContext.Cmpvisuhandler.HandlerConstants.awh == nextEvent.Kind && target == this.Element))
                 {
@@ -460,7 +460,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         __GlobalContext.Visuelembase.PublishEditboxState(this.Element, this.Element.GlobalData.Handler, GlobalContext);
                     }
 
-                    __GlobalContext.Visuelembase.dei(this.Element, GlobalContext);
+                    __GlobalContext.Visuelembase.ChangeLanguage(this.Element, GlobalContext);
                     updatesPending = this.Element.GlobalData.Scheduler.TakeDirty(GlobalContext);
                     // Bit flag 2 or pending updates trigger czo; bkg runs again only when updates
                     // were pending.
@@ -546,10 +546,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         // The clip state is recorded before pass 65536, so a change in it can be
                         // detected afterwards and the scroll area repainted in the background
                         // colour.
-                        clipState = ((Int64)((this.Element.PaintBuffer.r(GlobalContext).bqn & 4294967295L)));
+                        clipState = ((Int64)((this.Element.PaintBuffer.GetResponse(GlobalContext).Offset & 4294967295L)));
                         ((IVisualElementIEC)(this.Visualisation)).Paint(65536L, GlobalContext);
                         dialogManager.Paint(65536L, GlobalContext);
-                        if (this.Element.Pending && this.Element.PaintBuffer.r(GlobalContext).bqn != clipState)
+                        if (this.Element.Pending && this.Element.PaintBuffer.GetResponse(GlobalContext).Offset != clipState)
                         {
                             colors.Foreground = __GlobalContext.Visuelembase.Clients.Style.GetColor(@"Visualization-Background-Color", 4294967295L, ((LongWrapper)(null)), GlobalContext) & 4294967295L;
                             colors.Background = __GlobalContext.Visuelembase.Clients.Style.GetColor(@"Visualization-Background-Color", 4294967295L, ((LongWrapper)(null)), GlobalContext) & 4294967295L;

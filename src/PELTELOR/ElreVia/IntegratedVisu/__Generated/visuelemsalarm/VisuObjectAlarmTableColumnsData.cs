@@ -119,7 +119,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 			// client-data id.
 			if (!inCopyCode) {
 				if (!(ClientDataId == (System.Int32)(-1))) {
-					__globalcontext.Visuelembase.Clients.Pool.Free(ClientDataId, (0 < __globalcontext.Visuelembase.Layers.drp), GlobalContext);
+					__globalcontext.Visuelembase.Clients.Pool.Free(ClientDataId, (0 < __globalcontext.Visuelembase.Layers.Priority), GlobalContext);
 					// After release the id becomes 0, not -1, so a second call releases id 0 again
 					// and Initialize will not register it again.
 					ClientDataId = (System.Int32)0;

@@ -320,6 +320,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             Owner = (ClientData2) clientData;
             if( clientDataState != -1) {
                 changeDetector.Source = dragState;
+                changeDetector.Target = timeRange;
             }
             return result;
         }

@@ -373,7 +373,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct rc = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct(GlobalContext);
             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy sg = null;
             // When painting is suppressed nothing is computed and Region keeps its previous value.
-            if (!_globalcontext.Visuelembase.Runtime.IsPaintSuppressed)
+            if (_globalcontext.Visuelembase.Clients.IsEnabled)
             {
                 sg = ClientData.PaintBuffer;
                 // The region is computed into the local rc and then deep-copied into Region, so

@@ -119,7 +119,7 @@ public class VisuManager
             ShortWrapper clientId = new ShortWrapper((short) 0);
             // czh returns the client for the current event and fills clientId. A value of -1 marks
             // an event that belongs to no client.
-            ClientData2 client = __globData.Visuelembase.GetClientData(clientEvent,clientId,GlobalContext);
+            ClientData2 client = __globData.Visuelembase.ProcessPendingEvents(clientEvent,clientId,GlobalContext);
             CurrentClientId = clientId.value;
             ClientToProcess = client;
             cmpvisuhandler.VisuEvent checkEvent = ClientInfo;

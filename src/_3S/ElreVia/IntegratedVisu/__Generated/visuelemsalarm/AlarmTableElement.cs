@@ -1009,11 +1009,11 @@ short column = (short) 0;
 RowChecksums.IsEnabled(active, GlobalContext);
 if (!(active)){
 if (!(ClientDataSlot == -1)){
-context.Visuelembase.Clients.Pool.Free((int) ClientDataSlot, 0 < context.Visuelembase.Layers.drp, GlobalContext);
+context.Visuelembase.Clients.Pool.Free((int) ClientDataSlot, 0 < context.Visuelembase.Layers.Priority, GlobalContext);
 ClientDataSlot = (int) 0;
 }
 if (!(ExtraClientDataSlot == -1)){
-context.Visuelembase.Clients.Pool.Free((int) ExtraClientDataSlot, 0 < context.Visuelembase.Layers.drp, GlobalContext);
+context.Visuelembase.Clients.Pool.Free((int) ExtraClientDataSlot, 0 < context.Visuelembase.Layers.Priority, GlobalContext);
 ExtraClientDataSlot = (int) 0;
 }
 }
