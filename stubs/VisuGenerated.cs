@@ -264,6 +264,7 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IVisuGlobalContextAccess
     {
+        IVisuTextTranslator GetDynamicTextTranslator();
     }
 
     public partial interface IVisuGlobalContextAccess2

@@ -1,0 +1,203 @@
+// The host's part, and no more: reads a sample file that places elements on one screen and lists
+// input events, starts the library through AssemblyAccess with the host stand-ins of stubs/Host,
+// runs the cycle, posts the input into the instance's event queue, and prints the paint commands
+// and the online variables that the input changed.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using HostStandIn;
+using PELTELOR.ElreVia.ConvertedIECCode;
+using PELTELOR.ElreVia.VisuGenerated;
+
+static class Program
+{
+    // The numeric keys that the elements' SetValuesGeneric reads for the position and size.
+    const long KeyLeft = 1649127785, KeyTop = 357335551, KeyWidth = 2422045748, KeyHeight = 2134141914;
+
+    static int Main(string[] args)
+    {
+        if (args.Length != 1)
+        {
+            Console.Error.WriteLine("usage: dotnet run --project example -- <sample file>");
+            return 2;
+        }
+        var settings = new SettingsManager();
+        var online = new OnlineManager();
+        var external = new ExternalMethods();
+        var access = new AssemblyAccess();
+        var placed = new List<(string Type, Hashtable Values)>();
+        var events = new List<string[]>();
+        string visuName = "Main";
+        short width = 640, height = 480;
+
+        foreach (string raw in File.ReadAllLines(args[0]))
+        {
+            string[] w = Split(raw);
+            if (w.Length == 0) continue;
+            switch (w[0])
+            {
+                case "visu": visuName = w[1]; width = short.Parse(w[2]); height = short.Parse(w[3]); break;
+                case "setting": settings.Settings[w[1]] = Value(w[2]); break;
+                case "variable": online.Define(w[1], Value(w[2])); break;
+                case "text": external.AddText(w[1], w[2], w[3], w[4]); break;
+                case "element":
+                    var values = new Hashtable { [KeyLeft] = Value(w[2]), [KeyTop] = Value(w[3]), [KeyWidth] = Value(w[4]), [KeyHeight] = Value(w[5]) };
+                    foreach (string pair in w.Skip(6))
+                    {
+                        int eq = pair.IndexOf('=');
+                        values[long.Parse(pair.Substring(0, eq))] = Value(pair.Substring(eq + 1));
+                    }
+                    placed.Add((w[1], values));
+                    break;
+                default: events.Add(w); break;
+            }
+        }
+
+        IGeneratedVisualizationInstance instance = access.CreateVisualizationInstance(new Dictionary<string, object>
+        {
+            ["VisuSettingsMgr"] = settings,
+            ["RequiredExternalMethods"] = external,
+            ["OnlineManager"] = online,
+        });
+        IGlobalContext context = instance.GlobalContext;
+        var factory = (IVisuGeneratedAssemblyObjectFactory)access.ObjectFactory;
+        var visu = new Visualisation(visuName, "Example", width, height, factory);
+        visu.Translator = ((IVisuGlobalContextAccess)context).GetDynamicTextTranslator();
+        short id = 0;
+        foreach (var (type, values) in placed)
+        {
+            IVisualElementIEC element = access.ElementFactory.CreateElement(type, context);
+            var generic = (IVisualElementIECGenericAccess)element;
+            generic.CreateMultipleUsageInstances(values, context);
+            generic.CreateAnimationInstances(values, context);
+            generic.SetValuesGeneric(values);
+            visu.Add(id++, element);
+            Console.WriteLine($"placed {type} at {values[KeyLeft]},{values[KeyTop]} size {values[KeyWidth]}x{values[KeyHeight]}");
+        }
+        instance.VisuManager.RegisterVisu(visu, context);
+        instance.CreateOrGetClient();
+        // The client tells which screen it shows with a client-info message, as a remote client does.
+        Post(instance, factory, context, new[] { "clientinfo", visuName });
+
+        var before = online.Variables.ToDictionary(v => v.Key, v => OnlineVariable.Format(v.Value.Value));
+        instance.CyclicCall();
+        PrintPaint("first cycle", instance.PaintResult);
+
+        foreach (string[] e in events)
+        {
+            Post(instance, factory, context, e);
+            instance.CyclicCall();
+            PrintPaint(string.Join(" ", e), instance.PaintResult);
+        }
+
+        Console.WriteLine("changed variables:");
+        foreach (var v in online.Variables)
+        {
+            string now = OnlineVariable.Format(v.Value.Value);
+            if (before[v.Key] != now) Console.WriteLine($"  {v.Key}: {before[v.Key]} -> {now}");
+        }
+        return 0;
+    }
+
+    /// <summary>Event kinds as the library's handler constants name them.</summary>
+    static void Post(IGeneratedVisualizationInstance instance, IVisuGeneratedAssemblyObjectFactory factory, IGlobalContext context, string[] e)
+    {
+        long kind;
+        short x = 0, y = 0;
+        short[] data = new short[0];
+        switch (e[0])
+        {
+            case "mousedown": kind = 515; x = short.Parse(e[1]); y = short.Parse(e[2]); break;
+            case "mouseup": kind = 516; x = short.Parse(e[1]); y = short.Parse(e[2]); break;
+            case "mousemove": kind = 514; x = short.Parse(e[1]); y = short.Parse(e[2]); break;
+            case "key": kind = 512; data = new[] { short.Parse(e[1]) }; break;
+            case "text": kind = 512; data = e[1].Select(c => (short)c).ToArray(); break;
+            case "clientinfo":
+                // EventClientInfo with the command SetMainVisu (a dword, low byte first) and the
+                // screen name as a terminated ANSI string, one byte a data word.
+                kind = 522;
+                data = new short[] { 2071 & 255, 2071 >> 8, 0, 0 }.Concat(e[1].Select(c => (short)c)).Concat(new short[] { 0 }).ToArray();
+                break;
+            default: throw new InvalidDataException("unknown line: " + string.Join(" ", e));
+        }
+        IVisuStructPoint point = factory.CreateIVisuStructPoint(x, y, context);
+        IVisuStructSimpleRectangle rect = factory.CreateIVisuStructSimpleRectangle(point, point, context);
+        instance.EventQueue.PostEvent(kind, 0, 0, 0, rect, data, data.Length, context);
+    }
+
+    /// <summary>
+    /// Paint commands as DrawingCommandWriter lays them out: a 4-byte length, a 4-byte command
+    /// code and the data; the names are the VisuElementProxy methods that write each code.
+    /// </summary>
+    static readonly Dictionary<long, string> CommandNames = new Dictionary<long, string>
+    {
+        [1] = "WriteStateSlots", [2] = "WriteItemsAt", [3] = "WriteTextWithSize", [4] = "WriteElementLink",
+        [5] = "WriteElementState", [6] = "WriteEntry", [7] = "WriteEntries/WriteRectWithFlag", [8] = "SetBounds",
+        [9] = "WriteRect", [10] = "WriteSlotWithLabel", [11] = "WriteTextItems", [12] = "WriteSelection",
+        [13] = "WriteItemHeader", [14] = "WriteNamedPoint", [15] = "WriteNamedEntry", [16] = "Activate",
+        [17] = "SetStrings/WriteCommandString", [18] = "WriteIndex", [19] = "WriteFileDialog", [20] = "WriteTwoStrings",
+        [21] = "OpenFileDialog", [23] = "WriteConditionalAction/WriteBranchWithSources", [24] = "SetValueAndExecute",
+        [25] = "WriteSlotWithFlag/WriteLabelWithFlag", [26] = "WriteLabelBounds", [27] = "WriteFilterList",
+        [28] = "WriteIdAndBounds", [29] = "WriteSizeAndId", [30] = "WriteDetailedRecord", [31] = "WriteRectangleSpec",
+        [32] = "WriteTimestamp", [33] = "WriteString", [34] = "WriteWideString", [35] = "WriteSetpoint",
+        [36] = "WriteTrigger", [37] = "WriteText", [41] = "WriteEmpty", [42] = "WriteAddress", [43] = "BeginSection",
+        [44] = "WriteItemList",
+    };
+
+    static void PrintPaint(string title, IGeneratedPaintResult paint)
+    {
+        Console.WriteLine($"== {title}");
+        if (paint == null) { Console.WriteLine("  no paint result"); return; }
+        byte[] bytes = paint.PaintInformation ?? new byte[0];
+        int used = Math.Min(paint.AvailableUsedBufferSize, bytes.Length);
+        Console.WriteLine($"  {paint.AvailableCommandCount} commands, {used} bytes");
+        int at = 0;
+        while (at + 8 <= used)
+        {
+            int length = BitConverter.ToInt32(bytes, at);
+            long code = BitConverter.ToUInt32(bytes, at + 4);
+            string name;
+            if (!CommandNames.TryGetValue(code, out name)) name = "command";
+            int dataLength = Math.Max(0, Math.Min(length, used - at) - 8);
+            Console.WriteLine($"  {name} ({code}) {BitConverter.ToString(bytes, at + 8, dataLength)}");
+            if (length < 8) break;
+            at += length;
+        }
+        paint.ReleasePaintInformation();
+    }
+
+    static object Value(string text)
+    {
+        if (text.Length >= 2 && text[0] == '"') return text.Substring(1, text.Length - 2);
+        if (text == "TRUE" || text == "FALSE") return text == "TRUE";
+        int i;
+        if (int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out i)) return i;
+        long l;
+        if (long.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out l)) return l;
+        return double.Parse(text, CultureInfo.InvariantCulture);
+    }
+
+    /// <summary>Words separated by blanks; "quoted text" stays one word; # starts a comment.</summary>
+    static string[] Split(string line)
+    {
+        var words = new List<string>();
+        int i = 0;
+        while (i < line.Length)
+        {
+            if (char.IsWhiteSpace(line[i])) { i++; continue; }
+            if (line[i] == '#') break;
+            int start = i;
+            bool quoted = false;
+            while (i < line.Length && (quoted || !char.IsWhiteSpace(line[i])))
+            {
+                if (line[i] == '"') quoted = !quoted;
+                i++;
+            }
+            words.Add(line.Substring(start, i - start));
+        }
+        return words.ToArray();
+    }
+}
