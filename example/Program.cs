@@ -162,11 +162,34 @@ static class Program
             string name;
             if (!CommandNames.TryGetValue(code, out name)) name = "command";
             int dataLength = Math.Max(0, Math.Min(length, used - at) - 8);
-            Console.WriteLine($"  {name} ({code}) {BitConverter.ToString(bytes, at + 8, dataLength)}");
+            Console.WriteLine($"  {name} ({code}): {Words(bytes, at + 8, dataLength)}{Text(bytes, at + 8, dataLength)}");
             if (length < 8) break;
             at += length;
         }
         paint.ReleasePaintInformation();
+    }
+
+    /// <summary>The data as the 16-bit words (points, sizes, flags) that the writer adds, low byte first.</summary>
+    static string Words(byte[] bytes, int start, int count)
+    {
+        var words = new List<string>();
+        for (int i = 0; i + 1 < count; i += 2) words.Add(BitConverter.ToInt16(bytes, start + i).ToString(CultureInfo.InvariantCulture));
+        return string.Join(" ", words);
+    }
+
+    /// <summary>Runs of at least four printable characters, the names and texts among the data.</summary>
+    static string Text(byte[] bytes, int start, int count)
+    {
+        var runs = new List<string>();
+        int i = start;
+        while (i < start + count)
+        {
+            int from = i;
+            while (i < start + count && bytes[i] >= 32 && bytes[i] < 127) i++;
+            if (i - from >= 4) runs.Add("\"" + System.Text.Encoding.ASCII.GetString(bytes, from, i - from) + "\"");
+            i++;
+        }
+        return runs.Count == 0 ? "" : "  text " + string.Join(" ", runs);
     }
 
     static object Value(string text)
