@@ -105,7 +105,7 @@ static class Program
     /// <summary>Event kinds as the library's handler constants name them.</summary>
     static void Post(IGeneratedVisualizationInstance instance, IVisuGeneratedAssemblyObjectFactory factory, IGlobalContext context, string[] e)
     {
-        long kind;
+        long kind, time = 0;
         short x = 0, y = 0;
         short[] data = new short[0];
         switch (e[0])
@@ -113,8 +113,10 @@ static class Program
             case "mousedown": kind = 515; x = short.Parse(e[1]); y = short.Parse(e[2]); break;
             case "mouseup": kind = 516; x = short.Parse(e[1]); y = short.Parse(e[2]); break;
             case "mousemove": kind = 514; x = short.Parse(e[1]); y = short.Parse(e[2]); break;
-            case "key": kind = 512; data = new[] { short.Parse(e[1]) }; break;
-            case "text": kind = 512; data = e[1].Select(c => (short)c).ToArray(); break;
+            // A key event carries its key code in time; a text ends an edit box input (EditboxResult)
+            // as a terminated ANSI string, one byte a data word.
+            case "key": kind = 512; time = long.Parse(e[1]); break;
+            case "text": kind = 527; data = e[1].Trim('"').Select(c => (short)c).Concat(new short[] { 0 }).ToArray(); break;
             case "clientinfo":
                 // EventClientInfo with the command SetMainVisu (a dword, low byte first) and the
                 // screen name as a terminated ANSI string, one byte a data word.
@@ -125,7 +127,9 @@ static class Program
         }
         IVisuStructPoint point = factory.CreateIVisuStructPoint(x, y, context);
         IVisuStructSimpleRectangle rect = factory.CreateIVisuStructSimpleRectangle(point, point, context);
-        instance.EventQueue.PostEvent(kind, 0, 0, 0, rect, data, data.Length, context);
+        // Pointer events carry their position packed into time: x in the high word, y in the low word.
+        if (kind >= 514 && kind <= 516) time = ((long)(ushort)x << 16) | (ushort)y;
+        instance.EventQueue.PostEvent(kind, time, 0, 0, rect, data, data.Length, context);
     }
 
     /// <summary>

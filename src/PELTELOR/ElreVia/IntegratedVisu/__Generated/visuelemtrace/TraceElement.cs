@@ -469,6 +469,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 		Int64 lHash = 0;
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.BindingSlot adhData = null;
 		bool bDataChanged = false;
+			// A slot outside the client's element list is skipped with no work, as in the other
+			// elements' GetUpdateRects.
+			if (!(__src.Visuelembase.CheckElemIndexAccess(slot, __src.Visuelembase.Clients.Counter, GlobalContext)))
+			{
+				return result;
+			}
 				// The checksum is cut to 32 bits so it matches the value stored in the slot's
 				// Index at the end of this method. For example, 0x1_0000_0005 is stored and
 				// compared as 5.

@@ -1,0 +1,64 @@
+using System.Collections;
+using PELTELOR.ElreVia.VisuGenerated;
+using Xunit;
+
+public class ElementTests
+{
+    static readonly string[] Kinds =
+    {
+        "visufbelemsimple", "visufbframe", "visufbelempolygon", "visufbgroup", "visufbelemline", "visufbelembutton", "visufbelemimage",
+        "visufbtabcontrol", "visufbelempie", "visufbgroupbox", "visufbelembardisplay", "visufbelembardisplayimage", "visufbelemmeter90",
+        "visufbelemmeter180", "visufbelemmeter360", "visufbelemmeter", "visufbelempotentiometer360", "visufbelempotentiometer", "visufbhistogram",
+        "visufbelemdipswitch", "visufbelemlamp", "visufbelempowerswitch", "visufbelempushswitch", "visufbelempushswitchled", "visufbelemrockerswitch",
+        "visufbelemrotaryswitch", "visufbimageswitcher", "visufbwaitingcube", "visufbwaitingflower", "visufbelemtable", "visufbelemscrollbar",
+        "visufbelemtextfield", "visufbcheckbox", "visufblabel", "visufbprogressbar", "visufbradiobutton", "visufbcomboboxinteger", "visufbelemslider",
+        "visufbelemspincontrol", "visufbeleminvisibleinput", "visufbcomboboxarray", "visufbelemtexteditor", "visufbelemruntimetrace", "visufbelemtrend",
+        "visufbelemlegenddisplayer", "visufbnativeelement", "visufbwebbrowser", "visufbelemalarmtable", "visufbelemalarmbanner", "visufbcamdisplayer",
+        "visufb3dpathviewelement", "visufbelemdaterangeselector", "visufbelemtimeselector",
+    };
+
+    public static TheoryData<string> AllKinds()
+    {
+        var data = new TheoryData<string>();
+        foreach (string kind in Kinds) data.Add(kind);
+        return data;
+    }
+
+    [Theory]
+    [MemberData(nameof(AllKinds))]
+    public void EveryKindIsCreatedPaintedAndTakesInput(string kind)
+    {
+        var host = new Host();
+        var values = new Hashtable();
+        // The histogram always shows an array: its variable name and index range.
+        if (kind == "visufbhistogram")
+        {
+            values[2700714660L] = "PLC_PRG.aValues"; values[3474540816L] = 0; values[48782508L] = 2;
+        }
+        IVisualElementIEC element = host.Place(kind, 20, 20, 120, 60, values);
+        Assert.NotNull(element);
+        host.Start();
+        Assert.True(host.Instance.PaintResult.AvailableCommandCount > 0);
+        host.Click(40, 40);
+        host.Cycle();
+    }
+
+    [Fact]
+    public void AnUnknownKindGivesNoElement()
+    {
+        var host = new Host();
+        Assert.Null(host.Access.ElementFactory.CreateElement("visufbnosuchelement", host.Context));
+    }
+
+    [Fact]
+    public void ThePlacementFromSetValuesGenericDecidesWhatTheElementHolds()
+    {
+        var host = new Host();
+        IVisualElementIEC element = host.Place("visufbelemsimple", 10, 20, 30, 40);
+        host.Start();
+        var factory = (IVisuGeneratedAssemblyObjectFactory)host.Access.ObjectFactory;
+        Assert.True(element.ContainsPoint(factory.CreateIVisuStructPoint(25, 35, host.Context), host.Context));
+        Assert.False(element.ContainsPoint(factory.CreateIVisuStructPoint(5, 35, host.Context), host.Context));
+        Assert.False(element.ContainsPoint(factory.CreateIVisuStructPoint(25, 75, host.Context), host.Context));
+    }
+}
