@@ -36,6 +36,7 @@ namespace PELTELOR.ElreVia.VisuInterfaceExtensions.AlarmTable
     public partial interface ITypedValue
     {
         object GetValue(IGlobalContext GlobalContext);
+        long GetType(IGlobalContext GlobalContext);
     }
 
     public partial interface IVisuGlobalContextAlarmTableAccess2

@@ -61,6 +61,7 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IDialogManagerBase
     {
+        bool CloseDialog(IVisualisationDialogIEC dialog, IVisuStructClientData client, IGlobalContext GlobalContext);
     }
 
     public partial interface IDialogManagerSupportsCallingElement
@@ -82,6 +83,7 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IFrameElementBase
     {
+        bool SetVisuIndex(IVisuStructClientData clientData, short index, IGlobalContext GlobalContext);
     }
 
     public partial interface IFrameManagerBase
@@ -517,6 +519,9 @@ namespace PELTELOR.ElreVia.VisuGenerated
     {
         long GetColor(string key, long defaultValue, LongWrapper result, IGlobalContext GlobalContext);
         string GetString(string key, string defaultValue, LongWrapper result, IGlobalContext GlobalContext);
+        int GetDINT(string key, int defaultValue, LongWrapper result, IGlobalContext GlobalContext);
+        long GetUDINT(string key, long defaultValue, LongWrapper result, IGlobalContext GlobalContext);
+        IVisuStructFont GetFont(string key, IVisuStructFont defaultFont, LongWrapper result, IGlobalContext GlobalContext);
     }
 
     public class InvalidGeneratedOperationCalledException : Exception
