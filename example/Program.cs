@@ -166,7 +166,7 @@ static class Program
             string name;
             if (!CommandNames.TryGetValue(code, out name)) name = "command";
             int dataLength = Math.Max(0, Math.Min(length, used - at) - 8);
-            Console.WriteLine($"  {name} ({code}): {Words(bytes, at + 8, dataLength)}{Text(bytes, at + 8, dataLength)}");
+            Console.WriteLine($"  {name} ({code}): {Words(bytes, at + 8, dataLength)}{Text(code, bytes, at + 8, dataLength)}");
             if (length < 8) break;
             at += length;
         }
@@ -181,19 +181,27 @@ static class Program
         return string.Join(" ", words);
     }
 
-    /// <summary>Runs of at least four printable characters, the names and texts among the data.</summary>
-    static string Text(byte[] bytes, int start, int count)
+    /// <summary>
+    /// The texts among the data: ANSI texts follow their length word (names, fonts, labels), and
+    /// text items carry four points, a flags dword and a character count before their UTF-16 text.
+    /// </summary>
+    static string Text(long code, byte[] bytes, int start, int count)
     {
-        var runs = new List<string>();
-        int i = start;
-        while (i < start + count)
-        {
-            int from = i;
-            while (i < start + count && bytes[i] >= 32 && bytes[i] < 127) i++;
-            if (i - from >= 4) runs.Add("\"" + System.Text.Encoding.ASCII.GetString(bytes, from, i - from) + "\"");
-            i++;
-        }
-        return runs.Count == 0 ? "" : "  text " + string.Join(" ", runs);
+        var texts = new List<string>();
+        if (code == 11 && count >= 22)
+            texts.Add(System.Text.Encoding.Unicode.GetString(bytes, start + 22, Math.Min(2 * BitConverter.ToUInt16(bytes, start + 20), count - 22)));
+        else
+            for (int at = 0; at + 2 < count; at += 2)
+            {
+                int length = BitConverter.ToUInt16(bytes, start + at);
+                if (length < 3 || at + 2 + length > count) continue;
+                bool printable = true;
+                for (int k = 0; k < length && printable; k++) printable = bytes[start + at + 2 + k] >= 32 && bytes[start + at + 2 + k] < 127;
+                if (!printable) continue;
+                texts.Add(System.Text.Encoding.ASCII.GetString(bytes, start + at + 2, length));
+                at += length & ~1;
+            }
+        return texts.Count == 0 ? "" : "  text \"" + string.Join("\" \"", texts) + "\"";
     }
 
     static object Value(string text)

@@ -61,4 +61,49 @@ public class ElementTests
         Assert.False(element.ContainsPoint(factory.CreateIVisuStructPoint(5, 35, host.Context), host.Context));
         Assert.False(element.ContainsPoint(factory.CreateIVisuStructPoint(25, 75, host.Context), host.Context));
     }
+
+    static string PaintText(Host host)
+    {
+        var paint = host.Instance.PaintResult;
+        return System.Text.Encoding.ASCII.GetString(paint.PaintInformation, 0, paint.AvailableUsedBufferSize);
+    }
+
+    [Fact]
+    public void TheLampShowsItsVariable()
+    {
+        var host = new Host();
+        var lamp = host.Online.Define("PLC_PRG.bLamp", true);
+        host.Place("visufbelemlamp", 10, 10, 40, 40, new Hashtable { [743958181L] = "PLC_PRG.bLamp" });
+        host.Start();
+        Assert.Contains("__VisualizationStyle.-On", PaintText(host));
+        lamp.Value = false;
+        host.Cycle();
+        Assert.Contains("__VisualizationStyle.-Off", PaintText(host));
+    }
+
+    [Fact]
+    public void ClickingThePowerSwitchTurnsItsVariableOn()
+    {
+        var host = new Host();
+        var power = host.Online.Define("PLC_PRG.bPower", false);
+        host.Place("visufbelempowerswitch", 100, 10, 60, 60, new Hashtable { [743958181L] = "PLC_PRG.bPower" });
+        host.Start();
+        host.Click(130, 40);
+        Assert.Equal(true, power.Value);
+    }
+
+    [Fact]
+    public void TheTextFieldShowsItsVariableThroughItsFormat()
+    {
+        var host = new Host();
+        var value = host.Online.Define("PLC_PRG.iValue", 42);
+        host.Place("visufbelemtextfield", 100, 60, 120, 30, new Hashtable { [390574330L] = "Value %d", [2477733581L] = "PLC_PRG.iValue", [2589246937L] = 1 });
+        host.Start();
+        var paint = host.Instance.PaintResult;
+        Assert.Contains("Value 42", System.Text.Encoding.Unicode.GetString(paint.PaintInformation, 0, paint.AvailableUsedBufferSize & ~1));
+        value.Value = 7;
+        host.Cycle();
+        paint = host.Instance.PaintResult;
+        Assert.Contains("Value 7", System.Text.Encoding.Unicode.GetString(paint.PaintInformation, 0, paint.AvailableUsedBufferSize & ~1));
+    }
 }
