@@ -62,6 +62,7 @@ namespace PELTELOR.ElreVia.ConvertedIECCode
 
     public partial interface IGenericSetterProvider
     {
+        void SetValueGeneric(string key, object value);
     }
 
     public partial interface IGlobalContext
