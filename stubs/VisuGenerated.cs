@@ -53,6 +53,8 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IComplexInputGenericAccess
     {
+        void SetValuesGeneric(System.Collections.Hashtable values);
+        void ExecuteGeneric(string stMethod, System.Collections.Hashtable htParameters, IGlobalContext GlobalContext);
     }
 
     public partial interface IDialogInterface
@@ -61,6 +63,7 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IDialogManagerBase
     {
+        bool OpenDialog(IVisualisationDialogIEC dialog, IVisuStructClientData client, bool isActive, IVisuStructSimpleRectangle rect, IGlobalContext GlobalContext);
         bool CloseDialog(IVisualisationDialogIEC dialog, IVisuStructClientData client, IGlobalContext GlobalContext);
     }
 
@@ -245,6 +248,7 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IVisuFbInputBase2
     {
+        void SetInputDelegate(IInputDelegate inputDelegate, IGlobalContext GlobalContext);
     }
 
     public partial interface IVisuFbSimpleRectangleList
@@ -260,6 +264,7 @@ namespace PELTELOR.ElreVia.VisuGenerated
     public partial interface IVisuGeneratedAssemblyObjectFactory
     {
         IComplexInputGenericAccess CreateComplexInput(string stTypeName, IGlobalContext GlobalContext);
+        IVisuFbInputBase2 CreateIVisuFbInputBase2(IGlobalContext globalcontext);
         IVisuStructPoint CreateIVisuStructPoint(short x, short y, IGlobalContext globalcontext);
         IVisuStructSimpleRectangle CreateIVisuStructSimpleRectangle(IVisuStructPoint topLeft, IVisuStructPoint bottomRight, IGlobalContext globalcontext);
     }
@@ -303,6 +308,7 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IVisuManagerBase
     {
+        IDialogManagerBase GetDialogManagerBase(IGlobalContext GlobalContext);
         short RegisterVisu(IVisualisationIEC visu, IGlobalContext GlobalContext);
         short SetMainVisu(IVisuStructClientData client, string name, IGlobalContext GlobalContext);
     }
@@ -354,6 +360,7 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IVisuStructClientData
     {
+        IVisu_InputData Get_inputdata();
     }
 
     public partial interface IVisuStructClientData2
@@ -423,6 +430,8 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IVisu_EditboxInput
     {
+        void SetVariables(IVisualElementIEC element, string variable, string minValue, string maxValue, IGlobalContext GlobalContext);
+        bool RefreshElementText(IVisualElementIEC element, long flags, IGlobalContext GlobalContext);
     }
 
     public partial interface IVisu_EditboxInput2
@@ -442,6 +451,7 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IVisu_InputData
     {
+        IVisu_EditboxInput Get_editboxinput();
     }
 
     public partial interface IVisu_InternCommandParameters

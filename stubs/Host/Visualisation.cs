@@ -1,13 +1,14 @@
 // Stand-in for one visualization (screen) of the host (IVisualisationIEC): it holds the elements
 // placed on the screen with their ids, its name, namespace and size, and passes the element calls
-// of the screen on to each of its elements in order.
+// of the screen on to each of its elements in order. Any screen can be opened as a dialog
+// (IVisualisationDialogIEC): it then holds the dialog interface it is handed and reports its result.
 using System.Collections.Generic;
 using PELTELOR.ElreVia.ConvertedIECCode;
 using PELTELOR.ElreVia.VisuGenerated;
 
 namespace HostStandIn
 {
-    public class Visualisation : IVisualisationIEC
+    public class Visualisation : IVisualisationIEC, IVisualisationDialogIEC
     {
         public string Name;
         public string Namespace;
@@ -17,6 +18,8 @@ namespace HostStandIn
         public readonly List<short> ElementIds = new List<short>();
         public IVisuTextTranslator Translator;
         public long VisuFlags;
+        public IDialogInterface DialogInterface;
+        public short DialogResult;
         private readonly IVisuGeneratedAssemblyObjectFactory _factory;
         private IVisuStructClientData _clientData;
 
@@ -134,5 +137,13 @@ namespace HostStandIn
             foreach (IVisualElementIEC element in Elements) element.Destruct(GlobalContext);
             return true;
         }
+
+        public int GetDialogInterfaceSize(IGlobalContext GlobalContext) { return 0; }
+
+        public void GetDialogInterface(IDialogInterface dialogInterface, IGlobalContext GlobalContext) { }
+
+        public void SetDialogInterface(IDialogInterface dialogInterface, IGlobalContext GlobalContext) { DialogInterface = dialogInterface; }
+
+        public short GetResult(IGlobalContext GlobalContext) { return DialogResult; }
     }
 }

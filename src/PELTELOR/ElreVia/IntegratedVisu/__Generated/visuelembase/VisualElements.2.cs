@@ -270,10 +270,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 		{
 			__GlobalContext __globalcontext = (__GlobalContext)GlobalContext;
 			// The bound is inclusive like in ClearElementFlags; every slot from 0 through bms
-			// whose IsDirty is set gets its input event and is then released.
+			// whose IsDirty is set and that was not marked again gets its input event and is
+			// then released.
 			for (short i = 0; i <= __globalcontext.Visuelembase.Elements.ShortLimit; i++)
 			{
-				if (Slots[i].IsDirty)
+				if (Slots[i].IsDirty && !ElementFlags[i])
 				{
 					DispatchInput(i, GlobalContext);
 				}
