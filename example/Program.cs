@@ -28,31 +28,17 @@ static class Program
         var online = new OnlineManager();
         var external = new ExternalMethods();
         var access = new AssemblyAccess();
-        var placed = new List<(string Type, Hashtable Values)>();
         var events = new List<string[]>();
-        string visuName = "Main";
-        short width = 640, height = 480;
+        var lines = File.ReadAllLines(args[0]).Select(Split).Where(w => w.Length > 0).ToList();
 
-        foreach (string raw in File.ReadAllLines(args[0]))
+        // The host's services are set up before the library starts.
+        foreach (string[] w in lines)
         {
-            string[] w = Split(raw);
-            if (w.Length == 0) continue;
             switch (w[0])
             {
-                case "visu": visuName = w[1]; width = short.Parse(w[2]); height = short.Parse(w[3]); break;
                 case "setting": settings.Settings[w[1]] = Value(w[2]); break;
                 case "variable": online.Define(w[1], Value(w[2])); break;
                 case "text": external.AddText(w[1], w[2], w[3], w[4]); break;
-                case "element":
-                    var values = new Hashtable { [KeyLeft] = Value(w[2]), [KeyTop] = Value(w[3]), [KeyWidth] = Value(w[4]), [KeyHeight] = Value(w[5]) };
-                    foreach (string pair in w.Skip(6))
-                    {
-                        int eq = pair.IndexOf('=');
-                        values[long.Parse(pair.Substring(0, eq))] = Value(pair.Substring(eq + 1));
-                    }
-                    placed.Add((w[1], values));
-                    break;
-                default: events.Add(w); break;
             }
         }
 
@@ -64,21 +50,61 @@ static class Program
         });
         IGlobalContext context = instance.GlobalContext;
         var factory = (IVisuGeneratedAssemblyObjectFactory)access.ObjectFactory;
-        var visu = new Visualisation(visuName, "Example", width, height, factory);
-        visu.Translator = ((IVisuGlobalContextAccess)context).GetDynamicTextTranslator();
-        short id = 0;
-        foreach (var (type, values) in placed)
+        var screens = new List<Visualisation>();
+        Visualisation visu = null;
+
+        // Screens, objects and elements in file order, as the host's generated code makes them.
+        foreach (string[] w in lines)
         {
-            IVisualElementIEC element = access.ElementFactory.CreateElement(type, context);
-            var generic = (IVisualElementIECGenericAccess)element;
-            generic.CreateMultipleUsageInstances(values, context);
-            generic.CreateAnimationInstances(values, context);
-            generic.SetValuesGeneric(values);
-            visu.Add(id++, element);
-            Console.WriteLine($"placed {type} at {values[KeyLeft]},{values[KeyTop]} size {values[KeyWidth]}x{values[KeyHeight]}");
+            switch (w[0])
+            {
+                case "setting": case "variable": case "text": break;
+                case "visu":
+                case "screen":
+                    visu = new Visualisation(w[1], "Example", short.Parse(w[2]), short.Parse(w[3]), factory);
+                    visu.Translator = ((IVisuGlobalContextAccess)context).GetDynamicTextTranslator();
+                    screens.Add(visu);
+                    Named[w[1]] = visu;
+                    break;
+                case "object":
+                    IGenericSetterProvider created = access.ObjectFactory.CreateInstance(w[2], context);
+                    if (created == null) throw new InvalidDataException("unknown object type: " + w[2]);
+                    foreach (string pair in w.Skip(3)) SetValue(created, pair);
+                    Named[w[1]] = created;
+                    break;
+                case "array":
+                    object[] array = access.ObjectFactory.CreateArray(w[2], w.Length - 3, context);
+                    if (array == null) throw new InvalidDataException("unknown array type: " + w[2]);
+                    for (int i = 0; i < array.Length; i++)
+                        foreach (string pair in Split(w[3 + i].Substring(1, w[3 + i].Length - 2))) SetValue((IGenericSetterProvider)array[i], pair);
+                    Named[w[1]] = array;
+                    break;
+                case "element":
+                case "child":
+                    var values = new Hashtable { [KeyLeft] = Value(w[2]), [KeyTop] = Value(w[3]), [KeyWidth] = Value(w[4]), [KeyHeight] = Value(w[5]) };
+                    string name = null;
+                    foreach (string pair in w.Skip(6))
+                    {
+                        int eq = pair.IndexOf('=');
+                        if (pair.StartsWith("name=")) name = pair.Substring(eq + 1);
+                        else values[long.Parse(pair.Substring(0, eq))] = Value(pair.Substring(eq + 1));
+                    }
+                    IVisualElementIEC element = access.ElementFactory.CreateElement(w[1], context);
+                    if (element == null) throw new InvalidDataException("unknown element type: " + w[1]);
+                    var generic = (IVisualElementIECGenericAccess)element;
+                    generic.CreateMultipleUsageInstances(values, context);
+                    generic.CreateAnimationInstances(values, context);
+                    generic.SetValuesGeneric(values);
+                    if (name != null) Named[name] = element;
+                    if (w[0] == "element") visu.Add((short)visu.Elements.Count, element);
+                    Console.WriteLine($"{(w[0] == "element" ? "placed" : "made")} {w[1]} at {values[KeyLeft]},{values[KeyTop]} size {values[KeyWidth]}x{values[KeyHeight]}{(w[0] == "element" ? " on " + visu.Name : "")}");
+                    break;
+                default: events.Add(w); break;
+            }
         }
-        instance.VisuManager.RegisterVisu(visu, context);
+        foreach (Visualisation screen in screens) instance.VisuManager.RegisterVisu(screen, context);
         instance.CreateOrGetClient();
+        string visuName = screens[0].Name;
         // The client tells which screen it shows with a client-info message, as a remote client does.
         Post(instance, factory, context, new[] { "clientinfo", visuName });
 
@@ -88,7 +114,9 @@ static class Program
 
         foreach (string[] e in events)
         {
-            Post(instance, factory, context, e);
+            // A controller that changes a variable between two cycles.
+            if (e[0] == "set") online.Variables[e[1]].Store(Value(e[2]));
+            else Post(instance, factory, context, e);
             instance.CyclicCall();
             PrintPaint(string.Join(" ", e), instance.PaintResult);
         }
@@ -204,9 +232,26 @@ static class Program
         return texts.Count == 0 ? "" : "  text \"" + string.Join("\" \"", texts) + "\"";
     }
 
+    /// <summary>Objects, arrays, elements, screens and host objects by the name the sample file gives them.</summary>
+    static readonly Dictionary<string, object> Named = new Dictionary<string, object>();
+
+    /// <summary>An object's <key>=<value>, set through its SetValueGeneric as the host's generated code does.</summary>
+    static void SetValue(IGenericSetterProvider target, string pair)
+    {
+        int eq = pair.IndexOf('=');
+        target.SetValueGeneric(pair.Substring(0, eq), Value(pair.Substring(eq + 1)));
+    }
+
     static object Value(string text)
     {
         if (text.Length >= 2 && text[0] == '"') return text.Substring(1, text.Length - 2);
+        if (text.StartsWith("@"))
+        {
+            object named;
+            if (!Named.TryGetValue(text.Substring(1), out named)) throw new InvalidDataException("nothing is named " + text);
+            return named;
+        }
+        if (text.StartsWith("[")) return List(Split(text.Substring(1, text.Length - 2)).Select(Value).ToArray());
         if (text == "TRUE" || text == "FALSE") return text == "TRUE";
         int i;
         if (int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out i)) return i;
@@ -215,7 +260,23 @@ static class Program
         return double.Parse(text, CultureInfo.InvariantCulture);
     }
 
-    /// <summary>Words separated by blanks; "quoted text" stays one word; # starts a comment.</summary>
+    /// <summary>
+    /// A list value as the element's key expects it: screens, elements, numbers (short) and texts
+    /// as arrays of their interface or type; objects as an array of their common type.
+    /// </summary>
+    static object List(object[] items)
+    {
+        Type type = items.Length == 0 ? typeof(object) : items[0].GetType();
+        if (items.Length > 0 && items.All(i => i is IVisualisationIEC)) type = typeof(IVisualisationIEC);
+        else if (items.Length > 0 && items.All(i => i is IVisualElementIEC)) type = typeof(IVisualElementIEC);
+        else if (items.Length > 0 && items.All(i => i is int || i is long || i is double)) type = typeof(short);
+        else while (items.Any(i => !type.IsInstanceOfType(i))) type = type.BaseType;
+        Array array = Array.CreateInstance(type, items.Length);
+        for (int i = 0; i < items.Length; i++) array.SetValue(type == typeof(short) ? Convert.ToInt16(items[i]) : items[i], i);
+        return array;
+    }
+
+    /// <summary>Words separated by blanks; "quoted text", [list] and {object} stay one word; # starts a comment.</summary>
     static string[] Split(string line)
     {
         var words = new List<string>();
@@ -226,9 +287,12 @@ static class Program
             if (line[i] == '#') break;
             int start = i;
             bool quoted = false;
-            while (i < line.Length && (quoted || !char.IsWhiteSpace(line[i])))
+            int depth = 0;
+            while (i < line.Length && (quoted || depth > 0 || !char.IsWhiteSpace(line[i])))
             {
                 if (line[i] == '"') quoted = !quoted;
+                else if (!quoted && (line[i] == '[' || line[i] == '{')) depth++;
+                else if (!quoted && (line[i] == ']' || line[i] == '}')) depth--;
                 i++;
             }
             words.Add(line.Substring(start, i - start));
