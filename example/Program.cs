@@ -52,6 +52,7 @@ static class Program
         var factory = (IVisuGeneratedAssemblyObjectFactory)access.ObjectFactory;
         var screens = new List<Visualisation>();
         Visualisation visu = null;
+        string visuName = null;
 
         // Screens, objects and elements in file order, as the host's generated code makes them.
         foreach (string[] w in lines)
@@ -65,6 +66,7 @@ static class Program
                     visu.Translator = ((IVisuGlobalContextAccess)context).GetDynamicTextTranslator();
                     screens.Add(visu);
                     Named[w[1]] = visu;
+                    if (w[0] == "visu") visuName = w[1];
                     break;
                 case "object":
                     IGenericSetterProvider created = access.ObjectFactory.CreateInstance(w[2], context);
@@ -104,7 +106,6 @@ static class Program
         }
         foreach (Visualisation screen in screens) instance.VisuManager.RegisterVisu(screen, context);
         instance.CreateOrGetClient();
-        string visuName = screens[0].Name;
         // The client tells which screen it shows with a client-info message, as a remote client does.
         Post(instance, factory, context, new[] { "clientinfo", visuName });
 
@@ -245,6 +246,7 @@ static class Program
     static object Value(string text)
     {
         if (text.Length >= 2 && text[0] == '"') return text.Substring(1, text.Length - 2);
+        if (text.Length >= 2 && text[0] == '\'') return (text.Substring(1, text.Length - 2) + "\0").ToCharArray();
         if (text.StartsWith("@"))
         {
             object named;
@@ -290,7 +292,7 @@ static class Program
             int depth = 0;
             while (i < line.Length && (quoted || depth > 0 || !char.IsWhiteSpace(line[i])))
             {
-                if (line[i] == '"') quoted = !quoted;
+                if (line[i] == '"' || line[i] == '\'') quoted = !quoted;
                 else if (!quoted && (line[i] == '[' || line[i] == '{')) depth++;
                 else if (!quoted && (line[i] == ']' || line[i] == '}')) depth--;
                 i++;
