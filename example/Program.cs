@@ -38,7 +38,7 @@ static class Program
             {
                 case "setting": settings.Settings[w[1]] = Value(w[2]); break;
                 case "variable": online.Define(w[1], Value(w[2])); break;
-                case "text": external.AddText(w[1], w[2], w[3], w[4]); break;
+                case "text" when w.Length == 5: external.AddText(w[1], w[2], w[3], w[4]); break;
             }
         }
 
@@ -59,7 +59,7 @@ static class Program
         {
             switch (w[0])
             {
-                case "setting": case "variable": case "text": break;
+                case "setting": case "variable": case "text" when w.Length == 5: break;
                 case "visu":
                 case "screen":
                     visu = new Visualisation(w[1], "Example", short.Parse(w[2]), short.Parse(w[3]), factory);
@@ -101,6 +101,24 @@ static class Program
                     if (w[0] == "element") visu.Add((short)visu.Elements.Count, element);
                     Console.WriteLine($"{(w[0] == "element" ? "placed" : "made")} {w[1]} at {values[KeyLeft]},{values[KeyTop]} size {values[KeyWidth]}x{values[KeyHeight]}{(w[0] == "element" ? " on " + visu.Name : "")}");
                     break;
+                case "input":
+                    // The element's input configuration (key 2831247615) with the host's delegate
+                    // holding its actions, each made through the library's factory.
+                    var inputs = new InputDelegate((IVisualElementIEC)Named[w[1]], factory, instance.VisuManager, context);
+                    foreach (string pair in w.Skip(2))
+                    {
+                        string key = pair.Substring(0, pair.IndexOf('='));
+                        object action = Value(pair.Substring(key.Length + 1));
+                        if (key == "toggle" || key == "tap") inputs.AddComplexInput("visu_" + key + "input", (string)action);
+                        else if (key == "write") inputs.WriteVariable = (string)action;
+                        else if (key == "min") inputs.WriteMin = Convert.ToString(action, CultureInfo.InvariantCulture);
+                        else if (key == "max") inputs.WriteMax = Convert.ToString(action, CultureInfo.InvariantCulture);
+                        else if (key == "open") inputs.DialogToOpen = (IVisualisationDialogIEC)action;
+                        else if (key == "close") inputs.DialogToClose = (IVisualisationDialogIEC)action;
+                        else throw new InvalidDataException("unknown input action: " + pair);
+                    }
+                    ((IVisualElementIECGenericAccess)Named[w[1]]).SetValuesGeneric(new Hashtable { [2831247615L] = inputs.Input });
+                    break;
                 default: events.Add(w); break;
             }
         }
@@ -110,6 +128,7 @@ static class Program
         Post(instance, factory, context, new[] { "clientinfo", visuName });
 
         var before = online.Variables.ToDictionary(v => v.Key, v => OnlineVariable.Format(v.Value.Value));
+        var last = new Dictionary<string, string>(before);
         instance.CyclicCall();
         PrintPaint("first cycle", instance.PaintResult);
 
@@ -120,6 +139,13 @@ static class Program
             else Post(instance, factory, context, e);
             instance.CyclicCall();
             PrintPaint(string.Join(" ", e), instance.PaintResult);
+            // Variables that this step changed, as the controller sees them.
+            foreach (var v in online.Variables)
+            {
+                string now = OnlineVariable.Format(v.Value.Value), was;
+                if (last.TryGetValue(v.Key, out was) && was != now) Console.WriteLine($"  variable {v.Key}: {was} -> {now}");
+                last[v.Key] = now;
+            }
         }
 
         Console.WriteLine("changed variables:");
@@ -145,7 +171,10 @@ static class Program
             // A key event carries its key code in time; a text ends an edit box input (EditboxResult)
             // as a terminated ANSI string, one byte a data word.
             case "key": kind = 512; time = long.Parse(e[1]); break;
-            case "text": kind = 527; data = e[1].Trim('"').Select(c => (short)c).Concat(new short[] { 0 }).ToArray(); break;
+            // Time 1 commits the text (HandleEditboxResult).
+            case "text": kind = 527; time = 1; data = e[1].Trim('"').Select(c => (short)c).Concat(new short[] { 0 }).ToArray(); break;
+            // The client's size (InputValue, time 0): left, top, right, bottom, each low byte first.
+            case "clientsize": kind = 529; data = new[] { 0, 0, int.Parse(e[1]), int.Parse(e[2]) }.SelectMany(v => new[] { (short)(v & 255), (short)(v >> 8) }).ToArray(); break;
             case "clientinfo":
                 // EventClientInfo with the command SetMainVisu (a dword, low byte first) and the
                 // screen name as a terminated ANSI string, one byte a data word.

@@ -50,4 +50,64 @@ public class InputTests
         host.Cycle();
         Assert.Equal(false, tap.Value);
     }
+
+    /// <summary>The client ends the edit box with the typed text: EditboxResult, time 1 (commit), one byte a data word.</summary>
+    static void Type(Host host, string text)
+    {
+        var factory = (IVisuGeneratedAssemblyObjectFactory)host.Access.ObjectFactory;
+        var point = factory.CreateIVisuStructPoint(0, 0, host.Context);
+        var data = new System.Collections.Generic.List<short>();
+        foreach (char c in text) data.Add((short)c);
+        data.Add(0);
+        host.Instance.EventQueue.PostEvent(527, 1, 0, 0, factory.CreateIVisuStructSimpleRectangle(point, point, host.Context), data.ToArray(), data.Count, host.Context);
+        host.Cycle();
+    }
+
+    [Fact]
+    public void ATypedValueIsWrittenWithinMinAndMaxAndRefusedPastThem()
+    {
+        var host = new Host();
+        var value = host.Online.Define("PLC_PRG.iValue", 42);
+        var field = host.Place("visufbelemtextfield", 100, 60, 120, 30, new Hashtable { [390574330L] = "%d", [2477733581L] = "PLC_PRG.iValue", [2589246937L] = 1 });
+        var inputs = Inputs(host, field);
+        inputs.WriteVariable = "PLC_PRG.iValue"; inputs.WriteMin = "0"; inputs.WriteMax = "100";
+        Number(host, host.Visu);
+        host.Start();
+        host.Click(150, 70);
+        Type(host, "55");
+        Assert.Equal(55, value.Value);
+        host.Click(150, 70);
+        Type(host, "150");
+        Assert.Equal(55, value.Value);
+    }
+
+    static string PaintText(Host host)
+    {
+        var paint = host.Instance.PaintResult;
+        return System.Text.Encoding.Unicode.GetString(paint.PaintInformation, 0, paint.AvailableUsedBufferSize & ~1);
+    }
+
+    [Fact]
+    public void ADialogOpenedByAClickIsPainted()
+    {
+        var host = new Host();
+        var dialog = new Visualisation("Dlg", "Test", 200, 100, (IVisuGeneratedAssemblyObjectFactory)host.Access.ObjectFactory) { Translator = host.Visu.Translator };
+        var main = host.Place("visufbelemsimple", 10, 10, 60, 40, new Hashtable { [390574330L] = "Open" });
+        Inputs(host, main).DialogToOpen = dialog;
+        var close = host.Access.ElementFactory.CreateElement("visufbelemsimple", host.Context);
+        ((IVisualElementIECGenericAccess)close).SetValuesGeneric(new Hashtable { [Host.KeyLeft] = 0, [Host.KeyTop] = 0, [Host.KeyWidth] = 200, [Host.KeyHeight] = 100, [390574330L] = "InDialog" });
+        dialog.Add(0, close);
+        Inputs(host, close).DialogToClose = dialog;
+        Number(host, host.Visu);
+        Number(host, dialog);
+        host.Instance.VisuManager.RegisterVisu(dialog, host.Context);
+        host.Start();
+        // The client tells its size (InputValue): left, top, right, bottom, low byte first.
+        host.Post(529, 0, 0, new short[] { 0, 0, 0, 0, 400 & 255, 400 >> 8, 300 & 255, 300 >> 8 });
+        host.Cycle();
+        Assert.DoesNotContain("InDialog", PaintText(host));
+        host.Click(30, 30);
+        host.Cycle();
+        Assert.Contains("InDialog", PaintText(host));
+    }
 }
