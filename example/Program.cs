@@ -81,6 +81,7 @@ static class Program
                         foreach (string pair in Split(w[3 + i].Substring(1, w[3 + i].Length - 2))) SetValue((IGenericSetterProvider)array[i], pair);
                     Named[w[1]] = array;
                     break;
+                case "tabledata": Named[w[1]] = new TableDataCall(online, w[2], int.Parse(w[3])); break;
                 case "element":
                 case "child":
                     var values = new Hashtable { [KeyLeft] = Value(w[2]), [KeyTop] = Value(w[3]), [KeyWidth] = Value(w[4]), [KeyHeight] = Value(w[5]) };

@@ -12,6 +12,7 @@ namespace PELTELOR.ElreVia.VisuInterfaceExtensions.ComboBoxArray
 {
     public partial interface IVisuStructElementCallParam
     {
+        void Set_pstseltext(char[] pstseltext);
     }
 
 }

@@ -58,6 +58,7 @@ namespace PELTELOR.ElreVia.ConvertedIECCode
 
     public partial interface IGenericGetterProvider
     {
+        object GetValueGeneric(string key);
     }
 
     public partial interface IGenericSetterProvider
@@ -86,6 +87,7 @@ namespace PELTELOR.ElreVia.ConvertedIECCode
 
     public partial interface IVariableResetter
     {
+        void ResetVariables(IGlobalContext GlobalContext);
     }
 
     public partial interface IVariableUser

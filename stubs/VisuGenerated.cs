@@ -70,6 +70,7 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IDynamicArrayElementGetterProvider
     {
+        IGenericSetterProvider GetDynamicArrayElementGeneric(string key, int iIndex);
     }
 
     public partial interface IEmbeddedVisualElement

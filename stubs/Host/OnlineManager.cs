@@ -1,6 +1,7 @@
 // Stand-in for the host's online manager (IVisuOnlineManager) and its online variables: the
 // variables of the controller are held in memory by name. A name the table does not hold gives a
 // variable that is not good, as a host does for a variable it cannot resolve.
+// An array variable's entries are variables of their own, <name>[0] to <name>[n-1].
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -17,6 +18,8 @@ namespace HostStandIn
         {
             OnlineVariable variable = new OnlineVariable(name, value);
             Variables[name] = variable;
+            Array entries = value as Array;
+            if (entries != null) for (int i = 0; i < entries.Length; i++) Define(name + "[" + i + "]", entries.GetValue(i));
             return variable;
         }
 
