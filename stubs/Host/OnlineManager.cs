@@ -43,6 +43,7 @@ namespace HostStandIn
         public object Value;
         public readonly bool Known;
         public bool Suspended;
+        private int _users;
 
         public OnlineVariable(string name, object value)
         {
@@ -121,8 +122,9 @@ namespace HostStandIn
             return sum;
         }
 
-        public void Release(IGlobalContext GlobalContext) { Suspended = true; }
+        /// <summary>Every element that registers a name gets the same variable: it is suspended when the last one releases it.</summary>
+        public void Release(IGlobalContext GlobalContext) { if (--_users <= 0) Suspended = true; }
 
-        public void Resume(IGlobalContext GlobalContext) { Suspended = false; }
+        public void Resume(IGlobalContext GlobalContext) { _users++; Suspended = false; }
     }
 }
