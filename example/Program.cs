@@ -74,6 +74,14 @@ static class Program
                     foreach (string pair in w.Skip(3)) SetValue(created, pair);
                     Named[w[1]] = created;
                     break;
+                case "make":
+                    // A value that the application's own generated code builds from a library type
+                    // that the object factory doesn't serve (a 3D path's data, a cam profile).
+                    Type made = typeof(AssemblyAccess).Assembly.GetTypes().Single(t => t.FullName.EndsWith("." + w[2]));
+                    object instanceOfType = Activator.CreateInstance(made, context);
+                    foreach (string pair in w.Skip(3)) SetField(instanceOfType, pair);
+                    Named[w[1]] = instanceOfType;
+                    break;
                 case "array":
                     object[] array = access.ObjectFactory.CreateArray(w[2], w.Length - 3, context);
                     if (array == null) throw new InvalidDataException("unknown array type: " + w[2]);
@@ -241,6 +249,17 @@ static class Program
     {
         int eq = pair.IndexOf('=');
         target.SetValueGeneric(pair.Substring(0, eq), Value(pair.Substring(eq + 1)));
+    }
+
+    /// <summary>A <field>[.<field> ...]=<value> of a library object, converted to the field's type.</summary>
+    static void SetField(object target, string pair)
+    {
+        int eq = pair.IndexOf('=');
+        string[] path = pair.Substring(0, eq).Split('.');
+        for (int i = 0; i < path.Length - 1; i++) target = target.GetType().GetField(path[i]).GetValue(target);
+        System.Reflection.FieldInfo field = target.GetType().GetField(path[path.Length - 1]);
+        object value = Value(pair.Substring(eq + 1));
+        field.SetValue(target, value is IConvertible && !(value is string) ? Convert.ChangeType(value, field.FieldType, CultureInfo.InvariantCulture) : value);
     }
 
     static object Value(string text)
