@@ -482,7 +482,7 @@ if(__globalContext.Visuelembase.GetStringLength(ElementTexts.Text, GlobalContext
 if(!object.ReferenceEquals(PrimaryBinding,__globalContext.Visuelembase.Elements.Null))
 {
 text=__globalContext.Visuelembase.Clients.ScratchChars;
-extra=__globalContext.Visuelembase.Elements.StateOff & 4294967295L;
+extra=__globalContext.Visuelembase.Elements.DefaultDelay & 4294967295L;
 { PrimaryBinding.Buffer=ElementTexts;}
 { PrimaryBinding.Text=text;}
 { PrimaryBinding.Extra=extra;}

@@ -441,7 +441,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
               {
                   fh_2 = elementTexts.Text;
                   fh_3 = _3SGVAR.Visuelembase.Clients.ScratchChars;
-                  fh_4 = ((System.Int64)(((_3SGVAR.Visuelembase.Elements.StateOff & Convert.ToInt64("4294967295")))));
+                  fh_4 = ((System.Int64)(((_3SGVAR.Visuelembase.Elements.DefaultDelay & Convert.ToInt64("4294967295")))));
                   // The buffer, scratch text and extra value must all be set before Refresh, which
                   // reads them.
                   timeValue.Buffer = elementTexts;

@@ -359,7 +359,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             __GlobalContext __Context = ((__GlobalContext)(GlobalContext));
             Buffer.Text = np;
             Text = __Context.Visuelembase.Clients.ScratchChars;
-            Extra = __Context.Visuelembase.Elements.StateOff;
+            Extra = __Context.Visuelembase.Elements.DefaultDelay;
         }
         
         /// <summary>

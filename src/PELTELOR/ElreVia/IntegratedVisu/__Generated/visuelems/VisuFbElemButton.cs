@@ -1159,7 +1159,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 					if ((__globCtx.Visuelembase.GetStringLength(this.Texts.Text, GlobalContext))>(0)) {
 						if ((!(((object)this.Tooltip)==(__globCtx.Visuelembase.Elements.Null)))) {
 							tooltipText=__globCtx.Visuelembase.Clients.ScratchChars;
-							tooltipId=(__globCtx.Visuelembase.Elements.StateOff)&(long)(4294967295);
+							tooltipId=(__globCtx.Visuelembase.Elements.DefaultDelay)&(long)(4294967295);
 							// The tooltip animation fills Texts and returns the text and id. Texts
 							// is then replaced by a deep copy of its buffer.
 							this.Tooltip.Buffer=this.Texts;

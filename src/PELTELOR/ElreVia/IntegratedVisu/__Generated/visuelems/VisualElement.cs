@@ -1310,7 +1310,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                         if ((globals.Visuelembase.GetStringLength(this.texts.Text, GlobalContext) > 0)) {
                             if ((this.textLookup != globals.Visuelembase.Elements.Null)) {
                                 convertedText = globals.Visuelembase.Clients.ScratchChars;
-                                textLength = (globals.Visuelembase.Elements.StateOff & 4294967295);
+                                textLength = (globals.Visuelembase.Elements.DefaultDelay & 4294967295);
                                 this.textLookup.Buffer = this.texts;
                                 this.textLookup.Text = convertedText;
                                 this.textLookup.Extra = textLength;

@@ -383,7 +383,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 		// is painted. This lets the overlay below reuse them.
 		if (this.IsBitmapColumn) {
 			_7_pszCellText = _0_GlobalContext.Visuelembase.Clients.ScratchChars;
-			_8_dwTitleTextState = (long)((_0_GlobalContext.Visuelembase.Elements.StateOff & 4294967295L));
+			_8_dwTitleTextState = (long)((_0_GlobalContext.Visuelembase.Elements.DefaultDelay & 4294967295L));
 			_3_tDispFormat.Color = 5L;
 			if (this.BitmapConfig.IsCaptured) {
 				_2_dwDrawFormat = (long)(((_2_dwDrawFormat | _0_GlobalContext.Visuelembase.Elements.FlagBit5) & 4294967295L));

@@ -2101,7 +2101,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    					if (context.Visuelembase.GetStringLength (this.TextInfo.Text, GlobalContext) > ((System.UInt32) 0)) {
    						if (this.LabelElement != ((Object) context.Visuelembase.Elements.Null)) {
    							text = (System.Char[]) context.Visuelembase.Clients.ScratchChars;
-   							textFlags = ((System.Int64) context.Visuelembase.Elements.StateOff) & 4294967295L;
+   							textFlags = ((System.Int64) context.Visuelembase.Elements.DefaultDelay) & 4294967295L;
    							this.LabelElement.Buffer = this.TextInfo;
    							this.LabelElement.Text = (System.Char[]) text;
    							this.LabelElement.Extra = ((System.Int64) textFlags) & 4294967295L;

@@ -897,7 +897,7 @@ if (this.ComboBoxCore.Columns.Columns[__iDist].IsBitmapColumn)
 if (!(this.ComboBoxCore.Columns.Columns[__iDist].Cells[0].textLookup == GLOBAL.Visuelembase.Elements.Null))
 {
 __mxValue = GLOBAL.Visuelembase.Clients.ScratchChars;
-__value_checksum = GLOBAL.Visuelembase.Elements.StateOff & 4294967295;
+__value_checksum = GLOBAL.Visuelembase.Elements.DefaultDelay & 4294967295;
 __rectFE.Color = 5L;
 
 if (this.ComboBoxCore.Columns.Columns[__iDist].BitmapConfig.IsCaptured)

@@ -247,7 +247,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             if (target == _execlocal.Visuelembase.Elements.Null) {
                 return RetVal;
             }
-            if (position.value + 1 > PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(_execlocal.Visuelembase.Elements.StateOff)) {
+            if (position.value + 1 > PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(_execlocal.Visuelembase.Elements.DefaultDelay)) {
                 return RetVal;
             }
             {
@@ -661,7 +661,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             }
             // The + 1 reserves the slot for the terminator written after the loop. For example,
             // with position 10 and length 5, slots 10–14 hold the text and slot 15 holds the 0.
-            if (position.value + length + 1 > PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(_execlocal.Visuelembase.Elements.StateOff)) {
+            if (position.value + length + 1 > PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(_execlocal.Visuelembase.Elements.DefaultDelay)) {
                 return RetVal;
             }
             i = (System.Int16)0;

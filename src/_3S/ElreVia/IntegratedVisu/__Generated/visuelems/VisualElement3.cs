@@ -1399,7 +1399,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                         if (ctx.Visuelembase.GetStringLength(ElementTexts.Text, GlobalContext) > 0) {
                             if (!((object)TooltipTarget == ctx.Visuelembase.Elements.Null)) {
                                 text = ctx.Visuelembase.Clients.ScratchChars;
-                                textFlags = ctx.Visuelembase.Elements.StateOff & 4294967295L;
+                                textFlags = ctx.Visuelembase.Elements.DefaultDelay & 4294967295L;
                                 TooltipTarget.Buffer = ElementTexts;
                                 TooltipTarget.Text = text;
                                 TooltipTarget.Extra = textFlags;

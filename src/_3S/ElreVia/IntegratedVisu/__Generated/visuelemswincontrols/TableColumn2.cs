@@ -261,7 +261,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 imageName = g.Visuelembase.Clients.ScratchChars;
                 // Bitmap defaults are set before the cell check, so a cell without a text lookup
                 // draws no image.
-                imageFlags = (g.Visuelembase.Elements.StateOff) & 0xFFFFFFFF;
+                imageFlags = (g.Visuelembase.Elements.DefaultDelay) & 0xFFFFFFFF;
                 look.Color = 5;
                 if (BitmapConfig.IsCaptured) {
                     // Masking with 0xFFFFFFFF keeps the flag word within 32 bits, as every flag
