@@ -10,6 +10,7 @@ using System.IO;
 using System.Linq;
 using HostStandIn;
 using PELTELOR.ElreVia.ConvertedIECCode;
+using PELTELOR.ElreVia.IntegratedVisu.__Generated;
 using PELTELOR.ElreVia.VisuGenerated;
 
 static class Program
@@ -42,7 +43,7 @@ static class Program
                 case "visu": visuName = w[1]; width = short.Parse(w[2]); height = short.Parse(w[3]); break;
                 case "setting": settings.Settings[w[1]] = Value(w[2]); break;
                 case "variable": online.Define(w[1], Value(w[2])); break;
-                case "text": external.AddText(w[1], w[2], w[3], w[4]); break;
+                case "text": external.AddText(w[1].Trim('"'), w[2], w[3], w[4]); break;
                 case "element":
                     var values = new Hashtable { [KeyLeft] = Value(w[2]), [KeyTop] = Value(w[3]), [KeyWidth] = Value(w[4]), [KeyHeight] = Value(w[5]) };
                     foreach (string pair in w.Skip(6))
@@ -77,20 +78,25 @@ static class Program
             visu.Add(id++, element);
             Console.WriteLine($"placed {type} at {values[KeyLeft]},{values[KeyTop]} size {values[KeyWidth]}x{values[KeyHeight]}");
         }
-        instance.VisuManager.RegisterVisu(visu, context);
-        instance.CreateOrGetClient();
+        Register(instance, visu, context);
         // The client tells which screen it shows with a client-info message, as a remote client does.
         Post(instance, factory, context, new[] { "clientinfo", visuName });
 
         var before = online.Variables.ToDictionary(v => v.Key, v => OnlineVariable.Format(v.Value.Value));
-        instance.CyclicCall();
-        PrintPaint("first cycle", instance.PaintResult);
+        // The first cycle counts the registered screens' slots and then creates the client with as
+        // many, so the client is asked for only after it.
+        Cycle(instance, factory, context, "first cycle");
+        instance.CreateOrGetClient();
 
         foreach (string[] e in events)
         {
-            Post(instance, factory, context, e);
-            instance.CyclicCall();
-            PrintPaint(string.Join(" ", e), instance.PaintResult);
+            // wait <milliseconds> lets real time pass before the next cycle.
+            if (e[0] == "wait") System.Threading.Thread.Sleep(int.Parse(e[1]));
+            // value <n> <key>=<value> ...: the n-th placed element gets new values, as the host's
+            // code hands an element the current values of the variables bound to it.
+            else if (e[0] == "value") ((IVisualElementIECGenericAccess)visu.Elements[int.Parse(e[1])]).SetValuesGeneric(new Hashtable(e.Skip(2).ToDictionary(p => (object)long.Parse(p.Substring(0, p.IndexOf('='))), p => Value(p.Substring(p.IndexOf('=') + 1)))));
+            else Post(instance, factory, context, e);
+            Cycle(instance, factory, context, string.Join(" ", e));
         }
 
         Console.WriteLine("changed variables:");
@@ -100,6 +106,67 @@ static class Program
             if (before[v.Key] != now) Console.WriteLine($"  {v.Key}: {before[v.Key]} -> {now}");
         }
         return 0;
+    }
+
+    /// <summary>
+    /// Registers a screen with the VisuManager and numbers its elements from 0, as the host does
+    /// after registering each screen, so that the elements' input actions are asked.
+    /// </summary>
+    static void Register(IGeneratedVisualizationInstance instance, Visualisation visu, IGlobalContext context)
+    {
+        instance.VisuManager.RegisterVisu(visu, context);
+        ((__GlobalContext)context).Visu_FctAssignElemNumbers(visu.Elements.ToArray(), visu.Elements.Count, 0, context);
+    }
+
+    /// <summary>
+    /// Runs one cycle and prints its paint commands. When they ask the client to measure texts,
+    /// the sizes are posted (event 537) and one more cycle paints with them.
+    /// </summary>
+    static void Cycle(IGeneratedVisualizationInstance instance, IVisuGeneratedAssemblyObjectFactory factory, IGlobalContext context, string title)
+    {
+        instance.CyclicCall();
+        short[] sizes = TextSizes(instance.PaintResult);
+        PrintPaint(title, instance.PaintResult);
+        if (sizes == null) return;
+        Console.WriteLine($"  measured {sizes.Length / 4} texts: " + string.Join(" ", Enumerable.Range(0, sizes.Length / 4).Select(i => $"{sizes[4 * i] | sizes[4 * i + 1] << 8}x{sizes[4 * i + 2] | sizes[4 * i + 3] << 8}")));
+        IVisuStructPoint point = factory.CreateIVisuStructPoint(0, 0, context);
+        instance.EventQueue.PostEvent(537, 0, 0, 0, factory.CreateIVisuStructSimpleRectangle(point, point, context), sizes, sizes.Length, context);
+        Cycle(instance, factory, context, "text sizes answered");
+    }
+
+    // The font height that the client draws with: that of the last font entry (command 6) it was sent.
+    static short fontSize = 12;
+
+    /// <summary>
+    /// A text-measure request is a timestamp command (32) followed by the texts to measure, each
+    /// a narrow (33) or wide (34) string drawn in the current font, and ends with the count (35).
+    /// The answer is, per text, its width and height as two words (one byte a data word), computed
+    /// from the text and its font as a client does: the font height, and per character a width of
+    /// about half the height.
+    /// </summary>
+    static short[] TextSizes(IGeneratedPaintResult paint)
+    {
+        if (paint == null || paint.PaintInformation == null) return null;
+        byte[] bytes = paint.PaintInformation;
+        int used = Math.Min(paint.AvailableUsedBufferSize, bytes.Length), at = 0;
+        List<short> sizes = null;
+        while (at + 8 <= used)
+        {
+            int length = BitConverter.ToInt32(bytes, at);
+            long code = BitConverter.ToUInt32(bytes, at + 4);
+            if (code == 6) fontSize = BitConverter.ToInt16(bytes, at + 16);
+            if (code == 32) sizes = new List<short>();
+            if ((code == 33 || code == 34) && sizes != null)
+            {
+                int chars = BitConverter.ToUInt16(bytes, at + 8), height = fontSize;
+                int width = (chars * height + 1) / 2;
+                sizes.AddRange(new short[] { (short)(width & 255), (short)(width >> 8 & 255), (short)(height & 255), (short)(height >> 8 & 255) });
+            }
+            if (code == 35 && sizes != null) return sizes.ToArray();
+            if (length < 8) break;
+            at += length;
+        }
+        return null;
     }
 
     /// <summary>Event kinds as the library's handler constants name them.</summary>
@@ -113,10 +180,10 @@ static class Program
             case "mousedown": kind = 515; x = short.Parse(e[1]); y = short.Parse(e[2]); break;
             case "mouseup": kind = 516; x = short.Parse(e[1]); y = short.Parse(e[2]); break;
             case "mousemove": kind = 514; x = short.Parse(e[1]); y = short.Parse(e[2]); break;
-            // A key event carries its key code in time; a text ends an edit box input (EditboxResult)
-            // as a terminated ANSI string, one byte a data word.
+            // A key event carries its key code in time; a typed text ends an edit box input (EditboxResult)
+            // as a terminated ANSI string, one byte a data word, committed with time 1.
             case "key": kind = 512; time = long.Parse(e[1]); break;
-            case "text": kind = 527; data = e[1].Trim('"').Select(c => (short)c).Concat(new short[] { 0 }).ToArray(); break;
+            case "type": kind = 527; time = 1; data = e[1].Trim('"').Select(c => (short)c).Concat(new short[] { 0 }).ToArray(); break;
             case "clientinfo":
                 // EventClientInfo with the command SetMainVisu (a dword, low byte first) and the
                 // screen name as a terminated ANSI string, one byte a data word.
@@ -206,6 +273,7 @@ static class Program
 
     static object Value(string text)
     {
+        if (text.StartsWith("DT#")) return DateTime.ParseExact(text.Substring(3), "yyyy-MM-dd-HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal | DateTimeStyles.AssumeUniversal);
         if (text.Length >= 2 && text[0] == '"') return text.Substring(1, text.Length - 2);
         if (text == "TRUE" || text == "FALSE") return text == "TRUE";
         int i;

@@ -42,6 +42,7 @@ namespace PELTELOR.ElreVia.ConvertedIECCode
 
     public partial interface IEnumValueLookup2
     {
+        void AddExtensionInstance(string stExtension, IEnumValueLookup enumValueLookup);
     }
 
     public partial interface IGeneratedAssemblyAccess

@@ -96,6 +96,7 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IGeneratedAssemblyObjectFactoryExtensible
     {
+        void AddExtensionInstance(string stExtension, IGeneratedAssemblyObjectFactory generatedObjectFactory);
     }
 
     public partial interface IGeneratedElementObjectFactory
@@ -229,6 +230,13 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface ISysTimeDate
     {
+        void Set_wyear(int wyear);
+        void Set_wmonth(int wmonth);
+        void Set_wday(int wday);
+        void Set_whour(int whour);
+        void Set_wminute(int wminute);
+        void Set_wsecond(int wsecond);
+        void Set_wmilliseconds(int wmilliseconds);
     }
 
     public partial interface ISysTimeDate2
@@ -237,6 +245,13 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface ISysTimeDate3
     {
+        int Get_wyear();
+        int Get_wmonth();
+        int Get_wday();
+        int Get_whour();
+        int Get_wminute();
+        int Get_wsecond();
+        int Get_wmilliseconds();
     }
 
     public partial interface IVisuFbAnalyzeTextVarsConverted

@@ -35,6 +35,8 @@ public class ElementTests
         {
             values[2700714660L] = "PLC_PRG.aValues"; values[3474540816L] = 0; values[48782508L] = 2;
         }
+        // The host hands every alarm table and banner its data call (the screen tells them when they are shown).
+        if (kind.StartsWith("visufbelemalarm")) values[3096880908L] = new NoDataCall();
         IVisualElementIEC element = host.Place(kind, 20, 20, 120, 60, values);
         Assert.NotNull(element);
         host.Start();
@@ -106,4 +108,10 @@ public class ElementTests
         paint = host.Instance.PaintResult;
         Assert.Contains("Value 7", System.Text.Encoding.Unicode.GetString(paint.PaintInformation, 0, paint.AvailableUsedBufferSize & ~1));
     }
+}
+
+/// <summary>A host data call that has no data to give.</summary>
+class NoDataCall : IComplexElementCall
+{
+    public bool ElementCall(IVisualElementIEC element, IVisualisationIEC visualisation, object callParam, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) { return false; }
 }

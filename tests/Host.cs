@@ -42,11 +42,11 @@ public class Host
         return element;
     }
 
-    /// <summary>Registers the screen, creates the client and shows the screen on it, then runs one cycle.</summary>
+    /// <summary>Registers the screen and numbers its elements, shows the screen on the client, then runs one cycle (which creates the client).</summary>
     public void Start()
     {
         Instance.VisuManager.RegisterVisu(Visu, Context);
-        Instance.CreateOrGetClient();
+        Global.Visu_FctAssignElemNumbers(Visu.Elements.ToArray(), Visu.Elements.Count, 0, Context);
         var data = new List<short> { 2071 & 255, 2071 >> 8, 0, 0 };
         foreach (char c in Visu.Name) data.Add((short)c);
         data.Add(0);

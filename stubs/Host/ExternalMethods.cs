@@ -1,7 +1,8 @@
-// Stand-in for the host's external methods (IRequiredExternalMethods and its later versions 2, 3
-// and 6): dynamic texts from in-memory text lists per language, printf-style formatting of online
+// Stand-in for the host's external methods (IRequiredExternalMethods and its later versions 2 to
+// 7): dynamic texts from in-memory text lists per language, printf-style formatting of online
 // variables and of values, any value to string, write-if-valid honouring the input checks, error
-// texts, and one dialog interface object per dialog.
+// texts, one dialog interface object per dialog, and the runtime clock's date conversions
+// (milliseconds or seconds since 1970-01-01 UTC to a date and back).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -11,7 +12,7 @@ using PELTELOR.ElreVia.VisuGenerated;
 
 namespace HostStandIn
 {
-    public class ExternalMethods : IRequiredExternalMethods, IRequiredExternalMethods2, IRequiredExternalMethods3, IRequiredExternalMethods6
+    public class ExternalMethods : IRequiredExternalMethods, IRequiredExternalMethods2, IRequiredExternalMethods3, IRequiredExternalMethods4, IRequiredExternalMethods5, IRequiredExternalMethods6, IRequiredExternalMethods7
     {
         /// <summary>Texts by language, then by text list and id. The language "" holds the default texts.</summary>
         public readonly Dictionary<string, Dictionary<string, Dictionary<string, string>>> Texts = new Dictionary<string, Dictionary<string, Dictionary<string, string>>>(StringComparer.OrdinalIgnoreCase);
@@ -154,6 +155,40 @@ namespace HostStandIn
             if (dialog == null) return null;
             if (!_dialogInterfaces.TryGetValue(dialog, out result)) _dialogInterfaces[dialog] = result = new DialogInterface();
             return result;
+        }
+
+        public char[] Visu_FctBufferPrintf_LRealConverted(char[] format, double value)
+        {
+            return Terminated(Printf(Str(format), value));
+        }
+
+        /// <summary>The clock's high-resolution time: milliseconds since 1970-01-01 UTC. 0 is the runtime's OK.</summary>
+        public long SysTimeRtcConvertHighResToDate(LongWrapper highResTime, ISysTimeDate date)
+        {
+            return VisuFctConvertHighResToDate(highResTime.value, date);
+        }
+
+        public long VisuFctConvertHighResToDate(long highResTime, ISysTimeDate date)
+        {
+            return ToDate(DateTime.UnixEpoch.AddMilliseconds(highResTime), date);
+        }
+
+        public long VisuFctSysTimeRtcConvertUtcToDate(long utcTime, ISysTimeDate date)
+        {
+            return ToDate(DateTime.UnixEpoch.AddSeconds(utcTime), date);
+        }
+
+        public long VisuFctConvertDateToHighRes(ISysTimeDate3 date)
+        {
+            DateTime time = new DateTime(date.Get_wyear(), date.Get_wmonth(), date.Get_wday(), date.Get_whour(), date.Get_wminute(), date.Get_wsecond(), date.Get_wmilliseconds(), DateTimeKind.Utc);
+            return (long)(time - DateTime.UnixEpoch).TotalMilliseconds;
+        }
+
+        private static long ToDate(DateTime time, ISysTimeDate date)
+        {
+            date.Set_wyear(time.Year); date.Set_wmonth(time.Month); date.Set_wday(time.Day);
+            date.Set_whour(time.Hour); date.Set_wminute(time.Minute); date.Set_wsecond(time.Second); date.Set_wmilliseconds(time.Millisecond);
+            return 0;
         }
 
         private static char[] Terminated(string text) { return (text + "\0").ToCharArray(); }

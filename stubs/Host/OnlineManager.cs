@@ -55,6 +55,7 @@ namespace HostStandIn
         public double GetValueAsDouble(IGlobalContext GlobalContext)
         {
             if (Value is bool) return (bool)Value ? 1.0 : 0.0;
+            if (Value is DateTime) return ((DateTime)Value - DateTime.UnixEpoch).TotalSeconds;
             if (Value is string)
             {
                 double parsed;
@@ -65,10 +66,11 @@ namespace HostStandIn
 
         public long GetValueAsLong(IGlobalContext GlobalContext) { return (long)Math.Round(GetValueAsDouble(GlobalContext)); }
 
-        /// <summary>IEC type class of the value: BOOL 0, DINT 8, LINT 9, REAL 14, LREAL 15, STRING 16.</summary>
+        /// <summary>IEC type class of the value: BOOL 0, DINT 8, LINT 9, REAL 14, LREAL 15, STRING 16, DT 20 (seconds since 1970).</summary>
         public short GetType(IGlobalContext GlobalContext)
         {
             if (Value is bool) return 0;
+            if (Value is DateTime) return 20;
             if (Value is int) return 8;
             if (Value is float) return 14;
             if (Value is double) return 15;

@@ -1,6 +1,9 @@
 // Stand-in for one visualization (screen) of the host (IVisualisationIEC): it holds the elements
 // placed on the screen with their ids, its name, namespace and size, and passes the element calls
-// of the screen on to each of its elements in order.
+// of the screen on to each of its elements in order. It answers the element-info requests as a
+// screen does (the library's group shows how) and gives each element its own slot in the client's
+// slot list, the screen itself taking the first.
+using System;
 using System.Collections.Generic;
 using PELTELOR.ElreVia.ConvertedIECCode;
 using PELTELOR.ElreVia.VisuGenerated;
@@ -19,6 +22,11 @@ namespace HostStandIn
         public long VisuFlags;
         private readonly IVisuGeneratedAssemblyObjectFactory _factory;
         private IVisuStructClientData _clientData;
+        /// <summary>The slots each element reported for itself and its nested elements (at least one).</summary>
+        private readonly List<long> _slotCounts = new List<long>();
+        // The library's element-info request codes (ElementCodes): the slot count, the forwarded
+        // requests (2, shown 5, 13), the element count; answered with Level0, else Level10.
+        const short SlotCount = 1, Forward2 = 2, Shown = 5, Forward13 = 13, ElementCount = 11, Level0 = 0, Level10 = 10;
 
         public Visualisation(string name, string nameSpace, short width, short height, IVisuGeneratedAssemblyObjectFactory factory)
         {
@@ -109,14 +117,56 @@ namespace HostStandIn
             return false;
         }
 
+        /// <summary>The screen holds slot clientId; element i gets the slot after those of the elements before it.</summary>
         public bool GetUpdateRects(short clientId, IGlobalContext GlobalContext)
         {
             bool result = false;
-            foreach (IVisualElementIEC element in Elements) result |= element.GetUpdateRects(clientId, GlobalContext);
+            long slot = clientId + 1;
+            for (int index = 0; index < Elements.Count; index++)
+            {
+                result |= Elements[index].GetUpdateRects((short)slot, GlobalContext);
+                slot += index < _slotCounts.Count ? _slotCounts[index] : 1;
+            }
             return result;
         }
 
-        public short ElementInfo(IVisu_StructElementInfo elementInfo, IGlobalContext GlobalContext) { return 0; }
+        /// <summary>
+        /// The library's StructElementInfo carries the request (RequestedInfo, Recursive, Param1);
+        /// the host's interface declares no members, so its fields are read by name.
+        /// </summary>
+        public short ElementInfo(IVisu_StructElementInfo elementInfo, IGlobalContext GlobalContext)
+        {
+            dynamic info = elementInfo;
+            short requested = info.RequestedInfo;
+            if (requested == SlotCount)
+            {
+                // One slot for the screen and, asked recursively, those each element reports.
+                long count = 1;
+                bool recursive = info.Recursive;
+                if (recursive) _slotCounts.Clear();
+                foreach (IVisualElementIEC element in Elements)
+                {
+                    if (!recursive) break;
+                    info.Param1 = 0L;
+                    long own = element.ElementInfo(elementInfo, GlobalContext) == Level0 ? (long)info.Param1 : 0;
+                    _slotCounts.Add(Math.Max(1, own));
+                    count += own;
+                }
+                info.Param1 = count & 4294967295L;
+                return Level0;
+            }
+            if (requested == ElementCount)
+            {
+                info.Param1 = (long)Elements.Count;
+                return Level0;
+            }
+            if (requested == Forward2 || requested == Shown || requested == Forward13)
+            {
+                foreach (IVisualElementIEC element in Elements) element.ElementInfo(elementInfo, GlobalContext);
+                return Level0;
+            }
+            return Level10;
+        }
 
         public IVisuStructSimpleRectangle GetSurroundingRect(IGlobalContext GlobalContext)
         {
