@@ -24,7 +24,6 @@ public class InputTests
         var host = new Host();
         var flag = host.Online.Define("PLC_PRG.bToggle", false);
         Inputs(host, host.Place("visufbelemsimple", 10, 10, 60, 40)).AddComplexInput("visu_toggleinput", "PLC_PRG.bToggle");
-        Number(host, host.Visu);
         host.Start();
         host.Click(30, 30);
         Assert.Equal(true, flag.Value);
@@ -38,7 +37,6 @@ public class InputTests
         var host = new Host();
         var tap = host.Online.Define("PLC_PRG.bTap", false);
         Inputs(host, host.Place("visufbelemsimple", 10, 10, 60, 40)).AddComplexInput("visu_tapinput", "PLC_PRG.bTap");
-        Number(host, host.Visu);
         host.Start();
         host.Post(515, 30, 30);
         host.Cycle();
@@ -71,7 +69,6 @@ public class InputTests
         var field = host.Place("visufbelemtextfield", 100, 60, 120, 30, new Hashtable { [390574330L] = "%d", [2477733581L] = "PLC_PRG.iValue", [2589246937L] = 1 });
         var inputs = Inputs(host, field);
         inputs.WriteVariable = "PLC_PRG.iValue"; inputs.WriteMin = "0"; inputs.WriteMax = "100";
-        Number(host, host.Visu);
         host.Start();
         host.Click(150, 70);
         Type(host, "55");
@@ -98,7 +95,6 @@ public class InputTests
         ((IVisualElementIECGenericAccess)close).SetValuesGeneric(new Hashtable { [Host.KeyLeft] = 0, [Host.KeyTop] = 0, [Host.KeyWidth] = 200, [Host.KeyHeight] = 100, [390574330L] = "InDialog" });
         dialog.Add(0, close);
         Inputs(host, close).DialogToClose = dialog;
-        Number(host, host.Visu);
         Number(host, dialog);
         host.Instance.VisuManager.RegisterVisu(dialog, host.Context);
         host.Start();
