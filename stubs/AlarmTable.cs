@@ -52,6 +52,8 @@ namespace PELTELOR.ElreVia.VisuInterfaceExtensions.AlarmTable
         IAlarmMetaObjectStub3 GetAlarmMetaObjectStub(short rowIndex, short offset, IGlobalContext GlobalContext);
         short GetCountRows(IGlobalContext GlobalContext);
         bool HasAlarms(IGlobalContext GlobalContext);
+        bool SetActiveAlarms(IAlarmMetaObjectStub3[] alarms, IGlobalContext GlobalContext);
+        bool SetCountRows(short rows, IGlobalContext GlobalContext);
     }
 
     public partial interface IAlarmDataBlock2

@@ -346,10 +346,21 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IVisuStructAlarmTableElementCallParam3
     {
+        short Get_icalltype();
+        short Get_itypeofdata();
+        IAlarmMetaObjectStub3 Get_alarmmetaobjectstub();
+        IAlarmDataBlock2 Get_alarmdatablock();
+        void Set_alarmdatablock(IAlarmDataBlock2 alarmdatablock);
+        void Set_pstdata(char[] pstdata);
+        void Set_dialarmstatetransitioncounter(int dialarmstatetransitioncounter);
+        void Set_dialarmstoragecounter(int dialarmstoragecounter);
+        void Set_dicountrowsinalarmstorage(int dicountrowsinalarmstorage);
     }
 
     public partial interface IVisuStructAlarmTableElementCallParam4
     {
+        void Set_pausirowspans(short[] pausirowspans);
+        void Set_icountrowspans(short icountrowspans);
     }
 
     public partial interface IVisuStructClientData
