@@ -19,6 +19,7 @@ namespace HostStandIn
         public readonly List<Alarm> Alarms = new List<Alarm>();
         public int TransitionCounter, StorageCounter;
         public Func<long> Clock = () => DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+        private long _lastStamp;
         private readonly OnlineManager _online;
         private readonly IGeneratedAssemblyObjectFactory _factory;
 
@@ -35,6 +36,9 @@ namespace HostStandIn
             Alarms.Add(alarm);
             return alarm;
         }
+
+        /// <summary>The clock's time, later than every earlier stamp, so transitions within one millisecond keep their order.</summary>
+        public long Stamp() { return _lastStamp = Math.Max(Clock(), _lastStamp + 1); }
 
         /// <summary>Raises and clears every alarm from its variable's present value.</summary>
         public void Evaluate()
@@ -129,11 +133,11 @@ namespace HostStandIn
             Manager = manager; Id = id; Group = group; Class = alarmClass; Message = message; Variable = variable; Op = op; Limit = limit;
         }
 
-        /// <summary>A new state, stamped with the manager's clock, counted as a transition.</summary>
+        /// <summary>A new state, stamped by the manager, counted as a transition.</summary>
         public void Change(short state)
         {
             State = state;
-            TimestampLast = Manager.Clock();
+            TimestampLast = Manager.Stamp();
             Manager.TransitionCounter++;
         }
 
