@@ -100,10 +100,10 @@ static class Program
                     Console.WriteLine($"{(w[0] == "element" ? "placed" : "made")} {w[1]} at {values[KeyLeft]},{values[KeyTop]} size {values[KeyWidth]}x{values[KeyHeight]}{(w[0] == "element" ? " on " + visu.Name : "")}");
                     break;
                 case "alarm":
-                    // alarm <manager> <id> <group> <class> "<message>" <variable> <op> <limit>: the
+                    // alarm <manager> <id> <group> <class> "<message>" <variable> <op> <limit> [<priority>]: the
                     // host's alarm manager, made with its first alarm, for the alarm elements' key 3096880908.
                     if (!Named.ContainsKey(w[1])) Named[w[1]] = new AlarmManager(online, access.ObjectFactory);
-                    ((AlarmManager)Named[w[1]]).Define(int.Parse(w[2]), w[3], w[4], (string)Value(w[5]), w[6], w[7], Convert.ToDouble(Value(w[8])));
+                    ((AlarmManager)Named[w[1]]).Define(int.Parse(w[2]), w[3], w[4], (string)Value(w[5]), w[6], w[7], Convert.ToDouble(Value(w[8])), w.Length > 9 ? short.Parse(w[9]) : (short)0);
                     break;
                 default: events.Add(w); break;
             }

@@ -30,9 +30,9 @@ namespace HostStandIn
         }
 
         /// <summary>An alarm that is active while the variable compares with the limit by op (&gt; &gt;= &lt; &lt;= = &lt;&gt;).</summary>
-        public Alarm Define(int id, string group, string alarmClass, string message, string variable, string op, double limit)
+        public Alarm Define(int id, string group, string alarmClass, string message, string variable, string op, double limit, short priority = 0)
         {
-            var alarm = new Alarm(this, id, group, alarmClass, message, variable, op, limit);
+            var alarm = new Alarm(this, id, group, alarmClass, message, variable, op, limit) { Priority = priority };
             Alarms.Add(alarm);
             return alarm;
         }
@@ -66,8 +66,9 @@ namespace HostStandIn
 
         /// <summary>
         /// Call types of AlarmTableElement: 1 start (the data block), 3 start (the row spans of
-        /// the visible rows), 0 the rows, 4 a text of one alarm (DataType 3 message, 5 class),
-        /// 5 the transition counter, 10 the storage counter, 11 the rows in the storage.
+        /// the visible rows), 0 the rows, 4 a text of one alarm (DataType 3 message, 4 priority,
+        /// 5 class; 1 asks for display options, which these alarms have none of), 5 the transition
+        /// counter, 10 the storage counter, 11 the rows in the storage. 2 (shown or hidden) asks nothing.
         /// </summary>
         public bool ElementCall(IVisualElementIEC element, IVisualisationIEC visualisation, object callParam, IGlobalContext GlobalContext)
         {
@@ -91,7 +92,8 @@ namespace HostStandIn
                     break;
                 case 4:
                     var alarm = call.Get_alarmmetaobjectstub() as Alarm;
-                    string text = alarm == null ? null : call.Get_itypeofdata() == 3 ? alarm.Message : call.Get_itypeofdata() == 5 ? alarm.Class : null;
+                    string text = alarm == null ? null : call.Get_itypeofdata() == 3 ? alarm.Message
+                        : call.Get_itypeofdata() == 4 ? alarm.Priority.ToString() : call.Get_itypeofdata() == 5 ? alarm.Class : null;
                     if (text != null) call.Set_pstdata((text + "\0").ToCharArray());
                     break;
                 case 5: call.Set_dialarmstatetransitioncounter(TransitionCounter); break;
@@ -125,7 +127,7 @@ namespace HostStandIn
         public readonly int Id;
         public readonly string Group, Class, Message, Variable, Op;
         public readonly double Limit;
-        public short State;
+        public short State, Priority;
         public long TimestampActive, TimestampInactive, TimestampAcknowledge, TimestampLast;
 
         public Alarm(AlarmManager manager, int id, string group, string alarmClass, string message, string variable, string op, double limit)
