@@ -54,7 +54,8 @@ public class AlarmTests
         host.Start();
         host.Online.Variables["temp"].Value = 75;
         host.Cycle();
-        Assert.Superset(new HashSet<string> { "Too hot", "75", "Active" }, Texts(host).Where(t => t.Top == 31).Select(t => t.Text).ToHashSet());
+        string stamp = DateTimeOffset.FromUnixTimeMilliseconds(manager.Alarms[0].TimestampActive).UtcDateTime.ToString("dd.MM.yyyy HH:mm:ss");
+        Assert.Superset(new HashSet<string> { stamp, "Too hot", "75", "Active" }, Texts(host).Where(t => t.Top == 31).Select(t => t.Text).ToHashSet());
         host.Online.Variables["pressure"].Value = 3.2;
         host.Cycle();
         // The newest alarm comes first, in the table and in the banner.

@@ -76,6 +76,9 @@ namespace HostStandIn
         {
             _clientData = clientData;
             bool result = true;
+            // As the host sizes a client's memory, each element is asked what it needs beyond its own
+            // (the alarm table sizes its row checksums by the rows it shows).
+            foreach (IVisualElementIEC element in Elements) (element as IVisualElementIEC2)?.GetAdditionalClientDataSize(GlobalContext);
             foreach (IVisualElementIEC element in Elements) result &= element.SetClientData(clientData, GlobalContext);
             return result;
         }

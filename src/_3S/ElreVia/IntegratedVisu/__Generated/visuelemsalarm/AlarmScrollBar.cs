@@ -347,7 +347,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
             this.HasIncompleteRowAtBottom = ((H_available % this.AlarmRows.GetAlarmGroup(GlobalContext)) != ((short)(0)));
             this.VisibleRowCount = System.Math.Min(H_row, totalRows);
             this.VisibleRowsWithPartial = this.VisibleRowCount;
-            if ((H_row < totalRows)) {
+            if ((H_row < totalRows) && this.HasIncompleteRowAtBottom) {
                 this.VisibleRowsWithPartial = ((short)((this.VisibleRowsWithPartial + 1)));
             }
             // Scroll maximum. It can be negative when pageRows is greater than totalRows.
