@@ -18,7 +18,6 @@ namespace HostStandIn
         public const short Normal = 0, Active = 2, WaitingForConfirmation = 3, ActiveAcknowledged = 4;
         public readonly List<Alarm> Alarms = new List<Alarm>();
         public int TransitionCounter, StorageCounter;
-        public Func<long> Clock = () => DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
         private long _lastStamp;
         private readonly OnlineManager _online;
         private readonly IGeneratedAssemblyObjectFactory _factory;
@@ -37,8 +36,8 @@ namespace HostStandIn
             return alarm;
         }
 
-        /// <summary>The clock's time, later than every earlier stamp, so transitions within one millisecond keep their order.</summary>
-        public long Stamp() { return _lastStamp = Math.Max(Clock(), _lastStamp + 1); }
+        /// <summary>The time now, later than every earlier stamp, so transitions within one millisecond keep their order.</summary>
+        public long Stamp() { return _lastStamp = Math.Max(DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), _lastStamp + 1); }
 
         /// <summary>Raises and clears every alarm from its variable's present value.</summary>
         public void Evaluate()
