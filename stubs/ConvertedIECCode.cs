@@ -59,6 +59,7 @@ namespace PELTELOR.ElreVia.ConvertedIECCode
 
     public partial interface IGenericGetterProvider
     {
+        object GetValueGeneric(string key);
     }
 
     public partial interface IGenericSetterProvider
@@ -87,6 +88,7 @@ namespace PELTELOR.ElreVia.ConvertedIECCode
 
     public partial interface IVariableResetter
     {
+        void ResetVariables(IGlobalContext GlobalContext);
     }
 
     public partial interface IVariableUser
