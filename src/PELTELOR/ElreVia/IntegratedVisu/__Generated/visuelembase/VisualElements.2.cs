@@ -824,6 +824,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			byte[] buf; //local variable
 			
 			gridResolution = GlobalContext.Visuelembase.Clients.Counter;
+			// The elements of the screens and dialogs size their per-client data (the table its cell cache).
+			GlobalContext.Visuelembase.CountDialogElements(GlobalContext);
 			
 			// The neighbor count is 2 * gridResolution + 1, capped at 50. For example, a
 			// resolution of 10 gives 21, and a resolution of 30 gives 50 instead of 61.
