@@ -58,6 +58,7 @@ namespace PELTELOR.ElreVia.ConvertedIECCode
 
     public partial interface IGenericGetterProvider
     {
+        object GetValueGeneric(string key);
     }
 
     public partial interface IGenericSetterProvider

@@ -237,6 +237,10 @@ namespace PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot
     public partial interface IVisuFbFPlot
     {
         void ScaleAxes(IGlobalContext GlobalContext);
+        void BeginUpdate(IGlobalContext GlobalContext);
+        void EndUpdate(IGlobalContext GlobalContext);
+        void ChangeScaler(IAxisScaler scaler, IGlobalContext GlobalContext);
+        void AddPlot(IPlotAxis axis, IPlotDiagram diagram, IPlot plot, IVisuStructPlotConfig config, IGlobalContext GlobalContext);
     }
 
     public partial interface IVisuFbFPlot2
@@ -265,6 +269,7 @@ namespace PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot
 
     public partial interface IVisuStructPlotConfig
     {
+        void Set_m_plotdata(IPlotData m_plotdata);
     }
 
     public partial interface IVisuStructPlotDiagramConfig

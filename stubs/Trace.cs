@@ -93,6 +93,7 @@ namespace PELTELOR.ElreVia.VisuInterfaceExtensions.Trace
 
     public partial interface IVisuFbConfigurationHelper
     {
+        IVisuStructPlotConfig FillVisuStructPlotConfig(ITraceMgrVariable variable, IGlobalContext GlobalContext);
     }
 
     public partial interface IVisuFbConfigurationHelper2
@@ -101,10 +102,12 @@ namespace PELTELOR.ElreVia.VisuInterfaceExtensions.Trace
 
     public partial interface IVisuFbOnlineHelper
     {
+        void UpdatePlotScales(IAxisSettings xAxisSettings, IAxisSettings yAxisSettings, long timeSpan, IVisuTracePlotData[] plotData, short plotCount, IVisuFbFPlot plot, IGlobalContext GlobalContext);
     }
 
     public partial interface IVisuFbOnlineHelper2
     {
+        void UpdateTrendPlotScales(long rangeStart, long rangeEnd, IAxisSettings axisSettings, IVisuFbFPlot plot, IGlobalContext GlobalContext);
     }
 
     public partial interface IVisuGlobalContextTraceAccess
@@ -117,6 +120,17 @@ namespace PELTELOR.ElreVia.VisuInterfaceExtensions.Trace
 
     public partial interface IVisuStructElementCallParamTrace2
     {
+        short Get_icalltype();
+        long Get_dwvariableindex();
+        void Set_dwtimestamp(long dwtimestamp);
+        long Get_dwtimestamp();
+        void Set_svalue(char[] svalue);
+        string Get_sfilename();
+        IVisuFbConfigurationHelper Get_itfvisufbconfigurationhelper();
+        void Set_uditracestate(long uditracestate);
+        void Set_dwmintimestamp(long dwmintimestamp);
+        void Set_dwmaxtimestamp(long dwmaxtimestamp);
+        void Set_xvariablevisible(bool xvariablevisible);
     }
 
     public partial interface IVisuStructElementCallParamTrace3
@@ -129,6 +143,21 @@ namespace PELTELOR.ElreVia.VisuInterfaceExtensions.Trace
 
     public partial interface IVisuStructElementCallParamTrace5
     {
+        void Set_litimestampfrom(long litimestampfrom);
+        long Get_litimestampfrom();
+        void Set_litimestampto(long litimestampto);
+        long Get_litimestampto();
+        void Set_liabspacketstarttime(long liabspacketstarttime);
+        long Get_liabspacketstarttime();
+        long Get_litimestamp();
+        void Set_itftracemgrpacket(ITraceMgrPacket itftracemgrpacket);
+        void Set_paitftracemgrvariables(ITraceMgrVariable[] paitftracemgrvariables);
+        void Set_icountvariables(short icountvariables);
+        void Set_parvalues(float[] parvalues);
+        void Set_paxrelevantvariables(bool[] paxrelevantvariables);
+        void Set_ecomplexelementcallstate(short ecomplexelementcallstate);
+        short Get_ecomplexelementcallstate();
+        void Set_icountdatapoints(short icountdatapoints);
     }
 
     public partial interface IVisuStructElementCallParamTrace6
@@ -146,6 +175,11 @@ namespace PELTELOR.ElreVia.VisuInterfaceExtensions.Trace
     public partial interface IVisuTracePlotData
     {
         IVisuStructInterval GetTimeRange(int count, IGlobalContext GlobalContext);
+        void Initialize(long capacity, IGlobalContext GlobalContext);
+        void SetTimestamp(long index, float timestamp, IGlobalContext GlobalContext);
+        void SetYValue(long index, float value, IGlobalContext GlobalContext);
+        void SetLastUsedIndex(int index, IGlobalContext GlobalContext);
+        bool Reset(bool retain, bool copy, IGlobalContext GlobalContext);
     }
 
     public partial interface IVisuTracePlotData2

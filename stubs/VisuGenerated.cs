@@ -124,6 +124,10 @@ namespace PELTELOR.ElreVia.VisuGenerated
 
     public partial interface IGeneratedTraceAssemblyObjectFactory4
     {
+        IVisuTracePlotData CreateIVisuTracePlotData(IGlobalContext globalcontext);
+        IAxisScaler CreateIAxisScaler(IAxisSettings xAxisSettings, IAxisSettings yAxisSettings, IGlobalContext globalcontext);
+        IVisuFbOnlineHelper CreateIVisuFbOnlineHelper(IGlobalContext globalcontext);
+        IVisuFbOnlineHelper2 CreateIVisuFbOnlineHelper2(IGlobalContext globalcontext);
     }
 
     public partial interface IGeneratedVisualizationInstance

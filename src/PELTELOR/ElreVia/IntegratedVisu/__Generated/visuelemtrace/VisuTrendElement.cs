@@ -12,7 +12,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
     //
     // the implementation for the fb VisuFbElemTrend
     //
-    public class VisuTrendElement : TraceManagerElement, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetimeinterfaces.IDateTimeRangeSetter,
+    public class VisuTrendElement : TraceManagerElement, PELTELOR.ElreVia.ConvertedIECCode.IGenericGetterProvider, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetimeinterfaces.IDateTimeRangeSetter,
                                       PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetimeinterfaces.IDateTimeFlagSetter,
                                       PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinterfaces.IDataProvider,
                                       IVisualElementIECGenericAccess, PELTELOR.ElreVia.ConvertedIECCode.IGenericSetterProvider
