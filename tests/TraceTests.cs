@@ -29,6 +29,29 @@ public class TraceTests
     }
 
     [Fact]
+    public void ExploreTrace()
+    {
+        var host = new Host();
+        host.Online.Define("PLC_PRG.rValue", 1.0);
+        foreach (string v in new[] { "bStart", "bStop", "bReset" }) host.Online.Define("PLC_PRG." + v, false);
+        var manager = new TraceManager(host.Online, (IGeneratedAssemblyObjectFactory)host.Access.ObjectFactory, "PLC_PRG.rValue");
+        var trace = (TraceElement)host.Place("visufbelemruntimetrace", 10, 10, 300, 200, new Hashtable { [4036688549L] = manager, [3825648158L] = "PLC_PRG.bStart", [866368322L] = "PLC_PRG.bStop", [3851742229L] = "PLC_PRG.bReset" });
+        manager.Record();
+        host.Start();
+        for (int i = 0; i < 8; i++)
+        {
+            host.Online.Variables["PLC_PRG.rValue"].Value = 1.0 + i * i;
+            if (i == 3) host.Online.Variables["PLC_PRG.bStop"].Value = true;
+            if (i == 5) host.Online.Variables["PLC_PRG.bStart"].Value = true;
+            if (i == 7) host.Online.Variables["PLC_PRG.bReset"].Value = true;
+            manager.Record();
+            host.Cycle();
+            Dump(host);
+            output.WriteLine($"running {manager.Running} samples {manager.Times.Count} stop {host.Online.Variables["PLC_PRG.bStop"].Value}");
+        }
+    }
+
+    [Fact]
     public void Explore()
     {
         var host = new Host();

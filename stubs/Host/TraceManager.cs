@@ -60,8 +60,6 @@ namespace HostStandIn
         {
             Times.Add(time);
             Samples.Add(values);
-            foreach (View view in views.Values)
-                if (view.Trend == null) Fill(view, 0, Times.Count - 1, null);
         }
 
         /// <summary>Writes the samples first..last into the view's plot data, slot by slot.</summary>
@@ -128,7 +126,7 @@ namespace HostStandIn
                         p.Set_dwmintimestamp(first / 1000);
                         p.Set_dwmaxtimestamp(last / 1000);
                         p.Set_uditracestate(Running ? 0 : 4);
-                        view.X.Mode = 0;
+                        Fill(view, 0, Times.Count - 1, GlobalContext);
                         ((IGeneratedTraceAssemblyObjectFactory4)factory).CreateIVisuFbOnlineHelper(GlobalContext)
                             .UpdatePlotScales(view.X, view.X, -1, view.Data, (short)n, view.Plot, GlobalContext);
                     }
