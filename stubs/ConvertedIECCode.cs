@@ -87,6 +87,7 @@ namespace PELTELOR.ElreVia.ConvertedIECCode
 
     public partial interface IVariableResetter
     {
+        void ResetVariables(IGlobalContext GlobalContext);
     }
 
     public partial interface IVariableUser
