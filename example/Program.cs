@@ -90,6 +90,8 @@ static class Program
                     Named[w[1]] = array;
                     break;
                 case "tabledata": Named[w[1]] = new TableDataCall(online, w[2], int.Parse(w[3])); break;
+                // A trace manager recording the named variables once a cycle (trace <name> <variable> ...).
+                case "trace": Named[w[1]] = new TraceManager(online, access.ObjectFactory, w.Skip(2).ToArray()); break;
                 case "element":
                 case "child":
                     var values = new Hashtable { [KeyLeft] = Value(w[2]), [KeyTop] = Value(w[3]), [KeyWidth] = Value(w[4]), [KeyHeight] = Value(w[5]) };
@@ -119,6 +121,8 @@ static class Program
         Post(instance, factory, context, new[] { "clientinfo", visuName });
 
         var before = online.Variables.ToDictionary(v => v.Key, v => OnlineVariable.Format(v.Value.Value));
+        var traces = Named.Values.OfType<TraceManager>().ToList();
+        traces.ForEach(t => t.Record());
         instance.CyclicCall();
         PrintPaint("first cycle", instance.PaintResult);
 
@@ -127,6 +131,7 @@ static class Program
             // A controller that changes a variable between two cycles.
             if (e[0] == "set") online.Variables[e[1]].Store(Value(e[2]));
             else Post(instance, factory, context, e);
+            traces.ForEach(t => t.Record());
             instance.CyclicCall();
             PrintPaint(string.Join(" ", e), instance.PaintResult);
         }

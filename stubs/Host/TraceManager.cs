@@ -138,7 +138,6 @@ namespace HostStandIn
                     Fill(view, SampleAt(from), Math.Min(SampleAt(to) + 1, Times.Count - 1), GlobalContext);
                     ((IGeneratedTraceAssemblyObjectFactory4)factory).CreateIVisuFbOnlineHelper2(GlobalContext)
                         .UpdateTrendPlotScales(from, to, view.X, view.Plot, GlobalContext);
-                    System.Console.WriteLine($"DEBUG fetch {from}..{to} X {view.X.Min}..{view.X.Max} data " + string.Join(",", view.Data.Select(d => ((dynamic)d).StartIndex + "-" + ((dynamic)d).EndIndex + " xr " + ((dynamic)d).XRange.X + ".." + ((dynamic)d).XRange.Y)));
                     short fetch = trend.Get_ecomplexelementcallstate();
                     if (fetch == 3 || fetch == 7) trend.Set_ecomplexelementcallstate((short)(fetch + 1));
                     return true;
