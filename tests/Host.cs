@@ -31,6 +31,14 @@ public class Host
 
     public IVisualElementIEC Place(string type, short x, short y, short width, short height, Hashtable values = null)
     {
+        IVisualElementIEC element = Child(type, x, y, width, height, values);
+        Visu.Add((short)Visu.Elements.Count, element);
+        return element;
+    }
+
+    /// <summary>Creates and configures an element without placing it on the screen (a group's child).</summary>
+    public IVisualElementIEC Child(string type, short x, short y, short width, short height, Hashtable values = null)
+    {
         values = values ?? new Hashtable();
         values[KeyLeft] = (int)x; values[KeyTop] = (int)y; values[KeyWidth] = (int)width; values[KeyHeight] = (int)height;
         IVisualElementIEC element = Access.ElementFactory.CreateElement(type, Context);
@@ -38,7 +46,6 @@ public class Host
         generic.CreateMultipleUsageInstances(values, Context);
         generic.CreateAnimationInstances(values, Context);
         generic.SetValuesGeneric(values);
-        Visu.Add((short)Visu.Elements.Count, element);
         return element;
     }
 

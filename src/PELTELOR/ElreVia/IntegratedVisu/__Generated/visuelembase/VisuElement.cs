@@ -95,7 +95,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			// The fit is computed before the merge region is cloned, but activeElement still holds
 			// the previous transform until the assignment below. The region is therefore mapped
 			// with the old transform.
-			this.renderElement.ComputeFit(size, Matr, UseMatri, LocHandling, dir, GlobalContext);
+			this.renderElement.ApplyFit(size, Matr, UseMatri, LocHandling, dir, GlobalContext);
 			if (IsMergeEl && (object)rIntf != with.Visuelembase.Elements.Null)
 			{
 				tempFE = this.CloneRegion(Matr, GlobalContext);
@@ -1048,7 +1048,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			}
 			// activeElement must be refreshed after every change to renderElement, or later
 			// coordinate mapping keeps using the stale transform.
-			this.renderElement.ApplyFit(size, Matr, UseMatri, LocHandling, dir, GlobalContext);
+			this.renderElement.ComputeFit(size, Matr, UseMatri, LocHandling, dir, GlobalContext);
 			this.activeElement = this.renderElement.GetEffectiveTransform(GlobalContext);
 			return result;
 		}

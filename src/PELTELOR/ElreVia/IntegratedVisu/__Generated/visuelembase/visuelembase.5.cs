@@ -489,6 +489,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 		{
 			byte[] bys;
 			bys = null;
+			// No value or an empty text gives null, for which AddValue writes size zero bytes.
+			if (obj == null || obj.ToString().Length == 0)
+				return bys;
 			switch (dwType)
 			{
 				case 0:

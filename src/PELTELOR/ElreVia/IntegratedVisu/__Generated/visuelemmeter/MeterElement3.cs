@@ -1624,7 +1624,7 @@ public class MeterElement3: IVisualElementIEC
 
     /// <summary>
     /// Writes the full element area, with one pixel of margin at top and left, into region and
-    /// size, and passes them on to DrawRegionOutline.
+    /// size, and passes them on to DrawRegion.
     /// </summary>
     public virtual System.Boolean ComputeRectangles(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementProxy proxy, PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle region, PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint size, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
     {
@@ -1638,7 +1638,7 @@ public class MeterElement3: IVisualElementIEC
         region.BottomRight.Y = (System.Int16) (ElementBounds.Top + ElementBounds.Height);
         size.X = (System.Int16) (ElementBounds.Width);
         size.Y = (System.Int16) (ElementBounds.Height);
-        ClientData.GlobalData.DrawingContext.DrawRegionOutline(size, region, false, true, false, proxy, GlobalContext);
+        ClientData.GlobalData.DrawingContext.DrawRegion(size, region, false, true, false, proxy, GlobalContext);
         
         return ReturnValue;
     } // ComputeRectangles
@@ -2341,7 +2341,7 @@ public class MeterElement3: IVisualElementIEC
                 // The frame is drawn after the scale so that its bands lie on top of any bar or
                 // tick that reaches the element edge.
                 this.DrawScaleFrame(painter, proxy, GlobalContext);
-                ClientData.GlobalData.DrawingContext.DrawRegion(size, region, false, true, false, proxy, GlobalContext);
+                ClientData.GlobalData.DrawingContext.DrawRegionOutline(size, region, false, true, false, proxy, GlobalContext);
                 if (NeedsRedraw)
                 {
                     NeedsRedraw = false;
@@ -2528,7 +2528,7 @@ public class MeterElement3: IVisualElementIEC
         {
             UpdateRect = ClientData.GlobalData.DrawingContext.CloneRegion(slot.Handler, GlobalContext);
         } // if
-        ClientData.GlobalData.DrawingContext.DrawRegion(size, region, false, true, false, proxy, GlobalContext);
+        ClientData.GlobalData.DrawingContext.DrawRegionOutline(size, region, false, true, false, proxy, GlobalContext);
         SurroundingRect = ClientData.GlobalData.DrawingContext.CloneRegion((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle) (this.GetSurroundingRect(GlobalContext)), GlobalContext);
         // The slot is updated only when the checksum changes, so repeated calls with the same
         // value leave the stored rectangle as it is.

@@ -628,7 +628,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             size.X = Bounds.Width;
             size.Y = Bounds.Height;
 
-            ClientData.GlobalData.DrawingContext.DrawRegionOutline(size, clipRect, false, true, false, proxy, GlobalContext);
+            ClientData.GlobalData.DrawingContext.DrawRegion(size, clipRect, false, true, false, proxy, GlobalContext);
 
             return retValue;
         }
@@ -879,7 +879,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 __arg4 = cloneP2Point;
                 // The clip region set by SetInitialRect is restored before the caption is drawn,
                 // so the text is not limited to the slider area.
-                heapStack.DrawRegion(__arg4, __arg3, false, true, false, proxy, GlobalContext);
+                heapStack.DrawRegionOutline(__arg4, __arg3, false, true, false, proxy, GlobalContext);
 
                 // draw text
                 if (_globalcontext.Visuelembase.GetStringLength(LabelText.Text, GlobalContext) > 0)

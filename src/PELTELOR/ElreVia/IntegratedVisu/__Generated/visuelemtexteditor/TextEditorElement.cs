@@ -2557,7 +2557,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
         }
 
         public override bool HandleInput(PELTELOR.ElreVia.VisuGenerated.IVisuStructEvent evt, IGlobalContext GlobalContext) {
+            __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
             bool result = false;
+            // Pointer events place the caret or take focus; a key-down's Time holds its key code.
+            if (__globalcontext.Visuelembase.IsPointerEvent((VisuEvent)evt, GlobalContext)) {
+                result = HandleClickAt((VisuEvent)evt, GlobalContext);
+            }
+            else if (((VisuEvent)evt).Kind == __globalcontext.Cmpvisuhandler.HandlerConstants.EventKeyDown) {
+                HandleKeyCommand(((VisuEvent)evt).Time, true, GlobalContext);
+                result = true;
+            }
             return result;
         }
 
