@@ -79,6 +79,14 @@ static class Program
                         foreach (string pair in Split(w[3 + i].Substring(1, w[3 + i].Length - 2))) SetValue((IGenericSetterProvider)array[i], pair);
                     Named[w[1]] = array;
                     break;
+                case "camprofile":
+                    // A cam profile as the host hands it in: knots "x,position,velocity,acceleration".
+                    var profile = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer.TrendBuffer(context);
+                    profile.Points = w.Skip(2).Select(k => k.Split(',').Select(v => double.Parse(v, CultureInfo.InvariantCulture)).ToArray())
+                        .Select(k => new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer.DataPoint(context) { PosX = k[0], PosY = k[1], SizeX = k[2], SizeY = k[3] }).ToArray();
+                    profile.PointCount = (short)profile.Points.Length;
+                    Named[w[1]] = profile;
+                    break;
                 case "element":
                 case "child":
                     var values = new Hashtable { [KeyLeft] = Value(w[2]), [KeyTop] = Value(w[3]), [KeyWidth] = Value(w[4]), [KeyHeight] = Value(w[5]) };
@@ -116,6 +124,7 @@ static class Program
         {
             // A controller that changes a variable between two cycles.
             if (e[0] == "set") online.Variables[e[1]].Store(Value(e[2]));
+            else if (e[0] == "wait") System.Threading.Thread.Sleep(int.Parse(e[1]));
             else Post(instance, factory, context, e);
             instance.CyclicCall();
             PrintPaint(string.Join(" ", e), instance.PaintResult);

@@ -1325,7 +1325,24 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             return result;
         }
         
+        /// <summary>
+        /// Sets the axes' ranges and steps from the profile's knots: X over PosX for all three,
+        /// Y over the position (PosY), velocity (SizeX) and acceleration (SizeY) of the knots.
+        /// </summary>
         public virtual void ClearPendingState(IGlobalContext GlobalContext) {
+            DataPoint first = this.Profile.Points[0];
+            double minX = first.PosX, maxX = first.PosX, minP = first.PosY, maxP = first.PosY;
+            double minV = first.SizeX, maxV = first.SizeX, minA = first.SizeY, maxA = first.SizeY;
+            for (short index = 1; index <= (this.Profile.PointCount - 1); index++) {
+                DataPoint knot = this.Profile.Points[index];
+                minX = System.Math.Min(minX, knot.PosX); maxX = System.Math.Max(maxX, knot.PosX);
+                minP = System.Math.Min(minP, knot.PosY); maxP = System.Math.Max(maxP, knot.PosY);
+                minV = System.Math.Min(minV, knot.SizeX); maxV = System.Math.Max(maxV, knot.SizeX);
+                minA = System.Math.Min(minA, knot.SizeY); maxA = System.Math.Max(maxA, knot.SizeY);
+            }
+            this.CursorFirst.ComputeAxisSteps(minX, maxX, minP, maxP, GlobalContext);
+            this.CursorSecond.ComputeAxisSteps(minX, maxX, minV, maxV, GlobalContext);
+            this.CursorThird.ComputeAxisSteps(minX, maxX, minA, maxA, GlobalContext);
         }
         
         public virtual bool IsThirdCurveEnabled(IGlobalContext GlobalContext) {
