@@ -52,6 +52,7 @@ static class Program
         var factory = (IVisuGeneratedAssemblyObjectFactory)access.ObjectFactory;
         var screens = new List<Visualisation>();
         Visualisation visu = null;
+        string visuName = null;
 
         // Screens, objects and elements in file order, as the host's generated code makes them.
         foreach (string[] w in lines)
@@ -65,12 +66,21 @@ static class Program
                     visu.Translator = ((IVisuGlobalContextAccess)context).GetDynamicTextTranslator();
                     screens.Add(visu);
                     Named[w[1]] = visu;
+                    if (w[0] == "visu") visuName = w[1];
                     break;
                 case "object":
                     IGenericSetterProvider created = access.ObjectFactory.CreateInstance(w[2], context);
                     if (created == null) throw new InvalidDataException("unknown object type: " + w[2]);
                     foreach (string pair in w.Skip(3)) SetValue(created, pair);
                     Named[w[1]] = created;
+                    break;
+                case "make":
+                    // A value that the application's own generated code builds from a library type
+                    // that the object factory doesn't serve (a 3D path's data, a cam profile).
+                    Type made = typeof(AssemblyAccess).Assembly.GetTypes().Single(t => t.FullName.EndsWith("." + w[2]));
+                    object instanceOfType = Activator.CreateInstance(made, context);
+                    foreach (string pair in w.Skip(3)) SetField(instanceOfType, pair);
+                    Named[w[1]] = instanceOfType;
                     break;
                 case "array":
                     object[] array = access.ObjectFactory.CreateArray(w[2], w.Length - 3, context);
@@ -79,14 +89,7 @@ static class Program
                         foreach (string pair in Split(w[3 + i].Substring(1, w[3 + i].Length - 2))) SetValue((IGenericSetterProvider)array[i], pair);
                     Named[w[1]] = array;
                     break;
-                case "camprofile":
-                    // A cam profile as the host hands it in: knots "x,position,velocity,acceleration".
-                    var profile = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer.TrendBuffer(context);
-                    profile.Points = w.Skip(2).Select(k => k.Split(',').Select(v => double.Parse(v, CultureInfo.InvariantCulture)).ToArray())
-                        .Select(k => new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer.DataPoint(context) { PosX = k[0], PosY = k[1], SizeX = k[2], SizeY = k[3] }).ToArray();
-                    profile.PointCount = (short)profile.Points.Length;
-                    Named[w[1]] = profile;
-                    break;
+                case "tabledata": Named[w[1]] = new TableDataCall(online, w[2], int.Parse(w[3])); break;
                 case "element":
                 case "child":
                     var values = new Hashtable { [KeyLeft] = Value(w[2]), [KeyTop] = Value(w[3]), [KeyWidth] = Value(w[4]), [KeyHeight] = Value(w[5]) };
@@ -112,7 +115,6 @@ static class Program
         }
         foreach (Visualisation screen in screens) instance.VisuManager.RegisterVisu(screen, context);
         instance.CreateOrGetClient();
-        string visuName = screens[0].Name;
         // The client tells which screen it shows with a client-info message, as a remote client does.
         Post(instance, factory, context, new[] { "clientinfo", visuName });
 
@@ -251,9 +253,21 @@ static class Program
         target.SetValueGeneric(pair.Substring(0, eq), Value(pair.Substring(eq + 1)));
     }
 
+    /// <summary>A <field>[.<field> ...]=<value> of a library object, converted to the field's type.</summary>
+    static void SetField(object target, string pair)
+    {
+        int eq = pair.IndexOf('=');
+        string[] path = pair.Substring(0, eq).Split('.');
+        for (int i = 0; i < path.Length - 1; i++) target = target.GetType().GetField(path[i]).GetValue(target);
+        System.Reflection.FieldInfo field = target.GetType().GetField(path[path.Length - 1]);
+        object value = Value(pair.Substring(eq + 1));
+        field.SetValue(target, value is IConvertible && !(value is string) ? Convert.ChangeType(value, field.FieldType, CultureInfo.InvariantCulture) : value);
+    }
+
     static object Value(string text)
     {
         if (text.Length >= 2 && text[0] == '"') return text.Substring(1, text.Length - 2);
+        if (text.Length >= 2 && text[0] == '\'') return (text.Substring(1, text.Length - 2) + "\0").ToCharArray();
         if (text.StartsWith("@"))
         {
             object named;
@@ -299,7 +313,7 @@ static class Program
             int depth = 0;
             while (i < line.Length && (quoted || depth > 0 || !char.IsWhiteSpace(line[i])))
             {
-                if (line[i] == '"') quoted = !quoted;
+                if (line[i] == '"' || line[i] == '\'') quoted = !quoted;
                 else if (!quoted && (line[i] == '[' || line[i] == '{')) depth++;
                 else if (!quoted && (line[i] == ']' || line[i] == '}')) depth--;
                 i++;

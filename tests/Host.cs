@@ -31,13 +31,13 @@ public class Host
 
     public IVisualElementIEC Place(string type, short x, short y, short width, short height, Hashtable values = null)
     {
-        IVisualElementIEC element = Child(type, x, y, width, height, values);
+        IVisualElementIEC element = Make(type, x, y, width, height, values);
         Visu.Add((short)Visu.Elements.Count, element);
         return element;
     }
 
-    /// <summary>Creates and configures an element without placing it on the screen (a group's child).</summary>
-    public IVisualElementIEC Child(string type, short x, short y, short width, short height, Hashtable values = null)
+    /// <summary>An element made and configured but not placed: a group's child or an element of another screen.</summary>
+    public IVisualElementIEC Make(string type, short x, short y, short width, short height, Hashtable values = null)
     {
         values = values ?? new Hashtable();
         values[KeyLeft] = (int)x; values[KeyTop] = (int)y; values[KeyWidth] = (int)width; values[KeyHeight] = (int)height;

@@ -26,7 +26,7 @@ public class LibrarySlipTests
     {
         var host = new Host();
         var power = host.Online.Define("PLC_PRG.bPower", false);
-        IVisualElementIEC child = host.Child("visufbelempowerswitch", 0, 0, 40, 40, new Hashtable { [743958181L] = "PLC_PRG.bPower" });
+        IVisualElementIEC child = host.Make("visufbelempowerswitch", 0, 0, 40, 40, new Hashtable { [743958181L] = "PLC_PRG.bPower" });
         host.Place("visufbgroup", 50, 100, 40, 40, new Hashtable { [3783246333L] = new[] { child }, [157864806L] = new short[] { 0 }, [3990508630L] = 1 });
         host.Start();
         Assert.True(Painted(host, 50, 100, 90, 100, 90, 140, 50, 140));
