@@ -130,6 +130,7 @@ static class Program
         {
             // A controller that changes a variable between two cycles.
             if (e[0] == "set") online.Variables[e[1]].Store(Value(e[2]));
+            else if (e[0] == "wait") System.Threading.Thread.Sleep(int.Parse(e[1]));
             else Post(instance, factory, context, e);
             traces.ForEach(t => t.Record());
             instance.CyclicCall();
