@@ -91,6 +91,8 @@ static class Program
                     Named[w[1]] = array;
                     break;
                 case "tabledata": Named[w[1]] = new TableDataCall(online, w[2], int.Parse(w[3])); break;
+                // A trace manager recording the named variables once a cycle (trace <name> <variable> ...).
+                case "trace": Named[w[1]] = new TraceManager(online, access.ObjectFactory, w.Skip(2).ToArray()); break;
                 case "element":
                 case "child":
                     var values = new Hashtable { [KeyLeft] = Value(w[2]), [KeyTop] = Value(w[3]), [KeyWidth] = Value(w[4]), [KeyHeight] = Value(w[5]) };
@@ -119,6 +121,8 @@ static class Program
         Post(instance, factory, context, new[] { "clientinfo", visuName });
 
         var before = online.Variables.ToDictionary(v => v.Key, v => OnlineVariable.Format(v.Value.Value));
+        var traces = Named.Values.OfType<TraceManager>().ToList();
+        traces.ForEach(t => t.Record());
         // The first cycle counts the registered screens' slots and then creates the client with as
         // many, so the client is asked for only after it.
         Cycle(instance, factory, context, "first cycle");
@@ -126,14 +130,14 @@ static class Program
 
         foreach (string[] e in events)
         {
-            // wait <milliseconds> lets real time pass before the next cycle.
-            if (e[0] == "wait") System.Threading.Thread.Sleep(int.Parse(e[1]));
             // A controller that changes a variable between two cycles.
-            else if (e[0] == "set") online.Variables[e[1]].Store(Value(e[2]));
+            if (e[0] == "set") online.Variables[e[1]].Store(Value(e[2]));
+            else if (e[0] == "wait") System.Threading.Thread.Sleep(int.Parse(e[1]));
             // value <element name> <key>=<value> ...: the element gets new values, as the host's
             // code hands an element the current values of the variables bound to it.
             else if (e[0] == "value") ((IVisualElementIECGenericAccess)Named[e[1]]).SetValuesGeneric(new Hashtable(e.Skip(2).ToDictionary(p => (object)long.Parse(p.Substring(0, p.IndexOf('='))), p => Value(p.Substring(p.IndexOf('=') + 1)))));
             else Post(instance, factory, context, e);
+            traces.ForEach(t => t.Record());
             Cycle(instance, factory, context, string.Join(" ", e));
         }
 
