@@ -53,6 +53,7 @@ static class Program
         var factory = (IVisuGeneratedAssemblyObjectFactory)access.ObjectFactory;
         var screens = new List<Visualisation>();
         Visualisation visu = null;
+        string visuName = null;
 
         // Screens, objects and elements in file order, as the host's generated code makes them.
         foreach (string[] w in lines)
@@ -66,12 +67,21 @@ static class Program
                     visu.Translator = ((IVisuGlobalContextAccess)context).GetDynamicTextTranslator();
                     screens.Add(visu);
                     Named[w[1]] = visu;
+                    if (w[0] == "visu") visuName = w[1];
                     break;
                 case "object":
                     IGenericSetterProvider created = access.ObjectFactory.CreateInstance(w[2], context);
                     if (created == null) throw new InvalidDataException("unknown object type: " + w[2]);
                     foreach (string pair in w.Skip(3)) SetValue(created, pair);
                     Named[w[1]] = created;
+                    break;
+                case "make":
+                    // A value that the application's own generated code builds from a library type
+                    // that the object factory doesn't serve (a 3D path's data, a cam profile).
+                    Type made = typeof(AssemblyAccess).Assembly.GetTypes().Single(t => t.FullName.EndsWith("." + w[2]));
+                    object instanceOfType = Activator.CreateInstance(made, context);
+                    foreach (string pair in w.Skip(3)) SetField(instanceOfType, pair);
+                    Named[w[1]] = instanceOfType;
                     break;
                 case "array":
                     object[] array = access.ObjectFactory.CreateArray(w[2], w.Length - 3, context);
@@ -80,6 +90,9 @@ static class Program
                         foreach (string pair in Split(w[3 + i].Substring(1, w[3 + i].Length - 2))) SetValue((IGenericSetterProvider)array[i], pair);
                     Named[w[1]] = array;
                     break;
+                case "tabledata": Named[w[1]] = new TableDataCall(online, w[2], int.Parse(w[3])); break;
+                // A trace manager recording the named variables once a cycle (trace <name> <variable> ...).
+                case "trace": Named[w[1]] = new TraceManager(online, access.ObjectFactory, w.Skip(2).ToArray()); break;
                 case "element":
                 case "child":
                     var values = new Hashtable { [KeyLeft] = Value(w[2]), [KeyTop] = Value(w[3]), [KeyWidth] = Value(w[4]), [KeyHeight] = Value(w[5]) };
@@ -110,11 +123,12 @@ static class Program
             }
         }
         foreach (Visualisation screen in screens) Register(instance, screen, context);
-        string visuName = screens[0].Name;
         // The client tells which screen it shows with a client-info message, as a remote client does.
         Post(instance, factory, context, new[] { "clientinfo", visuName });
 
         var before = online.Variables.ToDictionary(v => v.Key, v => OnlineVariable.Format(v.Value.Value));
+        var traces = Named.Values.OfType<TraceManager>().ToList();
+        traces.ForEach(t => t.Record());
         // The first cycle counts the registered screens' slots and then creates the client with as
         // many, so the client is asked for only after it.
         Cycle(instance, factory, context, "first cycle");
@@ -124,12 +138,12 @@ static class Program
         {
             // A controller that changes a variable between two cycles.
             if (e[0] == "set") online.Variables[e[1]].Store(Value(e[2]));
-            // wait <milliseconds> lets real time pass before the next cycle.
             else if (e[0] == "wait") System.Threading.Thread.Sleep(int.Parse(e[1]));
-            // value <n> <key>=<value> ...: the n-th placed element gets new values, as the host's
+            // value <element name> <key>=<value> ...: the element gets new values, as the host's
             // code hands an element the current values of the variables bound to it.
-            else if (e[0] == "value") ((IVisualElementIECGenericAccess)visu.Elements[int.Parse(e[1])]).SetValuesGeneric(new Hashtable(e.Skip(2).ToDictionary(p => (object)long.Parse(p.Substring(0, p.IndexOf('='))), p => Value(p.Substring(p.IndexOf('=') + 1)))));
+            else if (e[0] == "value") ((IVisualElementIECGenericAccess)Named[e[1]]).SetValuesGeneric(new Hashtable(e.Skip(2).ToDictionary(p => (object)long.Parse(p.Substring(0, p.IndexOf('='))), p => Value(p.Substring(p.IndexOf('=') + 1)))));
             else Post(instance, factory, context, e);
+            traces.ForEach(t => t.Record());
             Cycle(instance, factory, context, string.Join(" ", e));
         }
 
@@ -315,10 +329,22 @@ static class Program
         target.SetValueGeneric(pair.Substring(0, eq), Value(pair.Substring(eq + 1)));
     }
 
+    /// <summary>A <field>[.<field> ...]=<value> of a library object, converted to the field's type.</summary>
+    static void SetField(object target, string pair)
+    {
+        int eq = pair.IndexOf('=');
+        string[] path = pair.Substring(0, eq).Split('.');
+        for (int i = 0; i < path.Length - 1; i++) target = target.GetType().GetField(path[i]).GetValue(target);
+        System.Reflection.FieldInfo field = target.GetType().GetField(path[path.Length - 1]);
+        object value = Value(pair.Substring(eq + 1));
+        field.SetValue(target, value is IConvertible && !(value is string) ? Convert.ChangeType(value, field.FieldType, CultureInfo.InvariantCulture) : value);
+    }
+
     static object Value(string text)
     {
         if (text.StartsWith("DT#")) return DateTime.ParseExact(text.Substring(3), "yyyy-MM-dd-HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal | DateTimeStyles.AssumeUniversal);
         if (text.Length >= 2 && text[0] == '"') return text.Substring(1, text.Length - 2);
+        if (text.Length >= 2 && text[0] == '\'') return (text.Substring(1, text.Length - 2) + "\0").ToCharArray();
         if (text.StartsWith("@"))
         {
             object named;
@@ -364,7 +390,7 @@ static class Program
             int depth = 0;
             while (i < line.Length && (quoted || depth > 0 || !char.IsWhiteSpace(line[i])))
             {
-                if (line[i] == '"') quoted = !quoted;
+                if (line[i] == '"' || line[i] == '\'') quoted = !quoted;
                 else if (!quoted && (line[i] == '[' || line[i] == '{')) depth++;
                 else if (!quoted && (line[i] == ']' || line[i] == '}')) depth--;
                 i++;
