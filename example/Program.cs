@@ -91,6 +91,8 @@ static class Program
                     Named[w[1]] = array;
                     break;
                 case "tabledata": Named[w[1]] = new TableDataCall(online, w[2], int.Parse(w[3])); break;
+                // A trace manager recording the named variables once a cycle (trace <name> <variable> ...).
+                case "trace": Named[w[1]] = new TraceManager(online, access.ObjectFactory, w.Skip(2).ToArray()); break;
                 case "element":
                 case "child":
                     var values = new Hashtable { [KeyLeft] = Value(w[2]), [KeyTop] = Value(w[3]), [KeyWidth] = Value(w[4]), [KeyHeight] = Value(w[5]) };
@@ -129,6 +131,12 @@ static class Program
                     }
                     ((IVisualElementIECGenericAccess)Named[w[1]]).SetValuesGeneric(new Hashtable { [2831247615L] = inputs.Input });
                     break;
+                case "alarm":
+                    // alarm <manager> <id> <group> <class> "<message>" <variable> <op> <limit> [<priority>]: the
+                    // host's alarm manager, made with its first alarm, for the alarm elements' key 3096880908.
+                    if (!Named.ContainsKey(w[1])) Named[w[1]] = new AlarmManager(online, access.ObjectFactory);
+                    ((AlarmManager)Named[w[1]]).Define(int.Parse(w[2]), w[3], w[4], (string)Value(w[5]), w[6], w[7], Convert.ToDouble(Value(w[8])), w.Length > 9 ? short.Parse(w[9]) : (short)0);
+                    break;
                 default: events.Add(w); break;
             }
         }
@@ -138,6 +146,8 @@ static class Program
 
         var before = online.Variables.ToDictionary(v => v.Key, v => OnlineVariable.Format(v.Value.Value));
         var last = new Dictionary<string, string>(before);
+        var traces = Named.Values.OfType<TraceManager>().ToList();
+        traces.ForEach(t => t.Record());
         // The first cycle counts the registered screens' slots and then creates the client with as
         // many, so the client is asked for only after it.
         Cycle(instance, factory, context, "first cycle");
@@ -147,12 +157,12 @@ static class Program
         {
             // A controller that changes a variable between two cycles.
             if (e[0] == "set") online.Variables[e[1]].Store(Value(e[2]));
-            // wait <milliseconds> lets real time pass before the next cycle.
             else if (e[0] == "wait") System.Threading.Thread.Sleep(int.Parse(e[1]));
-            // value <n> <key>=<value> ...: the n-th placed element gets new values, as the host's
+            // value <element name> <key>=<value> ...: the element gets new values, as the host's
             // code hands an element the current values of the variables bound to it.
-            else if (e[0] == "value") ((IVisualElementIECGenericAccess)((Visualisation)Named[visuName]).Elements[int.Parse(e[1])]).SetValuesGeneric(new Hashtable(e.Skip(2).ToDictionary(p => (object)long.Parse(p.Substring(0, p.IndexOf('='))), p => Value(p.Substring(p.IndexOf('=') + 1)))));
+            else if (e[0] == "value") ((IVisualElementIECGenericAccess)Named[e[1]]).SetValuesGeneric(new Hashtable(e.Skip(2).ToDictionary(p => (object)long.Parse(p.Substring(0, p.IndexOf('='))), p => Value(p.Substring(p.IndexOf('=') + 1)))));
             else Post(instance, factory, context, e);
+            traces.ForEach(t => t.Record());
             Cycle(instance, factory, context, string.Join(" ", e));
             // Variables that this step changed, as the controller sees them.
             foreach (var v in online.Variables)
