@@ -85,7 +85,7 @@ public class InputTests
     }
 
     [Fact]
-    public void ADialogOpenedByAClickIsPainted()
+    public void ADialogOpenedByAClickIsPaintedAndClosedByAClickInIt()
     {
         var host = new Host();
         var dialog = new Visualisation("Dlg", "Test", 200, 100, (IVisuGeneratedAssemblyObjectFactory)host.Access.ObjectFactory) { Translator = host.Visu.Translator };
@@ -105,5 +105,8 @@ public class InputTests
         host.Click(30, 30);
         host.Cycle();
         Assert.Contains("InDialog", PaintText(host));
+        host.Click(200, 150);
+        host.Cycle();
+        Assert.DoesNotContain("InDialog", PaintText(host));
     }
 }
