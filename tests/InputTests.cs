@@ -76,6 +76,9 @@ public class InputTests
         host.Click(150, 70);
         Type(host, "150");
         Assert.Equal(55, value.Value);
+        // A refused value leaves the edit box open for the next try.
+        Type(host, "99");
+        Assert.Equal(99, value.Value);
     }
 
     static string PaintText(Host host)
