@@ -38,18 +38,19 @@ public class LibrarySlipTests
     public void TheTextEditorTakesClicksAndKeys()
     {
         var host = new Host();
-        var editor = (TextEditorElement)host.Place("visufbelemtexteditor", 20, 20, 200, 100);
+        var line = host.Online.Define("PLC_PRG.diLine", 5);
+        var error = host.Online.Define("PLC_PRG.iError", 7);
+        var editor = (TextEditorElement)host.Place("visufbelemtexteditor", 20, 20, 300, 200, new Hashtable { [123609923L] = "PLC_PRG.diLine", [4191017272L] = "PLC_PRG.iError" });
         host.Start();
-        // The character cell and the row count, which nothing in the library measures yet.
-        editor.State.ScrollX = 8; editor.State.ScrollY = 16; editor.State.MaxVisibleColumns = 5;
-        host.Click(60, 50);
-        Assert.True(editor.IsFocusedElement(host.Context));
-        // Keys go to the focused element while the client's focus is active, which the host's
-        // element numbering sets; the key down carries the down arrow (40).
-        editor.ClientData.InputData.DialogState.Active = true;
-        host.Post(512, 0, 40);
+        // The client's size of the 63-character sample text: 504 wide, 16 high.
+        host.Post(537, 0, 0, new short[] { 504 & 255, 504 >> 8, 16, 0 });
         host.Cycle();
-        Assert.Equal(1, editor.LastKeyAction);
+        Assert.Equal(8f, editor.State.ScrollX);
+        Assert.Equal(10, editor.State.MaxVisibleColumns);
+        host.Click(100, 60);
+        Assert.True(editor.IsFocusedElement(host.Context));
+        Assert.Equal(0, error.Value);
+        Assert.Equal(0, line.Value);
     }
 
     [Fact]

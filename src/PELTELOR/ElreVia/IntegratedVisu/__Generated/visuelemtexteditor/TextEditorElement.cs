@@ -1115,8 +1115,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
         }
 
         /// <summary>
-        /// The client data is passed to both scrollbars. Bindings and the char table are refreshed
-        /// only once initialised (handle not -1).
+        /// The client data is passed to both scrollbars. Bindings (the bars' positions are the
+        /// first visible row and column) and the char table are refreshed only once initialised
+        /// (handle not -1).
         /// </summary>
         public override bool SetClientData(PELTELOR.ElreVia.VisuGenerated.IVisuStructClientData clientData, IGlobalContext GlobalContext) {
             bool result = false;
@@ -1124,6 +1125,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             RightSlider.SetClientData((ClientData2)(object)clientData, GlobalContext);
             LeftSlider.SetClientData((ClientData2)(object)clientData, GlobalContext);
             if (ClientHandle != -1) {
+                SliderAnimation.SetVariable("m_difirstvisiblerow", State, GlobalContext);
+                RightSliderAnimation.SetVariable("m_ifirstvisiblecolumn", State, GlobalContext);
                 LeftSlider.LoadBindings(true, GlobalContext);
                 LeftSlider.Update(GlobalContext);
                 RightSlider.LoadBindings(true, GlobalContext);
@@ -1640,6 +1643,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
         public override bool Paint(long context, IGlobalContext GlobalContext) {
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
             bool result = false;
+            // The sample text is measured by the client until its size has come (HandleInput).
+            if ((context & 4L) != 0L && State.Selection.MinIndex <= 0) {
+                SelectedIndex = ClientData.GlobalData.DrawingContext.AddTextEntry(TextStyle, DefaultText.value, __globalcontext.Visuelembase.Clients.IsLoaded, ClientData.PaintBuffer, GlobalContext);
+            }
             base.Paint(context, GlobalContext);
             // The error text is drawn only for a non-zero state whose top bit (0x80000000) is
             // clear.
@@ -2566,6 +2573,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             else if (((VisuEvent)evt).Kind == __globalcontext.Cmpvisuhandler.HandlerConstants.EventKeyDown) {
                 HandleKeyCommand(((VisuEvent)evt).Time, true, GlobalContext);
                 result = true;
+            }
+            // The client's size of the sample text gives the character cell (row height plus the
+            // line gap), and the rows and columns follow from it; the event is left to the others.
+            else if (0 <= SelectedIndex && __globalcontext.Visuelembase.ComputeTextExtent((VisuEvent)evt, SelectedIndex, State.Selection, GlobalContext)) {
+                State.ScrollX = (float)State.Selection.MinIndex / __Predefined.__IecString.__LEN(DefaultText);
+                State.ScrollY = State.Selection.MaxIndex + LineGap;
+                UpdateMaxLines(GlobalContext);
+                UpdateScrollLayout(GlobalContext);
             }
             return result;
         }

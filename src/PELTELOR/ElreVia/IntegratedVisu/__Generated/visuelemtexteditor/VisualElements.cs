@@ -194,9 +194,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
         }
         
         /// <summary>
-        /// Does nothing by default; derived types override it to react to key codes.
+        /// Writes the code (an error code, 0 for none) to the bound Source variable.
         /// </summary>
         public virtual void HandleCode(short code, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+            @__GlobalContext @_l = ((@__GlobalContext)(GlobalContext));
+            if (((object)this.Source != @_l.Visuelembase.Elements.Null)) {
+                this.Source.SetValue(code, GlobalContext);
+            }
         }
     }
     

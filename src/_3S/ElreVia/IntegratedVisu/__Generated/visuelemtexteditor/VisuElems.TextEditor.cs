@@ -28,7 +28,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 	/// <summary>
 	/// Base for elements bound to one value through up to three OnlineValueElement links and one
 	/// OnlineVariableBinding. Every link starts as null, and every value getter here returns its
-	/// default (0 or false) until a subclass overrides it.
+	/// default (0 or false) until a subclass overrides it. The short, int and long setters write
+	/// the first, second and third link when it is bound.
 	/// </summary>
 	public class VisualElementBase {
 		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement FirstLink;
@@ -84,6 +85,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 		public virtual void Refresh(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		}
 		public virtual void SetShortValue(short value, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+			__GlobalContext __context = (__GlobalContext)(GlobalContext);
+			if ((object)this.FirstLink != __context.Visuelembase.Elements.Null) {
+				this.FirstLink.SetValue(value, GlobalContext);
+			}
 		}
 		/// <summary>
 		/// Default is 0 for any element that does not override this, so 0 cannot tell an unbound
@@ -94,10 +99,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 			return GetShortValue;
 		}
 		public virtual void SetLongValue(long value, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+			__GlobalContext __context = (__GlobalContext)(GlobalContext);
+			if ((object)this.ThirdLink != __context.Visuelembase.Elements.Null) {
+				this.ThirdLink.SetValue(value, GlobalContext);
+			}
 		}
 		public virtual void Update(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		}
 		public virtual void SetIntValue(int value, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+			__GlobalContext __context = (__GlobalContext)(GlobalContext);
+			if ((object)this.SecondLink != __context.Visuelembase.Elements.Null) {
+				this.SecondLink.SetValue(value, GlobalContext);
+			}
 		}
 		public virtual int GetIntValue(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			int GetIntValue = 0;
