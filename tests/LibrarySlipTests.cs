@@ -47,10 +47,17 @@ public class LibrarySlipTests
         host.Cycle();
         Assert.Equal(8f, editor.State.ScrollX);
         Assert.Equal(10, editor.State.MaxVisibleColumns);
+        // A click in the text area takes the focus, clears the error code and moves the caret,
+        // whose line (0: no text lines are loaded) is written to its variable; a key clears the
+        // error code too.
         host.Click(100, 60);
         Assert.True(editor.IsFocusedElement(host.Context));
         Assert.Equal(0, error.Value);
         Assert.Equal(0, line.Value);
+        error.Value = 7;
+        host.Post(512, 0, 9);
+        host.Cycle();
+        Assert.Equal(0, error.Value);
     }
 
     [Fact]
