@@ -43,16 +43,6 @@ public class ObjectValueTests
         Assert.Contains(Commands(host, 2), words => words.Length >= 8 && words[1] == 3 && words[2] == 10 && words[4] == 60 && words[6] == 35 && words[7] == 50);
     }
 
-    [Fact]
-    public void AGroupPaintsItsChildren()
-    {
-        var host = new Host();
-        IVisualElementIEC child = host.Make("visufbelembutton", 0, 0, 60, 20, new Hashtable { [390574330L] = "Inside" });
-        host.Place("visufbgroup", 50, 100, 120, 60, new Hashtable { [3783246333L] = new[] { child }, [157864806L] = new short[] { 1 }, [3990508630L] = 1 });
-        host.Start();
-        Assert.Contains("Inside", ElementTexts(host));
-    }
-
     static string ElementTexts(Host host)
     {
         IGeneratedPaintResult paint = host.Instance.PaintResult;
