@@ -38,22 +38,32 @@ public class LibrarySlipTests
     public void TheTextEditorTakesClicksAndKeys()
     {
         var host = new Host();
+        string file = System.IO.Path.GetTempFileName();
+        System.IO.File.WriteAllText(file, "first line\nsecond line\n");
+        host.Online.Define("PLC_PRG.sFile", file);
+        var open = host.Online.Define("PLC_PRG.bOpen", true);
         var line = host.Online.Define("PLC_PRG.diLine", 5);
         var error = host.Online.Define("PLC_PRG.iError", 7);
-        var editor = (TextEditorElement)host.Place("visufbelemtexteditor", 20, 20, 300, 200, new Hashtable { [123609923L] = "PLC_PRG.diLine", [4191017272L] = "PLC_PRG.iError" });
+        var editor = (TextEditorElement)host.Place("visufbelemtexteditor", 20, 20, 300, 200, new Hashtable { [3844697057L] = "PLC_PRG.sFile", [2773717400L] = "PLC_PRG.bOpen", [123609923L] = "PLC_PRG.diLine", [4191017272L] = "PLC_PRG.iError" });
         host.Start();
         // The client's size of the 63-character sample text: 504 wide, 16 high.
         host.Post(537, 0, 0, new short[] { 504 & 255, 504 >> 8, 16, 0 });
         host.Cycle();
         Assert.Equal(8f, editor.State.ScrollX);
         Assert.Equal(10, editor.State.MaxVisibleColumns);
-        // A click in the text area takes the focus, clears the error code and moves the caret,
-        // whose line (0: no text lines are loaded) is written to its variable; a key clears the
-        // error code too.
-        host.Click(100, 60);
+        // The open flag opened the file (and was cleared): its three lines are loaded.
+        Assert.Equal(false, open.Value);
+        Assert.Equal(3, editor.CharPositions.Length);
+        // A click in the text area (row 1, column 5) takes the focus, clears the error code and
+        // moves the caret, whose line is written to its variable; a typed character goes in at the
+        // caret; a key clears the error code too.
+        host.Click(60, 40);
         Assert.True(editor.IsFocusedElement(host.Context));
         Assert.Equal(0, error.Value);
-        Assert.Equal(0, line.Value);
+        Assert.Equal(1, line.Value);
+        host.Post(526, 0, (short)'X');
+        host.Cycle();
+        Assert.Equal("seconXd line\0", new string(editor.CharPositions.GetText(editor, editor.ClientData, 1, host.Context)));
         error.Value = 7;
         host.Post(512, 0, 9);
         host.Cycle();

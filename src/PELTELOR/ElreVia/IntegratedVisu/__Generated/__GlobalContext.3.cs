@@ -32,7 +32,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				}
 				// While an input target holds capture, navigation is skipped and the method
 				// returns false, so the caller can still forward the key to that target.
-				if ((object)client.InputData.DialogState.Element != ctx.Visuelembase.Elements.Null && client.InputData.DialogState.Active) {
+				if ((object)client.InputData.DialogState.Element != ctx.Visuelembase.Elements.Null && client.InputData.DialogState.Pending) {
 					return result;
 				}
 				// Navigation runs only in two list states. In any other state the list is reset
@@ -241,7 +241,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 					// The capture check is repeated after HandleKeyInput. Only key and character
 					// events are forwarded to the captured target, and pointer events fall
 					// through.
-					if ((object)client.InputData.DialogState.Element != ctx.Visuelembase.Elements.Null && client.InputData.DialogState.Active) {
+					if ((object)client.InputData.DialogState.Element != ctx.Visuelembase.Elements.Null && client.InputData.DialogState.Pending) {
 						forward = false;
 						if (visuEvent.Kind == ctx.Cmpvisuhandler.HandlerConstants.EventKeyUp || visuEvent.Kind == ctx.Cmpvisuhandler.HandlerConstants.EventKeyDown) {
 							forward = true;

@@ -123,6 +123,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
 
     public virtual void ApplyText(char[] text, short index, long position, IGlobalContext GlobalContext)
     {
+      // Writes the code index at the position, so a 0 ends the text there for a draw.
+      if (text != null && 0 <= position && position < (long) text.Length)
+        text[position] = (char) index;
     }
 
 
@@ -136,6 +139,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
 
     public virtual void PasteText(char[] text, int count, long position, IGlobalContext GlobalContext)
     {
+      // Puts back the character that ComputeKey saved.
+      if (text != null && 0 <= position && position < (long) text.Length)
+        text[position] = (char) count;
     }
 
 
@@ -248,6 +254,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
     {
       int result = 0;
 
+      if (text != null && 0 <= position && position < text.Length)
+        result = (int) text[position];
+
       return result;
     }
 
@@ -296,6 +305,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
     public virtual long GetOffset(long position, IGlobalContext GlobalContext)
     {
       long result = 0L;
+
+      // A position in units becomes a character offset.
+      if (0 < this.GetModeIndex(GlobalContext))
+        result = position / (long) this.GetModeIndex(GlobalContext);
 
       return result;
     }

@@ -82,18 +82,29 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
 
 
     /// <summary>
-    /// Always returns 0 for any index.
+    /// Returns 0 for an index that the table does not hold.
     /// </summary>
     public virtual long GetValueAt(short index, IGlobalContext GlobalContext)
     {
       long result = 0L;
 
+      if (this.Values != null && 0 <= index && index < this.Values.Length)
+        result = this.Values[index];
+
       return result;
     }
 
 
+    /// <summary>
+    /// The array is created on the first write and grows by Step entries past the index.
+    /// </summary>
     public virtual void SetValueAt(short index, long value, IGlobalContext GlobalContext)
     {
+      if (0 > index)
+        return;
+      if (this.Values == null || index >= this.Values.Length)
+        System.Array.Resize(ref this.Values, index + this.Step);
+      this.Values[index] = value;
     }
 
 
@@ -163,9 +174,25 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
     }
 
 
+    /// <summary>
+    /// The characters of a line, from its start to the next line's start without the line break,
+    /// as a text ended by 0.
+    /// </summary>
     public virtual char[] GetText(IVisualElementIEC element, visuelembase.ClientData2 clientData, short lineIndex, IGlobalContext GlobalContext)
     {
+      __GlobalContext futureRemoveCast = (__GlobalContext) GlobalContext;
       char[] result = null;
+      long start = this.GetValueAt(lineIndex, GlobalContext);
+      long end = this.GetValueAt((short) (lineIndex + 1), GlobalContext);
+
+      if (this.Chars == null || lineIndex >= this.Length || end > this.Chars.Length)
+        return new char[1];
+      if (start < end && this.Chars[end - 1] == futureRemoveCast.Visuelemtexteditor.EditorConstants.NewLineChar)
+        end--;
+      if (start < end && this.Chars[end - 1] == futureRemoveCast.Visuelemtexteditor.EditorConstants.CarriageReturnChar)
+        end--;
+      result = new char[end - start + 1];
+      System.Array.Copy(this.Chars, start, result, 0, end - start);
       return result;
     }
   }

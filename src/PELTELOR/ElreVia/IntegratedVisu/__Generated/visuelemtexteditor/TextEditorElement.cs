@@ -802,7 +802,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
         public virtual bool HasText(IGlobalContext GlobalContext){
             bool result = false;
 
-            result = (bool)(!"".Equals((object)GetDisplayText(GlobalContext)));
+            result = (bool)(!"".Equals((object)GetDisplayText(GlobalContext).GetString()));
             return result;
         }
 
@@ -1407,6 +1407,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
         /// fills the corner box, and paints each scrollbar only if it is inside the clip.
         /// </summary>
         public override bool OnPaint(long context, IGlobalContext GlobalContext) {
+            __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
             bool result = false;
             ColorsStruct colors = new ColorsStruct(GlobalContext);
             ElementLookStruct look = new ElementLookStruct(GlobalContext);
@@ -1423,6 +1424,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             if (State.ModifiedStamp - State.CaretState.Stamp > 500L) {
                 State.IsDirty = !State.IsDirty;
                 State.CaretState.Stamp = State.ModifiedStamp;
+            }
+            // The loaded rows, each one row height below the last, from 2 px inside the text area.
+            if (HasText(GlobalContext)) {
+                int topLeft = (int)__globalcontext.Visuelembase.Elements.LeftIndex;
+                int topRight = (int)__globalcontext.Visuelembase.Elements.RightIndex;
+                int bottomLeft = (int)__globalcontext.Visuelembase.Elements.BottomIndex;
+                int bottomRight = (int)__globalcontext.Visuelembase.Elements.TopIndex;
+                ShortWrapper bottom = new ShortWrapper((short)0);
+                for (short row = 0; row < CharPositions.Length && row < State.MaxVisibleColumns; row++) {
+                    ElementStateArrayStruct area = BuildCaretBounds(bottom, GlobalContext);
+                    area.Entries[topLeft].X = area.Entries[bottomLeft].X = (short)(area.Entries[topLeft].X + 2);
+                    area.Entries[topLeft].Y = area.Entries[topRight].Y = (short)(area.Entries[topLeft].Y + row * __Predefined.__ConversionFunctions.REAL_TO_INT((float)State.ScrollY));
+                    area.Entries[bottomLeft].Y = area.Entries[bottomRight].Y = (short)(area.Entries[topLeft].Y + __Predefined.__ConversionFunctions.REAL_TO_INT((float)State.ScrollY));
+                    DrawTextLine(row, CharPositions.GetText(SelfElement, ClientData, row, GlobalContext), area, colors, ColorProvider.GetTextColor(GlobalContext), look, false, 0, GlobalContext);
+                }
             }
             brush = (ColorsStruct)ColorProvider.CloneBrush(GlobalContext).__getDeepCopy(GlobalContext);
             colors.Background = brush.Background & 4294967295L;
@@ -1922,8 +1938,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             return result;
         }
 
+        /// <summary>
+        /// The length of a loaded row in characters, without its line break.
+        /// </summary>
         public virtual short ComputeLineOffset(short line, bool visibleOnly, IGlobalContext GlobalContext) {
             short result = 0;
+            result = (short)(System.Array.IndexOf(CharPositions.GetText(SelfElement, ClientData, line, GlobalContext), '\0'));
             return result;
         }
 
@@ -1963,7 +1983,36 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             ReportFileError(new __Predefined.__IecString(24, "prvSaveIntoTemporaryFile"), errorCode, action, GlobalContext);
         }
 
+        /// <summary>
+        /// After an insertion the page is loaded again and the caret follows the text: to the next
+        /// row's start after a line break (the lines and scroll range grow), else past the text.
+        /// </summary>
         public virtual void NotifyEdit(long position, short length, bool inserted, IGlobalContext GlobalContext) {
+            __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
+            long lineStart = TextLayout.GetOffset(CharPositions.GetValueAt(State.SelectionStartColumn, GlobalContext), GlobalContext);
+            long breaks = 0L;
+            if (inserted) {
+                for (long index = position; index < position + length; index++) {
+                    if (SelectedRange.Chars[index] == __globalcontext.Visuelemtexteditor.EditorConstants.NewLineChar) {
+                        breaks++;
+                    }
+                }
+                if (0L < breaks) {
+                    State.MaxLineLength = State.MaxLineLength + breaks;
+                    UpdateScrollRange(State.MaxLineLength, GlobalContext);
+                }
+                LongWrapper inserted2 = new LongWrapper(0L);
+                TryInsertChars(State.LineCount, State.MaxVisibleColumns, false, inserted2, GlobalContext);
+                ShortWrapper cursorOut = new ShortWrapper((short)0);
+                if (0L < breaks) {
+                    if (TryAdvanceCursor(cursorOut, GlobalContext)) {
+                        ResetCursorToStart(GlobalContext);
+                    }
+                }
+                else {
+                    EnsureLineVisible((short)(position - lineStart + length), GlobalContext);
+                }
+            }
         }
 
         /// <summary>
@@ -2035,7 +2084,22 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             return result;
         }
 
+        /// <summary>
+        /// A printable character is typed as it is and Enter (13) as a line break; other control
+        /// codes are left to the key commands.
+        /// </summary>
         public virtual void ClassifyCharacter(long keyCode, IGlobalContext GlobalContext) {
+            __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
+            char[] input = null;
+            if (keyCode == __globalcontext.Visuelemtexteditor.EditorConstants.CarriageReturnChar) {
+                input = new char[] { (char)__globalcontext.Visuelemtexteditor.EditorConstants.NewLineChar };
+            }
+            else if (keyCode >= __globalcontext.Visuelemtexteditor.EditorConstants.SpaceChar) {
+                input = new char[] { (char)keyCode };
+            }
+            if (input != null && HasText(GlobalContext)) {
+                ApplyInputEvent(input, input.Length, TextLayout.GetMode(GlobalContext), GlobalContext);
+            }
         }
 
         public override void ReleaseResources(IGlobalContext GlobalContext) {
@@ -2481,8 +2545,38 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             return result;
         }
 
+        /// <summary>
+        /// Walks count lines of the text from position. Forward only finds where they end; else
+        /// each row's start goes into the line table, followed by the end of the last row. The
+        /// last line is the one without a line break.
+        /// </summary>
         public virtual bool TryInsertChars(long position, short count, bool forward, LongWrapper newPosition, IGlobalContext GlobalContext) {
+            __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
             bool result = false;
+            short row = 0;
+            long next = 0L;
+            bool more = position <= SelectedRange.Length;
+            while (row < count && more) {
+                if (!forward) {
+                    CharPositions.SetValueAt(row, position, GlobalContext);
+                }
+                next = System.Array.IndexOf(SelectedRange.Chars, (char)__globalcontext.Visuelemtexteditor.EditorConstants.NewLineChar, (int)position, (int)(SelectedRange.Length - position));
+                if (0L <= next) {
+                    position = next + 1L;
+                }
+                else {
+                    position = SelectedRange.Length;
+                    more = false;
+                }
+                row++;
+                result = true;
+            }
+            if (!forward) {
+                CharPositions.SetValueAt(row, position, GlobalContext);
+                CharPositions.Length = row;
+                CharPositions.SetLastUsedIndex((short)(row - 1), GlobalContext);
+            }
+            newPosition.value = position;
             return result;
         }
 
@@ -2543,14 +2637,69 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             return result;
         }
 
+        /// <summary>
+        /// Scrolls the text up by one row: the first row then starts after the line break before
+        /// the previous one, and one page of rows is loaded from there.
+        /// </summary>
         public virtual void ComputeMaxScroll(IGlobalContext GlobalContext) {
+            __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
+            long position = State.LineCount;
+            if (1L < position) {
+                State.LineCount = System.Array.LastIndexOf(SelectedRange.Chars, (char)__globalcontext.Visuelemtexteditor.EditorConstants.NewLineChar, (int)(position - 2)) + 1;
+            }
+            else {
+                State.LineCount = 0L;
+            }
+            LongWrapper inserted = new LongWrapper(0L);
+            TryInsertChars(State.LineCount, State.MaxVisibleColumns, false, inserted, GlobalContext);
         }
 
+        /// <summary>
+        /// Inserts the input at the caret, which stays within its row's text, and reports the edit.
+        /// </summary>
         public virtual void ApplyInputEvent(char[] input, long inputLength, short mode, IGlobalContext GlobalContext) {
+            long lineStart = TextLayout.GetOffset(CharPositions.GetValueAt(State.SelectionStartColumn, GlobalContext), GlobalContext);
+            long position = System.Math.Min(ComputeCursorOffset(false, GlobalContext), lineStart + GetCursorIndex(GlobalContext));
+            char[] chars = new char[SelectedRange.Length + inputLength];
+            System.Array.Copy(SelectedRange.Chars, 0L, chars, 0L, position);
+            System.Array.Copy(input, 0L, chars, position, inputLength);
+            System.Array.Copy(SelectedRange.Chars, position, chars, position + inputLength, SelectedRange.Length - position);
+            SelectedRange.Chars = chars;
+            SelectedRange.Length = SelectedRange.Length + inputLength;
+            CharPositions.SetChars(chars, GlobalContext);
+            NotifyEdit(position, (short)inputLength, true, GlobalContext);
         }
 
+        /// <summary>
+        /// The file group's first flag opens the file that its caption's variable names: the text
+        /// is read (none for a file that does not exist yet), its lines counted, the caret put at
+        /// its start, and the next update loads the first page.
+        /// </summary>
         public virtual bool HasPendingInput(IGlobalContext GlobalContext) {
+            __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext));
             bool result = false;
+            string text = "";
+            if (VisuBindingsValues.Clipboard.GetFirstFlag(GlobalContext)) {
+                VisuBindingsValues.Clipboard.ClearFirstFlag(GlobalContext);
+                State.TextBuffer.Text.__MOVE(VisuBindingsValues.Clipboard.GetTextBuffer(GlobalContext));
+                if (HasText(GlobalContext) && System.IO.File.Exists(GetDisplayText(GlobalContext).GetString())) {
+                    text = System.IO.File.ReadAllText(GetDisplayText(GlobalContext).GetString());
+                }
+                SelectedRange.Chars = text.ToCharArray();
+                SelectedRange.Length = text.Length;
+                CharPositions.SetChars(SelectedRange.Chars, GlobalContext);
+                TextLayout.SetMode(1, GlobalContext);
+                State.LineCount = 0L;
+                State.FirstVisibleRow = 0;
+                // The snapshot's row too, so the new first row is not taken for a scroll.
+                State.CaretState.CaretRow = 0;
+                State.SelectionStartColumn = 0;
+                ResetCursorToStart(GlobalContext);
+                State.MaxLineLength = text.Split((char)__globalcontext.Visuelemtexteditor.EditorConstants.NewLineChar).Length;
+                UpdateScrollRange(State.MaxLineLength, GlobalContext);
+                State.IsReadOnly = true;
+                result = true;
+            }
             return result;
         }
 
@@ -2574,6 +2723,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                 HandleKeyCommand(((VisuEvent)evt).Time, true, GlobalContext);
                 result = true;
             }
+            // A typed character's Time holds its code.
+            else if (((VisuEvent)evt).Kind == __globalcontext.Cmpvisuhandler.HandlerConstants.CharInput) {
+                ClassifyCharacter(((VisuEvent)evt).Time, GlobalContext);
+                result = true;
+            }
             // The client's size of the sample text gives the character cell (row height plus the
             // line gap), and the rows and columns follow from it; the event is left to the others.
             else if (0 <= SelectedIndex && __globalcontext.Visuelembase.ComputeTextExtent((VisuEvent)evt, SelectedIndex, State.Selection, GlobalContext)) {
@@ -2581,6 +2735,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                 State.ScrollY = State.Selection.MaxIndex + LineGap;
                 UpdateMaxLines(GlobalContext);
                 UpdateScrollLayout(GlobalContext);
+                // The scroll range and the loaded page follow the rows that now fit.
+                UpdateScrollRange(State.MaxLineLength, GlobalContext);
+                State.IsReadOnly = true;
             }
             return result;
         }
@@ -2824,10 +2981,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
         }
 
         /// <summary>
-        /// Returns null for any input.
+        /// The text from the count-th character on, an empty text past its end.
         /// </summary>
         public virtual char[] TrimLeadingText(char[] text, short count, IGlobalContext GlobalContext) {
-            char[] result = null;
+            char[] result = new char[1];
+            if (text != null && 0 <= count && count < text.Length) {
+                result = new char[text.Length - count];
+                System.Array.Copy(text, count, result, 0, text.Length - count);
+            }
             return result;
         }
 

@@ -501,6 +501,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 		}
 		public override void Refresh(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		}
+		/// <summary>
+		/// The text of the variable that the caption names (the editor's file name).
+		/// </summary>
+		public override PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString GetTextBuffer(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+			__GlobalContext __context = (__GlobalContext)(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString GetTextBuffer = base.GetTextBuffer(GlobalContext);
+			PELTELOR.ElreVia.VisuGenerated.IVisuOnlineVariable variable = __context.Visuelembase.Runtime.OnlineManager.RegisterVariable(this.VisualElement, this.Caption, GlobalContext);
+			if (variable.IsGood(GlobalContext)) {
+				GetTextBuffer.__MOVE(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(255, variable.GetValueAsString(GlobalContext)));
+			}
+			return GetTextBuffer;
+		}
 	}
 #endregion
 }
