@@ -257,8 +257,8 @@ static class Program
             // A key event carries its key code in time; a typed text ends an edit box input (EditboxResult)
             // as a terminated ANSI string, one byte a data word, committed with time 1.
             case "key": kind = 512; time = long.Parse(e[1]); break;
-            // A typed character (CharInput) carries its code in time.
-            case "char": kind = 526; time = e[1][0]; break;
+            // A typed character (CharInput) carries its code in time: char <c>, or char <code> (e.g. 13 for Enter).
+            case "char": kind = 526; time = e[1].Length > 1 ? long.Parse(e[1]) : e[1][0]; break;
             case "type": kind = 527; time = 1; data = e[1].Trim('"').Select(c => (short)c).Concat(new short[] { 0 }).ToArray(); break;
             // The client's size (InputValue, time 0): left, top, right, bottom, each low byte first.
             case "clientsize": kind = 529; data = new[] { 0, 0, int.Parse(e[1]), int.Parse(e[2]) }.SelectMany(v => new[] { (short)(v & 255), (short)(v >> 8) }).ToArray(); break;
