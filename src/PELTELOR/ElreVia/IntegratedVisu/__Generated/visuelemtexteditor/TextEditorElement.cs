@@ -2001,8 +2001,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                     State.MaxLineLength = State.MaxLineLength + breaks;
                     UpdateScrollRange(State.MaxLineLength, GlobalContext);
                 }
-                LongWrapper inserted2 = new LongWrapper(0L);
-                TryInsertChars(State.LineCount, State.MaxVisibleColumns, false, inserted2, GlobalContext);
+                LongWrapper pageEnd = new LongWrapper(0L);
+                TryInsertChars(State.LineCount, State.MaxVisibleColumns, false, pageEnd, GlobalContext);
                 ShortWrapper cursorOut = new ShortWrapper((short)0);
                 if (0L < breaks) {
                     if (TryAdvanceCursor(cursorOut, GlobalContext)) {
