@@ -156,7 +156,8 @@ static class Program
         foreach (string[] e in events)
         {
             // A controller that changes a variable between two cycles.
-            if (e[0] == "set") online.Variables[e[1]].Store(Value(e[2]));
+            string stored = null;
+            if (e[0] == "set") { online.Variables[e[1]].Store(Value(e[2])); stored = OnlineVariable.Format(online.Variables[e[1]].Value); }
             else if (e[0] == "wait") System.Threading.Thread.Sleep(int.Parse(e[1]));
             // value <element name> <key>=<value> ...: the element gets new values, as the host's
             // code hands an element the current values of the variables bound to it.
@@ -171,6 +172,8 @@ static class Program
                 if (last.TryGetValue(v.Key, out was) && was != now) Console.WriteLine($"  variable {v.Key}: {was} -> {now}");
                 last[v.Key] = now;
             }
+            // A variable that the step set and the cycle changed again (a request flag reset by its element).
+            if (stored != null && stored != last[e[1]]) Console.WriteLine($"  variable {e[1]}: {stored} -> {last[e[1]]} (set, then changed in the cycle)");
         }
 
         Console.WriteLine("changed variables:");

@@ -27,9 +27,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 #region Type: VisualElementBase
 	/// <summary>
 	/// Base for elements bound to one value through up to three OnlineValueElement links and one
-	/// OnlineVariableBinding. Every link starts as null, and every value getter here returns its
-	/// default (0 or false) until a subclass overrides it. The short, int and long setters write
-	/// the first, second and third link when it is bound.
+	/// OnlineVariableBinding. Every link starts as null. The short, int and long setters and
+	/// getters write and read the first, second and third link when it is bound (an unbound link
+	/// reads 0); the bool getter reads the binding and Update resets it to false.
 	/// </summary>
 	public class VisualElementBase {
 		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueElement FirstLink;
@@ -91,11 +91,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 			}
 		}
 		/// <summary>
-		/// Default is 0 for any element that does not override this, so 0 cannot tell an unbound
-		/// element apart from a real zero value.
+		/// An unbound link gives 0, so 0 cannot tell an unbound element apart from a real zero
+		/// value.
 		/// </summary>
 		public virtual short GetShortValue(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			short GetShortValue = 0;
+			if ((object)this.FirstLink != __context.Visuelembase.Elements.Null) {
+				GetShortValue = __Predefined.__ConversionFunctions.REAL_TO_INT(this.FirstLink.GetValue(GlobalContext));
+			}
 			return GetShortValue;
 		}
 		public virtual void SetLongValue(long value, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
@@ -104,7 +108,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 				this.ThirdLink.SetValue(value, GlobalContext);
 			}
 		}
+		/// <summary>
+		/// Acknowledges the request: the bound flag is reset, so the request is not applied twice.
+		/// </summary>
 		public virtual void Update(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+			__GlobalContext __context = (__GlobalContext)(GlobalContext);
+			if ((object)this.ValueLink != __context.Visuelembase.Elements.Null) {
+				this.ValueLink.SetValue(false, GlobalContext);
+			}
 		}
 		public virtual void SetIntValue(int value, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
@@ -113,11 +124,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 			}
 		}
 		public virtual int GetIntValue(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			int GetIntValue = 0;
+			if ((object)this.SecondLink != __context.Visuelembase.Elements.Null) {
+				GetIntValue = __Predefined.__ConversionFunctions.REAL_TO_DINT(this.SecondLink.GetValue(GlobalContext));
+			}
 			return GetIntValue;
 		}
 		public virtual bool GetBoolValue(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			bool GetBoolValue = false;
+			if ((object)this.ValueLink != __context.Visuelembase.Elements.Null) {
+				GetBoolValue = this.ValueLink.GetValue(GlobalContext);
+			}
 			return GetBoolValue;
 		}
 	}
@@ -237,32 +256,72 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 			return RESULT;
 		}
 		/// <summary>
-		/// The numbered setters and getters have empty default bodies. Setting a value on a plain
-		/// LinkedElementBase does nothing, and GetIntValue gives 0.
+		/// The first to fourth int setters write the first to fourth link, the first and second
+		/// long setters the fifth and sixth, each when it is bound; GetIntValue reads the seventh
+		/// (0 when unbound), GetBoolValue the binding, and Update resets the binding to false.
 		/// </summary>
 		public virtual void SetFirstIntValue(int value, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+			__GlobalContext __context = (__GlobalContext)(GlobalContext);
+			if ((object)this.FirstLink != __context.Visuelembase.Elements.Null) {
+				this.FirstLink.SetValue(value, GlobalContext);
+			}
 		}
 		public virtual void SetSecondIntValue(int value, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+			__GlobalContext __context = (__GlobalContext)(GlobalContext);
+			if ((object)this.SecondLink != __context.Visuelembase.Elements.Null) {
+				this.SecondLink.SetValue(value, GlobalContext);
+			}
 		}
 		public virtual void SetLongValue(long value, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+			__GlobalContext __context = (__GlobalContext)(GlobalContext);
+			if ((object)this.FifthLink != __context.Visuelembase.Elements.Null) {
+				this.FifthLink.SetValue(value, GlobalContext);
+			}
 		}
 		public virtual int GetIntValue(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			int GetIntValue = 0;
+			if ((object)this.SeventhLink != __context.Visuelembase.Elements.Null) {
+				GetIntValue = __Predefined.__ConversionFunctions.REAL_TO_DINT(this.SeventhLink.GetValue(GlobalContext));
+			}
 			return GetIntValue;
 		}
+		/// <summary>
+		/// Acknowledges the request: the bound flag is reset, so the request is not applied twice.
+		/// </summary>
 		public virtual void Update(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+			__GlobalContext __context = (__GlobalContext)(GlobalContext);
+			if ((object)this.ValueLink != __context.Visuelembase.Elements.Null) {
+				this.ValueLink.SetValue(false, GlobalContext);
+			}
 		}
 		public virtual bool GetBoolValue(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			bool GetBoolValue = false;
+			if ((object)this.ValueLink != __context.Visuelembase.Elements.Null) {
+				GetBoolValue = this.ValueLink.GetValue(GlobalContext);
+			}
 			return GetBoolValue;
 		}
 		public virtual void SetThirdIntValue(int value, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+			__GlobalContext __context = (__GlobalContext)(GlobalContext);
+			if ((object)this.ThirdLink != __context.Visuelembase.Elements.Null) {
+				this.ThirdLink.SetValue(value, GlobalContext);
+			}
 		}
 		public virtual void SetSecondLongValue(long value, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+			__GlobalContext __context = (__GlobalContext)(GlobalContext);
+			if ((object)this.SixthLink != __context.Visuelembase.Elements.Null) {
+				this.SixthLink.SetValue(value, GlobalContext);
+			}
 		}
 		public virtual void Refresh(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		}
 		public virtual void SetFourthIntValue(int value, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+			__GlobalContext __context = (__GlobalContext)(GlobalContext);
+			if ((object)this.FourthLink != __context.Visuelembase.Elements.Null) {
+				this.FourthLink.SetValue(value, GlobalContext);
+			}
 		}
 	}
 #endregion
