@@ -27,7 +27,7 @@ static class Program
         }
         var settings = new SettingsManager();
         var online = new OnlineManager();
-        var external = new ExternalMethods();
+        var external = new ExternalMethods { Online = online };
         var access = new AssemblyAccess();
         var events = new List<string[]>();
         var lines = File.ReadAllLines(args[0]).Select(Split).Where(w => w.Length > 0).ToList();
@@ -38,7 +38,7 @@ static class Program
             switch (w[0])
             {
                 case "setting": settings.Settings[w[1]] = Value(w[2]); break;
-                case "variable": online.Define(w[1], Value(w[2])); break;
+                case "variable": online.Define(w[1], Value(w[2]), TypeClass(w[2])); break;
                 case "text": external.AddText(w[1].Trim('"'), w[2], w[3], w[4]); break;
             }
         }
@@ -373,6 +373,7 @@ static class Program
     static object Value(string text)
     {
         if (text.StartsWith("DT#")) return DateTime.ParseExact(text.Substring(3), "yyyy-MM-dd-HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal | DateTimeStyles.AssumeUniversal);
+        if (TypeClass(text) >= 0) return Convert.ChangeType(Value(text.Substring(text.IndexOf('#') + 1)), OnlineVariable.Types[TypeClass(text)], CultureInfo.InvariantCulture);
         if (text.Length >= 2 && text[0] == '"') return text.Substring(1, text.Length - 2);
         if (text.Length >= 2 && text[0] == '\'') return (text.Substring(1, text.Length - 2) + "\0").ToCharArray();
         if (text.StartsWith("@"))
@@ -382,12 +383,21 @@ static class Program
             return named;
         }
         if (text.StartsWith("[")) return List(Split(text.Substring(1, text.Length - 2)).Select(Value).ToArray());
+        // A structure value: {<member>=<value> ...}.
+        if (text.StartsWith("{")) return Split(text.Substring(1, text.Length - 2)).ToDictionary(p => p.Substring(0, p.IndexOf('=')), p => Value(p.Substring(p.IndexOf('=') + 1)));
         if (text == "TRUE" || text == "FALSE") return text == "TRUE";
         int i;
         if (int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out i)) return i;
         long l;
         if (long.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out l)) return l;
         return double.Parse(text, CultureInfo.InvariantCulture);
+    }
+
+    /// <summary>The IEC type class that a typed literal <TYPE>#<value> (e.g. INT#7, REAL#1.5) names, -1 for an untyped value.</summary>
+    static short TypeClass(string text)
+    {
+        int hash = text.IndexOf('#');
+        return (short)(hash > 0 ? Array.IndexOf(OnlineVariable.TypeNames, text.Substring(0, hash)) : -1);
     }
 
     /// <summary>

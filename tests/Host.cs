@@ -21,6 +21,7 @@ public class Host
 
     public Host()
     {
+        External.Online = Online;
         Instance = Access.CreateVisualizationInstance(new Dictionary<string, object>
         {
             ["VisuSettingsMgr"] = Settings, ["RequiredExternalMethods"] = External, ["OnlineManager"] = Online,

@@ -6,7 +6,7 @@ using Xunit;
 public class InputTests
 {
     /// <summary>Gives a placed element an input delegate with its actions, as the host's generated code does.</summary>
-    static InputDelegate Inputs(Host host, IVisualElementIEC element)
+    internal static InputDelegate Inputs(Host host, IVisualElementIEC element)
     {
         var inputs = new InputDelegate(element, (IVisuGeneratedAssemblyObjectFactory)host.Access.ObjectFactory, host.Instance.VisuManager, host.Context);
         ((IVisualElementIECGenericAccess)element).SetValuesGeneric(new Hashtable { [2831247615L] = inputs.Input });
@@ -50,7 +50,7 @@ public class InputTests
     }
 
     /// <summary>The client ends the edit box with the typed text: EditboxResult, time 1 (commit), one byte a data word.</summary>
-    static void Type(Host host, string text)
+    internal static void Type(Host host, string text)
     {
         var factory = (IVisuGeneratedAssemblyObjectFactory)host.Access.ObjectFactory;
         var point = factory.CreateIVisuStructPoint(0, 0, host.Context);

@@ -20,7 +20,7 @@ public class TableTests
         return columns;
     }
 
-    static string Texts(Host host)
+    internal static string Texts(Host host)
     {
         var paint = host.Instance.PaintResult;
         byte[] bytes = paint.PaintInformation;

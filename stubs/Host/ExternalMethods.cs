@@ -1,8 +1,9 @@
 // Stand-in for the host's external methods (IRequiredExternalMethods and its later versions 2 to
 // 7): dynamic texts from in-memory text lists per language, printf-style formatting of online
-// variables and of values, any value to string, write-if-valid honouring the input checks, error
-// texts, one dialog interface object per dialog, and the runtime clock's date conversions
-// (milliseconds or seconds since 1970-01-01 UTC to a date and back).
+// variables and of values, any value to string, write-if-valid honouring the input checks (a min or
+// max that names a variable is resolved through the online manager), error texts, one dialog
+// interface object per dialog, and the runtime clock's date conversions (milliseconds or seconds
+// since 1970-01-01 UTC to a date and back).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -19,6 +20,8 @@ namespace HostStandIn
         public readonly Dictionary<long, string> ErrorTexts = new Dictionary<long, string>();
         private readonly Dictionary<IVisualisationDialogIEC, DialogInterface> _dialogInterfaces = new Dictionary<IVisualisationDialogIEC, DialogInterface>();
         public string Language = "";
+        /// <summary>The host's online manager, through which a min or max that names a variable is resolved.</summary>
+        public IVisuOnlineManager Online;
 
         public void AddText(string language, string textList, string id, string text)
         {
@@ -135,12 +138,22 @@ namespace HostStandIn
                 variable.WriteValueAsDouble(text == "TRUE" || text == "1" ? 1.0 : 0.0, GlobalContext);
                 return 0;
             }
-            double number, bound;
+            double number;
             if (!double.TryParse(value.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out number)) return 1;
-            if (min.Trim() != "" && double.TryParse(min, NumberStyles.Float, CultureInfo.InvariantCulture, out bound) && number < bound) return 1;
-            if (max.Trim() != "" && double.TryParse(max, NumberStyles.Float, CultureInfo.InvariantCulture, out bound) && number > bound) return 1;
+            double? low = Bound(min, GlobalContext), high = Bound(max, GlobalContext);
+            if (low != null && number < low || high != null && number > high) return 1;
             variable.WriteValueAsDouble(number, GlobalContext);
             return 0;
+        }
+
+        /// <summary>A bound is a number or the name of a variable, resolved through the online manager; null when it gives none.</summary>
+        private double? Bound(string bound, IGlobalContext GlobalContext)
+        {
+            double number;
+            if (bound.Trim() == "") return null;
+            if (double.TryParse(bound, NumberStyles.Float, CultureInfo.InvariantCulture, out number)) return number;
+            IVisuOnlineVariable variable = Online == null ? null : Online.RegisterVariable(null, bound, GlobalContext);
+            return variable != null && variable.IsGood(GlobalContext) ? variable.GetValueAsDouble(GlobalContext) : (double?)null;
         }
 
         public char[] Visu_FctGetErrorTextConverted(long errorCode)

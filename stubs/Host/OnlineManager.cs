@@ -1,7 +1,9 @@
 // Stand-in for the host's online manager (IVisuOnlineManager) and its online variables: the
 // variables of the controller are held in memory by name. A name the table does not hold gives a
 // variable that is not good, as a host does for a variable it cannot resolve.
-// An array variable's entries are variables of their own, <name>[0] to <name>[n-1].
+// An array variable's entries are variables of their own, <name>[0] to <name>[n-1], and a
+// structure's members too, <name>.<member>. A variable defined with an IEC type (a type class, the
+// index of its name in TypeNames) holds its value as that type's .NET type and reports the type class.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -14,12 +16,14 @@ namespace HostStandIn
     {
         public readonly Dictionary<string, OnlineVariable> Variables = new Dictionary<string, OnlineVariable>(StringComparer.OrdinalIgnoreCase);
 
-        public OnlineVariable Define(string name, object value)
+        public OnlineVariable Define(string name, object value, short typeClass = -1)
         {
-            OnlineVariable variable = new OnlineVariable(name, value);
+            OnlineVariable variable = new OnlineVariable(name, value, typeClass);
             Variables[name] = variable;
             Array entries = value as Array;
             if (entries != null) for (int i = 0; i < entries.Length; i++) Define(name + "[" + i + "]", entries.GetValue(i));
+            IDictionary<string, object> members = value as IDictionary<string, object>;
+            if (members != null) foreach (var member in members) Define(name + "." + member.Key, member.Value);
             return variable;
         }
 
@@ -39,17 +43,23 @@ namespace HostStandIn
 
     public class OnlineVariable : IVisuOnlineVariable, IVisuOnlineVariable2
     {
+        /// <summary>The IEC elementary types by type class (GetType) and the .NET type that a variable of each holds.</summary>
+        public static readonly string[] TypeNames = { "BOOL", "BIT", "BYTE", "WORD", "DWORD", "LWORD", "SINT", "INT", "DINT", "LINT", "USINT", "UINT", "UDINT", "ULINT", "REAL", "LREAL", "STRING", "WSTRING", "", "", "DT" };
+        public static readonly Type[] Types = { typeof(bool), typeof(bool), typeof(byte), typeof(ushort), typeof(uint), typeof(ulong), typeof(sbyte), typeof(short), typeof(int), typeof(long), typeof(byte), typeof(ushort), typeof(uint), typeof(ulong), typeof(float), typeof(double), typeof(string), typeof(string), null, null, typeof(DateTime) };
         public readonly string Name;
         public object Value;
         public readonly bool Known;
+        /// <summary>The type class the variable was defined with, -1 when it was given an untyped value.</summary>
+        public readonly short TypeClass;
         public bool Suspended;
         private int _users;
 
-        public OnlineVariable(string name, object value)
+        public OnlineVariable(string name, object value, short typeClass = -1)
         {
             Name = name;
-            Value = value;
+            Value = typeClass >= 0 && value != null ? Convert.ChangeType(value, Types[typeClass], CultureInfo.InvariantCulture) : value;
             Known = value != null;
+            TypeClass = typeClass;
         }
 
         public bool IsGood(IGlobalContext GlobalContext) { return Known && !Suspended; }
@@ -70,16 +80,15 @@ namespace HostStandIn
 
         public long GetValueAsLong(IGlobalContext GlobalContext) { return (long)Math.Round(GetValueAsDouble(GlobalContext)); }
 
-        /// <summary>IEC type class of the value: BOOL 0, DINT 8, LINT 9, REAL 14, LREAL 15, STRING 16, DT 20 (seconds since 1970).</summary>
+        /// <summary>
+        /// IEC type class: the one defined, else the first of TypeNames that holds the value's .NET type
+        /// (BOOL 0, INT 7, DINT 8, REAL 14, LREAL 15, STRING 16, DT 20 in seconds since 1970 ...), else LINT 9.
+        /// </summary>
         public short GetType(IGlobalContext GlobalContext)
         {
-            if (Value is bool) return 0;
-            if (Value is DateTime) return 20;
-            if (Value is int) return 8;
-            if (Value is float) return 14;
-            if (Value is double) return 15;
-            if (Value is string) return 16;
-            return 9;
+            if (TypeClass >= 0) return TypeClass;
+            int typeClass = Value == null ? -1 : Array.IndexOf(Types, Value.GetType());
+            return (short)(typeClass < 0 ? 9 : typeClass);
         }
 
         public string GetValueAsString(IGlobalContext GlobalContext) { return Format(Value); }
