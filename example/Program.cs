@@ -127,6 +127,9 @@ static class Program
                         else if (key == "max") inputs.WriteMax = Convert.ToString(action, CultureInfo.InvariantCulture);
                         else if (key == "open") inputs.DialogToOpen = (IVisualisationDialogIEC)action;
                         else if (key == "close") inputs.DialogToClose = (IVisualisationDialogIEC)action;
+                        // A number key is a key of the last toggle or tap (a tap with 3779583253=TRUE stays pressed
+                        // when the pointer leaves it, and is set again on coming back).
+                        else if (char.IsDigit(key[0])) inputs.ComplexInputs.Last().SetValuesGeneric(new Hashtable { [long.Parse(key)] = action });
                         else throw new InvalidDataException("unknown input action: " + pair);
                     }
                     ((IVisualElementIECGenericAccess)Named[w[1]]).SetValuesGeneric(new Hashtable { [2831247615L] = inputs.Input });

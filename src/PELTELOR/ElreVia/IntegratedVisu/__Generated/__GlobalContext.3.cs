@@ -265,7 +265,6 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 						handled = ctx.Visuelembase.Layers.EventRouter.DispatchCommand((cmpvisuhandler.VisuEvent)visuEvent, client, GlobalContext);
 						ctx.Visuelembase.UpdateElementPosition(visu, client, true, (cmpvisuhandler.VisuRectangle)rect, GlobalContext);
 					}
-					client.InputData.Tracker.DispatchMarked(GlobalContext);
 					// Cyclic events start out as not consumed, and the redraw request below
 					// depends on no handler marking them consumed.
 					client.InputData.EventConsumed = !(visuEvent.Kind == ctx.Cmpvisuhandler.HandlerConstants.Cyclic);
@@ -279,6 +278,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 						ctx.Visuelembase.DispatchVisualEvent(visu, client, visuEvent, eventParam, GlobalContext);
 						ctx.Visuelembase.UpdateElementPosition(visu, client, true, (cmpvisuhandler.VisuRectangle)rect, GlobalContext);
 					}
+					// Once the elements under the event have marked their slots, a slot left
+					// unmarked gets its leave.
+					client.InputData.Tracker.DispatchMarked(GlobalContext);
 					if (visuEvent.Kind == ctx.Cmpvisuhandler.HandlerConstants.Cyclic && !client.InputData.EventConsumed) {
 						client.InputData.RedrawRequest = (short)1;
 					}

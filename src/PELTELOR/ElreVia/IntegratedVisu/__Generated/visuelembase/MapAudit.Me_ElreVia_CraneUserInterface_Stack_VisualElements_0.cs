@@ -286,6 +286,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             if (!handled)
             {
                 var mouseEvent = visuEvent;
+                // As on the touch path, a pointer event starts a new pass: the marks of the last
+                // one are cleared, so that DispatchMarked releases the slots it did not mark again.
+                if (__GlobalContext.Visuelembase.IsPointerEvent(mouseEvent, GlobalContext))
+                {
+                    this.Element.InputData.Tracker.ClearElementFlags(GlobalContext);
+                }
+
                 this.ExecuteEvent(dialogManager, userData, mouseEvent, GlobalContext);
             }
 

@@ -856,7 +856,7 @@ public virtual bool Initialize(IVisualisationIEC visualisation, IGlobalContext G
 	BarHalfHeight = (short)(Labels.Height / 2);
 	// Number of major ticks is span / WarningLevel + 1, e.g. 0..100 with WarningLevel 20 gives 6
 	// ticks and TickStep 20. WarningLevel 0 makes the division non-finite, so it must be positive.
-	TickCount = (short)(__ConversionFunctions.REAL_TO_INT((float)((Scale.MaxValue - Scale.MinValue) / Scale.WarningLevel)) + 1);
+	TickCount = (short)((short)(float)((Scale.MaxValue - Scale.MinValue) / Scale.WarningLevel) + 1);
 	TickStep = (float)((Scale.MaxValue - Scale.MinValue) / (TickCount - 1));
 	if(Scale.AlarmLevel != 0) { 
 		// Minor ticks per major interval, e.g. WarningLevel 20 / AlarmLevel 5 gives 4; AlarmLevel
