@@ -1286,6 +1286,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
             layout.SeriesData.Precision = 1;
             layout.SeriesData.Visible = true;
             layout.SeriesData.Formatter = timeFormatter;
+            // The label formats that SetValuesGeneric stores, handed on as the trend hands its own.
+            timeFormatter.SetDateTimeFormattingOptions(false,formatSettings.IsLocked,formatSettings.TextData.Label.GetString(),formatSettings.TextData.Caption.GetString(),GlobalContext);
             layout.SeriesData.Label.Text.__MOVE(textStyle.Format.FontName);
             layout.SeriesData.Label.Width = (float) textStyle.Format.Size;
             layout.SeriesData.Label.Value = textStyle.Format.Style & (long)0xFFFFFFFF;

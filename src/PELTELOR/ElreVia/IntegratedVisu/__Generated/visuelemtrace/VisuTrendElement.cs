@@ -423,9 +423,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
         /// </summary>
         public virtual void SetTimeRange(long start, long end, IGlobalContext GlobalContext)
         {
-            hasPendingRange = true;
-            pendingStart = start;
-            pendingEnd = end;
+            // The child's echo of a window this element pushes to it (isRangeUpdating) is no
+            // operator input and changes nothing.
+            if ((isRangeUpdating == false))
+            {
+                hasPendingRange = true;
+                pendingStart = start;
+                pendingEnd = end;
+            }
         }
         
         /// <summary>
@@ -442,8 +447,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
         /// <summary>
         /// Drives the fetch state machine one step per cycle. Judging from the branches, the first
         /// load runs 0 -&gt; 1 -&gt; 2 -&gt; 3 -&gt; 4 -&gt; 9, and refreshes run 9 -&gt; 7 -&gt; 8
-        /// -&gt; 9 or 9 -&gt; 5 -&gt; 6 -&gt; 9. The checks are sequential ifs rather than
-        /// else-ifs, so a state changed by one step can be handled later in the same call.
+        /// -&gt; 9 or 9 -&gt; 5 -&gt; 6 -&gt; 9, on to 7 -&gt; 8 -&gt; 9 when follow mode slid the window.
+        /// The checks are sequential ifs rather than else-ifs, so a state changed by one step can
+        /// be handled later in the same call.
         /// </summary>
         public override bool Update(IGlobalContext GlobalContext)
         {
@@ -521,6 +527,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                         }
                     }
                 }
+                if ((TraceData.ComplexCallState == 6))
+                {
+                    // A window that follow mode slid is fetched in this call (7, 8): left in
+                    // state 9, GetUpdateRects would take it as the snapshot that the next Update
+                    // compares it with. Its width is unchanged, so nothing goes to the time selector.
+                    if ((ProcessTraceStep(9, 9, GlobalContext) 
+                                && ((CurrentRange.PrimaryTicks != PreviousRange.PrimaryTicks) 
+                                    || (CurrentRange.SecondaryTicks != PreviousRange.SecondaryTicks))))
+                    {
+                        TraceData.TimestampFrom = CurrentRange.PrimaryTicks;
+                        TraceData.TimestampTo = CurrentRange.SecondaryTicks;
+                        __global.Visuelemtrace.SetStyleIndex(TraceData, 7, GlobalContext);
+                    }
+                }
                 if ((TraceData.ComplexCallState == 7))
                 {
                     ExecuteTraceCall(__global.Visuelemtrace.CallTypes.CallTypeZero, GlobalContext);
@@ -532,10 +552,6 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
                 if ((TraceData.ComplexCallState == 8))
                 {
                     CompleteTraceAction(GlobalContext);
-                }
-                if ((TraceData.ComplexCallState == 6))
-                {
-                    ProcessTraceStep(9, 9, GlobalContext);
                 }
             }
             // Active means the visible end lies before the end of the recorded data, so the
