@@ -5,7 +5,7 @@ using Xunit;
 public class TextEditorRequestTests
 {
     [Fact]
-    public void TheGoToAndSelectLineRequestsAreAppliedOnceAndWriteTheSelectionVariables()
+    public void TheGoToAndSelectLineRequestsAreAppliedOnceAndAClickAndADragWriteTheSelectionVariables()
     {
         var host = new Host();
         string file = System.IO.Path.GetTempFileName();
@@ -54,5 +54,12 @@ public class TextEditorRequestTests
         Assert.Equal(false, select.Value);
         Assert.Equal(110, error.Value);
         Assert.Equal(22, start.Value);
+        // A press on line 1 and a drag to line 3 select from the press to the pointer.
+        host.Post(515, 38, 40);
+        host.Cycle();
+        host.Post(514, 70, 76);
+        host.Cycle();
+        Assert.Equal(13, start.Value);
+        Assert.Equal(39, end.Value);
     }
 }

@@ -1225,6 +1225,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             else if (State.IsFocused) {
                 State.LeftMargin = top & 4294967295L;
                 State.RightMargin = top & 4294967295L;
+                State.IsFocused = false;
             }
             // Final guard: if the caret lies on neither edge, the selection collapses to an empty
             // range at the caret, so the caret is always one of its ends.
