@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Linq;
 using HostStandIn;
 using PELTELOR.ElreVia.VisuGenerated;
 using Xunit;
@@ -48,5 +49,25 @@ public class TapAndHistogramTests
         string text = System.Text.Encoding.Unicode.GetString(paint.PaintInformation, 0, paint.AvailableUsedBufferSize & ~1);
         Assert.Contains("40", text);
         Assert.DoesNotContain("60", text);
+    }
+
+    [Fact]
+    public void AHistogramSpanThatIsNoWholeMultipleOfTheTickStepSpacesItsMinorTicksAndBaselineByTheStep()
+    {
+        var host = new Host();
+        // -10..60 with step 25 and minor step 5: major ticks at -10, 15 and 40, the baseline at 0.
+        host.Place("visufbhistogram", 20, 20, 200, 150, new Hashtable
+        {
+            [2700714660L] = "PLC_PRG.aValues", [3474540816L] = 0, [48782508L] = 2, [1404881523L] = -10, [3837067714L] = 60, [2867424708L] = 25, [440407611L] = 5, [459247385L] = 0,
+        });
+        host.Start();
+        var lines = ObjectValueTests.Commands(host, 2).Where(w => w[0] == 0 && w[1] == 2 && w[3] == w[5]).ToList();
+        short left = lines[0][2];
+        var major = lines.Where(w => w[2] == left && w[4] == left - 5).Select(w => w[3]).ToList();
+        var minor = lines.Where(w => w[2] == left && w[4] == left - 2).Select(w => w[3]).ToList();
+        // The minor tick of 10 lies below the tick of 15; the baseline (0) two fifths up from -10 to 15.
+        double zero = major[0] - (major[0] - major[1]) * 0.4;
+        Assert.True(minor[3] > major[1]);
+        Assert.InRange(lines.Single(w => w[2] == left && w[4] > left)[3], zero - 1, zero + 1);
     }
 }

@@ -984,7 +984,7 @@ public virtual bool DrawScaleMarks(VisuElementProxy proxy, System.Boolean withLa
 	// One major tick per TickCount; the pixel step is recomputed on each pass but does not change
 	// within a paint.
 	while(!(index > TickCount - 1)) {
-		step = (float)((TrackTop - BarHalfHeight + 1) / (float)(TickCount - 1));
+		step = (float)((TrackTop - BarHalfHeight + 1) / ((Scale.MaxValue - Scale.MinValue) / Scale.WarningLevel));
 		if(SubTickCount != 0) { 
 			subStep = (step / SubTickCount);
 		}
@@ -1406,7 +1406,7 @@ public virtual bool UpdateValueY(IGlobalContext GlobalContext)
 			// MinValue 0, AlarmLevel 2.5, CurrentValue 7.5 gives 3, so there is a tick line to
 			// snap to.
 			if((whole * Scale.AlarmLevel) == (ratio * Scale.AlarmLevel)) { 
-				step = (float)((TrackTop - BarHalfHeight + 1) / (float)(TickCount - 1));
+				step = (float)((TrackTop - BarHalfHeight + 1) / ((Scale.MaxValue - Scale.MinValue) / Scale.WarningLevel));
 				if(SubTickCount != 0) { 
 					subStep = (step / SubTickCount);
 				}
