@@ -115,8 +115,8 @@ namespace HostStandIn
         }
 
         /// <summary>
-        /// Writes the input when it parses for the variable's type and lies within the checks'
-        /// bounds (and maximum length); 0 when written, 1 when refused.
+        /// Writes the input when it parses for the variable's type, the type holds it and it lies
+        /// within the checks' bounds (and maximum length); 0 when written, 1 when refused.
         /// </summary>
         public short Visu_FctWriteValueIfValidConverted(string value, IVisuOnlineVariable variable, IVisu_InputChecks inputChecks, IGlobalContext GlobalContext)
         {
@@ -142,7 +142,7 @@ namespace HostStandIn
             if (!double.TryParse(value.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out number)) return 1;
             double? low = Bound(min, GlobalContext), high = Bound(max, GlobalContext);
             if (low != null && number < low || high != null && number > high) return 1;
-            variable.WriteValueAsDouble(number, GlobalContext);
+            try { variable.WriteValueAsDouble(number, GlobalContext); } catch (OverflowException) { return 1; }
             return 0;
         }
 
