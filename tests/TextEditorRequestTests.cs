@@ -62,4 +62,30 @@ public class TextEditorRequestTests
         Assert.Equal(13, start.Value);
         Assert.Equal(39, end.Value);
     }
+
+    /// <summary>A drag paints the selected rows in the selection background (issue 26); a click paints them plain again.</summary>
+    [Fact]
+    public void ADragPaintsTheSelectionAndAClickPaintsTheRowsPlainAgain()
+    {
+        var host = new Host();
+        string file = System.IO.Path.GetTempFileName();
+        System.IO.File.WriteAllText(file, "alpha pump\nbeta valve\ngamma tank\ndelta motor");
+        host.Online.Define("PLC_PRG.sFile", file);
+        host.Online.Define("PLC_PRG.bOpen", true);
+        host.Place("visufbelemtexteditor", 20, 20, 300, 200, new Hashtable { [3844697057L] = "PLC_PRG.sFile", [2773717400L] = "PLC_PRG.bOpen" });
+        host.Start();
+        host.Post(537, 0, 0, new short[] { 504 & 255, 504 >> 8, 16, 0 });
+        host.Cycle();
+        // The selection background 0xFF0A246A as the paint commands carry it, low byte first.
+        System.Func<bool> selectionPainted = () => System.BitConverter.ToString(host.Instance.PaintResult.PaintInformation, 0, host.Instance.PaintResult.AvailableUsedBufferSize).Contains("6A-24-0A-FF");
+        host.Post(515, 38, 40);
+        host.Cycle();
+        host.Post(514, 70, 76);
+        host.Cycle();
+        Assert.True(selectionPainted());
+        host.Post(516, 70, 76);
+        host.Cycle();
+        host.Click(100, 150);
+        Assert.False(selectionPainted());
+    }
 }

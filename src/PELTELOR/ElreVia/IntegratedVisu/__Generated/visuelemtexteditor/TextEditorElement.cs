@@ -1427,18 +1427,42 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                 State.CaretState.Stamp = State.ModifiedStamp;
             }
             // The loaded rows, each one row height below the last, from 2 px inside the text area.
+            // The selection LeftMargin..RightMargin takes its rows and columns as in
+            // UpdateSelectionVisuals; one that begins above the page starts at row -1, one that
+            // ends below it ends at the row past the page. A row inside it is drawn selected
+            // whole, its first row from its column, its last row up to its column.
             if (HasText(GlobalContext)) {
                 int topLeft = (int)__globalcontext.Visuelembase.Elements.LeftIndex;
                 int topRight = (int)__globalcontext.Visuelembase.Elements.RightIndex;
                 int bottomLeft = (int)__globalcontext.Visuelembase.Elements.BottomIndex;
                 int bottomRight = (int)__globalcontext.Visuelembase.Elements.TopIndex;
                 ShortWrapper bottom = new ShortWrapper((short)0);
+                long pageEnd = CharPositions.GetValueAt(CharPositions.Length, GlobalContext);
+                short firstRow = State.LeftMargin < CharPositions.GetValueAt(0, GlobalContext) ? (short)-1 : pageEnd < State.LeftMargin ? CharPositions.Length : FindLineIndex(State.LeftMargin, true, GlobalContext);
+                short lastRow = pageEnd < State.RightMargin ? CharPositions.Length : FindLineIndex(State.RightMargin, false, GlobalContext);
+                short firstColumn = GetLineIndexForPos(State.LeftMargin, firstRow, GlobalContext);
+                short lastColumn = GetLineIndexForPos(State.RightMargin, lastRow, GlobalContext);
                 for (short row = 0; row < CharPositions.Length && row < State.MaxVisibleColumns; row++) {
                     ElementStateArrayStruct area = BuildCaretBounds(bottom, GlobalContext);
                     area.Entries[topLeft].X = area.Entries[bottomLeft].X = (short)(area.Entries[topLeft].X + 2);
                     area.Entries[topLeft].Y = area.Entries[topRight].Y = (short)(area.Entries[topLeft].Y + row * __Predefined.__ConversionFunctions.REAL_TO_INT((float)State.ScrollY));
                     area.Entries[bottomLeft].Y = area.Entries[bottomRight].Y = (short)(area.Entries[topLeft].Y + __Predefined.__ConversionFunctions.REAL_TO_INT((float)State.ScrollY));
-                    DrawTextLine(row, CharPositions.GetText(SelfElement, ClientData, row, GlobalContext), area, colors, ColorProvider.GetTextColor(GlobalContext), look, false, 0, GlobalContext);
+                    char[] text = CharPositions.GetText(SelfElement, ClientData, row, GlobalContext);
+                    if (State.LeftMargin == State.RightMargin || row < firstRow || lastRow < row) {
+                        DrawTextLine(row, text, area, colors, ColorProvider.GetTextColor(GlobalContext), look, false, 0, GlobalContext);
+                    }
+                    else if (firstRow < row && row < lastRow) {
+                        DrawTextLine(row, text, area, colors, ColorProvider.GetTextColor(GlobalContext), look, false, 1, GlobalContext);
+                    }
+                    else if (firstRow == lastRow) {
+                        DrawSplitText(row, text, area, colors, ColorProvider.GetTextColor(GlobalContext), look, false, firstColumn, lastColumn, GlobalContext);
+                    }
+                    else if (firstRow == row) {
+                        DrawSegment(row, text, area, colors, ColorProvider.GetTextColor(GlobalContext), look, false, firstColumn, GlobalContext);
+                    }
+                    else {
+                        DrawInputLine(row, text, area, colors, ColorProvider.GetTextColor(GlobalContext), look, false, lastColumn, GlobalContext);
+                    }
                 }
             }
             brush = (ColorsStruct)ColorProvider.CloneBrush(GlobalContext).__getDeepCopy(GlobalContext);
