@@ -393,12 +393,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 			}
 			
 			/// <summary>
-			/// Subtracts 0.5 before converting. If LREAL_TO_DINT rounds to the nearest integer, 2.7
-			/// becomes 2.2 and therefore 2.
+			/// Rounds down to a whole number before converting, so 2.7 becomes 2 and 3.0 stays 3.
 			/// </summary>
 			public System.Int32 Floor(System.Double value, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 				System.Int32 Floor = 0;
-				Floor = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.LREAL_TO_DINT(value - 0.5);
+				Floor = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.LREAL_TO_DINT(Math.Floor(value));
 				return Floor;
 			}
 			
