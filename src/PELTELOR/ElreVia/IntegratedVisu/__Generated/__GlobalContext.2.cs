@@ -549,9 +549,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 					}
 					return result;
 				}
-				// Features come before options in the payload, so options are read only when the
-				// features flag is also set. Otherwise the reader would be positioned on the wrong
-				// field.
+				// Features come before options in the payload, so features are read first when
+				// their flag is set, leaving the reader on the options field.
 				if ((command & context.Cmpvisuhandler.HandlerConstants.InfoExtended) != 0L)
 				{
 					if ((command & context.Cmpvisuhandler.HandlerConstants.InfoFeatures) != 0L)
@@ -560,7 +559,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 						long rawFeatures = reader.ReadUInt32(featuresFailed, GlobalContext);
 						clientData.GlobalData.ClientFeatures = (long)(ulong)(rawFeatures & 4294967295);
 					}
-					if ((command & context.Cmpvisuhandler.HandlerConstants.InfoOptions) != 0L && (command & context.Cmpvisuhandler.HandlerConstants.InfoFeatures) != 0L)
+					if ((command & context.Cmpvisuhandler.HandlerConstants.InfoOptions) != 0L)
 					{
 						PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper optionsFailed = new PELTELOR.ElreVia.ConvertedIECCode.BoolWrapper(false);
 						long rawOptions = reader.ReadUInt32(optionsFailed, GlobalContext);
