@@ -101,6 +101,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
                 short elementId = 0;
                 short startIndex = 0;
                 bool found = false;
+                long bestResult = 0;
                 bool continueFromCurrent = false;
                 short distance = 0;
                 short offset = 0;
@@ -209,6 +210,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
                                         // next is overwritten by later candidates, so the best one
                                         // is kept as a deep copy and restored after the loop.
                                         bestState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.VisuElementState)next.__getDeepCopy(GlobalContext);
+                                        bestResult = __functionresult;
                                         found = true;
                                     }
                                 }
@@ -218,6 +220,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
                 }
                 if (found)
                 {
+                    __functionresult = bestResult;
                     if (selectMode == -1)
                     {
                         __functionresult = (long)(((ulong)GlobalContextChecked.Visuelembase.InputActions.CodeAltZero) & 0xFFFFFFFF);
