@@ -23,6 +23,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 				short crossX = (short) 0;
 				short crossings = (short) 0;
 				short index = (short) 0;
+				short start = (short) 0;
 				bool ptfirst_in = (bool) false;
 				bool ptdifferent = (bool) false;
 				bool ptnleft = (bool) false;
@@ -35,15 +36,19 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
 						result = (bool) false;
 						return result;
 					}
-					// Starting from the last point closes the polygon, so the edge from the last
-					// point back to the first is tested in the first pass.
-					previous = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) polygon.Items[polygon.Flags - 1].__getDeepCopy(GlobalContext);
+					// Starting from the last point off the point's row closes the polygon, so the
+					// edge from that point to the next one is tested in the first pass.
+					start = (short) (polygon.Flags - 1);
+					while ((start > 0) && (polygon.Items[start].Y == point.Y)) {
+						start--;
+					}
+					previous = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) polygon.Items[start].__getDeepCopy(GlobalContext);
 					previousX = (short) previous.X;
 					index = (short) 0;
 					//(* close polygon *)
 					while ((index <= polygon.Flags - 1)) {
 					{
-						current = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) polygon.Items[index].__getDeepCopy(GlobalContext);
+						current = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint) polygon.Items[(start + 1 + index) % polygon.Flags].__getDeepCopy(GlobalContext);
 						// ptfirst_in is set while the last vertex seen lies on the ray itself. The
 						// next vertex then decides whether the ray touches that vertex or passes
 						// through it.
