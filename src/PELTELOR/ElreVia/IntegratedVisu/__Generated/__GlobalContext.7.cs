@@ -426,9 +426,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 					if( aboveElement)
 						state.Priority= 1;
 				};
-					// This block runs only when bit 64 is set. It overwrites IsVisible with the
+					// This block runs only when bit 64 or 128 is set. It overwrites IsVisible with the
 					// left or right result: priority 2 for left, 3 for right.
-					if( 0 != (64&flags))
+					if( 0 != (64&flags) || 0 != (128&flags))
 				{
 					leftOfElement= selection.BottomRight.X<= geometry.Left;
 					rightOfElement= geometry.Left+ geometry.Width<= selection.TopLeft.X;
