@@ -309,7 +309,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 			}
 
 			/// <summary>
-			/// Returns true only when Flags match and the points at indices 0 through Flags
+			/// Returns true only when Flags match and the points at indices 0 through Flags - 1
 			/// (inclusive) match in X and Y. Both lists are deep-copied before comparing.
 			/// </summary>
 			public bool AreVertexArraysEqual( PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct first, PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateListStruct second, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
@@ -323,7 +323,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				{
 					equal = true;
 					i = 0;
-					while (!((i > first.Flags)))
+					while (!((i >= first.Flags)))
 					{
 						if ((((first.Items[i].X != second.Items[i].X) || (first.Items[i].Y != second.Items[i].Y))))
 						{
