@@ -238,12 +238,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined
 		}
 		
 		/// <summary>
-		/// Convert.ToString uses the current culture, so 1.5 can come out as "1,5". STRING_TO_LREAL
-		/// always expects '.', so text built here may not parse back on such machines.
+		/// Convert.ToString uses the invariant culture, so 1.5 always comes out as "1.5", which is
+		/// the '.' form that STRING_TO_LREAL expects.
 		/// </summary>
 		public static __IecString LREAL_TO_STRING(double value)
 		{
-			return new __IecString(System.Convert.ToString(value));
+			return new __IecString(System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture));
 		}
 		
 		public static __IecString LWORD_TO_STRING(long value)
@@ -256,7 +256,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined
 		/// </summary>
 		public static __IecString REAL_TO_STRING(float value)
 		{
-			return new __IecString(System.Convert.ToString(value));
+			return new __IecString(System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture));
 		}
 		
 		public static __IecString SINT_TO_STRING(sbyte value)
