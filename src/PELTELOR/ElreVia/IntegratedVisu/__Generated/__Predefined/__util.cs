@@ -417,12 +417,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined
             long dwSeconds = dwValue / 1000;
             long dwMilliSeconds = dwValue % 1000;
 
-            // The fields are not zero-padded. For example, 3723004 ms gives TOD#1:2:3.4, because 4
-            // ms prints as ".4" and not ".004".
+            // Hours, minutes and seconds are not zero-padded, but the fraction always has three
+            // digits. For example, 3723004 ms gives TOD#1:2:3.004.
             sbResult.Append(stPrefix).Append(dwHours).Append(":").Append(dwMinutes).Append(":").Append(dwSeconds);
             if (0L != dwMilliSeconds)
             {
-                sbResult.Append(".").Append(dwMilliSeconds);
+                sbResult.Append(".").Append(dwMilliSeconds.ToString("D3"));
             }
 
             return sbResult.ToString();
@@ -442,8 +442,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined
 				case 'm':
 					dwResult = 1;
 					// 'm' is minutes unless an 's' follows, in which case it is milliseconds. This
-					// needs at least two characters whenever the string starts with 'm'.
-					if ('s' != str[1])
+					// also covers a lone 'm' at the end of the string, which is minutes.
+					if (str.Length < 2 || 's' != str[1])
 					{
 						dwResult = (60 * 1000);
 					}
