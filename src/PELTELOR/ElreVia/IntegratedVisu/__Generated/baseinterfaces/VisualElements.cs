@@ -1282,7 +1282,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.standard
                 // until Enable drops.
                 if(! Done)
                 {
-                    ElapsedTime = (long)System.Environment.TickCount - StartTime;
+                    ElapsedTime = (long)unchecked((uint)(System.Environment.TickCount - (int)StartTime));
                     bool valForRelop_0;
                     // The test is "not below", so ElapsedTime equal to PresetTime already counts
                     // as done. With PresetTime 0, Done goes true on the first enabled cycle.
