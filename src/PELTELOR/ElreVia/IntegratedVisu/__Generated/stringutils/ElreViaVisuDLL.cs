@@ -133,7 +133,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils {
         
         /// <summary>
         /// Copies source into the buffer starting at a 1-based position. It stops after copying a
-        /// NUL, or once the write index reaches MaxLength. The return value is the index of the
+        /// NUL, or once the write index reaches MaxLength - 1. The return value is the index of the
         /// last character written, counted from the start of source.
         /// </summary>
         public virtual int CopyFromIecString(__IecString source, int position, IGlobalContext GlobalContext) {
@@ -146,10 +146,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils {
                 char[] sourceChars = wideString.value;
                 char[] targetChars = this.Buffer;
                 for (; true; index++) {
-                    // The write happens before the bound test, so the character at index MaxLength
-                    // is written too.
+                    // The bound test stops after the write at index MaxLength - 1, the last
+                    // element, so nothing is written at index MaxLength.
                     targetChars[(position + index)] = ((char)((sourceChars[index] & 65535)));
-                    if ((((sourceChars[index] == 0) || ((position + index) == this.MaxLength)) 
+                    if ((((sourceChars[index] == 0) || ((position + index) == this.MaxLength - 1)) 
                                 == false)) {
                         continue;
                     }
@@ -159,7 +159,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils {
             else {
                 for (; true; index++) {
                     this.Buffer[(position + index)] = ((char)(((System.Convert.ToUInt16(source.getCharacter(index)) & 255))));
-                    if ((((source.getCharacter(index) == 0) || ((position + index) == this.MaxLength)) 
+                    if ((((source.getCharacter(index) == 0) || ((position + index) == this.MaxLength - 1)) 
                                 == false)) {
                         continue;
                     }
