@@ -147,6 +147,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelem3dpath
 			// The old values are saved because the loop overwrites Elements while still reading
 			// them.
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__MOVE(Elements, lxOld, GlobalContext);
+			double[] lxOther = object.ReferenceEquals(other, this) ? lxOld : other.Elements;
 			colLoop1 = (short) 0;
 			for(; !((short) colLoop1 > (short) 2); colLoop1 += 1)
 			{
@@ -154,7 +155,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelem3dpath
 				for(; !((short) colLoop2 > (short) 2); colLoop2 += 1)
 				{
 					// The result is this times other, in that order.
-					Elements[(int) 3 * colLoop1 + colLoop2] = (double) ((double) ((double) lxOld[((int) 3 * colLoop1)] * (double) other.Elements[colLoop2]) + (double) ((double) lxOld[((int) 3 * colLoop1 + 1)] * (double) other.Elements[3 + colLoop2]) + (double) ((double) lxOld[((int) 3 * colLoop1 + 2)] * (double) other.Elements[6 + colLoop2]));
+					Elements[(int) 3 * colLoop1 + colLoop2] = (double) ((double) ((double) lxOld[((int) 3 * colLoop1)] * (double) lxOther[colLoop2]) + (double) ((double) lxOld[((int) 3 * colLoop1 + 1)] * (double) lxOther[3 + colLoop2]) + (double) ((double) lxOld[((int) 3 * colLoop1 + 2)] * (double) lxOther[6 + colLoop2]));
 				}
 			}
 			return NewInit;
