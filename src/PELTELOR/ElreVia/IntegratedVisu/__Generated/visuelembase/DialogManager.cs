@@ -146,19 +146,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             }
             for (index = 0; (!(index > ModalTop)); index = (short)(index + 1)) {
                 if (!(ModalDialogs[index].Dialog == context.Visuelembase.Elements.Null)) {
-                    // This uses the top entry (ModalTop / StackTop) on every pass, not the entry
-                    // at index. With n dialogs, the top one is processed n times and the others
-                    // not at all.
-                    ApplyDialogRect(null, ModalDialogs[ModalTop].Dialog, ModalDialogs[ModalTop].Handler, 0L, GlobalContext);
-                    ((IVisualElementIEC)ModalDialogs[ModalTop].Dialog).GetUpdateRects(mode, GlobalContext);
-                    UpdateDialogArea(null, ModalDialogs[ModalTop].Dialog, ModalDialogs[ModalTop].Handler, 0L, GlobalContext);
+                    // Each pass uses the entry at index, so every open dialog reports its own
+                    // changed areas.
+                    ApplyDialogRect(null, ModalDialogs[index].Dialog, ModalDialogs[index].Handler, 0L, GlobalContext);
+                    ((IVisualElementIEC)ModalDialogs[index].Dialog).GetUpdateRects(mode, GlobalContext);
+                    UpdateDialogArea(null, ModalDialogs[index].Dialog, ModalDialogs[index].Handler, 0L, GlobalContext);
                 }
             }
             for (index = 0; (!(index > StackTop)); index = (short)(index + 1)) {
                 if (!(StackedDialogs[index].Dialog == context.Visuelembase.Elements.Null)) {
-                    ApplyDialogRect(null, StackedDialogs[StackTop].Dialog, StackedDialogs[StackTop].Handler, StackedDialogs[StackTop].Id, GlobalContext);
-                    ((IVisualElementIEC)StackedDialogs[StackTop].Dialog).GetUpdateRects(mode, GlobalContext);
-                    UpdateDialogArea(null, StackedDialogs[StackTop].Dialog, StackedDialogs[StackTop].Handler, StackedDialogs[StackTop].Id, GlobalContext);
+                    ApplyDialogRect(null, StackedDialogs[index].Dialog, StackedDialogs[index].Handler, StackedDialogs[index].Id, GlobalContext);
+                    ((IVisualElementIEC)StackedDialogs[index].Dialog).GetUpdateRects(mode, GlobalContext);
+                    UpdateDialogArea(null, StackedDialogs[index].Dialog, StackedDialogs[index].Handler, StackedDialogs[index].Id, GlobalContext);
                 }
             }
             result = true;
@@ -340,6 +339,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     // Masking with 64 drops every other flag bit, so only the broadcast bit
                     // survives in the request's Id.
                     flags &= 64;
+                    RequestSequence = (RequestSequence + 1) & 4294967295;
                     DialogRequests[index].Id = flags & 4294967295;
                     DialogRequests[index].Timestamp = RequestSequence & 4294967295;
                     result = true;
@@ -937,6 +937,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     // As in AttachDialog, only bit 64 is kept. Other flag bits passed in here,
                     // such as 2 or 4, never reach the stored Id.
                     flags &= 64;
+                    RequestSequence = (RequestSequence + 1) & 4294967295;
                     DialogRequests[index].Id = flags & 4294967295;
                     DialogRequests[index].Timestamp = RequestSequence & 4294967295;
                     result = true;
