@@ -42,10 +42,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             var temp = ((ElementLayout)(obj));
             this.size = ((VisuPoint)(temp.size.__getDeepCopy(GlobalContext)));
             this.Bounds = ((VisuRectangle)(temp.Bounds.__getDeepCopy(GlobalContext)));
-            // Source and Anchor are shared by reference rather than deep-copied, so the copy sees
-            // any later changes made to the original's transform and anchor.
-            this.Source = temp.Source;
-            this.Anchor = temp.Anchor;
+            // Source and Anchor are deep-copied, so the copy does not see later changes made to
+            // the original's transform and anchor.
+            this.Source = ((ViewTransform)(temp.Source.__getDeepCopy(GlobalContext)));
+            this.Anchor = ((VisuRectangle)(temp.Anchor.__getDeepCopy(GlobalContext)));
         }
 
         public virtual Boolean Reset(Boolean initRetains, Boolean inCopyCode, IGlobalContext GlobalContext)
