@@ -118,9 +118,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			if (!(OnlineVariable == __Context.Visuelembase.Elements.Null))
 			{
 				OnlineVariable.Release(GlobalContext);
+				OnlineVariable = null;
 			}
 			// A non-empty conversion needs a manager that supports conversions; if the manager
-			// lacks it, OnlineVariable stays as before and was just released.
+			// lacks it, no variable is bound.
 			if (!(conversion == __Context.Visuelembase.Elements.Null) && !conversion.Equals(""))
 			{
 				if (((manager = __Context.Visuelembase.Runtime.OnlineManager as PELTELOR.ElreVia.VisuGenerated.IVisuOnlineManager2) != null))
