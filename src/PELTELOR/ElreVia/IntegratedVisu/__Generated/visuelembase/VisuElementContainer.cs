@@ -43,9 +43,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 }
             }
 
-            // Twenty-six entries: six fixed command sources, then the visualisation slots starting
-            // at index 14.
-            this.ElementTable = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__CREATE_16(new int[]{26}, GlobalContext);
+            // Thirty-four entries: six fixed command sources, then the twenty visualisation slots
+            // starting at index 14.
+            this.ElementTable = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__CREATE_16(new int[]{34}, GlobalContext);
             ElementCount = 0;
             VisibleIndex = 0;
             VisibleCount = 0;
