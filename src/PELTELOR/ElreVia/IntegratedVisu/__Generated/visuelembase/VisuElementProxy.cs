@@ -336,7 +336,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         }
         }
         else {
-        size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) 11) & 4294967295L;
+        size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) 15) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
         this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value06, GlobalContext);
         this.Channel.AddDword(look.FillColor, GlobalContext);
@@ -1044,7 +1044,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         public virtual bool WriteDetailedRecord(ElementLookStruct look, PELTELOR.ElreVia.ConvertedIECCode.LongWrapper value1, PELTELOR.ElreVia.ConvertedIECCode.LongWrapper value2, PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper value3, PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper value4, PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper value5, short value6, PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper value7, PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper value8, PELTELOR.ElreVia.ConvertedIECCode.LongWrapper value9, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
         bool result = false;
         long size = 0L;
-        size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) 26) & 4294967295L;
+        size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) 40) & 4294967295L;
         if(this.Channel.CheckSpace(size, GlobalContext)) {
         this.Channel.BeginCommand(((__GlobalContext) GlobalContext).Visuelembase.Value31, GlobalContext);
         this.Channel.AddDword(look.BorderColor, GlobalContext);
