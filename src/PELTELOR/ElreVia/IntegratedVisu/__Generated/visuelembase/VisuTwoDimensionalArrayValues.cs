@@ -598,6 +598,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 CallData.IndexX = indexX;
                 CallData.IndexY = indexY;
                 CallData.ByValue = value;
+                CallData.ElementType = elementType;
                 Caller.ElementCall(null, null, this.CallData, GlobalContext);
                 typeMismatch.value = CallData.TypeMismatch;
                 outOfBounds.value = CallData.IndexOutOfBounds;
