@@ -771,7 +771,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 {
                     // The last character of Source always ends the token, even when it is not a
                     // separator, so the text after the final separator is still returned.
-                    if (this.Source.getCharacter(this.Position) == this.Pattern.getCharacter(__locvar0) || (int)this.Position == (int)(this.Length - 1))
+                    if (this.Source.getCharacter(this.Position) == this.Pattern.getCharacter(__locvar0) || ((int)this.Position == (int)(this.Length - 1) && (int)__locvar0 == (int)(this.PatternLength - 1)))
                     {
                         if ((int)this.Position == (int)(this.Length - 1))
                         {
