@@ -251,8 +251,9 @@ expro3654q[3] = value;
 			long ComputeChecksum1230q = ((long)(0));
 			short IndexTMP7835q = ((short)(0));
 			// EnsureVariables may leave OnlineVariables null when the name test on line 203 fails;
-			// the loop below then indexes a null array.
+			// the checksum is then zero.
 			EnsureVariables(GlobalContext);
+			if (OnlineVariables == null) { return ComputeChecksum1230q; }
 			IndexTMP7835q = ((short)(StartIndex));
 			for(
 			; IndexTMP7835q <= EndIndex; IndexTMP7835q++
@@ -271,6 +272,7 @@ expro3654q[3] = value;
 			float GetValue1230q = ((float)(0.0f));
 			short J7562q = ((short)(0));
 			EnsureVariables(GlobalContext);
+			if (OnlineVariables == null) { return GetValue1230q; }
 			// The caller passes the element index as declared, not the slot position; an index
 			// outside StartIndex..EndIndex goes out of the array's bounds.
 			J7562q = ((short)(index-StartIndex));
