@@ -278,8 +278,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 		}
 		
 		/// <summary>
-		/// Blanks every slot up to capacity, not just up to count. count itself is not changed
-		/// here.
+		/// Blanks every slot up to capacity, not just up to count, and sets count back to
+		/// 0.
 		/// </summary>
 		public virtual System.Boolean Clear( PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
 		{
@@ -303,6 +303,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 						this.ClearEntry( this.entries[((System.Int32)i)], GlobalContext);
 						i++;
 					}
+					this.count = ((System.Int16)(0));
 					
 				}
 			}
@@ -340,7 +341,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 		}
 		/// <summary>
 		/// Takes the caller's array by reference, and capacity must not exceed its length. Existing
-		/// slots are cleared, but count keeps its earlier value.
+		/// slots are cleared and count is set back to 0.
 		/// </summary>
 		public virtual System.Int64 Initialize( StringValueEntry[] buffer, System.Int16 size, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
 		{
