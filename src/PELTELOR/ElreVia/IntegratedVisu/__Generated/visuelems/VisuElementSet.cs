@@ -41,9 +41,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             BackSlot = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)source.BackSlot.__getDeepCopy(GlobalContext);
             FirstSource = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)source.FirstSource.__getDeepCopy(GlobalContext);
             SecondSource = (PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuPoint)source.SecondSource.__getDeepCopy(GlobalContext);
-            // SharedHandle is assigned by reference, not deep-copied, so a copy and its source
-            // share one state object.
-            SharedHandle = source.SharedHandle;
+            // SharedHandle is deep-copied as well, so a copy and its source each hold their own
+            // state object.
+            SharedHandle = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)source.SharedHandle.__getDeepCopy(GlobalContext);
         }
         public virtual long __checksum() {
             long sum = 0L;
