@@ -295,10 +295,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 					// Adds up the heights of rows 0 to rowIndex-1 to get the offset of this row.
 					while (!(index > (int)rowIndex - 1))
 					{
-						// This checks rowIndex, not index, against rowHeightCount, so the stored
-						// factors are used only when the requested row itself has one; otherwise
-						// every earlier row counts as height 1.
-						if (rowIndex < rowHeightCount) {
+						// Each earlier row uses its stored factor when it has one; otherwise it
+						// counts as height 1.
+						if (index < rowHeightCount) {
 							// Only the low byte counts as the factor. A factor of 0 gives a row of
 							// zero height.
 							factor = (System.Int16)((int)rowHeights[index] & 255);
