@@ -106,14 +106,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 		}
 		
 		/// <summary>
-		/// Client, States and ValueHandler are copied by reference, so the copy and the source
+		/// Client and ValueHandler are copied by reference, so the copy and the source
 		/// share them; the other composite members are deep copied, so later edits to one do not
 		/// reach the other.
 		/// </summary>
 		public virtual void __MOVE(object obj, IGlobalContext GlobalContext) {
 			TimeSelector obj2 = (TimeSelector) obj;
 			Client = obj2.Client;
-			States = obj2.States;
+			States = (DateTimeFieldSet) obj2.States.__getDeepCopy(GlobalContext);
 			ClientDataHandle = obj2.ClientDataHandle;
 			Style = (DateTimeElement) obj2.Style.__getDeepCopy(GlobalContext);
 			TextDisplay = (DateTimeFormatter) obj2.TextDisplay.__getDeepCopy(GlobalContext);
