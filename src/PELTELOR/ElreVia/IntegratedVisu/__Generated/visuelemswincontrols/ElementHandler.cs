@@ -158,8 +158,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 		}
 		
 		/// <summary>
-		/// The new instance gets its own array from its constructor, but __MOVE then replaces it
-		/// with the source's, so copy and source end up sharing one array.
+		/// The new instance gets its own array from its constructor, and __MOVE then replaces it
+		/// with a copy of the source's, so copy and source do not share one array.
 		/// </summary>
 		public virtual object __getDeepCopy(IGlobalContext GlobalContext)
 		{
@@ -185,9 +185,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			this.IsVisible = o.IsVisible;
 			this.Level = o.Level;
 			this.Depth = o.Depth;
-			// Only the reference is copied; writes through either instance's Buffer are seen by
-			// both.
-			this.Buffer = o.Buffer;
+			// The array contents are copied; writes through either instance's Buffer are not seen
+			// by the other.
+			this.Buffer = (System.Int64[])o.Buffer.Clone();
 			this.StartTicks = o.StartTicks;
 			this.EndTicks = o.EndTicks;
 			this.Left = o.Left;
