@@ -1189,9 +1189,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 					}
 				} else {
 					if (command ==  h.Visuelembase.InputActions.CodeTwo) {
-						// Moving backward ends navigation only at position -1. RepeatIndex is
+						// Moving backward ends navigation at position 1 or below. RepeatIndex is
 						// otherwise set to two below vmenu_n.
-						if (vmenu_n == (short)-1) {
+						if (vmenu_n <= (short)1) {
 							__cs =  h.Visuelembase.InputActions.CodeBetaOne & 0xFFFFFFFF;
 							IsRepeating = false;
 							RepeatIndex = 0;
