@@ -1170,7 +1170,11 @@ __szPaintLock = GLOBAL.Visuelembase.InputActions.CodeBetaFive;
 }
 }
 else
+{
+__row = this.ItemOffset;
+if (__row < (this.ComboBoxCore.Columns.Columns[__tg_y].RowCount - 1))
 __row = (short)((__row + 1));
+}
 }
 else
 {
@@ -1213,7 +1217,11 @@ else if (__row > 0) {
 __row = (short)((__row - 1)); }
 }
 else
+{
+__row = this.ItemOffset;
+if (__row > 0)
 __row = (short)((__row - 1));
+}
 }
 else
 {
