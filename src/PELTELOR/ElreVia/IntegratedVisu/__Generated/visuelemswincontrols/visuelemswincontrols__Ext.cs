@@ -412,9 +412,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         {
             this.ValueB = value.value;
         }
+        public override void SetValueA(short value, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        {
+            this.ValueA = value;
+        }
         /// <summary>
-        /// SetValueA(short) has no override here and falls back to the empty base method, so a
-        /// plain short never reaches ValueA; only the wrapper overload stores it.
+        /// Stores a plain short in ValueB, as SetValueA(short) does for ValueA.
         /// </summary>
         public override void SetValueB(short value, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
