@@ -162,13 +162,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 						// reversed.
 						__v6.Max =  System.Math.Max(ax4.GetMinVal2(GlobalContext), ax4.GetMaxVal2(GlobalContext));
 						axis3.SetRange2((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructLintInterval)__v6, GlobalContext);
+						__v5.X =  (System.Single)__v6.Min;
+						__v5.Y =  (System.Single)__v6.Max;
 					}
 					else
 					{
 						__v5.X =  (System.Single)this.XAxisSettings.GetMinVal(GlobalContext);
 						__v5.Y =  (System.Single) System.Math.Max((System.Single)this.XAxisSettings.GetMinVal(GlobalContext), (System.Single)this.XAxisSettings.GetMaxVal(GlobalContext));
-						// __v5 is set only in this branch. After the exact branch, the plots below
-						// still get the 0..10000 default as their X range.
+						// __v5 is also the X range that the plots below receive.
 						axis.SetRange((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructInterval)__v5, GlobalContext);
 					}
 					axis1.SetUseTickMarkFixedDistance(this.XAxisSettings.IsTickMarkFixedSpacing(GlobalContext), GlobalContext);
