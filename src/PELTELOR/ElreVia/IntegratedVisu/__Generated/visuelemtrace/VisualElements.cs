@@ -416,8 +416,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 
     /// <summary>
     /// Computes floor((first + second) / 2) without adding the two values first, so the sum cannot
-    /// overflow Int32. For 3 and 6: 1 + 3 = 4. For 2 and 4, both even, the two halves come to 1 +
-    /// 2, and the correction of 1 gives 3 rather than 4.
+    /// overflow Int32. For 3 and 6: 1 + 3 = 4. For 3 and 5, both odd, the two halves come to 1 +
+    /// 2, and the correction of 1 gives 4.
     /// </summary>
     public virtual __DERIVED_FROM_DINT ComputeHalfSum(
       __DERIVED_FROM_DINT first, __DERIVED_FROM_DINT second, IGlobalContext GlobalContext) 
@@ -425,12 +425,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
       __DERIVED_FROM_DINT __functionresult = 0;
       __DERIVED_FROM_DINT correction;
       correction = 0;
-      if (IsEven(first, GlobalContext) && IsEven(second, GlobalContext))
+      if (IsOdd(first, GlobalContext) && IsOdd(second, GlobalContext))
       {
         correction = 1;
       }
       __functionresult = (__DERIVED_FROM_DINT)(
-          FloorHalf(first, GlobalContext) - correction + 
+          FloorHalf(first, GlobalContext) + correction + 
           FloorHalf(second, GlobalContext));
       return __functionresult;
     }
@@ -445,7 +445,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 
     /// <summary>
     /// Returns the X span covered by the newest count samples, or by all samples when count is -1.
-    /// When count is 0 or the last index is 0, it returns the interval from iwy.
+    /// When count is 0 or the last index is 0 or below, it returns the interval from iwy.
     /// </summary>
     public virtual PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructInterval GetTimeRange(
       __DERIVED_FROM_DINT count, IGlobalContext GlobalContext) 
@@ -459,7 +459,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
       firstIndex = 0;
       lastIndex = 0;
       lastIndex = Buffer.GetLastIndex(GlobalContext);
-      if (lastIndex == 0 || 0 == count)
+      if (lastIndex <= 0 || 0 == count)
       {
         range = __globalcontext.Visufplot.CreateEmptyRange(GlobalContext);
       }
