@@ -88,9 +88,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
         }
         /// <summary>
         /// Struct-like fields (configuration, origin, the *Config objects, tickMarkDrawer) get
-        /// their own deep copies. Interface fields, displayDriver, axisValueFormatter and
-        /// configProvider are copied as references, so they still point at the objects the source
-        /// held.
+        /// their own deep copies. Interface fields that point at the source's own *Config objects,
+        /// and configProvider when it points at the source, are redirected to this instance's
+        /// counterparts. Other interface fields, displayDriver and axisValueFormatter are copied as
+        /// references, so they still point at the objects the source held.
         /// </summary>
         public virtual void __MOVE(object obj, IGlobalContext GlobalContext)
         {
@@ -110,17 +111,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             minorGridPenConfig = (Pen)__THIS_OBJ.minorGridPenConfig.__getDeepCopy(GlobalContext);
             labelBrushConfig = (SolidBrush)__THIS_OBJ.labelBrushConfig.__getDeepCopy(GlobalContext);
             labelFontConfig = (FontInfo)__THIS_OBJ.labelFontConfig.__getDeepCopy(GlobalContext);
-            axisPen = __THIS_OBJ.axisPen;
-            majorTickMarkPen = __THIS_OBJ.majorTickMarkPen;
-            majorTickMarkGridPen = __THIS_OBJ.majorTickMarkGridPen;
-            minorTickMarkPen = __THIS_OBJ.minorTickMarkPen;
-            minorTickMarkGridPen = __THIS_OBJ.minorTickMarkGridPen;
-            labelBrush = __THIS_OBJ.labelBrush;
-            labelFont = __THIS_OBJ.labelFont;
+            axisPen = (object)__THIS_OBJ.axisPen == __THIS_OBJ.axisPenConfig ? axisPenConfig : __THIS_OBJ.axisPen;
+            majorTickMarkPen = (object)__THIS_OBJ.majorTickMarkPen == __THIS_OBJ.majorTickPenConfig ? majorTickPenConfig : __THIS_OBJ.majorTickMarkPen;
+            majorTickMarkGridPen = (object)__THIS_OBJ.majorTickMarkGridPen == __THIS_OBJ.majorGridPenConfig ? majorGridPenConfig : __THIS_OBJ.majorTickMarkGridPen;
+            minorTickMarkPen = (object)__THIS_OBJ.minorTickMarkPen == __THIS_OBJ.minorTickPenConfig ? minorTickPenConfig : __THIS_OBJ.minorTickMarkPen;
+            minorTickMarkGridPen = (object)__THIS_OBJ.minorTickMarkGridPen == __THIS_OBJ.minorGridPenConfig ? minorGridPenConfig : __THIS_OBJ.minorTickMarkGridPen;
+            labelBrush = (object)__THIS_OBJ.labelBrush == __THIS_OBJ.labelBrushConfig ? labelBrushConfig : __THIS_OBJ.labelBrush;
+            labelFont = (object)__THIS_OBJ.labelFont == __THIS_OBJ.labelFontConfig ? labelFontConfig : __THIS_OBJ.labelFont;
             useTickMarkFixedDistance = __THIS_OBJ.useTickMarkFixedDistance;
             axisValueFormatter = __THIS_OBJ.axisValueFormatter;
             tickMarkDrawer = (PlotAxis2)__THIS_OBJ.tickMarkDrawer.__getDeepCopy(GlobalContext);
-            configProvider = __THIS_OBJ.configProvider;
+            configProvider = (object)__THIS_OBJ.configProvider == __THIS_OBJ ? this : __THIS_OBJ.configProvider;
             gridEnabled = __THIS_OBJ.gridEnabled;
             drawScale = __THIS_OBJ.drawScale;
         }
