@@ -109,9 +109,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
       length = __Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)(axisY.GetLength(GlobalContext)));
       position = ((__Generated.visufplot.PlotPoint)(axisY.GetPos(GlobalContext)));
       PixelOrigin = __Generated.__Predefined.__ConversionFunctions.REAL_TO_INT((float)(((__Generated.visufplot.PlotPoint)(position)).Y));
-      // No zero check here as on X. With rangeY equal to 0, the float division gives infinity or
-      // NaN instead of throwing.
-      ValueScale = (float)(length/rangeY);
+      // As on X, a zero Y range would give infinity or NaN, so the scale drops to 0 and every
+      // point lands on PixelOrigin.
+      if (0f==rangeY) {
+        ValueScale = 0f;
+      }
+      else {
+        ValueScale = (float)(length/rangeY);
+      }
     }
 
     /// <summary>
