@@ -90,7 +90,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 			{
 				Renderer.Initialize(Layout, Display, GlobalContext);
 			}
-			if (Visible)
+			if (Visible && !(Renderer == __o.Visuelembase.Elements.Null))
 			{
 				Renderer.Draw(drawContext, transform, Config, GlobalContext);
 			}
