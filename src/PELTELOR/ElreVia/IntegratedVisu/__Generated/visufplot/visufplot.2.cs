@@ -514,8 +514,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 		{
 			__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 			this.Index = (short)0;
-			// The enumerable is its own enumerator; a deep copy keeps this reference pointing at
-			// the source object, not at the copy.
+			// The enumerable is its own enumerator; a deep copy points this reference at the copy
+			// itself.
 			this.Enumerator = (PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IUDINTEnumerator)this;
 			this.Values = null;
 			this.Count = (short)0;
@@ -533,7 +533,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 		{
 			CyclicUdintEnumerator __source = (CyclicUdintEnumerator)obj;
 			this.Index = __source.Index;
-			this.Enumerator = __source.Enumerator;
+			this.Enumerator = (__source.Enumerator == __source) ? (PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IUDINTEnumerator)this : __source.Enumerator;
 			// Values is shared with the source, not copied, so both enumerators read the same
 			// array.
 			this.Values = __source.Values;
