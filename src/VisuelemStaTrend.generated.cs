@@ -763,9 +763,8 @@ public class PlotDataSeries : PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPl
     }
 
     /// <summary>
-    /// The range argument is copied but not read here. XRange is rebuilt from the stored samples
-    /// (first index 0 to LastIndex), and the view window comes from GetTimeRange2(-1), the full
-    /// stored span.
+    /// The range argument is copied and used as the view window. XRange is rebuilt from the stored
+    /// samples (first index 0 to LastIndex).
     /// </summary>
     public virtual void SetXRange2(PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructLintInterval range, IGlobalContext GlobalContext)
     {
@@ -774,7 +773,7 @@ public class PlotDataSeries : PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPl
         PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.LintInterval t_range = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.LintInterval(GlobalContext);
         this.XRange.Min = this.XValues.GetLint(0L, GlobalContext);
         this.XRange.Max = this.XValues.GetLint(__Predefined.__ConversionFunctions.DINT_TO_UDINT(this.LastIndex), GlobalContext);
-        t_range = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.LintInterval)GetTimeRange2(-1, GlobalContext);
+        t_range = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.LintInterval)range;
         // OutOfViewRange is true only when the sample span and that window share no overlap;
         // GetErrorText reports it as text.
         this.OutOfViewRange = !(__context.Visufplot.LongRangesOverlap(this.XRange, t_range, GlobalContext));
@@ -866,9 +865,9 @@ public class PlotDataSeries : PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPl
         __GlobalContext __context = (__GlobalContext)GlobalContext;
         PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructLintInterval ret = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.LintInterval(GlobalContext);
         int ls_start = ((int)(0));
-        // A LastIndex of 0 also gives an empty interval, even though GetCount reports 1 for that
-        // state.
-        if (this.LastIndex == 0 || 0 == count)
+        // A LastIndex of 0 or below also gives an empty interval, even though GetCount reports 1
+        // for 0, the state that Reset leaves.
+        if (this.LastIndex <= 0 || 0 == count)
         {
             ret = __context.Visufplot.CreateEmptyLongRange(GlobalContext);
         }
@@ -960,8 +959,8 @@ public class PlotDataSeries : PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPl
     }
 
     /// <summary>
-    /// Converts the float interval to long bounds and passes them to SetXRange2, which takes its
-    /// view window from GetTimeRange2(-1) rather than these bounds.
+    /// Converts the float interval to long bounds and passes them to SetXRange2, which uses them as
+    /// its view window.
     /// </summary>
     public virtual void SetXRange(PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructInterval range, IGlobalContext GlobalContext)
     {
