@@ -104,9 +104,11 @@ public class NativeControlRegistry
             info.RequestedInfo = __globData.Visuelembase.ElementInfo2.Slot12;
             info.Param1 = infoIndex & 0xFFFFFFFF;
             info.Param2Object = visuEvent.Data;
-            // FindElement returns null for an unknown id, and that null is not checked before this
-            // call.
-            element.ElementInfo((IVisu_StructElementInfo) info,GlobalContext);
+            // FindElement returns null for an unknown id, and the event is then not passed on.
+            if (element != null)
+            {
+                element.ElementInfo((IVisu_StructElementInfo) info,GlobalContext);
+            }
         }
         return __Result;
     }
