@@ -1490,7 +1490,7 @@ for (; !(row > State.SelectedRow); row = (short) (row + 1)){
 if (ClientData3.AlarmDataBlock.IsValidIndex(index, (short) RowScroller.__getFirstVisibleRow(GlobalContext), GlobalContext)){
 stub = ((IAlarmDataBlockBase2) ClientData3.AlarmDataBlock).GetAlarmMetaObjectStub(index, (short) RowScroller.__getFirstVisibleRow(GlobalContext), GlobalContext);
 checksum = (long) ComputeAlarmChecksum(stub, GlobalContext) & 0xffffffff;
-changed = RowChecksums.Timestamps[(int) index] != checksum;
+changed = index >= VisibleRowCapacity || RowChecksums.Timestamps[(int) index] != checksum;
 if ((source = ((IAlarmSource) (stub as IAlarmSource))) != (IAlarmSource) null){
 acknowledged = (bool) source.IsAlarmAcknowledged(GlobalContext);
 }
@@ -1515,7 +1515,9 @@ ClientData.GlobalData.CurrentUpdateRects.AddRectangle(rect, GlobalContext);
 }
 // The checksum is stored even when nothing was invalidated, so the next pass compares against the
 // current value.
+if (index < VisibleRowCapacity){
 RowChecksums.Timestamps[(int) index] = (long) checksum & 0xffffffff;
+}
 }
 index = (short) (index + 1);
 }
@@ -1720,6 +1722,7 @@ if (((IAlarmDataBlockBase2) ClientData3.AlarmDataBlock).HasAlarms(GlobalContext)
 index = (short) 0;
 row = (short) RowScroller.__getFirstVisibleRow(GlobalContext);
 for (; !(row > (short) State.SelectedRow); row = (short) (row + 1)){
+if (ClientData3.AlarmDataBlock.IsValidIndex(index, (short) RowScroller.__getFirstVisibleRow(GlobalContext), GlobalContext)){
 stub = ((IAlarmDataBlockBase2) ClientData3.AlarmDataBlock).GetAlarmMetaObjectStub(index, (short) RowScroller.__getFirstVisibleRow(GlobalContext), GlobalContext);
 group.__MOVE(stub.GetAlarmGroup(GlobalContext));
 id = (int) (stub.GetID(GlobalContext) & 65535);
@@ -1738,6 +1741,7 @@ area.Entries[(int) context.Visuelembase.Elements.TopIndex].X = area.Entries[(int
 }
 rect = (VisuRectangle) context.Visuelembase.ComputeQuadBounds(ClientData.GlobalData.DrawingContext.CloneShape(area, GlobalContext), GlobalContext);
 ClientData.GlobalData.CurrentUpdateRects.AddRectangle(rect, GlobalContext);
+}
 }
 index = (short) (index + 1);
 }
