@@ -149,5 +149,7 @@ public class ObjectValueTests
         Assert.NotEqual(line[2], line[4]);
         Assert.Equal(line[4] - line[2], line[6] - line[4]);
         Assert.Equal(line[5] - line[3], line[7] - line[5]);
+        // The grid starts at the bounds rounded down to whole steps: at the first point, 0, and not a step before it.
+        Assert.DoesNotContain(Commands(host, 2), words => words.Length == 6 && words[0] == 1 && words[1] == 2 && Math.Min(words[2], words[4]) < line[2]);
     }
 }
