@@ -1,5 +1,6 @@
 using System.Collections;
 using HostStandIn;
+using PELTELOR.ElreVia.ConvertedIECCode;
 using PELTELOR.ElreVia.VisuGenerated;
 using Xunit;
 
@@ -29,6 +30,25 @@ public class InputTests
         Assert.Equal(true, flag.Value);
         host.Click(30, 30);
         Assert.Equal(false, flag.Value);
+    }
+
+    [Fact]
+    public void ClickingInsideAPolygonWhoseLastPointIsOnTheClickRowTogglesItsVariable()
+    {
+        var host = new Host();
+        var flag = host.Online.Define("PLC_PRG.bToggle", false);
+        var points = host.Access.ObjectFactory.CreateArray("VisuStructPoint", 5, host.Context);
+        int[] xy = { 60, 50, 10, 50, 10, 10, 60, 10, 70, 30 };
+        for (int i = 0; i < 5; i++)
+        {
+            ((IGenericSetterProvider)points[i]).SetValueGeneric("ix", xy[2 * i]);
+            ((IGenericSetterProvider)points[i]).SetValueGeneric("iy", xy[2 * i + 1]);
+        }
+        var polygon = host.Place("visufbelempolygon", 10, 10, 60, 40, new Hashtable { [1602607585L] = points, [2567711679L] = 5 });
+        Inputs(host, polygon).AddComplexInput("visu_toggleinput", "PLC_PRG.bToggle");
+        host.Start();
+        host.Click(30, 30);
+        Assert.Equal(true, flag.Value);
     }
 
     [Fact]
