@@ -52,6 +52,30 @@ public class InputTests
     }
 
     [Fact]
+    public void AnArrowKeyMovesTheFocusToAGroupsChildPastAChildWithoutInput()
+    {
+        var host = new Host();
+        var left = host.Online.Define("PLC_PRG.bLeft", false);
+        var right = host.Online.Define("PLC_PRG.bRight", false);
+        Inputs(host, host.Place("visufbelemsimple", 10, 40, 40, 40)).AddComplexInput("visu_toggleinput", "PLC_PRG.bLeft");
+        var plain = host.Make("visufbelemsimple", 0, 0, 40, 40);
+        var child = host.Make("visufbelemsimple", 60, 0, 40, 40);
+        Inputs(host, child).AddComplexInput("visu_toggleinput", "PLC_PRG.bRight");
+        host.Place("visufbgroup", 100, 40, 100, 40, new Hashtable { [3783246333L] = new IVisualElementIEC[] { plain, child }, [157864806L] = new short[] { 0, 1 }, [3990508630L] = 2 });
+        host.Start();
+        // Key down (512) and up (513) carry the key code: Tab, the right arrow, Enter.
+        foreach (short key in new short[] { 9, 39, 13 })
+        {
+            host.Post(512, 0, key);
+            host.Cycle();
+        }
+        host.Post(513, 0, 13);
+        host.Cycle();
+        Assert.Equal(false, left.Value);
+        Assert.Equal(true, right.Value);
+    }
+
+    [Fact]
     public void ATapVariableIsTrueWhilePressedAlsoWhenThePointerMovesInside()
     {
         var host = new Host();
