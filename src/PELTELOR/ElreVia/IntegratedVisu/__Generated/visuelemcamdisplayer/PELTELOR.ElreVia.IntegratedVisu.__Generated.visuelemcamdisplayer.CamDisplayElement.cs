@@ -1852,7 +1852,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                         // Moves within 500 ms of picking a knot are ignored. This keeps the
                         // initial press from shifting the knot, and the same window decides later
                         // whether the release is reported.
-                        if (((System.Environment.TickCount - this.LastInputTick) > 500)) {
+                        if ((unchecked((uint)(System.Environment.TickCount - (int)this.LastInputTick)) > 500)) {
                             position = __globalContext.Visuelembase.GetEventPosition(((VisuEvent)(inputEvent)), GlobalContext);
                             if ((this.ActiveCurve == 0)) {
                                 position = this.ClientData.GlobalData.DrawingContext.TransformPoint(position, GlobalContext);
@@ -1942,7 +1942,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
                                 && this.IsDragging) || outOfRange)) {
                         this.IsDragging = false;
                         result = true;
-                        if (((System.Environment.TickCount - this.LastInputTick) > 500)) {
+                        if ((unchecked((uint)(System.Environment.TickCount - (int)this.LastInputTick)) > 500)) {
                             this.ScaleBinding.Target.SetValue(true, GlobalContext);
                         }
                     }
