@@ -149,7 +149,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
                         // due, pollCount goes up on every checksum pass, so the checksum keeps
                         // changing and GetUpdateRects keeps requesting a redraw until OnPaint
                         // resets the timestamp.
-                        if ((System.Environment.TickCount - this.runtimeState.Timestamp) > this.refreshIntervalMs)
+                        if (unchecked((uint)(System.Environment.TickCount - (int)this.runtimeState.Timestamp)) > this.refreshIntervalMs)
                         {
                             this.pollCount = (System.Int16)(this.pollCount + 1);
                         }
@@ -297,9 +297,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
                                             // Middle items are redrawn only after
                                             // refreshIntervalMs (default 200) has passed since the
                                             // last middle redraw. Environment.TickCount wraps
-                                            // about every 24.9 days, and the difference is taken
-                                            // in int before it is compared with the long interval.
-                                            if ((System.Environment.TickCount - this.runtimeState.Timestamp) > this.refreshIntervalMs)
+                                            // about every 24.9 days, so the difference is taken
+                                            // in 32 bits before it is compared with the long interval.
+                                            if (unchecked((uint)(System.Environment.TickCount - (int)this.runtimeState.Timestamp)) > this.refreshIntervalMs)
                                             {
                                                 this.DrawItemRange(middleItems, proxy, linePainter, idOffset, false, GlobalContext);
                                                 // Resetting the timestamp here restarts the refresh
