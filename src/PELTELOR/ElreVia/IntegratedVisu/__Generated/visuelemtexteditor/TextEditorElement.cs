@@ -1419,10 +1419,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
             }
             State.ModifiedStamp = System.Environment.TickCount;
             // Toggles the caret blink flag at most once every 500 ms. TickCount is a signed
-            // millisecond counter, so the difference stays correct across its wrap as long as both
-            // stamps come from the same counter. For example, a stamp of 1200 against a last
-            // toggle at 600 gives 600 > 500, so the flag flips and 1200 becomes the new reference.
-            if (State.ModifiedStamp - State.CaretState.Stamp > 500L) {
+            // millisecond counter that wraps, so the difference is taken in 32 bits, which stays
+            // correct across the wrap as long as both stamps come from the same counter. For
+            // example, a stamp of 1200 against a last toggle at 600 gives 600 > 500, so the flag
+            // flips and 1200 becomes the new reference.
+            if (unchecked((uint)(State.ModifiedStamp - State.CaretState.Stamp)) > 500L) {
                 State.IsDirty = !State.IsDirty;
                 State.CaretState.Stamp = State.ModifiedStamp;
             }
