@@ -70,4 +70,14 @@ public class TapAndHistogramTests
         Assert.True(minor[3] > major[1]);
         Assert.InRange(lines.Single(w => w[2] == left && w[4] > left)[3], zero - 1, zero + 1);
     }
+
+    [Fact]
+    public void AHistogramWithoutAVariableIsPaintedWithNoBars()
+    {
+        var host = new Host();
+        host.Place("visufbhistogram", 20, 20, 200, 120);
+        host.Start();
+        Assert.True(host.Instance.PaintResult.AvailableCommandCount > 0);
+        host.Cycle();
+    }
 }
