@@ -156,4 +156,26 @@ public class InputTests
         host.Cycle();
         Assert.DoesNotContain("InDialog", PaintText(host));
     }
+
+    /// <summary>Tab pressed (KeyDown, time the key code 9, duration the modifiers: 1 Shift).</summary>
+    static void Tab(Host host, long modifiers)
+    {
+        var factory = (IVisuGeneratedAssemblyObjectFactory)host.Access.ObjectFactory;
+        var point = factory.CreateIVisuStructPoint(0, 0, host.Context);
+        host.Instance.EventQueue.PostEvent(512, 9, modifiers, 0, factory.CreateIVisuStructSimpleRectangle(point, point, host.Context), new short[0], 0, host.Context);
+        host.Cycle();
+    }
+
+    [Fact]
+    public void ShiftTabOnASpinControlsFieldMovesTheFocusOffTheControl()
+    {
+        var host = new Host();
+        var spin = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.SpinControl)host.Place("visufbelemspincontrol", 20, 20, 120, 40);
+        Inputs(host, spin).WriteVariable = "PLC_PRG.iValue";
+        host.Start();
+        Tab(host, 0);
+        Assert.Equal(0, spin.ActiveSegment);
+        Tab(host, 1);
+        Assert.Equal(-1, spin.ActiveSegment);
+    }
 }
