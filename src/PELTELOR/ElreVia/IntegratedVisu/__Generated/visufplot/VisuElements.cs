@@ -468,7 +468,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             this.Items = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.UdintList)(_src.Items.__getDeepCopy(GlobalContext)));
             this.Index = _src.Index;
             this.SourceEnumerator = _src.SourceEnumerator;
-            this.SelfEnumerator = _src.SelfEnumerator;
+            this.SelfEnumerator = ((_src.SelfEnumerator == _src) ? this : _src.SelfEnumerator);
         }
 
         public virtual System.Boolean Construct(System.Boolean isRetain, System.Boolean inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
