@@ -92,4 +92,17 @@ public class RuntimeTests
         host.Instance.CyclicCall();
         Assert.True(host.Instance.PaintResult.IsPaintInformationValid);
     }
+
+    [Fact]
+    public void AnElementInfoAnswerForAnUnknownNativeControlIsPassedOver()
+    {
+        var host = new Host();
+        var variable = host.Online.Define("PLC_PRG.bChecked", false);
+        host.Place("visufbcheckbox", 100, 20, 120, 24, new System.Collections.Hashtable { [743958181L] = "PLC_PRG.bChecked" });
+        host.Start();
+        host.Post(534, 0, 7);
+        host.Cycle();
+        host.Click(110, 30);
+        Assert.Equal(true, variable.Value);
+    }
 }
