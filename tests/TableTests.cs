@@ -74,4 +74,26 @@ public class TableTests
         // The closed box shows the chosen entry, which the data call gives as text.
         Assert.Equal("30", Texts(host));
     }
+
+    [Fact]
+    public void TheArrowKeysMoveThroughTheOpenArrayComboBoxAndEnterChooses()
+    {
+        var host = new Host();
+        host.Online.Define("PLC_PRG.aValues", new short[] { 10, 20, 30 });
+        var choice = host.Online.Define("PLC_PRG.iChoice", 0);
+        host.Place("visufbcomboboxarray", 200, 10, 150, 30, new Hashtable
+        {
+            [2702530833L] = Columns(host, "VisuFbTableColumnSimpleComboBoxArray", 6), [1217457711L] = 1,
+            [72808681L] = new TableDataCall(host.Online, "PLC_PRG.aValues", 1), [397264524L] = "PLC_PRG.iChoice", [4010712728L] = true,
+        });
+        host.Start();
+        host.Click(250, 25);
+        // The first Down focuses the box, the next two walk down the list, Up goes back one row.
+        foreach (short key in new short[] { 40, 40, 40, 38, 13 })
+        {
+            host.Post(512, 0, key);
+            host.Cycle();
+        }
+        Assert.Equal(1, choice.Value);
+    }
 }
