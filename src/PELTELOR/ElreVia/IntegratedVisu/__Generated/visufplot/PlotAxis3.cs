@@ -80,9 +80,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
         public virtual void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             PlotAxis3 tmp = ((PlotAxis3)(obj));
-            // Configuration and the owned pen, brush and font objects are deep-copied, but the
-            // interface fields and the driver are copied as references, so they still point at the
-            // source's objects.
+            // Configuration and the owned pen, brush and font objects are deep-copied. An interface
+            // field that points at the source's owned object is pointed at this copy's own; other
+            // interface fields and the driver are copied as references.
             this.config = ((PlotAxisConfig)(tmp.config.__getDeepCopy(GlobalContext)));
             this.position = ((PlotPoint)(tmp.position.__getDeepCopy(GlobalContext)));
             this.length = ((float)(tmp.length));
@@ -96,13 +96,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
             this.minorGridPenInstance = ((Pen)(tmp.minorGridPenInstance.__getDeepCopy(GlobalContext)));
             this.labelBrushInstance = ((SolidBrush)(tmp.labelBrushInstance.__getDeepCopy(GlobalContext)));
             this.titleFontInstance = ((FontInfo)(tmp.titleFontInstance.__getDeepCopy(GlobalContext)));
-            this.axisPen = tmp.axisPen;
-            this.majorTickPen = tmp.majorTickPen;
-            this.majorGridPen = tmp.majorGridPen;
-            this.minorTickPen = tmp.minorTickPen;
-            this.minorGridPen = tmp.minorGridPen;
-            this.labelBrush = tmp.labelBrush;
-            this.titleFont = tmp.titleFont;
+            this.axisPen = ((object)(tmp.axisPen) == tmp.axisPenInstance) ? this.axisPenInstance : tmp.axisPen;
+            this.majorTickPen = ((object)(tmp.majorTickPen) == tmp.majorTickPenInstance) ? this.majorTickPenInstance : tmp.majorTickPen;
+            this.majorGridPen = ((object)(tmp.majorGridPen) == tmp.majorGridPenInstance) ? this.majorGridPenInstance : tmp.majorGridPen;
+            this.minorTickPen = ((object)(tmp.minorTickPen) == tmp.minorTickPenInstance) ? this.minorTickPenInstance : tmp.minorTickPen;
+            this.minorGridPen = ((object)(tmp.minorGridPen) == tmp.minorGridPenInstance) ? this.minorGridPenInstance : tmp.minorGridPen;
+            this.labelBrush = ((object)(tmp.labelBrush) == tmp.labelBrushInstance) ? this.labelBrushInstance : tmp.labelBrush;
+            this.titleFont = ((object)(tmp.titleFont) == tmp.titleFontInstance) ? this.titleFontInstance : tmp.titleFont;
             this.useFixedTickDistance = tmp.useFixedTickDistance;
             this.tickDivisors = ((UdintList)(tmp.tickDivisors.__getDeepCopy(GlobalContext)));
             this.tickEnumerator = ((UdintEnumerator)(tmp.tickEnumerator.__getDeepCopy(GlobalContext)));
