@@ -1,5 +1,6 @@
 using System.Collections;
 using HostStandIn;
+using PELTELOR.ElreVia.ConvertedIECCode;
 using PELTELOR.ElreVia.VisuGenerated;
 using Xunit;
 
@@ -29,6 +30,49 @@ public class InputTests
         Assert.Equal(true, flag.Value);
         host.Click(30, 30);
         Assert.Equal(false, flag.Value);
+    }
+
+    [Fact]
+    public void ClickingInsideAPolygonWhoseLastPointIsOnTheClickRowTogglesItsVariable()
+    {
+        var host = new Host();
+        var flag = host.Online.Define("PLC_PRG.bToggle", false);
+        var points = host.Access.ObjectFactory.CreateArray("VisuStructPoint", 5, host.Context);
+        int[] xy = { 60, 50, 10, 50, 10, 10, 60, 10, 70, 30 };
+        for (int i = 0; i < 5; i++)
+        {
+            ((IGenericSetterProvider)points[i]).SetValueGeneric("ix", xy[2 * i]);
+            ((IGenericSetterProvider)points[i]).SetValueGeneric("iy", xy[2 * i + 1]);
+        }
+        var polygon = host.Place("visufbelempolygon", 10, 10, 60, 40, new Hashtable { [1602607585L] = points, [2567711679L] = 5 });
+        Inputs(host, polygon).AddComplexInput("visu_toggleinput", "PLC_PRG.bToggle");
+        host.Start();
+        host.Click(30, 30);
+        Assert.Equal(true, flag.Value);
+    }
+
+    [Fact]
+    public void AnArrowKeyMovesTheFocusToAGroupsChildPastAChildWithoutInput()
+    {
+        var host = new Host();
+        var left = host.Online.Define("PLC_PRG.bLeft", false);
+        var right = host.Online.Define("PLC_PRG.bRight", false);
+        Inputs(host, host.Place("visufbelemsimple", 10, 40, 40, 40)).AddComplexInput("visu_toggleinput", "PLC_PRG.bLeft");
+        var plain = host.Make("visufbelemsimple", 0, 0, 40, 40);
+        var child = host.Make("visufbelemsimple", 60, 0, 40, 40);
+        Inputs(host, child).AddComplexInput("visu_toggleinput", "PLC_PRG.bRight");
+        host.Place("visufbgroup", 100, 40, 100, 40, new Hashtable { [3783246333L] = new IVisualElementIEC[] { plain, child }, [157864806L] = new short[] { 0, 1 }, [3990508630L] = 2 });
+        host.Start();
+        // Key down (512) and up (513) carry the key code: Tab, the right arrow, Enter.
+        foreach (short key in new short[] { 9, 39, 13 })
+        {
+            host.Post(512, 0, key);
+            host.Cycle();
+        }
+        host.Post(513, 0, 13);
+        host.Cycle();
+        Assert.Equal(false, left.Value);
+        Assert.Equal(true, right.Value);
     }
 
     [Fact]
@@ -111,5 +155,27 @@ public class InputTests
         host.Click(200, 150);
         host.Cycle();
         Assert.DoesNotContain("InDialog", PaintText(host));
+    }
+
+    /// <summary>Tab pressed (KeyDown, time the key code 9, duration the modifiers: 1 Shift).</summary>
+    static void Tab(Host host, long modifiers)
+    {
+        var factory = (IVisuGeneratedAssemblyObjectFactory)host.Access.ObjectFactory;
+        var point = factory.CreateIVisuStructPoint(0, 0, host.Context);
+        host.Instance.EventQueue.PostEvent(512, 9, modifiers, 0, factory.CreateIVisuStructSimpleRectangle(point, point, host.Context), new short[0], 0, host.Context);
+        host.Cycle();
+    }
+
+    [Fact]
+    public void ShiftTabOnASpinControlsFieldMovesTheFocusOffTheControl()
+    {
+        var host = new Host();
+        var spin = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.SpinControl)host.Place("visufbelemspincontrol", 20, 20, 120, 40);
+        Inputs(host, spin).WriteVariable = "PLC_PRG.iValue";
+        host.Start();
+        Tab(host, 0);
+        Assert.Equal(0, spin.ActiveSegment);
+        Tab(host, 1);
+        Assert.Equal(-1, spin.ActiveSegment);
     }
 }
