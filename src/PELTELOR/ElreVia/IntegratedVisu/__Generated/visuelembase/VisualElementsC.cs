@@ -23,13 +23,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 		public short MaxIndex;
 		public ShortRangeState(IGlobalContext GlobalContext) {
 			// The context cast fails at once if the passed context is not a __GlobalContext.
-			__GlobalContext q532q = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
+			__GlobalContext __globalContext = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
 			Setup(((bool)(false)), ((bool)(false)), GlobalContext);
 		}
 		public ShortRangeState() {
 		}
 		public virtual void __init(IGlobalContext GlobalContext) {
-			__GlobalContext q535q = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
+			__GlobalContext __globalContext = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
 			MinIndex = ((short)(0));
 			MaxIndex = ((short)(0));
 		}
@@ -37,25 +37,25 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 		/// Returns a deep copy of this STRUCT
 		/// </summary>
 		public virtual object __getDeepCopy(IGlobalContext GlobalContext) {
-			__GlobalContext q534q = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
+			__GlobalContext __globalContext = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
 			// The parameterless constructor is used here so the copy skips Setup; __MOVE then
 			// overwrites both fields.
-			ShortRangeState deepcopy534q = new ShortRangeState();
-			deepcopy534q.__MOVE(this, GlobalContext);
-			return deepcopy534q;
+			ShortRangeState deepcopy = new ShortRangeState();
+			deepcopy.__MOVE(this, GlobalContext);
+			return deepcopy;
 		}
 		/// <summary>
 		/// This method assigns all values of the 'obj' to this object
 		/// </summary>
 		public virtual void __MOVE(object obj, IGlobalContext GlobalContext) {
-			ShortRangeState q536q = ((ShortRangeState)(obj));
-			MinIndex = ((short)(q536q.MinIndex));
-			MaxIndex = ((short)(q536q.MaxIndex));
+			ShortRangeState source = ((ShortRangeState)(obj));
+			MinIndex = ((short)(source.MinIndex));
+			MaxIndex = ((short)(source.MaxIndex));
 		}
 		public virtual bool Setup(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext) {
 			__init(GlobalContext);
-			bool Setup532q = false;
-			return Setup532q;
+			bool Setup = false;
+			return Setup;
 		}
 	}
 	/// <summary>
@@ -67,11 +67,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 		public short StartIndex;
 		public short EndIndex;
 		public VariableTypeRange(IGlobalContext GlobalContext) {
-			__GlobalContext q539q = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
+			__GlobalContext __globalContext = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
 			Setup(((bool)(false)), ((bool)(false)), GlobalContext);
 		}
 		public virtual void __init(IGlobalContext GlobalContext) {
-			__GlobalContext q2256q = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
+			__GlobalContext __globalContext = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
 			VarType = ((long)(0));
 			StartIndex = ((short)(0));
 			EndIndex = ((short)(0));
@@ -80,53 +80,53 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 		/// Returns a deep copy of this CLASS
 		/// </summary>
 		public virtual object __getDeepCopy(IGlobalContext GlobalContext) {
-			__GlobalContext q538q = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
-			VariableTypeRange deepcopy538q = new VariableTypeRange(GlobalContext);
-			deepcopy538q.__MOVE(this, GlobalContext);
-			return deepcopy538q;
+			__GlobalContext __globalContext = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
+			VariableTypeRange deepcopy = new VariableTypeRange(GlobalContext);
+			deepcopy.__MOVE(this, GlobalContext);
+			return deepcopy;
 		}
 		/// <summary>
 		/// This method assigns all values of the 'obj' to this object
 		/// </summary>
 		public virtual void __MOVE(object obj, IGlobalContext GlobalContext) {
-			VariableTypeRange q540q = ((VariableTypeRange)(obj));
-			VarType = ((long)(q540q.VarType));
-			StartIndex = ((short)(q540q.StartIndex));
-			EndIndex = ((short)(q540q.EndIndex));
+			VariableTypeRange source = ((VariableTypeRange)(obj));
+			VarType = ((long)(source.VarType));
+			StartIndex = ((short)(source.StartIndex));
+			EndIndex = ((short)(source.EndIndex));
 		}
 		public virtual bool Setup(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext) {
 			__init(GlobalContext);
-			bool Setup540q = false;
-			return Setup540q;
+			bool Setup = false;
+			return Setup;
 		}
 		public virtual void Finish(IGlobalContext GlobalContext) {
 		}
 		public virtual long ComputeChecksum(IGlobalContext GlobalContext) {
-			long ComputeChecksum540q = ((long)(0));
-			return ComputeChecksum540q;
+			long ComputeChecksum = ((long)(0));
+			return ComputeChecksum;
 		}
 		public virtual float GetValue(short index, IGlobalContext GlobalContext) {
-			float GetValue540q = ((float)(0.0f));
-			return GetValue540q;
+			float GetValue = ((float)(0.0f));
+			return GetValue;
 		}
 		/// <summary>
 		/// Tells whether the configured variable type is supported.
 		/// </summary>
 		public virtual bool IsSupportedType(IGlobalContext GlobalContext) {
-			bool IsSupportedType540q = false;
-			short cTry4160q = ((short)(0));
+			bool IsSupportedType = false;
+			short typeCode = ((short)(0));
 			// VarType is narrowed to a 16-bit integer before comparison, so only its low-order
 			// value takes part in the test.
-			cTry4160q = ((short)(__ConversionFunctions.DWORD_TO_INT(VarType)));
+			typeCode = ((short)(__ConversionFunctions.DWORD_TO_INT(VarType)));
 			// Type 6 falls through to the supported result; only type 22 is reported unsupported,
 			// and every other type counts as supported.
-			if (((bool)(cTry4160q==(short)((short)(6))))) {
-			} else if (((bool)(cTry4160q==(short)((short)(22))))) {
-				IsSupportedType540q = false;
-				return IsSupportedType540q;
+			if (((bool)(typeCode==(short)((short)(6))))) {
+			} else if (((bool)(typeCode==(short)((short)(22))))) {
+				IsSupportedType = false;
+				return IsSupportedType;
 			}
-			IsSupportedType540q = true;
-			return IsSupportedType540q;
+			IsSupportedType = true;
+			return IsSupportedType;
 		}
 	}
 	/// <summary>
@@ -139,7 +139,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 		public IVisualElementIEC OwningElement;
 		public ArrayVariableBinding(IGlobalContext GlobalContext) : 
 				base(GlobalContext) {
-			__GlobalContext q1228q = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
+			__GlobalContext __globalContext = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
 			Setup(((bool)(false)), ((bool)(false)), GlobalContext);
 		}
 		/// <summary>
@@ -148,7 +148,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 		/// </summary>
 		public override void __init(IGlobalContext GlobalContext) {
 			base.__init(GlobalContext);
-			__GlobalContext q1231q = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
+			__GlobalContext __globalContext = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
 			OnlineVariables = null;
 			VarName = "";
 			OwningElement = null;
@@ -157,10 +157,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 		/// Returns a deep copy of this CLASS
 		/// </summary>
 		public override object __getDeepCopy(IGlobalContext GlobalContext) {
-			__GlobalContext q1230q = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
-			ArrayVariableBinding deepcopy1230q = new ArrayVariableBinding(GlobalContext);
-			deepcopy1230q.__MOVE(this, GlobalContext);
-			return deepcopy1230q;
+			__GlobalContext __globalContext = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
+			ArrayVariableBinding deepcopy = new ArrayVariableBinding(GlobalContext);
+			deepcopy.__MOVE(this, GlobalContext);
+			return deepcopy;
 		}
 		/// <summary>
 		/// This method assigns all values of the 'obj' to this object
@@ -168,13 +168,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 		public override void __MOVE(object obj, IGlobalContext GlobalContext) {
 			// Arrays and the owning element are shared by reference with the source, so a deep
 			// copy of this binding shares its registered variables.
-			ArrayVariableBinding q1232q = ((ArrayVariableBinding)(obj));
-			VarType = ((long)(q1232q.VarType));
-			StartIndex = ((short)(q1232q.StartIndex));
-			EndIndex = ((short)(q1232q.EndIndex));
-			OnlineVariables = ((IVisuOnlineVariable[])(q1232q.OnlineVariables));
-			VarName = ((string)(q1232q.VarName));
-			OwningElement = ((IVisualElementIEC)(q1232q.OwningElement));
+			ArrayVariableBinding source = ((ArrayVariableBinding)(obj));
+			VarType = ((long)(source.VarType));
+			StartIndex = ((short)(source.StartIndex));
+			EndIndex = ((short)(source.EndIndex));
+			OnlineVariables = ((IVisuOnlineVariable[])(source.OnlineVariables));
+			VarName = ((string)(source.VarName));
+			OwningElement = ((IVisualElementIEC)(source.OwningElement));
 		}
 		/// <summary>
 		/// This method is part of the IGenericSetterProvier interface
@@ -182,64 +182,64 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 		public void SetValueGeneric(string key, object value) {
 			// Keys are matched case-insensitively; unknown keys are ignored without error.
 			try {
-				string keyLower2031q = key.ToLowerInvariant();
-				if (((bool)(keyLower2031q.Equals("pvar")))) {
+				string keyLower = key.ToLowerInvariant();
+				if (((bool)(keyLower.Equals("pvar")))) {
 					VarName = ((string)(value));
-				} else if (((bool)(keyLower2031q.Equals("_owningelement")))) {
+				} else if (((bool)(keyLower.Equals("_owningelement")))) {
 					OwningElement = ((IVisualElementIEC)(value));
-				} else if (((bool)(keyLower2031q.Equals("dwvartype")))) {
+				} else if (((bool)(keyLower.Equals("dwvartype")))) {
 					VarType = ((long)(Convert.ToInt64(value)));
-				} else if (((bool)(keyLower2031q.Equals("istartindex")))) {
+				} else if (((bool)(keyLower.Equals("istartindex")))) {
 					StartIndex = ((short)(Convert.ToInt16(value)));
-				} else if (((bool)(keyLower2031q.Equals("iendindex")))) {
+				} else if (((bool)(keyLower.Equals("iendindex")))) {
 					EndIndex = ((short)(Convert.ToInt16(value)));
 				}
 			}
-			catch (System.Exception ex_2031q) {
-				object[] expro3654q = new object[4];
-expro3654q[0] = "Invalid assignment: key = ";
-expro3654q[1] = key;
-expro3654q[2] = ", value = ";
-expro3654q[3] = value;
-				Console.WriteLine(string.Concat(expro3654q));
-				Console.WriteLine(ex_2031q.StackTrace);
+			catch (System.Exception ex) {
+				object[] message = new object[4];
+message[0] = "Invalid assignment: key = ";
+message[1] = key;
+message[2] = ", value = ";
+message[3] = value;
+				Console.WriteLine(string.Concat(message));
+				Console.WriteLine(ex.StackTrace);
 			}
 		}
 		public override bool Setup(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext) {
 			__init(GlobalContext);
-			bool Setup1230q = false;
-			return Setup1230q;
+			bool Setup = false;
+			return Setup;
 		}
 		public override void Finish(IGlobalContext GlobalContext) {
 		}
 		public virtual void EnsureVariables(IGlobalContext GlobalContext) {
-			__GlobalContext q36230q = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
-			short IndexTMP7776q = ((short)(0));
-			__IecString sTmp34250q = new __IecString();
-			if (((bool)((object)(VarName)!=q36230q.Visuelembase.Elements.Null))) {
+			__GlobalContext __globalContext = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
+			short index = ((short)(0));
+			__IecString elementName = new __IecString();
+			if (((bool)((object)(VarName)!=__globalContext.Visuelembase.Elements.Null))) {
 				// Registration happens once: after the array exists it is never rebuilt, so later
 				// changes to VarName, StartIndex or EndIndex do not re-register variables.
-				if (((bool)((object)(OnlineVariables)==q36230q.Visuelembase.Elements.Null))) {
-					if (((bool)(!((bool)(q36230q.Stringutils.IsEmptyString(__IecString.__toCharArray(VarName), GlobalContext)))))) {
+				if (((bool)((object)(OnlineVariables)==__globalContext.Visuelembase.Elements.Null))) {
+					if (((bool)(!((bool)(__globalContext.Stringutils.IsEmptyString(__IecString.__toCharArray(VarName), GlobalContext)))))) {
 						// The array holds one slot per index from StartIndex to EndIndex
 						// inclusive, e.g. StartIndex 2 and EndIndex 5 give four slots; slot i maps
 						// to index StartIndex+i. If EndIndex is below StartIndex by more than one,
 						// the length is negative and the allocation throws.
 						OnlineVariables = new IVisuOnlineVariable[EndIndex-StartIndex+1];
-						IndexTMP7776q = ((short)(StartIndex));
+						index = ((short)(StartIndex));
 						for(
-						; IndexTMP7776q <= EndIndex; IndexTMP7776q++
+						; index <= EndIndex; index++
 						) {
-							if (((bool)((object)(OnlineVariables[IndexTMP7776q-StartIndex])==q36230q.Visuelembase.Elements.Null))) {
+							if (((bool)((object)(OnlineVariables[index-StartIndex])==__globalContext.Visuelembase.Elements.Null))) {
 								// Each element is registered under the name "VarName[i]", e.g.
 								// VarName "Temps" with index 3 gives "Temps[3]".
-								sTmp34250q.__MOVE(__IecString.__CONCAT(VarName, "["));
-								sTmp34250q.__MOVE(__IecString.__CONCAT(sTmp34250q, __ConversionFunctions.INT_TO_STRING(IndexTMP7776q)));
-								sTmp34250q.__MOVE(__IecString.__CONCAT(sTmp34250q, "]"));
-								OnlineVariables[IndexTMP7776q-StartIndex] = q36230q.Visuelembase.Runtime.OnlineManager.RegisterVariable(OwningElement, sTmp34250q.GetString(), GlobalContext);
+								elementName.__MOVE(__IecString.__CONCAT(VarName, "["));
+								elementName.__MOVE(__IecString.__CONCAT(elementName, __ConversionFunctions.INT_TO_STRING(index)));
+								elementName.__MOVE(__IecString.__CONCAT(elementName, "]"));
+								OnlineVariables[index-StartIndex] = __globalContext.Visuelembase.Runtime.OnlineManager.RegisterVariable(OwningElement, elementName.GetString(), GlobalContext);
 								// Each variable is resumed right after registration, so it is live
 								// before the first checksum or value read.
-								OnlineVariables[IndexTMP7776q-StartIndex].Resume(GlobalContext);
+								OnlineVariables[index-StartIndex].Resume(GlobalContext);
 							}
 						}
 					}
@@ -247,40 +247,40 @@ expro3654q[3] = value;
 			}
 		}
 		public override long ComputeChecksum(IGlobalContext GlobalContext) {
-			__GlobalContext q153230q = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
+			__GlobalContext __globalContext = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
 			long ComputeChecksum1230q = ((long)(0));
-			short IndexTMP7835q = ((short)(0));
+			short index = ((short)(0));
 			// EnsureVariables may leave OnlineVariables null when the name test on line 203 fails;
 			// the loop below then indexes a null array.
 			EnsureVariables(GlobalContext);
-			IndexTMP7835q = ((short)(StartIndex));
+			index = ((short)(StartIndex));
 			for(
-			; IndexTMP7835q <= EndIndex; IndexTMP7835q++
+			; index <= EndIndex; index++
 			) {
 				// Slots that were not registered are skipped, so they add nothing to the checksum.
-				if (((bool)((object)(OnlineVariables[IndexTMP7835q-StartIndex])!=q153230q.Visuelembase.Elements.Null))) {
+				if (((bool)((object)(OnlineVariables[index-StartIndex])!=__globalContext.Visuelembase.Elements.Null))) {
 					// The running checksum is masked to the low 32 bits after every step, so it
 					// always stays within 0..4294967295 whatever the combining function returns.
-					ComputeChecksum1230q = ((long)(((long)(q153230q.Visuelembase.VisuFctAddChecksum(ComputeChecksum1230q, OnlineVariables[IndexTMP7835q-StartIndex].GetChecksum(GlobalContext), GlobalContext))) & 4294967295L));
+					ComputeChecksum1230q = ((long)(((long)(__globalContext.Visuelembase.VisuFctAddChecksum(ComputeChecksum1230q, OnlineVariables[index-StartIndex].GetChecksum(GlobalContext), GlobalContext))) & 4294967295L));
 				}
 			}
 			return ComputeChecksum1230q;
 		}
 		public override float GetValue(short index, IGlobalContext GlobalContext) {
-			__GlobalContext q154230q = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
+			__GlobalContext __globalContext = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
 			float GetValue1230q = ((float)(0.0f));
-			short J7562q = ((short)(0));
+			short slot = ((short)(0));
 			EnsureVariables(GlobalContext);
 			// The caller passes the element index as declared, not the slot position; an index
 			// outside StartIndex..EndIndex goes out of the array's bounds.
-			J7562q = ((short)(index-StartIndex));
-			if (((bool)((object)(OnlineVariables[(int)J7562q])!=q154230q.Visuelembase.Elements.Null))) {
+			slot = ((short)(index-StartIndex));
+			if (((bool)((object)(OnlineVariables[(int)slot])!=__globalContext.Visuelembase.Elements.Null))) {
 				// A variable that is missing or not in good state reads as 0.0, so callers cannot
 				// tell a bad read from a true zero.
-				if (((bool)(OnlineVariables[(int)J7562q].IsGood(GlobalContext)))) {
+				if (((bool)(OnlineVariables[(int)slot].IsGood(GlobalContext)))) {
 					// The double value is narrowed to float, so precision beyond float range and
 					// digits is lost.
-					GetValue1230q = ((float)(((float)(OnlineVariables[(int)J7562q].GetValueAsDouble(GlobalContext)))));
+					GetValue1230q = ((float)(((float)(OnlineVariables[(int)slot].GetValueAsDouble(GlobalContext)))));
 				}
 			}
 			return GetValue1230q;
