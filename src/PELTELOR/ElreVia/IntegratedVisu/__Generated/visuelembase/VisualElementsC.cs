@@ -249,19 +249,19 @@ message[3] = value;
 		public override long ComputeChecksum(IGlobalContext GlobalContext) {
 			__GlobalContext __globalContext = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
 			long ComputeChecksum1230q = ((long)(0));
-			short index = ((short)(0));
+			short IndexTMP7835q = ((short)(0));
 			// EnsureVariables may leave OnlineVariables null when the name test on line 203 fails;
 			// the loop below then indexes a null array.
 			EnsureVariables(GlobalContext);
-			index = ((short)(StartIndex));
+			IndexTMP7835q = ((short)(StartIndex));
 			for(
-			; index <= EndIndex; index++
+			; IndexTMP7835q <= EndIndex; IndexTMP7835q++
 			) {
 				// Slots that were not registered are skipped, so they add nothing to the checksum.
-				if (((bool)((object)(OnlineVariables[index-StartIndex])!=__globalContext.Visuelembase.Elements.Null))) {
+				if (((bool)((object)(OnlineVariables[IndexTMP7835q-StartIndex])!=__globalContext.Visuelembase.Elements.Null))) {
 					// The running checksum is masked to the low 32 bits after every step, so it
 					// always stays within 0..4294967295 whatever the combining function returns.
-					ComputeChecksum1230q = ((long)(((long)(__globalContext.Visuelembase.VisuFctAddChecksum(ComputeChecksum1230q, OnlineVariables[index-StartIndex].GetChecksum(GlobalContext), GlobalContext))) & 4294967295L));
+					ComputeChecksum1230q = ((long)(((long)(__globalContext.Visuelembase.VisuFctAddChecksum(ComputeChecksum1230q, OnlineVariables[IndexTMP7835q-StartIndex].GetChecksum(GlobalContext), GlobalContext))) & 4294967295L));
 				}
 			}
 			return ComputeChecksum1230q;
