@@ -759,11 +759,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             IecString functionresult;
             functionresult = new IecString();
             int __locvar0 = (int)0;
-            int __locvar1 = (int)0;
-            bool __locvar2 = false;
-            int __locvar3 = (int)0;
-            __locvar1 = (int)this.Position;
-            startIndex.value = __locvar1;
+            int tokenStart = (int)0;
+            bool found = false;
+            int tokenEnd = (int)0;
+            tokenStart = (int)this.Position;
+            startIndex.value = tokenStart;
             while ((int)this.Position < (int)this.Length)
             {
                 __locvar0 = 0;
@@ -775,45 +775,45 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                     {
                         if ((int)this.Position == (int)(this.Length - 1))
                         {
-                            __locvar3 = this.Position;
+                            tokenEnd = this.Position;
                             // A separator in the last position is dropped from the token. If it is
                             // also the first character of the token, the token is empty: the break
                             // skips the copy, the result stays empty and endIndex is not written.
                             if (this.Source.getCharacter(this.Position) == this.Pattern.getCharacter(__locvar0))
                             {
-                                if ((int)__locvar1 == (int)this.Position)
+                                if ((int)tokenStart == (int)this.Position)
                                 {
-                                    __locvar2 = true;
+                                    found = true;
                                     break;
                                 }
-                                __locvar3 -= 1;
+                                tokenEnd -= 1;
                             }
                         }
                         else
                         {
-                            __locvar3 = this.Position - 1;
+                            tokenEnd = this.Position - 1;
                         }
                         // At most 257 characters are copied, indexes startIndex through startIndex
                         // + 256. Characters past that limit are skipped, but Position still moves
                         // beyond them to the separator.
-                        __locvar3 = System.Math.Min(__locvar1 + 256, __locvar3);
-                        __locvar0 = __locvar1;
-                        for (; !((int)__locvar0 > (int)__locvar3); __locvar0++)
+                        tokenEnd = System.Math.Min(tokenStart + 256, tokenEnd);
+                        __locvar0 = tokenStart;
+                        for (; !((int)__locvar0 > (int)tokenEnd); __locvar0++)
                         {
-                            functionresult.setCharacter(__locvar0 - __locvar1, this.Source.getCharacter(__locvar0));
+                            functionresult.setCharacter(__locvar0 - tokenStart, this.Source.getCharacter(__locvar0));
                         }
                         // Writes the terminating 0 right after the last copied character, at index
                         // endIndex - startIndex + 1.
-                        functionresult.setCharacter(__locvar0 - __locvar1, 0);
-                        endIndex.value = __locvar3;
-                        __locvar2 = true;
+                        functionresult.setCharacter(__locvar0 - tokenStart, 0);
+                        endIndex.value = tokenEnd;
+                        found = true;
                         break;
                     }
                 }
                 // Position is advanced after every scanned character, including the separator that
                 // ended the token, so the next call starts just past it.
                 this.Position += 1;
-                if (__locvar2)
+                if (found)
                 {
                     break;
                 }

@@ -33,85 +33,85 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             // The constructor runs Reset and __init first, so the new instance has its own
             // LabelStyle and other members before __MOVE overwrites every field from this
             // instance.
-            MeterElement6 __CopyVar358 = new MeterElement6(GlobalContext);
-            __CopyVar358.__MOVE(this, GlobalContext);
-            return __CopyVar358;
+            MeterElement6 deepcopy = new MeterElement6(GlobalContext);
+            deepcopy.__MOVE(this, GlobalContext);
+            return deepcopy;
         }
         
         public override void __MOVE(object  obj, IGlobalContext  GlobalContext) {
             // obj must be a MeterElement6. Any other type throws InvalidCastException before any
             // field is copied.
-            MeterElement6 __Variable359 = ((MeterElement6)(obj));
-            this.ElementKind = __Variable359.ElementKind;
-            this.Geometry = ((ElementGeometry)(__Variable359.Geometry.__getDeepCopy(GlobalContext)));
-            this.LinePen = ((ColorsStruct)(__Variable359.LinePen.__getDeepCopy(GlobalContext)));
-            this.FillStyle = ((ElementLookStruct)(__Variable359.FillStyle.__getDeepCopy(GlobalContext)));
-            this.ScaleLineStyle = ((ElementLookStruct)(__Variable359.ScaleLineStyle.__getDeepCopy(GlobalContext)));
-            this.NeedleStyle = ((ElementLookStruct)(__Variable359.NeedleStyle.__getDeepCopy(GlobalContext)));
-            this.BaseStyle = ((ColorsStruct)(__Variable359.BaseStyle.__getDeepCopy(GlobalContext)));
+            MeterElement6 source = ((MeterElement6)(obj));
+            this.ElementKind = source.ElementKind;
+            this.Geometry = ((ElementGeometry)(source.Geometry.__getDeepCopy(GlobalContext)));
+            this.LinePen = ((ColorsStruct)(source.LinePen.__getDeepCopy(GlobalContext)));
+            this.FillStyle = ((ElementLookStruct)(source.FillStyle.__getDeepCopy(GlobalContext)));
+            this.ScaleLineStyle = ((ElementLookStruct)(source.ScaleLineStyle.__getDeepCopy(GlobalContext)));
+            this.NeedleStyle = ((ElementLookStruct)(source.NeedleStyle.__getDeepCopy(GlobalContext)));
+            this.BaseStyle = ((ColorsStruct)(source.BaseStyle.__getDeepCopy(GlobalContext)));
             // PrintFormat, UnitText, CurrentText and LastText are moved into the strings already
             // held by this instance rather than replaced by new objects.
-            this.PrintFormat.__MOVE(__Variable359.PrintFormat);
-            this.UnitText.__MOVE(__Variable359.UnitText);
-            this.MinLabel = ((ElementTextsStruct)(__Variable359.MinLabel.__getDeepCopy(GlobalContext)));
-            this.MaxLabel = ((ElementTextsStruct)(__Variable359.MaxLabel.__getDeepCopy(GlobalContext)));
-            this.CenterX = ((System.Single)(__Variable359.CenterX));
-            this.CenterY = ((System.Single)(__Variable359.CenterY));
-            this.ScaleFactor = ((System.Single)(__Variable359.ScaleFactor));
-            this.TickCount = __Variable359.TickCount;
-            this.MinorTickCount = __Variable359.MinorTickCount;
-            this.TickStep = ((System.Single)(__Variable359.TickStep));
-            this.MinorTickStep = ((System.Single)(__Variable359.MinorTickStep));
-            this.ValueStep = ((System.Single)(__Variable359.ValueStep));
-            this.Pivot = ((MeterPoint)(__Variable359.Pivot.__getDeepCopy(GlobalContext)));
-            this.ArcInnerRadius = __Variable359.ArcInnerRadius;
-            this.ArcOuterRadius = __Variable359.ArcOuterRadius;
-            this.NeedlePosition = ((MeterPolar)(__Variable359.NeedlePosition.__getDeepCopy(GlobalContext)));
-            this.ScaleLabelStart = ((MeterCircle)(__Variable359.ScaleLabelStart.__getDeepCopy(GlobalContext)));
-            this.ScaleLabelEnd = ((MeterCircle)(__Variable359.ScaleLabelEnd.__getDeepCopy(GlobalContext)));
-            this.CurrentValue = __Variable359.CurrentValue;
-            this.DrawBuffer = ((ElementStateListStruct)(__Variable359.DrawBuffer.__getDeepCopy(GlobalContext)));
-            this.Config = ((MeterSettings)(__Variable359.Config.__getDeepCopy(GlobalContext)));
-            this.NeedsRedraw = __Variable359.NeedsRedraw;
+            this.PrintFormat.__MOVE(source.PrintFormat);
+            this.UnitText.__MOVE(source.UnitText);
+            this.MinLabel = ((ElementTextsStruct)(source.MinLabel.__getDeepCopy(GlobalContext)));
+            this.MaxLabel = ((ElementTextsStruct)(source.MaxLabel.__getDeepCopy(GlobalContext)));
+            this.CenterX = ((System.Single)(source.CenterX));
+            this.CenterY = ((System.Single)(source.CenterY));
+            this.ScaleFactor = ((System.Single)(source.ScaleFactor));
+            this.TickCount = source.TickCount;
+            this.MinorTickCount = source.MinorTickCount;
+            this.TickStep = ((System.Single)(source.TickStep));
+            this.MinorTickStep = ((System.Single)(source.MinorTickStep));
+            this.ValueStep = ((System.Single)(source.ValueStep));
+            this.Pivot = ((MeterPoint)(source.Pivot.__getDeepCopy(GlobalContext)));
+            this.ArcInnerRadius = source.ArcInnerRadius;
+            this.ArcOuterRadius = source.ArcOuterRadius;
+            this.NeedlePosition = ((MeterPolar)(source.NeedlePosition.__getDeepCopy(GlobalContext)));
+            this.ScaleLabelStart = ((MeterCircle)(source.ScaleLabelStart.__getDeepCopy(GlobalContext)));
+            this.ScaleLabelEnd = ((MeterCircle)(source.ScaleLabelEnd.__getDeepCopy(GlobalContext)));
+            this.CurrentValue = source.CurrentValue;
+            this.DrawBuffer = ((ElementStateListStruct)(source.DrawBuffer.__getDeepCopy(GlobalContext)));
+            this.Config = ((MeterSettings)(source.Config.__getDeepCopy(GlobalContext)));
+            this.NeedsRedraw = source.NeedsRedraw;
             // Fields assigned directly here, such as ClientData, VisualisationContext,
             // ElementCursor, SelfElement and ClientRegistration, end up shared by reference with
             // the source when they are reference types, unlike the deep-copied fields above.
-            this.ClientData = __Variable359.ClientData;
-            this.Bounds = ((ElementStateArrayStruct)(__Variable359.Bounds.__getDeepCopy(GlobalContext)));
-            this.CurrentText.__MOVE(__Variable359.CurrentText);
-            this.ValueSource = ((MeterElement8)(__Variable359.ValueSource.__getDeepCopy(GlobalContext)));
-            this.TextWriter = ((RealFormattedText)(__Variable359.TextWriter.__getDeepCopy(GlobalContext)));
-            this.IsStaticState = __Variable359.IsStaticState;
-            this.VisualisationContext = __Variable359.VisualisationContext;
-            this.ElementCursor = __Variable359.ElementCursor;
-            this.OffsetY = __Variable359.OffsetY;
-            this.OffsetX = __Variable359.OffsetX;
-            this.CurrentRect = ((VisuRectangle)(__Variable359.CurrentRect.__getDeepCopy(GlobalContext)));
-            this.PreviousRect = ((VisuRectangle)(__Variable359.PreviousRect.__getDeepCopy(GlobalContext)));
-            this.RepaintPending = __Variable359.RepaintPending;
-            this.HasSurround = __Variable359.HasSurround;
-            this.ForceUpdate = __Variable359.ForceUpdate;
-            this.NeedleHighlight = ((ElementStateArrayStruct)(__Variable359.NeedleHighlight.__getDeepCopy(GlobalContext)));
-            this.NeedleArea = ((ElementStateArrayStruct)(__Variable359.NeedleArea.__getDeepCopy(GlobalContext)));
-            this.RectChanged = __Variable359.RectChanged;
-            this.FlagTrue = __Variable359.FlagTrue;
-            this.LastText.__MOVE(__Variable359.LastText);
-            this.ReservedLong = __Variable359.ReservedLong;
-            this.CursorStateRef = __Variable359.CursorStateRef;
-            this.ClientRegistration = __Variable359.ClientRegistration;
-            this.PreviousValue = ((System.Single)(__Variable359.PreviousValue));
-            this.CurrentValueFloat = ((System.Single)(__Variable359.CurrentValueFloat));
-            this.ZoomChanged = __Variable359.ZoomChanged;
-            this.ValueFlags = __Variable359.ValueFlags;
-            this.SelfElement = __Variable359.SelfElement;
-            this.InitPhase = __Variable359.InitPhase;
-            this.TemplateGeometry = ((ElementGeometry)(__Variable359.TemplateGeometry.__getDeepCopy(GlobalContext)));
-            this.Settings = ((MeterSettings)(__Variable359.Settings.__getDeepCopy(GlobalContext)));
-            this.DimensionsSource = ((MeterLabels)(__Variable359.DimensionsSource.__getDeepCopy(GlobalContext)));
-            this.ScaleDataSource = ((MeterContainer)(__Variable359.ScaleDataSource.__getDeepCopy(GlobalContext)));
+            this.ClientData = source.ClientData;
+            this.Bounds = ((ElementStateArrayStruct)(source.Bounds.__getDeepCopy(GlobalContext)));
+            this.CurrentText.__MOVE(source.CurrentText);
+            this.ValueSource = ((MeterElement8)(source.ValueSource.__getDeepCopy(GlobalContext)));
+            this.TextWriter = ((RealFormattedText)(source.TextWriter.__getDeepCopy(GlobalContext)));
+            this.IsStaticState = source.IsStaticState;
+            this.VisualisationContext = source.VisualisationContext;
+            this.ElementCursor = source.ElementCursor;
+            this.OffsetY = source.OffsetY;
+            this.OffsetX = source.OffsetX;
+            this.CurrentRect = ((VisuRectangle)(source.CurrentRect.__getDeepCopy(GlobalContext)));
+            this.PreviousRect = ((VisuRectangle)(source.PreviousRect.__getDeepCopy(GlobalContext)));
+            this.RepaintPending = source.RepaintPending;
+            this.HasSurround = source.HasSurround;
+            this.ForceUpdate = source.ForceUpdate;
+            this.NeedleHighlight = ((ElementStateArrayStruct)(source.NeedleHighlight.__getDeepCopy(GlobalContext)));
+            this.NeedleArea = ((ElementStateArrayStruct)(source.NeedleArea.__getDeepCopy(GlobalContext)));
+            this.RectChanged = source.RectChanged;
+            this.FlagTrue = source.FlagTrue;
+            this.LastText.__MOVE(source.LastText);
+            this.ReservedLong = source.ReservedLong;
+            this.CursorStateRef = source.CursorStateRef;
+            this.ClientRegistration = source.ClientRegistration;
+            this.PreviousValue = ((System.Single)(source.PreviousValue));
+            this.CurrentValueFloat = ((System.Single)(source.CurrentValueFloat));
+            this.ZoomChanged = source.ZoomChanged;
+            this.ValueFlags = source.ValueFlags;
+            this.SelfElement = source.SelfElement;
+            this.InitPhase = source.InitPhase;
+            this.TemplateGeometry = ((ElementGeometry)(source.TemplateGeometry.__getDeepCopy(GlobalContext)));
+            this.Settings = ((MeterSettings)(source.Settings.__getDeepCopy(GlobalContext)));
+            this.DimensionsSource = ((MeterLabels)(source.DimensionsSource.__getDeepCopy(GlobalContext)));
+            this.ScaleDataSource = ((MeterContainer)(source.ScaleDataSource.__getDeepCopy(GlobalContext)));
             // LabelStyle is deep-copied last. It is the only field this class adds to those of
             // MeterElement7.
-            this.LabelStyle = ((MeterLabel)(__Variable359.LabelStyle.__getDeepCopy(GlobalContext)));
+            this.LabelStyle = ((MeterLabel)(source.LabelStyle.__getDeepCopy(GlobalContext)));
         }
         
         public override System.Boolean Reset(System.Boolean initRetains, System.Boolean inCopyCode, IGlobalContext  GlobalContext) {
