@@ -2312,7 +2312,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             __GlobalContext _globalcontext = (__GlobalContext)GlobalContext;
             bool retValue = false;
             short baseTextLen = 0;
-            short idx123 = 0;
+            short offset = 0;
             float txt = 0f;
             short scalexend = 0;
             short scaleyend = 0;
@@ -2388,29 +2388,29 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     }
                     if ((SkinStyle == 8))
                     {
-                        idx123 = 6;
+                        offset = 6;
                     }
                     else
                     {
-                        idx123 = 2;
+                        offset = 2;
                     }
                     // The track is centred on baseTextLen. It is 12 px thick in skin 8 and 4 px
                     // otherwise.
-                    ScaleTop = (System.Int16)((baseTextLen - idx123));
-                    ScaleBottom = (System.Int16)((baseTextLen + idx123));
+                    ScaleTop = (System.Int16)((baseTextLen - offset));
+                    ScaleBottom = (System.Int16)((baseTextLen + offset));
                     // The right end is the last tick rounded to a pixel, plus one. With the
                     // numbers above it is 20 + 10 * 26 + 0.5, truncated to 280, then 281.
                     ScaleRight = (System.Int16)((__ConversionFunctions.DINT_TO_INT((int)((ScaleLeft + ((TickCount - 1) * PixelsPerTick) + 0.5f))) + 1));
                     if ((SkinStyle == 8))
                     {
-                        idx123 = 4;
+                        offset = 4;
                     }
                     else
                     {
-                        idx123 = 11;
+                        offset = 11;
                     }
-                    scalexend = (System.Int16)((ScaleTop - idx123));
-                    scaleyend = (System.Int16)(((ScaleBottom + idx123) - 1));
+                    scalexend = (System.Int16)((ScaleTop - offset));
+                    scaleyend = (System.Int16)(((ScaleBottom + offset) - 1));
                     if ((SkinStyle == 8))
                     {
                         // In skin 8 the thumb half-size follows from the track thickness.
@@ -2465,25 +2465,25 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     }
                     if ((SkinStyle == 8))
                     {
-                        idx123 = 6;
+                        offset = 6;
                     }
                     else
                     {
-                        idx123 = 2;
+                        offset = 2;
                     }
-                    ScaleLeft = (System.Int16)((baseTextLen - idx123));
-                    ScaleRight = (System.Int16)((baseTextLen + idx123));
+                    ScaleLeft = (System.Int16)((baseTextLen - offset));
+                    ScaleRight = (System.Int16)((baseTextLen + offset));
                     ScaleBottom = (System.Int16)((__ConversionFunctions.DINT_TO_INT((int)((ScaleTop + ((TickCount - 1) * PixelsPerTick) + 0.5f))) + 1));
                     if ((SkinStyle == 8))
                     {
-                        idx123 = 4;
+                        offset = 4;
                     }
                     else
                     {
-                        idx123 = 11;
+                        offset = 11;
                     }
-                    scalexend = (System.Int16)((ScaleLeft - idx123));
-                    scaleyend = (System.Int16)(((ScaleRight + idx123) - 1));
+                    scalexend = (System.Int16)((ScaleLeft - offset));
+                    scaleyend = (System.Int16)(((ScaleRight + offset) - 1));
                     if ((SkinStyle == 8))
                     {
                         MarkHalfSize = (System.Int16)((((scaleyend - scalexend)) / (2)));
