@@ -25,12 +25,12 @@ public class PlotCollection: PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPlo
 		return this_nl;
 	}
 	public void __MOVE(object __VALUE, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
-		PlotCollection __tmp0152 = (PlotCollection)__VALUE;
+		PlotCollection source = (PlotCollection)__VALUE;
 		_vector.Clear();
 		// Copies the references into this list, so both collections share the same plot objects
 		// but not the list.
-		_vector.AddRange((IEnumerable<IPlot>)__tmp0152._vector);
-		_DICURRINDEX = __tmp0152._DICURRINDEX;
+		_vector.AddRange((IEnumerable<IPlot>)source._vector);
+		_DICURRINDEX = source._DICURRINDEX;
 	}
 	public int GetCapacity(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		return (int)(_vector.Capacity);

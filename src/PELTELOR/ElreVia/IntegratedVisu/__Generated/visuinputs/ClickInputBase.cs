@@ -16,28 +16,28 @@ public class ClickInputBase {
 	public bool IsLatched;
 	public bool IsInvalid;
 	public ClickInputBase(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
-		__GlobalContext __tmp0054 = (__GlobalContext)GlobalContext;
+		__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 		Prepare((bool)(false), (bool)(false), GlobalContext);
 	}
 	public virtual void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
-		__GlobalContext __tmp0055 = (__GlobalContext)GlobalContext;
+		__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 		OwningElement = null;
 		IsPressed = false;
 		IsLatched = false;
 		IsInvalid = false;
 	}
 	public virtual object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
-		__GlobalContext __tmp0056 = (__GlobalContext)GlobalContext;
+		__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 		ClickInputBase this_nl = new ClickInputBase(GlobalContext);
 		this_nl.__MOVE(this, GlobalContext);
 		return this_nl;
 	}
 	public virtual void __MOVE(object __VALUE, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
-		ClickInputBase __tmp0057 = (ClickInputBase)__VALUE;
-		OwningElement = __tmp0057.OwningElement;
-		IsPressed = __tmp0057.IsPressed;
-		IsLatched = __tmp0057.IsLatched;
-		IsInvalid = __tmp0057.IsInvalid;
+		ClickInputBase source = (ClickInputBase)__VALUE;
+		OwningElement = source.OwningElement;
+		IsPressed = source.IsPressed;
+		IsLatched = source.IsLatched;
+		IsInvalid = source.IsInvalid;
 	}
 	public virtual bool Prepare(bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		__init(GlobalContext);

@@ -17,7 +17,7 @@ public class IndexRange {
 		Step = (long)(1);
 	}
 	public void __Init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
-		__GlobalContext __tmp0060 = (__GlobalContext)GlobalContext;
+		__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 	}
 }
 }

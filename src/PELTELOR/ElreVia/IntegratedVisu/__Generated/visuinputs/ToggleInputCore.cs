@@ -17,35 +17,35 @@ public class ToggleInputCore {
 	public bool IsHovered;
 	public bool IsReady;
 	public ToggleInputCore(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
-		__GlobalContext __tmp0023 = (__GlobalContext)GlobalContext;
+		__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 		// ResetState calls the virtual __init, so a subclass __init runs before that subclass's
 		// own constructor body.
 		ResetState((bool)(false), (bool)(false), GlobalContext);
 	}
 	public virtual void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
-		__GlobalContext __tmp0024 = (__GlobalContext)GlobalContext;
+		__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 		OwningElement = null;
 		// -1 marks that no client data handle is held; Initialize and ReleaseHandle both test for
 		// it.
 		ClientHandle = -1;
-		ToggleName = __tmp0024.Visuinputs.TriggerAccess.DefaultName;
+		ToggleName = __globalContext.Visuinputs.TriggerAccess.DefaultName;
 		IsHovered = false;
 		IsReady = false;
 	}
 	public virtual object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
-		__GlobalContext __tmp0025 = (__GlobalContext)GlobalContext;
+		__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 		ToggleInputCore this_nl = new ToggleInputCore(GlobalContext);
 		this_nl.__MOVE(this, GlobalContext);
 		return this_nl;
 	}
 	public virtual void __MOVE(object __VALUE, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
-		ToggleInputCore __tmp0026 = (ToggleInputCore)__VALUE;
+		ToggleInputCore source = (ToggleInputCore)__VALUE;
 		// Copies references, so the copy shares OwningElement with the source.
-		OwningElement = __tmp0026.OwningElement;
-		ClientHandle = __tmp0026.ClientHandle;
-		ToggleName = __tmp0026.ToggleName;
-		IsHovered = __tmp0026.IsHovered;
-		IsReady = __tmp0026.IsReady;
+		OwningElement = source.OwningElement;
+		ClientHandle = source.ClientHandle;
+		ToggleName = source.ToggleName;
+		IsHovered = source.IsHovered;
+		IsReady = source.IsReady;
 	}
 	public virtual bool ResetState(bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		__init(GlobalContext);
@@ -53,12 +53,12 @@ public class ToggleInputCore {
 		return __RETVAL;
 	}
 	public virtual bool ReleaseHandle(bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
-		__GlobalContext __tmp0027 = (__GlobalContext)GlobalContext;
+		__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 		bool __RETVAL = false;
 		// A handle is not released while inCopyCode is true, so a copy does not free a handle the
 		// source still holds.
 		if (ClientHandle != -1 && inCopyCode == false) {
-			__tmp0027.Visuelembase.Clients.Pool.ReleaseSlot(ClientHandle, GlobalContext);
+			__globalContext.Visuelembase.Clients.Pool.ReleaseSlot(ClientHandle, GlobalContext);
 			ClientHandle = -1;
 		}
 		return __RETVAL;
@@ -93,15 +93,15 @@ public class ToggleInputCore {
 		return __RETVAL;
 	}
 	public virtual bool Initialize(IVisualElementIEC owner, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
-		__GlobalContext __tmp0028 = (__GlobalContext)GlobalContext;
+		__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 		bool __RETVAL = false;
 		OwningElement = owner;
 		// A handle is requested only once; if the request returns -1, it is logged and a later
 		// call tries again.
 		if (ClientHandle == -1) {
-			ClientHandle = __tmp0028.Visuelembase.Clients.Pool.Allocate((int)(1), GlobalContext);
+			ClientHandle = __globalContext.Visuelembase.Clients.Pool.Allocate((int)(1), GlobalContext);
 			if (ClientHandle == -1) {
-				__tmp0028.Visuelembase.WriteVarLog(new __IecString(52, "Visu_ToggleInput.Initialize: No client data returned"), __tmp0028.Cmplog.LogCategories.FlagError, GlobalContext);
+				__globalContext.Visuelembase.WriteVarLog(new __IecString(52, "Visu_ToggleInput.Initialize: No client data returned"), __globalContext.Cmplog.LogCategories.FlagError, GlobalContext);
 			}
 		}
 		return __RETVAL;

@@ -12,27 +12,27 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs {
 public class ToggleInputElement: VisuFbInput {
 	public ToggleInputCore Core;
 	public ToggleInputElement(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : base(GlobalContext) {
-		__GlobalContext __tmp0001 = (__GlobalContext)GlobalContext;
+		__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 		ResetState((bool)(false), (bool)(false), GlobalContext);
 	}
 	public override void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		base.__init(GlobalContext);
-		__GlobalContext __tmp0002 = (__GlobalContext)GlobalContext;
+		__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 		// Creates a plain ToggleInputCore whose Toggle does nothing, unless Core is replaced
 		// later.
 		Core = new ToggleInputCore(GlobalContext);
 	}
 	public override object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
-		__GlobalContext __tmp0003 = (__GlobalContext)GlobalContext;
+		__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 		ToggleInputElement this_nl = new ToggleInputElement(GlobalContext);
 		this_nl.__MOVE(this, GlobalContext);
 		return this_nl;
 	}
 	public override void __MOVE(object __VALUE, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
-		ToggleInputElement __tmp0004 = (ToggleInputElement)__VALUE;
-		IsActive = __tmp0004.IsActive;
+		ToggleInputElement source = (ToggleInputElement)__VALUE;
+		IsActive = source.IsActive;
 		// Deep-copies Core so the copy does not share pointer state with the source.
-		Core = (ToggleInputCore)__tmp0004.Core.__getDeepCopy(GlobalContext);
+		Core = (ToggleInputCore)source.Core.__getDeepCopy(GlobalContext);
 	}
 	public override bool ResetState(bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		__init(GlobalContext);
@@ -45,7 +45,7 @@ public class ToggleInputElement: VisuFbInput {
 		return __RETVAL;
 	}
 	public override bool Initialize(PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper result, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
-		__GlobalContext __tmp0005 = (__GlobalContext)GlobalContext;
+		__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 		bool __RETVAL = false;
 		// Called with a null owner, so OwningElement stays null until the first pointer event sets
 		// it.
@@ -82,13 +82,13 @@ public class ToggleInputElement: VisuFbInput {
 		return __RETVAL;
 	}
 	public override bool IsInteractionBlocked(IVisualElementIEC visuElement, VisuEvent visuEvent, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
-		__GlobalContext __tmp0006 = (__GlobalContext)GlobalContext;
+		__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 		bool __RETVAL = false;
 		// Events of kind akh are never blocked, and akl only when its time is btf; all other
 		// events fall back to the base rule.
-		if (visuEvent.Kind == __tmp0006.Cmpvisuhandler.HandlerConstants.EventMouseUp) {
+		if (visuEvent.Kind == __globalContext.Cmpvisuhandler.HandlerConstants.EventMouseUp) {
 			__RETVAL = false;
-		} else if (visuEvent.Kind == __tmp0006.Cmpvisuhandler.HandlerConstants.akl && visuEvent.Time == __tmp0006.Visuelembase.Display.AlignTop) {
+		} else if (visuEvent.Kind == __globalContext.Cmpvisuhandler.HandlerConstants.akl && visuEvent.Time == __globalContext.Visuelembase.Display.AlignTop) {
 			__RETVAL = false;
 		} else {
 			__RETVAL = base.IsInteractionBlocked(visuElement, visuEvent, GlobalContext);

@@ -15,7 +15,7 @@ public class ToggleInputTemplate {
 	public ToggleInputTemplate(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	}
 	public void __Init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
-		__GlobalContext __tmp0036 = (__GlobalContext)GlobalContext;
+		__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 		// The length limit 15 is larger than the text, so the name is stored whole.
 		DefaultName = new __IecString(15, "Toggle_Input");
 		Element = new ToggleInputElement(GlobalContext);

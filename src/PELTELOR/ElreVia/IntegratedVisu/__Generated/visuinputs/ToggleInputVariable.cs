@@ -18,18 +18,18 @@ public class ToggleInputVariable: ToggleInputCore, PELTELOR.ElreVia.ConvertedIEC
 	public bool IsToggled;
 	public string VariableName;
 	public ToggleInputVariable(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : base(GlobalContext) {
-		__GlobalContext __tmp0029 = (__GlobalContext)GlobalContext;
+		__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 		ResetState((bool)(false), (bool)(false), GlobalContext);
 	}
 	public override void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		base.__init(GlobalContext);
-		__GlobalContext __tmp0030 = (__GlobalContext)GlobalContext;
+		__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 		Variable = null;
 		IsToggled = false;
 		VariableName = "";
 	}
 	public override object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
-		__GlobalContext __tmp0031 = (__GlobalContext)GlobalContext;
+		__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 		ToggleInputVariable this_nl = new ToggleInputVariable(GlobalContext);
 		this_nl.__MOVE(this, GlobalContext);
 		return this_nl;
@@ -39,15 +39,15 @@ public class ToggleInputVariable: ToggleInputCore, PELTELOR.ElreVia.ConvertedIEC
 	/// class has to be added here as well.
 	/// </summary>
 	public override void __MOVE(object __VALUE, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
-		ToggleInputVariable __tmp0032 = (ToggleInputVariable)__VALUE;
-		OwningElement = __tmp0032.OwningElement;
-		ClientHandle = __tmp0032.ClientHandle;
-		ToggleName = __tmp0032.ToggleName;
-		IsHovered = __tmp0032.IsHovered;
-		IsReady = __tmp0032.IsReady;
-		Variable = __tmp0032.Variable;
-		IsToggled = __tmp0032.IsToggled;
-		VariableName = __tmp0032.VariableName;
+		ToggleInputVariable source = (ToggleInputVariable)__VALUE;
+		OwningElement = source.OwningElement;
+		ClientHandle = source.ClientHandle;
+		ToggleName = source.ToggleName;
+		IsHovered = source.IsHovered;
+		IsReady = source.IsReady;
+		Variable = source.Variable;
+		IsToggled = source.IsToggled;
+		VariableName = source.VariableName;
 	}
 	/// <summary>
 	/// Keys are numeric ids for the configured values; a value of the wrong type is logged and any
@@ -109,16 +109,16 @@ public class ToggleInputVariable: ToggleInputCore, PELTELOR.ElreVia.ConvertedIEC
 		return __RETVAL;
 	}
 	public virtual void ResetVariables(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
-		__GlobalContext __tmp0033 = (__GlobalContext)GlobalContext;
+		__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 		// Releases the variable only when it differs from the Visuelembase.Elements.Null reference, which
 		// counts as "none bound".
-		if ((object)Variable != (object)__tmp0033.Visuelembase.Elements.Null) {
+		if ((object)Variable != (object)__globalContext.Visuelembase.Elements.Null) {
 			Variable.Release(GlobalContext);
 		}
 		Variable = null;
 	}
 	public override bool Toggle(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
-		__GlobalContext __tmp0034 = (__GlobalContext)GlobalContext;
+		__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 		bool __RETVAL = false;
 		__IecString myTemp = new __IecString();
 		__IecString stTrue = new __IecString("true");
@@ -129,7 +129,7 @@ public class ToggleInputVariable: ToggleInputCore, PELTELOR.ElreVia.ConvertedIEC
 			myTemp.__MOVE(Variable.GetValueAsString(GlobalContext));
 			// The value is switched to false only when the text compares equal to "true"; any
 			// other text, including an unreadable one, is written back as true.
-			if (__tmp0034.Visuelembase.CompareStrings(myTemp, stTrue, GlobalContext) == 0) {
+			if (__globalContext.Visuelembase.CompareStrings(myTemp, stTrue, GlobalContext) == 0) {
 				myTemp.__MOVE(__GlobalContext.FalseText);
 			} else {
 				myTemp.__MOVE(__GlobalContext.TrueText);
@@ -146,11 +146,11 @@ public class ToggleInputVariable: ToggleInputCore, PELTELOR.ElreVia.ConvertedIEC
 	public override void OnRelease(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	}
 	public virtual void EnsureVariable(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
-		__GlobalContext __tmp0035 = (__GlobalContext)GlobalContext;
-		if ((object)Variable == (object)__tmp0035.Visuelembase.Elements.Null) {
+		__GlobalContext __globalContext = (__GlobalContext)GlobalContext;
+		if ((object)Variable == (object)__globalContext.Visuelembase.Elements.Null) {
 			// The variable is registered against OwningElement, so the owner has to be set first;
 			// CompleteClick sets it before Toggle runs.
-			Variable = __tmp0035.Visuelembase.Runtime.OnlineManager.RegisterVariable(OwningElement, VariableName, GlobalContext);
+			Variable = __globalContext.Visuelembase.Runtime.OnlineManager.RegisterVariable(OwningElement, VariableName, GlobalContext);
 			Variable.Resume(GlobalContext);
 		}
 	}
