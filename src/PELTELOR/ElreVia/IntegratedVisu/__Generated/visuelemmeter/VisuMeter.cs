@@ -38,9 +38,9 @@ LimitValues = new MeterScaleSettings( GlobalContext );
 /// </summary>
 public override object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 __GlobalContext GC = (__GlobalContext) GlobalContext;
-VisuMeter tmpVar885 = new VisuMeter(GlobalContext);
-tmpVar885.__MOVE(this,GlobalContext);
-return tmpVar885;
+VisuMeter deepcopy = new VisuMeter(GlobalContext);
+deepcopy.__MOVE(this,GlobalContext);
+return deepcopy;
 }
 
 /// <summary>
@@ -567,9 +567,9 @@ return RET;
 /// </summary>
 public override short GetHalfPercent(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 short RET = (short) 0;
-short tmpVar909 = (short) 0;
-tmpVar909 = LimitValues.UnitOffset;
-RET = tmpVar909;
+short value = (short) 0;
+value = LimitValues.UnitOffset;
+RET = value;
 return RET;
 }
 
@@ -578,9 +578,9 @@ return RET;
 /// </summary>
 public override short GetScalePercent(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 short RET = (short) 0;
-short tmpVar912 = (short) 0;
-tmpVar912 = LimitValues.NeedleMovement;
-RET = tmpVar912;
+short value = (short) 0;
+value = LimitValues.NeedleMovement;
+RET = value;
 return RET;
 }
 
@@ -589,9 +589,9 @@ return RET;
 /// </summary>
 public override short GetCenterValue(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 short RET = (short) 0;
-short tmpVar915 = (short) 0;
-tmpVar915 = LimitValues.LabelOffset;
-RET = tmpVar915;
+short value = (short) 0;
+value = LimitValues.LabelOffset;
+RET = value;
 return RET;
 }
 
@@ -600,9 +600,9 @@ return RET;
 /// </summary>
 public override int GetZeroInt(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 int RET = (int) 0;
-int tmpVar918 = (int) 0;
-tmpVar918 = LimitValues.ScaleLength;
-RET = tmpVar918;
+int value = (int) 0;
+value = LimitValues.ScaleLength;
+RET = value;
 return RET;
 }
 
@@ -611,21 +611,21 @@ return RET;
 /// </summary>
 public override short GetScaleAngle(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 short RET = (short) 0;
-short tmpVar921 = (short) 0;
-tmpVar921 = LimitValues.ScaleMovement;
-RET = tmpVar921;
+short value = (short) 0;
+value = LimitValues.ScaleMovement;
+RET = value;
 return RET;
 }
 
 public override long GetFlagBits(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 long RET = (long) 0;
-long tmpVar924 = (long) 0;
+long value = (long) 0;
 // The mask keeps only the low 32 bits of the 64-bit value, so the result always lies in
 // 0..4294967295. For example, -1 becomes 4294967295, and 0x1_0000_0005 becomes 5. The cast through
 // uint stops the mask literal from sign-extending to -1.
-tmpVar924 = LabelData.Value & (long) (uint) 4294967295;
+value = LabelData.Value & (long) (uint) 4294967295;
 // Applying the same mask a second time leaves the value unchanged.
-RET = tmpVar924 & (long) (uint) 4294967295;
+RET = value & (long) (uint) 4294967295;
 return RET;
 }
 
@@ -635,9 +635,9 @@ return RET;
 /// </summary>
 public override PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString GetCurrentText(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString RET = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
-PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString tmpVar927 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
-tmpVar927.__MOVE(LabelData.Text);
-RET.__MOVE(tmpVar927);
+PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString text = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString();
+text.__MOVE(LabelData.Text);
+RET.__MOVE(text);
 return RET;
 }
 
@@ -649,9 +649,9 @@ public override void OnDetach(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext G
 /// </summary>
 public override short GetOffsetStep(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 short RET = (short) 0;
-short tmpVar930 = (short) 0;
-tmpVar930 = LimitValues.OriginalOffset;
-RET = tmpVar930;
+short value = (short) 0;
+value = LimitValues.OriginalOffset;
+RET = value;
 return RET;
 }
 }
