@@ -567,9 +567,7 @@ return RET;
 /// </summary>
 public override short GetHalfPercent(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 short RET = (short) 0;
-short value = (short) 0;
-value = LimitValues.UnitOffset;
-RET = value;
+RET = LimitValues.UnitOffset;
 return RET;
 }
 
@@ -578,9 +576,7 @@ return RET;
 /// </summary>
 public override short GetScalePercent(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 short RET = (short) 0;
-short value = (short) 0;
-value = LimitValues.NeedleMovement;
-RET = value;
+RET = LimitValues.NeedleMovement;
 return RET;
 }
 
@@ -589,9 +585,7 @@ return RET;
 /// </summary>
 public override short GetCenterValue(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 short RET = (short) 0;
-short value = (short) 0;
-value = LimitValues.LabelOffset;
-RET = value;
+RET = LimitValues.LabelOffset;
 return RET;
 }
 
@@ -600,9 +594,7 @@ return RET;
 /// </summary>
 public override int GetZeroInt(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 int RET = (int) 0;
-int value = (int) 0;
-value = LimitValues.ScaleLength;
-RET = value;
+RET = LimitValues.ScaleLength;
 return RET;
 }
 
@@ -611,9 +603,7 @@ return RET;
 /// </summary>
 public override short GetScaleAngle(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 short RET = (short) 0;
-short value = (short) 0;
-value = LimitValues.ScaleMovement;
-RET = value;
+RET = LimitValues.ScaleMovement;
 return RET;
 }
 
@@ -649,9 +639,7 @@ public override void OnDetach(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext G
 /// </summary>
 public override short GetOffsetStep(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 short RET = (short) 0;
-short value = (short) 0;
-value = LimitValues.OriginalOffset;
-RET = value;
+RET = LimitValues.OriginalOffset;
 return RET;
 }
 }
