@@ -399,12 +399,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         public override bool IsHighlighted(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             {
-                bool __expr3 = false;
+                bool result = false;
                 
                 {
-                    __expr3 = true;
+                    result = true;
                 }
-                globalresult = __expr3;
+                globalresult = result;
                 
             }
             return globalresult;
@@ -426,12 +426,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             {
                 
                 {
-                    bool __expr8 = false;
+                    bool result = false;
                     
                     {
-                        __expr8 = !(this.ColumnList.Columns == global.Visuelembase.Elements.Null);
+                        result = !(this.ColumnList.Columns == global.Visuelembase.Elements.Null);
                     }
-                    globalresult = __expr8;
+                    globalresult = result;
                 }
             }
             return globalresult;
@@ -440,12 +440,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         public override bool IsInputBlocked(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             {
-                bool __expr24 = false;
+                bool result = false;
                 
                 {
-                    __expr24 = true;
+                    result = true;
                 }
-                globalresult = __expr24;
+                globalresult = result;
                 
             }
             return globalresult;
@@ -488,12 +488,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         public override bool IsAlarmLatched(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             {
-                bool __expr106 = false;
+                bool result = false;
                 
                 {
-                    __expr106 = this.LayoutSettings.IsResizable;
+                    result = this.LayoutSettings.IsResizable;
                 }
-                globalresult = __expr106;
+                globalresult = result;
                 
             }
             return globalresult;
@@ -502,12 +502,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         public override short GetAlarmStatus(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             short globalresult = 0;
             {
-                short __expr19 = 0;
+                short result = 0;
                 
                 {
-                    __expr19 = this.ColumnList.SelectedIndex;
+                    result = this.ColumnList.SelectedIndex;
                 }
-                globalresult = __expr19;
+                globalresult = result;
                 
             }
             return globalresult;
@@ -520,12 +520,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         public override bool HasPendingRedraw(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             {
-                bool __expr71 = false;
+                bool result = false;
                 
                 {
-                    __expr71 = true;
+                    result = true;
                 }
-                globalresult = __expr71;
+                globalresult = result;
             }
             return globalresult;
         }
@@ -572,12 +572,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         public override bool IsLastRowSelected(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             {
-                bool __expr23 = false;
+                bool result = false;
                 
                 {
-                    __expr23 = this.ValueElement.IsRaised;
+                    result = this.ValueElement.IsRaised;
                 }
-                globalresult = __expr23;
+                globalresult = result;
                 
             }
             return globalresult;
@@ -598,12 +598,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         public override bool HasAlarmAck(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             {
-                bool __expr14 = false;
+                bool result = false;
                 
                 {
-                    __expr14 = this.LayoutSettings.IsVisible;
+                    result = this.LayoutSettings.IsVisible;
                 }
-                globalresult = __expr14;
+                globalresult = result;
                 
             }
             return globalresult;
@@ -612,12 +612,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         public override short GetAlarmGroup(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             short globalresult = 0;
             {
-                short __expr09 = 0;
+                short result = 0;
                 
                 {
-                    __expr09 = this.LayoutSettings.MinWidth;
+                    result = this.LayoutSettings.MinWidth;
                 }
-                globalresult = __expr09;
+                globalresult = result;
                 
             }
             return globalresult;
@@ -626,12 +626,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         public override short GetAlarmPriority(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             short globalresult = 0;
             {
-                short __expr09 = 0;
+                short result = 0;
                 
                 {
-                    __expr09 = this.LayoutSettings.DefaultWidth;
+                    result = this.LayoutSettings.DefaultWidth;
                 }
-                globalresult = __expr09;
+                globalresult = result;
                 
             }
             return globalresult;
@@ -783,12 +783,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         public override bool ShouldDrawHighlight(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             {
-                bool __expr54 = false;
+                bool result = false;
                 
                 {
-                    __expr54 = true;
+                    result = true;
                 }
-                globalresult = __expr54;
+                globalresult = result;
                 
             }
             return globalresult;
@@ -797,12 +797,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         public override bool HasPendingSelection(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             {
-                bool __expr25 = false;
+                bool result = false;
                 
                 {
-                    __expr25 = this.StatusElement.IsAcknowledged(GlobalContext);
+                    result = this.StatusElement.IsAcknowledged(GlobalContext);
                 }
-                globalresult = __expr25;
+                globalresult = result;
                 
             }
             return globalresult;
@@ -811,12 +811,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         public override short GetAlarmIndex(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             short globalresult = 0;
             {
-                short __expr11 = 0;
+                short result = 0;
                 
                 {
-                    __expr11 = this.LayoutSettings.MaxWidth;
+                    result = this.LayoutSettings.MaxWidth;
                 }
-                globalresult = __expr11;
+                globalresult = result;
                 
             }
             return globalresult;
@@ -864,12 +864,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         public override bool IsFilterActive(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             {
-                bool __expr13 = false;
+                bool result = false;
                 
                 {
-                    __expr13 = this.LayoutSettings.IsSorted;
+                    result = this.LayoutSettings.IsSorted;
                 }
-                globalresult = __expr13;
+                globalresult = result;
                 
             }
             return globalresult;
@@ -878,12 +878,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         public override bool CanScrollUp(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             {
-                bool __expr17 = false;
+                bool result = false;
                 
                 {
-                    __expr17 = this.StatusElement.IsResetPressed(GlobalContext);
+                    result = this.StatusElement.IsResetPressed(GlobalContext);
                 }
-                globalresult = __expr17;
+                globalresult = result;
                 
             }
             return globalresult;
@@ -938,12 +938,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         public override bool HasAcknowledgeableAlarm(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool globalresult = false;
             {
-                bool __expr18 = false;
+                bool result = false;
                 
                 {
-                    __expr18 = this.StatusElement.IsActive(GlobalContext);
+                    result = this.StatusElement.IsActive(GlobalContext);
                 }
-                globalresult = __expr18;
+                globalresult = result;
                 
             }
             return globalresult;
@@ -962,12 +962,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         public override long GetUnsignedValue(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             long globalresult = 0;
             {
-                long __expr20 = 0;
+                long result = 0;
                 
                 {
-                    __expr20 = ((uint)(this.ValueElement.TimeStamp));
+                    result = ((uint)(this.ValueElement.TimeStamp));
                 }
-                globalresult = __expr20;
+                globalresult = result;
                 
             }
             return globalresult;
