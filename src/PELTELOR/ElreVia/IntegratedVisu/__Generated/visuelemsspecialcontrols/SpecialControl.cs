@@ -48,34 +48,34 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 		/// links do not.
 		/// </summary>
 		public override void __MOVE(Object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
-			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.SpecialControl __cpyvar0 = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.SpecialControl) obj;
-			this.ClientData = __cpyvar0.ClientData;
-			this.IsStatic = __cpyvar0.IsStatic;
-			this.IsVisible = __cpyvar0.IsVisible;
-			this.LineWidth = __cpyvar0.LineWidth;
-			this.Visualisation = __cpyvar0.Visualisation;
-			this.ElementInfoValue = __cpyvar0.ElementInfoValue;
-			this.Target = __cpyvar0.Target;
-			this.Bounds = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)__cpyvar0.Bounds.__getDeepCopy(GlobalContext);
-			this.Region = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)__cpyvar0.Region.__getDeepCopy(GlobalContext);
-			this.CurrentText.__MOVE(__cpyvar0.CurrentText);
-			this.TextWhenTrue.__MOVE(__cpyvar0.TextWhenTrue);
-			this.TextWhenFalse.__MOVE(__cpyvar0.TextWhenFalse);
-			this.FallbackText.__MOVE(__cpyvar0.FallbackText);
-			this.TooltipElement = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct)__cpyvar0.TooltipElement.__getDeepCopy(GlobalContext);
-			this.BoundsElementRef = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct)__cpyvar0.BoundsElementRef.__getDeepCopy(GlobalContext);
-			this.IsToggled = __cpyvar0.IsToggled;
-			this.IsFirstRun = __cpyvar0.IsFirstRun;
-			this.ToggleInputSource = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.ToggleInputElement)__cpyvar0.ToggleInputSource.__getDeepCopy(GlobalContext);
-			this.InputHandler = __cpyvar0.InputHandler;
-			this.TooltipText = __cpyvar0.TooltipText;
-			this.LayoutSource = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TextBuffers)__cpyvar0.LayoutSource.__getDeepCopy(GlobalContext);
-			this.LinkedElement = __cpyvar0.LinkedElement;
-			this.ElementState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)__cpyvar0.ElementState.__getDeepCopy(GlobalContext);
-			this.ElementRef = __cpyvar0.ElementRef;
-			this.Data = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.SwitchSettings)__cpyvar0.Data.__getDeepCopy(GlobalContext);
-			this.StepIndex = __cpyvar0.StepIndex;
-			this.Enabled = __cpyvar0.Enabled;
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.SpecialControl source = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.SpecialControl) obj;
+			this.ClientData = source.ClientData;
+			this.IsStatic = source.IsStatic;
+			this.IsVisible = source.IsVisible;
+			this.LineWidth = source.LineWidth;
+			this.Visualisation = source.Visualisation;
+			this.ElementInfoValue = source.ElementInfoValue;
+			this.Target = source.Target;
+			this.Bounds = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)source.Bounds.__getDeepCopy(GlobalContext);
+			this.Region = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)source.Region.__getDeepCopy(GlobalContext);
+			this.CurrentText.__MOVE(source.CurrentText);
+			this.TextWhenTrue.__MOVE(source.TextWhenTrue);
+			this.TextWhenFalse.__MOVE(source.TextWhenFalse);
+			this.FallbackText.__MOVE(source.FallbackText);
+			this.TooltipElement = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementTextsStruct)source.TooltipElement.__getDeepCopy(GlobalContext);
+			this.BoundsElementRef = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementLookStruct)source.BoundsElementRef.__getDeepCopy(GlobalContext);
+			this.IsToggled = source.IsToggled;
+			this.IsFirstRun = source.IsFirstRun;
+			this.ToggleInputSource = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.ToggleInputElement)source.ToggleInputSource.__getDeepCopy(GlobalContext);
+			this.InputHandler = source.InputHandler;
+			this.TooltipText = source.TooltipText;
+			this.LayoutSource = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.TextBuffers)source.LayoutSource.__getDeepCopy(GlobalContext);
+			this.LinkedElement = source.LinkedElement;
+			this.ElementState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)source.ElementState.__getDeepCopy(GlobalContext);
+			this.ElementRef = source.ElementRef;
+			this.Data = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.SwitchSettings)source.Data.__getDeepCopy(GlobalContext);
+			this.StepIndex = source.StepIndex;
+			this.Enabled = source.Enabled;
 		}
 
 

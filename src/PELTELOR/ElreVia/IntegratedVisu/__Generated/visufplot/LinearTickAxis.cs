@@ -34,14 +34,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
         
         public override void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
-            LinearTickAxis __tmpvar0 = ((LinearTickAxis)(obj));
-            this.Step = __tmpvar0.Step;
-            this.MinValue = __tmpvar0.MinValue;
-            this.MaxValue = __tmpvar0.MaxValue;
-            this.TickCount = __tmpvar0.TickCount;
-            this.FirstTick = __tmpvar0.FirstTick;
-            this.IsTimeBased = __tmpvar0.IsTimeBased;
-            this.PixelsPerUnit = __tmpvar0.PixelsPerUnit;
+            LinearTickAxis source = ((LinearTickAxis)(obj));
+            this.Step = source.Step;
+            this.MinValue = source.MinValue;
+            this.MaxValue = source.MaxValue;
+            this.TickCount = source.TickCount;
+            this.FirstTick = source.FirstTick;
+            this.IsTimeBased = source.IsTimeBased;
+            this.PixelsPerUnit = source.PixelsPerUnit;
         }
         
         public override bool ResetState(bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)

@@ -46,13 +46,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
         
         public virtual void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
-            PlotAxis2 __tmpvar0 = ((PlotAxis2)(obj));
+            PlotAxis2 source = ((PlotAxis2)(obj));
             // The lists are deep-copied so that the copy and the source never share the same
             // factor list or enumerator.
-            this.Factors = ((UdintList)(__tmpvar0.Factors.__getDeepCopy(GlobalContext)));
-            this.Steps = ((UdintEnumerator)(__tmpvar0.Steps.__getDeepCopy(GlobalContext)));
-            this.MaxScale = __tmpvar0.MaxScale;
-            this.IsTimeBased = __tmpvar0.IsTimeBased;
+            this.Factors = ((UdintList)(source.Factors.__getDeepCopy(GlobalContext)));
+            this.Steps = ((UdintEnumerator)(source.Steps.__getDeepCopy(GlobalContext)));
+            this.MaxScale = source.MaxScale;
+            this.IsTimeBased = source.IsTimeBased;
         }
         
         public virtual bool ResetState(bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)

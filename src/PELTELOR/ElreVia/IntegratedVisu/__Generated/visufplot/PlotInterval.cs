@@ -52,9 +52,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
         public virtual object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             __GlobalContext __CONTEXTVAR = ((__GlobalContext)(GlobalContext));
-            PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotInterval TmpVar0 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotInterval();
-            TmpVar0.__MOVE(this, GlobalContext);
-            return TmpVar0;
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotInterval deepcopy = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotInterval();
+            deepcopy.__MOVE(this, GlobalContext);
+            return deepcopy;
         }
 
         public virtual void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)

@@ -54,9 +54,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
         public override object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             __GlobalContext __CONTEXTVAR = ((__GlobalContext)(GlobalContext));
-            PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotPolygonRenderer TmpVar0 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotPolygonRenderer(GlobalContext);
-            TmpVar0.__MOVE(this, GlobalContext);
-            return TmpVar0;
+            PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotPolygonRenderer deepcopy = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotPolygonRenderer(GlobalContext);
+            deepcopy.__MOVE(this, GlobalContext);
+            return deepcopy;
         }
 
         public override void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)

@@ -48,13 +48,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
         
         public virtual void __MOVE(object obj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
-            TickRange __tmpvar0 = ((TickRange)(obj));
-            this.Step = __tmpvar0.Step;
-            this.MinValue = __tmpvar0.MinValue;
-            this.MaxValue = __tmpvar0.MaxValue;
-            this.TickCount = __tmpvar0.TickCount;
-            this.FirstTick = __tmpvar0.FirstTick;
-            this.IsTimeBased = __tmpvar0.IsTimeBased;
+            TickRange source = ((TickRange)(obj));
+            this.Step = source.Step;
+            this.MinValue = source.MinValue;
+            this.MaxValue = source.MaxValue;
+            this.TickCount = source.TickCount;
+            this.FirstTick = source.FirstTick;
+            this.IsTimeBased = source.IsTimeBased;
         }
         
         public virtual bool ResetState(bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
