@@ -271,32 +271,32 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
         public virtual bool HasValueChanged(IGlobalContext GlobalContext)
         {
             bool result;
-            bool tmp46 = false;
+            bool changed = false;
             
-            if (!tmp46)
+            if (!changed)
             {
                 // Passes the EndRange marker first and the StartRange marker second.
                 // HasSlotChanged compares the two symmetrically, so swapping them gives the same
                 // answer.
-                tmp46 = HasSlotChanged(Target.EndRange.StartMarker, Target.StartRange.StartMarker, GlobalContext);
+                changed = HasSlotChanged(Target.EndRange.StartMarker, Target.StartRange.StartMarker, GlobalContext);
             }
-            if (!tmp46)
+            if (!changed)
             {
                 // True when either field differs between SecondaryState and PrimaryState.
-                tmp46 = (Source.SecondaryState.IsChanged != Source.PrimaryState.IsChanged || !(Source.SecondaryState.IsSelected == Source.PrimaryState.IsSelected));
+                changed = (Source.SecondaryState.IsChanged != Source.PrimaryState.IsChanged || !(Source.SecondaryState.IsSelected == Source.PrimaryState.IsSelected));
             }
-            if (!tmp46)
+            if (!changed)
             {
-                tmp46 = HasTimeChanged(GlobalContext);
+                changed = HasTimeChanged(GlobalContext);
             }
-            if (!tmp46)
+            if (!changed)
             {
                 // True when either bound of the range differs between the two sides. Example:
                 // RangeStart 0 and 0 with RangeEnd 100 and 120 gives true.
-                tmp46 = (Source.EndRange.RangeStart != Source.StartRange.RangeStart || !(Source.EndRange.RangeEnd == Source.StartRange.RangeEnd));
+                changed = (Source.EndRange.RangeStart != Source.StartRange.RangeStart || !(Source.EndRange.RangeEnd == Source.StartRange.RangeEnd));
             }
             
-            result = tmp46;
+            result = changed;
             return result;
         }
         /// <summary>
@@ -306,28 +306,28 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
         public virtual bool HasRangeChanged(IGlobalContext GlobalContext)
         {
             bool result;
-            bool tmp47 = false;
+            bool changed = false;
             
-            if (!tmp47)
+            if (!changed)
             {
-                tmp47 = !(Source.SecondaryState.IsReadOnly == Source.PrimaryState.IsReadOnly);
+                changed = !(Source.SecondaryState.IsReadOnly == Source.PrimaryState.IsReadOnly);
             }
-            if (!tmp47)
+            if (!changed)
             {
                 // Compares only the boolean outcome on each side, not the raw numbers. Two ranges
                 // whose values differ but are both below, or both not below, count as unchanged
                 // here.
-                tmp47 = !(Comparer.IsBelowValue(Target.EndRange, GlobalContext) == Comparer.IsBelowValue(Target.StartRange, GlobalContext));
+                changed = !(Comparer.IsBelowValue(Target.EndRange, GlobalContext) == Comparer.IsBelowValue(Target.StartRange, GlobalContext));
             }
-            if (!tmp47)
+            if (!changed)
             {
                 // Needs MidTicks to differ and at least one side to have MidTicks sitting on its
                 // own RangeEnd. Example: EndRange MidTicks 50 with RangeEnd 50, and StartRange
                 // MidTicks 40, gives true. With 40 and 45, neither at its end, it gives false.
-                tmp47 = (Source.EndRange.MidTicks != Source.StartRange.MidTicks && (Source.EndRange.MidTicks == Source.EndRange.RangeEnd || Source.StartRange.MidTicks == Source.StartRange.RangeEnd));
+                changed = (Source.EndRange.MidTicks != Source.StartRange.MidTicks && (Source.EndRange.MidTicks == Source.EndRange.RangeEnd || Source.StartRange.MidTicks == Source.StartRange.RangeEnd));
             }
             
-            result = tmp47;
+            result = changed;
             return result;
         }
         /// <summary>
@@ -337,18 +337,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
         public virtual bool HasMarkChanged(IGlobalContext GlobalContext)
         {
             bool result;
-            bool tmp48 = false;
+            bool changed = false;
             
-            if (!tmp48)
+            if (!changed)
             {
-                tmp48 = !(Source.SecondaryState.IsEditing == Source.PrimaryState.IsEditing);
+                changed = !(Source.SecondaryState.IsEditing == Source.PrimaryState.IsEditing);
             }
-            if (!tmp48)
+            if (!changed)
             {
-                tmp48 = !(Comparer.IsAboveLower(Target.EndRange, GlobalContext) == Comparer.IsAboveLower(Target.StartRange, GlobalContext));
+                changed = !(Comparer.IsAboveLower(Target.EndRange, GlobalContext) == Comparer.IsAboveLower(Target.StartRange, GlobalContext));
             }
             
-            result = tmp48;
+            result = changed;
             return result;
         }
         /// <summary>
@@ -370,18 +370,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
         public virtual bool HasStepChanged(IGlobalContext GlobalContext)
         {
             bool result;
-            bool tmp49 = false;
+            bool changed = false;
             
-            if (!tmp49)
+            if (!changed)
             {
-                tmp49 = !(Source.SecondaryState.IsVisible == Source.PrimaryState.IsVisible);
+                changed = !(Source.SecondaryState.IsVisible == Source.PrimaryState.IsVisible);
             }
-            if (!tmp49)
+            if (!changed)
             {
-                tmp49 = !(Comparer.IsChangedAtValue(Target.EndRange, GlobalContext) == Comparer.IsChangedAtValue(Target.StartRange, GlobalContext));
+                changed = !(Comparer.IsChangedAtValue(Target.EndRange, GlobalContext) == Comparer.IsChangedAtValue(Target.StartRange, GlobalContext));
             }
             
-            result = tmp49;
+            result = changed;
             return result;
         }
         /// <summary>
@@ -393,25 +393,25 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
         {
             __GlobalContext cnt = (__GlobalContext)GlobalContext;
             bool result;
-            bool tmp50 = false;
+            bool changed = false;
             
-            if (!tmp50)
+            if (!changed)
             {
                 // mld runs up to three times per call. Its result is assumed to depend only on its
                 // argument, since the calls are not cached.
-                tmp50 = cnt.Visuelemsdatetime.HasDateChanged(Source.PrimaryState.MonthFlags, GlobalContext);
+                changed = cnt.Visuelemsdatetime.HasDateChanged(Source.PrimaryState.MonthFlags, GlobalContext);
             }
-            if (!tmp50)
+            if (!changed)
             {
-                tmp50 = !(cnt.Visuelemsdatetime.HasDateChanged(Source.SecondaryState.MonthFlags, GlobalContext) == cnt.Visuelemsdatetime.HasDateChanged(Source.PrimaryState.MonthFlags, GlobalContext));
+                changed = !(cnt.Visuelemsdatetime.HasDateChanged(Source.SecondaryState.MonthFlags, GlobalContext) == cnt.Visuelemsdatetime.HasDateChanged(Source.PrimaryState.MonthFlags, GlobalContext));
             }
-            if (!tmp50)
+            if (!changed)
             {
                 // Any difference in MinTicks between the two sides counts as a change.
-                tmp50 = !(Source.EndRange.MinTicks == Source.StartRange.MinTicks);
+                changed = !(Source.EndRange.MinTicks == Source.StartRange.MinTicks);
             }
             
-            result = tmp50;
+            result = changed;
             return result;
         }
         /// <summary>
@@ -435,25 +435,25 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
         public virtual bool HasOffsetChanged(IGlobalContext GlobalContext)
         {
             bool result;
-            bool tmp51 = false;
+            bool changed = false;
             
-            if (!tmp51)
+            if (!changed)
             {
-                tmp51 = !(Source.SecondaryState.IsFocused == Source.PrimaryState.IsFocused);
+                changed = !(Source.SecondaryState.IsFocused == Source.PrimaryState.IsFocused);
             }
-            if (!tmp51)
+            if (!changed)
             {
-                tmp51 = !(Comparer.IsOverLimit(Target.EndRange, GlobalContext) == Comparer.IsOverLimit(Target.StartRange, GlobalContext));
+                changed = !(Comparer.IsOverLimit(Target.EndRange, GlobalContext) == Comparer.IsOverLimit(Target.StartRange, GlobalContext));
             }
-            if (!tmp51)
+            if (!changed)
             {
                 // This mirrors the MidTicks and RangeEnd rule of HasRangeChanged, applied to
                 // MinTicks and RangeStart. Example: EndRange MinTicks 10 with RangeStart 10, and
                 // StartRange MinTicks 12, gives true.
-                tmp51 = (Source.EndRange.MinTicks != Source.StartRange.MinTicks && (Source.EndRange.MinTicks == Source.EndRange.RangeStart || Source.StartRange.MinTicks == Source.StartRange.RangeStart));
+                changed = (Source.EndRange.MinTicks != Source.StartRange.MinTicks && (Source.EndRange.MinTicks == Source.EndRange.RangeStart || Source.StartRange.MinTicks == Source.StartRange.RangeStart));
             }
             
-            result = tmp51;
+            result = changed;
             return result;
         }
         /// <summary>
@@ -462,18 +462,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
         public virtual bool HasWidthChanged(IGlobalContext GlobalContext)
         {
             bool result;
-            bool tmp52 = false;
+            bool changed = false;
             
-            if (!tmp52)
+            if (!changed)
             {
-                tmp52 = !(Source.SecondaryState.IsValid == Source.PrimaryState.IsValid);
+                changed = !(Source.SecondaryState.IsValid == Source.PrimaryState.IsValid);
             }
-            if (!tmp52)
+            if (!changed)
             {
-                tmp52 = !(Comparer.IsBelowMinimum(Target.EndRange, GlobalContext) == Comparer.IsBelowMinimum(Target.StartRange, GlobalContext));
+                changed = !(Comparer.IsBelowMinimum(Target.EndRange, GlobalContext) == Comparer.IsBelowMinimum(Target.StartRange, GlobalContext));
             }
             
-            result = tmp52;
+            result = changed;
             return result;
         }
         /// <summary>
@@ -483,18 +483,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
         public virtual bool HasScaleChanged(IGlobalContext GlobalContext)
         {
             bool result;
-            bool tmp53 = false;
+            bool changed = false;
             
-            if (!tmp53)
+            if (!changed)
             {
-                tmp53 = !(Source.SecondaryState.IsPending == Source.PrimaryState.IsPending);
+                changed = !(Source.SecondaryState.IsPending == Source.PrimaryState.IsPending);
             }
-            if (!tmp53)
+            if (!changed)
             {
-                tmp53 = !(Comparer.IsChangedBounds(Target.EndRange, GlobalContext) == Comparer.IsChangedBounds(Target.StartRange, GlobalContext));
+                changed = !(Comparer.IsChangedBounds(Target.EndRange, GlobalContext) == Comparer.IsChangedBounds(Target.StartRange, GlobalContext));
             }
             
-            result = tmp53;
+            result = changed;
             return result;
         }
         /// <summary>
@@ -505,22 +505,22 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
         {
             __GlobalContext cnt = (__GlobalContext)GlobalContext;
             bool result;
-            bool tmp54 = false;
+            bool changed = false;
             
-            if (!tmp54)
+            if (!changed)
             {
-                tmp54 = cnt.Visuelemsdatetime.HasDateChanged(Source.PrimaryState.YearFlags, GlobalContext);
+                changed = cnt.Visuelemsdatetime.HasDateChanged(Source.PrimaryState.YearFlags, GlobalContext);
             }
-            if (!tmp54)
+            if (!changed)
             {
-                tmp54 = !(cnt.Visuelemsdatetime.HasDateChanged(Source.SecondaryState.YearFlags, GlobalContext) == cnt.Visuelemsdatetime.HasDateChanged(Source.PrimaryState.YearFlags, GlobalContext));
+                changed = !(cnt.Visuelemsdatetime.HasDateChanged(Source.SecondaryState.YearFlags, GlobalContext) == cnt.Visuelemsdatetime.HasDateChanged(Source.PrimaryState.YearFlags, GlobalContext));
             }
-            if (!tmp54)
+            if (!changed)
             {
-                tmp54 = !(Source.EndRange.MidTicks == Source.StartRange.MidTicks);
+                changed = !(Source.EndRange.MidTicks == Source.StartRange.MidTicks);
             }
             
-            result = tmp54;
+            result = changed;
             return result;
         }
         /// <summary>
@@ -538,18 +538,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
         public virtual bool HasLengthChanged(IGlobalContext GlobalContext)
         {
             bool result;
-            bool tmp55 = false;
+            bool changed = false;
             
-            if (!tmp55)
+            if (!changed)
             {
-                tmp55 = !(Source.SecondaryState.IsPressed == Source.PrimaryState.IsPressed);
+                changed = !(Source.SecondaryState.IsPressed == Source.PrimaryState.IsPressed);
             }
-            if (!tmp55)
+            if (!changed)
             {
-                tmp55 = !(Comparer.IsOutOfRange(Target.EndRange, GlobalContext) == Comparer.IsOutOfRange(Target.StartRange, GlobalContext));
+                changed = !(Comparer.IsOutOfRange(Target.EndRange, GlobalContext) == Comparer.IsOutOfRange(Target.StartRange, GlobalContext));
             }
             
-            result = tmp55;
+            result = changed;
             return result;
         }
         public virtual void Refresh(IGlobalContext GlobalContext)
@@ -564,31 +564,31 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
         {
             __GlobalContext cnt = (__GlobalContext)GlobalContext;
             bool result;
-            bool tmp56 = false;
+            bool changed = false;
             
-            if (!tmp56)
+            if (!changed)
             {
-                tmp56 = cnt.Visuelemsdatetime.HasDateChanged(Source.PrimaryState.DayFlags, GlobalContext);
+                changed = cnt.Visuelemsdatetime.HasDateChanged(Source.PrimaryState.DayFlags, GlobalContext);
             }
-            if (!tmp56)
+            if (!changed)
             {
-                tmp56 = !(cnt.Visuelemsdatetime.HasDateChanged(Source.SecondaryState.DayFlags, GlobalContext) == cnt.Visuelemsdatetime.HasDateChanged(Source.PrimaryState.DayFlags, GlobalContext));
+                changed = !(cnt.Visuelemsdatetime.HasDateChanged(Source.SecondaryState.DayFlags, GlobalContext) == cnt.Visuelemsdatetime.HasDateChanged(Source.PrimaryState.DayFlags, GlobalContext));
             }
-            if (!tmp56)
+            if (!changed)
             {
                 // True when either MinTicks or MidTicks differs between the two sides.
-                tmp56 = (Source.EndRange.MinTicks != Source.StartRange.MinTicks || !(Source.EndRange.MidTicks == Source.StartRange.MidTicks));
+                changed = (Source.EndRange.MinTicks != Source.StartRange.MinTicks || !(Source.EndRange.MidTicks == Source.StartRange.MidTicks));
             }
-            if (!tmp56)
+            if (!changed)
             {
-                tmp56 = HasTimeChanged(GlobalContext);
+                changed = HasTimeChanged(GlobalContext);
             }
-            if (!tmp56)
+            if (!changed)
             {
-                tmp56 = (Source.EndRange.RangeStart != Source.StartRange.RangeStart || !(Source.EndRange.RangeEnd == Source.StartRange.RangeEnd));
+                changed = (Source.EndRange.RangeStart != Source.StartRange.RangeStart || !(Source.EndRange.RangeEnd == Source.StartRange.RangeEnd));
             }
             
-            result = tmp56;
+            result = changed;
             return result;
         }
         /// <summary>
@@ -599,26 +599,26 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
         {
             __GlobalContext cnt = (__GlobalContext)GlobalContext;
             bool result;
-            bool tmp57 = false;
+            bool changed = false;
             
-            if (!tmp57)
+            if (!changed)
             {
-                tmp57 = (Source.EndRange.RangeStart != Source.StartRange.RangeStart || !(Source.EndRange.RangeEnd == Source.StartRange.RangeEnd));
+                changed = (Source.EndRange.RangeStart != Source.StartRange.RangeStart || !(Source.EndRange.RangeEnd == Source.StartRange.RangeEnd));
             }
-            if (!tmp57)
+            if (!changed)
             {
-                tmp57 = (Source.EndRange.MinTicks != Source.StartRange.MinTicks || !(Source.EndRange.MidTicks == Source.StartRange.MidTicks));
+                changed = (Source.EndRange.MinTicks != Source.StartRange.MinTicks || !(Source.EndRange.MidTicks == Source.StartRange.MidTicks));
             }
-            if (!tmp57)
+            if (!changed)
             {
-                tmp57 = !(cnt.Visuelemsdatetime.HasDateChanged(Source.SecondaryState.DayFlags, GlobalContext) == cnt.Visuelemsdatetime.HasDateChanged(Source.PrimaryState.DayFlags, GlobalContext));
+                changed = !(cnt.Visuelemsdatetime.HasDateChanged(Source.SecondaryState.DayFlags, GlobalContext) == cnt.Visuelemsdatetime.HasDateChanged(Source.PrimaryState.DayFlags, GlobalContext));
             }
-            if (!tmp57)
+            if (!changed)
             {
-                tmp57 = HasTimeChanged(GlobalContext);
+                changed = HasTimeChanged(GlobalContext);
             }
             
-            result = tmp57;
+            result = changed;
             return result;
         }
     } /* ChangeDetector*/
