@@ -4,7 +4,7 @@ using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor;
 using PELTELOR.ElreVia.VisuGenerated;
 using Xunit;
 
-/// <summary>The four library slips of issue 13, each run through the host path.</summary>
+/// <summary>The four library slips, each run through the host path.</summary>
 public class LibrarySlipTests
 {
     /// <summary>Whether the last paint commands hold these 16-bit words one after another.</summary>

@@ -1,7 +1,7 @@
 using System.Collections;
 using Xunit;
 
-/// <summary>The text editor's go-to-line and select-line requests and its selection variables (issue 21), through the host path.</summary>
+/// <summary>The text editor's go-to-line and select-line requests and its selection variables, through the host path.</summary>
 public class TextEditorRequestTests
 {
     [Fact]
@@ -63,7 +63,7 @@ public class TextEditorRequestTests
         Assert.Equal(39, end.Value);
     }
 
-    /// <summary>A drag paints the selected rows in the selection background (issue 26); a click paints them plain again.</summary>
+    /// <summary>A drag paints the selected rows in the selection background; a click paints them plain again.</summary>
     [Fact]
     public void ADragPaintsTheSelectionAndAClickPaintsTheRowsPlainAgain()
     {

@@ -10,7 +10,7 @@ using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace;
 using PELTELOR.ElreVia.VisuGenerated;
 using Xunit;
 
-/// <summary>Issue 20: a trend in follow mode, the date range selector's labels and its link to the trend.</summary>
+/// <summary>A trend in follow mode, the date range selector's labels and its link to the trend.</summary>
 public class TrendFollowTests
 {
     static readonly double[] Values = { 3.0, 1.0, 4.0, 1.0, 5.0 };
