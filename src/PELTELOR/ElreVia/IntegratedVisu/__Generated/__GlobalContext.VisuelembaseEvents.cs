@@ -620,7 +620,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
             /// whose kind is the empty kind (FlagVisible, the akf kind that PostEvent drops); it gives
             /// false.
             /// </summary>
-            public bool czl(cmpvisuhandler.VisuEvent visuEvent, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+            public bool IsRealEvent(cmpvisuhandler.VisuEvent visuEvent, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
                 __GlobalContext __globctx = ((__GlobalContext)(GlobalContext));
                 bool result;
                 result = !(visuEvent.Kind == __globctx.Cmpvisuhandler.HandlerConstants.FlagVisible);

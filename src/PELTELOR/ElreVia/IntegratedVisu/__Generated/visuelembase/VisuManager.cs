@@ -123,7 +123,7 @@ public class VisuManager
             CurrentClientId = clientId.value;
             ClientToProcess = client;
             cmpvisuhandler.VisuEvent checkEvent = ClientInfo;
-            bool isValid = __globData.Visuelembase.czl(checkEvent,GlobalContext);
+            bool isValid = __globData.Visuelembase.IsRealEvent(checkEvent,GlobalContext);
             if (isValid)
             {
                 if (CurrentClientId != -1)
