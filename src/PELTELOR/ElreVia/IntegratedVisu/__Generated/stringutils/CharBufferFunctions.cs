@@ -90,7 +90,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 			/// at the capacity of target; when the copy ends past the old end of target, target is
 			/// terminated after it.
 			/// </summary>
-			public void jki(CharBufferString target, CharBufferString source, int sourceIndex, int targetIndex, int count, IGlobalContext GlobalContext)
+			public void CharBufferCopyRange(CharBufferString target, CharBufferString source, int sourceIndex, int targetIndex, int count, IGlobalContext GlobalContext)
 			{
 				int capacity = CharBufferCapacity(target);
 				int sourceLength = CharArrayLength(source.Buffer);
@@ -117,7 +117,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 			/// FromString: stores value in target. When value and its terminator do not fit the
 			/// capacity, it returns false and target keeps its text.
 			/// </summary>
-			public bool jkq(__IecString value, CharBufferString target, IGlobalContext GlobalContext)
+			public bool CharBufferFromString(__IecString value, CharBufferString target, IGlobalContext GlobalContext)
 			{
 				string text = value.GetString();
 				if ((text.Length + 1) > CharBufferCapacity(target))
@@ -132,7 +132,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 			/// Copy: the text of source becomes the text of target, cut to the capacity of target.
 			/// Returns the number of characters copied.
 			/// </summary>
-			public int jkw(CharBufferString target, CharBufferString source, IGlobalContext GlobalContext)
+			public int CharBufferCopy(CharBufferString target, CharBufferString source, IGlobalContext GlobalContext)
 			{
 				return CharBufferStore(target, CharBufferText(source));
 			}
@@ -141,7 +141,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 			/// ShiftInto: target receives the text of source from the 1-based position to its end.
 			/// A position past the end gives an empty target.
 			/// </summary>
-			public void jle(CharBufferString source, CharBufferString target, short position, IGlobalContext GlobalContext)
+			public void CharBufferSubstringFrom(CharBufferString source, CharBufferString target, short position, IGlobalContext GlobalContext)
 			{
 				string text = CharBufferText(source);
 				int start = Math.Max((int)position, 1) - 1;
@@ -152,7 +152,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 			/// Replace: as the IEC REPLACE, length characters of text from the 1-based position are
 			/// replaced by the text of replacement. The result is cut to the capacity of text.
 			/// </summary>
-			public void jlg(CharBufferString text, CharBufferString replacement, short length, short position, IGlobalContext GlobalContext)
+			public void CharBufferReplace(CharBufferString text, CharBufferString replacement, short length, short position, IGlobalContext GlobalContext)
 			{
 				string current = CharBufferText(text);
 				int start = Math.Min(Math.Max((int)position, 1) - 1, current.Length);
@@ -163,7 +163,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 			/// <summary>
 			/// GetLength: the number of characters before the first '\0'.
 			/// </summary>
-			public int jly(CharBufferString text, IGlobalContext GlobalContext)
+			public int CharBufferLength(CharBufferString text, IGlobalContext GlobalContext)
 			{
 				return CharArrayLength(text.Buffer);
 			}
@@ -172,7 +172,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 			/// RemoveRange: as the IEC MID, target receives length characters of text from the
 			/// 1-based position; text itself is left as it is.
 			/// </summary>
-			public void jlz(CharBufferString text, short length, short position, CharBufferString target, IGlobalContext GlobalContext)
+			public void CharBufferMid(CharBufferString text, short length, short position, CharBufferString target, IGlobalContext GlobalContext)
 			{
 				string current = CharBufferText(text);
 				int start = Math.Min(Math.Max((int)position, 1) - 1, current.Length);
@@ -184,7 +184,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 			/// ReplaceFrom: tests whether the text of text at the 1-based position starts with
 			/// value. Callers use it as a character test at that position.
 			/// </summary>
-			public bool jmg(CharBufferString text, short position, __IecString value, IGlobalContext GlobalContext)
+			public bool CharBufferMatchesAt(CharBufferString text, short position, __IecString value, IGlobalContext GlobalContext)
 			{
 				string current = CharBufferText(text);
 				string expected = value.GetString();
@@ -200,7 +200,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 			/// Erase: as the IEC DELETE, length characters from the 1-based position are removed
 			/// from text.
 			/// </summary>
-			public void jmi(CharBufferString text, short length, short position, IGlobalContext GlobalContext)
+			public void CharBufferDelete(CharBufferString text, short length, short position, IGlobalContext GlobalContext)
 			{
 				string current = CharBufferText(text);
 				int start = (int)position - 1;
@@ -217,7 +217,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 			/// the 1-based startIndex (0 or less searches from the start). 0 when there is none or
 			/// the pattern is empty.
 			/// </summary>
-			public short jmq(CharBufferString text, CharBufferString pattern, int startIndex, IGlobalContext GlobalContext)
+			public short CharBufferFind(CharBufferString text, CharBufferString pattern, int startIndex, IGlobalContext GlobalContext)
 			{
 				string current = CharBufferText(text);
 				string search = CharBufferText(pattern);
@@ -271,7 +271,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 			/// (through ToUpperChar) when ignoreCase is set. An empty suffix matches any text; the
 			/// null marker matches nothing.
 			/// </summary>
-			public bool jzd(char[] text, char[] suffix, bool ignoreCase, IGlobalContext GlobalContext)
+			public bool CharArrayEndsWith(char[] text, char[] suffix, bool ignoreCase, IGlobalContext GlobalContext)
 			{
 				__GlobalContext GC = ((__GlobalContext)GlobalContext);
 				if (((object)text == GC.Stringutils.Nulls.Payload) || ((object)suffix == GC.Stringutils.Nulls.Payload) || text == null || suffix == null)
@@ -311,7 +311,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 			/// maxTokens tokens are recorded. Returns 0, or 1 when further tokens were dropped for
 			/// lack of room.
 			/// </summary>
-			public short kfy(CharBufferString format, FormatNode[] nodes, short nodeCount, FormatToken[] tokens, sbyte maxTokens, SbyteWrapper tokenCount, IGlobalContext GlobalContext)
+			public short TokenizeFormat(CharBufferString format, FormatNode[] nodes, short nodeCount, FormatToken[] tokens, sbyte maxTokens, SbyteWrapper tokenCount, IGlobalContext GlobalContext)
 			{
 				string text = CharBufferText(format);
 				int limit = Math.Min((int)maxTokens, tokens == null ? 0 : tokens.Length);

@@ -63,7 +63,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils {
         
         public virtual void CopyRange(ICharBufferString source, int sourceIndex, int targetIndex, int count, IGlobalContext GlobalContext) {
             __GlobalContext context = ((__GlobalContext)(GlobalContext));
-            context.Stringutils.jki(this, ((CharBufferString)(source)), sourceIndex, targetIndex, count, GlobalContext);
+            context.Stringutils.CharBufferCopyRange(this, ((CharBufferString)(source)), sourceIndex, targetIndex, count, GlobalContext);
         }
         
         public virtual char[] AsWString(IGlobalContext GlobalContext) {
@@ -83,7 +83,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils {
         public virtual bool FromString(string value, IGlobalContext GlobalContext) {
             __GlobalContext context = ((__GlobalContext)(GlobalContext));
             bool result = false;
-            result = context.Stringutils.jkq(new __IecString(255, value), this, GlobalContext);
+            result = context.Stringutils.CharBufferFromString(new __IecString(255, value), this, GlobalContext);
             return result;
         }
         
@@ -102,7 +102,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils {
         
         public virtual void ShiftInto(CharBufferString target, short position, IGlobalContext GlobalContext) {
             __GlobalContext context = ((__GlobalContext)(GlobalContext));
-            context.Stringutils.jle(this, target, ((short)((position + 1))), GlobalContext);
+            context.Stringutils.CharBufferSubstringFrom(this, target, ((short)((position + 1))), GlobalContext);
         }
         
         public virtual long __getStringType(IGlobalContext GlobalContext) {
@@ -174,14 +174,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils {
             __GlobalContext context = ((__GlobalContext)(GlobalContext));
             int result = 0;
             int length = 0;
-            length = context.Stringutils.jly(this, GlobalContext);
+            length = context.Stringutils.CharBufferLength(this, GlobalContext);
             result = length;
             return result;
         }
         
         public virtual void RemoveRange(short length, short position, CharBufferString target, IGlobalContext GlobalContext) {
             __GlobalContext context = ((__GlobalContext)(GlobalContext));
-            context.Stringutils.jlz(this, length, position, target, GlobalContext);
+            context.Stringutils.CharBufferMid(this, length, position, target, GlobalContext);
         }
         
         public virtual bool ReplaceFrom(short position, __IecString value, IGlobalContext GlobalContext) {
@@ -189,7 +189,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils {
             // The value is deep-copied so that the edit cannot change the caller's string.
             value = ((__IecString)(value.__getDeepCopy()));
             bool result = false;
-            result = context.Stringutils.jmg(this, position, value, GlobalContext);
+            result = context.Stringutils.CharBufferMatchesAt(this, position, value, GlobalContext);
             return result;
         }
         
@@ -199,7 +199,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils {
         public virtual int Erase(short length, short position, IGlobalContext GlobalContext) {
             __GlobalContext context = ((__GlobalContext)(GlobalContext));
             int result = 0;
-            context.Stringutils.jmi(this, length, position, GlobalContext);
+            context.Stringutils.CharBufferDelete(this, length, position, GlobalContext);
             return result;
         }
         
@@ -212,13 +212,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils {
         public virtual short FindFrom(CharBufferString pattern, int startIndex, IGlobalContext GlobalContext) {
             __GlobalContext context = ((__GlobalContext)(GlobalContext));
             short result = 0;
-            result = context.Stringutils.jmq(this, pattern, startIndex, GlobalContext);
+            result = context.Stringutils.CharBufferFind(this, pattern, startIndex, GlobalContext);
             return result;
         }
         
         public virtual void Replace(CharBufferString replacement, short length, short position, IGlobalContext GlobalContext) {
             __GlobalContext context = ((__GlobalContext)(GlobalContext));
-            context.Stringutils.jlg(this, replacement, length, position, GlobalContext);
+            context.Stringutils.CharBufferReplace(this, replacement, length, position, GlobalContext);
         }
         
         public virtual int GetCapacity(IGlobalContext GlobalContext) {
@@ -232,7 +232,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils {
         public virtual int Copy(ICharBufferString source, IGlobalContext GlobalContext) {
             __GlobalContext context = ((__GlobalContext)(GlobalContext));
             int result = 0;
-            result = context.Stringutils.jkw(this, ((CharBufferString)(source)), GlobalContext);
+            result = context.Stringutils.CharBufferCopy(this, ((CharBufferString)(source)), GlobalContext);
             return result;
         }
     }
@@ -608,7 +608,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils {
             tokenCount = new SbyteWrapper(((sbyte)(0)));
             // The number of placeholder kinds passed here is LastToken minus FirstToken plus one,
             // which gives 7 for the range 40 to 46. Output is limited to MaxTokens entries.
-            resultCode = context.Stringutils.kfy(parseBuffer, nodes, ((short)(((1 + context.Stringutils.StringHelpers.LastToken) 
+            resultCode = context.Stringutils.TokenizeFormat(parseBuffer, nodes, ((short)(((1 + context.Stringutils.StringHelpers.LastToken) 
                                 - context.Stringutils.StringHelpers.FirstToken))), this.Tokens, 
                 __ConversionFunctions.INT_TO_SINT(this.MaxTokens), tokenCount, GlobalContext);
             this.TokenCount = tokenCount.value;

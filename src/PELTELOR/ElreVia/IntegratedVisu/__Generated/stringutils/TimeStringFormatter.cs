@@ -445,7 +445,7 @@ var CScontext = (__GlobalContext)GlobalContext;
             PELTELOR.ElreVia.ConvertedIECCode.SbyteWrapper tokenCountWrapper = new PELTELOR.ElreVia.ConvertedIECCode.SbyteWrapper(0);
             // The node count passed is the size of the code range, eleven when kfw and kfx span 60
             // to 70; at most MaxTokens tokens are recorded.
-            short parseResult = CScontext.Stringutils.kfy(formatBuffer, nodes, (short)(1 + CScontext.Stringutils.StringHelpers.DateLastToken - CScontext.Stringutils.StringHelpers.DateFirstToken), this.Tokens, __ConversionFunctions.INT_TO_SINT((short)(this.MaxTokens)), tokenCountWrapper, GlobalContext);
+            short parseResult = CScontext.Stringutils.TokenizeFormat(formatBuffer, nodes, (short)(1 + CScontext.Stringutils.StringHelpers.DateLastToken - CScontext.Stringutils.StringHelpers.DateFirstToken), this.Tokens, __ConversionFunctions.INT_TO_SINT((short)(this.MaxTokens)), tokenCountWrapper, GlobalContext);
             this.TokenCount = tokenCountWrapper.value;
             this.ResultCode = parseResult;
             // FormatString and FormatLength are set only after parsing, and FormatTime reads both

@@ -722,9 +722,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 		__GlobalContext __src = (__GlobalContext)GlobalContext;
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString stExt = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(".trace");
 		PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString stExtCsv = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(".trace.csv");
-			if ((!(__src.Stringutils.jzd(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray(Settings.FileName), stExt.value, true, GlobalContext))))
+			if ((!(__src.Stringutils.CharArrayEndsWith(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray(Settings.FileName), stExt.value, true, GlobalContext))))
 			{
-				if ((!(__src.Stringutils.jzd(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray(Settings.FileName), stExtCsv.value, true, GlobalContext))))
+				if ((!(__src.Stringutils.CharArrayEndsWith(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__toCharArray(Settings.FileName), stExtCsv.value, true, GlobalContext))))
 				{
 					Settings.FileName = (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString.__CONCAT(Settings.FileName,stExt)).GetString();
 				}
