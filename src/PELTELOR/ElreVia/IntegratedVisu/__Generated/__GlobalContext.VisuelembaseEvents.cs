@@ -298,9 +298,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
                     textFlags = __objwr_textFlags_4.value;
                     valueType = clientData.InputData.EditboxInput.GetType(GlobalContext);
                     if ((__ConversionFunctions.INT_TO_DWORD(clientData.InputData.EditboxInput.__getInputFlags(GlobalContext)) & __ConversionFunctions.INT_TO_DWORD(1)) != 0) {
-                        // Below akz, a flagged box is written through WriteSlotWithLabel with font
+                        // Below PaintVersion3, a flagged box is written through WriteSlotWithLabel with font
                         // size forced to 1, whatever GetTextProperties returned.
-                        if ((clientData.GlobalData.ClientPaintVersion < __globctx.Cmpvisuhandler.HandlerConstants.akz)) {
+                        if ((clientData.GlobalData.ClientPaintVersion < __globctx.Cmpvisuhandler.HandlerConstants.PaintVersion3)) {
                             font.Size = 1;
                             clientData.PaintBuffer.WriteSlotWithLabel(__globctx.Visuelembase.GetEventPosition(visuEvent, GlobalContext), bounds, font, textFlags, clientData.InputData.EditboxInput.GetDisplayText(GlobalContext), GlobalContext);
                         }
@@ -588,18 +588,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
             }
             
             /// <summary>
-            /// True only if every bit of bkr is present in Kind.
+            /// True only if every bit of InputFlagsMask is present in Kind.
             /// </summary>
             public bool HasAllFlags(cmpvisuhandler.VisuEvent visuEvent, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
                 __GlobalContext __globctx = ((__GlobalContext)(GlobalContext));
                 bool result;
                 result = false;
-                result = ((visuEvent.Kind & __globctx.Cmpvisuhandler.HandlerConstants.bkr) == __globctx.Cmpvisuhandler.HandlerConstants.bkr);
+                result = ((visuEvent.Kind & __globctx.Cmpvisuhandler.HandlerConstants.InputFlagsMask) == __globctx.Cmpvisuhandler.HandlerConstants.InputFlagsMask);
                 return result;
             }
             
             /// <summary>
-            /// True only when all bkr bits are set and Time, read as DINT, equals expected.
+            /// True only when all InputFlagsMask bits are set and Time, read as DINT, equals expected.
             /// Otherwise it is false.
             /// </summary>
             public bool MatchesInputFlags(int expected, cmpvisuhandler.VisuEvent visuEvent, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {

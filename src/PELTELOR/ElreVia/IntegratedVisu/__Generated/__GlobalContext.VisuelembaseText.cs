@@ -39,10 +39,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				LongTriple decoration = new LongTriple(GlobalContext);
 
 				painter = (IVisuPainterExtended)clientData.GlobalData.DrawingContext.GetObject(__theglobal.Visuelembase.ElementRefs.Value2, GlobalContext);
-				// The element draws its own bevel when aho is below aky or no extended painter is
+				// The element draws its own bevel when ClientPaintVersion is below PaintVersion2 or no extended painter is
 				// found. Otherwise the whole decoration goes to the painter and this method draws
 				// nothing itself.
-				if( clientData.GlobalData.ClientPaintVersion < __theglobal.Cmpvisuhandler.HandlerConstants.aky || painter == __theglobal.Visuelembase.Elements.Null)
+				if( clientData.GlobalData.ClientPaintVersion < __theglobal.Cmpvisuhandler.HandlerConstants.PaintVersion2 || painter == __theglobal.Visuelembase.Elements.Null)
 				{
 					colors.Background = color & 4294967295L;
 					palette.Level = color & 4294967295L;
@@ -130,8 +130,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
     BufferReader reader = new BufferReader(GlobalContext);
     long entrySize = 0L;
 
-  // Only events of kind awi are read. Any other event returns false and leaves range unchanged.
-  if (!(visuEvent.Kind == __theglobal.Cmpvisuhandler.HandlerConstants.awi))
+  // Only events of kind TextMeasureResult are read. Any other event returns false and leaves range unchanged.
+  if (!(visuEvent.Kind == __theglobal.Cmpvisuhandler.HandlerConstants.TextMeasureResult))
     return result;
 		entrySize= 4L;
 

@@ -673,10 +673,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler
             aof = unchecked((long)534);
             aog = unchecked((long)535);
             awh = unchecked((long)536);
-            awi = unchecked((long)537);
-            // Time values of an aog event: aoh marks the visu as pending, aoi as disconnected.
-            aoh = unchecked((long)1);
-            aoi = unchecked((long)2);
+            TextMeasureResult = unchecked((long)537);
+            // Time values of an aog event: StatePending marks the visu as pending, StateDisconnected as disconnected.
+            StatePending = unchecked((long)1);
+            StateDisconnected = unchecked((long)2);
             // Command kinds read by VisuCommandProcessor: colour, position and range data, then the two
             // pairs that carry link data and invalidation.
             bks = unchecked((long)2064);
@@ -688,15 +688,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler
             bnr = unchecked((long)2070);
             CommandSetMainVisu = unchecked((long)2071);
             // Bits that all must be present in Kind for MatchesInputFlags, and the info request bits.
-            bkr = unchecked((long)1073741824);
+            InputFlagsMask = unchecked((long)1073741824);
             InfoExtended = unchecked((long)1);
             InfoFeatures = unchecked((long)2);
             InfoOptions = unchecked((long)4);
             // Client paint versions: a client reporting a lower version in aho gets the older drawing path.
-            aky = unchecked((long)2);
-            akz = unchecked((long)3);
-            ala = unchecked((long)4);
-            bkx = unchecked((long)5);
+            PaintVersion2 = unchecked((long)2);
+            PaintVersion3 = unchecked((long)3);
+            PaintVersion4 = unchecked((long)4);
+            PaintVersion5 = unchecked((long)5);
         }
         public void __Init(global::PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
@@ -786,9 +786,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler
         public long aof;
         public long aog;
         public long awh;
-        public long awi;
-        public long aoh;
-        public long aoi;
+        public long TextMeasureResult;
+        public long StatePending;
+        public long StateDisconnected;
         public long bks;
         public long bkt;
         public long bku;
@@ -797,14 +797,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler
         public long bnq;
         public long bnr;
         public long CommandSetMainVisu;
-        public long bkr;
+        public long InputFlagsMask;
         public long InfoExtended;
         public long InfoFeatures;
         public long InfoOptions;
-        public long aky;
-        public long akz;
-        public long ala;
-        public long bkx;
+        public long PaintVersion2;
+        public long PaintVersion3;
+        public long PaintVersion4;
+        public long PaintVersion5;
     }
 }
 namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler

@@ -97,7 +97,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
     /// Type id of the nanosecond time type: values of this type are read as integers and
     /// carry nano- and microsecond digits below the milliseconds.
     /// </summary>
-    public short brw;
+    public short NanosecondTimeType;
 
     public VisuConfiguration (IGlobalContext GlobalContext)
     {
@@ -188,7 +188,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
       SlotF = ((long)1L);
       SlotG = ((long)1L);
       ColorDepth = 32;
-      brw = 37;
+      NanosecondTimeType = 37;
     }
 
     public void

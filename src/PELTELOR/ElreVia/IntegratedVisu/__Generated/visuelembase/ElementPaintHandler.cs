@@ -518,7 +518,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                     }
 
                     skipPaint = false;
-                    // While awg is set, painting is held back until a pending event of kind awi
+                    // While awg is set, painting is held back until a pending event of kind TextMeasureResult
                     // arrives. That event clears awg and invalidates everything.
                     if (this.Element.GlobalData.IsPaused)
                     {
@@ -526,7 +526,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
                         {
                             skipPaint = true;
                         }
-                        else if (!(this.PendingEvent.Kind == __GlobalContext.Cmpvisuhandler.HandlerConstants.awi))
+                        else if (!(this.PendingEvent.Kind == __GlobalContext.Cmpvisuhandler.HandlerConstants.TextMeasureResult))
                         {
                             skipPaint = true;
                         }

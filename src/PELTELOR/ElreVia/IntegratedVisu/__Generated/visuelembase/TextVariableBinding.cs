@@ -288,7 +288,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
         }
         
         /// <summary>
-        /// Type ids 7, 19 and Kd.brw are read as integers; other types or bad quality give 0.
+        /// Type ids 7, 19 and Kd.NanosecondTimeType are read as integers; other types or bad quality give 0.
         /// </summary>
         public override long GetLongValue(IGlobalContext GlobalContext) {
             __GlobalContext __Context = ((__GlobalContext)(GlobalContext));
@@ -299,7 +299,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             IOTypeid = this.GetType(GlobalContext);
             if (((((short)(7)) == IOTypeid) 
                         || ((((short)(19)) == IOTypeid) 
-                        || (__Context.Visuelembase.Display.brw == IOTypeid)))) {
+                        || (__Context.Visuelembase.Display.NanosecondTimeType == IOTypeid)))) {
                 if (TextVariable.IsGood(GlobalContext)) {
                     // Prefers the native long read of IVisuOnlineVariable2 and falls back to
                     // converting the double, which can lose precision above 2^53.

@@ -160,9 +160,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				pointTexture.Background = pointColor & 0xFFFFFFFF;
 				this.DrawFrameOutline(pointColors, pointTexture, Rint, GlobalContext);
 				this.DrawFrame(pointColors, pointTexture, Rint, GlobalContext);
-				// Unless aho is below Fd.bkx, the whole point list is written in one call and the
+				// Unless ClientPaintVersion is below Fd.PaintVersion5, the whole point list is written in one call and the
 				// per-point loop is not used.
-				if (!(Ren.GlobalData.ClientPaintVersion < with.Cmpvisuhandler.HandlerConstants.bkx))
+				if (!(Ren.GlobalData.ClientPaintVersion < with.Cmpvisuhandler.HandlerConstants.PaintVersion5))
 				{
 					result = Rint.WriteItemList(lPoints, GlobalContext);
 					return result;

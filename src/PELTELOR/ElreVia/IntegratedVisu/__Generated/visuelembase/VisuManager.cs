@@ -229,13 +229,13 @@ public class VisuManager
         if (ClientInfo.Kind == __globData.Cmpvisuhandler.HandlerConstants.aog)
         {
             ClientHandled = true;
-            if (ClientInfo.Time == __globData.Cmpvisuhandler.HandlerConstants.aoh)
+            if (ClientInfo.Time == __globData.Cmpvisuhandler.HandlerConstants.StatePending)
             {
                 State.Pending = true;
             }
             else
             {
-                if (ClientInfo.Time == __globData.Cmpvisuhandler.HandlerConstants.aoi)
+                if (ClientInfo.Time == __globData.Cmpvisuhandler.HandlerConstants.StateDisconnected)
                 {
                     OnDisconnect(GlobalContext);
                 }

@@ -113,9 +113,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 
 			loType.X = this.Bounds.Left;
 			loType.Y = this.Bounds.Top;
-			// The end corner is inclusive (Left + Width - 1) only when aho is below ala; otherwise
+			// The end corner is inclusive (Left + Width - 1) only when ClientPaintVersion is below PaintVersion4; otherwise
 			// it is exclusive. For Left 10 and Width 20 that gives X 29 or X 30.
-			if (this.ClientData.GlobalData.ClientPaintVersion < GlobalContextImpl.Cmpvisuhandler.HandlerConstants.ala )
+			if (this.ClientData.GlobalData.ClientPaintVersion < GlobalContextImpl.Cmpvisuhandler.HandlerConstants.PaintVersion4 )
 			{
 				loRectMove.X = (short)(this.Bounds.Left + this.Bounds.Width -1);
 				loRectMove.Y = (short)(this.Bounds.Top + this.Bounds.Height - 1);

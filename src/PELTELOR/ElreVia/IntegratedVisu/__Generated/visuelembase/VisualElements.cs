@@ -652,7 +652,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 				seconds = this.GetTimeValue(GlobalContext) & 4294967295L;
 			} else if ((((System.Int32) type) == ((System.Int32) 7)) || (((System.Int32) type) == ((System.Int32) 19))) {
 				timestamp = this.GetLongValue(GlobalContext);
-			} else if ((((System.Int32) type) == context.Visuelembase.Display.brw)) {
+			} else if ((((System.Int32) type) == context.Visuelembase.Display.NanosecondTimeType)) {
 				timestamp = this.GetLongValue(GlobalContext);
 				// This path first strips nanosecond and microsecond digits, so the remaining
 				// timestamp is in milliseconds, like the 7 and 19 path.

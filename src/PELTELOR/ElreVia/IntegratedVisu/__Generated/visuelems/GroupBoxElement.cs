@@ -1076,10 +1076,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             bool inputEnabled = false;
             ret = (bool) false;
             inputEnabled = (bool) true;
-            // Events of kind awi go to every child and are never consumed. They are skipped when
+            // Events of kind TextMeasureResult go to every child and are never consumed. They are skipped when
             // Interaction is the shared sentinel object yd, which is compared by reference, not by
             // value.
-            if ((((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind == ThisGlobalContext.Cmpvisuhandler.HandlerConstants.awi) && ((object)Interaction != ThisGlobalContext.Visuelembase.Elements.Null) && inputEnabled) {
+            if ((((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent).Kind == ThisGlobalContext.Cmpvisuhandler.HandlerConstants.TextMeasureResult) && ((object)Interaction != ThisGlobalContext.Visuelembase.Elements.Null) && inputEnabled) {
                 if(ThisGlobalContext.Visuelembase.ComputeTextExtent((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent, PaintState, range, GlobalContext)) {
                     // The range filled in by Gh is deep-copied, so the local range object is not
                     // shared with Interaction.

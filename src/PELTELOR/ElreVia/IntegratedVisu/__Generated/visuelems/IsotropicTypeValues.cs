@@ -7,18 +7,18 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 public class IsotropicTypeValues  {
     
         // SCROLLABLE: the child keeps its size and the frame shows scroll bars.
-        public short bww;
+        public short Scrollable;
         // ANISOTROPIC
-        public short bwx;
+        public short Anisotropic;
         // ISOTROPIC: the child is scaled with one factor for both axes.
-        public short bwy;
+        public short Isotropic;
         // FIXED: the child keeps its size and may be larger than the frame.
-        public short bwz;
+        public short Fixed;
     public IsotropicTypeValues (IGlobalContext GlobalContext) {
-        bww = 3;
-        bwx = 1;
-        bwy = 0;
-        bwz = 2;
+        Scrollable = 3;
+        Anisotropic = 1;
+        Isotropic = 0;
+        Fixed = 2;
     }
 
     public void __Init (IGlobalContext GlobalContext) {

@@ -1015,7 +1015,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 				// There are two corner conventions: below the version threshold the bottom-right
 				// is inclusive, otherwise it is exclusive. With Left 10 and Width 40 the right
 				// edge is 49 or 50.
-				if ((this.ClientData.GlobalData.ClientPaintVersion)<(__globCtx.Cmpvisuhandler.HandlerConstants.ala)) {
+				if ((this.ClientData.GlobalData.ClientPaintVersion)<(__globCtx.Cmpvisuhandler.HandlerConstants.PaintVersion4)) {
 					bottomRight.X=((short)(((int)(this.BaseValues.Left))+((int)((int)((int)(this.BaseValues.Width))-(int)(1)))));
 					bottomRight.Y=((short)(((int)(this.BaseValues.Top))+((int)((int)((int)(this.BaseValues.Height))-(int)(1)))));
 				}

@@ -1051,7 +1051,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
                 // exclusive. With Left = 10 and Width = 100, X becomes 109 in the first branch and
                 // 110 in the second. This reads clientData, so SetClientData must have been called
                 // before Update.
-                if ((this.clientData.GlobalData.ClientPaintVersion < globals.Cmpvisuhandler.HandlerConstants.ala)) {
+                if ((this.clientData.GlobalData.ClientPaintVersion < globals.Cmpvisuhandler.HandlerConstants.PaintVersion4)) {
                     bottomRight.X = ((short)((this.position.Left + (this.position.Width - 1))));
                     bottomRight.Y = ((short)((this.position.Top + (this.position.Height - 1))));
                 }

@@ -974,9 +974,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                 SE2.X = this.Geometry.Left;
                 SE2.Y = this.Geometry.Top;
                 // The lower-right corner is inclusive (Left+Width-1) for client versions below
-                // Fd.ala and exclusive above them. For example, Left=10 and Width=20 give X=29 in
+                // Fd.PaintVersion4 and exclusive above them. For example, Left=10 and Width=20 give X=29 in
                 // the first case and X=30 in the second.
-                if ((this.ClientData.GlobalData.ClientPaintVersion < GlobalContext_cast.Cmpvisuhandler.HandlerConstants.ala)) {
+                if ((this.ClientData.GlobalData.ClientPaintVersion < GlobalContext_cast.Cmpvisuhandler.HandlerConstants.PaintVersion4)) {
                     RoundPoint.X = ((short)((this.Geometry.Left 
                                     + (this.Geometry.Width - 1))));
                     RoundPoint.Y = ((short)((this.Geometry.Top 

@@ -741,7 +741,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
 			ret = false;
 			// A text-extent reply stores the measured caption length in logical units along the
 			// main axis; GetItemRect uses it to offset the buttons.
-			if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) visuEvent).Kind == GG.Cmpvisuhandler.HandlerConstants.awi) {
+			if (((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) visuEvent).Kind == GG.Cmpvisuhandler.HandlerConstants.TextMeasureResult) {
 				GG.Visuelembase.ComputeTextExtent((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent) visuEvent, States.Flags, regPos, GlobalContext);
 				min = Client.GlobalData.DrawingContext.TransformPoint(min, GlobalContext);
 				max.X = regPos.MinIndex;

@@ -147,7 +147,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	    // exclusive. For Left=10 and Width=20 that gives x=29 in the first case and x=30 in the
 	    // second.
 	    if ((this.ClientData.GlobalData.ClientPaintVersion 
-			< GC.Cmpvisuhandler.HandlerConstants.ala)) {
+			< GC.Cmpvisuhandler.HandlerConstants.PaintVersion4)) {
 	        // The sum is cast to short, so a very large Left+Width wraps around instead of
 	        // failing.
 	        bottomRight.X = ((short)((this.Bounds.Left + (this.Bounds.Width - 1))));

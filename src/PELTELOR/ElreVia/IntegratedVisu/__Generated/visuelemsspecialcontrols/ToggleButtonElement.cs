@@ -357,7 +357,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 			
 			// Below the client threshold the bottom-right corner is inclusive. For example, Left
 			// 10 and Width 20 give X 29 instead of 30.
-			if (this.ClientData.GlobalData.ClientPaintVersion < _GlobalContext.Cmpvisuhandler.HandlerConstants.ala)
+			if (this.ClientData.GlobalData.ClientPaintVersion < _GlobalContext.Cmpvisuhandler.HandlerConstants.PaintVersion4)
 			{
 				// The short casts wrap silently if Left plus Width goes past 32767.
 				bottomRight.X = (short)(this.Bounds.Left + this.Bounds.Width - 1);

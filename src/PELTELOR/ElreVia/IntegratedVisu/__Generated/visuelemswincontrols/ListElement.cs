@@ -618,10 +618,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             short i = ((short)(0));
             topLeft.X = this.Bounds.Left;
             topLeft.Y = this.Bounds.Top;
-            // Depending on how aho compares with ala, the bottom-right corner is either inclusive
+            // Depending on how ClientPaintVersion compares with PaintVersion4, the bottom-right corner is either inclusive
             // (minus one) or exclusive. The region stored in Region therefore differs by one pixel
             // between the two cases.
-            if ((this.ClientData.GlobalData.ClientPaintVersion < h.Cmpvisuhandler.HandlerConstants.ala))
+            if ((this.ClientData.GlobalData.ClientPaintVersion < h.Cmpvisuhandler.HandlerConstants.PaintVersion4))
             {
                 bottomRight.X = ((short)(((this.Bounds.Left + this.Bounds.Width) - 1)));
                 bottomRight.Y = ((short)(((this.Bounds.Top + this.Bounds.Height) - 1)));

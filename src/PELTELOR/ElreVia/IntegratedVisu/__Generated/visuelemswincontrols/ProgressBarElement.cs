@@ -466,7 +466,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         	q.Y = Bounds.Top;
         	// Depending on this comparison, the lower-right corner is either inclusive (minus 1)
         	// or exclusive.
-        	if(ClientData.GlobalData.ClientPaintVersion < __globalContext.Cmpvisuhandler.HandlerConstants.ala)
+        	if(ClientData.GlobalData.ClientPaintVersion < __globalContext.Cmpvisuhandler.HandlerConstants.PaintVersion4)
         	{
         		p.X = (short) (Bounds.Left + Bounds.Width - 1);
         		p.Y = (short) (Bounds.Top + Bounds.Height - 1);

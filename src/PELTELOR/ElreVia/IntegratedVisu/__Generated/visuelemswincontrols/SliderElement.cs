@@ -2167,7 +2167,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 
             // Below this client level the region uses inclusive corners, like FillBoundingRect.
             // Otherwise it reaches one pixel further to the right and bottom.
-            if ((ClientData.GlobalData.ClientPaintVersion < _globalcontext.Cmpvisuhandler.HandlerConstants.ala))
+            if ((ClientData.GlobalData.ClientPaintVersion < _globalcontext.Cmpvisuhandler.HandlerConstants.PaintVersion4))
             {
                 point.X = (short)(Bounds.Left + Bounds.Width - 1);
                 point.Y = (short)(Bounds.Top + Bounds.Height - 1);

@@ -929,7 +929,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             }
             // Older handler versions treat the end point as inclusive, so 1 is subtracted. Either
             // way, 1 more is added afterwards.
-            if (ClientData.GlobalData.ClientPaintVersion < __context.Cmpvisuhandler.HandlerConstants.ala)
+            if (ClientData.GlobalData.ClientPaintVersion < __context.Cmpvisuhandler.HandlerConstants.PaintVersion4)
             {
                 endPoint.X = (short)((Frame.Left + Frame.Width) - 1);
                 endPoint.Y = (short)((Frame.Top + Frame.Height) - 1);
@@ -945,7 +945,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             // innerRect always covers the fully opened size, whatever the open state. Clicks use
             // it to tell whether they fall inside the list.
             Frame.Height = (short)(baseRect.Height + (VisibleRows * RowHeight) + 8);
-            if (ClientData.GlobalData.ClientPaintVersion < __context.Cmpvisuhandler.HandlerConstants.ala)
+            if (ClientData.GlobalData.ClientPaintVersion < __context.Cmpvisuhandler.HandlerConstants.PaintVersion4)
             {
                 endPoint.X = (short)((Frame.Left + Frame.Width) - 1);
                 endPoint.Y = (short)((Frame.Top + Frame.Height) - 1);

@@ -1067,7 +1067,7 @@ this.VisibleRowCount = this.ConfiguredVisibleRows;
 
 // The corner point depends on the client version. For Left 10 and Width 100, older clients get X
 // 109 and newer ones get X 110. The step below then adds 1 to either value.
-if (ClientData.GlobalData.ClientPaintVersion < GLOBAL.Cmpvisuhandler.HandlerConstants.ala) {
+if (ClientData.GlobalData.ClientPaintVersion < GLOBAL.Cmpvisuhandler.HandlerConstants.PaintVersion4) {
 __realRect.X = (short)(__rect.Left + __rect.Width - 1);
 __realRect.Y = (short)(__rect.Top + __rect.Height - 1);
 }

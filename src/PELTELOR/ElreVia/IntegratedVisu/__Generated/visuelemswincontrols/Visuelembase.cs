@@ -473,7 +473,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			// Depending on this comparison, the bottom-right corner is either the last covered
 			// pixel or one past it. Example: Left 10, Width 20 gives X 29 in the first branch and
 			// 30 in the second.
-			if (this.ClientData.GlobalData.ClientPaintVersion < __currentGlobalContext.Cmpvisuhandler.HandlerConstants.ala)
+			if (this.ClientData.GlobalData.ClientPaintVersion < __currentGlobalContext.Cmpvisuhandler.HandlerConstants.PaintVersion4)
 			{
                 // Cast to short: the sum wraps if Left plus Width exceeds 32767.
                 rightBottom.X = (short)(this.ElementBounds.Left + this.ElementBounds.Width - 1);

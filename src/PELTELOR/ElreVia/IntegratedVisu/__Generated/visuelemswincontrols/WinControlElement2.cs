@@ -444,7 +444,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			// Which corner is used depends on the client version compared with a fixed threshold:
 			// older clients get an inclusive corner (Left + Width - 1), newer ones an exclusive
 			// corner (Left + Width).
-			if (ClientData.GlobalData.ClientPaintVersion < ctx.Cmpvisuhandler.HandlerConstants.ala) {
+			if (ClientData.GlobalData.ClientPaintVersion < ctx.Cmpvisuhandler.HandlerConstants.PaintVersion4) {
 				stRenderPoint.X = (short) (Bounds.Left + Bounds.Width - 1);
 				stRenderPoint.Y = (short) (Bounds.Top + Bounds.Height - 1);
 			} else {
