@@ -168,7 +168,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
             Visuelembase.ElementRefs = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.NumberedValues(this);
             Visuinterfaces.RuntimeAccess = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinterfaces.DefaultIndexHolder(this);
             Visuelembase.Trig = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.MathConstants(this);
-            Visuelembase.Gh = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.IsotropicTypeValues(this);
+            Visuelembase.IsotropicTypes = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.IsotropicTypeValues(this);
             Visuinputs.FieldGroupAccess = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.IndexRange(this);
             Visuinputs.TriggerAccess = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.ToggleInputTemplate(this);
             Visuelems.UiElementAccess = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems.ThemeDefaults(this);
@@ -316,7 +316,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
             Visuelembase.StyleKeys.__Init(this);
             Visuelembase.ElementRefs.__Init(this);
             Visuelembase.Trig.__Init(this);
-            Visuelembase.Gh.__Init(this);
+            Visuelembase.IsotropicTypes.__Init(this);
             Visuelemcamdisplayer.CamDisplayPoint.__Init(this);
             Visuelemcamdisplayer.CamDisplayUi.__Init(this);
             Visuelemmeter.MeterNeedle.__Init(this);

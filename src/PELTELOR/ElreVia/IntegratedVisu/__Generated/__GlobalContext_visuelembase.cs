@@ -112,7 +112,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated {
             public visuelembase.MathConstants Trig;
             public visuelembase.VisuManager Manager;
             public visuelembase.VisuElementContainer ElementContainer;
-            public visuelems.IsotropicTypeValues Gh;
+            public visuelems.IsotropicTypeValues IsotropicTypes;
             /// <summary>
             /// Plain numeric slots of the shared context. Nothing in the methods shown here reads
             /// or writes them.

@@ -207,12 +207,12 @@ public override System.Boolean GetUpdateRects(System.Int16 level, PELTELOR.ElreV
 		{
 			hasClip = true;
 		}
-		// In the mode compared against Gh.Fixed, the child may be larger than the frame. The
+		// In the mode compared against IsotropicTypes.Fixed, the child may be larger than the frame. The
 		// invalidated area is then reduced by the overflow so the rectangle passed on matches what
 		// is actually shown. For example, a child of 800x600 in a 640x480 rect gives an overflow
 		// of 160x120, and the region copy is shrunk by those amounts on its bottom and right
 		// sides.
-		if (DisplayMode == glob.Visuelembase.Gh.Fixed)
+		if (DisplayMode == glob.Visuelembase.IsotropicTypes.Fixed)
 		{
 			if (SelectedIndex >= 0 && SelectedIndex < Children.Count)
 			{
@@ -412,7 +412,7 @@ public override System.Boolean SetStaticState(PELTELOR.ElreVia.ConvertedIECCode.
 	{
 		this.IsStatic = (System.Boolean)base.SetStaticState(GlobalContext);
 	}
-	if (DisplayMode == glob.Visuelembase.Gh.Scrollable)
+	if (DisplayMode == glob.Visuelembase.IsotropicTypes.Scrollable)
 	{
 		CombinedBar.SetStaticState(GlobalContext);
 		HorizontalBar.SetStaticState(GlobalContext);
@@ -508,7 +508,7 @@ public virtual System.Boolean VisitContainer(PELTELOR.ElreVia.IntegratedVisu.__G
 	if (SelectedIndex >= 0 && SelectedIndex < Children.Count)
 	{
 		visu = Children.Children[SelectedIndex];
-		if (DisplayMode == glob.Visuelembase.Gh.Scrollable && !object.ReferenceEquals(ScrollBar, glob.Visuelembase.Elements.Null))
+		if (DisplayMode == glob.Visuelembase.IsotropicTypes.Scrollable && !object.ReferenceEquals(ScrollBar, glob.Visuelembase.Elements.Null))
 		{
 			innerRect = this.GetInnerRect(GlobalContext);
 			// The index the container finds for the inner rect is stored in ScrollBar.State.
@@ -581,7 +581,7 @@ public override System.Boolean OnUpdateNeeded(PELTELOR.ElreVia.ConvertedIECCode.
 		}
 		// In scroll mode, the bar sync uses the new index on the cycle it changes, so the bars
 		// match the child about to be shown.
-		if (DisplayMode == glob.Visuelembase.Gh.Scrollable)
+		if (DisplayMode == glob.Visuelembase.IsotropicTypes.Scrollable)
 		{
 			if ((indexChanged == true))
 			{
@@ -593,7 +593,7 @@ public override System.Boolean OnUpdateNeeded(PELTELOR.ElreVia.ConvertedIECCode.
 			}
 		}
 	}
-	if (DisplayMode == glob.Visuelembase.Gh.Scrollable)
+	if (DisplayMode == glob.Visuelembase.IsotropicTypes.Scrollable)
 	{
 		if (!object.ReferenceEquals(DataBinding, glob.Visuelembase.Elements.Null))
 		{
@@ -663,11 +663,11 @@ public virtual System.Boolean ComputeChildRect(PELTELOR.ElreVia.IntegratedVisu._
 	if (SelectedIndex >= 0 && SelectedIndex < Children.Count)
 	{
 		size.__MOVE(Children.Children[SelectedIndex].GetSize(GlobalContext), GlobalContext);
-		// Both the mode compared against Gh.Fixed and scroll mode start out scaled. Scroll mode at
+		// Both the mode compared against IsotropicTypes.Fixed and scroll mode start out scaled. Scroll mode at
 		// zoom other than 1 turns scaling off again further down.
-		scale.value = (DisplayMode == glob.Visuelembase.Gh.Fixed || DisplayMode == glob.Visuelembase.Gh.Scrollable);
+		scale.value = (DisplayMode == glob.Visuelembase.IsotropicTypes.Fixed || DisplayMode == glob.Visuelembase.IsotropicTypes.Scrollable);
 		clip.value = (System.Boolean)HasInitializedBars;
-		if (DisplayMode == glob.Visuelembase.Gh.Scrollable)
+		if (DisplayMode == glob.Visuelembase.IsotropicTypes.Scrollable)
 		{
 			// Zoom (ekp) is compared with 1 using a tolerance because it is a float that has been
 			// multiplied by gesture scale factors.
@@ -1212,7 +1212,7 @@ public virtual System.Boolean ApplyChildRect(PELTELOR.ElreVia.IntegratedVisu.__G
 	System.Boolean clip = (System.Boolean)false;
 	__Generated.cmpvisuhandler.VisuRectangle screenRect = new __Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 	rect = (__Generated.cmpvisuhandler.VisuRectangle)this.GetElementRect(GlobalContext);
-	if (!object.ReferenceEquals(proxy, glob.Visuelembase.Elements.Null) && DisplayMode == glob.Visuelembase.Gh.Scrollable)
+	if (!object.ReferenceEquals(proxy, glob.Visuelembase.Elements.Null) && DisplayMode == glob.Visuelembase.IsotropicTypes.Scrollable)
 	{
 		screenRect = (__Generated.cmpvisuhandler.VisuRectangle)ClientData.GlobalData.DrawingContext.CloneRegion((__Generated.cmpvisuhandler.VisuRectangle)rect, GlobalContext);
 		proxy.WriteRect((__Generated.cmpvisuhandler.VisuRectangle)screenRect, GlobalContext);
@@ -1232,7 +1232,7 @@ public virtual System.Boolean ApplyChildRect(PELTELOR.ElreVia.IntegratedVisu.__G
 		// Second half of the pair started by UpdateChildRect. It uses the same rect computation so
 		// both calls agree on the transform. In scroll mode with a proxy, the screen rect is
 		// written back through the proxy.
-		ClientData.GlobalData.DrawingContext.RenderRegionDepth((__Generated.cmpvisuhandler.VisuPoint)size, (__Generated.cmpvisuhandler.VisuRectangle)rect, (System.Boolean)(DisplayMode == glob.Visuelembase.Gh.Isotropic), (System.Boolean)scale, (System.Boolean)clip, (System.Int16)this.GetLineWidth(GlobalContext), (__Generated.visuelembase.VisuElementProxy)proxy, GlobalContext);
+		ClientData.GlobalData.DrawingContext.RenderRegionDepth((__Generated.cmpvisuhandler.VisuPoint)size, (__Generated.cmpvisuhandler.VisuRectangle)rect, (System.Boolean)(DisplayMode == glob.Visuelembase.IsotropicTypes.Isotropic), (System.Boolean)scale, (System.Boolean)clip, (System.Int16)this.GetLineWidth(GlobalContext), (__Generated.visuelembase.VisuElementProxy)proxy, GlobalContext);
 	}
 	return ApplyChildRect;
 }
@@ -1364,7 +1364,7 @@ public virtual System.Boolean UpdateChildRect(PELTELOR.ElreVia.IntegratedVisu.__
 	System.Boolean clip = (System.Boolean)false;
 	__Generated.cmpvisuhandler.VisuRectangle screenRect = new __Generated.cmpvisuhandler.VisuRectangle(GlobalContext);
 	rect = (__Generated.cmpvisuhandler.VisuRectangle)this.GetElementRect(GlobalContext);
-	if (!object.ReferenceEquals(proxy, glob.Visuelembase.Elements.Null) && DisplayMode == glob.Visuelembase.Gh.Scrollable)
+	if (!object.ReferenceEquals(proxy, glob.Visuelembase.Elements.Null) && DisplayMode == glob.Visuelembase.IsotropicTypes.Scrollable)
 	{
 		screenRect = (__Generated.cmpvisuhandler.VisuRectangle)ClientData.GlobalData.DrawingContext.CloneRegion((__Generated.cmpvisuhandler.VisuRectangle)rect, GlobalContext);
 		proxy.SetBounds((__Generated.cmpvisuhandler.VisuRectangle)screenRect, GlobalContext);
@@ -1382,7 +1382,7 @@ public virtual System.Boolean UpdateChildRect(PELTELOR.ElreVia.IntegratedVisu.__
 		// Pushes the child transform (size, target rect, scale and clip flags, line width) onto
 		// the handler. Callers must follow each call with ApplyChildRect once the child work is
 		// done.
-		ClientData.GlobalData.DrawingContext.UpdateElement((__Generated.cmpvisuhandler.VisuPoint)size, (__Generated.cmpvisuhandler.VisuRectangle)rect, (System.Boolean)(DisplayMode == glob.Visuelembase.Gh.Isotropic), (System.Boolean)scale, (System.Boolean)clip, (System.Int16)this.GetLineWidth(GlobalContext), (__Generated.visuelembase.VisuElementProxy)proxy, GlobalContext);
+		ClientData.GlobalData.DrawingContext.UpdateElement((__Generated.cmpvisuhandler.VisuPoint)size, (__Generated.cmpvisuhandler.VisuRectangle)rect, (System.Boolean)(DisplayMode == glob.Visuelembase.IsotropicTypes.Isotropic), (System.Boolean)scale, (System.Boolean)clip, (System.Int16)this.GetLineWidth(GlobalContext), (__Generated.visuelembase.VisuElementProxy)proxy, GlobalContext);
 	}
 	return UpdateChildRect;
 }
@@ -1394,7 +1394,7 @@ public override System.Boolean AttachVisualisation(PELTELOR.ElreVia.VisuGenerate
 {
 	__GlobalContext glob = (__GlobalContext)GlobalContext;
 	System.Boolean AttachVisualisation = (System.Boolean)false;
-	if (DisplayMode == glob.Visuelembase.Gh.Scrollable)
+	if (DisplayMode == glob.Visuelembase.IsotropicTypes.Scrollable)
 	{
 		HasInitializedBars = (System.Boolean)true;
 		NeedsLayout = true;
@@ -1424,7 +1424,7 @@ public override System.Boolean Initialize(PELTELOR.ElreVia.VisuGenerated.IVisual
 			glob.Visuelembase.WriteVarLog(new __Generated.__Predefined.__IecString(67, "Visu.VisuFbFrame.Initialize: Registering clientspecific data failed"), glob.Cmplog.LogCategories.FlagError, GlobalContext);
 		}
 	}
-	if (DisplayMode == glob.Visuelembase.Gh.Scrollable)
+	if (DisplayMode == glob.Visuelembase.IsotropicTypes.Scrollable)
 	{
 		if (ScrollClientId == -1 && glob.Visuelembase.Clients.IsEnabled == true)
 		{
@@ -2032,7 +2032,7 @@ public virtual System.Boolean IsScrollEnabled(PELTELOR.ElreVia.ConvertedIECCode.
 	__GlobalContext glob = (__GlobalContext)GlobalContext;
 	System.Boolean IsScrollEnabled = (System.Boolean)false;
 	System.Boolean enabled = (System.Boolean)false;
-	enabled = (System.Boolean)(DisplayMode == glob.Visuelembase.Gh.Scrollable && ClientData.GlobalData.IsLocked == false);
+	enabled = (System.Boolean)(DisplayMode == glob.Visuelembase.IsotropicTypes.Scrollable && ClientData.GlobalData.IsLocked == false);
 	IsScrollEnabled = enabled;
 	return IsScrollEnabled;
 }
@@ -2258,7 +2258,7 @@ public override System.Int64 ComputeChecksum(PELTELOR.ElreVia.ConvertedIECCode.I
 	}
 	baseChecksum = base.ComputeChecksum(GlobalContext) & 4294967295L;
 	ComputeChecksum = (glob.Visuelembase.VisuFctAddChecksum(ComputeChecksum, baseChecksum, GlobalContext) & 4294967295L);
-	if (DisplayMode == glob.Visuelembase.Gh.Scrollable)
+	if (DisplayMode == glob.Visuelembase.IsotropicTypes.Scrollable)
 	{
 		ComputeChecksum = (glob.Visuelembase.VisuFctAddChecksum(ComputeChecksum, CombinedBar.ComputeChecksum(GlobalContext), GlobalContext) & 4294967295L);
 		ComputeChecksum = (glob.Visuelembase.VisuFctAddChecksum(ComputeChecksum, HorizontalBar.ComputeChecksum(GlobalContext), GlobalContext) & 4294967295L);
