@@ -23,13 +23,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 		public short MaxIndex;
 		public ShortRangeState(IGlobalContext GlobalContext) {
 			// The context cast fails at once if the passed context is not a __GlobalContext.
-			__GlobalContext __globalContext = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
+			__GlobalContext __globalContext = ((__GlobalContext)(GlobalContext));
 			Setup(((bool)(false)), ((bool)(false)), GlobalContext);
 		}
 		public ShortRangeState() {
 		}
 		public virtual void __init(IGlobalContext GlobalContext) {
-			__GlobalContext __globalContext = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
+			__GlobalContext __globalContext = ((__GlobalContext)(GlobalContext));
 			MinIndex = ((short)(0));
 			MaxIndex = ((short)(0));
 		}
@@ -37,7 +37,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 		/// Returns a deep copy of this STRUCT
 		/// </summary>
 		public virtual object __getDeepCopy(IGlobalContext GlobalContext) {
-			__GlobalContext __globalContext = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
+			__GlobalContext __globalContext = ((__GlobalContext)(GlobalContext));
 			// The parameterless constructor is used here so the copy skips Setup; __MOVE then
 			// overwrites both fields.
 			ShortRangeState deepcopy = new ShortRangeState();
@@ -67,11 +67,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 		public short StartIndex;
 		public short EndIndex;
 		public VariableTypeRange(IGlobalContext GlobalContext) {
-			__GlobalContext __globalContext = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
+			__GlobalContext __globalContext = ((__GlobalContext)(GlobalContext));
 			Setup(((bool)(false)), ((bool)(false)), GlobalContext);
 		}
 		public virtual void __init(IGlobalContext GlobalContext) {
-			__GlobalContext __globalContext = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
+			__GlobalContext __globalContext = ((__GlobalContext)(GlobalContext));
 			VarType = ((long)(0));
 			StartIndex = ((short)(0));
 			EndIndex = ((short)(0));
@@ -80,7 +80,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 		/// Returns a deep copy of this CLASS
 		/// </summary>
 		public virtual object __getDeepCopy(IGlobalContext GlobalContext) {
-			__GlobalContext __globalContext = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
+			__GlobalContext __globalContext = ((__GlobalContext)(GlobalContext));
 			VariableTypeRange deepcopy = new VariableTypeRange(GlobalContext);
 			deepcopy.__MOVE(this, GlobalContext);
 			return deepcopy;
@@ -139,7 +139,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 		public IVisualElementIEC OwningElement;
 		public ArrayVariableBinding(IGlobalContext GlobalContext) : 
 				base(GlobalContext) {
-			__GlobalContext __globalContext = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
+			__GlobalContext __globalContext = ((__GlobalContext)(GlobalContext));
 			Setup(((bool)(false)), ((bool)(false)), GlobalContext);
 		}
 		/// <summary>
@@ -148,7 +148,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 		/// </summary>
 		public override void __init(IGlobalContext GlobalContext) {
 			base.__init(GlobalContext);
-			__GlobalContext __globalContext = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
+			__GlobalContext __globalContext = ((__GlobalContext)(GlobalContext));
 			OnlineVariables = null;
 			VarName = "";
 			OwningElement = null;
@@ -157,7 +157,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 		/// Returns a deep copy of this CLASS
 		/// </summary>
 		public override object __getDeepCopy(IGlobalContext GlobalContext) {
-			__GlobalContext __globalContext = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
+			__GlobalContext __globalContext = ((__GlobalContext)(GlobalContext));
 			ArrayVariableBinding deepcopy = new ArrayVariableBinding(GlobalContext);
 			deepcopy.__MOVE(this, GlobalContext);
 			return deepcopy;
@@ -213,7 +213,7 @@ message[3] = value;
 		public override void Finish(IGlobalContext GlobalContext) {
 		}
 		public virtual void EnsureVariables(IGlobalContext GlobalContext) {
-			__GlobalContext __globalContext = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
+			__GlobalContext __globalContext = ((__GlobalContext)(GlobalContext));
 			short index = ((short)(0));
 			__IecString elementName = new __IecString();
 			if (((bool)((object)(VarName)!=__globalContext.Visuelembase.Elements.Null))) {
@@ -247,7 +247,7 @@ message[3] = value;
 			}
 		}
 		public override long ComputeChecksum(IGlobalContext GlobalContext) {
-			__GlobalContext __globalContext = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
+			__GlobalContext __globalContext = ((__GlobalContext)(GlobalContext));
 			long ComputeChecksum1230q = ((long)(0));
 			short IndexTMP7835q = ((short)(0));
 			// EnsureVariables may leave OnlineVariables null when the name test on line 203 fails;
@@ -267,7 +267,7 @@ message[3] = value;
 			return ComputeChecksum1230q;
 		}
 		public override float GetValue(short index, IGlobalContext GlobalContext) {
-			__GlobalContext __globalContext = ((__GlobalContext)(((__GlobalContext)(GlobalContext))));
+			__GlobalContext __globalContext = ((__GlobalContext)(GlobalContext));
 			float GetValue1230q = ((float)(0.0f));
 			short slot = ((short)(0));
 			EnsureVariables(GlobalContext);
