@@ -2262,30 +2262,30 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                     scrollMode = LeftSlider.GetScrollOffset(GlobalContext);
                     if (0 == scrollMode) {
                         if (1 < System.Math.Abs(State.FirstVisibleRow - State.CaretState.CaretRow)) {
-                            scrollMode = 6;
+                            scrollMode = ScrollbarElement.PartThumb;
                         }
                         else if (1 == System.Math.Abs(State.FirstVisibleRow - State.CaretState.CaretRow)) {
                             if (State.FirstVisibleRow > State.CaretState.CaretRow) {
-                                scrollMode = 2;
+                                scrollMode = ScrollbarElement.PartIncrease;
                             }
                             else {
-                                scrollMode = 1;
+                                scrollMode = ScrollbarElement.PartDecrease;
                             }
                         }
                     }
                     if (State.FirstVisibleRow != State.CaretState.CaretRow) {
                         PrepareEdit(GlobalContext);
                     }
-                    if (scrollMode == 2) {
+                    if (scrollMode == ScrollbarElement.PartIncrease) {
                         ScrollSelectionBy(1, GlobalContext);
                     }
-                    else if (scrollMode == 1) {
+                    else if (scrollMode == ScrollbarElement.PartDecrease) {
                         ComputeMaxScroll(GlobalContext);
                     }
                     else if (scrollMode == 5) {
                         ResyncViewport(GlobalContext);
                     }
-                    else if (scrollMode == 6) {
+                    else if (scrollMode == ScrollbarElement.PartThumb) {
                         // In mode 6 the buffer is advanced by the positive row delta in one call.
                         // A negative delta repeats the single-step backward scroll once per row;
                         // for example, a delta of -3 runs it three times.
