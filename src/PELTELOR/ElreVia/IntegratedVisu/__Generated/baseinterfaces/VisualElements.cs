@@ -679,9 +679,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler
             StateDisconnected = unchecked((long)2);
             // Command kinds read by VisuCommandProcessor: colour, position and range data, then the two
             // pairs that carry link data and invalidation.
-            bks = unchecked((long)2064);
-            bkt = unchecked((long)2065);
-            bku = unchecked((long)2066);
+            CommandColorData = unchecked((long)2064);
+            CommandPositionData = unchecked((long)2065);
+            CommandRangeData = unchecked((long)2066);
             bno = unchecked((long)2067);
             bnp = unchecked((long)2068);
             bnq = unchecked((long)2069);
@@ -789,9 +789,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler
         public long TextMeasureResult;
         public long StatePending;
         public long StateDisconnected;
-        public long bks;
-        public long bkt;
-        public long bku;
+        public long CommandColorData;
+        public long CommandPositionData;
+        public long CommandRangeData;
         public long bno;
         public long bnp;
         public long bnq;

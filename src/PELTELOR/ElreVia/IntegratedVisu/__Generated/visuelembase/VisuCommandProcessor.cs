@@ -263,21 +263,21 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 // IsBusy is set before decoding and stays set for the three data kinds. Only the
                 // two ProcessDefault branches clear it again.
                 IsBusy = (bool)true;
-                if (command.Kind == __Global.Cmpvisuhandler.HandlerConstants.bks)
+                if (command.Kind == __Global.Cmpvisuhandler.HandlerConstants.CommandColorData)
                 {
                     PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.BufferReader tmp0 = tms;
                     ReadColorData(tmp0, GlobalContext);
                 }
                 else
                 {
-                    if (command.Kind == __Global.Cmpvisuhandler.HandlerConstants.bkt)
+                    if (command.Kind == __Global.Cmpvisuhandler.HandlerConstants.CommandPositionData)
                     {
                         PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.BufferReader tmp1 = tms;
                         ReadPositionData(tmp1, GlobalContext);
                     }
                     else
                     {
-                        if (command.Kind == __Global.Cmpvisuhandler.HandlerConstants.bku)
+                        if (command.Kind == __Global.Cmpvisuhandler.HandlerConstants.CommandRangeData)
                         {
                             PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.BufferReader tmp2 = tms;
                             ReadRangeData(tmp2, GlobalContext);
