@@ -265,29 +265,25 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 IsBusy = (bool)true;
                 if (command.Kind == __Global.Cmpvisuhandler.HandlerConstants.CommandColorData)
                 {
-                    PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.BufferReader tmp0 = tms;
-                    ReadColorData(tmp0, GlobalContext);
+                    ReadColorData(tms, GlobalContext);
                 }
                 else
                 {
                     if (command.Kind == __Global.Cmpvisuhandler.HandlerConstants.CommandPositionData)
                     {
-                        PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.BufferReader tmp1 = tms;
-                        ReadPositionData(tmp1, GlobalContext);
+                        ReadPositionData(tms, GlobalContext);
                     }
                     else
                     {
                         if (command.Kind == __Global.Cmpvisuhandler.HandlerConstants.CommandRangeData)
                         {
-                            PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.BufferReader tmp2 = tms;
-                            ReadRangeData(tmp2, GlobalContext);
+                            ReadRangeData(tms, GlobalContext);
                         }
                         else
                         {
                             if (command.Kind == __Global.Cmpvisuhandler.HandlerConstants.bno || command.Kind == __Global.Cmpvisuhandler.HandlerConstants.bnp)
                             {
-                                PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.BufferReader tmp3 = tms;
-                                ProcessDefault(command.Duration, tmp3, GlobalContext);
+                                ProcessDefault(command.Duration, tms, GlobalContext);
                                 HasLinkData = (bool)true;
                                 IsBusy = (bool)false;
                             }
@@ -295,8 +291,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                             {
                                 if (command.Kind == __Global.Cmpvisuhandler.HandlerConstants.bnq || command.Kind == __Global.Cmpvisuhandler.HandlerConstants.bnr)
                                 {
-                                    PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.BufferReader tmp4 = tms;
-                                    ProcessDefault(command.Duration, tmp4, GlobalContext);
+                                    ProcessDefault(command.Duration, tms, GlobalContext);
                                     HasInvalidated = (bool)true;
                                     IsBusy = (bool)false;
                                 } // if
