@@ -73,9 +73,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 		{
 			__GlobalContext __globalcontext = (__GlobalContext) GlobalContext;
 
-			PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPlotAxisEnumerator __v1 = default(PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPlotAxisEnumerator);
+			PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPlotAxisEnumerator axisEnumerator = default(PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPlotAxisEnumerator);
 
-			PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPlotDiagramEnumerator __v2 = default(PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPlotDiagramEnumerator);
+			PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPlotDiagramEnumerator diagramEnumerator = default(PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPlotDiagramEnumerator);
 
 			PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPlotAxis axis = default(PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPlotAxis);
 
@@ -87,9 +87,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 
 			PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPlotDiagram plotitem = default(PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPlotDiagram);
 
-			PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPlotEnumerable __v3 = default(PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPlotEnumerable);
+			PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPlotEnumerable plots = default(PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPlotEnumerable);
 
-			PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPlotEnumerator __v4 = default(PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPlotEnumerator);
+			PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPlotEnumerator plotEnumerator = default(PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPlotEnumerator);
 
 			PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPlot pltdata = default(PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IPlot);
 
@@ -139,13 +139,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 			maxDisplayRange = System.Double.MaxValue;
 			minDisplayRange = System.Double.MinValue;
 
-			__v1 = axes.GetEnumerator(GlobalContext);
+			axisEnumerator = axes.GetEnumerator(GlobalContext);
 
-			__v1.Reset(GlobalContext);
+			axisEnumerator.Reset(GlobalContext);
 
-			while(__v1.MoveNext(GlobalContext))
+			while(axisEnumerator.MoveNext(GlobalContext))
 			{
-				axis1 = __v1.GetCurrent(GlobalContext);
+				axis1 = axisEnumerator.GetCurrent(GlobalContext);
 
 				// Only the first axis of type 0 is treated as the X axis. The break below stops
 				// after it.
@@ -176,25 +176,25 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 				}
 			}
 
-			__v2 = diagrams.GetEnumerator(GlobalContext);
+			diagramEnumerator = diagrams.GetEnumerator(GlobalContext);
 
-			__v2.Reset(GlobalContext);
+			diagramEnumerator.Reset(GlobalContext);
 
-			while(__v2.MoveNext(GlobalContext))
+			while(diagramEnumerator.MoveNext(GlobalContext))
 			{
-				plotitem = __v2.GetCurrent(GlobalContext);
+				plotitem = diagramEnumerator.GetCurrent(GlobalContext);
 				// v starts from iwy for each diagram, so auto-scaled Y ranges are not shared
 				// between diagrams.
 				v = __globalcontext.Visufplot.CreateEmptyRange(GlobalContext);
-				__v3 = plotitem.GetPlots(GlobalContext);
+				plots = plotitem.GetPlots(GlobalContext);
 
-				__v4 = __v3.GetEnumerator(GlobalContext);
+				plotEnumerator = plots.GetEnumerator(GlobalContext);
 
-				__v4.Reset(GlobalContext);
+				plotEnumerator.Reset(GlobalContext);
 
-				while(__v4.MoveNext(GlobalContext))
+				while(plotEnumerator.MoveNext(GlobalContext))
 				{
-					pltdata = __v4.GetCurrent(GlobalContext);
+					pltdata = plotEnumerator.GetCurrent(GlobalContext);
 
 					// Every plot's X range is set from __v5, which is fixed before any diagram is
 					// processed.
