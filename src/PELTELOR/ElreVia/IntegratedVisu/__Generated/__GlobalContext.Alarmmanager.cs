@@ -106,13 +106,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				__GlobalContext _ = (__GlobalContext)GlobalContext;
 				System.SByte Valuelength = ((System.SByte)(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.USINT_TO_SINT(30) * PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.USINT_TO_SINT(2)));
 				PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString Value = new PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString(0, target.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
-				char[] __tmp__StringLiteral19;
+				char[] valueChars;
 				int[] __tmparr = new int[1];
 				// 61 is one more than Valuelength, which leaves room for the terminator of the
 				// 60-character value.
 				__tmparr[0] = 61;
-				__tmp__StringLiteral19 = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__CREATE_24(__tmparr, (IGlobalContext)GlobalContext);
-				Value.AssignBuffer(__tmp__StringLiteral19, PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_UINT(Valuelength), target.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
+				valueChars = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__CREATE_24(__tmparr, (IGlobalContext)GlobalContext);
+				Value.AssignBuffer(valueChars, PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_UINT(Valuelength), target.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
 				_.Alarmmanager.AlarmConfig.ValueFormats.FormatValue(typedValue, Value, (IGlobalContext)GlobalContext);
 				_.Alarmmanager.ReplaceAllOccurrences(target, token, Value, (IGlobalContext)GlobalContext);
 			}
@@ -127,29 +127,28 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				// The working length is twice MaxTextLength + 1. For example, MaxTextLength 20
 				// gives 42. The result is held in a signed byte.
 				System.SByte Stringlength = ((System.SByte)(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.USINT_TO_SINT(2) * (PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.BYTE_TO_SINT(_.Alarmmanager.AlarmSettings.MaxTextLength) + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.USINT_TO_SINT(1))));
-				PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString OnlyATimestamp = new PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString(0, result.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
-				char[] __tmp__StringLiteral20;
+				PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString Token = new PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString(0, result.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
+				char[] tokenChars;
 				int[] __tmparr = new int[1];
 				__tmparr[0] = 53;
-				__tmp__StringLiteral20 = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__CREATE_24(__tmparr, (IGlobalContext)GlobalContext);
-				PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString __tmp__StringLiteral21 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(10, "FALSE");
+				tokenChars = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__CREATE_24(__tmparr, (IGlobalContext)GlobalContext);
+				PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString alarmText = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(10, "FALSE");
 				PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString Temp = new PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString(0, result.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
 				PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString TempS = new PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString(0, result.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
-				char[] __tmp__StringLiteral22;
+				char[] messageChars;
 				__tmparr = new int[1];
 				__tmparr[0] = 501;
-				__tmp__StringLiteral22 = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__CREATE_24(__tmparr, (IGlobalContext)GlobalContext);
+				messageChars = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__CREATE_24(__tmparr, (IGlobalContext)GlobalContext);
 				PELTELOR.ElreVia.IntegratedVisu.__Generated.systimertc.SystemTimeDate TmpDesc = new PELTELOR.ElreVia.IntegratedVisu.__Generated.systimertc.SystemTimeDate((IGlobalContext)GlobalContext);
-				OnlyATimestamp.AssignBuffer(__tmp__StringLiteral20, PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_UINT((System.Int16)(Stringlength + 1)), result.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
-				TempS.AssignBuffer(__tmp__StringLiteral22, PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_UINT((System.Int16)(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.UINT_TO_INT(_.Alarmmanager.AlarmSettings.RefreshInterval) + 1)), result.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
+				Token.AssignBuffer(tokenChars, PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_UINT((System.Int16)(Stringlength + 1)), result.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
+				TempS.AssignBuffer(messageChars, PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_UINT((System.Int16)(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.UINT_TO_INT(_.Alarmmanager.AlarmSettings.RefreshInterval) + 1)), result.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
 				// result starts as a copy of template, and every later step edits result in place.
 				result.Copy(template, (IGlobalContext)GlobalContext);
-				PELTELOR.ElreVia.ConvertedIECCode.LongWrapper __querycast0 = new PELTELOR.ElreVia.ConvertedIECCode.LongWrapper(timestamp);
-				PELTELOR.ElreVia.IntegratedVisu.__Generated.systimertc.SystemTimeDate __querycast1 = TmpDesc;
+				PELTELOR.ElreVia.ConvertedIECCode.LongWrapper timestampRef = new PELTELOR.ElreVia.ConvertedIECCode.LongWrapper(timestamp);
 				// Converts the raw high-resolution timestamp into TmpDesc, which DATE and TIME
 				// read below.
-				_.Alarmmanager.SysTimeRtcConvertHighResToDate(__querycast0, __querycast1, GlobalContext);
-				timestamp = __querycast0.value;
+				_.Alarmmanager.SysTimeRtcConvertHighResToDate(timestampRef, TmpDesc, GlobalContext);
+				timestamp = timestampRef.value;
 				// ALLDEFAULT stands for the whole default layout. It is expanded before any other
 				// token so that the tokens it brings in are filled by the following steps.
 				_.Alarmmanager.ReplaceTemplateToken(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(10, "ALLDEFAULT"), new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(76, " DATETIMESTATEEXPRESSIONTRIGGERVALUECURRENTVALUECLASSPRIORITYMESSAGE"), (PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString)result, GlobalContext);
@@ -159,8 +158,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				_.Alarmmanager.FormatAlarmMessage(Temp, TempS, TmpDesc, state, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(255, expression), priority, new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(alarmClass), currentValue, triggerValue, latch1, latch2, GlobalContext);
 				// FromString reports whether the token fits the buffer. Every replacement guarded
 				// this way is skipped when the token could not be stored.
-				if (OnlyATimestamp.FromString("MESSAGE", (IGlobalContext)GlobalContext)) {
-					_.Alarmmanager.ReplaceAllOccurrences((PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString)result, OnlyATimestamp, TempS, (IGlobalContext)GlobalContext);
+				if (Token.FromString("MESSAGE", (IGlobalContext)GlobalContext)) {
+					_.Alarmmanager.ReplaceAllOccurrences((PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString)result, Token, TempS, (IGlobalContext)GlobalContext);
 				}
 				_.Alarmmanager.ReplaceTemplateToken(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(4, "DATE"), _.Alarmmanager.FormatDateString(TmpDesc, _.Alarmmanager.AlarmConfig.DateFormat, GlobalContext), (PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString)result, GlobalContext);
 				_.Alarmmanager.ReplaceTemplateToken(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(4, "TIME"), _.Alarmmanager.FormatTimeString(TmpDesc, _.Alarmmanager.AlarmConfig.TimeFormat, GlobalContext), (PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString)result, GlobalContext);
@@ -172,24 +171,24 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				_.Alarmmanager.ReplaceTemplateToken(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(7, "ALARMID"), new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(alarmId), (PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString)result, GlobalContext);
 				// The value tokens are replaced through AppendTypedValue, which replaces every
 				// occurrence. The named tokens above go through ReplaceTemplateToken instead.
-				if (OnlyATimestamp.FromString("CURRENTVALUE", (IGlobalContext)GlobalContext)) {
-					_.Alarmmanager.AppendTypedValue((PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString)result, OnlyATimestamp, currentValue, (IGlobalContext)GlobalContext);
+				if (Token.FromString("CURRENTVALUE", (IGlobalContext)GlobalContext)) {
+					_.Alarmmanager.AppendTypedValue((PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString)result, Token, currentValue, (IGlobalContext)GlobalContext);
 				}
-				if (OnlyATimestamp.FromString("TRIGGERVALUE", (IGlobalContext)GlobalContext)) {
-					_.Alarmmanager.AppendTypedValue((PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString)result, OnlyATimestamp, triggerValue, (IGlobalContext)GlobalContext);
+				if (Token.FromString("TRIGGERVALUE", (IGlobalContext)GlobalContext)) {
+					_.Alarmmanager.AppendTypedValue((PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString)result, Token, triggerValue, (IGlobalContext)GlobalContext);
 				}
-				if (OnlyATimestamp.FromString("LATCH1", (IGlobalContext)GlobalContext)) {
-					_.Alarmmanager.AppendTypedValue((PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString)result, OnlyATimestamp, latch1, (IGlobalContext)GlobalContext);
+				if (Token.FromString("LATCH1", (IGlobalContext)GlobalContext)) {
+					_.Alarmmanager.AppendTypedValue((PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString)result, Token, latch1, (IGlobalContext)GlobalContext);
 				}
-				if (OnlyATimestamp.FromString("LATCH2", (IGlobalContext)GlobalContext)) {
-					_.Alarmmanager.AppendTypedValue((PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString)result, OnlyATimestamp, latch2, (IGlobalContext)GlobalContext);
+				if (Token.FromString("LATCH2", (IGlobalContext)GlobalContext)) {
+					_.Alarmmanager.AppendTypedValue((PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString)result, Token, latch2, (IGlobalContext)GlobalContext);
 				}
 				// ALARM becomes "TRUE" only when state is 2. Every other state leaves it as
 				// "FALSE".
 				if ((state == 2)) {
-					__tmp__StringLiteral21.__MOVE(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(10, "TRUE"));
+					alarmText.__MOVE(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(10, "TRUE"));
 				}
-				_.Alarmmanager.ReplaceTemplateToken(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(5, "ALARM"), __tmp__StringLiteral21, (PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString)result, GlobalContext);
+				_.Alarmmanager.ReplaceTemplateToken(new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(5, "ALARM"), alarmText, (PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString)result, GlobalContext);
 			}
 			
 			/// <summary>
@@ -199,17 +198,17 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 			public void AppendDateTimeInfo(long timestamp, PELTELOR.ElreVia.VisuInterfaceExtensions.StringUtils.ICharBufferString result, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 				__GlobalContext _ = (__GlobalContext)GlobalContext;
 				PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString Temp = new PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString(0, result.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
-				char[] __tmp__StringLiteral733;
+				char[] templateChars;
 				int[] __tmparr = new int[1];
 				// 81 is TmpLen + 1, which holds the 80-character template and its terminator.
 				__tmparr[0] = 81;
-				__tmp__StringLiteral733 = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__CREATE_24(__tmparr, (IGlobalContext)GlobalContext);
+				templateChars = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__CREATE_24(__tmparr, (IGlobalContext)GlobalContext);
 				PELTELOR.ElreVia.VisuInterfaceExtensions.AlarmTable.ITypedValue TmpTV = null;
 				System.Int16 TmpLen = 80;
 				if ((timestamp == 0)) {
 					result.FromString("", (IGlobalContext)GlobalContext);
 				} else {
-					Temp.AssignBuffer(__tmp__StringLiteral733, PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_UINT((System.Int16)(TmpLen + 1)), result.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
+					Temp.AssignBuffer(templateChars, PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_UINT((System.Int16)(TmpLen + 1)), result.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
 					Temp.FromString("DATE TIME", (IGlobalContext)GlobalContext);
 					// The call passes state 2, an empty expression and class, priority 0, and null
 					// for all four values. Only DATE and TIME appear in the template, so these
@@ -226,12 +225,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				__GlobalContext _ = (__GlobalContext)GlobalContext;
 				char[] FormatTypedValue = null;
 				PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString Value = new PELTELOR.ElreVia.IntegratedVisu.__Generated.stringutils.CharBufferString(0, result.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
-				char[] __tmp__StringLiteral734;
+				char[] formatChars;
 				int[] __tmparr = new int[1];
 				// 11 is TmpLen + 1, enough for the longest printf format used below and its
 				// terminator.
 				__tmparr[0] = 11;
-				__tmp__StringLiteral734 = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__CREATE_24(__tmparr, (IGlobalContext)GlobalContext);
+				formatChars = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__CREATE_24(__tmparr, (IGlobalContext)GlobalContext);
 				PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString InternalData = new PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__IecString(5);
 				System.Int16 TmpLen = 10;
 				FormatTypedValue = null;
@@ -241,7 +240,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 					return FormatTypedValue;
 				}
 				if ((typedValue.GetType(GlobalContext) != 0L)) {
-					Value.AssignBuffer(__tmp__StringLiteral734, PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_UINT((System.Int16)(TmpLen + 1)), result.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
+					Value.AssignBuffer(formatChars, PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_UINT((System.Int16)(TmpLen + 1)), result.__getStringType(GlobalContext), (IGlobalContext)GlobalContext);
 					// Type codes 1 to 4 and 6 to 8 and 10 to 12 print as "%d". Codes 5, 9 and 13
 					// print as "%ld". Codes 14 and 15 print as "%5.2f", which for example turns
 					// 3.14159 into " 3.14".
@@ -331,16 +330,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				System.Int16 Green = 0;
 				System.Int16 Blue = 0;
 				System.Int16 Ngreen = 0;
-				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper __querycast0 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
-				__querycast0.value = Red;
-				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper __querycast1 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
-				__querycast1.value = Green;
-				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper __querycast2 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
-				__querycast2.value = Blue;
-				_.Visuelembase.CalculateBounds(color, __querycast0,__querycast1,__querycast2, (IGlobalContext)GlobalContext);
-				Red = __querycast0.value;
-				Green = __querycast1.value;
-				Blue = __querycast2.value;
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper redRef = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
+				redRef.value = Red;
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper greenRef = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
+				greenRef.value = Green;
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper blueRef = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
+				blueRef.value = Blue;
+				_.Visuelembase.CalculateBounds(color, redRef,greenRef,blueRef, (IGlobalContext)GlobalContext);
+				Red = redRef.value;
+				Green = greenRef.value;
+				Blue = blueRef.value;
 				// The percentage is computed in integer arithmetic, so the division truncates. The
 				// & 255 mask keeps the component within 0..255.
 				Ngreen = ((System.Int16)(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_BYTE((System.Int16)(Blue - ((percent * Blue) / 100))) & 255));
@@ -359,16 +358,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
 				System.Int16 Green = 0;
 				System.Int16 Blue = 0;
 				System.Int16 Ngreen = 0;
-				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper __querycast0 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
-				__querycast0.value = Red;
-				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper __querycast1 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
-				__querycast1.value = Green;
-				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper __querycast2 = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
-				__querycast2.value = Blue;
-				_.Visuelembase.CalculateBounds(color, __querycast0,__querycast1,__querycast2, (IGlobalContext)GlobalContext);
-				Red = __querycast0.value;
-				Green = __querycast1.value;
-				Blue = __querycast2.value;
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper redRef = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
+				redRef.value = Red;
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper greenRef = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
+				greenRef.value = Green;
+				PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper blueRef = new PELTELOR.ElreVia.ConvertedIECCode.ShortWrapper();
+				blueRef.value = Blue;
+				_.Visuelembase.CalculateBounds(color, redRef,greenRef,blueRef, (IGlobalContext)GlobalContext);
+				Red = redRef.value;
+				Green = greenRef.value;
+				Blue = blueRef.value;
 				// A raised value above 255 is not clamped to 255 by this line. Only the low eight
 				// bits survive the & 255 mask.
 				Ngreen = ((System.Int16)(PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_BYTE((System.Int16)(Blue + ((percent * Blue) / 100))) & 255));
