@@ -513,9 +513,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 // invalidated too, so a moved thumb leaves no trace.
                 if (!(cloneElement.Handler == _globalcontext.Visuelembase.Elements.Null))
                 {
-                    VisuRectangle __obj1 = cloneElement.Handler;
-                    VisuRectangle __obj2 = newSurroundRect;
-                    bool cond1 = _globalcontext.Visuelembase.RectanglesEqual(__obj1, __obj2, GlobalContext);
+                    bool cond1 = _globalcontext.Visuelembase.RectanglesEqual(cloneElement.Handler, newSurroundRect, GlobalContext);
 
                     if (!(cond1))
                     {
@@ -610,8 +608,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             // The drawn thumb area is kept separately from ThumbRect. BuildVisuObject and
             // MeasureVisuObject use what was last shown, not the position being calculated.
             ThumbDrawRect = (ElementStateArrayStruct)ThumbRect.__getDeepCopy(GlobalContext);
-            ElementStateArrayStruct __obj1 = ThumbDrawRect;
-            ClientData.GlobalData.DrawingContext.NotifyShape(__obj1, GlobalContext);
+            ClientData.GlobalData.DrawingContext.NotifyShape(ThumbDrawRect, GlobalContext);
         }
 
         public virtual bool SetInitialRect(VisuElementProxy proxy, VisuRectangle clipRect, VisuPoint size, IGlobalContext GlobalContext)
@@ -710,10 +707,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 {
                     text = ((float)((Settings.Minimum + ((x * ValuePerTick)))));
                 }
-                FloatWrapper __obj1 = new FloatWrapper();
-                __obj1.value = text;
-                ValueFormatter.SetVariable(__obj1, GlobalContext);
-                text = (float)__obj1.value;
+                FloatWrapper textRef = new FloatWrapper();
+                textRef.value = text;
+                ValueFormatter.SetVariable(textRef, GlobalContext);
+                text = (float)textRef.value;
 
                 // The translated or plain buffer is chosen by the same flag that is passed to the
                 // glyph drawing, so formatting and drawing agree.
@@ -952,8 +949,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             if (((ElementState.IsVisible) == false))
             {
                 cloneOldSurroundRect = (ElementStateArrayStruct)ThumbRect.__getDeepCopy(GlobalContext);
-                ElementStateArrayStruct __obj1 = cloneOldSurroundRect;
-                ClientData.GlobalData.DrawingContext.NotifyShape(__obj1, GlobalContext);
+                ClientData.GlobalData.DrawingContext.NotifyShape(cloneOldSurroundRect, GlobalContext);
                 handindicator = (ElementStateArrayStruct)ThumbDrawRect.__getDeepCopy(GlobalContext);
                 cloneNewSurroundRect = (ElementStateArrayStruct)handindicator.__getDeepCopy(GlobalContext);
                 _globalcontext.Visuelembase.InflateCorners(handindicator, look.Style, GlobalContext);
@@ -1430,10 +1426,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 {
                     text = ((float)((Settings.Minimum + ((x * ValuePerTick)))));
                 }
-                FloatWrapper __obj1 = new FloatWrapper();
-                __obj1.value = text;
-                ValueFormatter.SetVariable(__obj1, GlobalContext);
-                text = (float)__obj1.value;
+                FloatWrapper textRef = new FloatWrapper();
+                textRef.value = text;
+                ValueFormatter.SetVariable(textRef, GlobalContext);
+                text = (float)textRef.value;
 
                 if (_globalcontext.Visuelembase.Clients.IsLoaded)
                 {
@@ -1542,10 +1538,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 {
                     text = ((float)((Settings.Minimum + ((x * ValuePerTick)))));
                 }
-                FloatWrapper __obj1 = new FloatWrapper();
-                __obj1.value = text;
-                ValueFormatter.SetVariable(__obj1, GlobalContext);
-                text = (float)__obj1.value;
+                FloatWrapper textRef = new FloatWrapper();
+                textRef.value = text;
+                ValueFormatter.SetVariable(textRef, GlobalContext);
+                text = (float)textRef.value;
 
                 if (_globalcontext.Visuelembase.Clients.IsLoaded)
                 {
@@ -1645,10 +1641,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 {
                     text = ((float)((Settings.Minimum + ((x * ValuePerTick)))));
                 }
-                FloatWrapper __obj1 = new FloatWrapper();
-                __obj1.value = text;
-                ValueFormatter.SetVariable(__obj1, GlobalContext);
-                text = (float)__obj1.value;
+                FloatWrapper textRef = new FloatWrapper();
+                textRef.value = text;
+                ValueFormatter.SetVariable(textRef, GlobalContext);
+                text = (float)textRef.value;
 
                 if (_globalcontext.Visuelembase.Clients.IsLoaded)
                 {
