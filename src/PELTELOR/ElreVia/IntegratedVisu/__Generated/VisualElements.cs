@@ -17,7 +17,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
   {
     /// <summary>
     /// Style element whose style name is built from StyleCaption.Caption. The constructor calls
-    /// arm, which calls __init, so a new instance starts with an empty Text and a new CaptionBase.
+    /// Setup, which calls __init, so a new instance starts with an empty Text and a new CaptionBase.
     /// </summary>
     public class StyledElement:PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.SwitchElement
     {
@@ -26,10 +26,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
       public StyledElement(global::PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext):base(GlobalContext)
       {
         __GlobalContext __globalcontext=(__GlobalContext)GlobalContext;
-        // arm is virtual, so in a derived class this call runs the most derived override while
+        // Setup is virtual, so in a derived class this call runs the most derived override while
         // that class's constructor body has not run yet. Each override here only calls __init,
         // which chains to base.__init first, so every level's fields are set when this returns.
-        arm(false,false,GlobalContext);
+        Setup(false,false,GlobalContext);
       }
       public override void __init(global::PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
       {
@@ -39,7 +39,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
         StyleCaption=new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.CaptionBase(GlobalContext);
       }
       /// <summary>
-      /// Builds a new instance through the constructor, which runs arm and __init, and then
+      /// Builds a new instance through the constructor, which runs Setup and __init, and then
       /// overwrites its state with __MOVE. A field that __MOVE does not copy keeps the default that
       /// __init gave it.
       /// </summary>
@@ -94,7 +94,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
       /// Resets the element by calling __init and always returns false. Both flags are ignored, and
       /// calling it again discards any values applied earlier.
       /// </summary>
-      public override bool arm(bool brn, bool baj, global::PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+      public override bool Setup(bool brn, bool baj, global::PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
       {
         __init(GlobalContext);
         bool __function_result=false;
@@ -178,7 +178,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
       public LinkedElement(global::PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext):base(GlobalContext)
       {
         __GlobalContext __globalcontext=(__GlobalContext)GlobalContext;
-        arm(false,false,GlobalContext);
+        Setup(false,false,GlobalContext);
       }
       public override void __init(global::PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
       {
@@ -486,7 +486,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
       /// <summary>
       /// Always returns false after resetting through __init. That reset sets Link back to null.
       /// </summary>
-      public override bool arm(bool brn, bool baj, global::PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+      public override bool Setup(bool brn, bool baj, global::PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
       {
         __init(GlobalContext);
         bool __function_result=false;
@@ -565,7 +565,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
       public ButtonElement(global::PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext):base(GlobalContext)
       {
         __GlobalContext __globalcontext=(__GlobalContext)GlobalContext;
-        arm(false,false,GlobalContext);
+        Setup(false,false,GlobalContext);
       }
       public override void __init(global::PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
       {
@@ -573,7 +573,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
         __GlobalContext __globalcontext=(__GlobalContext)GlobalContext;
         Link=null;
         Parameters=new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols.SwitchSettings(GlobalContext);
-        // StateIndex and IsActive are reset on every arm call, as well as when the element is
+        // StateIndex and IsActive are reset on every Setup call, as well as when the element is
         // constructed.
         StateIndex=0;
         IsActive=false;
@@ -851,7 +851,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
       {
         ErrorText=stError;
       }
-      public override bool arm(bool brn, bool baj, global::PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+      public override bool Setup(bool brn, bool baj, global::PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
       {
         __init(GlobalContext);
         bool __function_result=false;

@@ -40,7 +40,7 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 	public PathElement3D(IGlobalContext GlobalContext) : base(GlobalContext)
 	{
 		__GlobalContext __Vm = (__GlobalContext)GlobalContext;
-		arm(false, false, GlobalContext);
+		Setup(false, false, GlobalContext);
 	}
 	
 	
@@ -330,7 +330,7 @@ public class PathElement3D : PELTELOR.ElreVia.IntegratedVisu.__Generated.visuele
 	}
 	
 	
-	public override bool arm(bool retain, bool inCopy, IGlobalContext GlobalContext)
+	public override bool Setup(bool retain, bool inCopy, IGlobalContext GlobalContext)
 	{
 		__init(GlobalContext);
 		bool __ExpDecl_ReturnValue = false;

@@ -102,7 +102,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         public ElementStateArrayStruct elementBounds { get { return this.Region; } set { this.Region = value; } }
 
         /// <summary>
-        /// The base constructor runs arm, which runs the virtual __init, so every field below has
+        /// The base constructor runs Setup, which runs the virtual __init, so every field below has
         /// its default before a subclass constructor body runs.
         /// </summary>
         public ScrollbarElement(IGlobalContext GlobalContext) : base(GlobalContext)

@@ -21,7 +21,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 		public ElementGeometry Bounds;
 		public ElementStateArrayStruct Region;
 		/// <summary>
-		/// The constructor runs arm, which calls __init, so every field has its default before the
+		/// The constructor runs Setup, which calls __init, so every field has its default before the
 		/// instance is used. ClientData starts as null and must be set through SetClientData before
 		/// Update, Paint, GetUpdateRect, GetUpdateRects or ContainsPoint, since these dereference
 		/// it.
@@ -29,7 +29,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 		public VisualElement(IGlobalContext GlobalContext) 
 		{
 			__GlobalContext GlobalContextImpl = (__GlobalContext)GlobalContext;
-			arm(false,false, GlobalContext);
+			Setup(false,false, GlobalContext);
 		}
 		public virtual void __init(IGlobalContext GlobalContext) 
 		{
@@ -76,7 +76,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			this.Bounds = (ElementGeometry)source.Bounds.__getDeepCopy(GlobalContext);
 			this.Region = (ElementStateArrayStruct)source.Region.__getDeepCopy(GlobalContext);
 		}
-		public virtual bool arm(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext) 
+		public virtual bool Setup(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext) 
 		{
 			__init(GlobalContext);
 			bool loRetVal = false;

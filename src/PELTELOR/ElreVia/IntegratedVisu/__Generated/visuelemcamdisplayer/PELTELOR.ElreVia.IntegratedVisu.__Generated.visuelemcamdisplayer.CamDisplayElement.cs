@@ -67,7 +67,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
         public CamDisplayElement(IGlobalContext GlobalContext) : 
                 base(GlobalContext) {
             __GlobalContext __globalContext = ((__GlobalContext)(GlobalContext));
-            this.arm(false, false, GlobalContext);
+            this.Setup(false, false, GlobalContext);
         }
         
         /// <summary>
@@ -471,7 +471,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
         /// Every call resets the element to its initial state through __init, whatever retain and
         /// full are.
         /// </summary>
-        public override bool arm(bool retain, bool full, IGlobalContext GlobalContext) {
+        public override bool Setup(bool retain, bool full, IGlobalContext GlobalContext) {
 			this.__init(GlobalContext);
             bool result;
             result = false;

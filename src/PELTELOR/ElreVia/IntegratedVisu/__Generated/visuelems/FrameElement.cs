@@ -54,11 +54,11 @@ public FrameElement(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalConte
 {
 	__GlobalContext glob = (__GlobalContext)GlobalContext;
 	{
-		this.arm(false, false, GlobalContext);
+		this.Setup(false, false, GlobalContext);
 	}
 }
 /// <summary>
-/// Sets every field to its default. It is called from arm on construction, so a new frame starts
+/// Sets every field to its default. It is called from Setup on construction, so a new frame starts
 /// with no registered client data (−1), child 0 selected and 256 scroll slots, one per possible
 /// child.
 /// </summary>
@@ -167,7 +167,7 @@ public override void __MOVE(System.Object obj, PELTELOR.ElreVia.ConvertedIECCode
 }
 #endregion
 #region Methods
-public override System.Boolean arm(System.Boolean initRetains, System.Boolean inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+public override System.Boolean Setup(System.Boolean initRetains, System.Boolean inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
 {
 	__init(GlobalContext);
 	System.Boolean __arm = (System.Boolean)false;

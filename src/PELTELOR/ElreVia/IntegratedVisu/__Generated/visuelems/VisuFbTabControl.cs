@@ -70,9 +70,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 #region Construction
 		public VisuFbTabControl(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : base(GlobalContext) {
 			__GlobalContext __gc__ = (__GlobalContext)GlobalContext;
-			// arm calls __init, so every field is reset to its default here. Anything set before
+			// Setup calls __init, so every field is reset to its default here. Anything set before
 			// this call in a subclass would be lost.
-			this.arm(false,false, GlobalContext);
+			this.Setup(false,false, GlobalContext);
 		}
 		public override void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			base.__init(GlobalContext);
@@ -272,12 +272,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 			errorText = stError;
 		}
 		
-		public override  bool arm (  bool initialize , bool shuttingDown , PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext ){
+		public override  bool Setup (  bool initialize , bool shuttingDown , PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext ){
 			__init(GlobalContext);
 			
-			bool arm                    = (bool)false                   ;
+			bool Setup                    = (bool)false                   ;
 			
-			return arm                  ;
+			return Setup                  ;
 		}
 		
 		/// <summary>

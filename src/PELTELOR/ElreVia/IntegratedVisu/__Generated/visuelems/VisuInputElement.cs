@@ -10,8 +10,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			: base(GlobalContext)
 		{
 			__GlobalContext globals = (__GlobalContext)GlobalContext;
-			// arm calls __init, so a new element starts with input disabled and no handler.
-			arm(false, false, GlobalContext);
+			// Setup calls __init, so a new element starts with input disabled and no handler.
+			Setup(false, false, GlobalContext);
 		}
 		override public void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
 		{
@@ -24,7 +24,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 		override public object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
 		{
 			__GlobalContext globals = (__GlobalContext)GlobalContext;
-			// The constructor runs arm, which resets the fields, and __MOVE then overwrites them
+			// The constructor runs Setup, which resets the fields, and __MOVE then overwrites them
 			// from this element.
 			VisuInputElement tmp = new VisuInputElement(GlobalContext);
 			tmp.__MOVE(this, GlobalContext);
@@ -49,7 +49,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			IsInputEnabled = source.IsInputEnabled;
 			InputHandler = source.InputHandler;
 		}
-		override public bool arm(bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+		override public bool Setup(bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
 		{
 			__init(GlobalContext);
 			bool retVal = false;

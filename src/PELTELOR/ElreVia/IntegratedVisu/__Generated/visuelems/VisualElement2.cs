@@ -58,10 +58,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
         public VisualElement2(IGlobalContext GlobalContext) : 
         		base(GlobalContext)
         {
-            // The constructor runs arm, which runs __init, so every field has its default right
+            // The constructor runs Setup, which runs __init, so every field has its default right
             // after construction.
             __GlobalContext context = (__GlobalContext)GlobalContext;
-            this.arm(false, false, GlobalContext);
+            this.Setup(false, false, GlobalContext);
         }
         
         public override void __init(IGlobalContext GlobalContext)
@@ -1077,7 +1077,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
         /// Arming always resets the element to its __init defaults and returns false, whatever the
         /// reinit and retain arguments are.
         /// </summary>
-        public override bool arm(bool reinit, bool retain, IGlobalContext GlobalContext)
+        public override bool Setup(bool reinit, bool retain, IGlobalContext GlobalContext)
         {
             this.__init(GlobalContext);
             bool result = false;

@@ -105,10 +105,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
   public class AlarmVisualElement3 : AlarmTableElement, PELTELOR.ElreVia.VisuGenerated.IVisualElementIECGenericAccess, PELTELOR.ElreVia.VisuGenerated.IVisualElementIEC, PELTELOR.ElreVia.VisuGenerated.IGenericAccess
   {
     /// <summary>
-    /// The constructor calls arm, and arm calls __init, which builds new ConfigBlock, ItemList and
+    /// The constructor calls Setup, and Setup calls __init, which builds new ConfigBlock, ItemList and
     /// VariableBinding objects.
     /// </summary>
-    public PELTELOR.ElreVia.VisuGenerated.IComplexElementCall ComplexCall; public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmConfig ConfigBlock; public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmItemList ItemList; public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmVariableBinding VariableBinding; protected long ErrorCode = 0; protected string ErrorText = "???"; public AlarmVisualElement3(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : base(GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext; arm(false, false, GlobalContext);} public override void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){base.__init(GlobalContext);
+    public PELTELOR.ElreVia.VisuGenerated.IComplexElementCall ComplexCall; public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmConfig ConfigBlock; public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmItemList ItemList; public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmVariableBinding VariableBinding; protected long ErrorCode = 0; protected string ErrorText = "???"; public AlarmVisualElement3(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : base(GlobalContext){ __GlobalContext globalContext = (__GlobalContext)GlobalContext; Setup(false, false, GlobalContext);} public override void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){base.__init(GlobalContext);
       __GlobalContext globalContext = (__GlobalContext)GlobalContext;
       ComplexCall = null;
       ConfigBlock = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmConfig(GlobalContext);
@@ -398,7 +398,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
     public void SetErrorText (string stError) { 
       ErrorText = stError;
     }
-    public override bool arm(bool retain, bool initial, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
+    public override bool Setup(bool retain, bool initial, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext){ 
       __init(GlobalContext);
       bool result = false;
       

@@ -48,7 +48,7 @@ public short RowTotal;
 public VisuTextProperties TextStyleInfo;
 public AlarmTableElement(IGlobalContext GlobalContext) : base(GlobalContext) {
 __GlobalContext context = (__GlobalContext) GlobalContext;
-arm(false, false, GlobalContext);
+Setup(false, false, GlobalContext);
 }
 public override void __init(IGlobalContext GlobalContext) {
 base.__init(GlobalContext);
@@ -139,7 +139,7 @@ HeaderInnerElement = (AlarmFilter) source.HeaderInnerElement.__getDeepCopy(Globa
 RowTotal = source.RowTotal;
 TextStyleInfo = source.TextStyleInfo;
 }
-public override bool arm(
+public override bool Setup(
 bool init, 
 bool retain, 
 IGlobalContext GlobalContext)

@@ -26,12 +26,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         protected string ErrorText = "???";
         
         /// <summary>
-        /// arm calls __init, so all sub-objects exist as soon as construction ends.
+        /// Setup calls __init, so all sub-objects exist as soon as construction ends.
         /// </summary>
         public AlarmVisualElement(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : 
                 base(GlobalContext) {
             __GlobalContext global = ((__GlobalContext)(GlobalContext));
-            arm(false, false, GlobalContext);
+            Setup(false, false, GlobalContext);
         }
         
         /// <summary>
@@ -49,7 +49,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
         }
         
         /// <summary>
-        /// Builds a fresh element, whose constructor runs __init through arm, then overwrites it
+        /// Builds a fresh element, whose constructor runs __init through Setup, then overwrites it
         /// from this one.
         /// </summary>
         public override object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
@@ -380,7 +380,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm {
             this.ErrorText = stError;
         }
         
-        public override bool arm(bool retainFlag, bool copyFlag, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override bool Setup(bool retainFlag, bool copyFlag, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __init(GlobalContext);
             bool globalresult = false;
             return globalresult;

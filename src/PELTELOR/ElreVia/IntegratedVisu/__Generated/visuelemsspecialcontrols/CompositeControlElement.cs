@@ -42,14 +42,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 		protected string ErrorText = "???";
 		
 		/// <summary>
-		/// arm runs __init, so every field is allocated before the constructor returns. __MOVE
+		/// Setup runs __init, so every field is allocated before the constructor returns. __MOVE
 		/// relies on the target arrays existing.
 		/// </summary>
 		public CompositeControlElement(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : base(GlobalContext)
 		{
 			__GlobalContext __Globals = (__GlobalContext)GlobalContext;
 			{
-			 this.arm(false, false, GlobalContext);
+			 this.Setup(false, false, GlobalContext);
 			}
 		}
 		
@@ -352,7 +352,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 			ErrorText = stError;
 		}
 		
-		public override bool arm(bool brn, bool baj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+		public override bool Setup(bool brn, bool baj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
 		{
 			__init(GlobalContext);
 			bool returnVal = false;

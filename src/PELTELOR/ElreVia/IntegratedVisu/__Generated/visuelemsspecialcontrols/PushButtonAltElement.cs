@@ -24,9 +24,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
         protected string ErrorText = "???";
         public PushButtonAltElement(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext): base(GlobalContext)
         { __GlobalContext __globalContext = (__GlobalContext)GlobalContext;
-            // The base constructor runs first, then arm calls __init, so every field starts at its
+            // The base constructor runs first, then Setup calls __init, so every field starts at its
             // reset value before any copy or assignment.
-            arm(false,false,GlobalContext);
+            Setup(false,false,GlobalContext);
         }
         
         
@@ -381,7 +381,7 @@ IsLatched = __visuelemsspecialcontrols__PushButtonAltElement.IsLatched;
         /// <summary>
         /// Always reinitialises fields, ignoring both flags, and always returns false.
         /// </summary>
-        public override bool arm(bool initRetains, bool inCopyCode,IGlobalContext GlobalContext)
+        public override bool Setup(bool initRetains, bool inCopyCode,IGlobalContext GlobalContext)
         {
             __init(GlobalContext);
             bool __ARGEXIST = false;

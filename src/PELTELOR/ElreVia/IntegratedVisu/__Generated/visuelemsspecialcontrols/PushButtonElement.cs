@@ -24,9 +24,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
         protected string ErrorText = "???";
         public PushButtonElement(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext): base(GlobalContext)
         { __GlobalContext __globalContext = (__GlobalContext)GlobalContext;
-            // The base constructor runs first, then arm calls __init, so every field below starts
+            // The base constructor runs first, then Setup calls __init, so every field below starts
             // at its reset value before any copy or assignment.
-            arm(false,false,GlobalContext);
+            Setup(false,false,GlobalContext);
         }
         
         
@@ -387,7 +387,7 @@ IsLatched = __visuelemsspecialcontrols__PushButtonElement.IsLatched;
         /// Reset entry point. It always reinitialises fields regardless of initRetains or
         /// inCopyCode, and always returns false.
         /// </summary>
-        public override bool arm(bool initRetains, bool inCopyCode,IGlobalContext GlobalContext)
+        public override bool Setup(bool initRetains, bool inCopyCode,IGlobalContext GlobalContext)
         {
             __init(GlobalContext);
             bool __ARGEXIST = false;

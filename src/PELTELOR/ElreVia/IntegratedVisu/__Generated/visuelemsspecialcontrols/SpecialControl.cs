@@ -21,9 +21,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 
 		public SpecialControl(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : base(GlobalContext) {
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext ____globalcontext = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)GlobalContext);
-			// arm calls __init, so every field starts at its reset value as soon as the element is
+			// Setup calls __init, so every field starts at its reset value as soon as the element is
 			// built.
-			arm(false, false, GlobalContext);
+			Setup(false, false, GlobalContext);
 		}
   
 		public override void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
@@ -305,7 +305,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 		/// <summary>
 		/// Both flags are ignored. Every call resets the element through __init and returns false.
 		/// </summary>
-		public override bool arm(bool firstFlag, bool secondFlag, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public override bool Setup(bool firstFlag, bool secondFlag, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__init(GlobalContext);
 			bool result = false;
 			return result;

@@ -12,9 +12,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
     public StringDisplayElement(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : base(GlobalContext)
     {
       __GlobalContext GlobalContextQ = (__GlobalContext)GlobalContext;
-      // arm calls __init, which allocates the four strings; without it __MOVE and OnPaint would
+      // Setup calls __init, which allocates the four strings; without it __MOVE and OnPaint would
       // find null fields.
-      arm(false, false, GlobalContext);
+      Setup(false, false, GlobalContext);
     }
     public override void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
     {
@@ -49,13 +49,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
       Bounds=(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementGeometry)source.Bounds.__getDeepCopy(GlobalContext);
       Region=(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct)source.Region.__getDeepCopy(GlobalContext);
       // The strings are copied into this element's existing instances with __MOVE, so __init must
-      // have created them first; the constructor ensures this through arm.
+      // have created them first; the constructor ensures this through Setup.
       CurrentText.__MOVE((__IecString)source.CurrentText);
       TextWhenTrue.__MOVE((__IecString)source.TextWhenTrue);
       TextWhenFalse.__MOVE((__IecString)source.TextWhenFalse);
       FallbackText.__MOVE((__IecString)source.FallbackText);
     }
-    public override bool arm(bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+    public override bool Setup(bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
     {
       __init(GlobalContext);
       bool ret = false;

@@ -24,7 +24,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 		{
 			__GlobalContext _GlobalContext = (__GlobalContext)GlobalContext;
 			
-			arm(false, false, GlobalContext);
+			Setup(false, false, GlobalContext);
 		}
 		
 		public override void __init(IGlobalContext GlobalContext)
@@ -81,12 +81,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 		
 		#region Generated Functions
 		
-		public override bool arm(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext)
+		public override bool Setup(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext)
 		{
 			this.__init(GlobalContext);
 			
-			bool arm = false;
-			return arm;
+			bool Setup = false;
+			return Setup;
 		}
 		
 		public override bool CanRefresh(bool inCopyCode, IGlobalContext GlobalContext)

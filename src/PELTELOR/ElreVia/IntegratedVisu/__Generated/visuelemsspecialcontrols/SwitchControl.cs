@@ -24,13 +24,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	protected string ErrorText = "???";
 	
 	/// <summary>
-	/// The constructor calls arm, which runs __init, so every field starts at its default even
+	/// The constructor calls Setup, which runs __init, so every field starts at its default even
 	/// before any table values arrive.
 	/// </summary>
 	public SwitchControl(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : 
 		base(GlobalContext) {
 	    __GlobalContext GC = ((__GlobalContext)(GlobalContext));
-	    this.arm(false, false, GlobalContext);
+	    this.Setup(false, false, GlobalContext);
 	}
 	
 	/// <summary>
@@ -349,7 +349,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	/// <summary>
 	/// Re-arming resets every field through __init and discards any values set earlier.
 	/// </summary>
-	public override bool arm(bool retain, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public override bool Setup(bool retain, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    this.__init(GlobalContext);
 	    bool result = false;
 	    return result;

@@ -34,7 +34,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	public SwitchElement(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : 
 		base(GlobalContext) {
 	    __GlobalContext GC = ((__GlobalContext)(GlobalContext));
-	    this.arm(false, false, GlobalContext);
+	    this.Setup(false, false, GlobalContext);
 	}
 	
 	/// <summary>
@@ -91,7 +91,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
 	    this.ElementState = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)(coll.ElementState.__getDeepCopy(GlobalContext)));
 	}
 	
-	public override bool arm(bool retain, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+	public override bool Setup(bool retain, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 	    this.__init(GlobalContext);
 	    bool result = false;
 	    return result;

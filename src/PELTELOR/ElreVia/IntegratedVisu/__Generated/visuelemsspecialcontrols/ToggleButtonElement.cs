@@ -43,9 +43,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 		{
 			__GlobalContext _GlobalContext = (__GlobalContext)GlobalContext;
 			
-			// arm runs __init, so every field gets its start value before any other call reaches
+			// Setup runs __init, so every field gets its start value before any other call reaches
 			// the element.
-			arm(false, false, GlobalContext);
+			Setup(false, false, GlobalContext);
 		}
 		
 		public override void __init(IGlobalContext GlobalContext)
@@ -111,12 +111,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 		
 		#region Generated Functions
 		
-		public override bool arm(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext)
+		public override bool Setup(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext)
 		{
 			this.__init(GlobalContext);
 			
-			bool arm = false;
-			return arm;
+			bool Setup = false;
+			return Setup;
 		}
 		
 		public override IVisuStructSimpleRectangle GetSurroundingRect(IGlobalContext GlobalContext)

@@ -33,9 +33,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
             // The cast throws InvalidCastException when the context is not the generated global
             // context, even though the result is never used.
             PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext tmp = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)(GlobalContext));
-            // The constructor calls arm, which runs __init, so every field gets its defaults
+            // The constructor calls Setup, which runs __init, so every field gets its defaults
             // before the constructor returns.
-            arm(false, false, GlobalContext);
+            Setup(false, false, GlobalContext);
         }
         
         /// <summary>
@@ -348,10 +348,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
         /// Both flags are ignored. It always reinitialises the element, which wipes any values
         /// assigned earlier, and always returns false.
         /// </summary>
-        public override bool arm(bool brn, bool baj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override bool Setup(bool brn, bool baj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             this.__init(GlobalContext);
-            bool arm = false;
-            return arm;
+            bool Setup = false;
+            return Setup;
         }
         
         /// <summary>
@@ -447,9 +447,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
         public DirectionalIndicator(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : 
                 base(GlobalContext) {
             PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext tmp = ((PELTELOR.ElreVia.IntegratedVisu.__Generated.__GlobalContext)(GlobalContext));
-            // The constructor calls arm, so the new instance starts with its defaults, including
+            // The constructor calls Setup, so the new instance starts with its defaults, including
             // Direction 0 and IsInverted false.
-            arm(false, false, GlobalContext);
+            Setup(false, false, GlobalContext);
         }
         
         public override void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
@@ -733,10 +733,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
         /// Both flags are ignored. It always resets every field through __init and always returns
         /// false.
         /// </summary>
-        public override bool arm(bool brn, bool baj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override bool Setup(bool brn, bool baj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             this.__init(GlobalContext);
-            bool arm = false;
-            return arm;
+            bool Setup = false;
+            return Setup;
         }
         
         public override bool CanRefresh(bool baj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {

@@ -37,10 +37,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
         public WaitingFlower(IGlobalContext GlobalContext) : base(GlobalContext)
         {
             __GlobalContext __GlobalContextVar = (__GlobalContext) GlobalContext;
-            // arm() runs __init, so every struct and array exists once construction ends. __MOVE
+            // Setup() runs __init, so every struct and array exists once construction ends. __MOVE
             // and __getDeepCopy rely on this, because they copy into the arrays instead of
             // replacing them.
-            arm(false, false, GlobalContext);
+            Setup(false, false, GlobalContext);
         } // WaitingFlower()
 
         public override void __init(IGlobalContext GlobalContext)
@@ -349,12 +349,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
         /// earlier, including the computed geometry and RegistrationHandle, go back to their
         /// defaults.
         /// </summary>
-        public override Boolean arm(Boolean reset, Boolean retain, IGlobalContext GlobalContext)
+        public override Boolean Setup(Boolean reset, Boolean retain, IGlobalContext GlobalContext)
         {
             __init(GlobalContext);
             Boolean ReturnValue = false;
             return ReturnValue;
-        } // arm()
+        } // Setup()
 
         /// <summary>
         /// Advances the animation by one step on every call, so the checksum differs each cycle and

@@ -45,7 +45,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         public ListElement(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : 
                 base(GlobalContext)
         {
-            this.arm(false, false, GlobalContext);
+            this.Setup(false, false, GlobalContext);
         }
         
         public override void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
@@ -380,11 +380,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         /// This re-runs __init. Because the constructor calls it, every instance starts from the
         /// defaults set there.
         /// </summary>
-        public override bool arm(bool brn, bool baj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public override bool Setup(bool brn, bool baj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             this.__init(GlobalContext);
-            bool arm = false;
-            return arm;
+            bool Setup = false;
+            return Setup;
         }
         
         public override long ComputeChecksum(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)

@@ -71,7 +71,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             : base(GlobalContext)
         {
             __GlobalContext _globalcontext = (__GlobalContext)GlobalContext;
-            arm(false, false, GlobalContext);
+            Setup(false, false, GlobalContext);
         }
 
         public override void __init(IGlobalContext GlobalContext)
@@ -458,7 +458,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             ErrorText = stError;
         }
 
-        public override bool arm(bool retain, bool initialize, IGlobalContext GlobalContext)
+        public override bool Setup(bool retain, bool initialize, IGlobalContext GlobalContext)
         {
             __init(GlobalContext);
             bool retValue = false;

@@ -37,9 +37,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 		protected string ErrorMessage = "???";
 		public SpinControl(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : base(GlobalContext) {
 		__GlobalContext h = (__GlobalContext)GlobalContext;
-			// arm always runs __init, so a new instance starts with all fields reset and NeedsInit
+			// Setup always runs __init, so a new instance starts with all fields reset and NeedsInit
 			// set.
-			arm(false,false,GlobalContext);
+			Setup(false,false,GlobalContext);
 		}
 		public override void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			base.__init(GlobalContext);
@@ -470,9 +470,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			ErrorMessage = stError;
 		}
 		/// <summary>
-		/// VisuElems.Wincontrols.SpinControl.arm
+		/// VisuElems.Wincontrols.SpinControl.Setup
 		/// </summary>
-		public override bool arm(bool retain, bool force, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+		public override bool Setup(bool retain, bool force, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__init(GlobalContext);
 		bool @_rt491_ret = false;
 			return @_rt491_ret;

@@ -78,7 +78,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         {
             __GlobalContext __context = (__GlobalContext)GlobalContext;
 
-            arm(false, false, GlobalContext);
+            Setup(false, false, GlobalContext);
         }
 
         public override void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
@@ -622,7 +622,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             errorText = stError;
         }
 
-        public override bool arm(bool retain, bool copy, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public override bool Setup(bool retain, bool copy, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             this.__init(GlobalContext);
             bool RETVAL = false;

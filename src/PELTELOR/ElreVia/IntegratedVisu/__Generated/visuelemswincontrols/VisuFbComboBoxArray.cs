@@ -78,13 +78,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 		protected string errorText = "???";
 
 	/// <summary>
-	/// The constructor runs arm, which runs __init. Every field has its default as soon as the
+	/// The constructor runs Setup, which runs __init. Every field has its default as soon as the
 	/// object exists.
 	/// </summary>
 	public VisuFbComboBoxArray(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : base(GlobalContext)
 {
 __GlobalContext __GLOBAL = (__GlobalContext)GlobalContext;
-arm(false, false, GlobalContext);
+Setup(false, false, GlobalContext);
 }
 
 
@@ -535,14 +535,14 @@ __IecString((string)__value);
 			this.errorText = stError;
 		}
 
-		public override bool arm(bool bInitRetains, bool bInCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext
+		public override bool Setup(bool bInitRetains, bool bInCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext
 		 GlobalContext)
 {
 __init(GlobalContext);
 __GlobalContext __GLOBAL = (__GlobalContext)GlobalContext;
-bool arm = false;
+bool Setup = false;
 
-return arm;
+return Setup;
 }
 
 public double GetValueAsDouble(string stVariable, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)

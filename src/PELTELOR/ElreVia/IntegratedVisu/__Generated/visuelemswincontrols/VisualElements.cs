@@ -121,9 +121,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         public AnimatedInputElement(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : base(GlobalContext)
         {
             __GlobalContext _globalcontext = (__GlobalContext)GlobalContext;
-            // arm only reinitialises the element, leaving both references null and CurrentState a
+            // Setup only reinitialises the element, leaving both references null and CurrentState a
             // fresh FlagsStruct; enable and enableOut are not consulted.
-            arm(false, false, GlobalContext); /* Initialization of FB - Funnktion */
+            Setup(false, false, GlobalContext); /* Initialization of FB - Funnktion */
         }
 
         public override void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
@@ -305,7 +305,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             ErrorText = stError;
         }
 
-        public override bool arm(bool enable, bool enableOut, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public override bool Setup(bool enable, bool enableOut, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             __init(GlobalContext);
             bool RESULT = false;

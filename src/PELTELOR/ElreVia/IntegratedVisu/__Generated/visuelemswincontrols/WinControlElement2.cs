@@ -30,7 +30,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 		protected long ErrorCode = 0L;
 		protected string ErrorText = "???";
 		public WinControlElement2(IGlobalContext GlobalContext): base(GlobalContext) {
-			arm(false, false, GlobalContext);
+			Setup(false, false, GlobalContext);
 		}
 		public override void __init(IGlobalContext GlobalContext) {
 			base.__init(GlobalContext);
@@ -305,10 +305,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 		public void SetErrorText(string stError) {
 			ErrorText = stError;
 		}
-		public override bool arm(bool reset, bool initial, IGlobalContext GlobalContext) {
+		public override bool Setup(bool reset, bool initial, IGlobalContext GlobalContext) {
 			__init(GlobalContext);
-			bool arm = false;
-			return arm;
+			bool Setup = false;
+			return Setup;
 		}
 		public override long ComputeChecksum(IGlobalContext GlobalContext) {
 			__GlobalContext ctx = (__GlobalContext) GlobalContext;

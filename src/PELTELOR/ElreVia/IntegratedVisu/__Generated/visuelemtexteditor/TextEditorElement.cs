@@ -94,9 +94,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
 
         public TextEditorElement(IGlobalContext GlobalContext) : base(GlobalContext)
         {
-            // Calls arm, which runs __init, so every field has its default before use.
+            // Calls Setup, which runs __init, so every field has its default before use.
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext)); 
-            arm(false, false, GlobalContext); 
+            Setup(false, false, GlobalContext); 
         }
 
         /// <summary>
@@ -702,7 +702,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
         public void SetErrorText(string stError) {
             ErrorText = stError;
         }
-        public override bool arm(bool brn, bool baj, IGlobalContext GlobalContext){
+        public override bool Setup(bool brn, bool baj, IGlobalContext GlobalContext){
             __init(GlobalContext);
             bool result = false;
             return result;

@@ -27,13 +27,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
         public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.SyncElement linkedElement;
         public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct currentState;
         /// <summary>
-        /// The constructor resets all fields through arm, which calls __init. __init also sets
+        /// The constructor resets all fields through Setup, which calls __init. __init also sets
         /// activeStep to 1 and idleStep to 0, so the first paint sends the head items.
         /// </summary>
         public NativeControlElement(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : base(GlobalContext)
         {
             __GlobalContext __context = (__GlobalContext)GlobalContext;
-            arm(false, false, GlobalContext);
+            Setup(false, false, GlobalContext);
         }
         public override void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
@@ -94,11 +94,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
             this.linkedElement = helper.linkedElement;
             this.currentState = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.FlagsStruct)helper.currentState.__getDeepCopy(GlobalContext);
         }
-        public override bool arm(bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public override bool Setup(bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             this.__init(GlobalContext);
-            System.Boolean arm = default(System.Boolean);
-            return arm;
+            System.Boolean Setup = default(System.Boolean);
+            return Setup;
         }
         /// <summary>
         /// Builds the change checksum that GetUpdateRects compares with the value stored per

@@ -10,7 +10,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol {
     
     /// <summary>
     /// Screen element whose three binding lists are returned by GetHeadItems, GetMiddleItems and
-    /// GetTailItems. Its constructor runs arm, which runs __init, so every field below is set
+    /// GetTailItems. Its constructor runs Setup, which runs __init, so every field below is set
     /// before the constructor returns.
     /// </summary>
     public class NativeControl : NativeControlElement, IVisualElementIECGenericAccess {
@@ -40,9 +40,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol {
         public NativeControl(IGlobalContext GlobalContext) : 
                 base(GlobalContext) {
             __GlobalContext __globalContext = ((__GlobalContext)(GlobalContext));
-            // Both flags are passed as false. The arm override shown here ignores them and only
+            // Both flags are passed as false. The Setup override shown here ignores them and only
             // calls __init.
-            this.arm(false, false, GlobalContext);
+            this.Setup(false, false, GlobalContext);
         }
         
         /// <summary>
@@ -341,7 +341,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol {
         /// Both flags are ignored. Calling this resets Caption and all three lists to fresh
         /// objects, which drops any values set earlier. It always returns false.
         /// </summary>
-        public override bool arm(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext) {
+        public override bool Setup(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext) {
             this.__init(GlobalContext);
             bool result = default;
             return result;

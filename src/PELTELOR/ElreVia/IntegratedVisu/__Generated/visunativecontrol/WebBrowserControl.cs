@@ -21,7 +21,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
 		public WebBrowserControl(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext):base(GlobalContext)
 		{
 			__GlobalContext globalContext = (__GlobalContext)GlobalContext; 
-			arm(false, false, GlobalContext);
+			Setup(false, false, GlobalContext);
 		}
 		public override void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
 		{
@@ -359,13 +359,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
 		{
 			ErrorText = stError;
 		}
-		public override bool arm(bool brn,bool baj,PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+		public override bool Setup(bool brn,bool baj,PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
 		{
 			// The constructor calls this method, and it re-runs __init each time, resetting every
 			// field to its initial value.
 			__init(GlobalContext);
-			bool arm=false;
-			return arm;
+			bool Setup=false;
+			return Setup;
 		}
 		public override ArrayValue GetMiddleItems(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
 		{
