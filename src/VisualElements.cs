@@ -50,7 +50,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated . visuelemsdatetime {
         /// Returns false whatever the arguments. Calling it rebuilds every child object, so any
         /// references held to the old children stop tracking this record.
         /// </summary>
-        public virtual bool Reset(bool brn, bool baj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual bool Reset(bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __init(GlobalContext);
             bool reset = false;
             return reset;
@@ -132,7 +132,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated . visuelemsdatetime {
         /// Returns false whatever the arguments. Every bool goes back to false, and the flag and
         /// element objects are replaced with new instances.
         /// </summary>
-        public virtual bool Reset(bool brn, bool baj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual bool Reset(bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __init(GlobalContext);
             bool reset = false;
             return reset;
@@ -181,7 +181,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated . visuelemsdatetime {
             Index = __typeInstance . Index;
             Offset = __typeInstance . Offset;
         }
-        public virtual bool Reset(bool brn, bool baj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual bool Reset(bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __init(GlobalContext);
             bool reset = false;
             return reset;
@@ -254,7 +254,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated . visuelemsdatetime {
             EndMarker = (PELTELOR.ElreVia.IntegratedVisu.__Generated . visuelembase.ElementStateArrayStruct)__typeInstance . EndMarker.__getDeepCopy(GlobalContext);
             CurrentMarker = (PELTELOR.ElreVia.IntegratedVisu.__Generated . visuelembase.ElementStateArrayStruct)__typeInstance . CurrentMarker.__getDeepCopy(GlobalContext);
         }
-        public virtual bool Reset(bool brn, bool baj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public virtual bool Reset(bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             // Restores the default bounds and re-derives MinTicks and MidTicks from them. Returns
             // false.
             __init(GlobalContext);

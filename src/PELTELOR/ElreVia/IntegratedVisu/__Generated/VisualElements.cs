@@ -94,16 +94,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
       /// Resets the element by calling __init and always returns false. Both flags are ignored, and
       /// calling it again discards any values applied earlier.
       /// </summary>
-      public override bool Setup(bool brn, bool baj, global::PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+      public override bool Setup(bool initRetains, bool inCopyCode, global::PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
       {
         __init(GlobalContext);
         bool __function_result=false;
         return __function_result;
       }
       /// <summary>
-      /// Always returns false, whatever baj is.
+      /// Always returns false, whatever inCopyCode is.
       /// </summary>
-      public override bool Validate(bool baj, global::PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+      public override bool Validate(bool inCopyCode, global::PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
       {
         bool __function_result=false;
         return __function_result;
@@ -486,13 +486,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
       /// <summary>
       /// Always returns false after resetting through __init. That reset sets Link back to null.
       /// </summary>
-      public override bool Setup(bool brn, bool baj, global::PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+      public override bool Setup(bool initRetains, bool inCopyCode, global::PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
       {
         __init(GlobalContext);
         bool __function_result=false;
         return __function_result;
       }
-      public override bool Validate(bool baj, global::PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+      public override bool Validate(bool inCopyCode, global::PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
       {
         bool __function_result=false;
         return __function_result;
@@ -851,16 +851,16 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated
       {
         ErrorText=stError;
       }
-      public override bool Setup(bool brn, bool baj, global::PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+      public override bool Setup(bool initRetains, bool inCopyCode, global::PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
       {
         __init(GlobalContext);
         bool __function_result=false;
         return __function_result;
       }
       /// <summary>
-      /// Always returns false, whatever baj is.
+      /// Always returns false, whatever inCopyCode is.
       /// </summary>
-      public override bool CanRefresh(bool baj, global::PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+      public override bool CanRefresh(bool inCopyCode, global::PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
       {
         bool __function_result=false;
         return __function_result;

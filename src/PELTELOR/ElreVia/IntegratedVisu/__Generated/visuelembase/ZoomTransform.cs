@@ -66,7 +66,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             this.ScaleDenY = ((float) (__localInst.ScaleDenY));
         }
 
-        public virtual bool Reset(bool brn, bool baj, IGlobalContext GlobalContext) {
+        public virtual bool Reset(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext) {
             __init(GlobalContext);
             bool result = false;
             return result;
@@ -459,7 +459,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             IdentityTransform __localInst = ((IdentityTransform) (obj));
         }
 
-        public virtual bool Reset(bool brn, bool baj, IGlobalContext GlobalContext) {
+        public virtual bool Reset(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext) {
             __init(GlobalContext);
             bool result = false;
             return result;
@@ -563,7 +563,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             this.TranslateY = ((short) (__localInst.TranslateY));
         }
 
-        public override bool Reset(bool brn, bool baj, IGlobalContext GlobalContext) {
+        public override bool Reset(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext) {
             __init(GlobalContext);
             bool result = false;
             return result;

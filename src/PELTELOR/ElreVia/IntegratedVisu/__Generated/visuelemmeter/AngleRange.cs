@@ -42,7 +42,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
         /// <summary>
         /// Both flags are ignored; every call restores the defaults and returns false.
         /// </summary>
-        public virtual bool Initialize(bool brn, bool baj, IGlobalContext GlobalContext) {
+        public virtual bool Initialize(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext) {
             this.__init(GlobalContext);
             bool RETVAL = default(bool);
             return RETVAL;

@@ -64,7 +64,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
                 Console.WriteLine(ex.StackTrace);
             }
         }
-        public virtual bool Reset(bool brn, bool baj, IGlobalContext GlobalContext) {
+        public virtual bool Reset(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext) {
             __init(GlobalContext);
             bool __arm = false;
             return __arm;
@@ -203,7 +203,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             TextValue o = ((TextValue)(obj));
             Text.__MOVE(o.Text);
         }
-        public virtual bool Reset(bool brn, bool baj, IGlobalContext GlobalContext) {
+        public virtual bool Reset(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext) {
             __init(GlobalContext);
             bool __arm = false;
             return __arm;
@@ -606,7 +606,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
         /// Reinitialises every field through __init, so this runs both from the constructor and on
         /// a later reset. The return value is always false.
         /// </summary>
-        public override bool ResetState(bool brn, bool baj, IGlobalContext GlobalContext) {
+        public override bool ResetState(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext) {
             __init(GlobalContext);
             bool __arm = false;
             return __arm;
@@ -629,7 +629,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             __fhm = TmpRetVar9;
             return __fhm;
         }
-        public override bool UnregisterClientData(bool baj, IGlobalContext GlobalContext) {
+        public override bool UnregisterClientData(bool inCopyCode, IGlobalContext GlobalContext) {
             bool __arn = false;
             return __arn;
         }
@@ -750,7 +750,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             Color = ((ColorSetting)(o.Color.__getDeepCopy(GlobalContext)));
             Enabled = o.Enabled;
         }
-        public virtual bool Reset(bool brn, bool baj, IGlobalContext GlobalContext) {
+        public virtual bool Reset(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext) {
             __init(GlobalContext);
             bool __arm = false;
             return __arm;
@@ -781,7 +781,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
             Name.__MOVE(o.Name);
             Value = o.Value;
         }
-        public virtual bool Reset(bool brn, bool baj, IGlobalContext GlobalContext) {
+        public virtual bool Reset(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext) {
             __init(GlobalContext);
             bool __arm = false;
             return __arm;

@@ -473,7 +473,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
         /// <summary>
         /// Both flags are ignored; every call reinitialises the element and returns false.
         /// </summary>
-        public override bool Reset(bool brn, bool baj, IGlobalContext GlobalContext) {
+        public override bool Reset(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext) {
             this.__init(GlobalContext);
             bool RETVAL = default(bool);
             return RETVAL;
@@ -666,7 +666,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter {
         /// <summary>
         /// Ignores the flag and always returns false.
         /// </summary>
-        public override bool ReleaseClientData(bool baj, IGlobalContext GlobalContext) {
+        public override bool ReleaseClientData(bool inCopyCode, IGlobalContext GlobalContext) {
             bool RETVAL = default(bool);
             bool temp14 = default(bool);
             RETVAL = temp14;

@@ -487,7 +487,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 		/// Reset reinitialises every field, which also drops the Needle back to null, and it always
 		/// returns false.
 		/// </summary>
-		public override bool Reset (bool brn, bool baj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+		public override bool Reset (bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
 		{
 			this.__init (GlobalContext);
 			bool resetRetVal = false;
@@ -518,7 +518,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 		/// <summary>
 		/// Nothing is released and the result is always false.
 		/// </summary>
-		public override bool ReleaseClientData (bool baj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+		public override bool ReleaseClientData (bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
 		{
 			bool releaseRetVal = false;
 			return releaseRetVal;
@@ -756,7 +756,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			this.Value = stTempObj.Value;
 		}
 		
-		public virtual bool Activate (bool brn, bool baj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+		public virtual bool Activate (bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
 		{
 			this.__init (GlobalContext);
 			bool activateRetVal = false;
@@ -822,7 +822,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			this.OriginalOffset = (System.Int16)stTempObj.OriginalOffset;
 		}
 		
-		public virtual bool Activate (bool brn, bool baj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+		public virtual bool Activate (bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
 		{
 			this.__init (GlobalContext);
 			bool activateRetVal = false;
@@ -869,7 +869,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter
 			this.Settings = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemmeter.MeterScaleSettings)stTempObj.Settings.__getDeepCopy(GlobalContext);
 		}
 		
-		public virtual bool Activate (bool brn, bool baj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+		public virtual bool Activate (bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
 		{
 			this.__init (GlobalContext);
 			bool activateRetVal = false;

@@ -352,7 +352,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 			ErrorText = stError;
 		}
 		
-		public override bool Setup(bool brn, bool baj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+		public override bool Setup(bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
 		{
 			__init(GlobalContext);
 			bool returnVal = false;

@@ -64,7 +64,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
         /// <summary>
         /// Both flags are ignored and the result is always false.
         /// </summary>
-        public virtual System.Boolean ResetDefaults(System.Boolean brn, System.Boolean baj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual System.Boolean ResetDefaults(System.Boolean initRetains, System.Boolean inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             this.__init(GlobalContext);
             System.Boolean result = false;

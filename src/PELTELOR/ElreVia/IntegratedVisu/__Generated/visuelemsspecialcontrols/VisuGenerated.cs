@@ -348,7 +348,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
         /// Both flags are ignored. It always reinitialises the element, which wipes any values
         /// assigned earlier, and always returns false.
         /// </summary>
-        public override bool Setup(bool brn, bool baj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override bool Setup(bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             this.__init(GlobalContext);
             bool Setup = false;
             return Setup;
@@ -357,7 +357,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
         /// <summary>
         /// Always false, whatever the argument.
         /// </summary>
-        public override bool CanRefresh(bool baj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override bool CanRefresh(bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool CanRefresh = false;
             return CanRefresh;
         }
@@ -733,13 +733,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols {
         /// Both flags are ignored. It always resets every field through __init and always returns
         /// false.
         /// </summary>
-        public override bool Setup(bool brn, bool baj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override bool Setup(bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             this.__init(GlobalContext);
             bool Setup = false;
             return Setup;
         }
         
-        public override bool CanRefresh(bool baj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
+        public override bool CanRefresh(bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             bool CanRefresh = false;
             return CanRefresh;
         }

@@ -380,7 +380,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         /// This re-runs __init. Because the constructor calls it, every instance starts from the
         /// defaults set there.
         /// </summary>
-        public override bool Setup(bool brn, bool baj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public override bool Setup(bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             this.__init(GlobalContext);
             bool Setup = false;
@@ -411,7 +411,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             return ComputeChecksum;
         }
         
-        public virtual bool TryActivate(bool baj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual bool TryActivate(bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             bool TryActivate = false;
             return TryActivate;

@@ -416,7 +416,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         /// <summary>
         /// Always returns false. Its only effect is to reset every field through __init.
         /// </summary>
-        public virtual bool Prepare(bool brn, bool baj, IGlobalContext GlobalContext)
+        public virtual bool Prepare(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext)
         {
         	__init(GlobalContext);
         	bool result = false;

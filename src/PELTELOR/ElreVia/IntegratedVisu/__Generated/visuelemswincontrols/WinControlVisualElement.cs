@@ -737,9 +737,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
         }
         
         /// <summary>
-        /// Reinitialises through __init, and brn and baj are not used. The result is always false.
+        /// Reinitialises through __init, and initRetains and inCopyCode are not used. The result is always false.
         /// </summary>
-        public override bool Reset(bool brn, bool baj, IGlobalContext GlobalContext) {
+        public override bool Reset(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext) {
             #pragma warning disable 219, 168
             bool ret = false;
             this.__init(GlobalContext);
@@ -749,7 +749,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
         /// <summary>
         /// Nothing is unregistered here, and the result is always false.
         /// </summary>
-        public override bool UnregisterClientData(bool baj, IGlobalContext GlobalContext) {
+        public override bool UnregisterClientData(bool inCopyCode, IGlobalContext GlobalContext) {
             #pragma warning disable 219, 168
             bool ret = false;
             return ret;

@@ -702,7 +702,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
         public void SetErrorText(string stError) {
             ErrorText = stError;
         }
-        public override bool Setup(bool brn, bool baj, IGlobalContext GlobalContext){
+        public override bool Setup(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext){
             __init(GlobalContext);
             bool result = false;
             return result;

@@ -359,7 +359,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
 		{
 			ErrorText = stError;
 		}
-		public override bool Setup(bool brn,bool baj,PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+		public override bool Setup(bool initRetains,bool inCopyCode,PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
 		{
 			// The constructor calls this method, and it re-runs __init each time, resetting every
 			// field to its initial value.
@@ -483,7 +483,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
 		public override void ReleaseResources(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
 		{
 		}
-		public override bool ReleaseClientData(bool baj,PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+		public override bool ReleaseClientData(bool inCopyCode,PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
 		{
 			bool ReleaseClientData=false;
 			return ReleaseClientData;
