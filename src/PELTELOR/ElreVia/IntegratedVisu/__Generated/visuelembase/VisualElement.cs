@@ -21,7 +21,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 		public ElementGeometry Bounds;
 		public ElementStateArrayStruct Region;
 		/// <summary>
-		/// The constructor runs arm, which calls __init, so every field has its default before the
+		/// The constructor runs Setup, which calls __init, so every field has its default before the
 		/// instance is used. ClientData starts as null and must be set through SetClientData before
 		/// Update, Paint, GetUpdateRect, GetUpdateRects or ContainsPoint, since these dereference
 		/// it.
@@ -29,7 +29,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 		public VisualElement(IGlobalContext GlobalContext) 
 		{
 			__GlobalContext GlobalContextImpl = (__GlobalContext)GlobalContext;
-			arm(false,false, GlobalContext);
+			Setup(false,false, GlobalContext);
 		}
 		public virtual void __init(IGlobalContext GlobalContext) 
 		{
@@ -76,7 +76,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			this.Bounds = (ElementGeometry)source.Bounds.__getDeepCopy(GlobalContext);
 			this.Region = (ElementStateArrayStruct)source.Region.__getDeepCopy(GlobalContext);
 		}
-		public virtual bool arm(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext) 
+		public virtual bool Setup(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext) 
 		{
 			__init(GlobalContext);
 			bool loRetVal = false;
@@ -113,9 +113,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 
 			loType.X = this.Bounds.Left;
 			loType.Y = this.Bounds.Top;
-			// The end corner is inclusive (Left + Width - 1) only when aho is below ala; otherwise
+			// The end corner is inclusive (Left + Width - 1) only when ClientPaintVersion is below PaintVersion4; otherwise
 			// it is exclusive. For Left 10 and Width 20 that gives X 29 or X 30.
-			if (this.ClientData.GlobalData.ClientPaintVersion < GlobalContextImpl.Cmpvisuhandler.HandlerConstants.ala )
+			if (this.ClientData.GlobalData.ClientPaintVersion < GlobalContextImpl.Cmpvisuhandler.HandlerConstants.PaintVersion4 )
 			{
 				loRectMove.X = (short)(this.Bounds.Left + this.Bounds.Width -1);
 				loRectMove.Y = (short)(this.Bounds.Top + this.Bounds.Height - 1);

@@ -43,9 +43,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 		{
 			__GlobalContext _GlobalContext = (__GlobalContext)GlobalContext;
 			
-			// arm runs __init, so every field gets its start value before any other call reaches
+			// Setup runs __init, so every field gets its start value before any other call reaches
 			// the element.
-			arm(false, false, GlobalContext);
+			Setup(false, false, GlobalContext);
 		}
 		
 		public override void __init(IGlobalContext GlobalContext)
@@ -111,12 +111,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 		
 		#region Generated Functions
 		
-		public override bool arm(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext)
+		public override bool Setup(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext)
 		{
 			this.__init(GlobalContext);
 			
-			bool arm = false;
-			return arm;
+			bool Setup = false;
+			return Setup;
 		}
 		
 		public override IVisuStructSimpleRectangle GetSurroundingRect(IGlobalContext GlobalContext)
@@ -357,7 +357,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
 			
 			// Below the client threshold the bottom-right corner is inclusive. For example, Left
 			// 10 and Width 20 give X 29 instead of 30.
-			if (this.ClientData.GlobalData.ClientPaintVersion < _GlobalContext.Cmpvisuhandler.HandlerConstants.ala)
+			if (this.ClientData.GlobalData.ClientPaintVersion < _GlobalContext.Cmpvisuhandler.HandlerConstants.PaintVersion4)
 			{
 				// The short casts wrap silently if Left plus Width goes past 32767.
 				bottomRight.X = (short)(this.Bounds.Left + this.Bounds.Width - 1);

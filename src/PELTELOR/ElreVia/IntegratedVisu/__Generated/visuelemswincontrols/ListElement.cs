@@ -45,7 +45,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         public ListElement(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) : 
                 base(GlobalContext)
         {
-            this.arm(false, false, GlobalContext);
+            this.Setup(false, false, GlobalContext);
         }
         
         public override void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
@@ -380,11 +380,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         /// This re-runs __init. Because the constructor calls it, every instance starts from the
         /// defaults set there.
         /// </summary>
-        public override bool arm(bool brn, bool baj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public override bool Setup(bool initRetains, bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             this.__init(GlobalContext);
-            bool arm = false;
-            return arm;
+            bool Setup = false;
+            return Setup;
         }
         
         public override long ComputeChecksum(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
@@ -411,7 +411,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             return ComputeChecksum;
         }
         
-        public virtual bool TryActivate(bool baj, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
+        public virtual bool TryActivate(bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
             bool TryActivate = false;
             return TryActivate;
@@ -618,10 +618,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             short i = ((short)(0));
             topLeft.X = this.Bounds.Left;
             topLeft.Y = this.Bounds.Top;
-            // Depending on how aho compares with ala, the bottom-right corner is either inclusive
+            // Depending on how ClientPaintVersion compares with PaintVersion4, the bottom-right corner is either inclusive
             // (minus one) or exclusive. The region stored in Region therefore differs by one pixel
             // between the two cases.
-            if ((this.ClientData.GlobalData.ClientPaintVersion < h.Cmpvisuhandler.HandlerConstants.ala))
+            if ((this.ClientData.GlobalData.ClientPaintVersion < h.Cmpvisuhandler.HandlerConstants.PaintVersion4))
             {
                 bottomRight.X = ((short)(((this.Bounds.Left + this.Bounds.Width) - 1)));
                 bottomRight.Y = ((short)(((this.Bounds.Top + this.Bounds.Height) - 1)));

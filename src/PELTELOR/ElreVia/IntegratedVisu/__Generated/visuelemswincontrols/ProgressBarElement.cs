@@ -416,7 +416,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         /// <summary>
         /// Always returns false. Its only effect is to reset every field through __init.
         /// </summary>
-        public virtual bool Prepare(bool brn, bool baj, IGlobalContext GlobalContext)
+        public virtual bool Prepare(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext)
         {
         	__init(GlobalContext);
         	bool result = false;
@@ -466,7 +466,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         	q.Y = Bounds.Top;
         	// Depending on this comparison, the lower-right corner is either inclusive (minus 1)
         	// or exclusive.
-        	if(ClientData.GlobalData.ClientPaintVersion < __globalContext.Cmpvisuhandler.HandlerConstants.ala)
+        	if(ClientData.GlobalData.ClientPaintVersion < __globalContext.Cmpvisuhandler.HandlerConstants.PaintVersion4)
         	{
         		p.X = (short) (Bounds.Left + Bounds.Width - 1);
         		p.Y = (short) (Bounds.Top + Bounds.Height - 1);

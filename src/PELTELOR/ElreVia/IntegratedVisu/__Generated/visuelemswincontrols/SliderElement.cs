@@ -71,7 +71,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             : base(GlobalContext)
         {
             __GlobalContext _globalcontext = (__GlobalContext)GlobalContext;
-            arm(false, false, GlobalContext);
+            Setup(false, false, GlobalContext);
         }
 
         public override void __init(IGlobalContext GlobalContext)
@@ -458,7 +458,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             ErrorText = stError;
         }
 
-        public override bool arm(bool retain, bool initialize, IGlobalContext GlobalContext)
+        public override bool Setup(bool retain, bool initialize, IGlobalContext GlobalContext)
         {
             __init(GlobalContext);
             bool retValue = false;
@@ -513,9 +513,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 // invalidated too, so a moved thumb leaves no trace.
                 if (!(cloneElement.Handler == _globalcontext.Visuelembase.Elements.Null))
                 {
-                    VisuRectangle __obj1 = cloneElement.Handler;
-                    VisuRectangle __obj2 = newSurroundRect;
-                    bool cond1 = _globalcontext.Visuelembase.RectanglesEqual(__obj1, __obj2, GlobalContext);
+                    bool cond1 = _globalcontext.Visuelembase.RectanglesEqual(cloneElement.Handler, newSurroundRect, GlobalContext);
 
                     if (!(cond1))
                     {
@@ -610,8 +608,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             // The drawn thumb area is kept separately from ThumbRect. BuildVisuObject and
             // MeasureVisuObject use what was last shown, not the position being calculated.
             ThumbDrawRect = (ElementStateArrayStruct)ThumbRect.__getDeepCopy(GlobalContext);
-            ElementStateArrayStruct __obj1 = ThumbDrawRect;
-            ClientData.GlobalData.DrawingContext.NotifyShape(__obj1, GlobalContext);
+            ClientData.GlobalData.DrawingContext.NotifyShape(ThumbDrawRect, GlobalContext);
         }
 
         public virtual bool SetInitialRect(VisuElementProxy proxy, VisuRectangle clipRect, VisuPoint size, IGlobalContext GlobalContext)
@@ -710,10 +707,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 {
                     text = ((float)((Settings.Minimum + ((x * ValuePerTick)))));
                 }
-                FloatWrapper __obj1 = new FloatWrapper();
-                __obj1.value = text;
-                ValueFormatter.SetVariable(__obj1, GlobalContext);
-                text = (float)__obj1.value;
+                FloatWrapper textRef = new FloatWrapper();
+                textRef.value = text;
+                ValueFormatter.SetVariable(textRef, GlobalContext);
+                text = (float)textRef.value;
 
                 // The translated or plain buffer is chosen by the same flag that is passed to the
                 // glyph drawing, so formatting and drawing agree.
@@ -952,8 +949,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             if (((ElementState.IsVisible) == false))
             {
                 cloneOldSurroundRect = (ElementStateArrayStruct)ThumbRect.__getDeepCopy(GlobalContext);
-                ElementStateArrayStruct __obj1 = cloneOldSurroundRect;
-                ClientData.GlobalData.DrawingContext.NotifyShape(__obj1, GlobalContext);
+                ClientData.GlobalData.DrawingContext.NotifyShape(cloneOldSurroundRect, GlobalContext);
                 handindicator = (ElementStateArrayStruct)ThumbDrawRect.__getDeepCopy(GlobalContext);
                 cloneNewSurroundRect = (ElementStateArrayStruct)handindicator.__getDeepCopy(GlobalContext);
                 _globalcontext.Visuelembase.InflateCorners(handindicator, look.Style, GlobalContext);
@@ -1430,10 +1426,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 {
                     text = ((float)((Settings.Minimum + ((x * ValuePerTick)))));
                 }
-                FloatWrapper __obj1 = new FloatWrapper();
-                __obj1.value = text;
-                ValueFormatter.SetVariable(__obj1, GlobalContext);
-                text = (float)__obj1.value;
+                FloatWrapper textRef = new FloatWrapper();
+                textRef.value = text;
+                ValueFormatter.SetVariable(textRef, GlobalContext);
+                text = (float)textRef.value;
 
                 if (_globalcontext.Visuelembase.Clients.IsLoaded)
                 {
@@ -1542,10 +1538,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 {
                     text = ((float)((Settings.Minimum + ((x * ValuePerTick)))));
                 }
-                FloatWrapper __obj1 = new FloatWrapper();
-                __obj1.value = text;
-                ValueFormatter.SetVariable(__obj1, GlobalContext);
-                text = (float)__obj1.value;
+                FloatWrapper textRef = new FloatWrapper();
+                textRef.value = text;
+                ValueFormatter.SetVariable(textRef, GlobalContext);
+                text = (float)textRef.value;
 
                 if (_globalcontext.Visuelembase.Clients.IsLoaded)
                 {
@@ -1645,10 +1641,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 {
                     text = ((float)((Settings.Minimum + ((x * ValuePerTick)))));
                 }
-                FloatWrapper __obj1 = new FloatWrapper();
-                __obj1.value = text;
-                ValueFormatter.SetVariable(__obj1, GlobalContext);
-                text = (float)__obj1.value;
+                FloatWrapper textRef = new FloatWrapper();
+                textRef.value = text;
+                ValueFormatter.SetVariable(textRef, GlobalContext);
+                text = (float)textRef.value;
 
                 if (_globalcontext.Visuelembase.Clients.IsLoaded)
                 {
@@ -2167,7 +2163,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 
             // Below this client level the region uses inclusive corners, like FillBoundingRect.
             // Otherwise it reaches one pixel further to the right and bottom.
-            if ((ClientData.GlobalData.ClientPaintVersion < _globalcontext.Cmpvisuhandler.HandlerConstants.ala))
+            if ((ClientData.GlobalData.ClientPaintVersion < _globalcontext.Cmpvisuhandler.HandlerConstants.PaintVersion4))
             {
                 point.X = (short)(Bounds.Left + Bounds.Width - 1);
                 point.Y = (short)(Bounds.Top + Bounds.Height - 1);
@@ -2312,7 +2308,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
             __GlobalContext _globalcontext = (__GlobalContext)GlobalContext;
             bool retValue = false;
             short baseTextLen = 0;
-            short idx123 = 0;
+            short offset = 0;
             float txt = 0f;
             short scalexend = 0;
             short scaleyend = 0;
@@ -2388,29 +2384,29 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     }
                     if ((SkinStyle == 8))
                     {
-                        idx123 = 6;
+                        offset = 6;
                     }
                     else
                     {
-                        idx123 = 2;
+                        offset = 2;
                     }
                     // The track is centred on baseTextLen. It is 12 px thick in skin 8 and 4 px
                     // otherwise.
-                    ScaleTop = (System.Int16)((baseTextLen - idx123));
-                    ScaleBottom = (System.Int16)((baseTextLen + idx123));
+                    ScaleTop = (System.Int16)((baseTextLen - offset));
+                    ScaleBottom = (System.Int16)((baseTextLen + offset));
                     // The right end is the last tick rounded to a pixel, plus one. With the
                     // numbers above it is 20 + 10 * 26 + 0.5, truncated to 280, then 281.
                     ScaleRight = (System.Int16)((__ConversionFunctions.DINT_TO_INT((int)((ScaleLeft + ((TickCount - 1) * PixelsPerTick) + 0.5f))) + 1));
                     if ((SkinStyle == 8))
                     {
-                        idx123 = 4;
+                        offset = 4;
                     }
                     else
                     {
-                        idx123 = 11;
+                        offset = 11;
                     }
-                    scalexend = (System.Int16)((ScaleTop - idx123));
-                    scaleyend = (System.Int16)(((ScaleBottom + idx123) - 1));
+                    scalexend = (System.Int16)((ScaleTop - offset));
+                    scaleyend = (System.Int16)(((ScaleBottom + offset) - 1));
                     if ((SkinStyle == 8))
                     {
                         // In skin 8 the thumb half-size follows from the track thickness.
@@ -2465,25 +2461,25 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     }
                     if ((SkinStyle == 8))
                     {
-                        idx123 = 6;
+                        offset = 6;
                     }
                     else
                     {
-                        idx123 = 2;
+                        offset = 2;
                     }
-                    ScaleLeft = (System.Int16)((baseTextLen - idx123));
-                    ScaleRight = (System.Int16)((baseTextLen + idx123));
+                    ScaleLeft = (System.Int16)((baseTextLen - offset));
+                    ScaleRight = (System.Int16)((baseTextLen + offset));
                     ScaleBottom = (System.Int16)((__ConversionFunctions.DINT_TO_INT((int)((ScaleTop + ((TickCount - 1) * PixelsPerTick) + 0.5f))) + 1));
                     if ((SkinStyle == 8))
                     {
-                        idx123 = 4;
+                        offset = 4;
                     }
                     else
                     {
-                        idx123 = 11;
+                        offset = 11;
                     }
-                    scalexend = (System.Int16)((ScaleLeft - idx123));
-                    scaleyend = (System.Int16)(((ScaleRight + idx123) - 1));
+                    scalexend = (System.Int16)((ScaleLeft - offset));
+                    scaleyend = (System.Int16)(((ScaleRight + offset) - 1));
                     if ((SkinStyle == 8))
                     {
                         MarkHalfSize = (System.Int16)((((scaleyend - scalexend)) / (2)));

@@ -94,9 +94,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
 
         public TextEditorElement(IGlobalContext GlobalContext) : base(GlobalContext)
         {
-            // Calls arm, which runs __init, so every field has its default before use.
+            // Calls Setup, which runs __init, so every field has its default before use.
             __GlobalContext __globalcontext = ((__GlobalContext)(GlobalContext)); 
-            arm(false, false, GlobalContext); 
+            Setup(false, false, GlobalContext); 
         }
 
         /// <summary>
@@ -702,7 +702,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
         public void SetErrorText(string stError) {
             ErrorText = stError;
         }
-        public override bool arm(bool brn, bool baj, IGlobalContext GlobalContext){
+        public override bool Setup(bool initRetains, bool inCopyCode, IGlobalContext GlobalContext){
             __init(GlobalContext);
             bool result = false;
             return result;
@@ -2263,30 +2263,30 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor
                     scrollMode = LeftSlider.GetScrollOffset(GlobalContext);
                     if (0 == scrollMode) {
                         if (1 < System.Math.Abs(State.FirstVisibleRow - State.CaretState.CaretRow)) {
-                            scrollMode = 6;
+                            scrollMode = ScrollbarElement.PartThumb;
                         }
                         else if (1 == System.Math.Abs(State.FirstVisibleRow - State.CaretState.CaretRow)) {
                             if (State.FirstVisibleRow > State.CaretState.CaretRow) {
-                                scrollMode = 2;
+                                scrollMode = ScrollbarElement.PartIncrease;
                             }
                             else {
-                                scrollMode = 1;
+                                scrollMode = ScrollbarElement.PartDecrease;
                             }
                         }
                     }
                     if (State.FirstVisibleRow != State.CaretState.CaretRow) {
                         PrepareEdit(GlobalContext);
                     }
-                    if (scrollMode == 2) {
+                    if (scrollMode == ScrollbarElement.PartIncrease) {
                         ScrollSelectionBy(1, GlobalContext);
                     }
-                    else if (scrollMode == 1) {
+                    else if (scrollMode == ScrollbarElement.PartDecrease) {
                         ComputeMaxScroll(GlobalContext);
                     }
                     else if (scrollMode == 5) {
                         ResyncViewport(GlobalContext);
                     }
-                    else if (scrollMode == 6) {
+                    else if (scrollMode == ScrollbarElement.PartThumb) {
                         // In mode 6 the buffer is advanced by the positive row delta in one call.
                         // A negative delta repeats the single-step backward scroll once per row;
                         // for example, a delta of -3 runs it three times.

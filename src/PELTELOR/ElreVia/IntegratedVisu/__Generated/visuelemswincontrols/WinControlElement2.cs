@@ -30,7 +30,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 		protected long ErrorCode = 0L;
 		protected string ErrorText = "???";
 		public WinControlElement2(IGlobalContext GlobalContext): base(GlobalContext) {
-			arm(false, false, GlobalContext);
+			Setup(false, false, GlobalContext);
 		}
 		public override void __init(IGlobalContext GlobalContext) {
 			base.__init(GlobalContext);
@@ -305,10 +305,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 		public void SetErrorText(string stError) {
 			ErrorText = stError;
 		}
-		public override bool arm(bool reset, bool initial, IGlobalContext GlobalContext) {
+		public override bool Setup(bool reset, bool initial, IGlobalContext GlobalContext) {
 			__init(GlobalContext);
-			bool arm = false;
-			return arm;
+			bool Setup = false;
+			return Setup;
 		}
 		public override long ComputeChecksum(IGlobalContext GlobalContext) {
 			__GlobalContext ctx = (__GlobalContext) GlobalContext;
@@ -444,7 +444,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols {
 			// Which corner is used depends on the client version compared with a fixed threshold:
 			// older clients get an inclusive corner (Left + Width - 1), newer ones an exclusive
 			// corner (Left + Width).
-			if (ClientData.GlobalData.ClientPaintVersion < ctx.Cmpvisuhandler.HandlerConstants.ala) {
+			if (ClientData.GlobalData.ClientPaintVersion < ctx.Cmpvisuhandler.HandlerConstants.PaintVersion4) {
 				stRenderPoint.X = (short) (Bounds.Left + Bounds.Width - 1);
 				stRenderPoint.Y = (short) (Bounds.Top + Bounds.Height - 1);
 			} else {

@@ -123,7 +123,7 @@ public class VisuManager
             CurrentClientId = clientId.value;
             ClientToProcess = client;
             cmpvisuhandler.VisuEvent checkEvent = ClientInfo;
-            bool isValid = __globData.Visuelembase.czl(checkEvent,GlobalContext);
+            bool isValid = __globData.Visuelembase.IsRealEvent(checkEvent,GlobalContext);
             if (isValid)
             {
                 if (CurrentClientId != -1)
@@ -229,13 +229,13 @@ public class VisuManager
         if (ClientInfo.Kind == __globData.Cmpvisuhandler.HandlerConstants.aog)
         {
             ClientHandled = true;
-            if (ClientInfo.Time == __globData.Cmpvisuhandler.HandlerConstants.aoh)
+            if (ClientInfo.Time == __globData.Cmpvisuhandler.HandlerConstants.StatePending)
             {
                 State.Pending = true;
             }
             else
             {
-                if (ClientInfo.Time == __globData.Cmpvisuhandler.HandlerConstants.aoi)
+                if (ClientInfo.Time == __globData.Cmpvisuhandler.HandlerConstants.StateDisconnected)
                 {
                     OnDisconnect(GlobalContext);
                 }
