@@ -252,7 +252,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         /// <summary>
         /// The event is changed in place while it is dispatched. Its original Kind is saved first
         /// and written back at the end, so the caller gets its event back unchanged. Nothing
-        /// happens while afe.afq equals E.yd. The return value is always 0.
+        /// happens while afe.afq equals Elements.Null. The return value is always 0.
         /// </summary>
         public virtual long HandleElementInput(ClientData2 clientData, VisuEvent visuEvent, IGlobalContext GlobalContext) {
             __GlobalContext __GlobalContext = (__GlobalContext)GlobalContext;
@@ -758,7 +758,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         public virtual IecString FindSubstring(BoolWrapper endReached, IntWrapper startIndex, IntWrapper endIndex, IGlobalContext GlobalContext) {
             IecString functionresult;
             functionresult = new IecString();
-            int __locvar0 = (int)0;
+            int index = (int)0;
             int tokenStart = (int)0;
             bool found = false;
             int tokenEnd = (int)0;
@@ -766,12 +766,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             startIndex.value = tokenStart;
             while ((int)this.Position < (int)this.Length)
             {
-                __locvar0 = 0;
-                for (; !((int)__locvar0 > (int)(this.PatternLength - 1)); __locvar0++)
+                index = 0;
+                for (; !((int)index > (int)(this.PatternLength - 1)); index++)
                 {
                     // The last character of Source always ends the token, even when it is not a
                     // separator, so the text after the final separator is still returned.
-                    if (this.Source.getCharacter(this.Position) == this.Pattern.getCharacter(__locvar0) || ((int)this.Position == (int)(this.Length - 1) && (int)__locvar0 == (int)(this.PatternLength - 1)))
+                    if (this.Source.getCharacter(this.Position) == this.Pattern.getCharacter(index) || ((int)this.Position == (int)(this.Length - 1) && (int)index == (int)(this.PatternLength - 1)))
                     {
                         if ((int)this.Position == (int)(this.Length - 1))
                         {
@@ -779,7 +779,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                             // A separator in the last position is dropped from the token. If it is
                             // also the first character of the token, the token is empty: the break
                             // skips the copy, the result stays empty and endIndex is not written.
-                            if (this.Source.getCharacter(this.Position) == this.Pattern.getCharacter(__locvar0))
+                            if (this.Source.getCharacter(this.Position) == this.Pattern.getCharacter(index))
                             {
                                 if ((int)tokenStart == (int)this.Position)
                                 {
@@ -797,14 +797,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                         // + 256. Characters past that limit are skipped, but Position still moves
                         // beyond them to the separator.
                         tokenEnd = System.Math.Min(tokenStart + 256, tokenEnd);
-                        __locvar0 = tokenStart;
-                        for (; !((int)__locvar0 > (int)tokenEnd); __locvar0++)
+                        index = tokenStart;
+                        for (; !((int)index > (int)tokenEnd); index++)
                         {
-                            functionresult.setCharacter(__locvar0 - tokenStart, this.Source.getCharacter(__locvar0));
+                            functionresult.setCharacter(index - tokenStart, this.Source.getCharacter(index));
                         }
                         // Writes the terminating 0 right after the last copied character, at index
                         // endIndex - startIndex + 1.
-                        functionresult.setCharacter(__locvar0 - tokenStart, 0);
+                        functionresult.setCharacter(index - tokenStart, 0);
                         endIndex.value = tokenEnd;
                         found = true;
                         break;

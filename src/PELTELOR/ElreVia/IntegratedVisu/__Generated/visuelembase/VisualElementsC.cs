@@ -248,31 +248,31 @@ message[3] = value;
 		}
 		public override long ComputeChecksum(IGlobalContext GlobalContext) {
 			__GlobalContext __globalContext = ((__GlobalContext)(GlobalContext));
-			long ComputeChecksum1230q = ((long)(0));
-			short IndexTMP7835q = ((short)(0));
-			// EnsureVariables may leave OnlineVariables null when the name test on line 203 fails;
+			long checksum = ((long)(0));
+			short index = ((short)(0));
+			// EnsureVariables may leave OnlineVariables null when its name test fails;
 			// the checksum is then zero.
 			EnsureVariables(GlobalContext);
-			if (OnlineVariables == null) { return ComputeChecksum1230q; }
-			IndexTMP7835q = ((short)(StartIndex));
+			if (OnlineVariables == null) { return checksum; }
+			index = ((short)(StartIndex));
 			for(
-			; IndexTMP7835q <= EndIndex; IndexTMP7835q++
+			; index <= EndIndex; index++
 			) {
 				// Slots that were not registered are skipped, so they add nothing to the checksum.
-				if (((bool)((object)(OnlineVariables[IndexTMP7835q-StartIndex])!=__globalContext.Visuelembase.Elements.Null))) {
+				if (((bool)((object)(OnlineVariables[index-StartIndex])!=__globalContext.Visuelembase.Elements.Null))) {
 					// The running checksum is masked to the low 32 bits after every step, so it
 					// always stays within 0..4294967295 whatever the combining function returns.
-					ComputeChecksum1230q = ((long)(((long)(__globalContext.Visuelembase.VisuFctAddChecksum(ComputeChecksum1230q, OnlineVariables[IndexTMP7835q-StartIndex].GetChecksum(GlobalContext), GlobalContext))) & 4294967295L));
+					checksum = ((long)(((long)(__globalContext.Visuelembase.VisuFctAddChecksum(checksum, OnlineVariables[index-StartIndex].GetChecksum(GlobalContext), GlobalContext))) & 4294967295L));
 				}
 			}
-			return ComputeChecksum1230q;
+			return checksum;
 		}
 		public override float GetValue(short index, IGlobalContext GlobalContext) {
 			__GlobalContext __globalContext = ((__GlobalContext)(GlobalContext));
-			float GetValue1230q = ((float)(0.0f));
+			float value = ((float)(0.0f));
 			short slot = ((short)(0));
 			EnsureVariables(GlobalContext);
-			if (OnlineVariables == null) { return GetValue1230q; }
+			if (OnlineVariables == null) { return value; }
 			// The caller passes the element index as declared, not the slot position; an index
 			// outside StartIndex..EndIndex goes out of the array's bounds.
 			slot = ((short)(index-StartIndex));
@@ -282,10 +282,10 @@ message[3] = value;
 				if (((bool)(OnlineVariables[(int)slot].IsGood(GlobalContext)))) {
 					// The double value is narrowed to float, so precision beyond float range and
 					// digits is lost.
-					GetValue1230q = ((float)(((float)(OnlineVariables[(int)slot].GetValueAsDouble(GlobalContext)))));
+					value = ((float)(((float)(OnlineVariables[(int)slot].GetValueAsDouble(GlobalContext)))));
 				}
 			}
-			return GetValue1230q;
+			return value;
 		}
 	}
 	public class StateCodes3 {

@@ -101,9 +101,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 
 			System.Boolean ax3Valid = default(System.Boolean);
 
-			PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotInterval __v5 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotInterval(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotInterval xRange = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotInterval(GlobalContext);
 
-			PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.LintInterval __v6 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.LintInterval(GlobalContext);
+			PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.LintInterval exactXRange = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.LintInterval(GlobalContext);
 
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotInterval v1 = new PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot.PlotInterval(GlobalContext);
 
@@ -134,8 +134,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 			useExactMinMax = !((ax4 = (object)this.XAxisSettings as PELTELOR.ElreVia.VisuInterfaceExtensions.Trace.IAxisSettings4) == null);
 
 			// Default X range of 0..10000, used by every plot when no axis of type 0 is found.
-			__v5.X = 0.0f;
-			__v5.Y = 10000.0f;
+			xRange.X = 0.0f;
+			xRange.Y = 10000.0f;
 			maxDisplayRange = System.Double.MaxValue;
 			minDisplayRange = System.Double.MinValue;
 
@@ -157,20 +157,20 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 					// support it. Otherwise the single-precision range is used.
 					if(useExactMinMax && ax3Valid)
 					{
-						__v6.Min =  ax4.GetMinVal2(GlobalContext);
+						exactXRange.Min =  ax4.GetMinVal2(GlobalContext);
 						// The max is clamped to at least the min, so the interval is never
 						// reversed.
-						__v6.Max =  System.Math.Max(ax4.GetMinVal2(GlobalContext), ax4.GetMaxVal2(GlobalContext));
-						axis3.SetRange2((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructLintInterval)__v6, GlobalContext);
-						__v5.X =  (System.Single)__v6.Min;
-						__v5.Y =  (System.Single)__v6.Max;
+						exactXRange.Max =  System.Math.Max(ax4.GetMinVal2(GlobalContext), ax4.GetMaxVal2(GlobalContext));
+						axis3.SetRange2((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructLintInterval)exactXRange, GlobalContext);
+						xRange.X =  (System.Single)exactXRange.Min;
+						xRange.Y =  (System.Single)exactXRange.Max;
 					}
 					else
 					{
-						__v5.X =  (System.Single)this.XAxisSettings.GetMinVal(GlobalContext);
-						__v5.Y =  (System.Single) System.Math.Max((System.Single)this.XAxisSettings.GetMinVal(GlobalContext), (System.Single)this.XAxisSettings.GetMaxVal(GlobalContext));
-						// __v5 is also the X range that the plots below receive.
-						axis.SetRange((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructInterval)__v5, GlobalContext);
+						xRange.X =  (System.Single)this.XAxisSettings.GetMinVal(GlobalContext);
+						xRange.Y =  (System.Single) System.Math.Max((System.Single)this.XAxisSettings.GetMinVal(GlobalContext), (System.Single)this.XAxisSettings.GetMaxVal(GlobalContext));
+						// xRange is also the X range that the plots below receive.
+						axis.SetRange((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructInterval)xRange, GlobalContext);
 					}
 					axis1.SetUseTickMarkFixedDistance(this.XAxisSettings.IsTickMarkFixedSpacing(GlobalContext), GlobalContext);
 					break;
@@ -197,9 +197,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtrace
 				{
 					pltdata = plotEnumerator.GetCurrent(GlobalContext);
 
-					// Every plot's X range is set from __v5, which is fixed before any diagram is
+					// Every plot's X range is set from xRange, which is fixed before any diagram is
 					// processed.
-					pltdata.SetXRange((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructInterval)__v5, GlobalContext);
+					pltdata.SetXRange((PELTELOR.ElreVia.VisuInterfaceExtensions.FPlot.IVisuStructInterval)xRange, GlobalContext);
 
 					// Mode 0 means the Y axis is auto-scaled from the data; any other mode uses
 					// the fixed min and max from YAxisSettings.
