@@ -452,7 +452,7 @@ public class DragTracker {
 	}
 	public virtual void Tick(IGlobalContext GlobalContext) {}
 	/// <summary>
-	/// Returns false while inactive or when the event is E.yd. Events of kinds akg, akj and akh
+	/// Returns false while inactive or when the event is Elements.Null. Events of kinds akg, akj and akh
 	/// count only within a 3-unit box around the origin. The akm and akn pair must match the stored
 	/// time and duration exactly. An awh event pairs with akm or akn in either order, with no
 	/// position check.
@@ -507,7 +507,7 @@ public class DragTracker {
 	public virtual void BeginTracking(VisuEvent visuEvent, IGlobalContext GlobalContext) {
 		__GlobalContext _g = ((__GlobalContext)GlobalContext);
 		bool tracked = false;
-		// Passing E.yd ends tracking but leaves the last Mode and origin values in place.
+		// Passing Elements.Null ends tracking but leaves the last Mode and origin values in place.
 		if ((object)visuEvent == _g.Visuelembase.Elements.Null) {
 			Active = false;
 			return;

@@ -318,7 +318,7 @@ ClientData.GlobalData.CurrentUpdateRects.AddRectangle(updateRect, GlobalContext)
 // state returns early.
 slot.Index=checksum & 4294967295L;
 // slot.Handler holds the rectangle from the previous invalidation. When it is the object
-// referenced by E.yd, there is no previous area to compare with.
+// referenced by Elements.Null, there is no previous area to compare with.
 if(!object.ReferenceEquals(slot.Handler,__globalContext.Visuelembase.Elements.Null)) {
 PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle previousRect = slot.Handler;
 PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuRectangle currentRect = updateRect;
@@ -349,7 +349,7 @@ public virtual bool SetStaticState(PELTELOR.ElreVia.ConvertedIECCode.IGlobalCont
 __GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 bool result=false;
 // The element stays non-static while any of the text, value, state or dynamic-text bindings
-// differs from E.yd. VisibilityBinding is not part of this test.
+// differs from Elements.Null. VisibilityBinding is not part of this test.
 if((!object.ReferenceEquals(PrimaryBinding,__globalContext.Visuelembase.Elements.Null)) || (!object.ReferenceEquals(ValueBinding,__globalContext.Visuelembase.Elements.Null)) || (!object.ReferenceEquals(StateBinding,__globalContext.Visuelembase.Elements.Null)) || (!object.ReferenceEquals(DynamicTextBinding,__globalContext.Visuelembase.Elements.Null)))
 { IsStatic = false;}
 else
@@ -759,7 +759,7 @@ public virtual bool IsBuildReady(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContex
 __GlobalContext __globalContext = (__GlobalContext)GlobalContext;
 bool result=false;
 PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = InputHandler;
-// Readiness needs both state flags false and an input handler that differs from E.yd.
+// Readiness needs both state flags false and an input handler that differs from Elements.Null.
 if(!RuntimeState.IsVisible && !RuntimeState.IsEnabled && !object.ReferenceEquals(InputHandler,__globalContext.Visuelembase.Elements.Null))
 {
 // A negative ElementIndex skips the handler query and makes the element count as ready.

@@ -486,7 +486,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             // even if it matches an older one.
             if (previous.ClientId == clientId && previous.Kind == eventKind)
             {
-              // For Fd.akj the merge happens only when no payload is passed (data equals E.yd).
+              // For Fd.akj the merge happens only when no payload is passed (data equals Elements.Null).
               // The newest entry takes the new time, duration and rectangle, and Count and Head
               // stay the same.
               if (previous.Kind == context.Cmpvisuhandler.HandlerConstants.EventMouseMove && data == context.Visuelembase.Elements.Null)
@@ -587,7 +587,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
     {
       __GlobalContext context = (__GlobalContext)GlobalContext;
 
-      // Passing E.yd means "no payload", and the target then keeps its earlier Data and Count. The
+      // Passing Elements.Null means "no payload", and the target then keeps its earlier Data and Count. The
       // array is stored by reference, not copied.
       if (!(data == context.Visuelembase.Elements.Null))
       {

@@ -193,7 +193,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 				__CF = true;
 			}
 			__itl = element.GetText(GlobalContext);
-			// A text equal to E.yd, or an element not ready for input, leaves DisplayText
+			// A text equal to Elements.Null, or an element not ready for input, leaves DisplayText
 			// unchanged.
 			if (__itl != ___GlobalContext.Visuelembase.Elements.Null && IsReadyForInput(GlobalContext))
 			{
@@ -312,7 +312,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 			__GlobalContext ___GlobalContext =((__GlobalContext)GlobalContext);
 			StructElementInfo __CI = new StructElementInfo(GlobalContext);
 			__CI.RequestedInfo = ___GlobalContext.Visuelembase.ElementInfo2.Slot15;
-			// Nothing is sent when Dialog equals E.yd.
+			// Nothing is sent when Dialog equals Elements.Null.
 			if (!(Dialog == ___GlobalContext.Visuelembase.Elements.Null))
 			{
 				// SINT -1 converted to DWORD gives 0xFFFFFFFF. This value is always sent first,
@@ -675,7 +675,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 		{
 			__GlobalContext ___GlobalContext =((__GlobalContext)GlobalContext);
 			bool Result = default(bool);
-			// Each output is filled only when it differs from E.yd, so a caller can ask for just
+			// Each output is filled only when it differs from Elements.Null, so a caller can ask for just
 			// the font or just the flags.
 			if (!(font == ___GlobalContext.Visuelembase.Elements.Null))
 			{

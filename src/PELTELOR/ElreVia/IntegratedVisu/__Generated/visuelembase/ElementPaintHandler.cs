@@ -103,7 +103,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
             var retVal = false;
             short mode = 0;
             ((IVisualElementIEC)(this.Visualisation)).SetClientData(((IVisuStructClientData)(this.Element)), GlobalContext);
-            // The Pc.cxt step runs only when that object differs from E.yd; otherwise only the
+            // The Pc.cxt step runs only when that object differs from Elements.Null; otherwise only the
             // visualisation and the dialog manager receive the client data.
             if (((Object)(__GlobalContext.Visuinterfaces.PcAccess.RangeChecker)) != __GlobalContext.Visuelembase.Elements.Null)
             {

@@ -80,7 +80,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             // Works on a deep copy, so the caller's parameters object is not changed by this call.
             parameters = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.InternCommandParameters) parameters.__getDeepCopy(GlobalContext);
             long __result = 0;
-            // A slot whose reference is E.yd answers with the Ph.cyg value instead of calling
+            // A slot whose reference is Elements.Null answers with the Ph.cyg value instead of calling
             // GetFieldValue.
             if ((System.Object) this.VisualRef == (System.Object) __Context.Visuelembase.Elements.Null)
             {

@@ -556,7 +556,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             index = ((short)(this.FindSlot(eventCopy, GlobalContext)));
             if ((index < 0))
             {
-                // The fallback is taken only when ClientSource.aev.blu is not E.yd and chv reports
+                // The fallback is taken only when ClientSource.aev.blu is not Elements.Null and chv reports
                 // no key for the event. An event with a key that no slot owns is not resolved.
                 if ((this.ClientSource.PrimaryElementRef.Element 
                             != __globalContextAsT.Visuelembase.Elements.Null))

@@ -81,7 +81,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 		public override void Reset(IGlobalContext GlobalContext)
 		{
 			__GlobalContext __GC = (__GlobalContext)GlobalContext;
-			// Release is only called when the handle differs from the E.yd value. The handle is
+			// Release is only called when the handle differs from the Elements.Null value. The handle is
 			// then dropped, so a second Reset does not release it again.
 			if (Variable != __GC.Visuelembase.Elements.Null)
 			{

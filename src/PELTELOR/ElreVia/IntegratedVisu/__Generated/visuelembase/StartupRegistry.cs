@@ -54,7 +54,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
         }
 
         /// <summary>
-        /// Instances equal to E.yd are ignored. When the list is full the call is logged and
+        /// Instances equal to Elements.Null are ignored. When the list is full the call is logged and
         /// rejected, with no growth. Duplicates are accepted, and the return value is always false.
         /// </summary>
         public virtual Boolean RegisterInstance(IFlagSource instance, IGlobalContext GlobalContext)

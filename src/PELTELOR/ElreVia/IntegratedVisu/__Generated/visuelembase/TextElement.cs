@@ -210,7 +210,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase {
 
         /// <summary>
         /// Loads the label and fills Clock from timeValue. Each part is masked to 16 bits, so a
-        /// value above 65535 wraps around. If either argument equals E.yd, only TextBuffer is
+        /// value above 65535 wraps around. If either argument equals Elements.Null, only TextBuffer is
         /// replaced and Clock keeps its previous contents.
         /// </summary>
         public virtual void Initialize2(System.Char[] source, TimeValue timeValue, IGlobalContext GlobalContext) {

@@ -33,7 +33,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             FocusManager = new ExtendedValueCompareCommand(GlobalContext);
             AnimationController = new AlternateValueCompareCommand(GlobalContext);
             // Twenty slots; Initialize writes one per visualisation reported by cxs.cxk that is
-            // not E.yd, so more than 20 such entries would run past the array.
+            // not Elements.Null, so more than 20 such entries would run past the array.
             this.Elements = PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ArrayCopy.__CREATE_15(new int[]{20}, GlobalContext);
             {
                 int _iii_;
@@ -123,7 +123,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
             while ((int) (this.VisibleIndex ) <= ((int) (this.ElementCount )-1))
             {
                 this.CurrentVisu = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinterfaces.IFieldValueReader) __Context.Visuinterfaces.PcAccess.Source.GetItem(this.VisibleIndex,GlobalContext);
-                // Entries equal to E.yd are skipped, so VisibleCount counts only the slots
+                // Entries equal to Elements.Null are skipped, so VisibleCount counts only the slots
                 // actually filled and they stay packed with no gaps.
                 if ((System.Object) this.CurrentVisu != (System.Object) __Context.Visuelembase.Elements.Null)
                 {

@@ -840,7 +840,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         // Fixed part: 16 bytes of points, 4 of flags and two length words. For example, name 4 and
         // path 10 give 22 + 10 + 2 + 4 = 38 bytes.
         size = (long) PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.INT_TO_DWORD((short) (22 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(pathLength) + 2 + PELTELOR.ElreVia.IntegratedVisu.__Generated.__Predefined.__ConversionFunctions.WORD_TO_INT(nameLength))) & 4294967295L;
-        // extra is compared by reference with E.yd. Only a different array adds the extra length
+        // extra is compared by reference with Elements.Null. Only a different array adds the extra length
         // word and the extra text to the size.
         if(!(extra == context.Visuelembase.Elements.Null)) {
         size = (long) (size + (long) 2) & 4294967295L;
@@ -1247,7 +1247,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
         // length of the data. For example, two values of 4 and 8 bytes add 12 + 16 = 28.
         size = size + values[(int) index].Cookie & 4294967295L;
         }
-        // extra counts as present when it is not the E.yd object, compared by reference. Only then
+        // extra counts as present when it is not the Elements.Null object, compared by reference. Only then
         // are its two dwords added to the size and written.
         if(!((object) extra == context.Visuelembase.Elements.Null)) {
         size = (long) (size + (long) 4) & 4294967295L;

@@ -102,7 +102,7 @@ public class VisuManager
         }
     }
     /// <summary>
-    /// Walks every client the manager returns until the sentinel E.yd comes back. When the loop
+    /// Walks every client the manager returns until the sentinel Elements.Null comes back. When the loop
     /// sees no clients at all, pending events still go through HandleInvalidClient.
     /// </summary>
     public virtual void ProcessClients(IGlobalContext GlobalContext)

@@ -2,7 +2,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 {
     /// <summary>
     /// Registry of visualisations plus per-client main screen switching; empty entries are those
-    /// equal to E.yd.
+    /// equal to Elements.Null.
     /// </summary>
     public class VisuManager2 : IVisuDisplayManager, PELTELOR.ElreVia.VisuGenerated.IVisuManagerBase
     {
@@ -214,7 +214,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 
         /// <summary>
         /// Updates ActiveName from the client's main screen and PendingName from its cig screen;
-        /// nothing changes when GetVisualisation returns E.yd.
+        /// nothing changes when GetVisualisation returns Elements.Null.
         /// </summary>
         public virtual void UpdateMainVisu(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 client,PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
@@ -228,7 +228,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
                 visu = (PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC) this.GetClientVisu(client,GlobalContext);
                 if ((System.Object) visu != (System.Object) __Context.Visuelembase.Elements.Null)
                 {
-                    // If the cig screen is E.yd, PendingName keeps its earlier value.
+                    // If the cig screen is Elements.Null, PendingName keeps its earlier value.
                     this.PendingName.__MOVE(visu.GetName(true,GlobalContext));
                 }
             }
@@ -348,7 +348,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 
         /// <summary>
         /// Copies occupied entries into target in slot order, at most maxCount of them, and returns
-        /// how many were copied; a target equal to E.yd or a maxCount of 0 gives 0.
+        /// how many were copied; a target equal to Elements.Null or a maxCount of 0 gives 0.
         /// </summary>
         public virtual short FindVisualisationIndex(PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC[] target,short maxCount,PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
@@ -473,7 +473,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 
         /// <summary>
         /// If visu is registered it is swapped into slot 0 and true is returned; ActiveName is set
-        /// whenever visu is not E.yd, even when it was not found.
+        /// whenever visu is not Elements.Null, even when it was not found.
         /// </summary>
         public virtual bool ContainsVisualisation(PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC visu,PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {
@@ -514,7 +514,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase
 
         /// <summary>
         /// Slot 0 is the fallback for indices below 0 or at or above Cu.aaf, and for empty slots,
-        /// so the result is E.yd only when slot 0 is empty.
+        /// so the result is Elements.Null only when slot 0 is empty.
         /// </summary>
         public virtual PELTELOR.ElreVia.VisuGenerated.IVisualisationIEC GetVisualisationAt(PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ClientData2 client,short index,PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
         {

@@ -600,7 +600,7 @@ public class OnlineVariableBinding : OnlineValueBase, IGenericSetterProvider
 	public virtual void EnsureVariable(IGlobalContext GlobalContext)
 	{
 		__GlobalContext GCx = (__GlobalContext) GlobalContext;
-		// The variable is registered on first use only, while Variable still equals E.yd. Resume
+		// The variable is registered on first use only, while Variable still equals Elements.Null. Resume
 		// must follow registration before any read or write is made.
 		if ((Variable == GCx.Visuelembase.Elements.Null))
 		{

@@ -286,7 +286,7 @@ public class MeterElement3: IVisualElementIEC
         HostVisualisation = visualisation;
         ShapeKind = __globalcontext.Visuelembase.GetStyleIndex(GlobalContext);
         // The value text counts as bound when the caption field differs from the comparison value
-        // E.yd. This flag decides whether layouts reserve one label width or two.
+        // Elements.Null. This flag decides whether layouts reserve one label width or two.
         if (!(ElementSettings.Caption.Characters == __globalcontext.Visuelembase.Elements.Null))
         {
             IsValueBound = true;

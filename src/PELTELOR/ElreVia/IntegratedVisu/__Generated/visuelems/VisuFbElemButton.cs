@@ -969,7 +969,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
 		public virtual bool SetStaticState(IGlobalContext GlobalContext) {
 			__GlobalContext __globCtx=((__GlobalContext)GlobalContext);
 			bool result=false;
-			// The element counts as static only when every animation member equals E.yd. Any one
+			// The element counts as static only when every animation member equals Elements.Null. Any one
 			// of them being present makes Update evaluate animations on each cycle.
 			if ((((((((((((object)this.MoveAnimation)!=(__globCtx.Visuelembase.Elements.Null))||(((object)this.TimedState)!=(__globCtx.Visuelembase.Elements.Null)))||(((object)this.ScaleAnimation)!=(__globCtx.Visuelembase.Elements.Null)))||(((object)this.SwitchState)!=(__globCtx.Visuelembase.Elements.Null)))||(((object)this.Tooltip)!=(__globCtx.Visuelembase.Elements.Null)))||(((object)this.TextAnimation)!=(__globCtx.Visuelembase.Elements.Null)))||(((object)this.CaptionState)!=(__globCtx.Visuelembase.Elements.Null)))||(((object)this.SelectionState)!=(__globCtx.Visuelembase.Elements.Null)))||(((object)this.DynamicText)!=(__globCtx.Visuelembase.Elements.Null)))) {
 				this.IsStatic=false;

@@ -72,7 +72,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 
 			PELTELOR.ElreVia.IntegratedVisu.__Generated.visuinputs.VisuFbInput input = InputHandler;
 			// All three checks must hold before the handler is called; a negative ElementInfoValue
-			// or a handler equal to E.yd means the event is not handled and false is returned.
+			// or a handler equal to Elements.Null means the event is not handled and false is returned.
 			if (IsVisible)
 				if (input != globals.Visuelembase.Elements.Null)
 					if (ElementInfoValue >= 0)
@@ -159,7 +159,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			if (IsVisible && IsInputEnabled)
 				if (InputHandler != globals.Visuelembase.Elements.Null)
 				{
-					// Reached only when InputHandler is not E.yd, so this else branch is dead;
+					// Reached only when InputHandler is not Elements.Null, so this else branch is dead;
 					// with a usable handler, a negative ElementInfoValue counts as ready without
 					// asking the handler.
 					if (input != globals.Visuelembase.Elements.Null)

@@ -1182,7 +1182,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
         /// <summary>
         /// Hit-tests a point against the current shape after the client transform. The point is
         /// copied so the caller's object is never changed. An element with no geometry (Items equal
-        /// to E.yd) never matches.
+        /// to Elements.Null) never matches.
         /// </summary>
         public virtual bool ContainsPoint(PELTELOR.ElreVia.VisuGenerated.IVisuStructPoint point, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             __GlobalContext ctx = (__GlobalContext)GlobalContext;

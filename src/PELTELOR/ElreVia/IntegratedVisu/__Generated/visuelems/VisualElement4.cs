@@ -1179,7 +1179,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
         
         /// <summary>
         /// The element counts as static only when every animation and binding member is the
-        /// sentinel E.yd. Children are processed whatever the result, and a true result can still
+        /// sentinel Elements.Null. Children are processed whatever the result, and a true result can still
         /// be cleared by the text check after the loop.
         /// </summary>
         public virtual bool SetStaticState(IGlobalContext GlobalContext)
@@ -1358,7 +1358,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
             __GlobalContext globals = (__GlobalContext)GlobalContext;
             bool retVal = false;
             short[] codes = null;
-            // Only a group that has a child array that is not E.yd and at least one child is
+            // Only a group that has a child array that is not Elements.Null and at least one child is
             // passed to the container. The region calls around it are made only when IsEnabled is
             // set.
             if (((!object.ReferenceEquals(this.ChildElements.VisualElements, globals.Visuelembase.Elements.Null)) 

@@ -973,7 +973,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			__GlobalContext __varGlobal = (__GlobalContext) GlobalContext;
 			bool returnValue = (bool)false;
 			// The element counts as static only when none of these animation members differs from
-			// E.yd. ToggleData and the two limits are not part of this test.
+			// Elements.Null. ToggleData and the two limits are not part of this test.
 			if (AnimationData != __varGlobal.Visuelembase.Elements.Null || TransitionData != __varGlobal.Visuelembase.Elements.Null || MovementData != __varGlobal.Visuelembase.Elements.Null || DragData != __varGlobal.Visuelembase.Elements.Null || ActionData != __varGlobal.Visuelembase.Elements.Null || SliderData != __varGlobal.Visuelembase.Elements.Null || DynamicTexts != __varGlobal.Visuelembase.Elements.Null)
 			{
 				IsStatic = false;
@@ -1342,7 +1342,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			short tmp = (short) 0;
 			VisuRectangle rect = new __Generated.cmpvisuhandler.VisuRectangle (GlobalContext);
 			
-			// An area equal to E.yd is returned unchanged.
+			// An area equal to Elements.Null is returned unchanged.
 			if (area == __varGlobal.Visuelembase.Elements.Null)
 			{
 				return returnValue;

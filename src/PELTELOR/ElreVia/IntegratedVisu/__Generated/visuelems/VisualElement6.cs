@@ -882,7 +882,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
             long ComputeChecksum = 0L;
             long temp = 0L;
             // Each optional animation adds to the checksum only when it is not the null value
-            // E.yd, so an element with no animations still gets a checksum from the texts and the
+            // Elements.Null, so an element with no animations still gets a checksum from the texts and the
             // error code. The order of the additions is part of the result; reordering them
             // changes every stored checksum.
             if ((this.ValueAnimation != GlobalContext_cast.Visuelembase.Elements.Null)) {

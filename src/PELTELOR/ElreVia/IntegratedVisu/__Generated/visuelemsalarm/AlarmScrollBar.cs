@@ -54,7 +54,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
         public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.IAlarmElement AlarmRows;
         public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.ElementStateArrayStruct ClientArea;
         /// <summary>
-        /// Referenced table state. Every access is guarded against the sentinel E.yd, so an
+        /// Referenced table state. Every access is guarded against the sentinel Elements.Null, so an
         /// unattached helper reads 0 and ignores writes.
         /// </summary>
         public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm.AlarmTableElement3 RowState;

@@ -25,7 +25,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 		public virtual void __init(IGlobalContext GlobalContext)
 		{
 			__GlobalContext __globalcontext = (__GlobalContext) GlobalContext;
-			// Columns starts as the shared value from E.yd, not a fresh array, so it has to be
+			// Columns starts as the shared value from Elements.Null, not a fresh array, so it has to be
 			// assigned before use.
 			Columns = (TitledAlarmTableColumn[])__globalcontext.Visuelembase.Elements.Null;
 			SelectedIndex = (System.Int16)0;
@@ -347,7 +347,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsalarm
 			__GlobalContext __globalcontext = (__GlobalContext) GlobalContext;
 			System.Boolean result = (System.Boolean)false;
 			System.Boolean active = (System.Boolean)false;
-			// RowWindow is compared to the shared E.yd value, not to null.
+			// RowWindow is compared to the shared Elements.Null value, not to null.
 			if (!((object)RowWindow == __globalcontext.Visuelembase.Elements.Null)) {
 				active = RowWindow.IsWindowActive;
 			}

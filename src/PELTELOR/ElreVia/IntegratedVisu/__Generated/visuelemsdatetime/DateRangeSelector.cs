@@ -759,7 +759,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsdatetime
         /// Splits the scroll area into three rectangles from the current selection: the selection
         /// itself (StartMarker), the part left of it (EndMarker) and the part right of it
         /// (CurrentMarker). Grab handles MonthValue pixels wide are then centred on the selection
-        /// edges. Handles are set only when dragState is not the E.yd value.
+        /// edges. Handles are set only when dragState is not the Elements.Null value.
         /// </summary>
         public virtual void DrawRangeMarkers(bool updateStart,bool updateEnd,IGlobalContext GlobalContext) {
             __GlobalContext context = (__GlobalContext) GlobalContext;

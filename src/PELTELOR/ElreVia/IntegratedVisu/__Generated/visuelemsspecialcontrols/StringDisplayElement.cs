@@ -101,7 +101,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
           (short)(1);
         look.Color=
           0L;
-        // A condition equal to the shared E.yd value is treated as having no condition;
+        // A condition equal to the shared Elements.Null value is treated as having no condition;
         // CurrentText then keeps whatever it held from the previous paint or from __MOVE.
         if(!(((object)GetCondition(GlobalContext))==((object)GlobalContextQ.Visuelembase.Elements.Null)))
         {
@@ -181,8 +181,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemsspecialcontrols
       return ret;
     }
     /// <summary>
-    /// Returns null in this class; OnPaint compares the result only against E.yd, so an override
-    /// should return a non-null value or E.yd.
+    /// Returns null in this class; OnPaint compares the result only against Elements.Null, so an override
+    /// should return a non-null value or Elements.Null.
     /// </summary>
     public virtual PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineValueBase GetCondition(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
     {

@@ -1097,7 +1097,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
         }
 
         /// <summary>
-        /// True when the cell's SwitchState differs from E.yd. Column and row are not
+        /// True when the cell's SwitchState differs from Elements.Null. Column and row are not
         /// range-checked.
         /// </summary>
         public override bool HasCellValue(short column, short row, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)

@@ -384,7 +384,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 #region Type: FlagElementBase
 	/// <summary>
 	/// Holds four boolean flag bindings. Each getter or clear touches its binding only when that
-	/// binding differs from the E.yd reference kept in the global context.
+	/// binding differs from the Elements.Null reference kept in the global context.
 	/// </summary>
 	public class FlagElementBase {
 		public PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase.OnlineVariableBinding FirstFlagLink;
@@ -434,7 +434,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			bool GetFirstFlag = false;
 			// The comparison is by reference, through the object cast. When the binding equals
-			// E.yd, nothing is read and false is returned, so an unbound flag reads the same as a
+			// Elements.Null, nothing is read and false is returned, so an unbound flag reads the same as a
 			// cleared one.
 			if ((object)this.FirstFlagLink != __context.Visuelembase.Elements.Null) {
 				GetFirstFlag = this.FirstFlagLink.GetValue(GlobalContext);
@@ -462,7 +462,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
 		public virtual bool ClearFourthFlag(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 			__GlobalContext __context = (__GlobalContext)(GlobalContext);
 			bool ClearFourthFlag = false;
-			// The write happens only when the binding is not E.yd. Otherwise the call has no
+			// The write happens only when the binding is not Elements.Null. Otherwise the call has no
 			// effect.
 			if ((object)this.FourthFlagLink != __context.Visuelembase.Elements.Null) {
 				this.FourthFlagLink.SetValue(false, GlobalContext);

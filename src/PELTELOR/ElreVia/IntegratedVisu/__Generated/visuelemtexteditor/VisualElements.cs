@@ -54,7 +54,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemtexteditor {
         public virtual bool ReadOutput(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
             @__GlobalContext @_l = ((@__GlobalContext)(GlobalContext));
             bool @_f = false;
-            // Reads only when the binding differs from the E.yd reference held on the context;
+            // Reads only when the binding differs from the Elements.Null reference held on the context;
             // with no binding the result stays false.
             if ((this.OutputBinding != @_l.Visuelembase.Elements.Null)) {
                 _f = this.OutputBinding.GetValue(GlobalContext);

@@ -83,7 +83,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 		public virtual void Draw(IDrawContext drawContext, IVisuStructCSTransform2D transform, IGlobalContext GlobalContext)
 		{
 			__GlobalContext __o = (__GlobalContext)GlobalContext;
-			// While Renderer differs from E.yd, it is re-initialised with the current Layout and
+			// While Renderer differs from Elements.Null, it is re-initialised with the current Layout and
 			// Display on every Draw. This happens before the visibility check, so a hidden plot is
 			// still initialised.
 			if (!(Renderer == __o.Visuelembase.Elements.Null))
@@ -298,7 +298,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 		/// <summary>
 		/// Rounds the axis start up and the axis end down, so the cursor lands on a whole pixel
 		/// inside the axis. For example, with axis X 10.4 and length 100, the limits are 11 and
-		/// 110, so 5 becomes 11 and 200 becomes 110. When Axis equals E.yd, Position is left
+		/// 110, so 5 becomes 11 and 200 becomes 110. When Axis equals Elements.Null, Position is left
 		/// unchanged.
 		/// </summary>
 		public virtual void ClampPosition(int position, IGlobalContext GlobalContext)

@@ -162,7 +162,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visunativecontrol
         }
         /// <summary>
         /// Returns no list in this class. Override it to provide the middle items, which are
-        /// redrawn on the refresh timer. Callers here check for the E.yd value before use, except
+        /// redrawn on the refresh timer. Callers here check for the Elements.Null value before use, except
         /// SetStaticState and ElementInfo, which read Data directly.
         /// </summary>
         public virtual ArrayValue GetMiddleItems(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext)
