@@ -19,8 +19,8 @@ public class ColorZone {
         __GlobalContext context = (__GlobalContext)GlobalContext;
         this.Threshold = 0f;
         this.Direction = 0;
-        // The 32-bit ARGB word (alpha 255, red 255, green 0, blue 0) is repeated in both 32-bit
-        // halves of the long.
+        // The 32-bit ARGB word (alpha 255, red 255, green 0, blue 0). A uint shifted by 32 stays
+        // as it is, so the long's upper half is 0, as the readers, which mask it to 32 bits, expect.
         this.Color = ((((255u)<<24)|((255u)<<16)|((0u)<<8)|(0u))<<32) | ((((255u)<<24)|((255u)<<16)|((0u)<<8)|(0u))&0xffffffff);
     }
     public virtual object __getDeepCopy(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {

@@ -16,7 +16,8 @@ public class MeterBar {
     }
     public virtual void __init(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
         __GlobalContext context = (__GlobalContext)GlobalContext;
-        // Both halves hold the ARGB word with alpha 255, red 0, green 255 and blue 0.
+        // The ARGB word with alpha 255, red 0, green 255 and blue 0, in the lower half only: a uint
+        // shifted by 32 stays as it is.
         this.BackColor = ((((255u)<<24)|((0u)<<16)|((255u)<<8)|(0u))<<32) | ((((255u)<<24)|((0u)<<16)|((255u)<<8)|(0u))&0xffffffff);
         // Each reset allocates fresh nested objects, so no other instance keeps a reference to the
         // old ones.

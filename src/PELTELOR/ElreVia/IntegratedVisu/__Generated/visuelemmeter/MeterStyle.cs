@@ -29,8 +29,8 @@ public class MeterStyle {
         // nothing here enforces any order between the levels.
         this.WarningLevel = 20f;
         this.AlarmLevel = 5f;
-        // The same 32-bit ARGB word (alpha 255, red, green and blue each 192) is packed into both
-        // the upper and lower halves of the 64-bit field.
+        // The 32-bit ARGB word (alpha 255, red, green and blue each 192), in the lower half of the
+        // 64-bit field only: a uint shifted by 32 stays as it is.
         this.ForeColor = ((((255u)<<24)|((192u)<<16)|((192u)<<8)|(192u))<<32) | ((((255u)<<24)|((192u)<<16)|((192u)<<8)|(192u))&0xffffffff);
         this.Value = 0f;
     }
