@@ -76,10 +76,14 @@ public class VisuManager
         UpdateInitState(GlobalContext);
         if (NeedsInit)
         {
-            __globData.Visuelembase.Layers.DefaultText.__MOVE(__globData.Visuelembase.Clients.SettingsManager.GetStringValue(__globData.Visuelembase.Display.VisuAppName.GetString(), __globData.Visuelembase.Display.DefaultApplication.GetString(), GlobalContext));
-            __globData.Visuelembase.Layers.OverrideText.__MOVE(__globData.Visuelembase.Layers.DefaultText);
-            __globData.Stringutils.ToLowerInPlace(__globData.Visuelembase.Layers.OverrideText.value, GlobalContext);
-            __globData.Visuelembase.Layers.UseOverrideText = __globData.Visuelembase.Clients.SettingsManager.GetBoolValue(__globData.Visuelembase.Display.NoPoolObjects.GetString(), false, GlobalContext);
+            // Without settings nothing is read here; InitializeVisu then stops the visu and logs it.
+            if (!(__globData.Visuelembase.Clients.SettingsManager == __globData.Visuelembase.Elements.Null))
+            {
+                __globData.Visuelembase.Layers.DefaultText.__MOVE(__globData.Visuelembase.Clients.SettingsManager.GetStringValue(__globData.Visuelembase.Display.VisuAppName.GetString(), __globData.Visuelembase.Display.DefaultApplication.GetString(), GlobalContext));
+                __globData.Visuelembase.Layers.OverrideText.__MOVE(__globData.Visuelembase.Layers.DefaultText);
+                __globData.Stringutils.ToLowerInPlace(__globData.Visuelembase.Layers.OverrideText.value, GlobalContext);
+                __globData.Visuelembase.Layers.UseOverrideText = __globData.Visuelembase.Clients.SettingsManager.GetBoolValue(__globData.Visuelembase.Display.NoPoolObjects.GetString(), false, GlobalContext);
+            }
             __globData.Visuelembase.Context2.Handler.OnUpdate(GlobalContext);
             // NeedsInit is cleared before InitializeVisu runs, so a failed initialization is not
             // retried unless cva requests it again. InitializeVisu sets Stopped in that case
