@@ -60,6 +60,8 @@ public class ToggleInputElement: VisuFbInput {
 	}
 	public virtual bool ReleaseHandle(bool inCopyCode, PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
 		bool __RETVAL = false;
+		// Releases the client data handle that Initialize took through Core.
+		Core.ReleaseHandle(inCopyCode, GlobalContext);
 		return __RETVAL;
 	}
 	public override void ReleaseResources(PELTELOR.ElreVia.ConvertedIECCode.IGlobalContext GlobalContext) {
