@@ -973,8 +973,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			__GlobalContext __varGlobal = (__GlobalContext) GlobalContext;
 			bool returnValue = (bool)false;
 			// The element counts as static only when none of these animation members differs from
-			// Elements.Null. ToggleData and the two limits are not part of this test.
-			if (AnimationData != __varGlobal.Visuelembase.Elements.Null || TransitionData != __varGlobal.Visuelembase.Elements.Null || MovementData != __varGlobal.Visuelembase.Elements.Null || DragData != __varGlobal.Visuelembase.Elements.Null || ActionData != __varGlobal.Visuelembase.Elements.Null || SliderData != __varGlobal.Visuelembase.Elements.Null || DynamicTexts != __varGlobal.Visuelembase.Elements.Null)
+			// Elements.Null.
+			if (AnimationData != __varGlobal.Visuelembase.Elements.Null || TransitionData != __varGlobal.Visuelembase.Elements.Null || MovementData != __varGlobal.Visuelembase.Elements.Null || DragData != __varGlobal.Visuelembase.Elements.Null || ActionData != __varGlobal.Visuelembase.Elements.Null || SliderData != __varGlobal.Visuelembase.Elements.Null || FirstLimit != __varGlobal.Visuelembase.Elements.Null || SecondLimit != __varGlobal.Visuelembase.Elements.Null || ToggleData != __varGlobal.Visuelembase.Elements.Null || DynamicTexts != __varGlobal.Visuelembase.Elements.Null)
 			{
 				IsStatic = false;
 			}
