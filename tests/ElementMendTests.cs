@@ -1,4 +1,8 @@
 using System.Collections;
+using System.Collections.Generic;
+using HostStandIn;
+using PELTELOR.ElreVia.ConvertedIECCode;
+using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelembase;
 using PELTELOR.ElreVia.VisuGenerated;
 using Xunit;
 
@@ -15,5 +19,47 @@ public class ElementMendTests
         // A width of 20 gives a hit band of 20 / 2 + 1 = 11 pixels on each side.
         Assert.True(line.ContainsPoint(factory.CreateIVisuStructPoint(100, 60, host.Context), host.Context));
         Assert.False(line.ContainsPoint(factory.CreateIVisuStructPoint(100, 62, host.Context), host.Context));
+    }
+
+    /// <summary>A host screen that checks the ranges of its grouped elements, and notes what its elements report for each event.</summary>
+    class GroupedScreen : Visualisation, IVisuRangeChecker, IVisualElementIEC
+    {
+        public readonly List<bool> Handled = new List<bool>();
+        public GroupedScreen(IVisuGeneratedAssemblyObjectFactory factory) : base("Main", "Test", 400, 300, factory) { }
+        public bool IsInRange(int value, int limit, IGlobalContext GlobalContext) { return true; }
+        public bool IsOutOfRange(int value, int limit, IGlobalContext GlobalContext) { return true; }
+        bool IVisualElementIEC.HandleInput(IVisuStructEvent visuEvent, IGlobalContext GlobalContext)
+        {
+            bool handled = HandleInput(visuEvent, GlobalContext);
+            Handled.Add(handled);
+            return handled;
+        }
+    }
+
+    [Fact]
+    public void AGroupBoxOnAGroupedScreenReportsAMoveThatItsOwnInputTookAsHandled()
+    {
+        var host = new Host();
+        var screen = new GroupedScreen((IVisuGeneratedAssemblyObjectFactory)host.Access.ObjectFactory) { Translator = host.Visu.Translator };
+        IVisualElementIEC child = host.Make("visufbelemsimple", 150, 80, 20, 20);
+        // A group box with a tooltip (571893170), so that its input takes the moves over it, and one child away from the pointer.
+        IVisualElementIEC box = host.Make("visufbgroupbox", 20, 20, 200, 100, new Hashtable
+        {
+            [3783246333L] = new[] { child }, [157864806L] = new short[] { 1 }, [3990508630L] = (short)1, [571893170L] = "Pumps",
+        });
+        InputTests.Inputs(host, box);
+        screen.Add(0, box);
+        // As Host.Start, with this screen.
+        host.Instance.VisuManager.RegisterVisu(screen, host.Context);
+        host.Global.Visu_FctAssignElemNumbers(screen.Elements.ToArray(), 1, 0, host.Context);
+        var data = new List<short> { 2071 & 255, 2071 >> 8, 0, 0 };
+        foreach (char c in screen.Name) data.Add((short)c);
+        data.Add(0);
+        host.Post(522, 0, 0, data.ToArray());
+        host.Instance.CyclicCall();
+        screen.Handled.Clear();
+        host.Post(514, 40, 40);
+        host.Cycle();
+        Assert.Equal(new[] { true }, screen.Handled);
     }
 }

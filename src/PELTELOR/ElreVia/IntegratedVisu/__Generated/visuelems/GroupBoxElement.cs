@@ -1124,15 +1124,13 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems {
                 BeginRender( null, GlobalContext); 
                 // Children are tried from the highest index down and the first one that reports
                 // handled stops the walk, so later-added children take precedence. If the own
-                // handler set ret to true but no child handles the event, ret ends up holding the
-                // last child's false result in grouped mode.
+                // handler set ret to true but no child handles the event, ret stays true.
                 for(index = (short) (ChildElements.ElementCount - 1); !(((int) index < (int) 0)); index += (short)(-1)) {
                     if(IsInGroup) {
                         // In grouped mode the child is dispatched through esh with the group entry
                         // that bcz yields for this element and child index, instead of calling the
                         // child directly.
-                        ret = ThisGlobalContext.Visuelembase.HandleElementInput((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent, ChildElements.VisualElements[(int)index], ElementGroup.IsOutOfRange(ElementIndex, index, GlobalContext), GlobalContext) ;
-                        if(ret) {
+                        if(ThisGlobalContext.Visuelembase.HandleElementInput((PELTELOR.ElreVia.IntegratedVisu.__Generated.cmpvisuhandler.VisuEvent)inputEvent, ChildElements.VisualElements[(int)index], ElementGroup.IsOutOfRange(ElementIndex, index, GlobalContext), GlobalContext)) {
                             ret = (bool) true;
                             break;
                         }
