@@ -1244,11 +1244,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    					count = ((System.Int16) (count + 1));
    				}
    			}
-   			// The loop counts one column past the fit, so one is subtracted. If nothing fits, the
-   			// result is -1.
+   			// The loop counts only the columns that fit, so the last one's offset from the first
+   			// is one less. If nothing fits, the result is -1.
    			count = ((System.Int16) (count - 1));
    			result = ((System.Int16) count);
-   			this.ViewPosition.FirstVisibleColumn = ((System.Int16) (visibleCount - count));
+   			this.ViewPosition.FirstVisibleColumn = ((System.Int16) (visibleCount - count - 1));
    		}
    		return result;
    	}
