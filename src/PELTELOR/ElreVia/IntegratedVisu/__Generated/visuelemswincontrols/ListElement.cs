@@ -1329,6 +1329,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                             }
                         }
                     }
+                    this.GetElementBounds(this.Items.Elements.Items[hFoundLineNo].Position, lineRegion, GlobalContext);
+                    lineRect = h.Visuelembase.ComputeQuadBounds(lineRegion, GlobalContext);
                 }
                 else
                 {
