@@ -51,4 +51,22 @@ public class WinControlMendTests
         Assert.Equal(0, row.Value);
         Assert.Equal(1, column.Value);
     }
+
+    [Fact]
+    public void AnArrowKeyPastASliderThatCannotTakeTheFocusLeavesTheFocusWhereItIs()
+    {
+        var host = new Host();
+        var flag = host.Online.Define("PLC_PRG.bToggle", false);
+        host.Online.Define("PLC_PRG.rValue", 50f);
+        InputTests.Inputs(host, host.Place("visufbelemsimple", 10, 200, 60, 40)).AddComplexInput("visu_toggleinput", "PLC_PRG.bToggle");
+        host.Place("visufbelemslider", 100, 100, 200, 40, new Hashtable { [397264524L] = "PLC_PRG.rValue", [3837067714L] = 100f });
+        host.Start();
+        // Tab focuses the rectangle; nothing lies above it that takes the focus; Enter toggles it.
+        Key(host, 9);
+        Key(host, 38);
+        Key(host, 13);
+        host.Post(513, 0, 13);
+        host.Cycle();
+        Assert.Equal(true, flag.Value);
+    }
 }

@@ -1215,7 +1215,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 retValue = _globalcontext.Visuelembase.CalculateElementBounds(ClientData, newState, __rc1, row, cellId, cellIndex, GlobalContext) & 4294967295U;
             }
 
-            retValue = result & 4294967295U;
+            // Only the key steps set result; every other callback keeps the registration's result,
+            // or CodeBetaOne when it handled nothing.
+            if ((result != 0))
+            {
+                retValue = result & 4294967295U;
+            }
 
             return retValue;
         }
