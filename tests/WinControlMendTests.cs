@@ -53,6 +53,22 @@ public class WinControlMendTests
     }
 
     [Fact]
+    public void TabWalksThroughTheColumnsOfATableWiderThanItsViewAndOnToTheNextRow()
+    {
+        var host = new Host();
+        host.Online.Define("PLC_PRG.aValues", new short[] { 10, 20, 30, 40, 50, 60, 70 });
+        var row = host.Online.Define("PLC_PRG.iRow", -1);
+        var column = host.Online.Define("PLC_PRG.iColumn", -1);
+        Table(host, 3, 100);
+        host.Start();
+        foreach (short key in new short[] { 9, 9, 9 }) Key(host, key);
+        Assert.Equal(2, column.Value);
+        Key(host, 9);
+        Assert.Equal(1, row.Value);
+        Assert.Equal(0, column.Value);
+    }
+
+    [Fact]
     public void AnArrowKeyPastASliderThatCannotTakeTheFocusLeavesTheFocusWhereItIs()
     {
         var host = new Host();

@@ -3151,10 +3151,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    	public virtual void SelectRow(bool selected, short column, IGlobalContext GlobalContext)
    	{
    		short offset = 0;
-   		this.ViewPosition.RowCount = column;
+   		this.ViewPosition.RowCount = (short)(this.ViewPosition.FirstVisibleColumn + column);
    		this.ViewPosition.IsLocked = selected;
    		offset = this.GetSelectedRowOffset(0, GlobalContext);
-   		this.NotifyRowChanged((short)(offset + column), GlobalContext);
+   		this.NotifyRowChanged((short)(offset + this.ViewPosition.RowCount), GlobalContext);
    		this.SetHeaderVisible(this.ViewPosition.IsLocked, GlobalContext);
    	}
    	
