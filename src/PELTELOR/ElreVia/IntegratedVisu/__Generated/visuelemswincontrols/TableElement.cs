@@ -1244,11 +1244,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    					count = ((System.Int16) (count + 1));
    				}
    			}
-   			// The loop counts one column past the fit, so one is subtracted. If nothing fits, the
-   			// result is -1.
+   			// The loop counts only the columns that fit, so the last one's offset from the first
+   			// is one less. If nothing fits, the result is -1.
    			count = ((System.Int16) (count - 1));
    			result = ((System.Int16) count);
-   			this.ViewPosition.FirstVisibleColumn = ((System.Int16) (visibleCount - count));
+   			this.ViewPosition.FirstVisibleColumn = ((System.Int16) (visibleCount - count - 1));
    		}
    		return result;
    	}
@@ -3151,10 +3151,10 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    	public virtual void SelectRow(bool selected, short column, IGlobalContext GlobalContext)
    	{
    		short offset = 0;
-   		this.ViewPosition.RowCount = column;
+   		this.ViewPosition.RowCount = (short)(this.ViewPosition.FirstVisibleColumn + column);
    		this.ViewPosition.IsLocked = selected;
    		offset = this.GetSelectedRowOffset(0, GlobalContext);
-   		this.NotifyRowChanged((short)(offset + column), GlobalContext);
+   		this.NotifyRowChanged((short)(offset + this.ViewPosition.RowCount), GlobalContext);
    		this.SetHeaderVisible(this.ViewPosition.IsLocked, GlobalContext);
    	}
    	
