@@ -1052,10 +1052,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer {
             proxy = this.ClientData.PaintBuffer;
             labelRect = ((VisuRectangle)(area.__getDeepCopy(GlobalContext)));
             labelRect.BottomRight.Y = ((short)((labelRect.TopLeft.Y + this.MarkerHeight)));
+            labelText.__MOVE(__ConversionFunctions.LREAL_TO_STRING(maxValue));
             __globalContext.Visuelemcamdisplayer.SwapVisuPoints(tmp_backColor, labelRect, GlobalContext);
             this.ClientData.GlobalData.DrawingContext.DrawGlyphs(tmp_backColor, this.TextFont, labelText.value, false, 4, true, this.ClientData, proxy, GlobalContext);
             labelRect = ((VisuRectangle)(area.__getDeepCopy(GlobalContext)));
             labelRect.TopLeft.Y = ((short)((labelRect.BottomRight.Y - this.MarkerHeight)));
+            labelText.__MOVE(__ConversionFunctions.LREAL_TO_STRING(minValue));
             __globalContext.Visuelemcamdisplayer.SwapVisuPoints(tmp_backColor, labelRect, GlobalContext);
             this.ClientData.GlobalData.DrawingContext.DrawGlyphs(tmp_backColor, this.TextFont, labelText.value, false, 4, true, this.ClientData, proxy, GlobalContext);
             // Only ranges that straddle zero, where the product is negative, get a middle zero
