@@ -368,10 +368,11 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot {
 			// The config is copied once here and copied again when it is stored, so Config never
 			// shares state with the caller's object.
 			_2fFFBDiagramConfig = (PlotDiagramConfig)((PlotDiagramConfig)_2fFFBDiagramConfig).__getDeepCopy(GlobalContext);
-			// A null axis is only logged and the method carries on. The axis type check below then
-			// calls a method on it, so a null axis still fails there.
+			// A null axis is logged and rejected, as AddPlot rejects a null plot; the diagram keeps
+			// its earlier state.
 			if ((object)_xFFBpAxisX2 == __globalContext.Visuelembase.Elements.Null || (object)_xFFBpAxisY2 == __globalContext.Visuelembase.Elements.Null) {
 				__globalContext.Visuelembase.WriteVarLog(new __IecString(56, "VisuFbPlotDiagram.Initialize: IPlotAxis instance is NULL"), __globalContext.Cmplog.LogCategories.FlagError, GlobalContext);
+				return;
 			}
 			// A wrong axis type is logged, but the axes are still stored.
 			if (_xFFBpAxisX2.GetAxisType(GlobalContext) != (long)AxisTypeValue.AXIS_X || _xFFBpAxisY2.GetAxisType(GlobalContext) != (long)AxisTypeValue.AXIS_Y) {
