@@ -277,9 +277,14 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 				{
 					this.Pen.ApplyConfig((IVisuStructPenConfig)pConfig.Style, GlobalContext);
 					firstIndex = 0;
-					for (previous = GetPoint(firstIndex, GlobalContext); __globalcontext.Visufplot.PlotLayers.Cursor.IsNullValue((float)previous.Y, GlobalContext) && firstIndex < count; previous = GetPoint(firstIndex, GlobalContext))
+					for (previous = GetPoint(firstIndex, GlobalContext); __globalcontext.Visufplot.PlotLayers.Cursor.IsNullValue((float)previous.Y, GlobalContext) && firstIndex + 1 < count; previous = GetPoint(firstIndex, GlobalContext))
 					{
 						firstIndex++;
+					}
+					// A series that holds only null samples draws nothing.
+					if (__globalcontext.Visufplot.PlotLayers.Cursor.IsNullValue((float)previous.Y, GlobalContext))
+					{
+						return;
 					}
 					firstIndex++;
 					previousScreen = (PlotPoint)transform2.ApplyToPoint2((IVisuStructLINT_REAL_Vector)previous, GlobalContext);

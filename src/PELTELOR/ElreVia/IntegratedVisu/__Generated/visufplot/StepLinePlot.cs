@@ -269,10 +269,15 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 					this.Pen.ApplyConfig((IVisuStructPenConfig)pConfig.Style, GlobalContext);
 					firstIndex = 0;
 					// Skips the leading null samples so that drawing starts at the first real
-					// value. The loop stops early if the count is reached.
-					for (previous = GetPoint(firstIndex, GlobalContext); __globalcontext.Visufplot.PlotLayers.Cursor.IsNullValue((float)previous.Y, GlobalContext) && firstIndex < count; previous = GetPoint(firstIndex, GlobalContext))
+					// value. The loop stops at the last sample, so no index past the count is read.
+					for (previous = GetPoint(firstIndex, GlobalContext); __globalcontext.Visufplot.PlotLayers.Cursor.IsNullValue((float)previous.Y, GlobalContext) && firstIndex + 1 < count; previous = GetPoint(firstIndex, GlobalContext))
 					{
 						firstIndex++;
+					}
+					// A series that holds only null samples draws nothing.
+					if (__globalcontext.Visufplot.PlotLayers.Cursor.IsNullValue((float)previous.Y, GlobalContext))
+					{
+						return;
 					}
 					// Indexing goes on after the first valid sample found.
 					firstIndex++;
