@@ -49,14 +49,7 @@ public class ElementMendTests
         });
         InputTests.Inputs(host, box);
         screen.Add(0, box);
-        // As Host.Start, with this screen.
-        host.Instance.VisuManager.RegisterVisu(screen, host.Context);
-        host.Global.Visu_FctAssignElemNumbers(screen.Elements.ToArray(), 1, 0, host.Context);
-        var data = new List<short> { 2071 & 255, 2071 >> 8, 0, 0 };
-        foreach (char c in screen.Name) data.Add((short)c);
-        data.Add(0);
-        host.Post(522, 0, 0, data.ToArray());
-        host.Instance.CyclicCall();
+        host.Start(screen);
         screen.Handled.Clear();
         host.Post(514, 40, 40);
         host.Cycle();

@@ -50,13 +50,14 @@ public class Host
         return element;
     }
 
-    /// <summary>Registers the screen and numbers its elements, shows the screen on the client, then runs one cycle (which creates the client).</summary>
-    public void Start()
+    /// <summary>Registers the screen (Visu unless given) and numbers its elements, shows the screen on the client, then runs one cycle (which creates the client).</summary>
+    public void Start(Visualisation screen = null)
     {
-        Instance.VisuManager.RegisterVisu(Visu, Context);
-        Global.Visu_FctAssignElemNumbers(Visu.Elements.ToArray(), Visu.Elements.Count, 0, Context);
+        screen = screen ?? Visu;
+        Instance.VisuManager.RegisterVisu(screen, Context);
+        Global.Visu_FctAssignElemNumbers(screen.Elements.ToArray(), screen.Elements.Count, 0, Context);
         var data = new List<short> { 2071 & 255, 2071 >> 8, 0, 0 };
-        foreach (char c in Visu.Name) data.Add((short)c);
+        foreach (char c in screen.Name) data.Add((short)c);
         data.Add(0);
         Post(522, 0, 0, data.ToArray());
         Instance.CyclicCall();

@@ -157,12 +157,12 @@ public class InputTests
         Assert.DoesNotContain("InDialog", PaintText(host));
     }
 
-    /// <summary>Tab pressed (KeyDown, time the key code 9, duration the modifiers: 1 Shift).</summary>
-    static void Tab(Host host, long modifiers)
+    /// <summary>A key pressed (KeyDown, time the key code, duration the modifiers: 1 Shift).</summary>
+    internal static void Key(Host host, short key, long modifiers = 0)
     {
         var factory = (IVisuGeneratedAssemblyObjectFactory)host.Access.ObjectFactory;
         var point = factory.CreateIVisuStructPoint(0, 0, host.Context);
-        host.Instance.EventQueue.PostEvent(512, 9, modifiers, 0, factory.CreateIVisuStructSimpleRectangle(point, point, host.Context), new short[0], 0, host.Context);
+        host.Instance.EventQueue.PostEvent(512, key, modifiers, 0, factory.CreateIVisuStructSimpleRectangle(point, point, host.Context), new short[0], 0, host.Context);
         host.Cycle();
     }
 
@@ -173,9 +173,9 @@ public class InputTests
         var spin = (PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols.SpinControl)host.Place("visufbelemspincontrol", 20, 20, 120, 40);
         Inputs(host, spin).WriteVariable = "PLC_PRG.iValue";
         host.Start();
-        Tab(host, 0);
+        Key(host, 9);
         Assert.Equal(0, spin.ActiveSegment);
-        Tab(host, 1);
+        Key(host, 9, 1);
         Assert.Equal(-1, spin.ActiveSegment);
     }
 }

@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Linq;
-using System.Text;
 using HostStandIn;
 using PELTELOR.ElreVia.ConvertedIECCode;
 using PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemcamdisplayer;
@@ -14,13 +13,6 @@ using Xunit;
 /// <summary>The plots' calendar ticks, diagrams and step lines, and the cam displayer's range labels.</summary>
 public class PlotMendTests
 {
-    /// <summary>How often the last paint commands hold this text.</summary>
-    static int Painted(Host host, string text)
-    {
-        byte[] bytes = Encoding.ASCII.GetBytes(text), paint = host.Instance.PaintResult.PaintInformation;
-        return Enumerable.Range(0, host.Instance.PaintResult.AvailableUsedBufferSize - bytes.Length).Count(at => paint.Skip(at).Take(bytes.Length).SequenceEqual(bytes));
-    }
-
     [Fact]
     public void TheCamDisplayersVelocityAndAccelerationCurvesLabelTheirRanges()
     {
@@ -36,8 +28,8 @@ public class PlotMendTests
         host.Place("visufbcamdisplayer", 20, 20, 400, 300, new Hashtable { [326472851L] = profile, [2339450760L] = "PLC_PRG.iKnot" });
         host.Start();
         // The acceleration's range at the bottom (-0.02) and the top (0.02) of its label band.
-        Assert.Equal(1, Painted(host, "-0.02"));
-        Assert.Equal(2, Painted(host, "0.02"));
+        Assert.Equal(1, TrendFollowTests.Painted(host, "-0.02"));
+        Assert.Equal(2, TrendFollowTests.Painted(host, "0.02"));
     }
 
     [Fact]

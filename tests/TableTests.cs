@@ -7,16 +7,18 @@ using Xunit;
 /// <summary>The table and the array combo box show an array variable through the host's data call (TableDataCall).</summary>
 public class TableTests
 {
-    /// <summary>One column as the host's generated code makes it: a cell and a text variable per row that fits.</summary>
-    static object[] Columns(Host host, string type, int cells)
+    /// <summary>Columns (one unless given) as the host's generated code makes them: a cell and a text variable per row that fits.</summary>
+    internal static object[] Columns(Host host, string type, int cells, int count = 1, int width = 100)
     {
-        object[] columns = host.Access.ObjectFactory.CreateArray(type, 1, host.Context);
-        var column = (IGenericSetterProvider)columns[0];
-        column.SetValueGeneric("selected", true);
-        column.SetValueGeneric("width", 100);
-        column.SetValueGeneric("m_arrcells", host.Access.ObjectFactory.CreateArray("VisuFbElemSimple", cells, host.Context));
-        column.SetValueGeneric("m_icountcells", cells);
-        column.SetValueGeneric("m_arrvisufbanalyzetextvars", host.Access.ObjectFactory.CreateArray("VisuFbAnalyzeTextVarsConverted", cells, host.Context));
+        object[] columns = host.Access.ObjectFactory.CreateArray(type, count, host.Context);
+        foreach (IGenericSetterProvider column in columns)
+        {
+            column.SetValueGeneric("selected", true);
+            column.SetValueGeneric("width", width);
+            column.SetValueGeneric("m_arrcells", host.Access.ObjectFactory.CreateArray("VisuFbElemSimple", cells, host.Context));
+            column.SetValueGeneric("m_icountcells", cells);
+            column.SetValueGeneric("m_arrvisufbanalyzetextvars", host.Access.ObjectFactory.CreateArray("VisuFbAnalyzeTextVarsConverted", cells, host.Context));
+        }
         return columns;
     }
 

@@ -27,10 +27,11 @@ public class TrendFollowTests
         return counts.Single();
     }
 
-    static bool Painted(Host host, string text)
+    /// <summary>How often the last paint commands hold this text.</summary>
+    internal static int Painted(Host host, string text)
     {
         byte[] bytes = Encoding.ASCII.GetBytes(text), paint = host.Instance.PaintResult.PaintInformation;
-        return Enumerable.Range(0, host.Instance.PaintResult.AvailableUsedBufferSize - bytes.Length).Any(at => paint.Skip(at).Take(bytes.Length).SequenceEqual(bytes));
+        return Enumerable.Range(0, host.Instance.PaintResult.AvailableUsedBufferSize - bytes.Length).Count(at => paint.Skip(at).Take(bytes.Length).SequenceEqual(bytes));
     }
 
     /// <summary>A trend recording one variable and a date range selector below it, linked both ways, started.</summary>
@@ -82,7 +83,7 @@ public class TrendFollowTests
         var (host, manager, _, _) = LinkedSelector(new Hashtable { [758368661L] = "dd.MM.yyyy", [2423372160L] = "HH:mm:ss" });
         Record(host, manager, 1.0);
         // The trace's time stamps count from the start of 1970, a fraction of a second.
-        Assert.True(Painted(host, "01.01.1970 00:00:00"));
+        Assert.NotEqual(0, Painted(host, "01.01.1970 00:00:00"));
     }
 
     [Fact]
