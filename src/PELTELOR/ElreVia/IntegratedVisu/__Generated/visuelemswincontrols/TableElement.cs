@@ -1053,7 +1053,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
    		// Set when a scroll bar is shown but two bar widths do not fit the element. Example: width
    		// 20 and height 35 gives 40 > 35. Paint then only fills the content area and returns.
    		this.HasPendingDraw = (((this.HorizontalScrollVisible || this.VerticalScrollVisible)) && ((2 * this.ScrollBarWidth > this.Bounds.Height || 2 * this.ScrollBarWidth > this.Bounds.Width)));
-   		if (context.Visuelembase.Clients.IsEnabled && this.IsEnabled (GlobalContext)) {
+   		if (this.ElementCallHandler != ((Object) context.Visuelembase.Elements.Null) && context.Visuelembase.Clients.IsEnabled && this.IsEnabled (GlobalContext)) {
    			// Asks the call handler for data up to the last row implied by RowOffset and the
    			// column count.
    			this.ElementCallData.Row = ((System.Int16) (this.RowOffset + this.GetColumnCount (((System.Int16) 0), GlobalContext) - 1));

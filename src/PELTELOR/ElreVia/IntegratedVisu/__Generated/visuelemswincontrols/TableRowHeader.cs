@@ -127,9 +127,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
 			bool result = false;
 			short index = 0;
 			// Row cells are updated only when Visible is set, Items exists, and the label array for
-			// the active mode exists. AltLabels counts only while Ct.zm is set, and Labels alone
-			// is enough otherwise.
-			if (Visible && Items != ctx.Visuelembase.Elements.Null && (Labels != ctx.Visuelembase.Elements.Null || AltLabels != ctx.Visuelembase.Elements.Null && ctx.Visuelembase.Clients.IsLoaded))
+			// the active mode exists: AltLabels while Clients.IsLoaded is set, Labels otherwise.
+			if (Visible && Items != ctx.Visuelembase.Elements.Null && (Labels != ctx.Visuelembase.Elements.Null && !ctx.Visuelembase.Clients.IsLoaded || AltLabels != ctx.Visuelembase.Elements.Null && ctx.Visuelembase.Clients.IsLoaded))
 			{
 				// Index is relative to the first visible row. For example, with firstRow 10 and
 				// row 13 it uses Items[3]; nothing here checks it against ItemCount.
