@@ -1339,7 +1339,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 }
                 if (false == foundFirst)
                 {
-                    if (nMid < ArrayLength)
+                    if (nMid < 0)
+                    {
+                        foundFirst = true;
+                        nMin = nMid + 1;
+                    }
+                    else if (nMid < ArrayLength)
                     {
                         nMidVal = IndexMap[nMid];
                     }
@@ -1396,7 +1401,12 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                 }
                 if (false == foundLast)
                 {
-                    if (nMid < ArrayLength)
+                    if (nMid < 0)
+                    {
+                        foundLast = true;
+                        nMax = nMid;
+                    }
+                    else if (nMid < ArrayLength)
                     {
                         nMidVal = IndexMap[nMid];
                     }
