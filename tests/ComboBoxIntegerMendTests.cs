@@ -33,11 +33,13 @@ public class ComboBoxIntegerMendTests
         Assert.Equal(5, mode.Value);
     }
 
-    [Fact]
-    public void ARangeBelowAllEntriesOpensAnEmptyList()
+    [Theory]
+    [InlineData(0, 1)]
+    [InlineData(10, 12)]
+    public void ARangeOutsideAllEntriesOpensAnEmptyList(int min, int max)
     {
         var host = new Host();
-        var mode = RangeBox(host, 0, 1);
+        var mode = RangeBox(host, min, max);
         host.Start();
         host.Click(130, 30);
         // The value 2 lies outside the range: the closed box shows the placeholder, the list no row.

@@ -1351,7 +1351,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelemswincontrols
                     else
                     {
                         foundFirst = true;
-                        nMin = nMid - 1;
+                        nMin = nMid;
                     }
                 }
             }
