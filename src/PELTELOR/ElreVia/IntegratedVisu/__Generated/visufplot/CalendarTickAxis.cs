@@ -100,9 +100,9 @@ public class CalendarTickAxis : TickRange, IPlotLayoutExtended, IPlotLayout
 	 /// </summary>
 	 public virtual long GetTickPosition ( Int16 position , Int32 index , Int32 steps , IGlobalContext GlobalContext ) { long retVal = 0 ; long tickValue = 0 ; Int32 stepIndex = 0 ; systimertc.SystemTimeDate tickDate = new systimertc.SystemTimeDate ( GlobalContext ) ; Int32 maxTick = 0 ; if ( position == (int)( 0 ) ) { tickValue = GetTickValue ( 0 , GlobalContext ) ; } else if ( position == (int)( 1 ) ) { tickValue = GetTickValue ( index , GlobalContext ) ; } else if ( position == (int)( 2 ) ) { maxTick = GetMaxTick ( GlobalContext ) ; index = maxTick - 1 ; tickValue = GetTickValue ( index , GlobalContext ) ; } else { } ; tickDate = ToRtcDateTime ( tickValue , GlobalContext ) ; if ( position == (int)( 0 ) ) { for ( stepIndex = 0 ; stepIndex <= steps ; stepIndex++ ) { StepDateBackward ( ( tickDate ) , IncrementUnit , GlobalContext ) ; } ; } else if ( ( position == (int)( 1 ) ) || ( position == (int)( 2 ) ) ) { for ( stepIndex = 0 ; stepIndex <= steps ; stepIndex++ ) { StepDateForward ( ( tickDate ) , IncrementUnit , GlobalContext ) ; } ; } else { } ; retVal = ToHighResTime ( ( tickDate ) , GlobalContext ) ; return retVal ; } 
 	 /// <summary>
-	 /// The bound check uses &lt;= MaxTicks, while the array is created with 50 elements and
-	 /// MaxTicks defaults to 50. An index above the limit returns 0.
+	 /// The array is created with 50 elements and MaxTicks defaults to 50. An index below 0, as
+	 /// TickCount2 - 1 is when no tick was stored, or at or above the limit returns 0.
 	 /// </summary>
-	 public virtual long GetTickValue ( Int32 index , IGlobalContext GlobalContext ) { long retVal = 0 ; Int16 arrayIndex = 0 ; arrayIndex = (short)( __Predefined.__ConversionFunctions.DINT_TO_INT ( index ) ); if ( arrayIndex <= MaxTicks ) { retVal = TickValues[(int)( arrayIndex )]; } ; return retVal ; } 
+	 public virtual long GetTickValue ( Int32 index , IGlobalContext GlobalContext ) { long retVal = 0 ; Int16 arrayIndex = 0 ; arrayIndex = (short)( __Predefined.__ConversionFunctions.DINT_TO_INT ( index ) ); if ( ( 0 <= arrayIndex ) && ( arrayIndex < MaxTicks ) ) { retVal = TickValues[(int)( arrayIndex )]; } ; return retVal ; } 
 }
 }

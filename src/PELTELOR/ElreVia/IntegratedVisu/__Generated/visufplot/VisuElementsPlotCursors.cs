@@ -137,7 +137,8 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 			}
 			else
 			{
-				// A SubKind other than 0, 1 or 2 leaves Layout unchanged before it is initialised.
+				// A SubKind other than 0, 1 or 2 leaves Layout unchanged before it is initialised;
+				// a plot that has no Layout yet takes the blank one of SubKind 0.
 				if (config.SubKind == 0)
 				{
 					Layout = __o.Visufplot.PlotLayers.BlankElement;
@@ -150,8 +151,9 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visufplot
 				{
 					Layout = __o.Visufplot.PlotLayers.CrossElement;
 				}
-				else
+				else if (Layout == __o.Visuelembase.Elements.Null)
 				{
+					Layout = __o.Visufplot.PlotLayers.BlankElement;
 				}
 				Layout.Initialize(config, display, GlobalContext);
 				// A Kind other than 0, 1 or 2 leaves Renderer unchanged.
