@@ -937,6 +937,7 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			VisuPoint[] corners = __Predefined.__ArrayCopy.__CREATE_1(new int[]{4},GlobalContext);
 			ElementStateListStruct polygon = new __Generated.visuelembase.ElementStateListStruct (GlobalContext);
 			short halfWidth = (short) 0;
+			short widthX = (short) 0;
 			VisuPoint point1 = new __Generated.cmpvisuhandler.VisuPoint (GlobalContext);
 			VisuPoint point2 = new __Generated.cmpvisuhandler.VisuPoint (GlobalContext);
 			short pointCount = (short) 4;
@@ -947,22 +948,23 @@ namespace PELTELOR.ElreVia.IntegratedVisu.__Generated.visuelems
 			corners[3]= new __Generated.cmpvisuhandler.VisuPoint (GlobalContext);
 			polygon.Items = corners;
 			polygon.Flags = pointCount;
-			// The hit band reaches Offset / 2 + 1 pixels above and below the line, using integer
+			// The hit band reaches Offset / 2 + 1 pixels to each side of the line, using integer
 			// division. An Offset of 5 gives 3, and an Offset of 0 still gives 1, so even a
 			// zero-width line can be hit. A negative Offset of -3 gives 0.
 			halfWidth = (short) ((Offset / 2) + 1);
 			this.ComputeCorners ((VisuPoint)(point1), (VisuPoint)(point2), GlobalContext);
-			// The test polygon has the two line endpoints as its x positions and is widened only
-			// vertically, by halfWidth. Items 0 and 1 sit at the start point, and items 2 and 3 at
-			// the end point.
-			polygon.Items[0].X = (short)((point1).X);
-			polygon.Items[1].X = (short)((point1).X);
-			polygon.Items[2].X = (short)((point2).X);
-			polygon.Items[3].X = (short)((point2).X);
-			polygon.Items[0].Y = (short)((point1).Y - halfWidth);
-			polygon.Items[1].Y = (short)((point1).Y + halfWidth);
-			polygon.Items[2].Y = (short)((point2).Y + halfWidth);
-			polygon.Items[3].Y = (short)((point2).Y - halfWidth);
+			// The test polygon is widened by halfWidth across the line: vertically, or horizontally
+			// when the line is steeper than 45 degrees, so a vertical line has a band as well.
+			// Items 0 and 1 sit at the start point, and items 2 and 3 at the end point.
+			widthX = (short) ((Math.Abs (point2.X - point1.X) < Math.Abs (point2.Y - point1.Y)) ? halfWidth : 0);
+			polygon.Items[0].X = (short)((point1).X - widthX);
+			polygon.Items[1].X = (short)((point1).X + widthX);
+			polygon.Items[2].X = (short)((point2).X + widthX);
+			polygon.Items[3].X = (short)((point2).X - widthX);
+			polygon.Items[0].Y = (short)((point1).Y - (halfWidth - widthX));
+			polygon.Items[1].Y = (short)((point1).Y + (halfWidth - widthX));
+			polygon.Items[2].Y = (short)((point2).Y + (halfWidth - widthX));
+			polygon.Items[3].Y = (short)((point2).Y - (halfWidth - widthX));
 			ClientData.GlobalData.DrawingContext.DrawLineSegment (polygon, GlobalContext);
 			returnValue = (bool) __varGlobal.Visuelembase.IsPointInPolygon ((VisuPoint)(point), polygon, GlobalContext);
 			return returnValue;
